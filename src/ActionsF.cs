@@ -1,0 +1,1173 @@
+using System.Collections.Generic;
+using DG.Tweening;
+using UnityEngine;
+using UnityEngine.EventSystems;
+
+public class ActionsF
+{
+	public uint etat;
+
+	public int etape;
+
+	public bool indispo;
+
+	[HideInInspector]
+	public bool isFlashbackAvailable = true;
+
+	public Procedure procedureLink;
+
+	private Fenetre fenetre;
+
+	public GameObject fGameObject;
+
+	private bool needLyokoConnect;
+
+	public bool canDoKeyboardFocus;
+
+	public OSTarget osTarget;
+
+	public AudioSource audioSourceFenetre;
+
+	/// <summary>
+	/// This timer sets the pace at which windows are reopened one by one after a reboot.
+	/// </summary>
+	private static MainTimer T_reOpenAll = new MainTimer(0.5f);
+
+	private static List<ActionsF> reopenOnReboot = new List<ActionsF>();
+
+	private static List<string> reopenOnReboot_comCards = new List<string>();
+
+	private float reset_crdX;
+
+	private float reset_crdY;
+
+	private string reset_Nfenetre = "";
+
+	private bool reset_LYOKOCONNECTneed;
+
+	public static ActionsF latestWindowOpened;
+
+	public static bool allActionsLoaded = false;
+
+	public static bool firstLoadReady = false;
+
+	public static bool firstLoadConfirmed = false;
+
+	public static bool allCreated = false;
+
+	private static List<ActionsF> liste = new List<ActionsF>();
+
+	public static ActionsAnomalie anomalie0 = new ActionsAnomalie(0f, 0f, "anomaly");
+
+	public static ActionsAnomalie anomalie1 = new ActionsAnomalie(0f, 0f, "anomaly");
+
+	public static ActionsAnomalie anomalie2 = new ActionsAnomalie(0f, 0f, "anomaly");
+
+	public static ActionsAnomalie anomalie3 = new ActionsAnomalie(0f, 0f, "anomaly");
+
+	public static ActionsAnomalie anomalie4 = new ActionsAnomalie(0f, 0f, "anomaly");
+
+	public static ActionsAnomalie anomalie5 = new ActionsAnomalie(0f, 0f, "anomaly");
+
+	public static ActionsAnomalie anomalie_laptop_0 = new ActionsAnomalie(0f, 0f, "anomaly", LYOKOCONNECTneed: false, _canDoKeyboardFocus: false, OSTarget.laptop);
+
+	public static ActionsAnomalie anomalie_laptop_1 = new ActionsAnomalie(0f, 0f, "anomaly", LYOKOCONNECTneed: false, _canDoKeyboardFocus: false, OSTarget.laptop);
+
+	public static ActionsAnomalie anomalie_laptop_2 = new ActionsAnomalie(0f, 0f, "anomaly", LYOKOCONNECTneed: false, _canDoKeyboardFocus: false, OSTarget.laptop);
+
+	public static ActionsAnomalie anomalie_laptop_3 = new ActionsAnomalie(0f, 0f, "anomaly", LYOKOCONNECTneed: false, _canDoKeyboardFocus: false, OSTarget.laptop);
+
+	public static ActionsAnomalie anomalie_laptop_4 = new ActionsAnomalie(0f, 0f, "anomaly", LYOKOCONNECTneed: false, _canDoKeyboardFocus: false, OSTarget.laptop);
+
+	public static ActionsAnomalie anomalie_laptop_5 = new ActionsAnomalie(0f, 0f, "anomaly", LYOKOCONNECTneed: false, _canDoKeyboardFocus: false, OSTarget.laptop);
+
+	public static ActionsAnomalie anomalie_pc_0 = new ActionsAnomalie(0f, 0f, "anomaly", LYOKOCONNECTneed: false, _canDoKeyboardFocus: false, OSTarget.pc);
+
+	public static ActionsAnomalie anomalie_pc_1 = new ActionsAnomalie(0f, 0f, "anomaly", LYOKOCONNECTneed: false, _canDoKeyboardFocus: false, OSTarget.pc);
+
+	public static ActionsAnomalie anomalie_pc_2 = new ActionsAnomalie(0f, 0f, "anomaly", LYOKOCONNECTneed: false, _canDoKeyboardFocus: false, OSTarget.pc);
+
+	public static ActionsAnomalie anomalie_pc_3 = new ActionsAnomalie(0f, 0f, "anomaly", LYOKOCONNECTneed: false, _canDoKeyboardFocus: false, OSTarget.pc);
+
+	public static ActionsAnomalie anomalie_pc_4 = new ActionsAnomalie(0f, 0f, "anomaly", LYOKOCONNECTneed: false, _canDoKeyboardFocus: false, OSTarget.pc);
+
+	public static ActionsAnomalie anomalie_pc_5 = new ActionsAnomalie(0f, 0f, "anomaly", LYOKOCONNECTneed: false, _canDoKeyboardFocus: false, OSTarget.pc);
+
+	public static ActionsPictureViewer pictureViewer0 = new ActionsPictureViewer(-20f, -20f, "pictureViewer", LYOKOCONNECTneed: false, _canDoKeyboardFocus: false, OSTarget.supercomputer);
+
+	public static ActionsPictureViewer pictureViewer1 = new ActionsPictureViewer(-15f, -15f, "pictureViewer", LYOKOCONNECTneed: false, _canDoKeyboardFocus: false, OSTarget.supercomputer);
+
+	public static ActionsPictureViewer pictureViewer2 = new ActionsPictureViewer(-10f, -10f, "pictureViewer", LYOKOCONNECTneed: false, _canDoKeyboardFocus: false, OSTarget.supercomputer);
+
+	public static ActionsPictureViewer pictureViewer3 = new ActionsPictureViewer(-5f, -5f, "pictureViewer", LYOKOCONNECTneed: false, _canDoKeyboardFocus: false, OSTarget.supercomputer);
+
+	public static ActionsPictureViewer pictureViewer4 = new ActionsPictureViewer(0f, 0f, "pictureViewer", LYOKOCONNECTneed: false, _canDoKeyboardFocus: false, OSTarget.supercomputer);
+
+	public static ActionsPictureViewer pictureViewer5 = new ActionsPictureViewer(5f, 5f, "pictureViewer", LYOKOCONNECTneed: false, _canDoKeyboardFocus: false, OSTarget.supercomputer);
+
+	public static ActionsPictureViewer pictureViewer6 = new ActionsPictureViewer(10f, 10f, "pictureViewer", LYOKOCONNECTneed: false, _canDoKeyboardFocus: false, OSTarget.supercomputer);
+
+	public static ActionsPictureViewer pictureViewer7 = new ActionsPictureViewer(15f, 15f, "pictureViewer", LYOKOCONNECTneed: false, _canDoKeyboardFocus: false, OSTarget.supercomputer);
+
+	public static ActionsPictureViewer pictureViewer8 = new ActionsPictureViewer(20f, 20f, "pictureViewer", LYOKOCONNECTneed: false, _canDoKeyboardFocus: false, OSTarget.supercomputer);
+
+	public static ActionsPictureViewer pictureViewer9 = new ActionsPictureViewer(25f, 25f, "pictureViewer", LYOKOCONNECTneed: false, _canDoKeyboardFocus: false, OSTarget.supercomputer);
+
+	public static ActionsPictureViewer pictureViewer_pc_0 = new ActionsPictureViewer(-20f, -20f, "pictureViewer", LYOKOCONNECTneed: false, _canDoKeyboardFocus: false, OSTarget.pc);
+
+	public static ActionsPictureViewer pictureViewer_pc_1 = new ActionsPictureViewer(-15f, -15f, "pictureViewer", LYOKOCONNECTneed: false, _canDoKeyboardFocus: false, OSTarget.pc);
+
+	public static ActionsPictureViewer pictureViewer_pc_2 = new ActionsPictureViewer(-10f, -10f, "pictureViewer", LYOKOCONNECTneed: false, _canDoKeyboardFocus: false, OSTarget.pc);
+
+	public static ActionsPictureViewer pictureViewer_pc_3 = new ActionsPictureViewer(-5f, -5f, "pictureViewer", LYOKOCONNECTneed: false, _canDoKeyboardFocus: false, OSTarget.pc);
+
+	public static ActionsPictureViewer pictureViewer_pc_4 = new ActionsPictureViewer(0f, 0f, "pictureViewer", LYOKOCONNECTneed: false, _canDoKeyboardFocus: false, OSTarget.pc);
+
+	public static ActionsPictureViewer pictureViewer_pc_5 = new ActionsPictureViewer(5f, 5f, "pictureViewer", LYOKOCONNECTneed: false, _canDoKeyboardFocus: false, OSTarget.pc);
+
+	public static ActionsPictureViewer pictureViewer_pc_6 = new ActionsPictureViewer(10f, 10f, "pictureViewer", LYOKOCONNECTneed: false, _canDoKeyboardFocus: false, OSTarget.pc);
+
+	public static ActionsPictureViewer pictureViewer_pc_7 = new ActionsPictureViewer(15f, 15f, "pictureViewer", LYOKOCONNECTneed: false, _canDoKeyboardFocus: false, OSTarget.pc);
+
+	public static ActionsPictureViewer pictureViewer_pc_8 = new ActionsPictureViewer(20f, 20f, "pictureViewer", LYOKOCONNECTneed: false, _canDoKeyboardFocus: false, OSTarget.pc);
+
+	public static ActionsPictureViewer pictureViewer_pc_9 = new ActionsPictureViewer(25f, 25f, "pictureViewer", LYOKOCONNECTneed: false, _canDoKeyboardFocus: false, OSTarget.pc);
+
+	public static ActionsFirewall firewall = new ActionsFirewall(40f, 55f, "firewall", LYOKOCONNECTneed: false, _canDoKeyboardFocus: true);
+
+	public static ActionsCarteScann carteScannTrans = new ActionsCarteScann(200f, 0f, "scancard");
+
+	public static ActionsCarteScann carteScannDiffer0 = new ActionsCarteScann(100f, 60f, "diffvirt", LYOKOCONNECTneed: true);
+
+	public static ActionsCarteScann carteScannDiffer1 = new ActionsCarteScann(340f, -20f, "diffvirt", LYOKOCONNECTneed: true);
+
+	public static ActionsCarteScann carteScannDiffer2 = new ActionsCarteScann(580f, -100f, "diffvirt", LYOKOCONNECTneed: true);
+
+	public static ActionsCarteScann carteDevirt0 = new ActionsCarteScann(-200f, 150f, "devirt", LYOKOCONNECTneed: true);
+
+	public static ActionsCarteScann carteDevirt1 = new ActionsCarteScann(0f, 100f, "devirt", LYOKOCONNECTneed: true);
+
+	public static ActionsCarteScann carteDevirt2 = new ActionsCarteScann(200f, 70f, "devirt", LYOKOCONNECTneed: true);
+
+	public static ActionsCamUsine camerasUsine = new ActionsCamUsine(50f, 50f, "cam");
+
+	public static ActionsCarteVirtuelle carteVirtuelle = new ActionsCarteVirtuelle(0f, 0f, "virtualmap", LYOKOCONNECTneed: true);
+
+	public static ActionsCarteVille carteVille = new ActionsCarteVille(-100f, -100f, "citymap");
+
+	public static ActionsClimSc climSc = new ActionsClimSc(0f, 0f, "climsc");
+
+	public static ActionsClonageLG clonageLG = new ActionsClonageLG(-200f, 80f, "cloneae", LYOKOCONNECTneed: true);
+
+	public static ActionsCombat combat0 = new ActionsCombat(100f, 90f, "combat", LYOKOCONNECTneed: true);
+
+	public static ActionsCombat combat1 = new ActionsCombat(110f, 100f, "combat", LYOKOCONNECTneed: true);
+
+	public static ActionsCombat combat2 = new ActionsCombat(120f, 110f, "combat", LYOKOCONNECTneed: true);
+
+	public static ActionsCombat combat3 = new ActionsCombat(130f, 120f, "combat", LYOKOCONNECTneed: true);
+
+	public static ActionsCombat combat4 = new ActionsCombat(140f, 130f, "combat", LYOKOCONNECTneed: true);
+
+	public static ActionsComCarte comCarte0 = new ActionsComCarte(-600f, 180f, "com", LYOKOCONNECTneed: true);
+
+	public static ActionsComCarte comCarte1 = new ActionsComCarte(-635f, 200f, "com", LYOKOCONNECTneed: true);
+
+	public static ActionsComCarte comCarte2 = new ActionsComCarte(-640f, 220f, "com", LYOKOCONNECTneed: true);
+
+	public static ActionsComCarte comCarte3 = new ActionsComCarte(-645f, 240f, "com", LYOKOCONNECTneed: true);
+
+	public static ActionsComCarte comCarte4 = new ActionsComCarte(-650f, 260f, "com", LYOKOCONNECTneed: true);
+
+	public static ActionsTerminal terminal = new ActionsTerminal(500f, 200f, "console", LYOKOCONNECTneed: false, _canDoKeyboardFocus: true);
+
+	public static ActionsTerminal terminal_laptop = new ActionsTerminal(500f, 200f, "console", LYOKOCONNECTneed: false, _canDoKeyboardFocus: true, OSTarget.laptop);
+
+	public static ActionsTerminal terminal_pc = new ActionsTerminal(500f, 200f, "console", LYOKOCONNECTneed: false, _canDoKeyboardFocus: true, OSTarget.pc);
+
+	public static ActionsConnexionLyoko connexionLyoko = new ActionsConnexionLyoko(200f, -54f, "lyokoconnect");
+
+	public static ActionsConsoleCode consoleCode = new ActionsConsoleCode(-150f, -50f, "consolecode");
+
+	public static ActionsMacroConsole macroConsole = new ActionsMacroConsole(0f, 0f, "macroconsole", LYOKOCONNECTneed: true);
+
+	public static ActionsCryptoSmasher cryptoSmasher = new ActionsCryptoSmasher(90f, 90f, "cryptosmasher");
+
+	public static ActionsDebug debug = new ActionsDebug(41f, -29f, "debug", LYOKOCONNECTneed: false, _canDoKeyboardFocus: true);
+
+	public static ActionsEnergieStat energieStat = new ActionsEnergieStat(-200f, 50f, "statsenergy");
+
+	public static ActionsEnergieTransm energieTransm = new ActionsEnergieTransm(200f, 150f, "energieTransm", LYOKOCONNECTneed: true);
+
+	public static ActionsReloadLw reloadLw = new ActionsReloadLw(70f, 50f, "reloadLw", LYOKOCONNECTneed: true);
+
+	public static ActionsJeremification jeremification = new ActionsJeremification(25f, 30f, "jeremification", LYOKOCONNECTneed: true);
+
+	public static ActionsHelp help = new ActionsHelp(20f, -50f, "help");
+
+	public static ActionsKiwi kiwi = new ActionsKiwi(-20f, -50f, "kiwi");
+
+	public static ActionsFranzEncrypt hopperEncrypt = new ActionsFranzEncrypt(80f, 50f, "encryptaudio");
+
+	public static ActionsFranzState hopperState = new ActionsFranzState(70f, 70f, "franzStatus", LYOKOCONNECTneed: false);
+
+	public static ActionsHorloge horloge = new ActionsHorloge(490f, -300f, "horloge");
+
+	public static ActionsInhibiteurs inhibiteurs = new ActionsInhibiteurs(200f, 20f, "inhibitors", LYOKOCONNECTneed: true);
+
+	public static ActionsJournalDecrypt journalDecrypt = new ActionsJournalDecrypt(20f, 50f, "journaldecrypt");
+
+	public static ActionsJournalFranz journalFranz = new ActionsJournalFranz(20f, 50f, "journalFranz");
+
+	public static ActionsFichiersJeremie fichiersJeremie = new ActionsFichiersJeremie(50f, 60f, "fichiersJeremie");
+
+	public static ActionsJournalVideoFranz journalVideoFranz = new ActionsJournalVideoFranz(20f, 50f, "journalVideoFranz", LYOKOCONNECTneed: false, _canDoKeyboardFocus: true);
+
+	public static ActionsJournalVideoJeremie journalVideoJeremie = new ActionsJournalVideoJeremie(-220f, 120f, "journalVideoJeremie");
+
+	public static ActionsLegend legend = new ActionsLegend(0f, 0f, "legend");
+
+	public static ActionsKadikeon kadikeon = new ActionsKadikeon(-400f, -300f, "kadikeon", LYOKOCONNECTneed: false, _canDoKeyboardFocus: false);
+
+	public static ActionsKadikeon kadikeon_laptop = new ActionsKadikeon(-400f, -300f, "kadikeon", LYOKOCONNECTneed: false, _canDoKeyboardFocus: false, OSTarget.laptop);
+
+	public static ActionsKadikeon kadikeon_pc = new ActionsKadikeon(-400f, -300f, "kadikeon", LYOKOCONNECTneed: false, _canDoKeyboardFocus: false, OSTarget.pc);
+
+	public static ActionsLecteurCD lecteurCD = new ActionsLecteurCD(70f, 70f, "cdplayer");
+
+	public static ActionsLecteurCD lecteurCD_laptop = new ActionsLecteurCD(70f, 70f, "cdplayer", LYOKOCONNECTneed: false, _canDoKeyboardFocus: false, OSTarget.laptop);
+
+	public static ActionsLecteurCD lecteurCD_pc = new ActionsLecteurCD(70f, 70f, "cdplayer", LYOKOCONNECTneed: false, _canDoKeyboardFocus: false, OSTarget.pc);
+
+	public static ActionsLiaison liaison = new ActionsLiaison(0f, 0f, "immusroom");
+
+	public static ActionsMatAelita matAelita = new ActionsMatAelita(20f, 20f, "mataelita", LYOKOCONNECTneed: true);
+
+	public static ActionsResolve resolve0 = new ActionsResolve(0f, 0f, "resolve");
+
+	public static ActionsResolve resolve1 = new ActionsResolve(0f, 0f, "resolve");
+
+	public static ActionsResolve resolve2 = new ActionsResolve(0f, 0f, "resolve");
+
+	public static ActionsResolve resolve3 = new ActionsResolve(0f, 0f, "resolve");
+
+	public static ActionsResolve resolve4 = new ActionsResolve(0f, 0f, "resolve");
+
+	public static ActionsResolve resolve5 = new ActionsResolve(0f, 0f, "resolve");
+
+	public static ActionsReseauElec reseauElectrique = new ActionsReseauElec(50f, -90f, "reseauelec");
+
+	public static ActionsMarabounta marabounta = new ActionsMarabounta(20f, 60f, "marabounta", LYOKOCONNECTneed: true);
+
+	public static ActionsMemoireLG memoireLG = new ActionsMemoireLG(66f, 38f, "memoirelg", LYOKOCONNECTneed: true);
+
+	public static ActionsElevator elevator = new ActionsElevator(65f, 90f, "elevatorlock");
+
+	public static ActionsOvervehicule overbike = new ActionsOvervehicule(-500f, -100f, "overbike", LYOKOCONNECTneed: true);
+
+	public static ActionsOvervehicule overboard = new ActionsOvervehicule(-550f, -150f, "overboard", LYOKOCONNECTneed: true);
+
+	public static ActionsOvervehicule overwing = new ActionsOvervehicule(-600f, -250f, "overwing", LYOKOCONNECTneed: true);
+
+	public static ActionsRvlp rvlp = new ActionsRvlp(50f, 50f, "rvlp");
+
+	public static ActionsWhiteboard whiteboard = new ActionsWhiteboard(50f, 50f, "whiteboard");
+
+	public static ActionsReboot reboot = new ActionsReboot(100f, 80f, "reboot");
+
+	public static ActionsScannerIndiv scannerIndivClonage = new ActionsScannerIndiv(100f, 200f, "scannerindiv", LYOKOCONNECTneed: true);
+
+	public static ActionsScannerIndiv scannerIndivMarabounta = new ActionsScannerIndiv(100f, 200f, "scannerindiv", LYOKOCONNECTneed: true);
+
+	public static ActionsScannerIndiv virtualBuildSimulator = new ActionsScannerIndiv(100f, 200f, "vbuildSim", LYOKOCONNECTneed: true);
+
+	public static ActionsScanners scanners = new ActionsScanners(-100f, -150f, "scanners");
+
+	public static ActionsSatControl satControl = new ActionsSatControl(100f, 0f, "satcontrol");
+
+	public static ActionsSatPlanif satPlanif = new ActionsSatPlanif(100f, 0f, "satplanif");
+
+	public static ActionsConnexionWeb web = new ActionsConnexionWeb(100f, 0f, "connexionWeb");
+
+	public static ActionsSatWeb satWeb = new ActionsSatWeb(100f, 0f, "satweb");
+
+	public static ActionsSuperscan superscan = new ActionsSuperscan(20f, 100f, "superscan", LYOKOCONNECTneed: true);
+
+	public static ActionsSuperscan superscan_laptop = new ActionsSuperscan(20f, 100f, "superscan", LYOKOCONNECTneed: true, _canDoKeyboardFocus: false, OSTarget.laptop);
+
+	public static ActionsSuperscan superscan_pc = new ActionsSuperscan(20f, 100f, "superscan", LYOKOCONNECTneed: true, _canDoKeyboardFocus: false, OSTarget.pc);
+
+	public static ActionsTelephone telephone = new ActionsTelephone(20f, -10f, "telephone");
+
+	public static ActionsTelephone telephone_laptop = new ActionsTelephone(20f, -10f, "telephone", LYOKOCONNECTneed: false, _canDoKeyboardFocus: false, OSTarget.laptop);
+
+	public static ActionsTelevision television = new ActionsTelevision(30f, 0f, "tv");
+
+	public static ActionsTelevision television_laptop = new ActionsTelevision(30f, 0f, "tv", LYOKOCONNECTneed: false, _canDoKeyboardFocus: false, OSTarget.laptop);
+
+	public static ActionsTransition transition = new ActionsTransition(-200f, 0f, "transition", LYOKOCONNECTneed: true);
+
+	public static ActionsTransporteur transporteur = new ActionsTransporteur(66f, 38f, "transporter", LYOKOCONNECTneed: true);
+
+	public static ActionsCarthageDataFlux carthageDataFlux = new ActionsCarthageDataFlux(45f, 67f, "carthageDataFlux", LYOKOCONNECTneed: true);
+
+	public static ActionsCarthageCountdown carthageCountdown = new ActionsCarthageCountdown(-100f, 100f, "carthageCountdown", LYOKOCONNECTneed: true);
+
+	public static ActionsCarthageSensors carthageSensors = new ActionsCarthageSensors(0f, 0f, "carthageSensors", LYOKOCONNECTneed: true);
+
+	public static ActionsCarthageTunnel carthageTunnel = new ActionsCarthageTunnel(0f, 0f, "carthageTunnel", LYOKOCONNECTneed: true);
+
+	public static ActionsCarthageCoreStatus carthageCoreStatus = new ActionsCarthageCoreStatus(0f, 0f, "carthageCoreStatus", LYOKOCONNECTneed: true);
+
+	public static ActionsVirtualBuilder virtualBuilder = new ActionsVirtualBuilder(0f, 0f, "virtualBuilder", LYOKOCONNECTneed: true);
+
+	public static ActionsAssemblerStructure assemblerStructure = new ActionsAssemblerStructure(183f, 43f, "structureCompiler", LYOKOCONNECTneed: true);
+
+	public static ActionsAssemblerVehicle assemblerVehicle = new ActionsAssemblerVehicle(230f, 250f, "vehicleCompiler");
+
+	public static ActionsVirtualShell virtualShell0 = new ActionsVirtualShell(600f, -20f, "virtualShell", LYOKOCONNECTneed: true, _canDoKeyboardFocus: true);
+
+	public static ActionsVirtualShell virtualShell1 = new ActionsVirtualShell(600f, -25f, "virtualShell", LYOKOCONNECTneed: true, _canDoKeyboardFocus: true);
+
+	public static ActionsVirtualShell virtualShell2 = new ActionsVirtualShell(600f, -25f, "virtualShell", LYOKOCONNECTneed: true, _canDoKeyboardFocus: true);
+
+	public static ActionsVirtualShell virtualShell3 = new ActionsVirtualShell(600f, -25f, "virtualShell", LYOKOCONNECTneed: true, _canDoKeyboardFocus: true);
+
+	public static ActionsVirtualShell virtualShell4 = new ActionsVirtualShell(600f, -25f, "virtualShell", LYOKOCONNECTneed: true, _canDoKeyboardFocus: true);
+
+	public static ActionsVirtualShell virtualShell5 = new ActionsVirtualShell(600f, -25f, "virtualShell", LYOKOCONNECTneed: true, _canDoKeyboardFocus: true);
+
+	public static ActionsVirtualShell virtualShell6 = new ActionsVirtualShell(600f, -25f, "virtualShell", LYOKOCONNECTneed: true, _canDoKeyboardFocus: true);
+
+	public static ActionsVirtualShell virtualShell7 = new ActionsVirtualShell(600f, -25f, "virtualShell", LYOKOCONNECTneed: true, _canDoKeyboardFocus: true);
+
+	public static ActionsVirtualShell virtualShell8 = new ActionsVirtualShell(600f, -25f, "virtualShell", LYOKOCONNECTneed: true, _canDoKeyboardFocus: true);
+
+	public static ActionsVirtualShell virtualShell9 = new ActionsVirtualShell(600f, -25f, "virtualShell", LYOKOCONNECTneed: true, _canDoKeyboardFocus: true);
+
+	public static ActionsVirtualShell virtualShell10 = new ActionsVirtualShell(600f, -25f, "virtualShell", LYOKOCONNECTneed: true, _canDoKeyboardFocus: true);
+
+	public static ActionsVirtualShell virtualShell11 = new ActionsVirtualShell(600f, -25f, "virtualShell", LYOKOCONNECTneed: true, _canDoKeyboardFocus: true);
+
+	public static ActionsVirtualShell virtualShell12 = new ActionsVirtualShell(600f, -25f, "virtualShell", LYOKOCONNECTneed: true, _canDoKeyboardFocus: true);
+
+	public static ActionsDigitalSeaSensors digitalSeaSensors = new ActionsDigitalSeaSensors(-100f, 100f, "digitalSeaSensors", LYOKOCONNECTneed: true);
+
+	public static ActionsSkidEmbarquement skidEmbarquement = new ActionsSkidEmbarquement(260f, 10f, "skidEnergyze", LYOKOCONNECTneed: true);
+
+	public static ActionsSkidControl skidControl = new ActionsSkidControl(200f, 0f, "skidControl", LYOKOCONNECTneed: true);
+
+	public static ActionsSkidDockingShield skidDockingShield = new ActionsSkidDockingShield(200f, 30f, "skidDockingShield", LYOKOCONNECTneed: true);
+
+	public static ActionsWayTower wayTowerInfo = new ActionsWayTower(300f, 300f, "wayTowerInfo", LYOKOCONNECTneed: true);
+
+	public static ActionsNavskidControl navskidControl0 = new ActionsNavskidControl(-600f, 180f, "navskidControl", LYOKOCONNECTneed: true);
+
+	public static ActionsNavskidControl navskidControl1 = new ActionsNavskidControl(-600f, 180f, "navskidControl", LYOKOCONNECTneed: true);
+
+	public static ActionsNavskidControl navskidControl2 = new ActionsNavskidControl(-600f, 180f, "navskidControl", LYOKOCONNECTneed: true);
+
+	public static ActionsNavskidControl navskidControl3 = new ActionsNavskidControl(-600f, 180f, "navskidControl", LYOKOCONNECTneed: true);
+
+	public static ActionsTranslationMap translationMap = new ActionsTranslationMap(0f, 0f, "translationMap", LYOKOCONNECTneed: true);
+
+	public static ActionsReplikaMap replikaMap = new ActionsReplikaMap(0f, 0f, "digitalSeaMap", LYOKOCONNECTneed: true);
+
+	public static ActionsNetworkLocate digitalSeaLocator = new ActionsNetworkLocate(0f, 0f, "digitalSeaDeepLocator", LYOKOCONNECTneed: true);
+
+	public static ActionsReplikaFactory replikaFactory = new ActionsReplikaFactory(0f, 0f, "replikaFactory", LYOKOCONNECTneed: true);
+
+	public static ActionsHyperscan hyperscan = new ActionsHyperscan(0f, 0f, "hyperscan", LYOKOCONNECTneed: true);
+
+	public static ActionsHolo holo = new ActionsHolo(0f, 0f, "holo", LYOKOCONNECTneed: true);
+
+	public static ActionsHolo holo_pc = new ActionsHolo(0f, 0f, "holo", LYOKOCONNECTneed: true, _canDoKeyboardFocus: false, OSTarget.pc);
+
+	public static ActionsHolo holo_laptop = new ActionsHolo(0f, 0f, "holo", LYOKOCONNECTneed: true, _canDoKeyboardFocus: false, OSTarget.laptop);
+
+	public static ActionsMultiscan multiscan = new ActionsMultiscan(0f, 0f, "multiscan", LYOKOCONNECTneed: true);
+
+	public static ActionsChat chat = new ActionsChat(0f, 0f, "chat");
+
+	public static ActionsVoiceDoc voiceDoc = new ActionsVoiceDoc(-150f, 20f, "voicelegend");
+
+	public static ActionsVisuelUHD visuelUHD = new ActionsVisuelUHD(0f, 0f, "visuelAelita", LYOKOCONNECTneed: true);
+
+	public static ActionsXanaCode xanaCode = new ActionsXanaCode(82f, 52f, "xanac", LYOKOCONNECTneed: true);
+
+	public static ActionsXanaTerrestre xanaTerrestre = new ActionsXanaTerrestre(298f, 211f, "xanat", LYOKOCONNECTneed: true);
+
+	public static ActionsMaterCodeGenerator materCodeGenerator = new ActionsMaterCodeGenerator(298f, 211f, "materCodeGen", LYOKOCONNECTneed: true);
+
+	public ActionsF(float crdX = 0f, float crdY = 0f, string Nfenetre = "unnamed", bool LYOKOCONNECTneed = false, bool _canDoKeyboardFocus = false, OSTarget _osTarget = OSTarget.supercomputer)
+	{
+		reset_crdX = crdX;
+		reset_crdY = crdY;
+		reset_Nfenetre = Nfenetre;
+		reset_LYOKOCONNECTneed = LYOKOCONNECTneed;
+		canDoKeyboardFocus = _canDoKeyboardFocus;
+		osTarget = _osTarget;
+		// Registration order is the order of the static field initialisers above, which sets the
+		// index used by GetByID, the order windows are built in CreateAll, and the focus cycling
+		// order in GiveFocus.
+		liste.AddMany(this);
+		// "xanat" is treated as the last window registered; the load flags depend on it staying
+		// after every other static window in the field list.
+		if (Nfenetre == "xanat")
+		{
+			firstLoadReady = true;
+		}
+	}
+
+	/// <summary>
+	/// Builds one FenetreX prefab per registered window, resets its state to closed, and leaves it
+	/// inactive. allCreated stays false until the "xanat" entry is reached, so a window placed
+	/// after it is built after the flag is already true.
+	/// </summary>
+	public static void CreateAll(bool fromRestart = false)
+	{
+		allCreated = false;
+		ActionsF lastCreated = null;
+		foreach (ActionsF item in liste)
+		{
+			// A null entry here means a static initialiser had not yet run when the list was read;
+			// the window before it is logged to help locate the gap, and the loop goes on with the
+			// rest.
+			if (item == null)
+			{
+				if (lastCreated != null)
+				{
+					Debug.LogError("NULL WINDOW (only seen in cloudbuild) + lastAf= " + lastCreated.reset_Nfenetre);
+				}
+				else
+				{
+					Debug.LogError("NULL WINDOW (only seen in cloudbuild) + nolastAf");
+				}
+				continue;
+			}
+			item.etape = 0;
+			item.etat = 0u;
+			// Every window shares the same prefab; its content and position come only from the
+			// values stored by the constructor and passed to Init on the next line.
+			item.fGameObject = UnityEngine.Object.Instantiate(Resources.Load("Autres/FenetreX")) as GameObject;
+			item.fenetre = item.fGameObject.GetComponent<Fenetre>();
+			item.fenetre.Init(item, item.reset_crdX, item.reset_crdY, item.reset_Nfenetre, item.reset_LYOKOCONNECTneed, item.canDoKeyboardFocus);
+			item.fGameObject.SetActive(false);
+			item.needLyokoConnect = item.reset_LYOKOCONNECTneed;
+			// The audio source is cached after Init; FreezeSounds reads it with no null check, so
+			// it must run only after CreateAll has filled it for every entry.
+			item.audioSourceFenetre = item.fenetre.audioSourceFenetre;
+			if (item.reset_Nfenetre == "xanat")
+			{
+				allActionsLoaded = true;
+				allCreated = true;
+			}
+			lastCreated = item;
+		}
+	}
+
+	public static void FreezeSounds(bool onOFF)
+	{
+		foreach (ActionsF item in liste)
+		{
+			if (onOFF)
+			{
+				item.audioSourceFenetre.Pause();
+			}
+			else
+			{
+				item.audioSourceFenetre.UnPause();
+			}
+		}
+	}
+
+	/// <summary>
+	/// Closes every window that needs the link when the link is lost. The terminal is always left
+	/// open, even though this loop would otherwise cover it.
+	/// </summary>
+	public static void CloseByLyokoDeconnexion()
+	{
+		foreach (ActionsF item in liste)
+		{
+			if (item != terminal && item.needLyokoConnect)
+			{
+				item.Fermer();
+			}
+		}
+	}
+
+	/// <summary>
+	/// etat 1 means fully open and etat 2 counts as open only when completely is false. For
+	/// example, etat 2 gives IsOpen() true but IsOpen(true) false.
+	/// </summary>
+	public bool IsOpen(bool completely = false)
+	{
+		if (completely)
+		{
+			return etat == 1;
+		}
+		if (etat != 1)
+		{
+			return etat == 2;
+		}
+		return true;
+	}
+
+	public bool IsMinimized()
+	{
+		return fenetre.minimized;
+	}
+
+	public static ActionsF GetByID(int a)
+	{
+		return liste[a];
+	}
+
+	public EventTrigger GetEventTrigger()
+	{
+		return fenetre.GetComponent<EventTrigger>();
+	}
+
+	public void SetSiblingTo(int a)
+	{
+		fenetre.SetSiblingTo(a);
+	}
+
+	public void bhd_btn02()
+	{
+		fenetre.bhd_btn02();
+	}
+
+	/// <summary>
+	/// Acts as a toggle only for etat 1; a window in etat 2 goes through Execution, which reports
+	/// that it is already open.
+	/// </summary>
+	public void ExecuteOrClose()
+	{
+		if (etat == 1)
+		{
+			Fermer();
+		}
+		else
+		{
+			Execution();
+		}
+	}
+
+	public static void ExecuteAll()
+	{
+		foreach (ActionsF item in liste)
+		{
+			item.Execution();
+		}
+	}
+
+	/// <summary>
+	/// During a flashback, a window marked unavailable ignores the request without any message.
+	/// Windows that need the link open only while connexionLyoko reports a connection; otherwise a
+	/// grey message is shown, unless withErrorMessage is false.
+	/// </summary>
+	public virtual void Execution(bool withErrorMessage = true)
+	{
+		if ((bool)IFSCL.VarG.isFl && !isFlashbackAvailable)
+		{
+			return;
+		}
+		if (needLyokoConnect)
+		{
+			if (connexionLyoko.etatConnexion)
+			{
+				SuiteExecution(withErrorMessage);
+			}
+			else if (withErrorMessage)
+			{
+				MSG.Aff("connexionLyokoNeeded", MSGcolor.grey);
+			}
+		}
+		else
+		{
+			SuiteExecution(withErrorMessage);
+		}
+	}
+
+	/// <summary>
+	/// Returns true when the command was "min" or "max" with exactly two values, even if the window
+	/// was closed and only the message was shown. false lets the caller try other commands.
+	/// </summary>
+	public bool OnCmd_MinMax(string cutValeur0, int valuesCount)
+	{
+		if (valuesCount == 2)
+		{
+			if (cutValeur0 == "min")
+			{
+				if (IsOpen())
+				{
+					Minimiser();
+				}
+				else
+				{
+					GestionnaireProcedures.Msg_pas_init_sansNom();
+				}
+				return true;
+			}
+			if (cutValeur0 == "max")
+			{
+				if (IsOpen())
+				{
+					Maximiser();
+				}
+				else
+				{
+					GestionnaireProcedures.Msg_pas_init_sansNom();
+				}
+				return true;
+			}
+		}
+		return false;
+	}
+
+	public virtual void OnCmd_Stop()
+	{
+		Debug.Log("No implementation of OnCmd_Stop on: " + fenetre.nf);
+	}
+
+	public virtual void OnOpenFinished()
+	{
+		if (canDoKeyboardFocus)
+		{
+			GiveKeyboardFocus();
+		}
+	}
+
+	/// <summary>
+	/// Called every frame. Each time the 0.5 s timer fires, it reopens one window, so windows come
+	/// back one at a time. Plain windows are all reopened before any com card, and the timer stops
+	/// once both queues are empty.
+	/// </summary>
+	public static void Reboot_reOpenUpdate()
+	{
+		if (T_reOpenAll.incrementReach())
+		{
+			if (reopenOnReboot.Count >= 1)
+			{
+				reopenOnReboot[0].Ouvrir(fromReboot: true);
+				reopenOnReboot.RemoveAt(0);
+			}
+			else
+			{
+				reopenOnReboot.Clear();
+				if (reopenOnReboot_comCards.Count >= 1)
+				{
+					ActionsComCarte.OpenFor(reopenOnReboot_comCards[0], fromReboot: true);
+					reopenOnReboot_comCards.RemoveAt(0);
+				}
+				else
+				{
+					reopenOnReboot_comCards.Clear();
+					T_reOpenAll.Stop();
+				}
+			}
+		}
+		// The reboot window is pushed to the front every frame while it is visible, so reopened
+		// windows never cover it.
+		if (reboot.IsVisible())
+		{
+			reboot.PushFront();
+		}
+	}
+
+	public static void RazTimerReOpen()
+	{
+		T_reOpenAll.Reset();
+	}
+
+	public virtual void RazFrom_Rvlp()
+	{
+	}
+
+	public virtual void UpdateTimers()
+	{
+	}
+
+	public virtual void UpdateTimersFast()
+	{
+	}
+
+	public virtual void BeforeClosingOnReboot()
+	{
+	}
+
+	public virtual void OnGiveKeyboardFocus()
+	{
+	}
+
+	public virtual void PushFront(bool callFromWindow = false)
+	{
+		if (!callFromWindow)
+		{
+			fenetre.PushFront();
+		}
+	}
+
+	public bool IsVisible()
+	{
+		return fenetre.content.visible;
+	}
+
+	public void Minimiser(bool manual = true)
+	{
+		fenetre.Minimiser(manual);
+	}
+
+	public virtual void KillKeyboardFocus()
+	{
+		if (FenetreFocusManager.GetCurrent() == this)
+		{
+			Debug.Log("kill focus from " + fenetre.nf);
+			FenetreFocusManager.SetCurrent(null);
+			SetKeyboardFocus(onOff: false);
+			OnKillKeyboardFocus();
+		}
+	}
+
+	/// <summary>
+	/// Skipped while a user report is being written, so keystrokes go to the report form. Focus is
+	/// handed over only when it moves to a different open window that accepts focus: all other
+	/// focus is cleared first, then the window is brought to the front.
+	/// </summary>
+	public virtual void GiveKeyboardFocus()
+	{
+		if ((bool)UserReportingScript.instance && UserReportingScript.instance.isCreatingUserReport)
+		{
+			return;
+		}
+		if (FenetreFocusManager.GetCurrent() != this && IsOpen() && canDoKeyboardFocus)
+		{
+			KillAllKeyboardFocus();
+			Debug.Log("give focus on " + fenetre.nf);
+			FenetreFocusManager.SetCurrent(this);
+			SetKeyboardFocus(onOff: true);
+			OnGiveKeyboardFocus();
+			PushFront();
+		}
+	}
+
+	/// <summary>
+	/// Moves keyboard focus to the next fully open focusable window after the current one, in
+	/// registration order. If nothing has focus, the first such window gets it. If the current one
+	/// is last, the second loop wraps around to the first open focusable window other than it. If
+	/// the current holder is not a focusable window in the list, nothing happens.
+	/// </summary>
+	public static void GiveFocus()
+	{
+		bool flag = false;
+		foreach (ActionsF item in liste)
+		{
+			if (!item.canDoKeyboardFocus)
+			{
+				continue;
+			}
+			if (item == FenetreFocusManager.GetCurrent())
+			{
+				flag = true;
+			}
+			else if (flag || FenetreFocusManager.GetCurrent() == null)
+			{
+				if (item.IsOpen(completely: true))
+				{
+					Debug.Log("FocusNew: " + item.fenetre.nf);
+					item.GiveKeyboardFocus();
+					return;
+				}
+			}
+		}
+		if (!flag)
+		{
+			return;
+		}
+		foreach (ActionsF item2 in liste)
+		{
+			if (item2 != FenetreFocusManager.GetCurrent() && item2.canDoKeyboardFocus && item2.IsOpen(completely: true))
+			{
+				Debug.Log("FocusNext: new : " + item2.fenetre.nf);
+				item2.GiveKeyboardFocus();
+				break;
+			}
+		}
+	}
+
+	public static void KillAllKeyboardFocus()
+	{
+		foreach (ActionsF item in liste)
+		{
+			item.KillKeyboardFocus();
+		}
+	}
+
+	public void UpdateName()
+	{
+		fenetre.UpdateName(true);
+	}
+
+	public virtual void OnKillKeyboardFocus()
+	{
+	}
+
+	public void DoKeyboardShortcuts()
+	{
+		// Shortcuts run only when no user report is being edited (or one is being submitted), and
+		// when neither pause mode nor an agenda update is active.
+		if ((!UserReportingScript.instance || !(UserReportingScript.instance.CurrentUserReport != null) || UserReportingScript.instance.IsSubmitting()) && !IFSCL.VarG.modePauseRebootRVLP && !IFSCL.VarG.modePause && !Agenda.Instance.updating)
+		{
+			OnKeyboardShortcuts();
+		}
+	}
+
+	public virtual void OnKeyboardShortcuts()
+	{
+	}
+
+	private void SetKeyboardFocus(bool onOff)
+	{
+		fenetre.SetKeyboardFocus(onOff);
+	}
+
+	public void Rotate90()
+	{
+		fenetre.gameObject.transform.rotation = Quaternion.Euler(0f, 0f, 90f);
+	}
+
+	public virtual void KeepKeyboardFocus()
+	{
+	}
+
+	public bool isTailleReduite()
+	{
+		return fenetre.tailleReduite;
+	}
+
+	public virtual void OnOpenCall()
+	{
+	}
+
+	public void agrandirTaille(bool manual = true)
+	{
+		fenetre.AgrandirTaille(manual);
+	}
+
+	/// <summary>
+	/// Counts windows in etat 1 or 2, so windows that are only partly open are included.
+	/// </summary>
+	public static int GetTotalOpenedWindows()
+	{
+		int num = 0;
+		foreach (ActionsF item in liste)
+		{
+			if (item.IsOpen())
+			{
+				num++;
+			}
+		}
+		return num;
+	}
+
+	public virtual void Initialisation(FContentPrefab fenetreGameObject)
+	{
+		fenetreGameObject.logicAction = this;
+	}
+
+	public virtual void SkipFromClock()
+	{
+	}
+
+	public static void SkipAllFromClock()
+	{
+		foreach (ActionsF item in liste)
+		{
+			item.SkipFromClock();
+		}
+	}
+
+	public static void SetAllFlashBackFalse()
+	{
+		foreach (ActionsF item in liste)
+		{
+			item.isFlashbackAvailable = false;
+		}
+	}
+
+	public static void CloseAll_Debug()
+	{
+		foreach (ActionsF item in liste)
+		{
+			item.Fermer();
+		}
+	}
+
+	public static void OpenAllByReboot()
+	{
+		T_reOpenAll.Start();
+	}
+
+	/// <summary>
+	/// Records which open windows to bring back, then closes them. Com cards are queued by name,
+	/// because they are reopened through ActionsComCarte.OpenFor. Transition scan cards and
+	/// individual scanner windows are closed but never queued. The com card queue is not cleared
+	/// here, so names from an earlier reboot stay queued until Reboot_reOpenUpdate uses them up.
+	/// </summary>
+	public static void CloseAllByReboot()
+	{
+		reopenOnReboot.Clear();
+		foreach (ActionsF item in liste)
+		{
+			if (!item.IsOpen())
+			{
+				continue;
+			}
+			if (item is ActionsComCarte)
+			{
+				ActionsComCarte actionsComCarte = (ActionsComCarte)item;
+				reopenOnReboot_comCards.Add(actionsComCarte.nom);
+			}
+			else if (item is ActionsCarteScann)
+			{
+				if (!((ActionsCarteScann)item).isTransitionCard)
+				{
+					reopenOnReboot.Add(item);
+				}
+			}
+			else if (!(item is ActionsScannerIndiv))
+			{
+				reopenOnReboot.Add(item);
+			}
+			item.Fermer(fromReboot: true);
+		}
+	}
+
+	public virtual void Raz_FromRestart()
+	{
+	}
+
+	/// <summary>
+	/// For memoireLG with a selected entry, this opens the window once in the first if and then
+	/// again in the final else, since memoireLG is not a virtual shell. A shell flagged to reopen
+	/// as connected reconnects directly instead of opening through the window.
+	/// </summary>
+	public void Ouvrir(bool fromReboot = false)
+	{
+		if (fromReboot && this == memoireLG && memoireLG.LwSelected != null)
+		{
+			fenetre.Ouvrir(false);
+		}
+		if (fromReboot && GetType() == typeof(ActionsVirtualShell))
+		{
+			ActionsVirtualShell actionsVirtualShell = this as ActionsVirtualShell;
+			if (actionsVirtualShell.reopenAsConnectedAfterReboot)
+			{
+				actionsVirtualShell.TryFastConnexion(forceBypassDelay: true);
+				actionsVirtualShell.reopenAsConnectedAfterReboot = false;
+			}
+			else
+			{
+				fenetre.Ouvrir(false);
+			}
+		}
+		else
+		{
+			fenetre.Ouvrir(false);
+		}
+	}
+
+	/// <summary>
+	/// Opens the window only from the closed state (etat 0); any other state counts as already open
+	/// and can report it, along with the linked procedure's message.
+	/// </summary>
+	public virtual void SuiteExecution(bool withErrorMessage = true)
+	{
+		if (etat == 0)
+		{
+			fenetre.Ouvrir(withErrorMessage);
+			return;
+		}
+		if (withErrorMessage)
+		{
+			MSG.AffDejaOuvert(fenetre.nf, MSGcolor.blue);
+			if (procedureLink != null)
+			{
+				procedureLink.Msg_deja_init();
+			}
+		}
+	}
+
+	public virtual void OnCmd_Exe()
+	{
+		Debug.Log("No implementation of OnCmd_Exe on: " + fenetre.nf);
+	}
+
+	public void reduireTaille(bool manual = true)
+	{
+		fenetre.ReduireTaille(manual);
+	}
+
+	public void Maximiser(bool manual = true)
+	{
+		fenetre.Maximiser(manual);
+	}
+
+	public virtual void OnOpenStarted()
+	{
+	}
+
+	public void Fermer(bool fromReboot = false)
+	{
+		fenetre.Fermer(fromReboot);
+	}
+
+	public virtual void OnCloseStarted()
+	{
+	}
+
+	public void Unhide()
+	{
+		fenetre.content.RendreVisible();
+	}
+
+	public virtual void OnCloseFinished()
+	{
+	}
+
+	public void Repositionner(Vector2 av)
+	{
+		fenetre.gameObject.transform.localPosition = av;
+	}
+
+	public GameObject GetBarreHaute()
+	{
+		return fenetre.barreh;
+	}
+
+	public GameObject GetBarreBasse()
+	{
+		return fenetre.barreb;
+	}
+
+	public void UnhideComplete()
+	{
+		fenetre.gameObject.SetActive(value: true);
+	}
+
+	public void HideComplete()
+	{
+		fenetre.gameObject.SetActive(value: false);
+	}
+
+	public void ChangerTailleOriginelle(float width, float height, bool directChange = true, bool beforeOpening = false)
+	{
+		fenetre.ChangerTailleOriginelle(width, height, directChange, beforeOpening);
+	}
+
+	public static void CloseAll_FromRvlp()
+	{
+		// The loop starts at index 1, so the first registered window (anomalie0) is never removed
+		// by a rewind. Debug, kadikeon, terminal and clock windows are always kept, and in mission
+		// mode nothing is removed at all.
+		for (int i = 1; i < liste.Count; i++)
+		{
+			if (!(liste[i] is ActionsDebug) && !(liste[i] is ActionsKadikeon) && !(liste[i] is ActionsTerminal) && !(liste[i] is ActionsHorloge) && !IFSCL.VarG.ModeMission)
+			{
+				liste[i].fenetre.suppression(true);
+			}
+		}
+		// Kept windows that were minimised are brought back to full size so they stay usable after
+		// a rewind.
+		if (kadikeon.fenetre.minimized)
+		{
+			kadikeon.Maximiser();
+		}
+		if (terminal.fenetre.minimized)
+		{
+			terminal.Maximiser();
+		}
+	}
+
+	public void CloseFromClock()
+	{
+		fenetre.suppression(true);
+	}
+
+	public virtual void OnSkidDemater()
+	{
+	}
+
+	public void Hide()
+	{
+		fenetre.content.RendreInvisible();
+	}
+
+	/// <summary>
+	/// Stops running DOTween animations on both the content and the frame so they cannot override
+	/// the size set below.
+	/// </summary>
+	public void KillWindowTweenCarthage()
+	{
+		fenetre.content.gameObject.transform.GetComponent<RectTransform>().DOKill();
+		fenetre.content.gameObject.transform.GetComponent<RectTransform>().transform.DOKill();
+		fenetre.GetComponent<RectTransform>().DOKill();
+		fenetre.openHauteur = 200f;
+		fenetre.openLargeur = 350f;
+		// Vector2.Set here acts on the copy returned by the sizeDelta getter, so these two lines
+		// leave both RectTransforms unchanged; only openHauteur and openLargeur above take effect.
+		fenetre.content.gameObject.transform.GetComponent<RectTransform>().sizeDelta.Set(350f, 200f);
+		// Same as the line above: this sets a struct copy and the window's own sizeDelta keeps its
+		// value.
+		fenetre.GetComponent<RectTransform>().sizeDelta.Set(350f, 0f);
+	}
+
+	/// <summary>
+	/// Each entry is put before the earlier text, so lines come out in reverse registration order,
+	/// as "name=x,y" with the coordinates rounded.
+	/// </summary>
+	public static string GetListOfWindowPositions()
+	{
+		string text = "";
+		foreach (ActionsF item in liste)
+		{
+			if (item != null && item.fenetre != null)
+			{
+				RectTransform rectTransform = item.fenetre.GetComponent<RectTransform>();
+				text = item.fenetre.name.Replace("Fenetre_", "") + "=" + Mathf.Round(rectTransform.localPosition.x) + "," + Mathf.Round(rectTransform.localPosition.y) + "\n" + text;
+			}
+		}
+		return text;
+	}
+
+	public void OnDoubleClick()
+	{
+		GiveKeyboardFocus();
+	}
+
+	public virtual void OnCryptoStart()
+	{
+		Debug.Log("No implementation of CryptoStart on: " + fenetre.nf);
+	}
+
+	public virtual void OnCryptoComplete()
+	{
+		Debug.Log("No implementation of CryptoComplete on: " + fenetre.nf);
+	}
+
+	public virtual void OnCompleteScannerIndiv()
+	{
+	}
+
+	public virtual bool CanReceiveCrypto()
+	{
+		Debug.Log("No implementation of CanReceiveCrypto on: " + fenetre.nf);
+		return false;
+	}
+
+	public virtual bool AskForEnergy()
+	{
+		return false;
+	}
+}

@@ -1,0 +1,17 @@
+using PreLW;
+using JetBrains.Annotations;
+using UnityEngine;
+using DG.Tweening;
+using FullSerializer;
+using LyokoModsManager;
+using System.Runtime.CompilerServices;
+#pragma warning disable CS0162
+public class ActionsTemplate : ActionsF
+{
+    /// <summary>
+    /// Adds no behaviour; all settings come from these base constructor arguments.
+    /// </summary>
+    public ActionsTemplate() : base(0, 0, "unnamed", false, false, OSTarget.supercomputer)
+	{
+	}
+}

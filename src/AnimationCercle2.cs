@@ -1,0 +1,9 @@
+using _NonObfusquable.AI;
+using UnityEngine;
+
+/// <summary>
+/// Empty component; it adds no behaviour to the object it sits on.
+/// </summary>
+public class AnimationCercle2 : MonoBehaviour
+{
+}

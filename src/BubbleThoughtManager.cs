@@ -1,0 +1,57 @@
+using UnityEngine;
+using UnityEngine.UI;
+using DG.Tweening;
+
+/// <summary>
+/// Singleton display of a thought bubble; the static entry points read instance and assume Start
+/// has already run.
+/// </summary>
+public class BubbleThoughtManager : MonoBehaviour {
+
+	public GameObject	contentX;
+	public CanvasGroup	canvasGroup;
+	public	Text		txt;
+
+
+	public	static	BubbleThoughtManager	instance;
+
+	// Use this for initialization
+	void Start () {
+		contentX.SetActive (false);
+		instance = this;
+	}
+
+	public static void	OnSubtitleCalled()
+	{
+		if (instance == null)
+			return;
+		if (instance.contentX.activeSelf)
+		{
+			instance.canvasGroup.DOKill ();
+			// Replaces the running fade-out with a 0.1s fade after 5s.
+			instance.canvasGroup.DOFade (0, 0.1f).SetDelay(5).OnComplete (() => instance.contentX.SetActive (false));
+		}
+	}
+
+	public static void Kill()
+	{
+		instance.canvasGroup.DOKill ();
+		instance.contentX.SetActive (false);
+	}
+
+	public static void DoDisplay(string bubbleID)
+	{
+		// Killing first stops a pending fade-out from hiding a bubble that is being shown again.
+		instance.canvasGroup.DOKill ();
+		if (!instance.contentX.activeSelf)
+		{
+			instance.contentX.SetActive (true);
+			instance.canvasGroup.alpha = 0;
+		}
+		instance.canvasGroup.DOFade (1, 0.2f);
+		instance.txt.text = MSG.GetBubbleThought (bubbleID);
+		// Runs alongside the 0.2s fade-in and takes over after its 5s delay, so the bubble fades
+		// out over 1s.
+		instance.canvasGroup.DOFade (0, 1).SetDelay (5).OnComplete (() => instance.contentX.SetActive (false));
+	}
+}

@@ -1,0 +1,91 @@
+using System.Collections.Generic;
+using System.Linq;
+using UnityEngine;
+
+/// <summary>
+/// Base type for a game faction; each instance must call Init once to register itself in liste and
+/// get its energy supply.
+/// </summary>
+public class Camps {
+    public Camp camp;
+
+    public virtual bool HasTourActive_OutsideLyoko() {
+        return Tour.IsThereActiveOutsideLyoko(camp);
+    }
+
+    public virtual bool HasTourActive() {
+        return Tour.IsThereActive(camp);
+    }
+
+    public Color towerColorVmap, towerColorSuperscan, towerColorSuperscanFresnel, towerColorUHD;
+
+    public string nom;
+    public string nomTraduit;
+
+
+    public static List<Camps> liste = new List<Camps>();
+
+    public static Xana xana = new Xana(Camp.XANA);
+    public static Jeremie jeremie = new Jeremie(Camp.JEREMIE);
+    public static Neutre neutre = new Neutre(Camp.NEUTRE);
+    public static Franz franz = new Franz(Camp.HOPPER);
+    public EnergieFournisseur energyManager;
+    public int tauxEnergieInitial;
+
+    public void Init(int tauxEnergieInitiale, Camp campEnergieFournisseur, string newName, Color setColor_HDR, Color setColorSPS_HDR, Color32 setColorSPS_Fresnel, Color setColor_UHD_HDR) {
+        // Only "xana" and "franz" keep the raw name as display name; every other name is looked up
+        // through MSG.
+        nom = newName; if (nom != "xana" && nom != "franz") nomTraduit = MSG.GetName(nom); else nomTraduit = nom;
+        energyManager = new EnergieFournisseur(campEnergieFournisseur);
+        energyManager.SetValue(tauxEnergieInitiale);
+        tauxEnergieInitial = tauxEnergieInitiale;
+
+        // Registration happens inside Init, so UpdateTimers and GetByName never see a faction
+        // whose Init has not run.
+        Camps.liste.AddMany(this);
+        towerColorVmap = (setColor_HDR);
+        towerColorSuperscan = (setColorSPS_HDR);
+        towerColorSuperscanFresnel = (setColorSPS_Fresnel);
+        towerColorUHD = setColor_UHD_HDR;
+    }
+
+    public virtual void ActiverTour(int numTour = 0, bool immediat = false, TowerTypeAttack forcedAttaque = TowerTypeAttack.nothing) {
+    }
+
+    public virtual void UpdateTimer()
+    {
+    }
+
+    public static void UpdateTimers() {
+        foreach (Camps c in Camps.liste)
+            c.UpdateTimer();
+    }
+
+    public Tour[] GetActivatedTowers() {
+        List<Tour> toursList = new List<Tour>();
+
+        // Collects towers activated by Camp.JEREMIE whichever faction this is called on.
+        foreach (Tour t in Tour.liste)
+            if (t.IsActivatedBy(Camp.JEREMIE))
+                toursList.Add(t);
+        return toursList.ToArray();
+    }
+
+    public void controlerLLOpposante()
+    {
+    }
+
+
+    /// <summary>
+    /// Returns the first registered faction with the given side; an unregistered side falls back to
+    /// neutre rather than null.
+    /// </summary>
+    public static Camps GetByName(Camp campSearch) {
+        foreach (Camps c in Camps.liste) {
+            if(c.camp == campSearch) {
+                return c;
+            }
+        }
+        return Camps.neutre;
+    }
+}

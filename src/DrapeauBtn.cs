@@ -1,0 +1,10 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+
+/// <summary>
+/// Empty component.
+/// </summary>
+public class DrapeauBtn : MonoBehaviour {
+
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// Adds no members of its own; everything comes from FContentPrefab.
+/// </summary>
+public class FChatPrefab : FContentPrefab
+{
+}

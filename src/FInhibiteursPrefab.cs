@@ -1,0 +1,96 @@
+using UnityEngine;
+using DG.Tweening;
+using System.Collections.Generic;
+
+/*class for running the inhibiteur prefab */
+
+public class FInhibiteursPrefab : FContentPrefab
+{
+    public List<Animator> groupesObj; //anim serie
+    public List<Animator> groupesLink; //link
+    public GameObject ensemble; //enssemble object
+    public int indexCurrentObj = 0;
+    public int indexCurrentLink = 0;
+    public string animType = "Init"; // Init, Unlock, etc
+    /// <summary>
+    /// Static, so the flag is shared by every instance; the last start() call sets it for all.
+    /// </summary>
+    public static bool alreadyUnlocked = false; //if object is already unlocked 
+
+
+    public void callNextLink() //call the next animator in the series
+    {
+
+        if (logicAction.IsOpen(false))
+        {
+            if (indexCurrentLink < groupesLink.Count)
+            {
+                if (groupesLink[indexCurrentLink] != null)
+                {
+                    groupesLink[indexCurrentLink].Play("inhibitorLink" + animType);
+                }
+                // Advances even when the slot is null, so an empty slot is skipped and the
+                // sequence keeps moving.
+                indexCurrentLink += 1;
+
+            }
+            else
+            {
+                // Once every link has been started, later calls fall through to the objects, so
+                // links always finish before any obj plays.
+                callNextObj();
+            }
+
+        }
+    }
+
+
+
+
+
+    public void callNextObj() //call the next animator in the series
+    {
+        if (this.logicAction.IsOpen(false) && indexCurrentObj < groupesObj.Count)
+        {
+            if (this.groupesObj[this.indexCurrentObj] != null)
+            {
+                this.groupesObj[this.indexCurrentObj].Play("inhibitorObj" + this.animType);
+            }
+            this.indexCurrentObj++;
+        }
+    }
+
+
+
+
+
+
+    //OBJ AND LINK ANIM START
+
+    
+
+
+    public void start(string a, bool SETalreadyUnlocked = false)
+    {
+        indexCurrentObj = 0;
+        indexCurrentLink = 0;
+        animType = a;
+        alreadyUnlocked = SETalreadyUnlocked;
+        // Indices reset first so a repeated start replays from the first link.
+        callNextLink();
+    }
+
+
+
+    /* ----------------- method to close the inhibiteurs, once every obj anim has been called ------------------ */
+
+    public void callEndObj()
+    {
+        // Ends only after the obj index has passed every obj, so a null or empty groupesObj ends
+        // at once.
+        if (!alreadyUnlocked && indexCurrentObj >= groupesObj.Count && animType == "Unlock")
+        {
+            ActionsF.inhibiteurs.unlockEnd();
+        }
+    }
+}

@@ -1,0 +1,5 @@
+/// <summary>
+/// Adds nothing of its own; all behaviour comes from FContentPrefab.
+/// </summary>
+public class FReloadLwPrefab : FContentPrefab {
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// Adds no members; all behaviour comes from FContentPrefab, and only the type marks it apart.
+/// </summary>
+public class FSkidGaragePrefab : FContentPrefab
+{
+}

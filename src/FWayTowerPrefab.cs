@@ -1,0 +1,9 @@
+using UnityEngine;
+using UnityEngine.Events;
+using UnityEngine.UI;
+using IFSCL;
+
+public class FWayTowerPrefab : FContentPrefab
+{
+	public WayTowerInfoBlock[] infoBlocks;
+}

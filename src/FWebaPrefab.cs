@@ -1,0 +1,8 @@
+using UnityEngine;
+using UnityEngine.Events;
+using UnityEngine.UI;
+using IFSCL;
+
+public class FWebaPrefab : FContentPrefab
+{
+}

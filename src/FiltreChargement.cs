@@ -1,0 +1,20 @@
+using UnityEngine;
+using UnityEngine.UI;
+public class FiltreChargement : MonoBehaviour
+{
+	public Text texte;
+
+	public void Launch()
+	{
+		// Text is set before activation, so the first visible frame already shows it.
+		texte.text = MSG.GetWord("loading") + "...";
+		base.gameObject.SetActive(value: true);
+	}
+	public void Initialisation()
+	{
+		base.gameObject.SetActive(value: false);
+	}
+	public void UpdateText()
+	{
+	}
+}

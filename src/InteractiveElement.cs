@@ -1,0 +1,441 @@
+using UnityEngine;
+
+public class InteractiveElement : MonoBehaviour
+{
+    public static Camera cam;
+    [HideInInspector]
+    public bool doNoRenderMesh_OnDBG;
+    [Header("Item Reference")]
+    public InventoryItem itemRef;
+    public AudioSource audioSource;
+    [Header("OverrideAudio")]
+    public AudioClip audioClip;
+    [Header("Autre")]
+    public InteractiveEventType interactiveEventType;
+    public bool hasSwitchAction;
+    public bool delayableDisplay;
+    public bool useRigidBody;
+    public PointerType overrideDefaultPointerOnHover;
+    public bool isOpen = false;
+    [HideInInspector]
+    public float baseY = 0;
+    public bool instanceIsDamaged = false;
+    public GameObject damageParticles;
+
+    public static GameObject lastHoveredObject = null;
+
+	[Header("Narrative")]
+    public MissionObjective[] completeObjectiveOnRepair;
+
+    public static void ForceKillCursor()
+    {
+        KillLastHoveredObject();
+        CursorManager.Check();
+        
+    }
+
+    public virtual void Start()
+    {
+        if (audioSource)
+        {
+            // The clip assigned on the AudioSource becomes the override clip, so the item's
+            // default open/close clips are used only when the source has no clip.
+            audioClip = audioSource.clip;
+        }
+
+        if (useRigidBody && !gameObject.GetComponent<Rigidbody>())
+        {
+            gameObject.AddComponent<Rigidbody>();
+        }
+    }
+
+    public virtual void SwitchOpenClose(bool direct)
+    {
+        Animator animator;
+
+        // These three objects keep their Animator on the parent transform, so the lookup goes one
+        // level up; renaming them silently switches to the object's own Animator. Open and Close
+        // repeat this rule.
+        if (gameObject.name.Contains("elevatorLockBox") || gameObject.name.Contains("commandBoxSlider") || gameObject.name.Contains("masterBoxCap"))
+            animator = transform.parent.GetComponent<Animator>();
+        else
+            animator = GetComponent<Animator>();
+
+        int v_startAnimPos = 0;
+        if (direct)
+        {
+            v_startAnimPos = 1;
+        }
+        
+        if (isOpen)
+        {
+
+            // Close re-checks isOpen and flips it, so the toggle state stays owned by Open/Close
+            // logic.
+            Close(direct);
+        }
+
+        else
+        {
+            isOpen = true;
+
+            // A normalized start time of 1 jumps straight to the end pose of "open", so a direct
+            // call snaps open without playing the motion; 0 plays it from the start.
+            animator.Play("open", 0, v_startAnimPos);
+
+            if (!direct)
+            {
+                if (audioSource)
+                {
+                    if (audioClip != null)
+                    {
+                        audioSource.PlayOneShot(audioClip);
+                    }
+                    else
+                    {
+                        audioSource.PlayOneShot(itemRef.audioClip_Open);
+
+                    }
+                }
+            }
+
+        }
+    }
+
+    public virtual void RepairInstance(bool direct=false)
+    {
+        instanceIsDamaged = false;
+
+        // Null entries are skipped, and only objectives that are part of the current game and not
+        // yet completed are completed, so repeated repairs do not complete one twice.
+        foreach (MissionObjective m in completeObjectiveOnRepair)
+        {
+            if (m != null) {
+                if (m.IsAddedToCurrentGame() && !m.completed) {
+                    m.Complete();
+                }
+            }
+        }
+
+        if (damageParticles)
+        {
+            damageParticles.SetActive(false);
+        }
+
+        // A direct repair, like a direct open or close, is silent.
+        if (!direct)
+        {
+            if (audioSource)
+            {
+                audioSource.PlayOneShot(itemRef.audioClip_Repair);
+            }
+        }
+    }
+
+    public void SetAudioClip(AudioClip a)
+    {
+        this.audioClip = a;
+    }
+
+    public virtual void Awake()
+    {
+        // An interactive source that plays on awake would sound at scene load, so the whole object
+        // is deactivated and logged instead.
+        if (audioSource && audioSource.playOnAwake)
+        {
+            Debug.LogError("DISABLE " + gameObject.name + " BECAUSE PLAY ON AWAKE ACTIVATED");
+            gameObject.SetActive(false);
+        }
+
+        if (delayableDisplay && gameObject.GetComponent<Displayable>() == null)
+        {
+            gameObject.AddComponent<Displayable>();
+        }
+
+        if (doNoRenderMesh_OnDBG && gameObject.GetComponent<TargetMarker>() == null)
+        {
+            gameObject.AddComponent<TargetMarker>();
+        }
+
+        // Particles are first hidden unconditionally, then re-shown only for a damaged instance,
+        // so the scene state matches instanceIsDamaged whatever the prefab had active.
+        if (damageParticles)
+        {
+            damageParticles.SetActive(false);
+        }
+
+        if (instanceIsDamaged)
+        {
+            // This dereferences damageParticles without the null check above, so a damaged
+            // instance needs particles assigned.
+            damageParticles.SetActive(true);
+        }
+
+        // The starting local height is recorded for these elevator buttons only; other objects
+        // keep baseY at 0.
+        if (name.ToLower().Contains("elevatorpushbox"))
+        {
+            baseY = transform.localPosition.y;
+        }
+        
+        if (name== "elevatorExtBoxButton")
+        {
+            baseY = transform.localPosition.y;
+        }
+
+    }
+
+    public void DebugLog(string s)
+    {
+        Debug.Log(s);
+    }
+
+    public void OnMouseEnter()
+    {
+        if (FiltresSystem.instance && FiltresSystem.instance.IsTransitionRoomScreenVisible()) {return; }
+        
+        // Only a hit within 4 units on the interact layer mask starts a hover; the hit itself is
+        // not checked against this object.
+        if (!Physics.Raycast(cam.transform.position, cam.transform.forward, out RaycastHit hit, 4f, LayerMaskParameterList.instance.interactLayerMask.value))
+        {
+            return;
+        }
+
+        if (RealPlayerParameters.instance == null) { return; }
+        if (RealWorldCanvas.instance.IsGainOverlayVisible()) { return; }
+
+        // Re-entering the object already hovered does nothing, so the pointer is set once per
+        // hover.
+        if (lastHoveredObject == null || lastHoveredObject != gameObject)
+        {
+            lastHoveredObject = gameObject;
+
+            // With no itemRef the object is still recorded as hovered, but no pointer or name is
+            // shown.
+            if (itemRef != null)
+            {
+                if (overrideDefaultPointerOnHover != PointerType.None)
+                {
+                    RealWorldCanvas.instance.SetPointerType(overrideDefaultPointerOnHover, GetTranslatedName());
+                }
+
+                else
+                {
+                    RealWorldCanvas.instance.SetPointerType(this.itemRef.pointerOnHover, GetTranslatedName());
+                }
+            }
+            
+        }
+
+
+    }
+
+    public virtual string GetTranslatedName()
+    {
+        return itemRef.GetTranslatedName(this);
+    }
+
+    public static void KillLastHoveredObject()
+    {
+		
+        RealWorldCanvas.instance.SetPointerType(PointerType.None,"");
+
+        lastHoveredObject = null;
+    }
+
+    public void OnMouseOver()
+    {
+        if (RealPlayerParameters.instance == null) { return; }
+        if (RealWorldCanvas.instance.IsGainOverlayVisible()) { return; }
+
+        if (FiltresSystem.instance && FiltresSystem.instance.IsTransitionRoomScreenVisible()) {return; }
+        // Mouse-over re-evaluates reach every frame, using the same 4-unit limit as the hover
+        // raycast, so walking away or closer ends or starts the hover without the cursor leaving
+        // the collider.
+        if (Vector3.Distance(cam.transform.position, transform.position) > 4f)
+        {
+            if (lastHoveredObject == gameObject)
+            {
+                OnMouseExit();
+            }
+        }
+        else
+        {
+            if (lastHoveredObject != gameObject)
+            {
+                OnMouseEnter();
+            }
+        }
+           
+        
+        if (lastHoveredObject != null)
+        {
+            Debug.DrawLine(cam.transform.position, lastHoveredObject.transform.position, Color.cyan);
+                
+        }
+    }
+
+    public void OnMouseExit()
+    {
+        if (RealPlayerParameters.instance == null) { return; }
+        if (RealWorldCanvas.instance.IsGainOverlayVisible()) { return; }
+
+        if (lastHoveredObject == gameObject)
+        {
+            KillLastHoveredObject();
+        }
+    }
+
+    public virtual void OnClick()
+    {
+        // The event runs before the open/close toggle, the observation view and the sound.
+        InteractiveEvent.Execute(this);
+        
+        if(hasSwitchAction)
+            SwitchOpenClose(false);
+        
+        if (itemRef != null && itemRef.IsPickable())
+        {
+            RealWorldCanvas.instance.DisplayInventoryObservation(itemRef, gameObject);
+        }
+
+        if (audioSource)
+        {
+            // Play uses the AudioSource's own clip, separate from the PlayOneShot in the toggle,
+            // so both can sound on one click.
+            audioSource.Play();
+        }
+        
+        Debug.Log("onClick " + gameObject.name);
+    }
+
+    public virtual void Open(bool direct)
+    {
+       
+        Animator animator;
+
+        if (gameObject.name.Contains("elevatorLockBox") || gameObject.name.Contains("commandBoxSlider") || gameObject.name.Contains("masterBoxCap"))
+            animator = transform.parent.GetComponent<Animator>();
+        else
+            animator = GetComponent<Animator>();
+
+        if (isOpen)
+        {
+            return;
+        }
+
+        int v_startAnimPos = 0;
+        if (direct)
+        {
+            v_startAnimPos = 1;
+        }
+
+        isOpen = true;
+
+        animator.Play("open", 0, v_startAnimPos);
+        
+        if (!direct)
+        {
+            if (audioSource)
+            {
+                if (audioClip != null)
+                {
+                    audioSource.PlayOneShot(audioClip);
+                }
+                else
+                {
+                    audioSource.PlayOneShot(itemRef.audioClip_Open);
+
+                }
+            }
+        }
+    }
+
+    public bool CanRepair()
+    {
+        return itemRef.CanRepair();
+        
+    }
+
+    public virtual void DamageInstance(bool direct = false)
+    {
+        // The direct flag is unused here; damage never plays a sound.
+        instanceIsDamaged = true;
+        if (damageParticles)
+        {
+            damageParticles.SetActive(true);
+        }
+    }
+
+    public virtual void Close(bool direct)
+    {
+        
+        Animator animator;
+
+        if (gameObject.name.Contains("elevatorLockBox") || gameObject.name.Contains("commandBoxSlider") || gameObject.name.Contains("masterBoxCap"))
+            animator = transform.parent.GetComponent<Animator>();
+        else
+            animator = GetComponent<Animator>();
+
+        if (!isOpen)
+        {
+            return;
+        }
+
+        int v_startAnimPos = 0;
+        if (direct)
+        {
+            v_startAnimPos = 1;
+        }
+        
+        isOpen = false;
+        
+
+        animator.Play("close", 0, v_startAnimPos);
+        
+        if (!direct)
+        {
+            if (audioSource)
+            {
+                if (audioClip != null)
+                {
+                    audioSource.PlayOneShot(audioClip);
+                }
+                else
+                {
+                    audioSource.PlayOneShot(itemRef.audioClip_Close);
+                }
+            }
+        }
+    }
+    
+    public void OnMouseClick()
+    {
+        // A click only acts on the object currently hovered, which enforces the reach and overlay
+        // checks done on hover.
+        if (lastHoveredObject==gameObject){
+            OnClick();
+        }
+    }
+
+    public void TryRepair()
+    {
+        
+        if(CanRepair())
+        {
+            // Each required part is removed from the inventory before the repair is applied;
+            // CanRepair is expected to confirm they are all present.
+            foreach (InventoryItem item in itemRef.itemsToRepair)
+            {
+                InventoryManager.RemoveItem(item, false);
+            }
+            RepairInstance(false);
+        }
+        
+        else
+        {
+            BubbleThoughtManager.DoDisplay("fuseBlown");
+            
+        }
+    }
+}

@@ -1,0 +1,110 @@
+using System.Collections.Generic;
+using UnityEngine;
+
+public class InventoryManager
+{
+	private static List<InventoryItem> possessedItems = new List<InventoryItem>();
+
+	public static void AddItem(string itemName, bool onlyIfNotInInventory = true)
+	{
+		// The casts force Unity's overloaded equality, so a destroyed item also counts as null and
+		// unknown names are silently ignored.
+		if (!((UnityEngine.Object)InventoryItem.GetByName(itemName) == (UnityEngine.Object)null))
+		{
+			AddItem(InventoryItem.GetByName(itemName), onlyIfNotInInventory);
+		}
+	}
+
+	public static List<InventoryItem> GetPossessedItemList() => possessedItems;
+
+	/// <summary>
+	/// Returns a snapshot, so callers can add or remove items while iterating it; the other getter
+	/// exposes the live list.
+	/// </summary>
+	public static List<InventoryItem> GetPossessedItemList_COPY() => new List<InventoryItem>(possessedItems);
+
+	public static int GetItemPossessedCount() => possessedItems.Count;
+
+	public static void AddItem(InventoryItem _item, bool onlyIfNotInInventory = true)
+	{
+		// With onlyIfNotInInventory false the same item can be held several times, each add
+		// calling OnAddedToPosessions again.
+		if (onlyIfNotInInventory && IsItemPossessed(_item))
+		{
+			UnityEngine.Debug.Log((object)("Inventory // AddItemDuplicate : " + _item.GetTranslatedName(null) + " - already possessed"));
+		}
+		else
+		{
+			possessedItems.Add(_item);
+			_item.OnAddedToPosessions();
+		}
+	}
+
+	public static string GetItemDescrFromID(int _id)
+	{
+		if (_id >= 0 && _id < possessedItems.Count && (UnityEngine.Object)GetPossessedItemFromID(_id) != (UnityEngine.Object)null)
+		{
+			return MSG.GetInventory(GetPossessedItemFromID(_id).nom + "DESCR");
+		}
+		return "item not found";
+	}
+
+	public static void RAZ()
+	{
+		UnityEngine.Debug.Log((object)"Inventory // Clear items");
+		// Clears the list without calling anything on the removed items.
+		possessedItems.Clear();
+	}
+
+	public static void RemoveItem(string itemName, bool allInstances = false)
+	{
+		if ((UnityEngine.Object)InventoryItem.GetByName(itemName) == (UnityEngine.Object)null)
+		{
+			return;
+		}
+		if (allInstances)
+		{
+			// Removes at most 99 copies; any beyond that stay in the list. List.Remove drops only
+			// the first match per call, hence the loop.
+			for (int @int = 0; @int < 99; @int++)
+			{
+				if (possessedItems.Contains(InventoryItem.GetByName(itemName)))
+				{
+					possessedItems.Remove(InventoryItem.GetByName(itemName));
+				}
+			}
+		}
+		else if (possessedItems.Contains(InventoryItem.GetByName(itemName)))
+		{
+			possessedItems.Remove(InventoryItem.GetByName(itemName));
+		}
+	}
+
+	public static bool IsItemPossessed(string itemName)
+	{
+		if ((UnityEngine.Object)InventoryItem.GetByName(itemName) == (UnityEngine.Object)null)
+		{
+			return false;
+		}
+		return possessedItems.Contains(InventoryItem.GetByName(itemName));
+	}
+
+	public static void RemoveItem(InventoryItem item, bool allInstances = false)
+	{
+		RemoveItem(item.nom, allInstances);
+	}
+
+	/// <summary>
+	/// Throws on an index outside 0..Count-1; GetItemDescrFromID checks the range first.
+	/// </summary>
+	public static InventoryItem GetPossessedItemFromID(int _id) => possessedItems[_id];
+
+	public static bool IsItemPossessed(InventoryItem item)
+	{
+		if ((UnityEngine.Object)item == (UnityEngine.Object)null)
+		{
+			return false;
+		}
+		return possessedItems.Contains(item);
+	}
+}

@@ -1,0 +1,134 @@
+using UnityEngine;
+
+public class MainTimer
+{
+    private bool Running;
+    private bool Paused;
+    private bool Stopped;
+
+    public float count;
+    public float speed;
+
+
+    public void Start()
+    {
+        this.Running = true;
+        this.Paused = false;
+        this.Stopped = false;
+    }
+
+
+    public bool IsRunning()
+    {
+        return this.Running;
+    }
+
+
+    public void Reset()
+    {
+        // Stop also zeroes count, so Reset restarts the interval from 0.
+        this.Stop();
+        this.Start();
+    }
+
+
+    public void Pause()
+    {
+        // A stopped timer ignores Pause and UnPause; only Start or Reset brings it back.
+        if (!this.Stopped)
+        {
+            this.Paused = true;
+            this.Running = false;
+        }
+    }
+
+
+    public bool IsPaused()
+    {
+        return this.Paused;
+    }
+
+
+    /// <summary>
+    /// The default 999 is a sentinel: incrementReach never counts while speed equals 999, so a
+    /// timer built without a speed stays inert until setSpeed is called.
+    /// </summary>
+    public MainTimer(float SPEED = 999f)
+    {
+        this.speed = SPEED;
+    }
+
+
+    public void setSpeed(float a)
+    {
+        this.speed = a;
+    }
+
+
+    /// <summary>
+    /// Produces "[T]running/paused/stopped/count/speed", with the flags written by
+    /// TxtFileRecorder.ToString.
+    /// </summary>
+    public string Save()
+    {
+        return string.Concat(new object[]
+        {
+            string.Concat(new string[]
+                {
+                    string.Concat(new string[]
+                    {
+                        "[T]" + TxtFileRecorder.ToString(this.Running),
+                        "/",
+                        TxtFileRecorder.ToString(this.Paused)
+                    }),
+                    "/",
+                    TxtFileRecorder.ToString(this.Stopped)
+                }),
+            "/",
+            this.count
+        }) + "/" + this.speed;
+    }
+
+
+    public void UnPause()
+    {
+        if (!this.Stopped)
+        {
+            this.Paused = false;
+            this.Running = true;
+        }
+    }
+
+
+    public void Stop()
+    {
+        this.Running = false;
+        this.Paused = false;
+        this.Stopped = true;
+        this.count = 0f;
+    }
+
+
+    public bool incrementReach()
+    {
+        // Counting needs Running with Paused and Stopped both clear; a new timer has Running
+        // false, so nothing counts before Start.
+        bool result = !this.Paused && !this.Stopped && this.Running && this.speed != 999f;
+        if (result)
+        {
+            count += Time.deltaTime * Time.timeScale;
+            // Any remainder past speed is dropped on reaching it, so with speed 2 and count 2.03
+            // the next cycle starts from 0, not 0.03.
+            if (count >= speed)
+            {
+                count = 0f;
+                result = true;
+                return result;
+            }
+
+            result = false;
+        }
+
+        return result;
+    }
+}

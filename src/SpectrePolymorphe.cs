@@ -1,0 +1,25 @@
+using UnityEngine;
+
+public class SpectrePolymorphe : AttaqueTour
+{
+    [BBObfuscate]
+    public override void Init(Tour tour, TowerTypeAttack type)
+    {
+        // Set before base.Init runs, so the ghost flag is already in place during the base setup.
+        isSpectre = true;
+        base.Init(tour, type);
+    }
+
+    [BBObfuscate]
+    public override void Renforcer(Camps campORIGINE = null)
+    {
+        base.Renforcer(campORIGINE);
+        UpdateLockAscenseur();
+    }
+
+    [BBObfuscate]
+    public static void UpdateLockAscenseur()
+    {
+       
+    }
+}

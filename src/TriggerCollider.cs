@@ -1,0 +1,82 @@
+using UnityEngine;
+
+public class TriggerCollider : MonoBehaviour
+{
+	public LyokoElement linkedLyokoElement;
+
+	public CityObject linkedCityObject;
+
+	public virtual void OnMouseUpRaycast()
+	{
+		// Unity's null check also treats a destroyed element as absent; then the city object must
+		// be set.
+		if (linkedLyokoElement)
+		{
+			linkedLyokoElement.OnMouseUpRaycast();
+		}
+		else
+		{
+			linkedCityObject.OnMouseUpRaycast();
+		}
+	}
+
+	public virtual void OnMouseExitRaycast()
+	{
+		if (linkedLyokoElement)
+		{
+			linkedLyokoElement.OnMouseExitRaycast();
+		}
+		else
+		{
+			linkedCityObject.OnMouseExitRaycast();
+		}
+	}
+
+	public void Update()
+	{
+		// Waits for scene init, since the camera is read through the scene instance.
+		if (IFSCL.GameScene.initEnd && (bool)linkedLyokoElement && linkedLyokoElement.elementType == ElementTypes.LyokoGuide)
+		{
+			// Scale is a tenth of the camera distance, clamped to 0.6..3; a guide 20 units away
+			// gets scale 2, one 3 units away stays 0.6.
+			float num = Vector3.Distance(IFSCL.GameScene.Instance.strategyCam.gameObject.transform.position, base.transform.position) * 0.1f;
+			if (num < 0.6f)
+			{
+				num = 0.6f;
+			}
+			if (num > 3f)
+			{
+				num = 3f;
+			}
+			base.transform.localScale = new Vector3(num, num, num);
+		}
+	}
+
+	public virtual void OnMouseOverRaycast()
+	{
+		if (linkedLyokoElement)
+		{
+			linkedLyokoElement.OnMouseOverRaycast();
+		}
+		else
+		{
+			linkedCityObject.OnMouseOverRaycast();
+		}
+	}
+
+	/// <summary>
+	/// Unlike the other handlers, press is sent to both targets when both are linked, not only to
+	/// the element.
+	/// </summary>
+	public virtual void OnMouseDownRaycast(bool isDoubleClick, bool isRight, bool isLeft)
+	{
+		if ((bool)linkedLyokoElement)
+		{
+			linkedLyokoElement.OnMouseDownRaycast(isDoubleClick, isRight, isLeft);
+		}
+		if ((bool)linkedCityObject)
+		{
+			linkedCityObject.OnMouseDownRaycast(isDoubleClick, isRight, isLeft);
+		}
+	}
+}

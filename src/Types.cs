@@ -1,0 +1,516 @@
+/// <summary>
+/// Values take implicit integers from zero in declaration order, so inserting or reordering members
+/// shifts every later value and breaks any stored or serialized number.
+/// </summary>
+public enum ActionInterface
+{
+    /// <summary>
+    /// none is the zero value and is what an unset field of this type holds by default.
+    /// </summary>
+    none,
+    retrieveData,
+    getMaterCode,
+    increaseVehicleRegen,
+    codeLyoko,
+    codeEarth,
+    destroySector,
+    decypherDiary
+}
+
+/// <summary>
+/// None comes first, so it is the default for an unassigned field.
+/// </summary>
+public enum AnomalieInfo
+{
+    None,
+    TimeLeft,
+    VirtualBuild,
+    EnergyTransm,
+    Clonage,
+    Virt
+}
+
+public enum AppearPointType
+{
+    manta,
+    vehicle
+}
+
+public enum AudioRefType
+{
+    music,
+    realSFX,
+    ui
+}
+
+public enum BattletxtType
+{
+    attackName,
+    victoire,
+    defaite,
+    egalite,
+    combat,
+    critic
+}
+
+public enum BossType
+{
+    /// <summary>
+    /// nothing is zero, so an unset BossType defaults to no boss.
+    /// </summary>
+    nothing,
+    xanafiedLw,
+    meduse,
+    gardien,
+    clonePolymorphe
+}
+
+/// <summary>
+/// Members are numbered by position; add new actions at the end so serialized values keep their
+/// meaning.
+/// </summary>
+public enum BtnLineAction
+{
+    IdBased,
+    Mapping,
+    Audio,
+    Display,
+    Options,
+    Inventory,
+    Difficulty,
+    ScreenFolder,
+    DataSecurity,
+    ResetAll,
+    XXX,
+    Save,
+    Quit,
+    Phone,
+    Agenda,
+    Objective,
+    HolomapSound,
+    WaitMode,
+    Back,
+    CustomPref,
+    CustomPrefLoad,
+    CustomPrefAdd,
+    FooterNote,
+    OfficialWebsite,
+    CreatedBy,
+    Start,
+    StoryMode,
+    CustomGame,
+    QuickGame,
+    Credits,
+    DoWait,
+    ConfigStartup,
+    ConfigGenerale,
+    ConfigXanaLyoko,
+    ConfigXanaEarth,
+    ResetWindows,
+    QuitGame,
+    Fullscreen
+}
+
+public enum BtnLineStatus
+{
+    Init,
+    RightClick,
+    LeftClick,
+    Enter,
+    Exit
+}
+
+/// <summary>
+/// XANA is the zero value, so an unset Camp defaults to XANA rather than a neutral side.
+/// </summary>
+public enum Camp
+{
+    XANA,
+    JEREMIE,
+    NEUTRE,
+    HOPPER
+}
+
+public enum CarthageBridgeType
+{
+    arena,
+    keyRoom,
+    elevatorGarage,
+    elevatorDome,
+    tower
+}
+
+public enum CarthagePos
+{
+    /// <summary>
+    /// nothing is the default position when no value has been assigned.
+    /// </summary>
+    nothing,
+    inMaze,
+    inArena,
+    inDomeElevatorRoom,
+    inGarageElevatorRoom,
+    inCoreRoom,
+    inKeyRoom,
+    inTowerRoom,
+    inGarageSkid,
+    inDomeVoid,
+    onDomeBridge
+}
+
+public enum CharacterBase
+{
+    /// <summary>
+    /// none is zero, so an unset CharacterBase names no character.
+    /// </summary>
+    none,
+    kawa,
+    franz,
+    jeremie,
+    aelita,
+    ulrich,
+    odd,
+    yumi,
+    william,
+    jim,
+    delmas,
+    sissi,
+    kiwi,
+    gfranz,
+    gjeremie,
+    gaelita
+}
+
+public enum CineConditionType
+{
+    xxx,
+    canVoiceKawa16,
+    isFusePosessed,
+    keyFactory,
+    isKawaGone,
+    scanner1_hasWorkingFuse
+}
+
+/// <summary>
+/// Events are numbered by position; keep callVoice first and append new kinds at the end so stored
+/// events keep their type.
+/// </summary>
+public enum CineEventType
+{
+    callVoice,
+    callSubtitleOnly,
+    loadScene,
+    teleportPlayerTo,
+    flashAndQuit,
+    callSound,
+    displayObject,
+    disableObject,
+    changeScreenEffect,
+    movePuppetTo,
+    setCondition,
+    endRoomPopup,
+    openCloseScanographe,
+    callVoiceReverb,
+    initRoomPart1,
+    callCutscene,
+    callPopup,
+    callCutsceneDirector,
+    callIndispo,
+    callBubbleThought,
+    addObjective,
+    completeObjective,
+    setMissionGoal
+}
+
+public enum CityObjectType
+{
+    nothing,
+    locator,
+    phone,
+    kadic,
+    forest,
+    hermitage,
+    yumisHouse,
+    electricPowerPlant,
+    petroChemicalPlant,
+    factory
+}
+
+public enum ConfigConsoleType
+{
+    nothing,
+    rvlp,
+    lyoko,
+    garageSkid,
+    skidbladnir,
+    megapod,
+    build
+}
+
+public enum Continent
+{
+    none,
+    europe,
+    africa,
+    northamerica,
+    southamerica,
+    antarctica,
+    oceania,
+    asia,
+    orbitalspace
+}
+
+/// <summary>
+/// S3 is zero and is the default Earth costume.
+/// </summary>
+public enum CostumeEarthType
+{
+    S3,
+    S4,
+    SPORT,
+    SPECIAL1,
+    SPECIAL2,
+    NIGHT
+}
+
+public enum CostumeLyokoType
+{
+    /// <summary>
+    /// S3 is zero and is the default Lyoko costume.
+    /// </summary>
+    S3,
+    S4
+}
+
+/// <summary>
+/// This enum has no empty member, so an unset field of this type holds retrieveData.
+/// </summary>
+public enum DataFluxConfig
+{
+    retrieveData,
+    increaseVehicleRegen,
+    getMaterCodes
+}
+
+public enum DnaModes
+{
+    nothing,
+    confusion,
+    melange,
+    bugEarthCode,
+    manquant,
+    fusion,
+    exchange
+}
+
+public enum ElementTypes
+{
+    nothing,
+    LyokoGuide,
+    Tour,
+    Interface,
+    Limite,
+    Cible,
+    BattleZone,
+    NoVirtZone,
+    JumpPoint,
+    MazeEntry,
+    mazeTarget,
+    Arena,
+    Core,
+    Key,
+    DomeBridge,
+    DomeVoid,
+    SouthPole,
+    GarageSkid,
+    AscenseurDome,
+    AscenseurGarage,
+    TunnelForet,
+    TunnelMontagne,
+    TunnelDesert,
+    TunnelBanquise,
+    InterfaceCarthage,
+    VoidAppearPoint,
+    MazeDisc,
+    CoreDown,
+    CoreTeleporter,
+    DestroyCarthageFx,
+    SkidPod,
+    GarageSkidEntry,
+    SkidbladnirAnchor,
+    GarageAppearPoint,
+    CarthageTower,
+    PodsEntrance,
+    ReplikaMapWorld,
+    ReplikaMapHub
+}
+
+public enum ElevatorStatus
+{
+    isMoving,
+    isAtPrimaryPosition,
+    isAtSecondaryPosition
+}
+
+public enum EnergyTargetType
+{
+    tower,
+    skidbladnir
+}
+
+public enum EnergyTransmitMode
+{
+    solo,
+    combine
+}
+
+public enum FadingStatus
+{
+    none,
+    fadeIn,
+    fadeOut
+}
+
+/// <summary>
+/// nothing is last rather than zero, so an unset FxType holds transporter, not nothing.
+/// </summary>
+public enum FxType
+{
+    transporter,
+    mantaBirth,
+    chuteColumn,
+    cloneAnalysis,
+    blipTower,
+    attack,
+    towerAttacked,
+    towerRegen,
+    teleport,
+    supersmoked,
+    towerExpulsion,
+    destructionCarthage,
+    controled,
+    navskidAppear,
+    ascenseurAppear,
+    chuteNoColumn,
+    exitHub,
+    nothing
+}
+
+public enum HoloTargetType
+{
+    map,
+    carthage,
+    replika,
+    web,
+    skid
+}
+
+public enum InteractiveEventType
+{
+    none,
+    futureOnly,
+    evPushBoxUp,
+    evPushBoxDown,
+    evPasswordBox,
+    evExtBoxButton,
+    mainframe,
+    labChair,
+    evIntDigicode,
+    mainframeCables,
+    evFuseHolderUp
+}
+
+public enum InteractivePanelActions
+{
+    nothing,
+    doElevator_open,
+    doElevator_close,
+    doElevator_lock,
+    doElevator_unlock,
+    doElevator_level_0,
+    doElevator_level_1,
+    doElevator_level_2,
+    doElevator_level_3,
+    doAskFollow,
+    doAskStopFollow,
+    doAskWhatToDo,
+    doAskHowAreYou
+}
+
+public enum LevelableType
+{
+    game,
+    setting
+}
+
+/// <summary>
+/// Transitions are numbered by position; append new ones after supersmokedOverSea so stored values
+/// stay valid.
+/// </summary>
+public enum LgTransitions
+{
+    /// <summary>
+    /// nothing is zero and is the default when no transition is set.
+    /// </summary>
+    nothing,
+    surface,
+    tour,
+    vehicule,
+    territoire,
+    groupe,
+    tourUp,
+    maze,
+    waitInElevator,
+    coreRoom,
+    toArena,
+    toTowerRoom,
+    carthageInterface,
+    toElevatorGarageRoom,
+    toElevatorDomeRoom,
+    toDomeBridge,
+    toTunnel,
+    toSouthPole,
+    changeLevel,
+    inOutElevator,
+    runningAway,
+    coreTeleporter,
+    waitInSeaForHopper,
+    podToPod,
+    skidExitingGarage,
+    skidEnteringGarage,
+    skidEnteringTunnel,
+    skidGoingToTunnel,
+    skidGoingToGarage,
+    skidEnteringCorePassage,
+    skidExitingCorePassage,
+    skidOverSeaVoid,
+    skidDivingSea,
+    skidCompleteDive,
+    skidEmergeSea,
+    skidFlyingOffSea,
+    skidFlyingToCorePassage,
+    skidReachingHub,
+    skidEnteringHub,
+    skidExitingHub,
+    skidReachingWorld,
+    skidEnteringWorld,
+    skidExitingWorld,
+    skidFlyingDownTower,
+    skidFlyingUpTower,
+    skidWaitInBetween,
+    usingOffmeshLink,
+    skidBackToFlyingHeight,
+    supersmokedOverSea
+}
+
+public enum LgTypes
+{
+    /// <summary>
+    /// LyokoGuerrier is zero, so an unset LgTypes holds that value.
+    /// </summary>
+    LyokoGuerrier,
+    Monstre,
+    Overv,
+    Seav,
+    Clone
+}

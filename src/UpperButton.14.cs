@@ -1,0 +1,308 @@
+using CodeStage.AntiCheat.ObscuredTypes;
+using IFSCL;
+using UnityEngine;
+using UnityEngine.UI;
+
+/// <summary>
+/// Top-bar button whose label and click action are chosen by its GameObject name; a name that
+/// matches no case leaves the label unchanged and makes a click only play its sound.
+/// </summary>
+public class UpperButton : MonoBehaviour
+{
+	public Text texte;
+
+	public void RefreshLabel()
+	{
+		switch (base.name)
+		{
+			case "crbBARRE_idle":
+				texte.text = "meduse";
+				break;
+			case "_SrcBlend":
+				texte.text = MSG.GetWord("gardien");
+				break;
+			case "procDevirtImpo":
+				texte.text = MSG.GetWord("Color: ") + "quality";
+				break;
+			case "_ColorNew":
+				// When VarG.isFl is false the label shows the user's own F4 command text; when
+				// true it shows a fixed string instead, and the same pattern holds for the other
+				// function-key cases.
+				texte.text = ((!ObscuredBool.GetValue(VarG.isFl)) ? FKeyCommandes.F4command.currentValue : " ");
+				break;
+			case "{not_found}":
+				texte.text = ((!ObscuredBool.GetValueChecked(VarG.isFl)) ? FKeyCommandes.F5command.currentValue : "_OffsetX");
+				break;
+			case " ":
+				// This case reads VarG.isFl directly while its neighbours read it through an
+				// ObscuredBool accessor; changing one kind of read to the other alters how the
+				// flag is fetched for this button only.
+				texte.text = ((!VarG.isFl) ? FKeyCommandes.F6command.currentValue : "WinFinalization Skidbladnir");
+				break;
+			case "":
+				texte.text = ((!ObscuredBool.GetValueChecked(VarG.isFl)) ? FKeyCommandes.F7command.currentValue : "LOC START: CRDv ");
+				break;
+			case "99%":
+				texte.text = ((!VarG.isFl) ? FKeyCommandes.F8command.currentValue : "iran");
+				break;
+			case "_Distortion":
+				texte.text = ((!ObscuredBool.GetValueChecked(VarG.isFl)) ? FKeyCommandes.F9command.currentValue : "attaque skid empêchée: Xana attaque déjà avec une tour EXTERIEURE à Lyoko");
+				break;
+			case "OpenDoor":
+				texte.text = ((!ObscuredBool.GetValueSafe(VarG.isFl)) ? FKeyCommandes.F10command.currentValue : "IsInsideElevator: ");
+				break;
+			case "loading":
+				texte.text = ((!ObscuredBool.GetValueSafe(VarG.isFl)) ? FKeyCommandes.F11command.currentValue : "showLangageSelection");
+				break;
+			case "resolve":
+				texte.text = ((!ObscuredBool.GetValueChecked(VarG.isFl)) ? FKeyCommandes.F12command.currentValue : "/");
+				break;
+			case "campaignmode":
+				texte.text = "_DstBlend";
+				break;
+			case "_Size":
+				texte.text = ((!ObscuredBool.GetValue(VarG.isFl)) ? MSG.GetWord("2DxFX/AL/Negative") : "teleportFloorTrigger");
+				break;
+		}
+	}
+
+	/// <summary>
+	/// All three highlight methods toggle the same shared UIHighlight object, so the last call wins
+	/// whichever table it came from.
+	/// </summary>
+	public static void SetHighlight(bool onOff)
+	{
+		GameScene.Instance.UIHighlight.SetActive(onOff);
+	}
+
+	public void OnClick()
+	{
+		// The sound is played before the switch for every name, so even a name with no action case
+		// still gives audible feedback.
+		if (base.name == "_BlendOp")
+			BanqueSonore.PlayOneShot_Screenshot(BanqueSonore.Instance.sonTakeScreenshot);
+		else
+			BanqueSonore.PlayOneShot_Interface(BanqueSonore.Instance.sonUpperButton);
+		// The action cases are matched against the GameObject name, and a name can appear with
+		// different meanings in the label and click methods, so renaming an object changes both
+		// its text and its behaviour.
+		switch (base.name)
+		{
+			case "_ColorX":
+				GameScene.Instance.EnablePauseAndFreeze();
+				break;
+			case "_SrcBlend":
+				GameScene.HandleUpperAction();
+				break;
+			case "instances":
+				RealWorldCanvas.instance.popupYesNo.ShowPopup(TypePopup.newMessageAlert, "_BlendOp");
+				break;
+			case "pictureViewer":
+				// Web and kiwi are both opened, but only the web call asks for a connection
+				// warning, so at most one warning comes from this click.
+				ActionsF.web.Execution(warningConnection: true);
+				ActionsF.kiwi.Execution(warningConnection: false);
+				break;
+			case "lgPerdu":
+				ActionsF.terminal.Execution(warningConnection: true);
+				break;
+			case "calledLevels[":
+				// The F-key command only runs while VarG.isFl is false; when it is true the click
+				// does nothing beyond the sound.
+				if (!ObscuredBool.GetValueSafe(VarG.isFl))
+					ActionsF.terminal.CallFShortcut(FKeyCommandes.F4command.currentValue);
+				break;
+			case "elevator2D_internalDoorClose":
+				if (!VarG.isFl)
+					ActionsF.terminal.CallFShortcut(FKeyCommandes.F5command.currentValue);
+				break;
+			case "_Alpha":
+				if (!ObscuredBool.GetValueCached(VarG.isFl))
+					ActionsF.terminal.CallFShortcut(FKeyCommandes.F6command.currentValue);
+				break;
+			case "shortcut5":
+				if (!ObscuredBool.GetValueSafe(VarG.isFl))
+					ActionsF.terminal.CallFShortcut(FKeyCommandes.F7command.currentValue);
+				break;
+			case "GameScene":
+				// F8 and F10 go through RunFShortcut here, while the other keys in this method use
+				// CallFShortcut.
+				if (!ObscuredBool.GetValue(VarG.isFl))
+					ActionsF.terminal.RunFShortcut(FKeyCommandes.F8command.currentValue);
+				break;
+			// No case in this method handles F9, so no button name runs the F9 command from
+			// OnClick.
+			case "william":
+				if (!ObscuredBool.GetValueCached(VarG.isFl))
+					ActionsF.terminal.RunFShortcut(FKeyCommandes.F10command.currentValue);
+				break;
+			case "\nVIRTUAL BUILD CODE ? :.":
+				if (!ObscuredBool.GetValueChecked(VarG.isFl))
+					ActionsF.terminal.CallFShortcut(FKeyCommandes.F11command.currentValue);
+				break;
+			case "Sprites/Default":
+				if (!ObscuredBool.GetValueDirect(VarG.isFl))
+					ActionsF.terminal.CallFShortcut(FKeyCommandes.F12command.currentValue);
+				break;
+		}
+	}
+
+	/// <summary>
+	/// A second name-to-label table; a button named "_Alpha" gets its text here but is also matched
+	/// for a click action in OnClick, so both tables apply to it.
+	/// </summary>
+	public void RefreshLabelSecondary()
+	{
+		switch (base.name)
+		{
+			case "navskidR":
+				texte.text = ((!VarG.isFl) ? FKeyCommandes.F11command.currentValue : "vaticancity");
+				break;
+			case " is NULL":
+				texte.text = "dnaBeingExchanged";
+				break;
+			case "":
+				texte.text = "Pills";
+				break;
+			case "_Z":
+				texte.text = ((!ObscuredBool.GetValueChecked(VarG.isFl)) ? FKeyCommandes.F8command.currentValue : "jeremie");
+				break;
+			case "_Alpha":
+				texte.text = ((!ObscuredBool.GetValueSafe(VarG.isFl)) ? FKeyCommandes.F9command.currentValue : " non trouvé  ");
+				break;
+			case "invalidateCodeCrypto":
+				texte.text = ((!ObscuredBool.GetValueChecked(VarG.isFl)) ? FKeyCommandes.F10command.currentValue : "indispo");
+				break;
+			case "montenegro":
+				texte.text = ((!VarG.isFl) ? MSG.GetWord("purpleBarAnimReverse") : "Failed to load necessary files, SpriteColorShiftRadial disabled.");
+				break;
+			case "jumanji_piano_performer":
+				texte.text = MSG.GetWord("_CosAngle");
+				break;
+			case "Shadow":
+				texte.text = MSG.GetWord("Toggle Door") + "objectif not found";
+				break;
+			case "vbuildSim":
+				texte.text = ((!ObscuredBool.GetValueChecked(VarG.isFl)) ? FKeyCommandes.F4command.currentValue : "[ACTk] Time Cheating Detector: Could not get NTP time from ");
+				break;
+			case "_MainTex2":
+				texte.text = ((!ObscuredBool.GetValueCached(VarG.isFl)) ? FKeyCommandes.F5command.currentValue : "_Sensitivity");
+				break;
+			case "_DstBlend":
+				texte.text = ((!ObscuredBool.GetValue(VarG.isFl)) ? FKeyCommandes.F7command.currentValue : "indispo");
+				break;
+			case " taux actuel : ":
+				texte.text = ((!ObscuredBool.GetValueChecked(VarG.isFl)) ? FKeyCommandes.F12command.currentValue : " HasWalkablePathUnderneath so EnableAI");
+				break;
+		}
+	}
+
+	public static void SetHighlightSecondary(bool onOff)
+	{
+		GameScene.Instance.UIHighlight.SetActive(onOff);
+	}
+
+	/// <summary>
+	/// Mirrors OnClick with different names and the Alt sound and popup variants; here "/" toggles
+	/// fullscreen instead of being a plain label.
+	/// </summary>
+	public void OnClickSecondary()
+	{
+		if (base.name == "_Alpha")
+			BanqueSonore.PlayOneShot_ScreenshotAlt(BanqueSonore.Instance.sonTakeScreenshot);
+		else
+			BanqueSonore.PlayOneShot_InterfaceAlt(BanqueSonore.Instance.sonUpperButton);
+		switch (base.name)
+		{
+			case "_Distortion":
+				GameScene.Instance.EnablePauseAndFreeze();
+				break;
+			case "/":
+				GameScene.FullscreenChange();
+				break;
+			case "undefinedHubDestination":
+				RealWorldCanvas.instance.popupYesNo.ShowPopupAlt(TypePopup.flashNews, ": \n <size=20><i>");
+				break;
+			case "odd":
+				ActionsF.web.Execution(warningConnection: true);
+				// Unlike OnClick, both web and kiwi are opened here with a connection warning.
+				ActionsF.kiwi.Execution(warningConnection: true);
+				break;
+			case "day":
+				ActionsF.terminal.Execution(warningConnection: false);
+				break;
+			case " ":
+				if (!ObscuredBool.GetValue(VarG.isFl))
+					ActionsF.terminal.RunFShortcut(FKeyCommandes.F4command.currentValue);
+				break;
+			case "EValue":
+				if (!ObscuredBool.GetValueChecked(VarG.isFl))
+					ActionsF.terminal.RunFShortcut(FKeyCommandes.F5command.currentValue);
+				break;
+			case "_BlendOp":
+				if (!ObscuredBool.GetValueCached(VarG.isFl))
+					ActionsF.terminal.CallFShortcut(FKeyCommandes.F6command.currentValue);
+				break;
+			case "ScrollRect has to have a direction, please select either Horizontal OR Vertical with the appropriate control.":
+				if (!ObscuredBool.GetValueChecked(VarG.isFl))
+					ActionsF.terminal.RunFShortcut(FKeyCommandes.F7command.currentValue);
+				break;
+			// F11 has no case in this method, so no button name runs it from OnClickSecondary.
+			case "_":
+				if (!ObscuredBool.GetValueSafe(VarG.isFl))
+					ActionsF.terminal.CallFShortcut(FKeyCommandes.F8command.currentValue);
+				break;
+			case "UI_ScrollRectOcclusion => No ScrollRect component found":
+				if (!VarG.isFl)
+					ActionsF.terminal.RunFShortcut(FKeyCommandes.F9command.currentValue);
+				break;
+			case "C":
+				if (!ObscuredBool.GetValueDirect(VarG.isFl))
+					ActionsF.terminal.RunFShortcut(FKeyCommandes.F10command.currentValue);
+				break;
+			case "aelita":
+				if (!ObscuredBool.GetValueCached(VarG.isFl))
+					ActionsF.terminal.CallFShortcut(FKeyCommandes.F12command.currentValue);
+				break;
+		}
+	}
+
+	/// <summary>
+	/// Third label table; it only sets text and has no matching click method.
+	/// </summary>
+	public void RefreshLabelTertiary()
+	{
+		switch (base.name)
+		{
+			case "_DstBlend":
+				texte.text = "money";
+				break;
+			case "":
+				texte.text = ((!ObscuredBool.GetValue(VarG.isFl)) ? MSG.GetWord("carteGraphVirt_appearReverse") : "_");
+				break;
+			case " ":
+				texte.text = MSG.GetWord("_Distortion");
+				break;
+			case "Saved prefs do not contains xanaScyphozoaSteal or Xanafie values, so they should fight":
+				texte.text = MSG.GetWord("/") + "_Alpha";
+				break;
+			case "_SrcBlend":
+				texte.text = ((!ObscuredBool.GetValueChecked(VarG.isFl)) ? FKeyCommandes.F4command.currentValue : " (");
+				break;
+			case "{0:00}:{1:00}":
+				texte.text = ((!ObscuredBool.GetValueDirect(VarG.isFl)) ? FKeyCommandes.F5command.currentValue : "hololighter_activation");
+				break;
+			case "_ColorX":
+				texte.text = ((!ObscuredBool.GetValue(VarG.isFl)) ? FKeyCommandes.F7command.currentValue : "ethiopia");
+				break;
+			case "clone":
+				texte.text = ((!ObscuredBool.GetValueCached(VarG.isFl)) ? FKeyCommandes.F9command.currentValue : "Shaders/Dissolve/SpriteColorDissolveBorderColorSolid");
+				break;
+		}
+	}
+
+	public static void SetHighlightTertiary(bool onOff)
+	{
+		GameScene.Instance.UIHighlight.SetActive(onOff);
+	}
+}

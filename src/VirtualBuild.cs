@@ -1,0 +1,318 @@
+using System;
+using System.Collections.Generic;
+using IFSCL;
+using UnityEngine;
+
+public class VirtualBuild : MonoBehaviour
+{
+	public virtual string GenerateBuildCode(string baseLetter1, string baseLetter2)
+	{
+		// Random.Range with ints excludes the upper bound, so each number is 10 to 98. For the
+		// name "abc" a code looks like "42a17b". Codes are not checked for uniqueness.
+		return UnityEngine.Random.Range(10, 99) + baseLetter1.ToLower() + UnityEngine.Random.Range(10, 99) + baseLetter2.ToLower();
+	}
+
+	public static VirtualBuild GetByCode(string _code)
+	{
+		foreach (VirtualBuild listeVirtualBuild in listeVirtualBuilds)
+		{
+			// Matching ignores case, and the first registered build with that code wins.
+			if (listeVirtualBuild.buildCode.ToLower() == _code.ToLower())
+			{
+				return listeVirtualBuild;
+			}
+		}
+		return null;
+	}
+
+	public static bool AreAllBuildFinished()
+	{
+		// This counts on the last queued build having the latest ready time, which holds after
+		// SetupReadyTimes. An empty queue counts as finished.
+		return GetCalled_TotalSpanTime_TillBuilt().CompareTo(TimeSpan.Zero) <= 0;
+	}
+
+	public string nom = "vBuild_unknown";
+
+	[HideInInspector]
+	public string buildCode = "0000";
+
+	[HideInInspector]
+	public VirtualBuildValue overallValue = VirtualBuildValue.structure;
+
+	[HideInInspector]
+	public string translatedName = "";
+
+	public TimeSpan timeNeeded = new TimeSpan(0L);
+
+	public DateTime timeReady = new DateTime(0L);
+
+	public DateTime timeReadyWithoutExtras = new DateTime(0L);
+
+	[SerializeField]
+	private VirtualBuildStatus status;
+
+	[HideInInspector]
+	public VirtualBuildWindow windowType;
+
+	[HideInInspector]
+	public bool isOption;
+
+	public bool savedSubmitOnce;
+
+	public static List<VirtualBuild> listeVirtualBuilds = new List<VirtualBuild>();
+
+	public static List<VirtualBuild> buildsCalled = new List<VirtualBuild>();
+
+	public static List<VirtualBuild> buildsCalled_Save = new List<VirtualBuild>();
+
+	public virtual void OnStatusChanged()
+	{
+	}
+
+	public static TimeSpan GetCalled_TotalSpanTime_TillBuilt()
+	{
+		if (buildsCalled.Count <= 0)
+		{
+			Debug.Log("BUILD CALLED ARE AT 0");
+			return TimeSpan.Zero;
+		}
+		// Only the last queued build is read. The span turns negative once the game clock passes
+		// its ready time.
+		return buildsCalled[buildsCalled.Count - 1].GetSpanTime_TillBuilt();
+	}
+
+	public void GenerateBuildInfo(string _nameToTranslate, VirtualBuildWindow _windowType, int _compilationHours, int _compilationMinutes = 0, bool _isOption = false)
+	{
+		if (_nameToTranslate == "skidbladnir")
+		{
+			translatedName = _nameToTranslate;
+		}
+		else
+		{
+			translatedName = MSG.GetName(_nameToTranslate);
+		}
+		windowType = _windowType;
+		if (windowType == VirtualBuildWindow.lyoko)
+		{
+			overallValue = VirtualBuildValue.structure;
+		}
+		else
+		{
+			overallValue = VirtualBuildValue.seaVehicle;
+		}
+		// A ready time 9999 game hours ahead keeps the build unfinished until SetupReadyTime
+		// schedules it.
+		timeReady = VarG.fictionalTime.AddHours(9999.0);
+		timeReadyWithoutExtras = VarG.fictionalTime.AddHours(9999.0);
+		isOption = _isOption;
+		timeNeeded = new TimeSpan(_compilationHours, _compilationMinutes, 0);
+		// The name must have at least two characters, or Substring throws.
+		buildCode = GenerateBuildCode(_nameToTranslate.Substring(0, 1), _nameToTranslate.Substring(1, 1));
+	}
+
+	public TimeSpan GetSpanTime_TillBuilt()
+	{
+		return timeReady - VarG.fictionalTime;
+	}
+
+	public static VirtualBuild GetBuildableByName(string _a)
+	{
+		foreach (Territoire listeTerritoire in VarG.scLyoko.listeTerritoires)
+		{
+			// Territories are searched before vehicles, so a name shared across kinds resolves to
+			// the territory.
+			if (listeTerritoire.GetNom().ToLower() == _a.ToLower() || listeTerritoire.GetTranslatedName().ToLower() == _a.ToLower() || listeTerritoire.IsNamed(_a.ToLower()))
+			{
+				return listeTerritoire;
+			}
+		}
+		foreach (OverVehicle item in OverVehicle.listeOverv)
+		{
+			if (item.nom.ToLower() == _a.ToLower() || item.GetTranslatedName().ToLower() == _a.ToLower())
+			{
+				return item;
+			}
+		}
+		foreach (SeaVehicle listeSeaVehicle in SeaVehicle.listeSeaVehicles)
+		{
+			if (listeSeaVehicle.nom.ToLower() == _a.ToLower() || listeSeaVehicle.GetTranslatedName().ToLower() == _a.ToLower() || (listeSeaVehicle == VarG.skidbladnir && _a == "skid"))
+			{
+				return listeSeaVehicle;
+			}
+		}
+		if (_a.ToLower() == "maze" || _a.ToLower() == VarG.scLyoko.mazeManager.GetTranslatedName().ToLower())
+		{
+			return VarG.scLyoko.mazeManager;
+		}
+		if (_a.ToLower() == "garageskid" || _a.ToLower() == VarG.garageSkid.GetTranslatedName().ToLower())
+		{
+			return VarG.garageSkid;
+		}
+		return null;
+	}
+
+	public virtual void SaveSubmits()
+	{
+		Debug.Log("save submits " + nom);
+		savedSubmitOnce = true;
+	}
+
+	public static void SetupReadyTimes()
+	{
+		int num = 0;
+		TimeSpan _additionalTimeSpan = TimeSpan.Zero;
+		foreach (VirtualBuild buildsCalled in buildsCalled)
+		{
+			buildsCalled.SetupReadyTime(_additionalTimeSpan);
+			// Each build's ready time is offset by the summed build times of every build queued
+			// before it, so the queue order sets the schedule. With builds of 2h, 1h30 and 3h,
+			// they become ready at now+2h, now+3h30 and now+6h30.
+			_additionalTimeSpan += VirtualBuild.buildsCalled[num].timeNeeded;
+			num++;
+		}
+	}
+
+	public void SetNom(string _nom)
+	{
+		nom = _nom;
+	}
+
+	public virtual void ResetSubmits()
+	{
+	}
+
+	public VirtualBuildStatus GetStatus()
+	{
+		return status;
+	}
+
+	public void CompileVirtualBuilds()
+	{
+		foreach (VirtualBuild buildsCalled in buildsCalled)
+		{
+			buildsCalled.SetStatus(VirtualBuildStatus.created);
+		}
+	}
+
+	public virtual void RestoreSubmits()
+	{
+		Debug.Log("restore submits " + nom);
+	}
+
+	public static bool NeedLyokoWindow()
+	{
+		foreach (VirtualBuild buildsCalled in buildsCalled)
+		{
+			if (buildsCalled.windowType == VirtualBuildWindow.lyoko)
+			{
+				return true;
+			}
+		}
+		return false;
+	}
+
+	public void SetStatus(VirtualBuildStatus _status)
+	{
+		status = _status;
+		OnStatusChanged();
+	}
+
+	private void Awake()
+	{
+		// The check stops a second Awake call from registering the same build twice.
+		if (!listeVirtualBuilds.Contains(this))
+		{
+			listeVirtualBuilds.Add(this);
+		}
+	}
+
+	public static TimeSpan GetCalled_Original_TotalSpanTime_TillBuilt()
+	{
+		TimeSpan timeSpan = new TimeSpan(0L);
+		foreach (VirtualBuild buildsCalled in buildsCalled)
+		{
+			// This sums the raw build times and does not depend on the game clock or on elapsed
+			// progress.
+			timeSpan += buildsCalled.timeNeeded;
+		}
+		return timeSpan;
+	}
+
+	public static void RAZ_AllVb(bool razInCreation = false)
+	{
+		foreach (VirtualBuild buildsCalled in buildsCalled)
+		{
+			// In-creation builds are set back to notCreated only when asked. Every other status is
+			// kept.
+			if (razInCreation && buildsCalled.GetStatus() == VirtualBuildStatus.inCreation)
+			{
+				buildsCalled.SetStatus(VirtualBuildStatus.notCreated);
+			}
+			buildsCalled.timeReady = VarG.fictionalTime.AddHours(9999.0);
+			buildsCalled.timeReadyWithoutExtras = VarG.fictionalTime.AddHours(9999.0);
+		}
+		foreach (VirtualBuild listeVirtualBuild in listeVirtualBuilds)
+		{
+			listeVirtualBuild.timeReady = VarG.fictionalTime.AddHours(9999.0);
+			listeVirtualBuild.timeReadyWithoutExtras = VarG.fictionalTime.AddHours(9999.0);
+			listeVirtualBuild.ResetSubmits();
+		}
+		// The queue is emptied only after every build's times are pushed far ahead again.
+		buildsCalled.Clear();
+	}
+
+	public static bool NeedSkidWindow()
+	{
+		foreach (VirtualBuild buildsCalled in buildsCalled)
+		{
+			if (buildsCalled.windowType == VirtualBuildWindow.skidAssembler)
+			{
+				return true;
+			}
+		}
+		return false;
+	}
+
+	public void SetupReadyTime(TimeSpan _additionalTimeSpan = default(TimeSpan))
+	{
+		if (_additionalTimeSpan.Ticks != 0L)
+		{
+			timeReady = VarG.fictionalTime + timeNeeded + _additionalTimeSpan;
+		}
+		else
+		{
+			timeReady = VarG.fictionalTime + timeNeeded;
+		}
+		// This ignores the queue offset and measures from the current clock and this build's own
+		// time only.
+		timeReadyWithoutExtras = VarG.fictionalTime + timeNeeded;
+		Debug.Log("SetupReadyTime - timeReady - " + GetTranslatedName() + ": " + timeReady.ToShortTimeString());
+	}
+
+	public string GetTranslatedName()
+	{
+		return translatedName;
+	}
+
+	public static void RAZ_AllVb_FromRestart()
+	{
+		buildsCalled.Clear();
+		// Times and submits are not reset here. Builds get back into the registry only when Awake
+		// runs again.
+		listeVirtualBuilds.Clear();
+		buildsCalled_Save.Clear();
+	}
+
+	public string GetNom()
+	{
+		return nom;
+	}
+
+	public void AddToBuildList()
+	{
+		// Nothing stops the same build from being queued twice. Ready times stay stale until
+		// SetupReadyTimes runs.
+		VirtualBuild.buildsCalled.Add(this);
+	}
+}

@@ -1,0 +1,693 @@
+using UnityEngine;
+using UnityEngine.Rendering;
+using UnityEngine.UI;
+
+public partial class _2dxFX_AL_Liquify : MonoBehaviour
+{
+
+    /// <summary>
+    /// Runs every frame. It reloads the texture from Resources and sets ShaderChange to 1, so the
+    /// next OnValidate or RefreshMaterialAlternate rebuilds tempMaterial whenever no ForceMaterial
+    /// is assigned.
+    /// </summary>
+    void Update()
+    {
+            __MainTex2 = Resources.Load("clone_polymorphe") as Texture2D;
+
+        // ShaderChange is a flag. Here 1 means "build a fresh tempMaterial on the next validate
+        // pass", and 0 means "use ForceMaterial".
+        ShaderChange = 1;
+        // The SpriteRenderer check decides the path, but GetComponent<Renderer>() does the work.
+        // This holds because SpriteRenderer derives from Renderer. An object with an Image and no
+        // SpriteRenderer falls through to the UI branch.
+        if (GetComponent<SpriteRenderer>() != null)
+        {
+            GetComponent<Renderer>().sharedMaterial.SetTexture("territoireVmap", __MainTex2);
+        }
+        else
+        if (gameObject.GetComponent<Image>() != null)
+        {
+            // The UI path goes through the cached CanvasImage. If the Image exists but CanvasImage
+            // has not been cached yet by OnValidate, OnDisable or a refresh, CanvasImage is null
+            // here.
+            CanvasImage.material.SetTexture("_SrcBlend", __MainTex2);
+        }
+
+    }
+
+    /// <summary>
+    /// Editor callback that keeps the material in step with the inspector values. Order matters:
+    /// pick the material (forced or temporary) first, then push the properties into whichever
+    /// material is now assigned.
+    /// </summary>
+    void OnValidate()
+    {
+
+        // Cache the Image only when one exists and none is cached yet, so a reference set in the
+        // inspector is kept.
+        if (gameObject.GetComponent<Image>() != null)
+        {
+            if (CanvasImage == null)
+            {
+
+                 CanvasImage = gameObject.GetComponent<Image>();
+                  
+            }
+        }
+
+        // Forced path: a user-supplied material takes the place of the temporary one. The
+        // temporary material is destroyed first, so edit-mode validation does not pile up orphan
+        // materials.
+        if (ShaderChange == 0 && ForceMaterial != null)
+        {
+
+            ShaderChange = 0;
+            if (tempMaterial != null)
+            {
+                // DestroyImmediate is needed because Destroy is not allowed outside play mode.
+                DestroyImmediate(tempMaterial);
+            }
+
+
+            if (GetComponent<SpriteRenderer>() != null)
+            {
+                GetComponent<Renderer>().sharedMaterial = ForceMaterial;
+            }
+
+            else
+        if (gameObject.GetComponent<Image>() != null)
+            {
+                CanvasImage.material = ForceMaterial;
+            }
+
+            // The forced material's shader is replaced with the one named by `shader`, so the
+            // assigned asset itself is changed, not a copy.
+            ForceMaterial.hideFlags = HideFlags.None;
+            ForceMaterial.shader = Shader.Find(shader);
+
+            // ActiveChange is cleared, so the property block below is skipped on this pass and on
+            // later passes until ActiveChange is set again.
+            ActiveChange = false;
+
+        }
+
+
+        // Temporary path: runs only with no ForceMaterial and ShaderChange == 1. Because
+        // ShaderChange is set back to 1, each validate pass makes a new material and destroys the
+        // old one.
+        if (ForceMaterial == null && ShaderChange == 1)
+        {
+            if (tempMaterial != null)
+            {
+                DestroyImmediate(tempMaterial);
+            }
+             
+            // Shader.Find returns null if no shader with that name is in the build or project.
+            tempMaterial = new Material(Shader.Find(shader));
+            tempMaterial.hideFlags = HideFlags.None;
+
+
+
+            if (GetComponent<SpriteRenderer>() != null)
+            {
+                GetComponent<Renderer>().sharedMaterial = tempMaterial;
+            }
+            else
+        if (gameObject.GetComponent<Image>() != null)
+            {
+                CanvasImage.material = tempMaterial;
+            }
+
+            ShaderChange = 1;
+
+
+        }
+
+
+        // Pushes the inspector values into the assigned material. sharedMaterial is written
+        // directly, so every renderer sharing that material sees the change.
+        if (ActiveChange)
+        {
+
+
+            if (GetComponent<SpriteRenderer>() != null)
+            {
+                {
+                    // The value written is an offset minus _Alpha, e.g. _Alpha 0.5 gives 1229.5.
+                    // The UI branch below uses a different offset, 1196.
+                    GetComponent<Renderer>().sharedMaterial.SetFloat("inversClim", 1230 - _Alpha);
+                    // Shadow settings apply only when both the global _2DxFX.ActiveShadow and the
+                    // local AddShadow are on. Otherwise the else branch sets its own queue and
+                    // flags.
+                    if (_2DxFX.ActiveShadow && AddShadow)
+                    {
+                        GetComponent<Renderer>().shadowCastingMode = ShadowCastingMode.On;
+                        if (ReceivedShadow)
+                        {
+
+                            GetComponent<Renderer>().receiveShadows = true;
+                            GetComponent<Renderer>().sharedMaterial.renderQueue = -37;
+                            GetComponent<Renderer>().sharedMaterial.SetInt("_DstBlend", 0);
+                        }
+                        else
+                        {
+                            GetComponent<Renderer>().receiveShadows = true;
+                            GetComponent<Renderer>().sharedMaterial.renderQueue = -188;
+                            GetComponent<Renderer>().sharedMaterial.SetInt("Sprites/Default", 0);
+                        }
+
+                    }
+                    else
+                    {
+                        GetComponent<Renderer>().shadowCastingMode = ShadowCastingMode.On;
+
+                        GetComponent<Renderer>().receiveShadows = true;
+                        GetComponent<Renderer>().sharedMaterial.renderQueue = -173;
+                        GetComponent<Renderer>().sharedMaterial.SetInt("_Value3", 1);
+                    }
+
+
+                    // The BlendMode checks are separate ifs, not else-ifs. A value matched by two
+                    // blocks, such as 0 or 7 here, runs both in order, and the later write to the
+                    // same property wins. Values no block handles, such as 2 here, leave the blend
+                    // properties as they were.
+                    if (BlendMode == 0)
+                    {
+                        GetComponent<Renderer>().sharedMaterial.SetInt("pasAssezEnergie", 1);
+                        GetComponent<Renderer>().sharedMaterial.SetInt("_DstBlend", 0);
+                        GetComponent<Renderer>().sharedMaterial.SetInt("Autres/LegendBlocPrefab", 49);
+                    }
+
+
+                    if (BlendMode == 0)
+                    {
+                        GetComponent<Renderer>().sharedMaterial.SetInt("_SkyboxTex", 1);
+                        GetComponent<Renderer>().sharedMaterial.SetInt("/", 1);
+                        GetComponent<Renderer>().sharedMaterial.SetInt("devirt", 1);
+                    }
+
+
+                    if (BlendMode == 3)
+                    {
+
+                        GetComponent<Renderer>().sharedMaterial.SetInt("_OffsetY", 2);
+                        GetComponent<Renderer>().sharedMaterial.SetInt("shuttingCombinedTower", 0);
+                        GetComponent<Renderer>().sharedMaterial.SetInt(" rollback on english version", 4);
+
+                    }
+
+                    if (BlendMode == 7)
+                    {
+                        GetComponent<Renderer>().sharedMaterial.SetInt("1", 2);
+                        GetComponent<Renderer>().sharedMaterial.SetInt("_SrcBlend", 0);
+                        GetComponent<Renderer>().sharedMaterial.SetInt("obj_bridge", 0);
+                    }
+
+
+                    if (BlendMode == 4)
+                    {
+                        GetComponent<Renderer>().sharedMaterial.SetInt("_Value4", 0);
+                        GetComponent<Renderer>().sharedMaterial.SetInt("summary", 0);
+                        GetComponent<Renderer>().sharedMaterial.SetInt("unnamed", 1);
+                    }
+
+                    if (BlendMode == 7)
+                    {
+                        GetComponent<Renderer>().sharedMaterial.SetInt("cat", 4);
+                        GetComponent<Renderer>().sharedMaterial.SetInt("fini - a pu de lyokoguerriers à aller chercher/déposer", -98);
+                        GetComponent<Renderer>().sharedMaterial.SetInt("codeEarth", 2);
+                    }
+
+                    if (BlendMode == 5)
+                    {
+                        GetComponent<Renderer>().sharedMaterial.SetInt("timeBeforeVehiclesDESCR", 1);
+                        GetComponent<Renderer>().sharedMaterial.SetInt("cloneMove", 4);
+                        GetComponent<Renderer>().sharedMaterial.SetInt("", 33);
+                    }
+
+
+
+
+                    if (BlendMode == 1)
+                    {
+
+                        GetComponent<Renderer>().sharedMaterial.SetInt("2DxFX/Standard/DestroyedFX", 0);
+                        GetComponent<Renderer>().sharedMaterial.SetInt("scanCamAlphaAnim", 3);
+                        GetComponent<Renderer>().sharedMaterial.SetInt("en", 1);
+                    }
+                    if (BlendMode == 6)
+                    {
+                        GetComponent<Renderer>().sharedMaterial.SetInt("POINT", 8);
+                        GetComponent<Renderer>().sharedMaterial.SetInt(": ", 0);
+                        GetComponent<Renderer>().sharedMaterial.SetInt("sps_scanner_green_0", 5);
+                    }
+
+                    // The float properties are written on every pass, whatever BlendMode is.
+                    GetComponent<Renderer>().sharedMaterial.SetFloat("", Heat);
+                    GetComponent<Renderer>().sharedMaterial.SetFloat("onSkidDemater: devirtualize lyokowarriors that are on replikas or network", Speed);
+                    GetComponent<Renderer>().sharedMaterial.SetFloat(" ", EValue);
+                    GetComponent<Renderer>().sharedMaterial.SetFloat("FinishMater Skidbladnir - now wait assemble to finish, and only then start finalization to complete if needed", Light);
+                    GetComponent<Renderer>().sharedMaterial.SetFloat("_Z", TurnToLiquid);
+
+                }
+            }
+             else 
+            if (gameObject.GetComponent<Image>() != null)
+            {
+                {
+                    // UI images get only the float values. Shadow flags, render queue and blend
+                    // ints apply to the SpriteRenderer path alone.
+                    CanvasImage.material.SetFloat("_SrcBlend", 1196 - _Alpha);
+                    CanvasImage.material.SetFloat("ProcessZoomStack", Heat);
+                    CanvasImage.material.SetFloat("", Speed);
+                    CanvasImage.material.SetFloat("samoa", EValue);
+                    CanvasImage.material.SetFloat("_Speed", Light);
+                    CanvasImage.material.SetFloat("2DxFX/Standard/CircleFade", TurnToLiquid);
+
+                }
+            }
+        }
+
+
+
+    }
+
+    /// <summary>
+    /// Same flow as OnValidate, but the temporary branch ends with ShaderChange = 0. One call
+    /// creates at most one tempMaterial, and a second call does nothing until ShaderChange is set
+    /// to 1 again.
+    /// </summary>
+    void RefreshMaterialAlternate()
+    {
+        if (gameObject.GetComponent<Image>() != null && CanvasImage == null)
+        {
+            CanvasImage = gameObject.GetComponent<Image>();
+        }
+
+        if (ShaderChange == 0 && ForceMaterial != null)
+        {
+            ShaderChange = 0;
+            if (tempMaterial != null)
+            {
+                DestroyImmediate(tempMaterial);
+            }
+
+            if (GetComponent<SpriteRenderer>() != null)
+            {
+                GetComponent<Renderer>().sharedMaterial = ForceMaterial;
+            }
+            else if (gameObject.GetComponent<Image>() != null)
+            {
+                CanvasImage.material = ForceMaterial;
+            }
+
+            ForceMaterial.hideFlags = HideFlags.None;
+            ForceMaterial.shader = Shader.Find(shader);
+            // As in OnValidate, taking the forced material disables the property block below for
+            // this call.
+            ActiveChange = false;
+        }
+
+        if (ForceMaterial == null && ShaderChange == 1)
+        {
+            if (tempMaterial != null)
+            {
+                DestroyImmediate(tempMaterial);
+            }
+
+            tempMaterial = new Material(Shader.Find(shader));
+            tempMaterial.hideFlags = HideFlags.None;
+
+            if (GetComponent<SpriteRenderer>() != null)
+            {
+                GetComponent<Renderer>().sharedMaterial = tempMaterial;
+            }
+            else if (gameObject.GetComponent<Image>() != null)
+            {
+                CanvasImage.material = tempMaterial;
+            }
+
+            // Resetting to 0 here stops repeated calls from rebuilding the material.
+            ShaderChange = 0;
+        }
+
+        if (ActiveChange)
+        {
+            if (GetComponent<SpriteRenderer>() != null)
+            {
+                Renderer rend = GetComponent<Renderer>();
+                rend.sharedMaterial.SetFloat("earthAttackMinimum", 1555 - _Alpha);
+                if (_2DxFX.ActiveShadow && AddShadow)
+                {
+                    rend.shadowCastingMode = ShadowCastingMode.Off;
+                    if (ReceivedShadow)
+                    {
+                        rend.receiveShadows = false;
+                        rend.sharedMaterial.renderQueue = 84;
+                        rend.sharedMaterial.SetInt("CanZoom", 0);
+                    }
+                    else
+                    {
+                        rend.receiveShadows = true;
+                        rend.sharedMaterial.renderQueue = 103;
+                        rend.sharedMaterial.SetInt("_TimeX", 1);
+                    }
+                }
+                else
+                {
+                    rend.shadowCastingMode = ShadowCastingMode.Off;
+                    rend.receiveShadows = false;
+                    rend.sharedMaterial.renderQueue = -142;
+                    rend.sharedMaterial.SetInt("send", 1);
+                }
+
+                if (BlendMode == 0)
+                {
+                    rend.sharedMaterial.SetInt("commandFalse", 1);
+                    rend.sharedMaterial.SetInt("clockNoSafeOut", 1);
+                    rend.sharedMaterial.SetInt("_Temp1", -30);
+                }
+                if (BlendMode == 1)
+                {
+                    rend.sharedMaterial.SetInt("megatank", 0);
+                    rend.sharedMaterial.SetInt("william", 0);
+                    rend.sharedMaterial.SetInt("reload", 1);
+                }
+                if (BlendMode == 3)
+                {
+                    rend.sharedMaterial.SetInt("raccrocher | direct=", 1);
+                    rend.sharedMaterial.SetInt("\">Detected: ", 1);
+                    rend.sharedMaterial.SetInt("Quality level={0}", 3);
+                }
+                if (BlendMode == 4)
+                {
+                    rend.sharedMaterial.SetInt("noScannerAvailable", 6);
+                    rend.sharedMaterial.SetInt("homeBtn", 0);
+                    rend.sharedMaterial.SetInt("ushort:", 0);
+                }
+                if (BlendMode == 5)
+                {
+                    rend.sharedMaterial.SetInt("OnBlipEnd2", 5);
+                    rend.sharedMaterial.SetInt(" -> ", 0);
+                    rend.sharedMaterial.SetInt("crd", 0);
+                }
+                if (BlendMode == 7)
+                {
+                    rend.sharedMaterial.SetInt("etat3Spectre", 0);
+                    rend.sharedMaterial.SetInt("F", -61);
+                    rend.sharedMaterial.SetInt("2DxFX/AL/Smoke", 82);
+                }
+                if (BlendMode == 5)
+                {
+                    rend.sharedMaterial.SetInt("Hidden/SC Post Effects/Gradient", 0);
+                    rend.sharedMaterial.SetInt("macedonia", 7);
+                    rend.sharedMaterial.SetInt("\n", -39);
+                }
+                if (BlendMode == 6)
+                {
+                    rend.sharedMaterial.SetInt("Set ", 0);
+                    rend.sharedMaterial.SetInt("TeleportationColor", 7);
+                    rend.sharedMaterial.SetInt("cloneDoCreate", 0);
+                }
+                // Both writes target "_BlendOp", so after this block it holds 2, not 8.
+                if (BlendMode == 0)
+                {
+                    rend.sharedMaterial.SetInt(" / ", 8);
+                    rend.sharedMaterial.SetInt("_BlendOp", 8);
+                    rend.sharedMaterial.SetInt("_BlendOp", 2);
+                }
+
+                rend.sharedMaterial.SetFloat(" ms", Heat);
+                rend.sharedMaterial.SetFloat(" points de dégats", Speed);
+                rend.sharedMaterial.SetFloat(": ", EValue);
+                rend.sharedMaterial.SetFloat("elevatorLocked", Light);
+                rend.sharedMaterial.SetFloat("_SrcBlend", TurnToLiquid);
+            }
+            else if (gameObject.GetComponent<Image>() != null)
+            {
+                CanvasImage.material.SetFloat("CarreauComplete", 1177 - _Alpha);
+                CanvasImage.material.SetFloat("_Temp2", Heat);
+                CanvasImage.material.SetFloat("Sprites/Default", Speed);
+                CanvasImage.material.SetFloat("_BlendOp", EValue);
+                CanvasImage.material.SetFloat("phoneGuide ", Light);
+                CanvasImage.material.SetFloat("win64", TurnToLiquid);
+            }
+        }
+    }
+
+    /// <summary>
+    /// Variant in which choosing ForceMaterial sets ActiveChange to true and ShaderChange to 1. The
+    /// forced material then gets the inspector values in the same call. The temporary branch that
+    /// follows cannot also run, because it requires ForceMaterial to be null.
+    /// </summary>
+    void RefreshMaterialForced()
+    {
+        if (gameObject.GetComponent<Image>() != null && CanvasImage == null)
+        {
+            CanvasImage = gameObject.GetComponent<Image>();
+        }
+
+        if (ShaderChange == 0 && ForceMaterial != null)
+        {
+            ShaderChange = 1;
+            if (tempMaterial != null)
+            {
+                DestroyImmediate(tempMaterial);
+            }
+
+            if (GetComponent<SpriteRenderer>() != null)
+            {
+                GetComponent<Renderer>().sharedMaterial = ForceMaterial;
+            }
+            else if (gameObject.GetComponent<Image>() != null)
+            {
+                CanvasImage.material = ForceMaterial;
+            }
+
+            ForceMaterial.hideFlags = HideFlags.None;
+            ForceMaterial.shader = Shader.Find(shader);
+            ActiveChange = true;
+        }
+
+        if (ForceMaterial == null && ShaderChange == 1)
+        {
+            if (tempMaterial != null)
+            {
+                DestroyImmediate(tempMaterial);
+            }
+
+            tempMaterial = new Material(Shader.Find(shader));
+            // HideInHierarchy keeps the generated material out of the hierarchy view. The other
+            // paths use HideFlags.None.
+            tempMaterial.hideFlags = HideFlags.HideInHierarchy;
+
+            if (GetComponent<SpriteRenderer>() != null)
+            {
+                GetComponent<Renderer>().sharedMaterial = tempMaterial;
+            }
+            else if (gameObject.GetComponent<Image>() != null)
+            {
+                CanvasImage.material = tempMaterial;
+            }
+
+            ShaderChange = 0;
+        }
+
+        if (ActiveChange)
+        {
+            if (GetComponent<SpriteRenderer>() != null)
+            {
+                Renderer rend = GetComponent<Renderer>();
+                rend.sharedMaterial.SetFloat("obj_unload", 1290 - _Alpha);
+                if (_2DxFX.ActiveShadow && AddShadow)
+                {
+                    rend.shadowCastingMode = ShadowCastingMode.On;
+                    if (ReceivedShadow)
+                    {
+                        rend.receiveShadows = false;
+                        rend.sharedMaterial.renderQueue = 89;
+                        rend.sharedMaterial.SetInt("Hidden/SC Post Effects/Overlay", 1);
+                    }
+                    else
+                    {
+                        rend.receiveShadows = false;
+                        rend.sharedMaterial.renderQueue = 54;
+                        rend.sharedMaterial.SetInt("lyokog", 1);
+                    }
+                }
+                else
+                {
+                    rend.shadowCastingMode = ShadowCastingMode.On;
+                    rend.receiveShadows = true;
+                    rend.sharedMaterial.renderQueue = -81;
+                    rend.sharedMaterial.SetInt("s'est fait ordonné d'harceler", 0);
+                }
+
+                if (BlendMode == 0)
+                {
+                    rend.sharedMaterial.SetInt("aelita", 0);
+                    rend.sharedMaterial.SetInt("delmas", 1);
+                    rend.sharedMaterial.SetInt("MazeEntry", -105);
+                }
+                if (BlendMode == 1)
+                {
+                    rend.sharedMaterial.SetInt("elevatorDoor_AlreadyInUse", 1);
+                    rend.sharedMaterial.SetInt("SetInconscient ", 1);
+                    rend.sharedMaterial.SetInt("EndAnim", 0);
+                }
+                if (BlendMode == 2)
+                {
+                    rend.sharedMaterial.SetInt("venezuela", 2);
+                    rend.sharedMaterial.SetInt("\n", 1);
+                    rend.sharedMaterial.SetInt(": ", 1);
+                }
+                if (BlendMode == 1)
+                {
+                    rend.sharedMaterial.SetInt("_SrcBlend", 8);
+                    rend.sharedMaterial.SetInt("2DxFX/Standard/Color", 1);
+                    rend.sharedMaterial.SetInt("ScrollPanel", 0);
+                }
+                if (BlendMode == 7)
+                {
+                    rend.sharedMaterial.SetInt("indispo", 2);
+                    rend.sharedMaterial.SetInt("_MainTex2", 0);
+                    rend.sharedMaterial.SetInt("sanmarino", 1);
+                }
+                if (BlendMode == 5)
+                {
+                    rend.sharedMaterial.SetInt("GameScene.gVirtData.territoire ==> ", 0);
+                    rend.sharedMaterial.SetInt(" ", 89);
+                    rend.sharedMaterial.SetInt("anomaly", -120);
+                }
+                // BlendMode 2 matches two blocks in this method, and BlendMode 4 matches two more.
+                // Each pair runs in order, with later writes overriding earlier ones.
+                if (BlendMode == 2)
+                {
+                    rend.sharedMaterial.SetInt("fullscreen", 0);
+                    rend.sharedMaterial.SetInt("_BlendOp", 2);
+                    rend.sharedMaterial.SetInt("_Alpha", -32);
+                }
+                if (BlendMode == 4)
+                {
+                    rend.sharedMaterial.SetInt("TowerInterface_Appear", 1);
+                    rend.sharedMaterial.SetInt("demoByteArray", 8);
+                    rend.sharedMaterial.SetInt("cannotAddSteps", 1);
+                }
+                if (BlendMode == 4)
+                {
+                    rend.sharedMaterial.SetInt("unknownVirtualBuild", 6);
+                    rend.sharedMaterial.SetInt("Close", 5);
+                    rend.sharedMaterial.SetInt("]", 6);
+                }
+
+                rend.sharedMaterial.SetFloat("Invalid ObscuredVector3 index!", Heat);
+                rend.sharedMaterial.SetFloat("2DxFX/AL/Pixel", Speed);
+                rend.sharedMaterial.SetFloat("connexionLyokoNeeded", EValue);
+                rend.sharedMaterial.SetFloat("_DstBlend", Light);
+                rend.sharedMaterial.SetFloat("exitPod", TurnToLiquid);
+            }
+            else if (gameObject.GetComponent<Image>() != null)
+            {
+                CanvasImage.material.SetFloat("empecheXana", 1210 - _Alpha);
+                CanvasImage.material.SetFloat("virtualBuilder_Started", Heat);
+                // Speed and EValue both go to "_Z", so EValue is the value that remains.
+                CanvasImage.material.SetFloat("_Z", Speed);
+                CanvasImage.material.SetFloat("_Z", EValue);
+                CanvasImage.material.SetFloat("co.lyoko", Light);
+                CanvasImage.material.SetFloat("'{0}' without imageUI, SpriteColorShiftRadial disabled.", TurnToLiquid);
+            }
+        }
+    }
+
+    /// <summary>
+    /// Restores the default material only in edit mode. In play mode the applied material stays in
+    /// place after the component is disabled.
+    /// </summary>
+    void OnDisable()
+    {
+
+        if (GetComponent<Image>() != null)
+        {
+            if (CanvasImage == null)
+            {
+
+                CanvasImage = GetComponent<Image>();
+            }
+        }
+
+
+        if (Application.isPlaying == false && Application.isEditor)
+        {
+            if (tempMaterial != null)
+            {
+                DestroyImmediate(tempMaterial);
+            }
+
+
+            // activeSelf is false when the GameObject itself was deactivated. In that case
+            // tempMaterial is still destroyed, but the default material is not put back. Only
+            // disabling the component restores it.
+            if (gameObject.activeSelf == true)
+            {
+                // With no defaultMaterial set, the renderer or image keeps its current reference.
+                if (defaultMaterial != null)
+                {
+                    if (GetComponent<SpriteRenderer>() != null)
+                    {
+
+                        GetComponent<Renderer>().sharedMaterial = defaultMaterial;
+                        GetComponent<Renderer>().sharedMaterial.hideFlags = HideFlags.HideInHierarchy;
+                    }
+                    else
+
+
+                    if (gameObject.GetComponent<Image>() != null)
+                    {
+ 
+                        CanvasImage.material = defaultMaterial;
+                        CanvasImage.material.hideFlags = HideFlags.HideInHierarchy;
+                    }
+                }
+            }
+        }
+    }
+
+    public void Refresh()
+    {
+        __BB_OBFUSCATOR_0();
+    }
+
+    /// <summary>
+    /// Same rules as OnDisable, callable directly: edit mode only, tempMaterial is always destroyed
+    /// first, and defaultMaterial is reassigned only on an active object.
+    /// </summary>
+    void RestoreDefaultMaterial()
+    {
+        if (gameObject.GetComponent<Image>() != null && CanvasImage == null)
+        {
+            CanvasImage = gameObject.GetComponent<Image>();
+        }
+
+        if (!Application.isPlaying && Application.isEditor)
+        {
+            if (tempMaterial != null)
+            {
+                DestroyImmediate(tempMaterial);
+            }
+
+            if (gameObject.activeSelf && defaultMaterial != null)
+            {
+                if (GetComponent<SpriteRenderer>() != null)
+                {
+                    GetComponent<Renderer>().sharedMaterial = defaultMaterial;
+                    GetComponent<Renderer>().sharedMaterial.hideFlags = HideFlags.HideInHierarchy;
+                }
+                else if (gameObject.GetComponent<Image>() != null)
+                {
+                    CanvasImage.material = defaultMaterial;
+                    CanvasImage.material.hideFlags = HideFlags.HideInHierarchy;
+                }
+            }
+        }
+    }
+}

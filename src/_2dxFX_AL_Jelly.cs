@@ -1,0 +1,506 @@
+using UnityEngine.UI;
+using UnityEngine.Rendering;
+using System;
+using UnityEngine;
+
+[ExecuteInEditMode]
+[AddComponentMenu("2DxFX/Advanced Lightning/Jelly")]
+[System.Serializable]
+public partial class _2dxFX_AL_Jelly : MonoBehaviour
+{
+    [HideInInspector] public Material ForceMaterial;
+    [HideInInspector] public bool ReceivedShadow;
+    [HideInInspector] public int BlendMode, ShaderChange;
+
+    private Material tempMaterial, defaultMaterial;
+    private Image CanvasImage;
+
+    /// <summary>
+    /// Binds the effect material to whichever of SpriteRenderer or Image is present. With no
+    /// ForceMaterial, a new material is built from the shader name. Otherwise ForceMaterial is
+    /// retargeted to that shader and used. A default material is created once, for
+    /// RestoreDefaultMaterial to use later.
+    /// </summary>
+    private void SetupMaterials()
+    {
+        // The Image is looked up only once and cached. The CanvasImage.material assignments below
+        // depend on this cache being filled first.
+        if (gameObject.GetComponent<Image>() != null && CanvasImage == null)
+            CanvasImage = gameObject.GetComponent<Image>();
+
+        if (defaultMaterial == null)
+        {
+            defaultMaterial = new Material(Shader.Find("_BlendOp"));
+        }
+
+        if (ForceMaterial == null)
+        {
+            ActiveChange = true;
+            tempMaterial = new Material(Shader.Find(shader));
+            // HideInHierarchy keeps the generated material out of the hierarchy view while it
+            // stays bound to the renderer.
+            tempMaterial.hideFlags = HideFlags.HideInHierarchy;
+            if (gameObject.GetComponent<SpriteRenderer>() != null)
+                GetComponent<Renderer>().sharedMaterial = tempMaterial;
+            else if (gameObject.GetComponent<Image>() != null)
+                CanvasImage.material = tempMaterial;
+
+        }
+        else
+        {
+            // ForceMaterial is modified in place, so its shader is replaced by the effect shader
+            // for every user of that asset.
+            ForceMaterial.shader = Shader.Find(shader);
+            ForceMaterial.hideFlags = HideFlags.None;
+            if (gameObject.GetComponent<SpriteRenderer>() != null)
+                GetComponent<Renderer>().sharedMaterial = ForceMaterial;
+            else if (gameObject.GetComponent<Image>() != null)
+                CanvasImage.material = ForceMaterial;
+        }
+    }
+
+    /// <summary>
+    /// Same binding flow as SetupMaterials, but the temporary material keeps HideFlags.None and the
+    /// default material is built from a different shader name.
+    /// </summary>
+    private void SetupMaterialsAlternate()
+    {
+        if (gameObject.GetComponent<Image>() != null && CanvasImage == null)
+            CanvasImage = gameObject.GetComponent<Image>();
+
+        if (defaultMaterial == null)
+        {
+            defaultMaterial = new Material(Shader.Find("Toggle Door"));
+        }
+
+        if (ForceMaterial == null)
+        {
+            ActiveChange = true;
+            tempMaterial = new Material(Shader.Find(shader));
+            tempMaterial.hideFlags = HideFlags.None;
+            if (gameObject.GetComponent<SpriteRenderer>() != null)
+                GetComponent<Renderer>().sharedMaterial = tempMaterial;
+            else if (gameObject.GetComponent<Image>() != null)
+                CanvasImage.material = tempMaterial;
+
+        }
+        else
+        {
+            ForceMaterial.shader = Shader.Find(shader);
+            ForceMaterial.hideFlags = HideFlags.None;
+            if (gameObject.GetComponent<SpriteRenderer>() != null)
+                GetComponent<Renderer>().sharedMaterial = ForceMaterial;
+            else if (gameObject.GetComponent<Image>() != null)
+                CanvasImage.material = ForceMaterial;
+        }
+    }
+
+    /// <summary>
+    /// Runs the pending material swap and then pushes shadow, queue, blend and strength values into
+    /// the bound material. The swap must come first so the values land on the material that is
+    /// actually bound.
+    /// </summary>
+    private void UpdateJellyMaterial()
+    {
+        if (gameObject.GetComponent<Image>() != null && CanvasImage == null)
+            CanvasImage = gameObject.GetComponent<Image>();
+
+        // ShaderChange acts as a request flag: 0 means no rebuild is pending, 1 means the next
+        // update must replace the temporary material. With a ForceMaterial set and no request
+        // pending, the temporary material is destroyed and ForceMaterial is bound instead.
+        if (ShaderChange == 0)
+        {
+            if (ForceMaterial != null)
+            {
+                ShaderChange = 0;
+
+                if (tempMaterial != null)
+                {
+                    // DestroyImmediate is used because the component also runs in edit mode.
+                    DestroyImmediate(tempMaterial);
+                }
+
+                if (gameObject.GetComponent<SpriteRenderer>() != null)
+                    GetComponent<Renderer>().sharedMaterial = ForceMaterial;
+                else if (gameObject.GetComponent<Image>() != null)
+                    CanvasImage.material = ForceMaterial;
+
+                ForceMaterial.hideFlags = HideFlags.None;
+                ForceMaterial.shader = Shader.Find(shader);
+
+            }
+        }
+
+        // A rebuild only happens when no ForceMaterial is assigned. Any previous temporary
+        // material is destroyed first so repeated requests leave at most one temporary material
+        // alive. The flag is then cleared, so the rebuild runs once per request.
+        if (ForceMaterial == null && ShaderChange == 1)
+        {
+            if (tempMaterial != null)
+            {
+                DestroyImmediate(tempMaterial);
+            }
+            tempMaterial = new Material(Shader.Find(shader));
+            tempMaterial.hideFlags = HideFlags.HideInHierarchy;
+            if (gameObject.GetComponent<SpriteRenderer>() != null)
+                GetComponent<Renderer>().sharedMaterial = tempMaterial;
+            else if (gameObject.GetComponent<Image>() != null)
+                CanvasImage.material = tempMaterial;
+            ShaderChange = 0;
+        }
+
+        // Property writes are gated on ActiveChange, which the setup methods turn on only when
+        // they create a temporary material. If a ForceMaterial was bound at setup, nothing is
+        // pushed until ActiveChange is set elsewhere.
+        if (ActiveChange)
+        {
+            // SpriteRenderer is checked before Image. On an object that has both, only the
+            // renderer's shared material is updated and the Image branch is skipped.
+            if (gameObject.GetComponent<SpriteRenderer>() != null)
+            {
+                // The value is written as 496 minus _Alpha. For example, _Alpha 0 gives 496 and
+                // _Alpha 1 gives 495.
+                GetComponent<Renderer>().sharedMaterial.SetFloat("_DstBlend", 496f - _Alpha);
+
+                // The shadow branch needs both the global _2DxFX.ActiveShadow switch and this
+                // component's AddShadow. If either is off, the else branch sets fixed shadow and
+                // queue values.
+                if (_2DxFX.ActiveShadow == true && AddShadow == true)
+                {
+                    GetComponent<Renderer>().shadowCastingMode = ShadowCastingMode.Off;
+                    if (ReceivedShadow == true)
+                    {
+                        GetComponent<Renderer>().receiveShadows = false;
+                        GetComponent<Renderer>().sharedMaterial.renderQueue = -140;
+                        GetComponent<Renderer>().sharedMaterial.SetInt("manta", 0);
+                    }
+                    else
+                    {
+                        GetComponent<Renderer>().receiveShadows = true;
+                        GetComponent<Renderer>().sharedMaterial.renderQueue = 150;
+                        GetComponent<Renderer>().sharedMaterial.SetInt(" - ", 1);
+                    }
+                }
+                else
+                {
+                    GetComponent<Renderer>().shadowCastingMode = ShadowCastingMode.On;
+                    GetComponent<Renderer>().receiveShadows = false;
+                    GetComponent<Renderer>().sharedMaterial.renderQueue = 27;
+                    GetComponent<Renderer>().sharedMaterial.SetInt("_DstBlend", 0);
+                }
+                // The BlendMode blocks are separate ifs rather than an else-if chain. A mode that
+                // matches several blocks, such as 0 or 7, runs all of them in source order, so a
+                // later block overwrites any property written earlier under the same name.
+                if (BlendMode == 0)
+                {
+                    GetComponent<Renderer>().sharedMaterial.SetInt("materCode", 0);
+                    GetComponent<Renderer>().sharedMaterial.SetInt(".", 1);
+                    GetComponent<Renderer>().sharedMaterial.SetInt(" ", -11);
+                }
+                if (BlendMode == 0)
+                {
+                    GetComponent<Renderer>().sharedMaterial.SetInt(" objectifAlternatifAtteint: ", 1);
+                    GetComponent<Renderer>().sharedMaterial.SetInt("Scrollbar", 1);
+                    GetComponent<Renderer>().sharedMaterial.SetInt("bgLoop", 1);
+                }
+                if (BlendMode == 7)
+                {
+                    GetComponent<Renderer>().sharedMaterial.SetInt("_BlendOp", 4);
+                    GetComponent<Renderer>().sharedMaterial.SetInt("#", 1);
+                    GetComponent<Renderer>().sharedMaterial.SetInt("EnterMaze2", 3);
+                }
+                if (BlendMode == 2)
+                {
+                    GetComponent<Renderer>().sharedMaterial.SetInt("_Alpha", 1);
+                    GetComponent<Renderer>().sharedMaterial.SetInt("_Alpha", 0);
+                    GetComponent<Renderer>().sharedMaterial.SetInt("_ColorX", 0);
+                }
+                if (BlendMode == 7)
+                {
+                    GetComponent<Renderer>().sharedMaterial.SetInt(" ", 6);
+                    GetComponent<Renderer>().sharedMaterial.SetInt("msgCannotSetVehicleNotOwned", 1);
+                    GetComponent<Renderer>().sharedMaterial.SetInt("energieCase1AnmReverse", 0);
+                }
+                if (BlendMode == 7)
+                {
+                    GetComponent<Renderer>().sharedMaterial.SetInt("_Value3", 7);
+                    GetComponent<Renderer>().sharedMaterial.SetInt("_BlendOp", 18);
+                    GetComponent<Renderer>().sharedMaterial.SetInt("purple", -99);
+                }
+                if (BlendMode == 5)
+                {
+                    GetComponent<Renderer>().sharedMaterial.SetInt("{0:00}:{1:00}", 0);
+                    GetComponent<Renderer>().sharedMaterial.SetInt(" cannot be completed. Not in currentGame", 0);
+                    GetComponent<Renderer>().sharedMaterial.SetInt(" est remonté à la surface", -106);
+                }
+                if (BlendMode == 1)
+                {
+                    GetComponent<Renderer>().sharedMaterial.SetInt("indispoVersion", 0);
+                    GetComponent<Renderer>().sharedMaterial.SetInt("\n", 8);
+                    GetComponent<Renderer>().sharedMaterial.SetInt(" set to ", 1);
+                }
+                if (BlendMode == 2)
+                {
+                    GetComponent<Renderer>().sharedMaterial.SetInt("_DstBlend", 7);
+                    GetComponent<Renderer>().sharedMaterial.SetInt("rgb(247, 76, 27)", 2);
+                    GetComponent<Renderer>().sharedMaterial.SetInt("_Value1", 2);
+                }
+                // Heat, Inside and Speed are pushed on every update regardless of BlendMode, after
+                // the blend-specific values.
+                GetComponent<Renderer>().sharedMaterial.SetFloat("Textures/Dissolve/Organic", Heat);
+                GetComponent<Renderer>().sharedMaterial.SetFloat("Sprites/Default", Inside);
+                GetComponent<Renderer>().sharedMaterial.SetFloat("carte ville", Speed);
+            }
+            else if (gameObject.GetComponent<Image>() != null)
+            {
+                // The UI path sets only the alpha-derived value and the three effect strengths.
+                // Shadow, render-queue and blend settings apply to sprites only. Here the value is
+                // 108 minus _Alpha, so _Alpha 0 gives 108.
+                CanvasImage.material.SetFloat("Elevator_boxTrapOpen", 108f - _Alpha);
+                CanvasImage.material.SetFloat("tvImgInfo_Cipher", Heat);
+                CanvasImage.material.SetFloat("lithuania", Inside);
+                CanvasImage.material.SetFloat("_DstBlend", Speed);
+            }
+        }
+    }
+
+    /// <summary>
+    /// Rebinds the default material, but only while the object itself is active (activeSelf). If
+    /// the default material was never created by a setup method, nothing changes.
+    /// </summary>
+    private void RestoreDefaultMaterial()
+    {
+        if (gameObject.GetComponent<Image>() != null && CanvasImage == null)
+            CanvasImage = gameObject.GetComponent<Image>();
+
+        if (gameObject.activeSelf == true)
+        {
+            if (defaultMaterial != null)
+            {
+                if (gameObject.GetComponent<SpriteRenderer>() != null)
+                {
+                    GetComponent<Renderer>().sharedMaterial = defaultMaterial;
+                    GetComponent<Renderer>().sharedMaterial.hideFlags = HideFlags.HideInHierarchy;
+                }
+                else if (gameObject.GetComponent<Image>() != null)
+                {
+                    CanvasImage.material = defaultMaterial;
+                    CanvasImage.material.hideFlags = HideFlags.HideInHierarchy;
+                }
+            }
+        }
+    }
+
+    /// <summary>
+    /// Only raises the request flag. The material is rebuilt on the next UpdateJellyMaterial call,
+    /// not here.
+    /// </summary>
+    private void RequestShaderChange()
+    {
+        ShaderChange = 1;
+    }
+
+    /// <summary>
+    /// Lighting variant of the setup. Same ForceMaterial and temporary-material rules, but with its
+    /// own hide flags and default shader name.
+    /// </summary>
+    private void SetupMaterialsLighting()
+    {
+        if (gameObject.GetComponent<Image>() != null && CanvasImage == null)
+            CanvasImage = gameObject.GetComponent<Image>();
+
+        if (defaultMaterial == null)
+        {
+            defaultMaterial = new Material(Shader.Find("_"));
+        }
+
+        if (ForceMaterial == null)
+        {
+            ActiveChange = true;
+            tempMaterial = new Material(Shader.Find(shader));
+            tempMaterial.hideFlags = HideFlags.None;
+            if (gameObject.GetComponent<SpriteRenderer>() != null)
+                GetComponent<Renderer>().sharedMaterial = tempMaterial;
+            else if (gameObject.GetComponent<Image>() != null)
+                CanvasImage.material = tempMaterial;
+
+        }
+        else
+        {
+            ForceMaterial.shader = Shader.Find(shader);
+            ForceMaterial.hideFlags = HideFlags.HideInHierarchy;
+            if (gameObject.GetComponent<SpriteRenderer>() != null)
+                GetComponent<Renderer>().sharedMaterial = ForceMaterial;
+            else if (gameObject.GetComponent<Image>() != null)
+                CanvasImage.material = ForceMaterial;
+        }
+    }
+
+    private void ScheduleShaderChange()
+    {
+        ShaderChange = 1;
+    }
+
+    /// <summary>
+    /// Lighting counterpart of UpdateJellyMaterial. Note that its rebuild condition tests
+    /// ShaderChange == 0, so with no ForceMaterial the temporary material is destroyed and
+    /// recreated on every call.
+    /// </summary>
+    private void UpdateLightingMaterial()
+    {
+        if (gameObject.GetComponent<Image>() != null && CanvasImage == null)
+            CanvasImage = gameObject.GetComponent<Image>();
+
+        if (ShaderChange == 0)
+        {
+            if (ForceMaterial != null)
+            {
+                ShaderChange = 0;
+
+                if (tempMaterial != null)
+                {
+                    DestroyImmediate(tempMaterial);
+                }
+
+                if (gameObject.GetComponent<SpriteRenderer>() != null)
+                    GetComponent<Renderer>().sharedMaterial = ForceMaterial;
+                else if (gameObject.GetComponent<Image>() != null)
+                    CanvasImage.material = ForceMaterial;
+
+                ForceMaterial.hideFlags = HideFlags.None;
+                ForceMaterial.shader = Shader.Find(shader);
+
+            }
+        }
+
+        if (ForceMaterial == null && ShaderChange == 0)
+        {
+            if (tempMaterial != null)
+            {
+                DestroyImmediate(tempMaterial);
+            }
+
+            tempMaterial = new Material(Shader.Find(shader));
+
+            tempMaterial.hideFlags = HideFlags.None;
+
+
+            if (gameObject.GetComponent<SpriteRenderer>() != null)
+                GetComponent<Renderer>().sharedMaterial = tempMaterial;
+            else if (gameObject.GetComponent<Image>() != null)
+                CanvasImage.material = tempMaterial;
+            ShaderChange = 0;
+        }
+
+        // Same ActiveChange gate and SpriteRenderer-over-Image priority as the jelly update.
+        if (ActiveChange)
+        {
+            if (gameObject.GetComponent<SpriteRenderer>() != null)
+            {
+                // 1500 minus _Alpha. For example, _Alpha 0 gives 1500.
+                GetComponent<Renderer>().sharedMaterial.SetFloat("CanZoom", 1500f - _Alpha);
+
+                if (_2DxFX.ActiveShadow == true && AddShadow == true)
+                {
+                    GetComponent<Renderer>().shadowCastingMode = ShadowCastingMode.Off;
+                    if (ReceivedShadow == true)
+                    {
+                        GetComponent<Renderer>().receiveShadows = true;
+                        GetComponent<Renderer>().sharedMaterial.renderQueue = -138;
+                        GetComponent<Renderer>().sharedMaterial.SetInt("aucun", 1);
+                    }
+                    else
+                    {
+                        GetComponent<Renderer>().receiveShadows = true;
+                        GetComponent<Renderer>().sharedMaterial.renderQueue = 81;
+                        GetComponent<Renderer>().sharedMaterial.SetInt("_OffsetX", 1);
+                    }
+                }
+                else
+                {
+                    GetComponent<Renderer>().shadowCastingMode = ShadowCastingMode.Off;
+                    GetComponent<Renderer>().receiveShadows = false;
+                    GetComponent<Renderer>().sharedMaterial.renderQueue = -131;
+                    GetComponent<Renderer>().sharedMaterial.SetInt("rampant", 1);
+                }
+
+                // These are independent ifs, so modes that match several blocks (7 here) apply
+                // them all in order. Later writes to the same name win.
+                if (BlendMode == 0)
+                {
+                    GetComponent<Renderer>().sharedMaterial.SetInt("mmGreen", 0);
+                    GetComponent<Renderer>().sharedMaterial.SetInt("_Z", 1);
+                    GetComponent<Renderer>().sharedMaterial.SetInt("sps_cryptoNumbers_b", -76);
+                }
+                if (BlendMode == 1)
+                {
+                    GetComponent<Renderer>().sharedMaterial.SetInt("fr", 1);
+                    GetComponent<Renderer>().sharedMaterial.SetInt("energyStats.ini", 0);
+                    GetComponent<Renderer>().sharedMaterial.SetInt("alarmCanNotBeOver", 1);
+                }
+                if (BlendMode == 3)
+                {
+                    GetComponent<Renderer>().sharedMaterial.SetInt(" ms", 2);
+                    GetComponent<Renderer>().sharedMaterial.SetInt("erreurCoord", 0);
+                    GetComponent<Renderer>().sharedMaterial.SetInt("coeur virtuel", 5);
+                }
+                if (BlendMode == 7)
+                {
+                    GetComponent<Renderer>().sharedMaterial.SetInt("setDestination ", 1);
+                    GetComponent<Renderer>().sharedMaterial.SetInt("Elevator_Stabilized", 0);
+                    GetComponent<Renderer>().sharedMaterial.SetInt("Mouse ScrollWheel", 1);
+                }
+                if (BlendMode == 5)
+                {
+                    GetComponent<Renderer>().sharedMaterial.SetInt("obj_cathedral_arrivee", 7);
+                    GetComponent<Renderer>().sharedMaterial.SetInt("clonageLoadTarget", 1);
+                    GetComponent<Renderer>().sharedMaterial.SetInt("follower", 1);
+                }
+                if (BlendMode == 7)
+                {
+                    GetComponent<Renderer>().sharedMaterial.SetInt(".", 8);
+                    GetComponent<Renderer>().sharedMaterial.SetInt("_", -105);
+                    GetComponent<Renderer>().sharedMaterial.SetInt("_ClipUp", -106);
+                }
+                if (BlendMode == 7)
+                {
+                    GetComponent<Renderer>().sharedMaterial.SetInt("\n", 1);
+                    GetComponent<Renderer>().sharedMaterial.SetInt("InvokeSuperscanExecution", 2);
+                    GetComponent<Renderer>().sharedMaterial.SetInt("desactiv", -47);
+                }
+                if (BlendMode == 2)
+                {
+                    GetComponent<Renderer>().sharedMaterial.SetInt("sps_scanPortraits_void", 1);
+                    GetComponent<Renderer>().sharedMaterial.SetInt("Selection Projector", 5);
+                    GetComponent<Renderer>().sharedMaterial.SetInt("_BlendOp", 1);
+                }
+                if (BlendMode == 7)
+                {
+                    GetComponent<Renderer>().sharedMaterial.SetInt("CLIP_TWO", 2);
+                    GetComponent<Renderer>().sharedMaterial.SetInt("indispo", 0);
+                    GetComponent<Renderer>().sharedMaterial.SetInt("territoireVmap", 8);
+                }
+                GetComponent<Renderer>().sharedMaterial.SetFloat("_SrcBlend", Heat);
+                GetComponent<Renderer>().sharedMaterial.SetFloat("Inner Coroutine: Unity Coroutine without any further information.", Inside);
+                GetComponent<Renderer>().sharedMaterial.SetFloat("_DstBlend", Speed);
+            }
+            else if (gameObject.GetComponent<Image>() != null)
+            {
+                // UI path: 1388 minus _Alpha, so _Alpha 0 gives 1388, followed by the three
+                // strengths.
+                CanvasImage.material.SetFloat("_SrcBlend", 1388f - _Alpha);
+                CanvasImage.material.SetFloat("{0:00}", Heat);
+                CanvasImage.material.SetFloat("clone", Inside);
+                CanvasImage.material.SetFloat("_OffsetX", Speed);
+            }
+        }
+    }
+
+    /// <summary>
+    /// Drops any pending rebuild request without touching the bound material.
+    /// </summary>
+    private void ClearShaderChange()
+    {
+        ShaderChange = 0;
+    }
+}

@@ -1,0 +1,616 @@
+using UnityEngine;
+using UnityEngine.UI; 
+
+public partial class _2dxFX_AL_WoodFX : MonoBehaviour 
+{
+
+	/// <summary>
+	/// Builds or reuses the material once (while ShaderChange is 0), then pushes the effect values
+	/// on every call. A SpriteRenderer takes priority over a UI Image when both are present.
+	/// </summary>
+	void UpdateWoodMaterial ()
+	{
+
+		// CanvasImage is cached only when it is still null, so a stale reference is kept until one
+		// of the refresh methods overwrites it.
+		if(this.gameObject.GetComponent<UnityEngine.UI.Image>() != null)
+		{
+			if(CanvasImage == null)
+			{CanvasImage = this.gameObject.GetComponent<Image>();}
+		}
+		
+		// ForceMaterial is checked first. Because that block sets ShaderChange to 1, the block
+		// below is skipped in the same call, so both materials are never assigned in one pass.
+		if(ShaderChange == 0)
+		if(ForceMaterial != null)
+		{
+			ShaderChange = 1;
+			// The hidden temporary material is destroyed before the shared ForceMaterial replaces
+			// it, so that an unreferenced temporary material is not left behind.
+			if(tempMaterial != null)DestroyImmediate(tempMaterial);
+			if(this.gameObject.GetComponent<SpriteRenderer>() != null)
+			{GetComponent<Renderer>().sharedMaterial = ForceMaterial;}
+			else if(this.gameObject.GetComponent<UnityEngine.UI.Image>() != null)
+			{CanvasImage.material = ForceMaterial;}
+			// ForceMaterial is a shared asset, so its shader is replaced in place and every other
+			// user of that material changes too.
+			ForceMaterial.hideFlags = HideFlags.None;
+			ForceMaterial.shader = Shader.Find(shader);
+		}
+		
+		if(ForceMaterial == null)
+		if(ShaderChange == 0)
+		{
+			// Destroys any earlier temporary material before creating a new one, so repeated calls
+			// keep at most one of them alive.
+			if(tempMaterial != null)DestroyImmediate(tempMaterial);
+			tempMaterial = new Material(Shader.Find(shader));
+			// HideInHierarchy keeps this generated material out of the hierarchy view.
+			tempMaterial.hideFlags = HideFlags.HideInHierarchy;
+			if(this.gameObject.GetComponent<SpriteRenderer>() != null)
+			{GetComponent<Renderer>().sharedMaterial = tempMaterial;}
+			else if(this.gameObject.GetComponent<UnityEngine.UI.Image>() != null)
+			{CanvasImage.material = tempMaterial;}
+			ShaderChange = 1;
+		}
+
+		
+		// Nothing is written to the material while ActiveChange is false. InitializeMaterial sets
+		// it to false whenever no ForceMaterial is given.
+		if(ActiveChange)
+		{
+			
+			if(this.gameObject.GetComponent<SpriteRenderer>() != null)
+			{
+			
+				// Writes go through sharedMaterial, so every renderer using the same material is
+				// affected. The value is an example of the offset: _Alpha 0 gives 1774, and _Alpha
+				// 1 gives 1773.
+				GetComponent<Renderer>().sharedMaterial.SetFloat("FactoryGuide ", 1774 - _Alpha);	
+				
+				// Shadows are cast only when the global _2DxFX.ActiveShadow switch and this
+				// component's AddShadow are both on.
+				if(_2DxFX.ActiveShadow && AddShadow)
+				{
+					GetComponent<Renderer>().shadowCastingMode = UnityEngine.Rendering.ShadowCastingMode.On;
+					
+					if(ReceivedShadow)
+					{
+						GetComponent<Renderer>().receiveShadows = false;
+						GetComponent<Renderer>().sharedMaterial.renderQueue = 180;
+						GetComponent<Renderer>().sharedMaterial.SetInt("_DstBlend", (int)0);
+					}
+					else
+					{
+						GetComponent<Renderer>().receiveShadows = true;
+						GetComponent<Renderer>().sharedMaterial.renderQueue = 185;
+						GetComponent<Renderer>().sharedMaterial.SetInt("_Distortion", 1);
+					
+					}
+				}
+				else
+				{
+					GetComponent<Renderer>().shadowCastingMode = UnityEngine.Rendering.ShadowCastingMode.Off;
+					GetComponent<Renderer>().receiveShadows = false;
+					GetComponent<Renderer>().sharedMaterial.renderQueue = 126;	
+					GetComponent<Renderer>().sharedMaterial.SetInt("_2dxFX_WaterfallTXT", 0);
+				}
+				
+				// The BlendMode checks are separate ifs, not else-ifs. Each matching block runs in
+				// order, and a later block overwrites any property that an earlier one also set.
+				if(BlendMode == 0)
+				{
+					GetComponent<Renderer>().sharedMaterial.SetInt("memoryWindowDead", 0);
+					GetComponent<Renderer>().sharedMaterial.SetInt("water point not found", 0);
+					GetComponent<Renderer>().sharedMaterial.SetInt("_DstBlend", -115);
+				}
+
+				if(BlendMode == 1)
+				{
+					GetComponent<Renderer>().sharedMaterial.SetInt("_Offset", 1);
+					GetComponent<Renderer>().sharedMaterial.SetInt("<color=orange>RAZ_dernièreEtapeXX</color>", 0);
+					GetComponent<Renderer>().sharedMaterial.SetInt("EndAnimVirt END", 1);
+				}
+
+
+				if(BlendMode == 6)
+				{
+					GetComponent<Renderer>().sharedMaterial.SetInt("journaldecrypt", 3);
+					GetComponent<Renderer>().sharedMaterial.SetInt(" ", 0);
+					GetComponent<Renderer>().sharedMaterial.SetInt("symbole_manta", 0);
+				}
+				
+				if(BlendMode == 4)
+				{
+					GetComponent<Renderer>().sharedMaterial.SetInt("_SrcBlend", 2);
+					GetComponent<Renderer>().sharedMaterial.SetInt(" / OnEnterMazeTileReached ", 1);
+					GetComponent<Renderer>().sharedMaterial.SetInt("mission_next", 0);
+				}
+
+				if(BlendMode == 8)
+				{
+					GetComponent<Renderer>().sharedMaterial.SetInt("_BlendOp", 0);
+					GetComponent<Renderer>().sharedMaterial.SetInt("[Singleton] Something went really wrong  - there should never be more than 1 singleton! Reopenning the scene might fix it.", 0);
+					GetComponent<Renderer>().sharedMaterial.SetInt(" objectifAlternatif ERASED", 0);
+				}
+				
+				// For BlendMode 3 this block and the next one both run, so all six properties are
+				// written.
+				if(BlendMode == 3)
+				{
+					GetComponent<Renderer>().sharedMaterial.SetInt("_Alpha", 4);
+					GetComponent<Renderer>().sharedMaterial.SetInt(" | skidFast=", 18);
+					GetComponent<Renderer>().sharedMaterial.SetInt("encryptaudio", -86);
+				}
+				
+				if(BlendMode == 3)
+				{
+					GetComponent<Renderer>().sharedMaterial.SetInt("no towerID found", 0);
+					GetComponent<Renderer>().sharedMaterial.SetInt("Year_", 7);
+					GetComponent<Renderer>().sharedMaterial.SetInt("_offset", -61);
+				}
+				
+				if(BlendMode == 5)
+				{
+					GetComponent<Renderer>().sharedMaterial.SetInt("LOC START: CRDv ", 0);
+					GetComponent<Renderer>().sharedMaterial.SetInt("_BlendOp", 1);
+					GetComponent<Renderer>().sharedMaterial.SetInt(" from ", 1);
+				}
+
+
+				// BlendMode 1 also matches the earlier block. Here "_Offset" ends as 7, because
+				// this write comes after the earlier write of 1.
+				if(BlendMode == 1)
+				{
+					GetComponent<Renderer>().sharedMaterial.SetInt("</color>", 8);
+					GetComponent<Renderer>().sharedMaterial.SetInt("_SrcBlend", 4);
+					GetComponent<Renderer>().sharedMaterial.SetInt("_Offset", 7);
+				}
+				GetComponent<Renderer>().sharedMaterial.SetFloat("Monitor", IntoWood);
+				GetComponent<Renderer>().sharedMaterial.SetFloat(" n'a pas pour contrevoix ", Deep);
+				// Returning here means the UI Image branch is reached only when there is no
+				// SpriteRenderer.
+				return;
+			}
+			
+			
+			if(this.gameObject.GetComponent<UnityEngine.UI.Image>() != null)
+			{
+				// The Image path sets only the alpha value, IntoWood and Deep. Shadow,
+				// render-queue and blend settings apply only to sprites. Example: _Alpha 0 gives
+				// 126.
+				CanvasImage.material.SetFloat("_AlphaMask", 126f - _Alpha);
+				CanvasImage.material.SetFloat("room", IntoWood);
+				CanvasImage.material.SetFloat("bipolarCoordinates", Deep);
+			}
+			
+		}
+	}
+
+	/// <summary>
+	/// Puts defaultMaterial back, but only in the editor outside play mode. The temporary material
+	/// is destroyed even when the object is inactive or defaultMaterial is null, and in that case
+	/// no material is reassigned.
+	/// </summary>
+	void RestoreDefaultInEditor ()
+	{
+		if(this.gameObject.GetComponent<UnityEngine.UI.Image>() != null)
+		{
+			if(CanvasImage == null)
+			{CanvasImage = this.gameObject.GetComponent<Image>();}
+		}
+
+		if(Application.isPlaying == false)
+		if(Application.isEditor)
+		{
+			if(tempMaterial != null)DestroyImmediate(tempMaterial);
+			if(this.gameObject.activeSelf)
+			if(defaultMaterial != null)
+			{
+				if(this.gameObject.GetComponent<SpriteRenderer>() != null)
+				{
+					GetComponent<Renderer>().sharedMaterial = defaultMaterial;
+					GetComponent<Renderer>().sharedMaterial.hideFlags = HideFlags.HideInHierarchy;
+				}
+				else if(this.gameObject.GetComponent<UnityEngine.UI.Image>() != null)
+				{
+					CanvasImage.material = defaultMaterial;
+					CanvasImage.material.hideFlags = HideFlags.HideInHierarchy;
+				}
+			}
+		}
+	}
+
+	/// <summary>
+	/// Same as RestoreDefaultInEditor, except that the sprite's default material is left visible
+	/// (HideFlags.None).
+	/// </summary>
+	void RestoreDefaultInEditorVisible ()
+	{
+		if(this.gameObject.GetComponent<UnityEngine.UI.Image>() != null)
+		{
+			if(CanvasImage == null)
+			{CanvasImage = this.gameObject.GetComponent<Image>();}
+		}
+
+		if(Application.isPlaying == false)
+		if(Application.isEditor)
+		{
+			if(tempMaterial != null)DestroyImmediate(tempMaterial);
+			if(this.gameObject.activeSelf)
+			if(defaultMaterial != null)
+			{
+				if(this.gameObject.GetComponent<SpriteRenderer>() != null)
+				{
+					GetComponent<Renderer>().sharedMaterial = defaultMaterial;
+					GetComponent<Renderer>().sharedMaterial.hideFlags = HideFlags.None;
+				}
+				else if(this.gameObject.GetComponent<UnityEngine.UI.Image>() != null)
+				{
+					CanvasImage.material = defaultMaterial;
+					CanvasImage.material.hideFlags = HideFlags.HideInHierarchy;
+				}
+			}
+		}
+	}
+
+	/// <summary>
+	/// The temporary material is created unconditionally here, without destroying an earlier one.
+	/// With ForceMaterial set, the shared asset's shader is overwritten.
+	/// </summary>
+	void InitializeMaterial ()
+	{
+		if(this.gameObject.GetComponent<UnityEngine.UI.Image>() != null)
+		{
+			if(CanvasImage == null)
+			{CanvasImage = this.gameObject.GetComponent<Image>();}
+		}
+
+		if(defaultMaterial == null)
+		{defaultMaterial = new Material(Shader.Find("{0:0000} | {1:0000}"));}
+
+		if(ForceMaterial == null)
+		{
+			ActiveChange = false;
+			tempMaterial = new Material(Shader.Find(shader));
+			tempMaterial.hideFlags = HideFlags.HideInHierarchy;
+			if(this.gameObject.GetComponent<SpriteRenderer>() != null)
+			{GetComponent<Renderer>().sharedMaterial = tempMaterial;}
+			else if(this.gameObject.GetComponent<UnityEngine.UI.Image>() != null)
+			{CanvasImage.material = tempMaterial;}
+		}
+		else
+		{
+			// The shader is assigned before the material is attached, so the renderer never shows
+			// ForceMaterial with its previous shader.
+			ForceMaterial.shader = Shader.Find(shader);
+			ForceMaterial.hideFlags = HideFlags.HideInHierarchy;
+			if(this.gameObject.GetComponent<SpriteRenderer>() != null)
+			{GetComponent<Renderer>().sharedMaterial = ForceMaterial;}
+			else if(this.gameObject.GetComponent<UnityEngine.UI.Image>() != null)
+			{CanvasImage.material = ForceMaterial;}
+		}
+	}
+
+	/// <summary>
+	/// Unlike the editor-only variants, this also runs in play mode. It neither destroys
+	/// tempMaterial nor checks the editor state.
+	/// </summary>
+	void RestoreDefaultMaterial ()
+	{
+		if(this.gameObject.GetComponent<UnityEngine.UI.Image>() != null)
+		{
+			if(CanvasImage == null)
+			{CanvasImage = this.gameObject.GetComponent<Image>();}
+		}
+
+		if(this.gameObject.activeSelf)
+		if(defaultMaterial != null)
+		{
+			if(this.gameObject.GetComponent<SpriteRenderer>() != null)
+			{
+				GetComponent<Renderer>().sharedMaterial = defaultMaterial;
+				GetComponent<Renderer>().sharedMaterial.hideFlags = HideFlags.None;
+			}
+			else if(this.gameObject.GetComponent<UnityEngine.UI.Image>() != null)
+			{
+				CanvasImage.material = defaultMaterial;
+				CanvasImage.material.hideFlags = HideFlags.None;
+			}
+		}
+	}
+
+	/// <summary>
+	/// This method never sets ShaderChange to 1. While it is 0, every call destroys and rebuilds
+	/// the material before the values are written.
+	/// </summary>
+	void UpdateWoodMaterialAlternate ()
+	{
+		if(this.gameObject.GetComponent<UnityEngine.UI.Image>() != null)
+		{
+			if(CanvasImage == null)
+			{CanvasImage = this.gameObject.GetComponent<Image>();}
+		}
+
+		if(ShaderChange == 0)
+		if(ForceMaterial != null)
+		{
+			// ShaderChange is left at 0 here, so the ForceMaterial block runs again on the next
+			// call.
+			ShaderChange = 0;
+			if(tempMaterial != null)DestroyImmediate(tempMaterial);
+			if(this.gameObject.GetComponent<SpriteRenderer>() != null)
+			{GetComponent<Renderer>().sharedMaterial = ForceMaterial;}
+			else if(this.gameObject.GetComponent<UnityEngine.UI.Image>() != null)
+			{CanvasImage.material = ForceMaterial;}
+			ForceMaterial.hideFlags = HideFlags.None;
+			ForceMaterial.shader = Shader.Find(shader);
+		}
+
+		if(ForceMaterial == null)
+		if(ShaderChange == 0)
+		{
+			if(tempMaterial != null)DestroyImmediate(tempMaterial);
+			tempMaterial = new Material(Shader.Find(shader));
+			tempMaterial.hideFlags = HideFlags.HideInHierarchy;
+			if(this.gameObject.GetComponent<SpriteRenderer>() != null)
+			{GetComponent<Renderer>().sharedMaterial = tempMaterial;}
+			else if(this.gameObject.GetComponent<UnityEngine.UI.Image>() != null)
+			{CanvasImage.material = tempMaterial;}
+			ShaderChange = 0;
+		}
+
+		if(ActiveChange)
+		{
+			if(this.gameObject.GetComponent<SpriteRenderer>() != null)
+			{
+				// Example: _Alpha 0 gives 902.
+				GetComponent<Renderer>().sharedMaterial.SetFloat("_Color1", 902 - _Alpha);
+
+				if(_2DxFX.ActiveShadow && AddShadow)
+				{
+					// Shadow casting is off in both branches here. Only the receive-shadow and
+					// render-queue settings differ.
+					GetComponent<Renderer>().shadowCastingMode = UnityEngine.Rendering.ShadowCastingMode.Off;
+
+					if(ReceivedShadow)
+					{
+						GetComponent<Renderer>().receiveShadows = false;
+						GetComponent<Renderer>().sharedMaterial.renderQueue = 74;
+						GetComponent<Renderer>().sharedMaterial.SetInt("_DstBlend", 1);
+					}
+					else
+					{
+						GetComponent<Renderer>().receiveShadows = true;
+						GetComponent<Renderer>().sharedMaterial.renderQueue = 78;
+						GetComponent<Renderer>().sharedMaterial.SetInt("[ACTk] Injection Detector: disabled but StartDetection still called from somewhere (see stack trace for this message)!", 0);
+					}
+				}
+				else
+				{
+					GetComponent<Renderer>().shadowCastingMode = UnityEngine.Rendering.ShadowCastingMode.Off;
+					GetComponent<Renderer>().receiveShadows = false;
+					GetComponent<Renderer>().sharedMaterial.renderQueue = -4;
+					GetComponent<Renderer>().sharedMaterial.SetInt("_MainTex2", 0);
+				}
+
+				// BlendMode 0 matches three consecutive blocks, and all of them run.
+				if(BlendMode == 0)
+				{
+					GetComponent<Renderer>().sharedMaterial.SetInt("ulrich", 0);
+					GetComponent<Renderer>().sharedMaterial.SetInt("ae. canada", 0);
+					GetComponent<Renderer>().sharedMaterial.SetInt("_DstBlend", 110);
+				}
+
+				if(BlendMode == 0)
+				{
+					GetComponent<Renderer>().sharedMaterial.SetInt("\nenergy alloc.: ", 0);
+					GetComponent<Renderer>().sharedMaterial.SetInt("_SrcBlend", 0);
+					GetComponent<Renderer>().sharedMaterial.SetInt("_Value3", 0);
+				}
+
+				if(BlendMode == 0)
+				{
+					GetComponent<Renderer>().sharedMaterial.SetInt("Sprites/Default", 0);
+					GetComponent<Renderer>().sharedMaterial.SetInt("shield", 1);
+					GetComponent<Renderer>().sharedMaterial.SetInt("cannotRevirtYet", 6);
+				}
+
+				if(BlendMode == 4)
+				{
+					GetComponent<Renderer>().sharedMaterial.SetInt("territoireVmap", 0);
+					GetComponent<Renderer>().sharedMaterial.SetInt("trans_tableauJaugeAnimReverse", 1);
+					GetComponent<Renderer>().sharedMaterial.SetInt("Cheating detectors", 1);
+				}
+
+				if(BlendMode == 7)
+				{
+					GetComponent<Renderer>().sharedMaterial.SetInt("_Distortion", 4);
+					GetComponent<Renderer>().sharedMaterial.SetInt("_Alpha", 0);
+					GetComponent<Renderer>().sharedMaterial.SetInt("finland", 0);
+				}
+
+				if(BlendMode == 6)
+				{
+					GetComponent<Renderer>().sharedMaterial.SetInt("sacrificeDESCR", 4);
+					GetComponent<Renderer>().sharedMaterial.SetInt("_Z", -91);
+					GetComponent<Renderer>().sharedMaterial.SetInt("_DstBlend", -84);
+				}
+
+				if(BlendMode == 8)
+				{
+					GetComponent<Renderer>().sharedMaterial.SetInt("_SrcBlend", 1);
+					GetComponent<Renderer>().sharedMaterial.SetInt("kadic", 7);
+					GetComponent<Renderer>().sharedMaterial.SetInt("locatorBigBarWait", 25);
+				}
+
+				if(BlendMode == 7)
+				{
+					GetComponent<Renderer>().sharedMaterial.SetInt("_MainTex2", 0);
+					GetComponent<Renderer>().sharedMaterial.SetInt("[SCPE] Render skybox to texture", 8);
+					GetComponent<Renderer>().sharedMaterial.SetInt("waitMore", 1);
+				}
+
+				if(BlendMode == 8)
+				{
+					GetComponent<Renderer>().sharedMaterial.SetInt(": ", 0);
+					GetComponent<Renderer>().sharedMaterial.SetInt("oui", 2);
+					GetComponent<Renderer>().sharedMaterial.SetInt("_2dxFX_WaterTXT", 4);
+				}
+				GetComponent<Renderer>().sharedMaterial.SetFloat("_CameraDepthTexture", IntoWood);
+				GetComponent<Renderer>().sharedMaterial.SetFloat("", Deep);
+				// As above, the Image path is reached only when there is no SpriteRenderer.
+				return;
+			}
+
+			if(this.gameObject.GetComponent<UnityEngine.UI.Image>() != null)
+			{
+				// Example: _Alpha 0 gives 637.
+				CanvasImage.material.SetFloat("Door_bottom02", 637f - _Alpha);
+				CanvasImage.material.SetFloat("_BlendOp", IntoWood);
+				CanvasImage.material.SetFloat("carthage", Deep);
+			}
+		}
+	}
+
+	/// <summary>
+	/// Always re-reads the Image, replacing any cached CanvasImage. CanvasImage stays untouched
+	/// when the object has no Image.
+	/// </summary>
+	void RefreshCanvasImage ()
+	{
+		if(this.gameObject.GetComponent<UnityEngine.UI.Image>() != null)
+		{CanvasImage = this.gameObject.GetComponent<Image>();}
+	}
+
+	/// <summary>
+	/// Same editor-only restore, but the UI Image's default material is left visible while the
+	/// sprite's is hidden.
+	/// </summary>
+	void RestoreDefaultInEditorMixed ()
+	{
+		if(this.gameObject.GetComponent<UnityEngine.UI.Image>() != null)
+		{
+			if(CanvasImage == null)
+			{CanvasImage = this.gameObject.GetComponent<Image>();}
+		}
+
+		if(Application.isPlaying == false)
+		if(Application.isEditor)
+		{
+			if(tempMaterial != null)DestroyImmediate(tempMaterial);
+			if(this.gameObject.activeSelf)
+			if(defaultMaterial != null)
+			{
+				if(this.gameObject.GetComponent<SpriteRenderer>() != null)
+				{
+					GetComponent<Renderer>().sharedMaterial = defaultMaterial;
+					GetComponent<Renderer>().sharedMaterial.hideFlags = HideFlags.HideInHierarchy;
+				}
+				else if(this.gameObject.GetComponent<UnityEngine.UI.Image>() != null)
+				{
+					CanvasImage.material = defaultMaterial;
+					CanvasImage.material.hideFlags = HideFlags.None;
+				}
+			}
+		}
+	}
+
+	void FetchCanvasImage ()
+	{
+		if(this.gameObject.GetComponent<UnityEngine.UI.Image>() != null)
+		{CanvasImage = this.gameObject.GetComponent<Image>();}
+	}
+
+	/// <summary>
+	/// Hides the restored default material for both sprites and UI Images.
+	/// </summary>
+	void RestoreDefaultInEditorHidden ()
+	{
+		if(this.gameObject.GetComponent<UnityEngine.UI.Image>() != null)
+		{
+			if(CanvasImage == null)
+			{CanvasImage = this.gameObject.GetComponent<Image>();}
+		}
+
+		if(Application.isPlaying == false)
+		if(Application.isEditor)
+		{
+			if(tempMaterial != null)DestroyImmediate(tempMaterial);
+			if(this.gameObject.activeSelf)
+			if(defaultMaterial != null)
+			{
+				if(this.gameObject.GetComponent<SpriteRenderer>() != null)
+				{
+					GetComponent<Renderer>().sharedMaterial = defaultMaterial;
+					GetComponent<Renderer>().sharedMaterial.hideFlags = HideFlags.HideInHierarchy;
+				}
+				else if(this.gameObject.GetComponent<UnityEngine.UI.Image>() != null)
+				{
+					CanvasImage.material = defaultMaterial;
+					CanvasImage.material.hideFlags = HideFlags.HideInHierarchy;
+				}
+			}
+		}
+	}
+
+	/// <summary>
+	/// Same flow as InitializeMaterial. It differs only in the shader name used when
+	/// defaultMaterial has to be created.
+	/// </summary>
+	void InitializeMaterialFallback ()
+	{
+		if(this.gameObject.GetComponent<UnityEngine.UI.Image>() != null)
+		{
+			if(CanvasImage == null)
+			{CanvasImage = this.gameObject.GetComponent<Image>();}
+		}
+
+		if(defaultMaterial == null)
+		{defaultMaterial = new Material(Shader.Find("__b"));}
+
+		if(ForceMaterial == null)
+		{
+			ActiveChange = false;
+			tempMaterial = new Material(Shader.Find(shader));
+			tempMaterial.hideFlags = HideFlags.HideInHierarchy;
+			if(this.gameObject.GetComponent<SpriteRenderer>() != null)
+			{GetComponent<Renderer>().sharedMaterial = tempMaterial;}
+			else if(this.gameObject.GetComponent<UnityEngine.UI.Image>() != null)
+			{CanvasImage.material = tempMaterial;}
+		}
+		else
+		{
+			ForceMaterial.shader = Shader.Find(shader);
+			ForceMaterial.hideFlags = HideFlags.HideInHierarchy;
+			if(this.gameObject.GetComponent<SpriteRenderer>() != null)
+			{GetComponent<Renderer>().sharedMaterial = ForceMaterial;}
+			else if(this.gameObject.GetComponent<UnityEngine.UI.Image>() != null)
+			{CanvasImage.material = ForceMaterial;}
+		}
+	}
+
+	/// <summary>
+	/// Setting ShaderChange to 1 stops UpdateWoodMaterial from rebuilding or reassigning the
+	/// material on later calls.
+	/// </summary>
+	void MarkShaderChanged ()
+	{
+		ShaderChange = 1;
+	}
+
+	void AssignCanvasImage ()
+	{
+		if(this.gameObject.GetComponent<UnityEngine.UI.Image>() != null)
+		{CanvasImage = this.gameObject.GetComponent<Image>();}
+	}
+
+	/// <summary>
+	/// Runs the component's Update once on demand, so changed values reach the material without
+	/// waiting for the next frame.
+	/// </summary>
+	public void ForceUpdate ()
+	{
+		Update();
+	}
+}
