@@ -1,0 +1,1 @@
+// Stand-ins for the outside libraries the game's scripts use (see README.md).
