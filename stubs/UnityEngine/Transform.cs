@@ -1,0 +1,121 @@
+// Stand-in for UnityEngine (Unity engine core): Transform hierarchy with local and world positions, RectTransform.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+
+namespace UnityEngine
+{
+	public enum Space { World, Self }
+
+	public class Transform : Component, IEnumerable
+	{
+		internal Transform parent_;
+		internal readonly List<Transform> children = new List<Transform>();
+		public Vector3 localPosition { get; set; }
+		public Quaternion localRotation { get; set; } = Quaternion.identity;
+		public Vector3 localScale { get; set; } = Vector3.one;
+		public Transform parent { get => parent_; set => SetParent(value); }
+		public Transform root { get { Transform t = this; while (t.parent_ != null) t = t.parent_; return t; } }
+		public int childCount => children.Count;
+		public Transform GetChild(int i) => children[i];
+		public void SetParent(Transform p) => SetParent(p, true);
+		public void SetParent(Transform p, bool worldPositionStays)
+		{
+			Vector3 wp = position; Quaternion wr = rotation;
+			parent_?.children.Remove(this);
+			parent_ = p;
+			p?.children.Add(this);
+			if (worldPositionStays) { position = wp; rotation = wr; }
+		}
+		public Vector3 position
+		{
+			get => parent_ == null ? localPosition : parent_.TransformPoint(localPosition);
+			set => localPosition = parent_ == null ? value : parent_.InverseTransformPoint(value);
+		}
+		public Quaternion rotation
+		{
+			get => parent_ == null ? localRotation : parent_.rotation * localRotation;
+			set => localRotation = parent_ == null ? value : Quaternion.Inverse(parent_.rotation) * value;
+		}
+		public Vector3 lossyScale => parent_ == null ? localScale : Vector3.Scale(parent_.lossyScale, localScale);
+		public Vector3 eulerAngles { get => rotation.eulerAngles; set => rotation = Quaternion.Euler(value); }
+		public Vector3 localEulerAngles { get => localRotation.eulerAngles; set => localRotation = Quaternion.Euler(value); }
+		public Vector3 forward { get => rotation * Vector3.forward; set => rotation = Quaternion.LookRotation(value); }
+		public Vector3 up { get => rotation * Vector3.up; set => rotation = Quaternion.FromToRotation(Vector3.up, value); }
+		public Vector3 right { get => rotation * Vector3.right; set => rotation = Quaternion.FromToRotation(Vector3.right, value); }
+		public Vector3 TransformPoint(Vector3 p) { Vector3 l = localRotation * Vector3.Scale(localScale, p) + localPosition; return parent_ == null ? l : parent_.TransformPoint(l); }
+		public Vector3 InverseTransformPoint(Vector3 p)
+		{
+			Vector3 local = parent_ == null ? p : parent_.InverseTransformPoint(p);
+			local = Quaternion.Inverse(localRotation) * (local - localPosition);
+			return new Vector3(localScale.x != 0 ? local.x / localScale.x : 0, localScale.y != 0 ? local.y / localScale.y : 0, localScale.z != 0 ? local.z / localScale.z : 0);
+		}
+		public Vector3 TransformDirection(Vector3 d) => rotation * d;
+		public Vector3 InverseTransformDirection(Vector3 d) => Quaternion.Inverse(rotation) * d;
+		public Vector3 TransformVector(Vector3 v) => TransformPoint(v) - TransformPoint(Vector3.zero);
+		public Vector3 InverseTransformVector(Vector3 v) => InverseTransformPoint(v) - InverseTransformPoint(Vector3.zero);
+		public void Translate(Vector3 t, Space relativeTo = Space.Self) { position += relativeTo == Space.Self ? TransformDirection(t) : t; }
+		public void Translate(float x, float y, float z, Space relativeTo = Space.Self) => Translate(new Vector3(x, y, z), relativeTo);
+		public void Rotate(Vector3 euler, Space relativeTo = Space.Self) { Quaternion q = Quaternion.Euler(euler); if (relativeTo == Space.Self) localRotation = localRotation * q; else rotation = q * rotation; }
+		public void Rotate(float x, float y, float z, Space relativeTo = Space.Self) => Rotate(new Vector3(x, y, z), relativeTo);
+		public void Rotate(Vector3 axis, float angle, Space relativeTo = Space.Self) { Quaternion q = Quaternion.AngleAxis(angle, axis); if (relativeTo == Space.Self) localRotation = localRotation * q; else rotation = q * rotation; }
+		public void RotateAround(Vector3 point, Vector3 axis, float angle) { Quaternion q = Quaternion.AngleAxis(angle, axis); position = point + q * (position - point); rotation = q * rotation; }
+		public void LookAt(Transform target) => LookAt(target.position, Vector3.up);
+		public void LookAt(Vector3 worldPosition) => LookAt(worldPosition, Vector3.up);
+		public void LookAt(Vector3 worldPosition, Vector3 worldUp) { Vector3 d = worldPosition - position; if (d.sqrMagnitude > 0f) rotation = Quaternion.LookRotation(d, worldUp); }
+		public Transform Find(string path)
+		{
+			Transform t = this;
+			foreach (string part in path.Split('/'))
+			{
+				Transform next = null;
+				foreach (Transform c in t.children) if (c.gameObject.name == part) { next = c; break; }
+				if (next == null) return null;
+				t = next;
+			}
+			return t;
+		}
+		public Transform FindChild(string n) => Find(n);
+		public bool IsChildOf(Transform p) { for (Transform t = this; t != null; t = t.parent_) if (t == p) return true; return false; }
+		public int GetSiblingIndex() => parent_ == null ? 0 : parent_.children.IndexOf(this);
+		public void SetSiblingIndex(int i) { if (parent_ == null) return; parent_.children.Remove(this); parent_.children.Insert(Mathf.Clamp(i, 0, parent_.children.Count), this); }
+		public void SetAsFirstSibling() => SetSiblingIndex(0);
+		public void SetAsLastSibling() { if (parent_ != null) SetSiblingIndex(parent_.children.Count); }
+		public void DetachChildren() { foreach (var c in children.ToArray()) c.SetParent(null); }
+		public void SetPositionAndRotation(Vector3 p, Quaternion r) { position = p; rotation = r; }
+		public IEnumerator GetEnumerator() => children.ToArray().GetEnumerator();
+	}
+
+	public class RectTransform : Transform
+	{
+		public enum Edge { Left, Right, Top, Bottom }
+		public enum Axis { Horizontal, Vertical }
+		public Vector2 anchorMin { get; set; } = new Vector2(0.5f, 0.5f);
+		public Vector2 anchorMax { get; set; } = new Vector2(0.5f, 0.5f);
+		public Vector2 pivot { get; set; } = new Vector2(0.5f, 0.5f);
+		public Vector2 sizeDelta { get; set; } = new Vector2(100f, 100f);
+		public Vector2 anchoredPosition { get => (Vector2)localPosition; set => localPosition = new Vector3(value.x, value.y, localPosition.z); }
+		public Vector3 anchoredPosition3D { get => localPosition; set => localPosition = value; }
+		public Vector2 offsetMin { get => anchoredPosition - Vector2.Scale(sizeDelta, pivot); set { Vector2 d = value - offsetMin; sizeDelta -= d; anchoredPosition += Vector2.Scale(d, Vector2.one - pivot); } }
+		public Vector2 offsetMax { get => anchoredPosition + Vector2.Scale(sizeDelta, Vector2.one - pivot); set { Vector2 d = value - offsetMax; sizeDelta += d; anchoredPosition += Vector2.Scale(d, pivot); } }
+		public Rect rect => new Rect(-pivot.x * sizeDelta.x, -pivot.y * sizeDelta.y, sizeDelta.x, sizeDelta.y);
+		public void SetSizeWithCurrentAnchors(Axis axis, float size) { Vector2 s = sizeDelta; s[(int)axis] = size; sizeDelta = s; }
+		public void SetInsetAndSizeFromParentEdge(Edge edge, float inset, float size)
+		{
+			int axis = edge == Edge.Top || edge == Edge.Bottom ? 1 : 0;
+			SetSizeWithCurrentAnchors((Axis)axis, size);
+			Vector2 p = anchoredPosition; p[axis] = edge == Edge.Left || edge == Edge.Bottom ? inset + size * pivot[axis] : -inset - size * (1f - pivot[axis]); anchoredPosition = p;
+		}
+		public void GetWorldCorners(Vector3[] corners)
+		{
+			Rect r = rect;
+			corners[0] = TransformPoint(new Vector3(r.xMin, r.yMin)); corners[1] = TransformPoint(new Vector3(r.xMin, r.yMax));
+			corners[2] = TransformPoint(new Vector3(r.xMax, r.yMax)); corners[3] = TransformPoint(new Vector3(r.xMax, r.yMin));
+		}
+		public void GetLocalCorners(Vector3[] corners)
+		{
+			Rect r = rect;
+			corners[0] = new Vector3(r.xMin, r.yMin); corners[1] = new Vector3(r.xMin, r.yMax); corners[2] = new Vector3(r.xMax, r.yMax); corners[3] = new Vector3(r.xMax, r.yMin);
+		}
+	}
+}
