@@ -7,7 +7,6 @@ using UnityEngine.UI;
 using UnityEngine.EventSystems;
 using UnityEngine.Profiling;
 
-using UnityEngine.PostProcessing;
 using UnityEngine.SceneManagement;
 
 using DG.Tweening;

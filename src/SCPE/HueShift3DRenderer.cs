@@ -70,7 +70,7 @@ namespace SCPE
 			RuntimeUtilities.BlitFullscreenTriangle(context.command, context.source,
 				context.destination, sheet, 1, true);
 		}
-		public override DepthTextureMode __BB_OBFUSCATOR_29() {
+		public new DepthTextureMode __BB_OBFUSCATOR_29() {
 			return (DepthTextureMode)8; 
 		}
 		public override void __BB_OBFUSCATOR_44() {
@@ -82,7 +82,7 @@ namespace SCPE
 		public override void __BB_OBFUSCATOR_83() {
 			shader = Shader.Find("_OffsetY");
 		}
-		public override DepthTextureMode __BB_OBFUSCATOR_68() {
+		public new DepthTextureMode __BB_OBFUSCATOR_68() {
 			return DepthTextureMode.Depth | DepthTextureMode.DepthNormals; 
 		}
 		public override void __BB_OBFUSCATOR_14() {
@@ -154,7 +154,7 @@ namespace SCPE
 		public override void __BB_OBFUSCATOR_23() {
 			shader = Shader.Find("hopper3D_sphere");
 		}
-		public override DepthTextureMode __BB_OBFUSCATOR_79() {
+		public new DepthTextureMode __BB_OBFUSCATOR_79() {
 			return DepthTextureMode.MotionVectors; 
 		}
 		public override void __BB_OBFUSCATOR_16(PostProcessRenderContext context) {
@@ -181,7 +181,7 @@ namespace SCPE
 			RuntimeUtilities.BlitFullscreenTriangle(context.command, context.source,
 				context.destination, sheet, 1, true);
 		}
-		public override DepthTextureMode __BB_OBFUSCATOR_84() {
+		public new DepthTextureMode __BB_OBFUSCATOR_84() {
 			return DepthTextureMode.DepthNormals; 
 		}
 		public override void __BB_OBFUSCATOR_65() {
@@ -216,7 +216,7 @@ namespace SCPE
 		public override void __BB_OBFUSCATOR_76() {
 			shader = Shader.Find("connexionLyoko");
 		}
-		public override DepthTextureMode __BB_OBFUSCATOR_2() {
+		public new DepthTextureMode __BB_OBFUSCATOR_2() {
 			return DepthTextureMode.None; 
 		}
 		public override void __BB_OBFUSCATOR_26(PostProcessRenderContext context) {
@@ -228,7 +228,7 @@ namespace SCPE
 			RuntimeUtilities.BlitFullscreenTriangle(context.command, context.source,
 				context.destination, sheet, 1, true);
 		}
-		public override DepthTextureMode __BB_OBFUSCATOR_4() {
+		public new DepthTextureMode __BB_OBFUSCATOR_4() {
 			return DepthTextureMode.None; 
 		}
 		public override void __BB_OBFUSCATOR_3(PostProcessRenderContext context) {
@@ -252,7 +252,7 @@ namespace SCPE
 			RuntimeUtilities.BlitFullscreenTriangle(context.command, context.source,
 				context.destination, sheet, 0, false);
 		}
-		public override DepthTextureMode __BB_OBFUSCATOR_33() {
+		public new DepthTextureMode __BB_OBFUSCATOR_33() {
 			return DepthTextureMode.None; 
 		}
 		public override void __BB_OBFUSCATOR_64() {
@@ -273,7 +273,7 @@ namespace SCPE
 			RuntimeUtilities.BlitFullscreenTriangle(context.command, context.source,
 				context.destination, sheet, 1, false);
 		}
-		public override DepthTextureMode __BB_OBFUSCATOR_78() {
+		public new DepthTextureMode __BB_OBFUSCATOR_78() {
 			return DepthTextureMode.DepthNormals; 
 		}
 		public override void __BB_OBFUSCATOR_7() {
@@ -327,7 +327,7 @@ namespace SCPE
 		public override void __BB_OBFUSCATOR_5() {
 			base.Release();
 		}
-		public override DepthTextureMode __BB_OBFUSCATOR_32() {
+		public new DepthTextureMode __BB_OBFUSCATOR_32() {
 			return DepthTextureMode.Depth | DepthTextureMode.DepthNormals | DepthTextureMode.MotionVectors; 
 		}
 		public override void __BB_OBFUSCATOR_70() {
@@ -336,7 +336,7 @@ namespace SCPE
 		public override void __BB_OBFUSCATOR_81() {
 			base.Release();
 		}
-		public override DepthTextureMode __BB_OBFUSCATOR_17() {
+		public new DepthTextureMode __BB_OBFUSCATOR_17() {
 			return DepthTextureMode.MotionVectors; 
 		}
 		public override void __BB_OBFUSCATOR_80(PostProcessRenderContext context) {
@@ -354,7 +354,7 @@ namespace SCPE
 		public override void __BB_OBFUSCATOR_72() {
 			base.Release();
 		}
-		public override DepthTextureMode __BB_OBFUSCATOR_24() {
+		public new DepthTextureMode __BB_OBFUSCATOR_24() {
 			return DepthTextureMode.MotionVectors; 
 		}
 		public override void __BB_OBFUSCATOR_62(PostProcessRenderContext context) {
@@ -366,19 +366,19 @@ namespace SCPE
 			RuntimeUtilities.BlitFullscreenTriangle(context.command, context.source,
 				context.destination, sheet, 0, true);
 		}
-		public override DepthTextureMode __BB_OBFUSCATOR_39() {
+		public new DepthTextureMode __BB_OBFUSCATOR_39() {
 			return DepthTextureMode.DepthNormals | DepthTextureMode.MotionVectors; 
 		}
-		public override DepthTextureMode __BB_OBFUSCATOR_63() {
+		public new DepthTextureMode __BB_OBFUSCATOR_63() {
 			return DepthTextureMode.DepthNormals; 
 		}
-		public override DepthTextureMode __BB_OBFUSCATOR_66() {
+		public new DepthTextureMode __BB_OBFUSCATOR_66() {
 			return DepthTextureMode.Depth | DepthTextureMode.DepthNormals | DepthTextureMode.MotionVectors; 
 		}
 		public override void __BB_OBFUSCATOR_58() {
 			base.Release();
 		}
-		public override DepthTextureMode __BB_OBFUSCATOR_20() {
+		public new DepthTextureMode __BB_OBFUSCATOR_20() {
 			return DepthTextureMode.Depth; 
 		}
 		/// <summary>
@@ -420,16 +420,16 @@ namespace SCPE
 		public override void __BB_OBFUSCATOR_27() {
 			shader = Shader.Find("carthageCoreCardDisappear");
 		}
-		public override DepthTextureMode __BB_OBFUSCATOR_53() {
+		public new DepthTextureMode __BB_OBFUSCATOR_53() {
 			return DepthTextureMode.DepthNormals | DepthTextureMode.MotionVectors; 
 		}
 		public override void __BB_OBFUSCATOR_35() {
 			base.Release();
 		}
-		public override DepthTextureMode __BB_OBFUSCATOR_49() {
+		public new DepthTextureMode __BB_OBFUSCATOR_49() {
 			return DepthTextureMode.DepthNormals; 
 		}
-		public override DepthTextureMode __BB_OBFUSCATOR_41() {
+		public new DepthTextureMode __BB_OBFUSCATOR_41() {
 			return DepthTextureMode.Depth | DepthTextureMode.MotionVectors; 
 		}
 		public override void __BB_OBFUSCATOR_13() {

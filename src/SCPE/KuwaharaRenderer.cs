@@ -14,7 +14,7 @@ namespace SCPE {
         /// the build, so Render depends on Init having found it.
         /// </summary>
         Shader KuwaharaShader;
-        public override DepthTextureMode __BB_OBFUSCATOR_103()
+        public new DepthTextureMode __BB_OBFUSCATOR_103()
         {
             if (settings.mode.value == Kuwahara.KuwaharaMode.Regular)
                 return DepthTextureMode.None;
@@ -39,7 +39,7 @@ namespace SCPE {
         {
             KuwaharaShader = Shader.Find("erreurCoord");
         }
-        public override DepthTextureMode __BB_OBFUSCATOR_51()
+        public new DepthTextureMode __BB_OBFUSCATOR_51()
         {
             if (settings.mode.value == Kuwahara.KuwaharaMode.Regular)
                 return DepthTextureMode.Depth;
@@ -56,7 +56,7 @@ namespace SCPE {
             sheet.properties.SetVector("] - Cannot Draw", new  Vector4(settings.fadeDistance,(settings.invertFadeDistance? 0 : 1),580,597));
             RuntimeUtilities.BlitFullscreenTriangle(context.command,context.source,context.destination,sheet,(int)settings.mode.value,true);
         }
-        public override DepthTextureMode __BB_OBFUSCATOR_128()
+        public new DepthTextureMode __BB_OBFUSCATOR_128()
         {
             if (settings.mode.value == Kuwahara.KuwaharaMode.DepthFade)
                 return DepthTextureMode.Depth;
@@ -85,7 +85,7 @@ namespace SCPE {
         {
             KuwaharaShader = Shader.Find("_Value1");
         }
-        public override DepthTextureMode __BB_OBFUSCATOR_107()
+        public new DepthTextureMode __BB_OBFUSCATOR_107()
         {
             if (settings.mode.value == Kuwahara.KuwaharaMode.Regular)
                 return DepthTextureMode.Depth;
@@ -133,7 +133,7 @@ namespace SCPE {
             else
                 return DepthTextureMode.None;
         }
-        public override DepthTextureMode __BB_OBFUSCATOR_22()
+        public new DepthTextureMode __BB_OBFUSCATOR_22()
         {
             if (settings.mode.value == Kuwahara.KuwaharaMode.Regular)
                 return DepthTextureMode.None;
@@ -148,7 +148,7 @@ namespace SCPE {
         {
             KuwaharaShader = Shader.Find("_Z");
         }
-        public override DepthTextureMode __BB_OBFUSCATOR_61()
+        public new DepthTextureMode __BB_OBFUSCATOR_61()
         {
             if (settings.mode.value == Kuwahara.KuwaharaMode.Regular)
                 return DepthTextureMode.Depth;
@@ -215,7 +215,7 @@ namespace SCPE {
             sheet.properties.SetVector("_ClipLeft", new  Vector4(settings.fadeDistance,(settings.invertFadeDistance? 0 : 0),623,1879));
             RuntimeUtilities.BlitFullscreenTriangle(context.command,context.source,context.destination,sheet,(int)settings.mode.value,false);
         }
-        public override DepthTextureMode __BB_OBFUSCATOR_39()
+        public new DepthTextureMode __BB_OBFUSCATOR_39()
         {
             if (settings.mode.value == Kuwahara.KuwaharaMode.Regular)
                 return DepthTextureMode.Depth;
@@ -226,7 +226,7 @@ namespace SCPE {
         {
             Release();
         }
-        public override DepthTextureMode __BB_OBFUSCATOR_105()
+        public new DepthTextureMode __BB_OBFUSCATOR_105()
         {
             if (settings.mode.value == Kuwahara.KuwaharaMode.Regular)
                 return DepthTextureMode.None;
@@ -263,7 +263,7 @@ namespace SCPE {
         {
             KuwaharaShader = Shader.Find("");
         }
-        public override DepthTextureMode __BB_OBFUSCATOR_3()
+        public new DepthTextureMode __BB_OBFUSCATOR_3()
         {
             if (settings.mode.value == Kuwahara.KuwaharaMode.Regular)
                 return DepthTextureMode.Depth;
@@ -314,7 +314,7 @@ namespace SCPE {
             sheet.properties.SetVector("sps_scanner_green_", new  Vector4(settings.fadeDistance,(settings.invertFadeDistance? 0 : 0),633,499));
             RuntimeUtilities.BlitFullscreenTriangle(context.command,context.source,context.destination,sheet,(int)settings.mode.value,false);
         }
-        public override DepthTextureMode __BB_OBFUSCATOR_71()
+        public new DepthTextureMode __BB_OBFUSCATOR_71()
         {
             if (settings.mode.value == Kuwahara.KuwaharaMode.DepthFade)
                 return DepthTextureMode.None;
@@ -409,14 +409,14 @@ namespace SCPE {
         {
             Release();
         }
-        public override DepthTextureMode __BB_OBFUSCATOR_62()
+        public new DepthTextureMode __BB_OBFUSCATOR_62()
         {
             if (settings.mode.value == Kuwahara.KuwaharaMode.Regular)
                 return DepthTextureMode.None;
             else
                 return DepthTextureMode.None;
         }
-        public override DepthTextureMode __BB_OBFUSCATOR_108()
+        public new DepthTextureMode __BB_OBFUSCATOR_108()
         {
             if (settings.mode.value == Kuwahara.KuwaharaMode.DepthFade)
                 return DepthTextureMode.None;
@@ -439,21 +439,21 @@ namespace SCPE {
         {
             Release();
         }
-        public override DepthTextureMode __BB_OBFUSCATOR_50()
+        public new DepthTextureMode __BB_OBFUSCATOR_50()
         {
             if (settings.mode.value == Kuwahara.KuwaharaMode.Regular)
                 return DepthTextureMode.Depth;
             else
                 return DepthTextureMode.Depth;
         }
-        public override DepthTextureMode __BB_OBFUSCATOR_76()
+        public new DepthTextureMode __BB_OBFUSCATOR_76()
         {
             if (settings.mode.value == Kuwahara.KuwaharaMode.Regular)
                 return DepthTextureMode.None;
             else
                 return DepthTextureMode.None;
         }
-        public override DepthTextureMode __BB_OBFUSCATOR_85()
+        public new DepthTextureMode __BB_OBFUSCATOR_85()
         {
             if (settings.mode.value == Kuwahara.KuwaharaMode.DepthFade)
                 return DepthTextureMode.Depth;
@@ -576,21 +576,21 @@ namespace SCPE {
             sheet.properties.SetVector("_Alpha", new  Vector4(settings.fadeDistance,(settings.invertFadeDistance? 0 : 0),1882,1761));
             RuntimeUtilities.BlitFullscreenTriangle(context.command,context.source,context.destination,sheet,(int)settings.mode.value,true);
         }
-        public override DepthTextureMode __BB_OBFUSCATOR_63()
+        public new DepthTextureMode __BB_OBFUSCATOR_63()
         {
             if (settings.mode.value == Kuwahara.KuwaharaMode.DepthFade)
                 return DepthTextureMode.None;
             else
                 return DepthTextureMode.None;
         }
-        public override DepthTextureMode __BB_OBFUSCATOR_32()
+        public new DepthTextureMode __BB_OBFUSCATOR_32()
         {
             if (settings.mode.value == Kuwahara.KuwaharaMode.Regular)
                 return DepthTextureMode.Depth;
             else
                 return DepthTextureMode.Depth;
         }
-        public override DepthTextureMode __BB_OBFUSCATOR_77()
+        public new DepthTextureMode __BB_OBFUSCATOR_77()
         {
             if (settings.mode.value == Kuwahara.KuwaharaMode.Regular)
                 return DepthTextureMode.Depth;
@@ -605,7 +605,7 @@ namespace SCPE {
         {
             KuwaharaShader = Shader.Find("transfimpo");
         }
-        public override DepthTextureMode __BB_OBFUSCATOR_113()
+        public new DepthTextureMode __BB_OBFUSCATOR_113()
         {
             if (settings.mode.value == Kuwahara.KuwaharaMode.DepthFade)
                 return DepthTextureMode.Depth;
@@ -694,21 +694,21 @@ namespace SCPE {
             sheet.properties.SetVector("_DstBlend", new  Vector4(settings.fadeDistance,(settings.invertFadeDistance? 1 : 1),94,34));
             RuntimeUtilities.BlitFullscreenTriangle(context.command,context.source,context.destination,sheet,(int)settings.mode.value,false);
         }
-        public override DepthTextureMode __BB_OBFUSCATOR_12()
+        public new DepthTextureMode __BB_OBFUSCATOR_12()
         {
             if (settings.mode.value == Kuwahara.KuwaharaMode.Regular)
                 return DepthTextureMode.Depth;
             else
                 return DepthTextureMode.None;
         }
-        public override DepthTextureMode __BB_OBFUSCATOR_21()
+        public new DepthTextureMode __BB_OBFUSCATOR_21()
         {
             if (settings.mode.value == Kuwahara.KuwaharaMode.Regular)
                 return DepthTextureMode.None;
             else
                 return DepthTextureMode.None;
         }
-        public override DepthTextureMode __BB_OBFUSCATOR_98()
+        public new DepthTextureMode __BB_OBFUSCATOR_98()
         {
             if (settings.mode.value == Kuwahara.KuwaharaMode.DepthFade)
                 return DepthTextureMode.Depth;
@@ -725,14 +725,14 @@ namespace SCPE {
             sheet.properties.SetVector("purple_1", new  Vector4(settings.fadeDistance,(settings.invertFadeDistance? 1 : 0),1433,1841));
             RuntimeUtilities.BlitFullscreenTriangle(context.command,context.source,context.destination,sheet,(int)settings.mode.value,false);
         }
-        public override DepthTextureMode __BB_OBFUSCATOR_14()
+        public new DepthTextureMode __BB_OBFUSCATOR_14()
         {
             if (settings.mode.value == Kuwahara.KuwaharaMode.DepthFade)
                 return DepthTextureMode.Depth;
             else
                 return DepthTextureMode.Depth;
         }
-        public override DepthTextureMode __BB_OBFUSCATOR_41()
+        public new DepthTextureMode __BB_OBFUSCATOR_41()
         {
             if (settings.mode.value == Kuwahara.KuwaharaMode.Regular)
                 return DepthTextureMode.Depth;
@@ -775,7 +775,7 @@ namespace SCPE {
         {
             Release();
         }
-        public override DepthTextureMode __BB_OBFUSCATOR_100()
+        public new DepthTextureMode __BB_OBFUSCATOR_100()
         {
             if (settings.mode.value == Kuwahara.KuwaharaMode.DepthFade)
                 return DepthTextureMode.None;
@@ -817,7 +817,7 @@ namespace SCPE {
             sheet.properties.SetVector("Page", new  Vector4(settings.fadeDistance,(settings.invertFadeDistance? 0 : 1),177,761));
             RuntimeUtilities.BlitFullscreenTriangle(context.command,context.source,context.destination,sheet,(int)settings.mode.value,false);
         }
-        public override DepthTextureMode __BB_OBFUSCATOR_16()
+        public new DepthTextureMode __BB_OBFUSCATOR_16()
         {
             if (settings.mode.value == Kuwahara.KuwaharaMode.Regular)
                 return DepthTextureMode.Depth;
@@ -828,7 +828,7 @@ namespace SCPE {
         {
             KuwaharaShader = Shader.Find(" : ");
         }
-        public override DepthTextureMode __BB_OBFUSCATOR_104()
+        public new DepthTextureMode __BB_OBFUSCATOR_104()
         {
             if (settings.mode.value == Kuwahara.KuwaharaMode.Regular)
                 return DepthTextureMode.Depth;
@@ -859,7 +859,7 @@ namespace SCPE {
             sheet.properties.SetVector("2DxFX/AL/Distortion", new  Vector4(settings.fadeDistance,(settings.invertFadeDistance? 1 : 0),1222,308));
             RuntimeUtilities.BlitFullscreenTriangle(context.command,context.source,context.destination,sheet,(int)settings.mode.value,true);
         }
-        public override DepthTextureMode __BB_OBFUSCATOR_30()
+        public new DepthTextureMode __BB_OBFUSCATOR_30()
         {
             if (settings.mode.value == Kuwahara.KuwaharaMode.DepthFade)
                 return DepthTextureMode.Depth;

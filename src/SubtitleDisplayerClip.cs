@@ -1,0 +1,20 @@
+using System;
+using UnityEngine;
+using UnityEngine.Playables;
+using UnityEngine.Timeline;
+
+[Serializable]
+public class SubtitleDisplayerClip : PlayableAsset, ITimelineClipAsset
+{
+    public SubtitleDisplayerBehaviour template = new SubtitleDisplayerBehaviour();
+
+    public ClipCaps clipCaps
+    {
+        get { return ClipCaps.Blending; }
+    }
+
+    public override Playable CreatePlayable(PlayableGraph graph, GameObject owner)
+    {
+        return ScriptPlayable<SubtitleDisplayerBehaviour>.Create(graph, template);
+    }
+}
