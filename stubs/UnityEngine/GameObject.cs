@@ -1,7 +1,10 @@
-// Stand-in for UnityEngine (Unity engine core): GameObject, its components, active state, tags and layers.
+// Stand-in for UnityEngine (Unity engine core): GameObject, its components, active state, tags, layers, Find and messages.
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
+using UnityEngine.SceneManagement;
+using UnityEngine.StandIn;
 
 namespace UnityEngine
 {
@@ -9,45 +12,116 @@ namespace UnityEngine
 	{
 		internal readonly List<Component> components = new List<Component>();
 		internal bool activeSelf_ = true;
+		internal Engine.SceneData sceneData;
 		public string tag { get; set; } = "Untagged";
 		public int layer { get; set; }
+		public bool isStatic { get; set; }
 		public GameObject() : this("New Game Object") { }
-		public GameObject(string name) { this.name = name; AddComponentInternal(typeof(Transform)); }
+		public GameObject(string name)
+		{
+			name_ = name;
+			components.Add(new Transform { gameObject = this });
+			Engine.Register(this);
+		}
 		public GameObject(string name, params Type[] components) : this(name) { foreach (var t in components) AddComponent(t); }
 		internal Component AddComponentInternal(Type t)
 		{
 			var c = (Component)Activator.CreateInstance(t, true);
 			c.gameObject = this;
-			c.name = name;
 			components.Add(c);
+			Engine.Register(c);
 			return c;
 		}
 		public Transform transform => (Transform)components[0];
 		public GameObject gameObject => this;
+		public Scene scene => new Scene(transform.root.gameObject.sceneData);
 		public bool activeSelf => activeSelf_;
-		public bool activeInHierarchy => activeSelf_ && (transform.parent == null || transform.parent.gameObject.activeInHierarchy);
-		public void SetActive(bool value) { activeSelf_ = value; }
+		public bool activeInHierarchy { get { for (Transform t = transform; t != null; t = t.parent_) if (!t.gameObject.activeSelf_) return false; return !destroyed; } }
+		public void SetActive(bool value)
+		{
+			if (activeSelf_ == value) return;
+			bool was = activeInHierarchy;
+			activeSelf_ = value;
+			if (was != activeInHierarchy) Engine.ActiveChanged(this, !was);
+		}
 		public bool CompareTag(string t) => tag == t;
 		public T AddComponent<T>() where T : Component => (T)AddComponent(typeof(T));
-		public Component AddComponent(Type t) => AddComponentInternal(t);
+		public Component AddComponent(Type t)
+		{
+			if (t == null || !typeof(Component).IsAssignableFrom(t) || t.IsAbstract) { Debug.LogError("AddComponent asking for invalid type " + t); return null; }
+			if (t == typeof(Transform)) return null;
+			if (t == typeof(RectTransform)) return transform as RectTransform ?? Engine.MakeRectTransform(this);
+			foreach (RequireComponent r in t.GetCustomAttributes(typeof(RequireComponent), true))
+				foreach (var need in new[] { r.m_Type0, r.m_Type1, r.m_Type2 })
+					if (need != null && !need.IsAbstract && GetComponent(need) == null) AddComponent(need);
+			var c = AddComponentInternal(t);
+			if (Engine.deferred != null) Engine.deferred.Add(c); else Engine.Wire(c);
+			if (c is MonoBehaviour mb && activeInHierarchy) Engine.Awaken(mb);
+			return c;
+		}
 		public Component GetComponent(Type t) => components.FirstOrDefault(c => t.IsInstanceOfType(c) && !c.destroyed);
 		public T GetComponent<T>() => (T)(object)GetComponent(typeof(T));
+		public Component GetComponent(string type) => components.FirstOrDefault(c => c.GetType().Name == type && !c.destroyed);
 		public T[] GetComponents<T>() => components.Where(c => c is T && !c.destroyed).Cast<T>().ToArray();
+		public void GetComponents<T>(List<T> results) { results.Clear(); results.AddRange(GetComponents<T>()); }
+		public Component[] GetComponents(Type t) => components.Where(c => t.IsInstanceOfType(c) && !c.destroyed).ToArray();
 		public T GetComponentInChildren<T>(bool includeInactive = false) => GetComponentsInChildren<T>(includeInactive).FirstOrDefault();
-		public T[] GetComponentsInChildren<T>(bool includeInactive = false)
+		public Component GetComponentInChildren(Type t, bool includeInactive = false) { var l = new List<Component>(); Collect(this, includeInactive, l, t); return l.FirstOrDefault(); }
+		public T[] GetComponentsInChildren<T>(bool includeInactive = false) { var list = new List<T>(); GetComponentsInChildren(includeInactive, list); return list.ToArray(); }
+		public void GetComponentsInChildren<T>(bool includeInactive, List<T> results)
 		{
-			var list = new List<T>();
-			Collect(this, includeInactive, list);
-			return list.ToArray();
+			var l = new List<Component>(); results.Clear();
+			Collect(this, includeInactive, l, typeof(T));
+			results.AddRange(l.Cast<T>());
 		}
-		static void Collect<T>(GameObject g, bool includeInactive, List<T> list)
+		static void Collect(GameObject g, bool includeInactive, List<Component> list, Type t)
 		{
 			if (!includeInactive && !g.activeInHierarchy) return;
-			list.AddRange(g.GetComponents<T>());
-			foreach (Transform child in g.transform) Collect(child.gameObject, includeInactive, list);
+			list.AddRange(g.GetComponents(t));
+			foreach (var child in g.transform.children.ToArray()) Collect(child.gameObject, includeInactive, list, t);
 		}
-		public T GetComponentInParent<T>() { for (Transform t = transform; t != null; t = t.parent) { var c = t.gameObject.GetComponent<T>(); if (c != null) return c; } return default; }
-		public T[] GetComponentsInParent<T>(bool includeInactive = false) { var l = new List<T>(); for (Transform t = transform; t != null; t = t.parent) l.AddRange(t.gameObject.GetComponents<T>()); return l.ToArray(); }
+		public T GetComponentInParent<T>() => GetComponentInParent<T>(false);
+		public T GetComponentInParent<T>(bool includeInactive) { for (Transform t = transform; t != null; t = t.parent_) if (includeInactive || t.gameObject.activeInHierarchy) { var c = t.gameObject.GetComponent<T>(); if (c != null) return c; } return default; }
+		public T[] GetComponentsInParent<T>(bool includeInactive = false) { var l = new List<T>(); for (Transform t = transform; t != null; t = t.parent_) if (includeInactive || t.gameObject.activeInHierarchy) l.AddRange(t.gameObject.GetComponents<T>()); return l.ToArray(); }
 		public bool TryGetComponent<T>(out T c) { c = GetComponent<T>(); return c != null; }
+
+		public void SendMessage(string methodName) => SendMessage(methodName, null, SendMessageOptions.RequireReceiver);
+		public void SendMessage(string methodName, object value) => SendMessage(methodName, value, SendMessageOptions.RequireReceiver);
+		public void SendMessage(string methodName, SendMessageOptions options) => SendMessage(methodName, null, options);
+		public void SendMessage(string methodName, object value, SendMessageOptions options)
+		{
+			if (!Engine.SendMessage(this, methodName, value) && options == SendMessageOptions.RequireReceiver) Debug.LogError("SendMessage " + methodName + " has no receiver!");
+		}
+		public void BroadcastMessage(string methodName) => BroadcastMessage(methodName, null, SendMessageOptions.RequireReceiver);
+		public void BroadcastMessage(string methodName, object parameter) => BroadcastMessage(methodName, parameter, SendMessageOptions.RequireReceiver);
+		public void BroadcastMessage(string methodName, SendMessageOptions options) => BroadcastMessage(methodName, null, options);
+		public void BroadcastMessage(string methodName, object parameter, SendMessageOptions options)
+		{
+			bool any = false;
+			foreach (var g in Engine.Subtree(this).ToList()) if (g.activeInHierarchy) any |= Engine.SendMessage(g, methodName, parameter);
+			if (!any && options == SendMessageOptions.RequireReceiver) Debug.LogError("BroadcastMessage " + methodName + " has no receiver!");
+		}
+		public void SendMessageUpwards(string methodName, object value = null, SendMessageOptions options = SendMessageOptions.RequireReceiver)
+		{
+			bool any = false;
+			for (Transform t = transform; t != null; t = t.parent_) any |= Engine.SendMessage(t.gameObject, methodName, value);
+			if (!any && options == SendMessageOptions.RequireReceiver) Debug.LogError("SendMessageUpwards " + methodName + " has no receiver!");
+		}
+
+		public static GameObject Find(string name)
+		{
+			foreach (var g in Engine.AllObjects())
+			{
+				if (!g.activeInHierarchy) continue;
+				if (name.IndexOf('/') < 0) { if (g.name_ == name) return g; continue; }
+				string path = name.TrimStart('/');
+				if (name.StartsWith("/") && g.transform.parent_ != null) continue;
+				if (g.transform.Find(path.Substring(path.IndexOf('/') + 1)) is Transform t && g.name_ == path.Split('/')[0] && t.gameObject.activeInHierarchy) return t.gameObject;
+			}
+			return null;
+		}
+		public static GameObject FindWithTag(string tag) => FindGameObjectWithTag(tag);
+		public static GameObject FindGameObjectWithTag(string tag) => Engine.AllObjects().FirstOrDefault(g => g.tag == tag && g.activeInHierarchy);
+		public static GameObject[] FindGameObjectsWithTag(string tag) => Engine.AllObjects().Where(g => g.tag == tag && g.activeInHierarchy).ToArray();
 	}
 }

@@ -214,6 +214,7 @@ namespace UnityEngine
 	{
 		public int x, y;
 		public Vector2Int(int x, int y) { this.x = x; this.y = y; }
+		public int this[int i] { get => i == 0 ? x : y; set { if (i == 0) x = value; else y = value; } }
 		public static Vector2Int zero => new Vector2Int(0, 0);
 		public static Vector2Int one => new Vector2Int(1, 1);
 		public static Vector2Int up => new Vector2Int(0, 1);

@@ -1,18 +1,29 @@
-// Stand-in for UnityEngine (Unity engine core): the object model (Object, GameObject, Component, Behaviour, MonoBehaviour, ScriptableObject).
+// Stand-in for UnityEngine (Unity engine core): the object model (Object, Component, Behaviour, MonoBehaviour, ScriptableObject).
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Linq;
+using UnityEngine.StandIn;
 
 namespace UnityEngine
 {
 	public enum HideFlags { None = 0, HideInHierarchy = 1, HideInInspector = 2, DontSaveInEditor = 4, NotEditable = 8, DontSaveInBuild = 16, DontUnloadUnusedAsset = 32, DontSave = 52, HideAndDontSave = 61 }
+	public enum SendMessageOptions { RequireReceiver, DontRequireReceiver }
 
 	public class Object
 	{
+		static int nextId;
 		internal bool destroyed;
-		public string name { get; set; } = "";
+		internal int instanceId = --nextId;
+		internal string name_ = "";
+		public string name
+		{
+			get => this is Component c && !ReferenceEquals(c.gameObject, null) ? c.gameObject.name_ : name_;
+			set { if (this is Component c && !ReferenceEquals(c.gameObject, null)) c.gameObject.name_ = value; else name_ = value; }
+		}
 		public HideFlags hideFlags { get; set; }
-		public int GetInstanceID() => System.Runtime.CompilerServices.RuntimeHelpers.GetHashCode(this);
+		public int GetInstanceID() => instanceId;
+		internal void NewId() => instanceId = --nextId;
 		public static implicit operator bool(Object o) => !ReferenceEquals(o, null) && !o.destroyed;
 		public static bool operator ==(Object a, Object b)
 		{
@@ -22,8 +33,40 @@ namespace UnityEngine
 		}
 		public static bool operator !=(Object a, Object b) => !(a == b);
 		public override bool Equals(object o) => o is Object u ? this == u : (o == null && destroyed);
-		public override int GetHashCode() => GetInstanceID();
+		public override int GetHashCode() => instanceId;
 		public override string ToString() => name + " (" + GetType().FullName + ")";
+
+		public static Object Instantiate(Object original) => Engine.Clone(original, null, false, null, null);
+		public static Object Instantiate(Object original, Transform parent) => Engine.Clone(original, parent, false, null, null);
+		public static Object Instantiate(Object original, Transform parent, bool instantiateInWorldSpace) => Engine.Clone(original, parent, instantiateInWorldSpace, null, null);
+		public static Object Instantiate(Object original, Vector3 position, Quaternion rotation) => Engine.Clone(original, null, true, position, rotation);
+		public static Object Instantiate(Object original, Vector3 position, Quaternion rotation, Transform parent) => Engine.Clone(original, parent, true, position, rotation);
+		public static T Instantiate<T>(T original) where T : Object => (T)Instantiate((Object)original);
+		public static T Instantiate<T>(T original, Transform parent) where T : Object => (T)Instantiate((Object)original, parent);
+		public static T Instantiate<T>(T original, Transform parent, bool worldPositionStays) where T : Object => (T)Instantiate((Object)original, parent, worldPositionStays);
+		public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation) where T : Object => (T)Instantiate((Object)original, position, rotation);
+		public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation, Transform parent) where T : Object => (T)Instantiate((Object)original, position, rotation, parent);
+
+		public static void Destroy(Object obj) => Destroy(obj, 0f);
+		public static void Destroy(Object obj, float t) { if (!ReferenceEquals(obj, null)) Engine.ScheduleDestroy(obj, t); }
+		public static void DestroyImmediate(Object obj) => Engine.DestroyNow(obj);
+		public static void DestroyImmediate(Object obj, bool allowDestroyingAssets) => Engine.DestroyNow(obj);
+		public static void DontDestroyOnLoad(Object target) => Engine.DontDestroy(target);
+
+		public static T FindObjectOfType<T>() where T : Object => (T)FindObjectOfType(typeof(T), false);
+		public static T FindObjectOfType<T>(bool includeInactive) where T : Object => (T)FindObjectOfType(typeof(T), includeInactive);
+		public static Object FindObjectOfType(Type type) => FindObjectOfType(type, false);
+		public static Object FindObjectOfType(Type type, bool includeInactive) => Engine.FindObjects(type, includeInactive).FirstOrDefault();
+		public static T[] FindObjectsOfType<T>() where T : Object => Engine.FindObjects(typeof(T), false).Cast<T>().ToArray();
+		public static T[] FindObjectsOfType<T>(bool includeInactive) where T : Object => Engine.FindObjects(typeof(T), includeInactive).Cast<T>().ToArray();
+		public static Object[] FindObjectsOfType(Type type) => FindObjectsOfType(type, false);
+		public static Object[] FindObjectsOfType(Type type, bool includeInactive)
+		{
+			var found = Engine.FindObjects(type, includeInactive).ToList();
+			var arr = (Object[])Array.CreateInstance(type, found.Count);
+			for (int i = 0; i < arr.Length; i++) arr[i] = found[i];
+			return arr;
+		}
 	}
 
 	public class Component : Object
@@ -35,26 +78,90 @@ namespace UnityEngine
 		public T GetComponent<T>() => gameObject.GetComponent<T>();
 		public Component GetComponent(Type t) => gameObject.GetComponent(t);
 		public T[] GetComponents<T>() => gameObject.GetComponents<T>();
+		public void GetComponents<T>(List<T> results) => gameObject.GetComponents(results);
+		public Component[] GetComponents(Type t) => gameObject.GetComponents(t);
 		public T GetComponentInChildren<T>(bool includeInactive = false) => gameObject.GetComponentInChildren<T>(includeInactive);
+		public Component GetComponentInChildren(Type t, bool includeInactive = false) => gameObject.GetComponentInChildren(t, includeInactive);
 		public T[] GetComponentsInChildren<T>(bool includeInactive = false) => gameObject.GetComponentsInChildren<T>(includeInactive);
+		public void GetComponentsInChildren<T>(bool includeInactive, List<T> results) => gameObject.GetComponentsInChildren(includeInactive, results);
+		public void GetComponentsInChildren<T>(List<T> results) => gameObject.GetComponentsInChildren(false, results);
 		public T GetComponentInParent<T>() => gameObject.GetComponentInParent<T>();
+		public T GetComponentInParent<T>(bool includeInactive) => gameObject.GetComponentInParent<T>(includeInactive);
 		public T[] GetComponentsInParent<T>(bool includeInactive = false) => gameObject.GetComponentsInParent<T>(includeInactive);
-		public bool TryGetComponent<T>(out T c) { c = GetComponent<T>(); return c != null; }
+		public bool TryGetComponent<T>(out T c) => gameObject.TryGetComponent(out c);
+		public void SendMessage(string methodName) => gameObject.SendMessage(methodName, null, SendMessageOptions.RequireReceiver);
+		public void SendMessage(string methodName, object value) => gameObject.SendMessage(methodName, value, SendMessageOptions.RequireReceiver);
+		public void SendMessage(string methodName, SendMessageOptions options) => gameObject.SendMessage(methodName, null, options);
+		public void SendMessage(string methodName, object value, SendMessageOptions options) => gameObject.SendMessage(methodName, value, options);
+		public void BroadcastMessage(string methodName) => gameObject.BroadcastMessage(methodName, null, SendMessageOptions.RequireReceiver);
+		public void BroadcastMessage(string methodName, object parameter) => gameObject.BroadcastMessage(methodName, parameter, SendMessageOptions.RequireReceiver);
+		public void BroadcastMessage(string methodName, SendMessageOptions options) => gameObject.BroadcastMessage(methodName, null, options);
+		public void BroadcastMessage(string methodName, object parameter, SendMessageOptions options) => gameObject.BroadcastMessage(methodName, parameter, options);
+		public void SendMessageUpwards(string methodName, SendMessageOptions options = SendMessageOptions.RequireReceiver) => gameObject.SendMessageUpwards(methodName, null, options);
+		public void SendMessageUpwards(string methodName, object value, SendMessageOptions options = SendMessageOptions.RequireReceiver) => gameObject.SendMessageUpwards(methodName, value, options);
 	}
 
 	public class Behaviour : Component
 	{
-		public bool enabled { get; set; } = true;
-		public bool isActiveAndEnabled => enabled && gameObject != null && gameObject.activeInHierarchy;
+		internal bool enabled_ = true;
+		public bool enabled
+		{
+			get => enabled_;
+			set { if (enabled_ == value) return; enabled_ = value; if (this is MonoBehaviour mb) Engine.EnabledChanged(mb); }
+		}
+		public bool isActiveAndEnabled => enabled_ && !ReferenceEquals(gameObject, null) && gameObject.activeInHierarchy;
 	}
 
 	public class MonoBehaviour : Behaviour
 	{
+		internal bool awoken, started, onEnableCalled;
+		public bool useGUILayout { get; set; } = true;
+		public Coroutine StartCoroutine(IEnumerator routine) => Engine.StartCoroutine(this, routine, null);
+		public Coroutine StartCoroutine(string methodName) => StartCoroutine(methodName, null);
+		public Coroutine StartCoroutine(string methodName, object value)
+		{
+			var m = Engine.FindMethod(GetType(), methodName, value == null ? 0 : 1) ?? Engine.FindMethod(GetType(), methodName, 1);
+			if (m == null || !typeof(IEnumerator).IsAssignableFrom(m.ReturnType)) { Debug.LogError("Coroutine '" + methodName + "' couldn't be started!"); return null; }
+			var routine = (IEnumerator)m.Invoke(this, m.GetParameters().Length == 0 ? null : new[] { value });
+			return Engine.StartCoroutine(this, routine, methodName);
+		}
+		public void StopCoroutine(IEnumerator routine) => Engine.StopCoroutines(this, c => routine != null && c.root == routine);
+		public void StopCoroutine(Coroutine routine) => Engine.StopCoroutines(this, c => c == routine);
+		public void StopCoroutine(string methodName) => Engine.StopCoroutines(this, c => c.methodName == methodName);
+		public void StopAllCoroutines() => Engine.StopCoroutines(this, c => true);
+		public void Invoke(string methodName, float time) => Engine.AddInvoke(this, methodName, time, -1f);
+		public void InvokeRepeating(string methodName, float time, float repeatRate)
+		{
+			if (repeatRate <= 0.00001f && repeatRate != 0f) throw new UnityException("Invoke repeat rate has to be larger than 0.00001F");
+			Engine.AddInvoke(this, methodName, time, repeatRate);
+		}
+		public void CancelInvoke() => Engine.CancelInvokes(this, null);
+		public void CancelInvoke(string methodName) => Engine.CancelInvokes(this, methodName);
+		public bool IsInvoking() => Engine.IsInvoking(this, null);
+		public bool IsInvoking(string methodName) => Engine.IsInvoking(this, methodName);
+		public static void print(object message) => Debug.Log(message);
 	}
 
 	public class ScriptableObject : Object
 	{
 		public static T CreateInstance<T>() where T : ScriptableObject => (T)CreateInstance(typeof(T));
-		public static ScriptableObject CreateInstance(Type t) { var o = (ScriptableObject)Activator.CreateInstance(t, true); o.name = ""; return o; }
+		public static ScriptableObject CreateInstance(string className)
+		{
+			var t = AppDomain.CurrentDomain.GetAssemblies().Select(a => a.GetType(className)).FirstOrDefault(x => x != null);
+			return t == null ? null : CreateInstance(t);
+		}
+		public static ScriptableObject CreateInstance(Type t)
+		{
+			if (t.IsAbstract) { Debug.LogError("Instance of " + t.Name + " couldn't be created because it is abstract."); return null; }
+			var o = (ScriptableObject)Activator.CreateInstance(t, true);
+			Engine.ScriptableCreated(o);
+			return o;
+		}
+	}
+
+	public class UnityException : Exception
+	{
+		public UnityException() { }
+		public UnityException(string message) : base(message) { }
 	}
 }

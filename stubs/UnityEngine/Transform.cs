@@ -2,6 +2,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace UnityEngine
 {
@@ -21,11 +22,21 @@ namespace UnityEngine
 		public void SetParent(Transform p) => SetParent(p, true);
 		public void SetParent(Transform p, bool worldPositionStays)
 		{
-			Vector3 wp = position; Quaternion wr = rotation;
+			if (ReferenceEquals(p, parent_)) return;
+			if (p != null && p.IsChildOf(this)) { Debug.LogError("Setting the parent of a transform which would create a cycle."); return; }
+			Vector3 wp = position; Quaternion wr = rotation; Vector3 ws = lossyScale;
+			bool was = gameObject.activeInHierarchy;
+			var scene = root.gameObject.sceneData;
 			parent_?.children.Remove(this);
 			parent_ = p;
 			p?.children.Add(this);
-			if (worldPositionStays) { position = wp; rotation = wr; }
+			if (worldPositionStays)
+			{
+				position = wp; rotation = wr;
+				if (p != null) { Vector3 ps = p.lossyScale; localScale = new Vector3(ps.x != 0 ? ws.x / ps.x : 0, ps.y != 0 ? ws.y / ps.y : 0, ps.z != 0 ? ws.z / ps.z : 0); } else localScale = ws;
+			}
+			if (p == null) gameObject.sceneData = scene;
+			if (was != gameObject.activeInHierarchy) StandIn.Engine.ActiveChanged(gameObject, !was);
 		}
 		public Vector3 position
 		{
@@ -76,11 +87,16 @@ namespace UnityEngine
 			return t;
 		}
 		public Transform FindChild(string n) => Find(n);
+		public bool hasChanged { get; set; }
+		public int hierarchyCount => 1 + children.Sum(c => c.hierarchyCount);
+		public Matrix4x4 localToWorldMatrix => parent_ == null ? Matrix4x4.TRS(localPosition, localRotation, localScale) : parent_.localToWorldMatrix * Matrix4x4.TRS(localPosition, localRotation, localScale);
+		public Matrix4x4 worldToLocalMatrix => localToWorldMatrix.inverse;
+		public void SetLocalPositionAndRotation(Vector3 p, Quaternion r) { localPosition = p; localRotation = r; }
 		public bool IsChildOf(Transform p) { for (Transform t = this; t != null; t = t.parent_) if (t == p) return true; return false; }
-		public int GetSiblingIndex() => parent_ == null ? 0 : parent_.children.IndexOf(this);
+		public int GetSiblingIndex() => parent_ == null ? StandIn.Engine.RootIndex(gameObject) : parent_.children.IndexOf(this);
 		public void SetSiblingIndex(int i) { if (parent_ == null) return; parent_.children.Remove(this); parent_.children.Insert(Mathf.Clamp(i, 0, parent_.children.Count), this); }
 		public void SetAsFirstSibling() => SetSiblingIndex(0);
-		public void SetAsLastSibling() { if (parent_ != null) SetSiblingIndex(parent_.children.Count); }
+		public void SetAsLastSibling() { if (parent_ != null) SetSiblingIndex(parent_.children.Count); else StandIn.Engine.MoveToEnd(gameObject); }
 		public void DetachChildren() { foreach (var c in children.ToArray()) c.SetParent(null); }
 		public void SetPositionAndRotation(Vector3 p, Quaternion r) { position = p; rotation = r; }
 		public IEnumerator GetEnumerator() => children.ToArray().GetEnumerator();

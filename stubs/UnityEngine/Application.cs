@@ -1,0 +1,168 @@
+// Stand-in for UnityEngine (Unity engine core): Application, PlayerPrefs (a file in the data folder), Screen, QualitySettings, SystemInfo, Resources, TextAsset, JsonUtility.
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Text.Json;
+using UnityEngine.StandIn;
+
+namespace UnityEngine
+{
+	public enum RuntimePlatform { OSXEditor = 0, OSXPlayer = 1, WindowsPlayer = 2, WindowsEditor = 7, IPhonePlayer = 8, Android = 11, LinuxPlayer = 13, LinuxEditor = 16, WebGLPlayer = 17 }
+	public enum SystemLanguage { Afrikaans, Arabic, Basque, Belarusian, Bulgarian, Catalan, Chinese, Czech, Danish, Dutch, English, Estonian, Faroese, Finnish, French, German, Greek, Hebrew, Hungarian, Icelandic, Indonesian, Italian, Japanese, Korean, Latvian, Lithuanian, Norwegian, Polish, Portuguese, Romanian, Russian, SerboCroatian, Slovak, Slovenian, Spanish, Swedish, Thai, Turkish, Ukrainian, Vietnamese, ChineseSimplified, ChineseTraditional, Unknown }
+
+	public static class Application
+	{
+		public delegate void LogCallback(string condition, string stackTrace, LogType type);
+		/// <summary>The one data folder: $UNITY_STANDIN_DATA, or ./unity-data.</summary>
+		internal static string DataRoot => Path.GetFullPath(Environment.GetEnvironmentVariable("UNITY_STANDIN_DATA") is string s && s.Length > 0 ? s : "unity-data");
+		public static string dataPath => Path.Combine(DataRoot, "Data");
+		public static string streamingAssetsPath => Path.Combine(dataPath, "StreamingAssets");
+		public static string persistentDataPath { get { var p = Path.Combine(DataRoot, "persistent"); Directory.CreateDirectory(p); return p; } }
+		public static bool isEditor => false;
+		public static bool isPlaying => true;
+		public static bool isFocused => true;
+		public static RuntimePlatform platform => RuntimePlatform.LinuxPlayer;
+		public static string version => Engine.Version;
+		public static SystemLanguage systemLanguage
+		{
+			get
+			{
+				var c = CultureInfo.CurrentUICulture;
+				while (!c.IsNeutralCulture && !Equals(c.Parent, CultureInfo.InvariantCulture) && !Equals(c, CultureInfo.InvariantCulture)) c = c.Parent;
+				return Enum.TryParse(c.EnglishName, out SystemLanguage l) ? l : SystemLanguage.Unknown;
+			}
+		}
+		public static int targetFrameRate { get; set; } = -1;
+		public static bool runInBackground { get; set; }
+		public static void Quit() => Engine.QuitRequested = true;
+		public static void Quit(int exitCode) => Engine.QuitRequested = true;
+		public static void OpenURL(string url) => Console.WriteLine("Application.OpenURL: " + url);
+		static readonly Dictionary<LogType, StackTraceLogType> stackTraceTypes = new Dictionary<LogType, StackTraceLogType>();
+		public static void SetStackTraceLogType(LogType logType, StackTraceLogType stackTraceType) => stackTraceTypes[logType] = stackTraceType;
+		public static StackTraceLogType GetStackTraceLogType(LogType logType) => stackTraceTypes.TryGetValue(logType, out var t) ? t : StackTraceLogType.ScriptOnly;
+		public static event LogCallback logMessageReceived;
+		public static event LogCallback logMessageReceivedThreaded;
+		public static event Action quitting;
+		static bool inLog;
+		internal static void RaiseLog(string condition, string stackTrace, LogType type)
+		{
+			if (inLog) return;
+			inLog = true;
+			try { logMessageReceived?.Invoke(condition, stackTrace, type); logMessageReceivedThreaded?.Invoke(condition, stackTrace, type); }
+			catch (Exception e) { Console.WriteLine("Exception: " + e); }
+			finally { inLog = false; }
+		}
+		internal static void RaiseQuitting() { try { quitting?.Invoke(); } catch (Exception e) { Debug.LogException(e); } }
+	}
+
+	public static class PlayerPrefs
+	{
+		static Dictionary<string, object> data;
+		static bool dirty;
+		static string FilePath => Path.Combine(Application.DataRoot, "playerprefs.json");
+		static Dictionary<string, object> D
+		{
+			get
+			{
+				if (data != null) return data;
+				data = new Dictionary<string, object>();
+				if (File.Exists(FilePath))
+					foreach (var kv in JsonSerializer.Deserialize<Dictionary<string, string[]>>(File.ReadAllText(FilePath)))
+						data[kv.Key] = kv.Value[0] == "int" ? int.Parse(kv.Value[1], CultureInfo.InvariantCulture) : kv.Value[0] == "float" ? float.Parse(kv.Value[1], CultureInfo.InvariantCulture) : (object)kv.Value[1];
+				return data;
+			}
+		}
+		static void Set(string key, object v) { D[key] = v; dirty = true; }
+		public static void SetInt(string key, int value) => Set(key, value);
+		public static void SetFloat(string key, float value) => Set(key, value);
+		public static void SetString(string key, string value) => Set(key, value ?? "");
+		public static int GetInt(string key, int defaultValue = 0) => D.TryGetValue(key, out var v) && v is int i ? i : defaultValue;
+		public static float GetFloat(string key, float defaultValue = 0f) => D.TryGetValue(key, out var v) && v is float f ? f : defaultValue;
+		public static string GetString(string key, string defaultValue = "") => D.TryGetValue(key, out var v) && v is string s ? s : defaultValue;
+		public static bool HasKey(string key) => D.ContainsKey(key);
+		public static void DeleteKey(string key) { if (D.Remove(key)) dirty = true; }
+		public static void DeleteAll() { D.Clear(); dirty = true; }
+		public static void Save()
+		{
+			var o = D.ToDictionary(kv => kv.Key, kv => kv.Value is int i ? new[] { "int", i.ToString(CultureInfo.InvariantCulture) } : kv.Value is float f ? new[] { "float", f.ToString("R", CultureInfo.InvariantCulture) } : new[] { "string", (string)kv.Value });
+			Directory.CreateDirectory(Application.DataRoot);
+			File.WriteAllText(FilePath, JsonSerializer.Serialize(o));
+			dirty = false;
+		}
+		internal static void Flush() { if (dirty) Save(); }
+	}
+
+	public enum FullScreenMode { ExclusiveFullScreen, FullScreenWindow, MaximizedWindow, Windowed }
+	public struct Resolution
+	{
+		public int width { get; set; }
+		public int height { get; set; }
+		public int refreshRate { get; set; }
+		public override string ToString() => width + " x " + height + " @ " + refreshRate + "Hz";
+	}
+
+	public static class Screen
+	{
+		public static int width { get; private set; } = 1920;
+		public static int height { get; private set; } = 1080;
+		public static float dpi => 96f;
+		public static bool fullScreen { get => fullScreenMode != FullScreenMode.Windowed; set => fullScreenMode = value ? FullScreenMode.FullScreenWindow : FullScreenMode.Windowed; }
+		public static FullScreenMode fullScreenMode { get; set; } = FullScreenMode.FullScreenWindow;
+		public static Resolution currentResolution => new Resolution { width = 1920, height = 1080, refreshRate = 60 };
+		public static Resolution[] resolutions => new[] { currentResolution };
+		public static void SetResolution(int width, int height, bool fullscreen) => SetResolution(width, height, fullscreen ? FullScreenMode.FullScreenWindow : FullScreenMode.Windowed);
+		public static void SetResolution(int width, int height, bool fullscreen, int preferredRefreshRate) => SetResolution(width, height, fullscreen);
+		public static void SetResolution(int width, int height, FullScreenMode fullscreenMode) { Screen.width = width; Screen.height = height; fullScreenMode = fullscreenMode; }
+	}
+
+	public static class QualitySettings
+	{
+		static int level = 3;
+		public static string[] names => new[] { "Very Low", "Low", "Medium", "High", "Very High", "Ultra" };
+		public static int GetQualityLevel() => level;
+		public static void SetQualityLevel(int index) => SetQualityLevel(index, true);
+		public static void SetQualityLevel(int index, bool applyExpensiveChanges) => level = Mathf.Clamp(index, 0, names.Length - 1);
+		public static int vSyncCount { get; set; } = 1;
+		public static int antiAliasing { get; set; }
+		public static int asyncUploadTimeSlice { get; set; } = 2;
+	}
+
+	public static class SystemInfo
+	{
+		public static int systemMemorySize => (int)(GC.GetGCMemoryInfo().TotalAvailableMemoryBytes / (1024 * 1024));
+		public static string operatingSystem => System.Runtime.InteropServices.RuntimeInformation.OSDescription;
+		public static int processorCount => Environment.ProcessorCount;
+	}
+
+	public class TextAsset : Object
+	{
+		public TextAsset() : this("") { }
+		public TextAsset(string text) { this.text = text; }
+		public string text { get; }
+		public byte[] bytes => System.Text.Encoding.UTF8.GetBytes(text);
+	}
+
+	/// <summary>No assets are packed with the stand-in: every load finds nothing, as Unity answers for a missing path.</summary>
+	public static class Resources
+	{
+		public static Object Load(string path) => null;
+		public static Object Load(string path, Type systemTypeInstance) => null;
+		public static T Load<T>(string path) where T : Object => null;
+		public static Object[] LoadAll(string path) => new Object[0];
+		public static Object[] LoadAll(string path, Type systemTypeInstance) => (Object[])Array.CreateInstance(systemTypeInstance, 0);
+		public static T[] LoadAll<T>(string path) where T : Object => new T[0];
+		public static void UnloadAsset(Object assetToUnload) { }
+		public static AsyncOperation UnloadUnusedAssets() { var op = new AsyncOperation(); op.Complete(); return op; }
+	}
+
+	public static class JsonUtility
+	{
+		static readonly JsonSerializerOptions options = new JsonSerializerOptions { IncludeFields = true };
+		public static T FromJson<T>(string json) => JsonSerializer.Deserialize<T>(json, options);
+		public static object FromJson(string json, Type type) => JsonSerializer.Deserialize(json, type, options);
+		public static string ToJson(object obj) => ToJson(obj, false);
+		public static string ToJson(object obj, bool prettyPrint) => JsonSerializer.Serialize(obj, obj.GetType(), new JsonSerializerOptions(options) { WriteIndented = prettyPrint });
+	}
+}
