@@ -413,7 +413,7 @@ namespace UnityEngine.StandIn
 					case 0: ready = phase == 0 && Time.frameCount > co.frame; break;
 					case 1: ready = phase == 0 && Time.frameCount > co.frame && Time.time >= co.until; break;
 					case 2: ready = phase == 2; break;
-					case 3: ready = phase == 3 && (Time.frameCount > co.frame || true); break;
+					case 3: ready = phase == 3; break;
 					case 4: ready = phase == 0 && (((Coroutine)co.waitOn).done); break;
 					default: ready = phase == 0 && ((AsyncOperation)co.waitOn).isDone; break;
 				}
@@ -544,6 +544,9 @@ namespace UnityEngine.StandIn
 
 		static bool IsSerializableClass(Type t) => t.IsClass && !t.IsAbstract && t.IsSerializable && !typeof(Delegate).IsAssignableFrom(t) && !(t.Namespace ?? "").StartsWith("System");
 
+		static bool IsUnitySerializable(Type t) => t.IsValueType || t == typeof(string) || typeof(Object).IsAssignableFrom(t) || IsSerializableClass(t)
+			|| t.IsArray && IsUnitySerializable(t.GetElementType()) || t.IsGenericType && t.GetGenericTypeDefinition() == typeof(List<>) && IsUnitySerializable(t.GetGenericArguments()[0]);
+
 		static object TryCreate(Type t)
 		{
 			try { return t.GetConstructor(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, Type.EmptyTypes, null)?.Invoke(null); }
@@ -552,7 +555,8 @@ namespace UnityEngine.StandIn
 
 		internal static void Wire(Component c) => Wire(c, c.gameObject);
 
-		/// <summary>Fills the null serialized fields of a game object (component, ScriptableObject or plain serializable class) as a scene would: blank objects, empty lists and arrays, empty strings.</summary>
+		/// <summary>Fills the null serialized fields of a game object (component, ScriptableObject or plain serializable class) as a scene would: blank objects
+		/// (a child GameObject with a RectTransform, so UI code finds one), empty lists and arrays, empty strings; a field of a scene-root class gets that root.</summary>
 		static void Wire(object target, GameObject host)
 		{
 			if (!IsGameType(target.GetType()) || wireLevel >= WireDepth) return;
@@ -583,6 +587,7 @@ namespace UnityEngine.StandIn
 			if (ft == typeof(GameObject) || typeof(Component).IsAssignableFrom(ft))
 			{
 				var g = new GameObject(name);
+				MakeRectTransform(g);
 				if (ReferenceEquals(host, null)) g.sceneData = ddol; else g.transform.SetParent(host.transform, false);
 				if (ft == typeof(GameObject)) return g;
 				if (ft == typeof(Transform)) return g.transform;
@@ -675,7 +680,7 @@ namespace UnityEngine.StandIn
 		{
 			for (var c = src.GetType(); !IsEngineBase(c); c = c.BaseType)
 				foreach (var f in c.GetFields(All))
-					if (IsGameType(c) ? IsSerialized(f) : true) f.SetValue(dst, CopyValue(f.GetValue(src), map, 0));
+					if (!IsGameType(c) || IsSerialized(f) && IsUnitySerializable(f.FieldType)) f.SetValue(dst, CopyValue(f.GetValue(src), map, 0));
 		}
 
 		static object CopyValue(object v, Dictionary<Object, Object> map, int depth)
