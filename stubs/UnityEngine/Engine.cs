@@ -414,7 +414,7 @@ namespace UnityEngine.StandIn
 					case 1: ready = phase == 0 && Time.frameCount > co.frame && Time.time >= co.until; break;
 					case 2: ready = phase == 2; break;
 					case 3: ready = phase == 3; break;
-					case 4: ready = phase == 0 && (((Coroutine)co.waitOn).done); break;
+					case 4: ready = phase == 0 && Time.frameCount > co.frame && ((Coroutine)co.waitOn).done; break;
 					default: ready = phase == 0 && ((AsyncOperation)co.waitOn).isDone; break;
 				}
 				if (ready) Advance(co);
