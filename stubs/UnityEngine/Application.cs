@@ -41,7 +41,6 @@ namespace UnityEngine
 		public static void OpenURL(string url) => Console.WriteLine("Application.OpenURL: " + url);
 		static readonly Dictionary<LogType, StackTraceLogType> stackTraceTypes = new Dictionary<LogType, StackTraceLogType>();
 		public static void SetStackTraceLogType(LogType logType, StackTraceLogType stackTraceType) => stackTraceTypes[logType] = stackTraceType;
-		public static StackTraceLogType GetStackTraceLogType(LogType logType) => stackTraceTypes.TryGetValue(logType, out var t) ? t : StackTraceLogType.ScriptOnly;
 		public static event LogCallback logMessageReceived;
 		public static event LogCallback logMessageReceivedThreaded;
 		public static event Action quitting;
@@ -107,7 +106,6 @@ namespace UnityEngine
 	{
 		public static int width { get; private set; } = 1920;
 		public static int height { get; private set; } = 1080;
-		public static float dpi => 96f;
 		public static bool fullScreen { get => fullScreenMode != FullScreenMode.Windowed; set => fullScreenMode = value ? FullScreenMode.FullScreenWindow : FullScreenMode.Windowed; }
 		public static FullScreenMode fullScreenMode { get; set; } = FullScreenMode.FullScreenWindow;
 		public static Resolution currentResolution => new Resolution { width = 1920, height = 1080, refreshRate = 60 };
@@ -125,7 +123,6 @@ namespace UnityEngine
 		public static void SetQualityLevel(int index) => SetQualityLevel(index, true);
 		public static void SetQualityLevel(int index, bool applyExpensiveChanges) => level = Mathf.Clamp(index, 0, names.Length - 1);
 		public static int vSyncCount { get; set; } = 1;
-		public static int antiAliasing { get; set; }
 		public static int asyncUploadTimeSlice { get; set; } = 2;
 	}
 
@@ -133,7 +130,6 @@ namespace UnityEngine
 	{
 		public static int systemMemorySize => (int)(GC.GetGCMemoryInfo().TotalAvailableMemoryBytes / (1024 * 1024));
 		public static string operatingSystem => System.Runtime.InteropServices.RuntimeInformation.OSDescription;
-		public static int processorCount => Environment.ProcessorCount;
 	}
 
 	public class TextAsset : Object
@@ -162,7 +158,5 @@ namespace UnityEngine
 		static readonly JsonSerializerOptions options = new JsonSerializerOptions { IncludeFields = true };
 		public static T FromJson<T>(string json) => JsonSerializer.Deserialize<T>(json, options);
 		public static object FromJson(string json, Type type) => JsonSerializer.Deserialize(json, type, options);
-		public static string ToJson(object obj) => ToJson(obj, false);
-		public static string ToJson(object obj, bool prettyPrint) => JsonSerializer.Serialize(obj, obj.GetType(), new JsonSerializerOptions(options) { WriteIndented = prettyPrint });
 	}
 }

@@ -45,8 +45,6 @@ namespace UnityEngine
 		public static void LogFormat(string format, params object[] args) => Log(string.Format(format, args));
 		public static void LogErrorFormat(string format, params object[] args) => LogError(string.Format(format, args));
 		public static void LogWarningFormat(string format, params object[] args) => LogWarning(string.Format(format, args));
-		public static void Assert(bool condition) { if (!condition) unityLogger.Log(LogType.Assert, "Assertion failed"); }
-		public static void Assert(bool condition, object message) { if (!condition) unityLogger.Log(LogType.Assert, message); }
 		public static void DrawLine(Vector3 start, Vector3 end, Color color = default, float duration = 0f, bool depthTest = true) { }
 		public static void DrawRay(Vector3 start, Vector3 dir, Color color = default, float duration = 0f, bool depthTest = true) { }
 		public static void Break() { }

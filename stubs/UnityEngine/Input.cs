@@ -124,12 +124,10 @@ namespace UnityEngine
 		public static bool GetButtonDown(string buttonName) => buttons.TryGetValue(buttonName, out var k) && k.Any(GetKeyDown);
 		public static bool GetButtonUp(string buttonName) => buttons.TryGetValue(buttonName, out var k) && k.Any(GetKeyUp);
 		public static float GetAxis(string axisName) => axes.TryGetValue(axisName, out var v) ? v : 0f;
-		public static float GetAxisRaw(string axisName) => GetAxis(axisName);
 		public static bool GetMouseButton(int button) => held.Contains(KeyCode.Mouse0 + button);
 		public static bool GetMouseButtonDown(int button) => down.Contains(KeyCode.Mouse0 + button);
 		public static bool GetMouseButtonUp(int button) => up.Contains(KeyCode.Mouse0 + button);
 		public static Vector3 mousePosition { get; internal set; }
-		public static Vector2 mouseScrollDelta { get; internal set; }
 		public static bool anyKey => held.Count > 0 || inputString.Length > 0;
 		public static bool anyKeyDown => down.Count > 0 || inputString.Length > 0;
 		public static Touch[] touches => new Touch[0];

@@ -19,7 +19,6 @@ namespace UnityEngine.SceneManagement
 		public string path => data == null ? null : data.buildIndex < 0 ? "" : "Assets/Scenes/" + data.name + ".unity";
 		public int buildIndex => data?.buildIndex ?? -1;
 		public bool isLoaded => data != null && data.loaded;
-		public int rootCount => data == null ? 0 : Engine.Roots(data).Count();
 		public bool IsValid() => data != null;
 		public GameObject[] GetRootGameObjects() => data == null ? new GameObject[0] : Engine.Roots(data).ToArray();
 		public void GetRootGameObjects(List<GameObject> rootGameObjects) { rootGameObjects.Clear(); rootGameObjects.AddRange(GetRootGameObjects()); }
@@ -41,7 +40,6 @@ namespace UnityEngine.SceneManagement
 		static void Safe(Action a) { try { a(); } catch (Exception e) { Debug.LogException(e); } }
 
 		public static int sceneCount => Engine.loaded.Count;
-		public static int sceneCountInBuildSettings => Engine.Scenes.Count;
 		public static Scene GetActiveScene() => new Scene(Engine.active);
 		public static Scene GetSceneAt(int index) => new Scene(Engine.loaded[index]);
 		public static Scene GetSceneByName(string name) => new Scene(Engine.loaded.FirstOrDefault(s => s.name == name || s.name == Engine.ResolveScene(name)));

@@ -26,8 +26,6 @@ namespace UnityEngine.Networking
 				texture = new Texture2D((bytes[16] << 24) | (bytes[17] << 16) | (bytes[18] << 8) | bytes[19], (bytes[20] << 24) | (bytes[21] << 16) | (bytes[22] << 8) | bytes[23]);
 		}
 	}
-	public abstract class UploadHandler : IDisposable { public byte[] data { get; protected set; } public void Dispose() { } }
-	public sealed class UploadHandlerRaw : UploadHandler { public UploadHandlerRaw(byte[] data) { this.data = data; } }
 
 	public sealed class UnityWebRequestAsyncOperation : AsyncOperation { public UnityWebRequest webRequest { get; internal set; } }
 
@@ -35,25 +33,18 @@ namespace UnityEngine.Networking
 	public class UnityWebRequest : IDisposable
 	{
 		public enum Result { InProgress, Success, ConnectionError, ProtocolError, DataProcessingError }
-		public const string kHttpVerbGET = "GET", kHttpVerbPOST = "POST";
 		public UnityWebRequest() { }
 		public UnityWebRequest(string url) { this.url = url; }
 		public UnityWebRequest(string url, string method) { this.url = url; this.method = method; }
-		public UnityWebRequest(string url, string method, DownloadHandler downloadHandler, UploadHandler uploadHandler) : this(url, method) { this.downloadHandler = downloadHandler; this.uploadHandler = uploadHandler; }
 		public string url { get; set; }
-		public string method { get; set; } = kHttpVerbGET;
+		public string method { get; set; } = "GET";
 		public DownloadHandler downloadHandler { get; set; }
-		public UploadHandler uploadHandler { get; set; }
 		public int timeout { get; set; }
 		public bool isDone { get; private set; }
 		public Result result { get; private set; }
 		public string error { get; private set; }
 		public long responseCode { get; private set; }
-		public bool isNetworkError => result == Result.ConnectionError;
-		public bool isHttpError => result == Result.ProtocolError;
 		public float downloadProgress => isDone ? 1f : 0f;
-		public static UnityWebRequest Get(string uri) => new UnityWebRequest(uri, kHttpVerbGET, new DownloadHandlerBuffer(), null);
-		public void SetRequestHeader(string name, string value) { }
 		public UnityWebRequestAsyncOperation SendWebRequest()
 		{
 			var op = new UnityWebRequestAsyncOperation { webRequest = this };

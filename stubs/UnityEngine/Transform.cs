@@ -2,7 +2,6 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using System.Linq;
 
 namespace UnityEngine
 {
@@ -88,10 +87,6 @@ namespace UnityEngine
 		}
 		public Transform FindChild(string n) => Find(n);
 		public bool hasChanged { get; set; }
-		public int hierarchyCount => 1 + children.Sum(c => c.hierarchyCount);
-		public Matrix4x4 localToWorldMatrix => parent_ == null ? Matrix4x4.TRS(localPosition, localRotation, localScale) : parent_.localToWorldMatrix * Matrix4x4.TRS(localPosition, localRotation, localScale);
-		public Matrix4x4 worldToLocalMatrix => localToWorldMatrix.inverse;
-		public void SetLocalPositionAndRotation(Vector3 p, Quaternion r) { localPosition = p; localRotation = r; }
 		public bool IsChildOf(Transform p) { for (Transform t = this; t != null; t = t.parent_) if (t == p) return true; return false; }
 		public int GetSiblingIndex() => parent_ == null ? StandIn.Engine.RootIndex(gameObject) : parent_.children.IndexOf(this);
 		public void SetSiblingIndex(int i) { if (parent_ == null) return; parent_.children.Remove(this); parent_.children.Insert(Mathf.Clamp(i, 0, parent_.children.Count), this); }
