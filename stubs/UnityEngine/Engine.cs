@@ -471,7 +471,7 @@ namespace UnityEngine.StandIn
 
 		static void ProcessLoads()
 		{
-			while (pending.Count > 0)
+			for (int n = pending.Count; n > 0 && pending.Count > 0; n--)
 			{
 				var p = pending[0];
 				if (!p.op.allowSceneActivation) { p.op.progress = 0.9f; break; }
