@@ -23,6 +23,7 @@ namespace UnityEngine.EventSystems
 	public interface ISubmitHandler : IEventSystemHandler { void OnSubmit(BaseEventData eventData); }
 	public interface ICancelHandler : IEventSystemHandler { void OnCancel(BaseEventData eventData); }
 
+	[RequireComponent(typeof(RectTransform))]
 	public abstract class UIBehaviour : MonoBehaviour
 	{
 		protected virtual void Awake() { }
