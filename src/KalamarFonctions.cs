@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public class KalamarFonctions : CreatureUnique
+{
+    public KalamarFonctions()
+    {
+        nom = "kalamar";
+    }
+}
