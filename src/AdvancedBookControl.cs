@@ -1,7 +1,6 @@
 using UnityEngine;
 using DG.Tweening;
 using UnityEngine.SceneManagement;
-using Voxes;
 using Object = UnityEngine.Object;
 using UnityEngine.Events;
 using IFSCL;

@@ -1,4 +1,3 @@
-using _NonObfusquable.AI;
 using UnityEngine;
 
 /// <summary>

@@ -1,5 +1,4 @@
 using System;
-using Act.XanaCross;
 using IFSCL;
 using UnityEngine;
 

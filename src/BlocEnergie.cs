@@ -1,6 +1,5 @@
 using UnityEngine;
 using UnityEngine.UI;
-using LyokoAPI;
 
 public class BlocEnergie : MonoBehaviour
 {

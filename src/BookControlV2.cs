@@ -1,10 +1,6 @@
 using System;
 using DG.Tweening;
 using IFSCL;
-using Interactions;
-using Interactions.XanaConstructor;
-using MalbersAnimations.Scriptables;
-using Spelunke.Common;
 using UnityEngine;
 using UnityEngine.Events;
 using UnityEngine.SceneManagement;

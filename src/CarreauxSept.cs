@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using LyokoAPI;
 using UnityEngine;
 
 public class CarreauxSept : MonoBehaviour

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using UnityEngine.UI;
-using LyokoAPI;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 

@@ -1,4 +1,3 @@
-using LyokoAPI;
 using UnityEngine;
 
 /// <summary>

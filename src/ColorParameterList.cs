@@ -1,4 +1,3 @@
-using EpicTransition;
 using UnityEngine;
 using UnityEngine.Events;
 using UnityEngine.SceneManagement;

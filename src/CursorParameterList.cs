@@ -1,4 +1,3 @@
-using LyokoAPI.Instances;
 using TMPro;
 using UnityEngine;
 using Screen = UnityEngine.Screen;

@@ -1,4 +1,3 @@
-using LyokoAPI;
 using System.Linq;
 using TMPro;
 using UnityEngine;

@@ -1,7 +1,6 @@
 using UnityEngine;
 using UnityEngine.UI;
 using DG.Tweening;
-using LyokoAPI;
 
 /// <summary>
 /// Gauge showing the chosen character's DNA repair progress. An empty chosen name means no
@@ -30,7 +29,7 @@ public class DnaCorrectionBar : MonoBehaviour
         if (ActionsF.transition.NomLG_choisi != "")
         {
             LyokoGuerrier lg = LyokoGuerrier.GetByName(ActionsF.transition.NomLG_choisi);
-            if (lg.Dna_getState() == eDna.correct)
+            if (lg.Dna_getState() == DnaModes.nothing)
             {
                 FillToGreen();
                 txtStateName.text = "...";

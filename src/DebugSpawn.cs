@@ -1,5 +1,4 @@
 using UnityEngine;
-using LyokoAPI;
 
 public class DebugSpawn : InteractiveElement
 {

@@ -1,5 +1,4 @@
 using UnityEngine;
-using LyokoAPI;
 
 /// <summary>
 /// Empty behaviour: attaching it adds no runtime effect beyond being a component.

@@ -1,11 +1,8 @@
 using System.Collections.Generic;
-using IFSC;
 using UnityEngine;
 using IFSCL;
-using LyokoGuerrier_Classes;
 using System;
 using System.IO;
-using XmlHandler = IFSCL.XmlHandler;
 
 /// <summary>
 /// Statistics for one game session, held in static fields so they outlive scene objects; Raz resets
@@ -66,7 +63,7 @@ public class EndGameStats : MonoBehaviour {
         energyConsumptionTimeStamps.Add(String.Format("{0:00000}", Camps.jeremie.energyManager.tauxACTUEL) + "_" +
                                          IFSCL.VarG.fictionalTime.ToUniversalTime());
 
-        var file = new StreamWriter(Path.Combine(IFSCL.XmlHandler.GetSaveGameFolder(), "energyStats.ini"), true);
+        var file = new StreamWriter(Path.Combine(XmlHandler.GetSaveGameFolder(), "energyStats.ini"), true);
         foreach (var item in energyConsumptionTimeStamps)
         {
             file.WriteLine(item);
@@ -77,7 +74,7 @@ public class EndGameStats : MonoBehaviour {
     public static void DoClearEnergyConsumption()
     {
         // Passing false overwrites the file, so it ends up holding a single blank line.
-        var file = new StreamWriter(Path.Combine(IFSCL.XmlHandler.GetSaveGameFolder(), "energyStats.ini"), false);
+        var file = new StreamWriter(Path.Combine(XmlHandler.GetSaveGameFolder(), "energyStats.ini"), false);
         file.WriteLine("");
         file.Close();
         energyConsumptionTimeStamps.Clear();

@@ -1,4 +1,3 @@
-using LyokoAPI.Missions.Objectives.types;
 using System.Collections.Generic;
 using UnityEngine;
 

@@ -1,8 +1,5 @@
 using System.Collections.Generic;
 using UnityEngine;
-using Lyoko;
-using Monster;
-using Virtuals;
 using IFSCL;
 using UnityEngine.Rendering;
 

@@ -12,7 +12,7 @@ public class GameSaveManager : TxtFileRecorder
     public static void SaveCustomGame()
     {
         // Options are stored before the character data is written.
-        XmlHandler.SauvegarderGameOptions(reset: true);
+        XmlHandler.SauvegarderGameOptions(workOnInstance: true);
         // append: false truncates any existing gamedata.xml, so each save fully replaces the
         // previous one.
         StreamWriter streamWriter = new StreamWriter(Path.Combine(XmlHandler.GetSaveGameFolder(), "gamedata.xml"), append: false);

@@ -1,8 +1,5 @@
-using Kalkolaser;
 using System;
 using UnityEngine;
-using Util;
-using Varie;
 
 public class Holo3D : MonoBehaviour
 {

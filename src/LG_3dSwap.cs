@@ -2,7 +2,6 @@ using System;
 using UnityEngine;
 using UnityEngine.Rendering;
 
-using LyokoAPI;
 using DG.Tweening;
 using UnityEngine.Events;
 using UnityEngine.SceneManagement;

@@ -9,7 +9,6 @@ using UnityEngine.UI;
 using Debug = UnityEngine.Debug;
 using System.Globalization;
 using System.IO;
-using FilePathAccessProviders;
 
 public class LauncherScene : MonoBehaviour
 {

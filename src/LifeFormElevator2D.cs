@@ -1,9 +1,6 @@
 using System;
 using System.Collections.Generic;
 using DG.Tweening;
-using Lyoko;
-using Lyoko.Datas;
-using Lyoko.GameData;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 

@@ -2,7 +2,6 @@ using UnityEngine;
 using Google2u;
 using UnityEngine.UI;
 using IFSCL;
-using IFSCL.System;
 using TMPro;
 
 

@@ -1,4 +1,3 @@
-using Assets.Ressources.Actions;
 using UnityEngine;
 
 public class Meteore

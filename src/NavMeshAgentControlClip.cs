@@ -1,5 +1,4 @@
 using System;
-using LyokoAPI;
 using UnityEngine;
 using UnityEngine.Playables;
 using UnityEngine.Timeline;

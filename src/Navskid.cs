@@ -1,7 +1,6 @@
 using System;
 using UnityEngine;
 using System.Collections.Generic;
-using m2;
 
 public class Navskid : SeaVehicle
 {

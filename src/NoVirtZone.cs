@@ -4,7 +4,6 @@ using UnityEngine;
 using UnityEngine.UI;
 using IFSCL;
 using UnityEngine.SceneManagement;
-using LyokoAPI;
 
 public class NoVirtZone : LyokoElement
 {

@@ -1,5 +1,3 @@
-using Lyoko;
-using SpecialFX;
 using TMPro;
 using UnityEngine;
 using UnityEngine.UI;

@@ -1,4 +1,3 @@
-using TPS.ActionsManaging;
 using IFSCL;
 using UnityEngine;
 using UnityEngine.Rendering.PostProcessing;

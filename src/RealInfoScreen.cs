@@ -1,5 +1,4 @@
 using DG.Tweening;
-using Player;
 using UnityEngine;
 using UnityEngine.UI;
 

@@ -1,4 +1,3 @@
-using Lang;
 using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;

@@ -1,4 +1,3 @@
-using Lyoko;
 using UnityEngine;
 
 public class RenderBufferControl : BaseObject

@@ -1,5 +1,4 @@
 using System.Runtime.CompilerServices;
-using MPack;
 using UnityEngine;
 
 public class Sensors3D : MonoBehaviour

@@ -1,7 +1,4 @@
 using System.Runtime.CompilerServices;
-using JetBrains.Annotations;
-using Lyoko.Localization;
-using MPack;
 using TMPro;
 using UnityEngine;
 

@@ -1,4 +1,3 @@
-using lyoko_vanilla1.Assets.Scripts.EventSystem.EmbedHandler;
 using UnityEngine;
 
 public class SkidCommand

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.Audio;
-using Source.Tools;
 using UnityEngine.SceneManagement;
 
 public class SubtitleReference : MonoBehaviour

@@ -1,6 +1,5 @@
 using UnityEngine;
 using DG.Tweening;
-using SafeCoroutine;
 
 /// <summary>
 /// Marker that follows the element passed to FX_at, plays a targeting animation, and for a guide

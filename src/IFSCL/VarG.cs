@@ -3,8 +3,6 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics.CodeAnalysis;
 using DG.Tweening;
-using LyokoAPI;
-using SafeCoroutine;
 using UnityEngine;
 using UnityEngine.UI;
 using TMPro;

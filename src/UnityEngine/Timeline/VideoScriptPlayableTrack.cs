@@ -1,7 +1,6 @@
 using System;
 using UnityEngine.Playables;
 using UnityEngine.Timeline;
-using Yumi.ClickAndPlay.Scripts.Trigger.VideoTrigger;
 
 namespace UnityEngine.Timeline
 {

@@ -5,10 +5,6 @@ using UnityEngine;
 using UnityEngine.Events;
 using UnityEngine.EventSystems;
 using UnityEngine.UI;
-using IFSCL.VirtualWorld.Enemies;
-using IFSCL.VirtualWorld.Pinpoints;
-using IFSCL.UI;
-using IFSCL.VirtualWorld.Teleport;
 
 namespace IFSCL.VirtualWorld.Vehicle.Vehicles
 {
