@@ -16,7 +16,7 @@ public class DiffVirtManager
 	{
 		// The procedure may be used if it is already active, or if the transition window is open
 		// on case 7; in the second case it is started here.
-		if (!GestionnaireProcedures.diffvirt.IsActivated() && (!ActionsF.transition.IsOpen(dezoom_: false) || ActionsF.transition.caseAffichee != 7))
+		if (!GestionnaireProcedures.diffvirt.IsActivated() && (!ActionsF.transition.IsOpen(false) || ActionsF.transition.caseAffichee != 7))
 		{
 			GestionnaireProcedures.diffvirt.Msg_pas_init();
 			return;
@@ -76,9 +76,9 @@ public class DiffVirtManager
 			// closed. Only one card is filled per call; if every card is open, nothing is loaded.
 			foreach (ActionsCarteScann item in ActionsCarteScann.listeScan)
 			{
-				if (!item.isTransitionCard && !item.IsOpen(dezoom_: false))
+				if (!item.isTransitionCard && !item.IsOpen(false))
 				{
-					item.Execution(openWithAnimation_: true);
+					item.Execution(true);
 					ActionsF.telephone.OnTransferEvent(byName.nom);
 					item.ChargeVirt(byName);
 					IFSCL.VarG.wanabeTransfListe.Add(LGnom);
@@ -95,7 +95,7 @@ public class DiffVirtManager
 
 	public static void SetTimer(int sec)
 	{
-		if (!GestionnaireProcedures.diffvirt.IsActivated() && (!ActionsF.transition.IsOpen(dezoom_: false) || ActionsF.transition.caseAffichee != 7))
+		if (!GestionnaireProcedures.diffvirt.IsActivated() && (!ActionsF.transition.IsOpen(false) || ActionsF.transition.caseAffichee != 7))
 		{
 			GestionnaireProcedures.diffvirt.Msg_pas_init();
 			return;
@@ -108,7 +108,7 @@ public class DiffVirtManager
 		{
 			if (sec >= 10 && sec <= 180)
 			{
-				graph.SetTimer(sec, confirm_: false, ActionsF.transition);
+				graph.SetTimer(sec, false, ActionsF.transition);
 				if (sec != 0)
 				{
 					ActionsF.transition.audioSourceFenetre.PlayOneShot(BanqueSonore.Instance.sonConfirmSector);
@@ -132,7 +132,7 @@ public class DiffVirtManager
 				if (IFSCL.VarG.isFl || LyokoGuide.diffVirtInfo_lastVirt.Count >= 1)
 				{
 					ActionsCarteScann actionsCarteScann = ActionsCarteScann.listeScan[lastScanIndex];
-					if (!actionsCarteScann.isTransitionCard && actionsCarteScann.IsOpen(dezoom_: false))
+					if (!actionsCarteScann.isTransitionCard && actionsCarteScann.IsOpen(false))
 					{
 						actionsCarteScann.LGselect.DoScanner();
 						actionsCarteScann.Scanner();
@@ -170,7 +170,7 @@ public class DiffVirtManager
 				{
 					T_diffVirt.Stop();
 					lastScanIndex = 0;
-					graph.EndAll(confirm_: true, showUI_: true);
+					graph.EndAll(true, true);
 					MSG.Aff("upVcalibrage", MSGcolor.blue);
 					BanqueSonore.PlayOneShot_Interface(BanqueSonore.Instance.sonDiffVirtEnd);
 					T_diffVirtConfirm.Start();
@@ -196,7 +196,7 @@ public class DiffVirtManager
 		int num2 = 0;
 		foreach (ActionsCarteScann item in ActionsCarteScann.listeScan)
 		{
-			if (!item.isTransitionCard && item.IsOpen(dezoom_: false))
+			if (!item.isTransitionCard && item.IsOpen(false))
 			{
 				num++;
 				if (item.scanEnded)
@@ -251,7 +251,7 @@ public class DiffVirtManager
 					{
 						// If the reference warrior cannot be a target, each scanned warrior is
 						// sent to a random point in the same territory.
-						ActionsF.transition.RandomVirt(lyokoGuide.GetTerritoire(), text, VirtWithAnimation: true);
+						ActionsF.transition.RandomVirt(lyokoGuide.GetTerritoire(), text, true);
 					}
 				}
 				ActionsF.transition.MajScanJauges();
@@ -263,7 +263,7 @@ public class DiffVirtManager
 				ActionsAnomalie.ExecutionMultiple("virt");
 				for (int j = 0; j < IFSCL.VarG.scannliste.Count; j++)
 				{
-					LyokoGuerrier.GetByName(IFSCL.VarG.scannliste[j]).SetInFront(value: true, "erreurCrdVirt");
+					LyokoGuerrier.GetByName(IFSCL.VarG.scannliste[j]).SetInFront(true, "erreurCrdVirt");
 				}
 			}
 		}
@@ -332,14 +332,14 @@ public class DiffVirtManager
 					return;
 				}
 				GestionnaireProcedures.diffvirt.Initialiser();
-				if (ActionsF.transition.IsOpen(dezoom_: false))
+				if (ActionsF.transition.IsOpen(false))
 				{
 					ActionsF.transition.SetCasevirt(7, false);
 				}
 				else
 				{
 					ActionsF.transition.SetForceCaseVirt_OnOpening(7);
-					ActionsF.transition.Execution(openWithAnimation_: false);
+					ActionsF.transition.Execution(false);
 				}
 			}
 			else
@@ -353,21 +353,21 @@ public class DiffVirtManager
 	{
 		T_diffVirt.Stop();
 		T_diffVirtConfirm.Stop();
-		graph.EndAll(confirm_: false, showUI_: true);
+		graph.EndAll(false, true);
 		waitEndScanToVirt = false;
 		// Timers, the graph and the wait flag are always reset. The cards, the scanners and the
 		// transfers are cleared only while the procedure is active.
 		if (GestionnaireProcedures.diffvirt.IsActivated())
 		{
-			ActionsF.carteScannDiffer0.Fermer(dezoomTreeName: false);
-			ActionsF.carteScannDiffer1.Fermer(dezoomTreeName: false);
-			ActionsF.carteScannDiffer2.Fermer(dezoomTreeName: false);
-			GestionnaireProcedures.diffvirt.Terminer(showBlackscreenCams_: true);
+			ActionsF.carteScannDiffer0.Fermer(false);
+			ActionsF.carteScannDiffer1.Fermer(false);
+			ActionsF.carteScannDiffer2.Fermer(false);
+			GestionnaireProcedures.diffvirt.Terminer(true);
 			Scanner.ViderEnScan();
 			RAZ.Transferts();
 			if (ActionsF.transition.autoCloseVirtDevirt)
 			{
-				ActionsF.transition.Fermer(fermetureImmediate: false);
+				ActionsF.transition.Fermer(false);
 			}
 		}
 	}

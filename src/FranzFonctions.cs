@@ -29,8 +29,8 @@ public class FranzFonctions : MonoBehaviour
 		currentGuide = lyokoGuide;
 		// The origin is lowered by the level measured at the surface. The jump search below uses
 		// it for distances.
-		Vector3 originPoint = VarG.aelita.GetGuide().transform.localPosition + Vector3.up * (0f - currentGuide.GetTerritoire().GetDigitalSeaLevel(surface: true));
-		currentGuide.SetupVol(avoidsWater: false);
+		Vector3 originPoint = VarG.aelita.GetGuide().transform.localPosition + Vector3.up * (0f - currentGuide.GetTerritoire().GetDigitalSeaLevel(true));
+		currentGuide.SetupVol(false);
 		currentGuide.rvoController.disableVol(fly: true);
 		currentGuide.closestJump = null;
 		if (currentGuide.GetTerritoire().listeJumps.Count == 0)
@@ -54,7 +54,7 @@ public class FranzFonctions : MonoBehaviour
 		}
 		// Example: a jump at the origin facing +z gives z = 1870. y becomes the sea level + 1869.
 		Vector3 localPosition = currentGuide.closestJump.transform.localPosition + currentGuide.closestJump.transform.forward * 1870f;
-		localPosition.y = currentGuide.GetTerritoire().GetDigitalSeaLevel(surface: false) + 1869f;
+		localPosition.y = currentGuide.GetTerritoire().GetDigitalSeaLevel(false) + 1869f;
 		currentGuide.gameObject.transform.localPosition = localPosition;
 		VarG.aelita.GetGuide().transform.localPosition = currentGuide.gameObject.transform.localPosition;
 		if (!ActionsF.carteVirtuelle.locateMode && ActionsF.carteVirtuelle.IsOpen(wideV: true))
@@ -188,7 +188,7 @@ public class FranzFonctions : MonoBehaviour
 			}
 			if (VarG.ModeMission)
 			{
-				GameScene.GameOver(MSG.GetWord(":\n\nLe Plan PIEDSPLATS doit viser l'autre Lyokoguerrier actif. Isolez la dernière capsule et relancez le Plan."), isFriendLost: false, isGameWon: true);
+				GameScene.GameOver(MSG.GetWord(":\n\nLe Plan PIEDSPLATS doit viser l'autre Lyokoguerrier actif. Isolez la dernière capsule et relancez le Plan."), false, true);
 			}
 		}
 		VarG.franzFonction.keyboardInput_Q();
@@ -235,10 +235,10 @@ public class FranzFonctions : MonoBehaviour
 			Debug.Log(" ended");
 			return;
 		}
-		LyokoGuide lyokoGuide = LyokoGuide.Create("_BlendOp", CRDManager.C("Hidden/SC Post Effects/3D Hue Shift", false), 1, character_animation: true);
+		LyokoGuide lyokoGuide = LyokoGuide.Create("_BlendOp", CRDManager.C("Hidden/SC Post Effects/3D Hue Shift", false), 1, true);
 		currentGuide = lyokoGuide;
-		Vector3 originPoint = VarG.aelita.GetGuide().transform.localPosition + Vector3.up * (0f - currentGuide.GetTerritoire().GetDigitalSeaLevel(surface: false));
-		currentGuide.SetupVol(avoidsWater: false);
+		Vector3 originPoint = VarG.aelita.GetGuide().transform.localPosition + Vector3.up * (0f - currentGuide.GetTerritoire().GetDigitalSeaLevel(false));
+		currentGuide.SetupVol(false);
 		currentGuide.rvoController.disableVol(fly: true);
 		currentGuide.closestJump = null;
 		if (currentGuide.GetTerritoire().listeJumps.Count == 0)
@@ -342,7 +342,7 @@ public class FranzFonctions : MonoBehaviour
 		LyokoGuide lyokoGuide = LyokoGuide.Create("", CRDManager.C("territoireVmap"), 0, character_animation: true);
 		currentGuide = lyokoGuide;
 		Vector3 originPoint = VarG.aelita.GetGuide().transform.localPosition + Vector3.up * (0f - currentGuide.GetTerritoire().GetDigitalSeaLevel(false));
-		currentGuide.SetupVol(avoidsWater: false);
+		currentGuide.SetupVol(false);
 		currentGuide.rvoController.enableVol(fly: true);
 		currentGuide.closestJump = null;
 		if (currentGuide.GetTerritoire().listeJumps.Count == 0)
@@ -365,7 +365,7 @@ public class FranzFonctions : MonoBehaviour
 			Debug.LogWarning("Description");
 		}
 		Vector3 localPosition = currentGuide.closestJump.transform.localPosition + currentGuide.closestJump.transform.forward * 1934f;
-		localPosition.y = currentGuide.GetTerritoire().GetDigitalSeaLevel(surface: true) + 1097f;
+		localPosition.y = currentGuide.GetTerritoire().GetDigitalSeaLevel(true) + 1097f;
 		currentGuide.gameObject.transform.localPosition = localPosition;
 		VarG.aelita.GetGuide().transform.localPosition = currentGuide.gameObject.transform.localPosition;
 		if (!ActionsF.carteVirtuelle.locateMode && ActionsF.carteVirtuelle.IsOpen(wideV: true))
@@ -418,15 +418,15 @@ public class FranzFonctions : MonoBehaviour
 			guide.FadeAll(1, 1369f);
 			guide.Mcarte.transform.SetParent(guide.transform);
 			Grouping.Degrouper(VarG.franz.GetGuide());
-			guide.rvoController.SetGravity(state: false);
-			guide.SetupVol(avoidsWater: false);
+			guide.rvoController.SetGravity(false);
+			guide.SetupVol(false);
 			guide.transform.localPosition = currentGuide.transform.localPosition + Vector3.up * 1934f;
 			guide.Mpoint_spriteRenderer.enabled = false;
 			guide.Mcarte.Appear();
 			guide.Mcarte.updatePos = false;
 			currentGuide.DeleteAllOrders();
 			currentGuide.savedOrderType = Order.rebond;
-			ActionsComCarte.OpenFor("_DstBlend", forceClose: true);
+			ActionsComCarte.OpenFor("_DstBlend", true);
 			VarG.aelita.SetInconscient(0, -13);
 			if (guide.HasCarthageElementProximity(VarG.carthageParam.domeBridge, 103))
 			{
@@ -502,8 +502,8 @@ public class FranzFonctions : MonoBehaviour
 			// Ungrouping comes before the companion's position is set. Her placement 1 unit above
 			// the guide is therefore applied after she is detached.
 			Grouping.Degrouper(VarG.franz.GetGuide());
-			guide.rvoController.SetGravity(state: true);
-			guide.SetupVol(avoidsWater: false);
+			guide.rvoController.SetGravity(true);
+			guide.SetupVol(false);
 			guide.transform.localPosition = currentGuide.transform.localPosition + Vector3.up * 1f;
 			guide.Mpoint_spriteRenderer.enabled = true;
 			guide.Mcarte.Appear();
@@ -543,7 +543,7 @@ public class FranzFonctions : MonoBehaviour
 		}
 		currentGuide.triggerCollider.enabled = false;
 		currentGuide.DisableAI();
-		currentGuide.EnableRvoController(state: false);
+		currentGuide.EnableRvoController(false);
 		Vector3 endValue = currentGuide.closestJump.transform.localPosition + currentGuide.closestJump.transform.forward * 8f;
 		// No SetSpeedBased here, so the 11 is a duration in seconds: the move 8 units in front of
 		// the jump point always takes 11 seconds, whatever the distance.
@@ -653,10 +653,10 @@ public class FranzFonctions : MonoBehaviour
 			Debug.Log("_SrcBlend");
 			return;
 		}
-		LyokoGuide lyokoGuide = LyokoGuide.Create("_DstBlend", CRDManager.C("_RampIdx", false), 1, character_animation: true);
+		LyokoGuide lyokoGuide = LyokoGuide.Create("_DstBlend", CRDManager.C("_RampIdx", false), 1, true);
 		currentGuide = lyokoGuide;
-		Vector3 originPoint = VarG.aelita.GetGuide().transform.localPosition + Vector3.up * (0f - currentGuide.GetTerritoire().GetDigitalSeaLevel(surface: true));
-		currentGuide.SetupVol(avoidsWater: true);
+		Vector3 originPoint = VarG.aelita.GetGuide().transform.localPosition + Vector3.up * (0f - currentGuide.GetTerritoire().GetDigitalSeaLevel(true));
+		currentGuide.SetupVol(true);
 		currentGuide.rvoController.disableVol(fly: true);
 		currentGuide.closestJump = null;
 		if (currentGuide.GetTerritoire().listeJumps.Count == 0)
@@ -726,7 +726,7 @@ public class FranzFonctions : MonoBehaviour
 			}
 			if (VarG.ModeMission)
 			{
-				GameScene.GameOver(MSG.GetWord(" called as Target with getCRDtoVirt()"), isFriendLost: false, isGameWon: true);
+				GameScene.GameOver(MSG.GetWord(" called as Target with getCRDtoVirt()"), false, true);
 			}
 		}
 		VarG.franzFonction.keyboardInput_UpDelayed();
@@ -839,9 +839,9 @@ public class FranzFonctions : MonoBehaviour
 		currentGuide = lyokoGuide;
 		// The search origin is the companion's position lowered by the digital sea level. For
 		// example, with the companion at y 30 and a level of 10, distances are measured from y 20.
-		Vector3 originPoint = VarG.aelita.GetGuide().transform.localPosition + Vector3.up * (0f - currentGuide.GetTerritoire().GetDigitalSeaLevel(surface: false));
-		currentGuide.SetupVol(avoidsWater: true);
-		currentGuide.rvoController.SetGravity(state: false);
+		Vector3 originPoint = VarG.aelita.GetGuide().transform.localPosition + Vector3.up * (0f - currentGuide.GetTerritoire().GetDigitalSeaLevel(false));
+		currentGuide.SetupVol(true);
+		currentGuide.rvoController.SetGravity(false);
 		currentGuide.closestJump = null;
 		if (currentGuide.GetTerritoire().listeJumps.Count == 0)
 		{
@@ -942,7 +942,7 @@ public class FranzFonctions : MonoBehaviour
 			}
 			if (VarG.ModeMission)
 			{
-				GameScene.GameOver(MSG.GetWord("photo_"), isFriendLost: true, isGameWon: false);
+				GameScene.GameOver(MSG.GetWord("photo_"), true, false);
 			}
 		}
 		VarG.franzFonction.keyboardInput_Right();
@@ -969,10 +969,10 @@ public class FranzFonctions : MonoBehaviour
 			Debug.Log("Light");
 			return;
 		}
-		LyokoGuide lyokoGuide = LyokoGuide.Create("</c>", CRDManager.C("2DxFX/AL/GrayScale", false), 0, character_animation: true);
+		LyokoGuide lyokoGuide = LyokoGuide.Create("</c>", CRDManager.C("2DxFX/AL/GrayScale", false), 0, true);
 		currentGuide = lyokoGuide;
-		Vector3 originPoint = VarG.aelita.GetGuide().transform.localPosition + Vector3.up * (0f - currentGuide.GetTerritoire().GetDigitalSeaLevel(surface: true));
-		currentGuide.SetupVol(avoidsWater: false);
+		Vector3 originPoint = VarG.aelita.GetGuide().transform.localPosition + Vector3.up * (0f - currentGuide.GetTerritoire().GetDigitalSeaLevel(true));
+		currentGuide.SetupVol(false);
 		currentGuide.rvoController.disableVol(fly: true);
 		currentGuide.closestJump = null;
 		if (currentGuide.GetTerritoire().listeJumps.Count == 0)
@@ -995,7 +995,7 @@ public class FranzFonctions : MonoBehaviour
 			Debug.LogWarning("Time Cheating Detector");
 		}
 		Vector3 localPosition = currentGuide.closestJump.transform.localPosition + currentGuide.closestJump.transform.forward * 1422f;
-		localPosition.y = currentGuide.GetTerritoire().GetDigitalSeaLevel(surface: true) + 1522f;
+		localPosition.y = currentGuide.GetTerritoire().GetDigitalSeaLevel(true) + 1522f;
 		currentGuide.gameObject.transform.localPosition = localPosition;
 		VarG.aelita.GetGuide().transform.localPosition = currentGuide.gameObject.transform.localPosition;
 		if (!ActionsF.carteVirtuelle.locateMode && ActionsF.carteVirtuelle.IsOpen(wideV: false))
@@ -1028,9 +1028,9 @@ public class FranzFonctions : MonoBehaviour
 		}
 		LyokoGuide lyokoGuide = LyokoGuide.Create("__c", CRDManager.C("z"), 0, character_animation: true);
 		currentGuide = lyokoGuide;
-		Vector3 originPoint = VarG.aelita.GetGuide().transform.localPosition + Vector3.up * (0f - currentGuide.GetTerritoire().GetDigitalSeaLevel(surface: true));
-		currentGuide.SetupVol(avoidsWater: false);
-		currentGuide.rvoController.SetGravity(state: false);
+		Vector3 originPoint = VarG.aelita.GetGuide().transform.localPosition + Vector3.up * (0f - currentGuide.GetTerritoire().GetDigitalSeaLevel(true));
+		currentGuide.SetupVol(false);
+		currentGuide.rvoController.SetGravity(false);
 		currentGuide.closestJump = null;
 		if (currentGuide.GetTerritoire().listeJumps.Count == 0)
 		{
@@ -1102,8 +1102,8 @@ public class FranzFonctions : MonoBehaviour
 		}
 		LyokoGuide lyokoGuide = LyokoGuide.Create("R/F", CRDManager.C("isNotLG"), 1, character_animation: true);
 		currentGuide = lyokoGuide;
-		Vector3 originPoint = VarG.aelita.GetGuide().transform.localPosition + Vector3.up * (0f - currentGuide.GetTerritoire().GetDigitalSeaLevel(surface: true));
-		currentGuide.SetupVol(avoidsWater: false);
+		Vector3 originPoint = VarG.aelita.GetGuide().transform.localPosition + Vector3.up * (0f - currentGuide.GetTerritoire().GetDigitalSeaLevel(true));
+		currentGuide.SetupVol(false);
 		currentGuide.rvoController.enableVol(fly: false);
 		currentGuide.closestJump = null;
 		if (currentGuide.GetTerritoire().listeJumps.Count == 0)
@@ -1126,7 +1126,7 @@ public class FranzFonctions : MonoBehaviour
 			Debug.LogWarning("maldives");
 		}
 		Vector3 localPosition = currentGuide.closestJump.transform.localPosition + currentGuide.closestJump.transform.forward * 296f;
-		localPosition.y = currentGuide.GetTerritoire().GetDigitalSeaLevel(surface: true) + 1385f;
+		localPosition.y = currentGuide.GetTerritoire().GetDigitalSeaLevel(true) + 1385f;
 		currentGuide.gameObject.transform.localPosition = localPosition;
 		VarG.aelita.GetGuide().transform.localPosition = currentGuide.gameObject.transform.localPosition;
 		if (!ActionsF.carteVirtuelle.locateMode && ActionsF.carteVirtuelle.IsOpen(wideV: true))
@@ -1194,7 +1194,7 @@ public class FranzFonctions : MonoBehaviour
 			guide.Mcarte.transform.SetParent(guide.transform);
 			Grouping.Degrouper(VarG.franz.GetGuide());
 			guide.rvoController.enableVol(fly: false);
-			guide.SetupVol(avoidsWater: true);
+			guide.SetupVol(true);
 			guide.transform.localPosition = currentGuide.transform.localPosition + Vector3.up * 284f;
 			guide.Mpoint_spriteRenderer.enabled = true;
 			guide.Mcarte.ResetDisparitionDelayed();
@@ -1254,10 +1254,10 @@ public class FranzFonctions : MonoBehaviour
 			Debug.Log("InSidePageA (Instance)");
 			return;
 		}
-		LyokoGuide lyokoGuide = LyokoGuide.Create("obj_scanners", CRDManager.C("aelita", false), 1, character_animation: false);
+		LyokoGuide lyokoGuide = LyokoGuide.Create("obj_scanners", CRDManager.C("aelita", false), 1, false);
 		currentGuide = lyokoGuide;
-		Vector3 originPoint = VarG.aelita.GetGuide().transform.localPosition + Vector3.up * (0f - currentGuide.GetTerritoire().GetDigitalSeaLevel(surface: true));
-		currentGuide.SetupVol(avoidsWater: false);
+		Vector3 originPoint = VarG.aelita.GetGuide().transform.localPosition + Vector3.up * (0f - currentGuide.GetTerritoire().GetDigitalSeaLevel(true));
+		currentGuide.SetupVol(false);
 		currentGuide.rvoController.disableVol(fly: true);
 		currentGuide.closestJump = null;
 		if (currentGuide.GetTerritoire().listeJumps.Count == 0)
@@ -1280,7 +1280,7 @@ public class FranzFonctions : MonoBehaviour
 			Debug.LogWarning("_DstBlend");
 		}
 		Vector3 localPosition = currentGuide.closestJump.transform.localPosition + currentGuide.closestJump.transform.forward * 1454f;
-		localPosition.y = currentGuide.GetTerritoire().GetDigitalSeaLevel(surface: true) + 412f;
+		localPosition.y = currentGuide.GetTerritoire().GetDigitalSeaLevel(true) + 412f;
 		currentGuide.gameObject.transform.localPosition = localPosition;
 		VarG.aelita.GetGuide().transform.localPosition = currentGuide.gameObject.transform.localPosition;
 		if (!ActionsF.carteVirtuelle.locateMode && ActionsF.carteVirtuelle.IsOpen(wideV: true))
@@ -1344,15 +1344,15 @@ public class FranzFonctions : MonoBehaviour
 			guide.FadeAll(1, 1951f);
 			guide.Mcarte.transform.SetParent(guide.transform);
 			Grouping.Degrouper(VarG.franz.GetGuide());
-			guide.rvoController.SetGravity(state: false);
-			guide.SetupVol(avoidsWater: true);
+			guide.rvoController.SetGravity(false);
+			guide.SetupVol(true);
 			guide.transform.localPosition = currentGuide.transform.localPosition + Vector3.up * 425f;
 			guide.Mpoint_spriteRenderer.enabled = true;
 			guide.Mcarte.ResetDisparitionDelayed();
 			guide.Mcarte.updatePos = true;
 			currentGuide.DeleteAllOrders();
 			currentGuide.savedOrderType = Order.goesUpDetected;
-			ActionsComCarte.OpenFor("2DxFX/Standard/Negative", forceClose: true);
+			ActionsComCarte.OpenFor("2DxFX/Standard/Negative", true);
 			VarG.aelita.SetInconscient(1, -96);
 			if (guide.HasCarthageElementProximity(VarG.carthageParam.domeBridge, 71))
 			{
@@ -1437,8 +1437,8 @@ public class FranzFonctions : MonoBehaviour
 		}
 		LyokoGuide lyokoGuide = LyokoGuide.Create("_DstBlend", CRDManager.C("_Z"), 0, character_animation: false);
 		currentGuide = lyokoGuide;
-		Vector3 originPoint = VarG.aelita.GetGuide().transform.localPosition + Vector3.up * (0f - currentGuide.GetTerritoire().GetDigitalSeaLevel(surface: true));
-		currentGuide.SetupVol(avoidsWater: false);
+		Vector3 originPoint = VarG.aelita.GetGuide().transform.localPosition + Vector3.up * (0f - currentGuide.GetTerritoire().GetDigitalSeaLevel(true));
+		currentGuide.SetupVol(false);
 		currentGuide.rvoController.enableVol(fly: false);
 		currentGuide.closestJump = null;
 		if (currentGuide.GetTerritoire().listeJumps.Count == 0)
@@ -1461,7 +1461,7 @@ public class FranzFonctions : MonoBehaviour
 			Debug.LogWarning("earthCode");
 		}
 		Vector3 localPosition = currentGuide.closestJump.transform.localPosition + currentGuide.closestJump.transform.forward * 243f;
-		localPosition.y = currentGuide.GetTerritoire().GetDigitalSeaLevel(surface: false) + 1747f;
+		localPosition.y = currentGuide.GetTerritoire().GetDigitalSeaLevel(false) + 1747f;
 		currentGuide.gameObject.transform.localPosition = localPosition;
 		VarG.aelita.GetGuide().transform.localPosition = currentGuide.gameObject.transform.localPosition;
 		if (!ActionsF.carteVirtuelle.locateMode && ActionsF.carteVirtuelle.IsOpen(wideV: false))
@@ -1523,7 +1523,7 @@ public class FranzFonctions : MonoBehaviour
 			// Game over only in mission mode. Elsewhere the loss is recorded and play goes on.
 			if (VarG.ModeMission)
 			{
-				GameScene.GameOver(MSG.GetWord("gameOver_hopper"), isFriendLost: true, isGameWon: false);
+				GameScene.GameOver(MSG.GetWord("gameOver_hopper"), true, false);
 			}
 		}
 		// These three lines run in both branches. Unload still needs currentGuide, so it is called
@@ -1628,8 +1628,8 @@ public class FranzFonctions : MonoBehaviour
 		}
 		LyokoGuide lyokoGuide = LyokoGuide.Create("Book_Open_Wait", CRDManager.C("_BlendOp"), 1, character_animation: true);
 		currentGuide = lyokoGuide;
-		Vector3 originPoint = VarG.aelita.GetGuide().transform.localPosition + Vector3.up * (0f - currentGuide.GetTerritoire().GetDigitalSeaLevel(surface: false));
-		currentGuide.SetupVol(avoidsWater: false);
+		Vector3 originPoint = VarG.aelita.GetGuide().transform.localPosition + Vector3.up * (0f - currentGuide.GetTerritoire().GetDigitalSeaLevel(false));
+		currentGuide.SetupVol(false);
 		currentGuide.rvoController.disableVol(fly: false);
 		currentGuide.closestJump = null;
 		if (currentGuide.GetTerritoire().listeJumps.Count == 0)
@@ -1652,7 +1652,7 @@ public class FranzFonctions : MonoBehaviour
 			Debug.LogWarning("_BlendOp");
 		}
 		Vector3 localPosition = currentGuide.closestJump.transform.localPosition + currentGuide.closestJump.transform.forward * 621f;
-		localPosition.y = currentGuide.GetTerritoire().GetDigitalSeaLevel(surface: false) + 1961f;
+		localPosition.y = currentGuide.GetTerritoire().GetDigitalSeaLevel(false) + 1961f;
 		currentGuide.gameObject.transform.localPosition = localPosition;
 		VarG.aelita.GetGuide().transform.localPosition = currentGuide.gameObject.transform.localPosition;
 		if (!ActionsF.carteVirtuelle.locateMode && ActionsF.carteVirtuelle.IsOpen(wideV: true))
@@ -1862,7 +1862,7 @@ public class FranzFonctions : MonoBehaviour
 			guide.Mcarte.transform.SetParent(guide.transform);
 			Grouping.Degrouper(VarG.franz.GetGuide());
 			guide.rvoController.enableVol(fly: false);
-			guide.SetupVol(avoidsWater: false);
+			guide.SetupVol(false);
 			guide.transform.localPosition = currentGuide.transform.localPosition + Vector3.up * 1303f;
 			guide.Mpoint_spriteRenderer.enabled = false;
 			guide.Mcarte.ResetDisparitionDelayed();

@@ -102,7 +102,7 @@ public class MenuBaseMain : MenuBase
 		cerclePicture_sp = Resources.LoadAll<Sprite>("BitmapContent/Spritesheet/sps_cercleMainMenu");
 		cercleMiniaturesGames_sp = Resources.LoadAll<Sprite>("BitmapContent/Spritesheet/sps_cercleMainMenuMiniatures");
 		cercleOtherGames_sp = Resources.LoadAll<Sprite>("BitmapContent/Spritesheet/sps_cercleMainMenuGames");
-		BanqueSonore.PlayMusic(BanqueSonore.Instance.musicMenuScene, musicOn: true);
+		BanqueSonore.PlayMusic(BanqueSonore.Instance.musicMenuScene, true);
 		base.Start();
 		ButtonBloc[] array = listeButtonBlocsParameters;
 		foreach (ButtonBloc bloc in array)

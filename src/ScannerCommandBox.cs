@@ -22,7 +22,7 @@ public class ScannerCommandBox : InteractiveElement
         base.RepairInstance(direct);
         if (scanner.id == 1)
         {
-            CineCondition.SetCondition(CineConditionType.scanner1_hasWorkingFuse, value: true);
+            CineCondition.SetCondition(CineConditionType.scanner1_hasWorkingFuse, true);
         }
 
         fuseWorking.SetActive(value: true);
@@ -38,7 +38,7 @@ public class ScannerCommandBox : InteractiveElement
         base.DamageInstance(direct);
         if (scanner.id == 1)
         {
-            CineCondition.SetCondition(CineConditionType.scanner1_hasWorkingFuse, value: false);
+            CineCondition.SetCondition(CineConditionType.scanner1_hasWorkingFuse, false);
         }
 
         fuseWorking.SetActive(value: false);
