@@ -1,4 +1,3 @@
-using LyokoAPI;
 using UnityEngine;
 using UnityEngine.EventSystems;
 using UnityEngine.SceneManagement;

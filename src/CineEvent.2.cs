@@ -8,7 +8,6 @@ using UnityEngine.Timeline;
 
 using DG.Tweening;
 using System;
-using Evdevo;
 
 /// <summary>
 /// Story event asset. Each asset carries one cType, and Execute reads only the fields that type

@@ -1,36 +1,18 @@
 using System;
 using System.Xml.XPath;
-using AltInput;
 using DG.Pooling;
 using DG.Tweening;
 using DG.Tweening.Core;
 using DG.Tweening.Plugins.Options;
 using IFSCL;
-using LegendApi;
-using Lyoko;
-using Lyoko.AreaEffect;
-using Lyoko.Brain;
-using Lyoko.Databases;
-using Lyoko.Databases.Map3D;
-using Lyoko.Events;
-using Lyoko.Logique;
-using Lyoko.Maps;
-using Lyoko.Powers;
-using Lyoko.Powers.Interface;
-using Lyoko.Vehicles;
-using Lyoko.Vehicles.Interface;
-using LyokoWorld;
 using Pathfinding;
 using Pathfinding.Ionic.Zlib;
 using TMPro;
-using Tweening.Plugin;
-using UnitySlider;
 using UnityEngine;
 using UnityEngine.EventSystems;
 using UnityEngine.Networking;
 using UnityEngine.SceneManagement;
 using UnityEngine.Video;
-using Utility;
 
 public partial class CommandsOther : MonoBehaviour
 {

@@ -1,8 +1,6 @@
 using System;
-using UI;
 using UnityEngine.UI;
 using UnityEngine;
-using LyokoAPI;
 
 public partial class CommandsOther : MonoBehaviour
 {

@@ -3,7 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;
 using DG.Tweening;
-using LyokoAPI;
 using UnityEngine;
 using UnityEngine.UI;
 
@@ -54,7 +53,7 @@ public partial class Elevator3D : MonoBehaviour
                 {
                     elevator3D.positionFloat = elevator3D.destinationFloat;
                     elevator3D.StopCoroutine(elevator3D.LoopTest());
-                    elevator3D.ReachDestination(goingUp: true);
+                    elevator3D.ReachDestination(true);
                 }
                 // Step size depends on whether the player rides the cabin, so the moves inside and
                 // outside the cabin use different increments and directions.
@@ -143,7 +142,7 @@ public partial class Elevator3D : MonoBehaviour
                 else if (elevator3D.positionFloat == elevator3D.elevatorHeightsY[0])
                 {
                     elevator3D.trapsSetForCat = false;
-                    elevator3D.SetPosition(1, goUp: false);
+                    elevator3D.SetPosition(1, false);
                 }
                 else if (elevator3D.positionFloat < elevator3D.elevatorHeightsY[0] && elevator3D.positionFloat > elevator3D.elevatorHeightsY[1])
                 {
@@ -166,7 +165,7 @@ public partial class Elevator3D : MonoBehaviour
                         elevator3D.porteCoulissanteLeft.Play("maldives", 2, 1642f);
                         elevator3D.porteCoulissanteBack.Play("_DstBlend", 5, 37f);
                     }
-                    elevator3D.SetPosition(0, goUp: false);
+                    elevator3D.SetPosition(0, false);
                 }
                 else if (elevator3D.positionFloat <= elevator3D.elevatorHeightsY[0] && elevator3D.positionFloat > elevator3D.elevatorHeightsY[2])
                 {
@@ -251,7 +250,7 @@ public partial class Elevator3D : MonoBehaviour
                 {
                     elevator3D.positionFloat = elevator3D.destinationFloat;
                     elevator3D.StopCoroutine(elevator3D.LoopTest());
-                    elevator3D.ReachDestination(goingUp: false);
+                    elevator3D.ReachDestination(false);
                 }
                 if (RealPlayerParameters.instance.isInsideElevator)
                 {
@@ -315,7 +314,7 @@ public partial class Elevator3D : MonoBehaviour
                     else if (elevator3D.positionFloat <= elevator3D.elevatorHeightsY[4] && elevator3D.positionFloat > elevator3D.elevatorHeightsY[5])
                     {
                         elevator3D.trapsSetForCat = true;
-                        elevator3D.SetPosition(5, goUp: true);
+                        elevator3D.SetPosition(5, true);
                     }
                     else if (elevator3D.positionFloat <= elevator3D.elevatorHeightsY[6] && elevator3D.positionFloat > elevator3D.elevatorHeightsY[3])
                     {
@@ -355,11 +354,11 @@ public partial class Elevator3D : MonoBehaviour
                 }
                 else if (elevator3D.positionFloat <= elevator3D.elevatorHeightsY[5] && elevator3D.positionFloat > elevator3D.elevatorHeightsY[3])
                 {
-                    elevator3D.SetPosition(2, goUp: true);
+                    elevator3D.SetPosition(2, true);
                 }
                 else if (elevator3D.positionFloat <= elevator3D.elevatorHeightsY[0] && elevator3D.positionFloat >= elevator3D.elevatorHeightsY[2])
                 {
-                    elevator3D.SetPosition(4, goUp: false);
+                    elevator3D.SetPosition(4, false);
                 }
                 // Notifies only on an index change, as in the other steps.
                 if (elevator3D.positionIndex != xf)
@@ -503,7 +502,7 @@ public partial class Elevator3D : MonoBehaviour
                     else if (elevator3D.positionFloat <= elevator3D.elevatorHeightsY[1] && elevator3D.positionFloat > elevator3D.elevatorHeightsY[5])
                     {
                         elevator3D.trapsSetForCat = true;
-                        elevator3D.SetPosition(7, goUp: true);
+                        elevator3D.SetPosition(7, true);
                     }
                     else if (elevator3D.positionFloat <= elevator3D.elevatorHeightsY[5] && elevator3D.positionFloat > elevator3D.elevatorHeightsY[7])
                     {
@@ -545,7 +544,7 @@ public partial class Elevator3D : MonoBehaviour
                 }
                 else if (elevator3D.positionFloat <= elevator3D.elevatorHeightsY[0] && elevator3D.positionFloat > elevator3D.elevatorHeightsY[5])
                 {
-                    elevator3D.SetPosition(6, goUp: true);
+                    elevator3D.SetPosition(6, true);
                 }
                 else if (elevator3D.positionFloat <= elevator3D.elevatorHeightsY[5] && elevator3D.positionFloat >= elevator3D.elevatorHeightsY[6])
                 {
@@ -619,7 +618,7 @@ public partial class Elevator3D : MonoBehaviour
                 {
                     elevator3D.positionFloat = elevator3D.destinationFloat;
                     elevator3D.StopCoroutine(elevator3D.__BB_OBFUSCATOR_106());
-                    elevator3D.ReachDestination(goingUp: false);
+                    elevator3D.ReachDestination(false);
                 }
                 if (RealPlayerParameters.instance.isInsideElevator)
                 {
@@ -693,7 +692,7 @@ public partial class Elevator3D : MonoBehaviour
                 else if (elevator3D.positionFloat == elevator3D.elevatorHeightsY[1])
                 {
                     elevator3D.trapsSetForCat = false;
-                    elevator3D.SetPosition(1, goUp: true);
+                    elevator3D.SetPosition(1, true);
                 }
                 else if (elevator3D.positionFloat < elevator3D.elevatorHeightsY[0] && elevator3D.positionFloat > elevator3D.elevatorHeightsY[1])
                 {
@@ -707,7 +706,7 @@ public partial class Elevator3D : MonoBehaviour
                             Debug.Log("_DstBlend");
                             Debug.Log("TransLG_transf");
                         }
-                        elevator3D.boxIntCat.Close(goingOut: true);
+                        elevator3D.boxIntCat.Close(true);
                         elevator3D.porteCoulissanteLeft.Play("", 1, 1597f);
                         elevator3D.HideShutter();
                         elevator3D.porteCoulissanteFront.Play("Sprites/Default", 1, 141f);
@@ -865,7 +864,7 @@ public partial class Elevator3D : MonoBehaviour
                 else if (elevator3D.positionFloat == elevator3D.elevatorHeightsY[1])
                 {
                     elevator3D.trapsSetForCat = false;
-                    elevator3D.SetPosition(1, goUp: false);
+                    elevator3D.SetPosition(1, false);
                 }
                 else if (elevator3D.positionFloat < elevator3D.elevatorHeightsY[0] && elevator3D.positionFloat > elevator3D.elevatorHeightsY[0])
                 {

@@ -1,6 +1,5 @@
 using DG.Tweening;
 using Pathfinding;
-using Pathfinding.Legacy;
 using Pathfinding.RVO;
 using System.Collections.Generic;
 using UnityEngine;
@@ -8,10 +7,7 @@ using UnityEngine.UI;
 using static CarthageAscenseur;
 using static Fx_Vmap;
 using static Grouping;
-using static IFSCL;
-using static LyokoAI;
-using static MultiversUnivers;
-using static StatusCat;
+using IFSCL;
 using static TerritoireCarthage;
 
 /// <summary>

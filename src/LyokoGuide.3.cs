@@ -5,13 +5,6 @@ using Pathfinding;
 using DG.Tweening;
 using TMPro;
 using IFSCL;
-using LyokoAdventureCheckpoint;
-using DGSM;
-using LyokoAdventure.Managers;
-using LyokoAdventureInternalEditor;
-using LyokoAdventure.Plugin.Forms;
-using LyokoAdventurePlugin;
-using Notifier;
 using Debug = UnityEngine.Debug;
 using Object = UnityEngine.Object;
 

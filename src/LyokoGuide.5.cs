@@ -1,11 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Assets.Scripts.Core.Domain;
 using DG.Tweening;
-using DigitalRuby.LightningBolt;
 using Pathfinding;
-using Script.Model;
 using UnityEngine;
 
 public partial class LyokoGuide : LyokoElement
@@ -76,7 +73,7 @@ public partial class LyokoGuide : LyokoElement
 		lgTransition = LgTransitions.nothing;
 		triggerCollider.enabled = false;
 		DisableAI();
-		EnableRvoController(orderBackTower_IsHeroElevator: true);
+		EnableRvoController(true);
 		Vector3 targetPos = Vector3.zero;
 		if (GetCurrentTerritoire() == IFSCL.VarG.carthage && (carthagePos == CarthagePos.inTowerRoom || carthagePos == CarthagePos.inDomeRoom))
 		{
@@ -200,7 +197,7 @@ public partial class LyokoGuide : LyokoElement
 			// The maze target is created once and reused on later entries.
 			mazeTarget = Instantiate(Resources.Load("Pause")) as GameObject;
 		}
-		SetupVol(aEmissive: true);
+		SetupVol(true);
 		SetRvoControllerActive(false);
 		territoire.GetMazeElement().StartOpenCache();
 		lgTransition = LgTransitions.maze;
@@ -228,7 +225,7 @@ public partial class LyokoGuide : LyokoElement
 		lgTransition = LgTransitions.nothing;
 		currentPod = null;
 		UpdateCarthageObjective(IFSCL.VarG.carthageParam.garageSkidEntry);
-		SetObjectif(IFSCL.VarG.carthageParam.garageSkidEntry, forceObjectifNow: false);
+		SetObjectif(IFSCL.VarG.carthageParam.garageSkidEntry, false);
 		ActionsF.skidEmbarquement.OnPodLwTransition();
 	}
 
@@ -429,12 +426,12 @@ public partial class LyokoGuide : LyokoElement
 	{
 		rvoController.lastPosition = base.transform.localPosition;
 		triggerCollider.enabled = true;
-		rvoController.SetGravity(gravity: true);
-		EnableRvoController(orderBackTower_IsHeroElevator: true);
+		rvoController.SetGravity(true);
+		EnableRvoController(true);
 		RepositionAndEnableAI();
 		if (carthagePos == CarthagePos.inDomeElevatorRoom || carthagePos == CarthagePos.inGarageElevatorRoom)
 		{
-			SetupVol(aEmissive: true);
+			SetupVol(true);
 		}
 		lgTransition = LgTransitions.nothing;
 		if (carthageObjective != null)
@@ -447,7 +444,7 @@ public partial class LyokoGuide : LyokoElement
 	private void Remonter_surface()
 	{
 		rvoController.lastPosition = base.transform.localPosition;
-		EnableRvoController(orderBackTower_IsHeroElevator: false);
+		EnableRvoController(false);
 		if (HasComCard())
 		{
 			ActionsComCarte.GetCCByID(numero_Ca).graph.menuSecondaire.Show(show: true);
@@ -476,14 +473,14 @@ public partial class LyokoGuide : LyokoElement
 		rvoController.lastPosition = base.transform.localPosition;
 		triggerCollider.enabled = true;
 		EnableAI();
-		AI.DoFreezeInMidAir(setFreeze: false);
-		rvoController.SetGravity(gravity: true);
-		EnableRvoController(orderBackTower_IsHeroElevator: true);
+		AI.DoFreezeInMidAir(false);
+		rvoController.SetGravity(true);
+		EnableRvoController(true);
 		lgTransition = LgTransitions.nothing;
 		// A unit riding a vehicle is not teleported; it stays with the vehicle.
 		if (!_currentVehicule)
 		{
-			TeleportToPos(posTarget, submitState: true);
+			TeleportToPos(posTarget, true);
 		}
 		if (!direct)
 		{
@@ -502,11 +499,11 @@ public partial class LyokoGuide : LyokoElement
 
 	public void GetInTransporteur()
 	{
-		Descendre_vehicule(forceUnactiveRvoController: false);
+		Descendre_vehicule(false);
 		inTransporteur = true;
 		Update_NumComCard();
-		SetupVol(aEmissive: false);
-		EnableRvoController(orderBackTower_IsHeroElevator: false);
+		SetupVol(false);
+		EnableRvoController(false);
 		gameObject.SetActive(value: false);
 		ActionsF.carteVirtuelle.StopCentrageFor(gameObject);
 		if (LyokoGuerrier.IsLyokoGuerrier(nom) && IFSCL.VarG.meduseFonction.LGunderControl == LyokoGuerrier.GetByName(nom))
@@ -584,13 +581,13 @@ public partial class LyokoGuide : LyokoElement
 			if (monsterTest.nom == "meduse")
 			{
 				DebugLyokoGuide("clone est détruit au contact de la méduse (elle n'avait personne sous son contrôle), et reciproquement");
-				monsterTest.Devirtualiser(direct: false);
-				ActionsF.clonageLG.EndClone(do_the_victory_lights: false);
+				monsterTest.Devirtualiser(false);
+				ActionsF.clonageLG.EndClone(false);
 			}
 			else if (monsterTest.nom == "gardien" && IFSCL.VarG.gardienFonction.IsUsingItsPower() && IFSCL.VarG.gardienFonction.LGunderControl == ActionsF.clonageLG.GetCloneSelected())
 			{
-				monsterTest.Devirtualiser(direct: false);
-				ActionsF.clonageLG.EndClone(do_the_victory_lights: false);
+				monsterTest.Devirtualiser(false);
+				ActionsF.clonageLG.EndClone(false);
 			}
 			break;
 		case LgTypes.LyokoGuerrier:
@@ -631,7 +628,7 @@ public partial class LyokoGuide : LyokoElement
 			ActionsF.carteVirtuelle.StopCentrage();
 		}
 		SetTerritoire(_territoire);
-		TeleportToPos(insideTunnel.exitEnd.transform.position, submitState: false);
+		TeleportToPos(insideTunnel.exitEnd.transform.position, false);
 		base.transform.SetParent(_territoire.graph.transform);
 		gameObject.layer = _territoire.graph.layer;
 		ChangerTerritoireEnd();
@@ -644,7 +641,7 @@ public partial class LyokoGuide : LyokoElement
 	public void DisableRvoController()
 	{
 		rvoController.lastPosition = base.transform.localPosition;
-		EnableRvoController(orderBackTower_IsHeroElevator: false);
+		EnableRvoController(false);
 	}
 
 	public void EnterCarthageElevator(bool direct = false, CarthageAscenseur ascenseur = null)
@@ -654,8 +651,8 @@ public partial class LyokoGuide : LyokoElement
 		SetCarthagePos(CarthagePos.nothing);
 		triggerCollider.enabled = false;
 		DisableAI();
-		SetupVol(aEmissive: false);
-		EnableRvoController(orderBackTower_IsHeroElevator: false);
+		SetupVol(false);
+		EnableRvoController(false);
 		KillTransform();
 		// ExitTower runs when the move into the elevator finishes.
 		transform.DOMove(ascenseur.objectiveTarget.position, 2f).OnComplete(delegate
@@ -739,10 +736,10 @@ public partial class LyokoGuide : LyokoElement
 	{
 		lgTransition = LgTransitions.nothing;
 		rvoController.lastPosition = base.transform.localPosition;
-		EnableRvoController(orderBackTower_IsHeroElevator: true);
+		EnableRvoController(true);
 		EnableAtrommeInMaze();
 		SetCarthagePos(CarthagePos.inMaze);
-		SetupVol(aEmissive: false);
+		SetupVol(false);
 		AutoSet_EndReachDistance();
 	}
 
@@ -793,7 +790,7 @@ public partial class LyokoGuide : LyokoElement
 			{
 				IFSCL.GameScene.objectiveLine.SetNull();
 			}
-			StopMove(showTargetSprite: false);
+			StopMove(false);
 			if (nom == "meduse")
 			{
 				IFSCL.VarG.meduseFonction.StopPower();

@@ -6,7 +6,6 @@ using Random = UnityEngine.Random;
 using IFSCL;
 using DG.Tweening;
 using Pathfinding.RVO;
-using PathCreation;
 using DG.Tweening.Core;
 using UnityEngine.Playables;
 using UnityEngine.SceneManagement;

@@ -11,11 +11,7 @@ using UnityEngine.Video;
 using UnityEngine.SceneManagement;
 using UnityEngine.AI;
 using DG.Tweening;
-using TpLib;
-using LyokoAPI;
-using LyokoPluginLoader;
 using Pathfinding;
-using RTLTMPro;
 using IFSCL;
 
 public partial class LyokoGuide : LyokoElement

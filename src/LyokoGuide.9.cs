@@ -1,10 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
-using ArabicSupport;
-using Grid3D;
-using Lyoko_Scripts;
 using UnityEngine;
-using Carthage;
 using DG.Tweening;
 using TMPro;
 using UnityEngine.Events;
@@ -251,7 +247,7 @@ public partial class LyokoGuide : LyokoElement {
 			triggerCollider.enabled = true;
 			EnableAI();
 			
-			rvoController.SetGravity(enabled: true);
+			rvoController.SetGravity(true);
 
 			
 			EnableRvoController();

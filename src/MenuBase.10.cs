@@ -3,7 +3,6 @@ using UnityEngine;
 using UnityEngine.SceneManagement;
 using UnityEngine.UI;
 using DG.Tweening;
-using AH;
 using IFSCL;
 
 public partial class MenuBase : MonoBehaviour

@@ -1,10 +1,8 @@
 using DG.Tweening;
-using I2.Loc;
 using TMPro;
 using UnityEngine;
 using UnityEngine.Events;
 using UnityEngine.UI;
-using Michsky.UI.ModernUIPack;
 
 public partial class MenuBase : MonoBehaviour
 {

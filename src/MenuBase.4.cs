@@ -12,7 +12,6 @@ using UnityEngine.Events;
 using System.Runtime.CompilerServices;
 using UnityEngine.Timeline;
 using UnityEngine.Playables;
-using LyokoAPI;
 
 public partial class MenuBase : MonoBehaviour
 {

@@ -8,7 +8,6 @@ using UnityEngine.UI;
 using UnityEngine.SceneManagement;
 using DG.Tweening;
 using System.Diagnostics;
-using SafeCoroutine.Runtime;
 //---------------------
 using Debug = UnityEngine.Debug;
 using IFSCL;

@@ -1,5 +1,4 @@
 using DG.Tweening;
-using SimpleFileBrowser;
 using System;
 using System.Diagnostics;
 using System.Linq;

@@ -1,12 +1,5 @@
 using System;
-using Action;
-using Avatar;
-using Core.Utility;
-using GenericFonctions;
 using IFSCL;
-using signals;
-using UI.Battle;
-using UI.Input;
 using UnityEngine;
 using UnityEngine.Rendering.PostProcessing;
 using UnityEngine.UI;

@@ -1,6 +1,5 @@
 using System.Collections;
 using System.Collections.Generic;
-using LyokoAPI;
 using UnityEngine;
 using UnityEngine.UI;
 using System.Linq;

@@ -4,13 +4,11 @@ using System.Collections.Generic;
 
 using UnityEngine;
 
-using LyokoAPI;
 
 using UnityEngine.Rendering;
 
 using UnityEngine.Rendering.PostProcessing;
 
-using Util;
 
 
 

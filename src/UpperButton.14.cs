@@ -100,11 +100,11 @@ public class UpperButton : MonoBehaviour
 			case "pictureViewer":
 				// Web and kiwi are both opened, but only the web call asks for a connection
 				// warning, so at most one warning comes from this click.
-				ActionsF.web.Execution(warningConnection: true);
-				ActionsF.kiwi.Execution(warningConnection: false);
+				ActionsF.web.Execution(true);
+				ActionsF.kiwi.Execution(false);
 				break;
 			case "lgPerdu":
-				ActionsF.terminal.Execution(warningConnection: true);
+				ActionsF.terminal.Execution(true);
 				break;
 			case "calledLevels[":
 				// The F-key command only runs while VarG.isFl is false; when it is true the click
@@ -224,12 +224,12 @@ public class UpperButton : MonoBehaviour
 				RealWorldCanvas.instance.popupYesNo.ShowPopupAlt(TypePopup.flashNews, ": \n <size=20><i>");
 				break;
 			case "odd":
-				ActionsF.web.Execution(warningConnection: true);
+				ActionsF.web.Execution(true);
 				// Unlike OnClick, both web and kiwi are opened here with a connection warning.
-				ActionsF.kiwi.Execution(warningConnection: true);
+				ActionsF.kiwi.Execution(true);
 				break;
 			case "day":
-				ActionsF.terminal.Execution(warningConnection: false);
+				ActionsF.terminal.Execution(false);
 				break;
 			case " ":
 				if (!ObscuredBool.GetValue(VarG.isFl))

@@ -246,14 +246,14 @@ public partial class UpperButton : MonoBehaviour
 			{
 				// Both actions run together from a single button, web first and then kiwi, each
 				// told the call came from a button.
-				ActionsF.web.Execution(isButton: true);
-				ActionsF.kiwi.Execution(isButton: true);
+				ActionsF.web.Execution(true);
+				ActionsF.kiwi.Execution(true);
 			}
 			break;
 		case 193u:
 			if (base.name == "Book Built")
 			{
-				ActionsF.terminal.Execution(isButton: true);
+				ActionsF.terminal.Execution(true);
 			}
 			break;
 		case 158u:
@@ -453,14 +453,14 @@ public partial class UpperButton : MonoBehaviour
 		case 4294967216u:
 			if (base.name == "\nbuildCode: ")
 			{
-				ActionsF.web.Execution(isButton: false);
-				ActionsF.kiwi.Execution(isButton: false);
+				ActionsF.web.Execution(false);
+				ActionsF.kiwi.Execution(false);
 			}
 			break;
 		case 100u:
 			if (base.name == "<color=cyan>----------transReduceFrontiere------------</color>")
 			{
-				ActionsF.terminal.Execution(isButton: false);
+				ActionsF.terminal.Execution(false);
 			}
 			break;
 		case 4294967263u:

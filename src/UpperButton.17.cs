@@ -2,7 +2,6 @@ using UnityEngine;
 using UnityEngine.UI;
 using IFSCL;
 using DG.Tweening;
-using Lyoko;
 using UnityEngine.EventSystems;
 using CodeStage.AntiCheat.ObscuredTypes;
 

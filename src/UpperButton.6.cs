@@ -3,7 +3,6 @@ using UnityEngine.UI;
 using IFSCL;
 using CodeStage.AntiCheat.ObscuredTypes;
 using DG.Tweening;
-using Michsky.UI.ModernUIPack;
 
 
 public partial class UpperButton : MonoBehaviour

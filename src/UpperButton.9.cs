@@ -3,7 +3,6 @@ using UnityEngine.UI;
 using UnityEngine.UI.Extensions;
 using UnityEngine.EventSystems;
 using System.Xml.Serialization;
-using DoozyUI;
 using DG.Tweening;
 using CodeStage.AntiCheat.ObscuredTypes;
 using IFSCL;

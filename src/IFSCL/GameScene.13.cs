@@ -1,7 +1,5 @@
 using CodeStage.AntiCheat.ObscuredTypes;
 using DG.Tweening;
-using LyokoPluginLoader;
-using Notifier.Runtime;
 using Pathfinding;
 using System;
 using System.Collections;

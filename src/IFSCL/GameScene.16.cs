@@ -1,5 +1,4 @@
 using UnityEngine;
-using LyokoAPI;
 using TMPro;
 using UnityEngine.UI;
 using Pathfinding;

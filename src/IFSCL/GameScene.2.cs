@@ -1,12 +1,9 @@
 using DG.Tweening;
-using Lyoko.Xml;
 using Pathfinding;
-using SafeCoroutine;
 using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using Unity.Cloud.UserReporting.Client;
 using Unity.Cloud.UserReporting.Plugin;
 using UnityEngine;
 using UnityEngine.SceneManagement;
@@ -344,7 +341,7 @@ namespace IFSCL
 
             // Options are saved after operatorStartup has changed, so the next launch sees the new
             // value.
-            XmlHandler.SauvegarderGameOptions(localMode: false);
+            XmlHandler.SauvegarderGameOptions(false);
         }
         public void SC_PauseWave()
         {
@@ -644,7 +641,7 @@ namespace IFSCL
         }
         public void EnablePauseAndFreeze_Yellow()
         {
-            if (ActionsF.multiscan.IsOpen(activatedByPlayer: true))
+            if (ActionsF.multiscan.IsOpen(true))
             {
                 return;
             }

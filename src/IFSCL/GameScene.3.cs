@@ -1,11 +1,9 @@
 using System;
 using System.IO;
 using DG.Tweening;
-using LyokoAPI;
 using Pathfinding;
 using UnityEngine;
 using UnityEngine.Rendering;
-using WorldMap;
 
 namespace IFSCL
 {

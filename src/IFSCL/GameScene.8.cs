@@ -12,32 +12,11 @@ using UnityEngine.SceneManagement;
 
 using DG.Tweening;
 
-using LyokoAPI;
-using LyokoAPI.EventSystem;
-using LyokoAPI.EventSystem.DataBus;
 
-using IFSCL.Content;
-using IFSCL.Behaviors.Managers; 
-using IFSCL.Behaviors.Navigators;
-using IFSCL.Audio;
-using IFSCL.ENV;
-using IFSCL.MissionControl;
-using IFSCL.Data;
-using IFSCL.UI.Layout;
-using IFSCL.UI.Misc;
-using IFSCL.UI.Battle;
-using IFSCL.Datamanagement;
-using IFSCL.Behaviors;
-using IFSCL.UI;
-using IFSCL.Core;
-using IFSCL.UI.Miniprograms;
-using IFSCL.Visual;
 
 using Pathfinding;
 using TMPro;
 
-using It.Swordfish.Events;
-using AnotherFileBrowser.Windows;
 using CodeStage.AntiCheat.ObscuredTypes;
 
 namespace IFSCL
@@ -295,7 +274,7 @@ namespace IFSCL
 			VarG.jeuRestart = true;
 			LyokoGuide.VerifContinuelleON = true;
 			ActionsF.energieTransm.maxE = 154;
-			ActionsF.climSc.Activer(set: false);
+			ActionsF.climSc.Activer(false);
 			VarG.carthage.materCodesObtenus = SavedGameOptions.matercodeCarthage.toBool();
 			// The sector5ExtrasOnStartup value selects the Carthage setup. With 2 or more, the
 			// maze is on and the garage skid is off with spin. With 0, the maze is on and the skid
@@ -305,23 +284,23 @@ namespace IFSCL
 			{
 				if (SavedGameOptions.sector5ExtrasOnStartup.currentValue >= 2)
 				{
-					VarG.carthageParam.EnableMaze(value: true);
-					VarG.carthageParam.EnableGarageSkid(state: false, noSpin: false);
+					VarG.carthageParam.EnableMaze(true);
+					VarG.carthageParam.EnableGarageSkid(false, false);
 				}
 				else
 				{
 					VarG.carthageParam.EnableMaze(SavedGameOptions.sector5ExtrasOnStartup.currentValue == 0);
-					VarG.carthageParam.EnableGarageSkid(state: false, noSpin: true);
+					VarG.carthageParam.EnableGarageSkid(false, true);
 				}
 				if (SavedGameOptions.sector5ExtrasOnStartup.currentValue == 6)
 				{
-					VarG.skidbladnir.StartMaterialisation(firstMateria: true, force: false);
+					VarG.skidbladnir.StartMaterialisation(true, false);
 				}
 			}
 			else
 			{
-				VarG.carthageParam.EnableMaze(value: false);
-				VarG.carthageParam.EnableGarageSkid(state: true, noSpin: true);
+				VarG.carthageParam.EnableMaze(false);
+				VarG.carthageParam.EnableGarageSkid(true, true);
 			}
 			LyokoGuerrierUtilities.LoadGroupsFactoryNames();
 			LyokoGuerrierUtilities.InitFactoryGuides();
