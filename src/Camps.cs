@@ -52,6 +52,81 @@ public class Camps {
     public virtual void ActiverTour(int numTour = 0, bool immediat = false, TowerTypeAttack forcedAttaque = TowerTypeAttack.nothing) {
     }
 
+    public virtual void DesactiverTour(int numTour = 0, bool immediat = false, TowerTypeAttack forcedAttaque = TowerTypeAttack.nothing) {
+    }
+
+    public virtual void RenforcerTour(int numTour = 0, bool immediat = false, TowerTypeAttack forcedAttaque = TowerTypeAttack.nothing) {
+    }
+
+    public virtual void AttaquerTour(int numTour = 0, bool immediat = false, TowerTypeAttack forcedAttaque = TowerTypeAttack.nothing) {
+    }
+
+    public virtual void ActiverAttaque(int numTour = 0, bool immediat = false, TowerTypeAttack forcedAttaque = TowerTypeAttack.nothing) {
+    }
+
+    public virtual void RenforcerAttaque(int numTour = 0, bool immediat = false, TowerTypeAttack forcedAttaque = TowerTypeAttack.nothing) {
+    }
+
+    public virtual void AttaquerAttaque(int numTour = 0, bool immediat = false, TowerTypeAttack forcedAttaque = TowerTypeAttack.nothing) {
+    }
+
+    public virtual void DesactiverAttaque(int numTour = 0, bool immediat = false, TowerTypeAttack forcedAttaque = TowerTypeAttack.nothing) {
+    }
+
+    public virtual void ActiverPassePartout(int numTour = 0, bool immediat = false, TowerTypeAttack forcedAttaque = TowerTypeAttack.nothing) {
+    }
+
+    public virtual void DesactiverPassePartout(int numTour = 0, bool immediat = false, TowerTypeAttack forcedAttaque = TowerTypeAttack.nothing) {
+    }
+
+    public virtual void ActiverBouclier(int numTour = 0, bool immediat = false, TowerTypeAttack forcedAttaque = TowerTypeAttack.nothing) {
+    }
+
+    public virtual void DesactiverBouclier(int numTour = 0, bool immediat = false, TowerTypeAttack forcedAttaque = TowerTypeAttack.nothing) {
+    }
+
+    public virtual void RenforcerBouclier(int numTour = 0, bool immediat = false, TowerTypeAttack forcedAttaque = TowerTypeAttack.nothing) {
+    }
+
+    public virtual void ChangeTowerToAdmin(int numTour = 0, bool immediat = false, TowerTypeAttack forcedAttaque = TowerTypeAttack.nothing) {
+    }
+
+    public virtual void ActiverTourDisabled(int numTour = 0, bool immediat = false, TowerTypeAttack forcedAttaque = TowerTypeAttack.nothing) {
+    }
+
+    public virtual void DesactiverTourDisabled(int numTour = 0, bool immediat = false, TowerTypeAttack forcedAttaque = TowerTypeAttack.nothing) {
+    }
+
+    public virtual void ActiverAutoReparation(int numTour = 0, bool immediat = false, TowerTypeAttack forcedAttaque = TowerTypeAttack.nothing) {
+    }
+
+    public virtual void DesactiverAutoReparation(int numTour = 0, bool immediat = false, TowerTypeAttack forcedAttaque = TowerTypeAttack.nothing) {
+    }
+
+    public virtual void RenforcerAutoReparation(int numTour = 0, bool immediat = false, TowerTypeAttack forcedAttaque = TowerTypeAttack.nothing) {
+    }
+
+    public virtual void ActiverPortes(int numTour = 0, bool immediat = false, TowerTypeAttack forcedAttaque = TowerTypeAttack.nothing) {
+    }
+
+    public virtual void DesactiverPortes(int numTour = 0, bool immediat = false, TowerTypeAttack forcedAttaque = TowerTypeAttack.nothing) {
+    }
+
+    public virtual void ChangeRecoloring(int numTour = 0, bool immediat = false, TowerTypeAttack forcedAttaque = TowerTypeAttack.nothing) {
+    }
+
+    public virtual void ChangeLastTower(int numTour = 0, bool immediat = false, TowerTypeAttack forcedAttaque = TowerTypeAttack.nothing) {
+    }
+
+    public virtual void UpdateTowerPos(int numTour = 0, bool immediat = false, TowerTypeAttack forcedAttaque = TowerTypeAttack.nothing) {
+    }
+
+    public virtual void PassePartout(int numTour = 0, bool immediat = false, TowerTypeAttack forcedAttaque = TowerTypeAttack.nothing) {
+    }
+
+    public virtual void Reactiver(int numTour = 0, bool immediat = false, TowerTypeAttack forcedAttaque = TowerTypeAttack.nothing) {
+    }
+
     public virtual void UpdateTimer()
     {
     }

@@ -36,6 +36,11 @@ public class InteractiveElement : MonoBehaviour
 
     public virtual void Start()
     {
+        StartBase();
+    }
+
+    private void StartBase()
+    {
         if (audioSource)
         {
             // The clip assigned on the AudioSource becomes the override clip, so the item's
@@ -288,6 +293,11 @@ public class InteractiveElement : MonoBehaviour
 
     public virtual void OnClick()
     {
+        ClickBase();
+    }
+
+    private void ClickBase()
+    {
         // The event runs before the open/close toggle, the observation view and the sound.
         InteractiveEvent.Execute(this);
         
@@ -438,4 +448,94 @@ public class InteractiveElement : MonoBehaviour
             
         }
     }
+
+    // Obfuscated copies of OnClick and Start kept by the build: the hooks ChestFFX overrides,
+    // and the members its copies call on the base, each doing the base click or start-up.
+    public virtual void __BB_OBFUSCATOR_0() { ClickBase(); }
+    public virtual void __BB_OBFUSCATOR_1() { StartBase(); }
+    public virtual void __BB_OBFUSCATOR_2() { ClickBase(); }
+    public virtual void __BB_OBFUSCATOR_3() { ClickBase(); }
+    public virtual void __BB_OBFUSCATOR_4() { StartBase(); }
+    public virtual void __BB_OBFUSCATOR_5() { StartBase(); }
+    public virtual void __BB_OBFUSCATOR_6() { StartBase(); }
+    public virtual void __BB_OBFUSCATOR_7() { ClickBase(); }
+    public virtual void __BB_OBFUSCATOR_8() { ClickBase(); }
+    public virtual void __BB_OBFUSCATOR_9() { StartBase(); }
+    public virtual void __BB_OBFUSCATOR_10() { StartBase(); }
+    public virtual void __BB_OBFUSCATOR_11() { ClickBase(); }
+    public virtual void __BB_OBFUSCATOR_12() { ClickBase(); }
+    public virtual void __BB_OBFUSCATOR_13() { ClickBase(); }
+    public virtual void __BB_OBFUSCATOR_14() { StartBase(); }
+    public virtual void __BB_OBFUSCATOR_15() { StartBase(); }
+    public virtual void __BB_OBFUSCATOR_16() { ClickBase(); }
+    public virtual void __BB_OBFUSCATOR_17() { StartBase(); }
+    public virtual void __BB_OBFUSCATOR_18() { StartBase(); }
+    public virtual void __BB_OBFUSCATOR_19() { ClickBase(); }
+    public virtual void __BB_OBFUSCATOR_20() { ClickBase(); }
+    public virtual void __BB_OBFUSCATOR_21() { StartBase(); }
+    public virtual void __BB_OBFUSCATOR_22() { StartBase(); }
+    public virtual void __BB_OBFUSCATOR_23() { ClickBase(); }
+    public virtual void __BB_OBFUSCATOR_24() { StartBase(); }
+    public virtual void __BB_OBFUSCATOR_25() { StartBase(); }
+    public virtual void __BB_OBFUSCATOR_26() { StartBase(); }
+    public virtual void __BB_OBFUSCATOR_27() { StartBase(); }
+    public virtual void __BB_OBFUSCATOR_28() { ClickBase(); }
+    public virtual void __BB_OBFUSCATOR_29() { StartBase(); }
+    public virtual void __BB_OBFUSCATOR_30() { ClickBase(); }
+    public virtual void __BB_OBFUSCATOR_31() { StartBase(); }
+    public virtual void __BB_OBFUSCATOR_32() { ClickBase(); }
+    public virtual void __BB_OBFUSCATOR_33() { ClickBase(); }
+    public virtual void __BB_OBFUSCATOR_34() { StartBase(); }
+    public virtual void __BB_OBFUSCATOR_35() { StartBase(); }
+    public virtual void __BB_OBFUSCATOR_36() { StartBase(); }
+    public virtual void __BB_OBFUSCATOR_37() { StartBase(); }
+    public virtual void __BB_OBFUSCATOR_38() { ClickBase(); }
+    public virtual void __BB_OBFUSCATOR_39() { ClickBase(); }
+    public virtual void __BB_OBFUSCATOR_40() { StartBase(); }
+    public virtual void __BB_OBFUSCATOR_41() { StartBase(); }
+    public virtual void __BB_OBFUSCATOR_42() { StartBase(); }
+    public virtual void __BB_OBFUSCATOR_43() { StartBase(); }
+    public virtual void __BB_OBFUSCATOR_44() { StartBase(); }
+    public virtual void __BB_OBFUSCATOR_45() { ClickBase(); }
+    public virtual void __BB_OBFUSCATOR_46() { ClickBase(); }
+    public virtual void __BB_OBFUSCATOR_47() { ClickBase(); }
+    public virtual void __BB_OBFUSCATOR_48() { ClickBase(); }
+    public virtual void __BB_OBFUSCATOR_49() { StartBase(); }
+    public virtual void __BB_OBFUSCATOR_50() { StartBase(); }
+    public virtual void __BB_OBFUSCATOR_51() { ClickBase(); }
+    public virtual void __BB_OBFUSCATOR_52() { StartBase(); }
+    public virtual void __BB_OBFUSCATOR_53() { ClickBase(); }
+    public virtual void __BB_OBFUSCATOR_54() { StartBase(); }
+    public virtual void __BB_OBFUSCATOR_55() { ClickBase(); }
+    public virtual void __BB_OBFUSCATOR_56() { StartBase(); }
+    public virtual void __BB_OBFUSCATOR_57() { ClickBase(); }
+    public virtual void __BB_OBFUSCATOR_58() { ClickBase(); }
+    public virtual void __BB_OBFUSCATOR_59() { ClickBase(); }
+    public virtual void __BB_OBFUSCATOR_60() { StartBase(); }
+    public virtual void __BB_OBFUSCATOR_61() { ClickBase(); }
+    public virtual void __BB_OBFUSCATOR_62() { StartBase(); }
+    public virtual void __BB_OBFUSCATOR_63() { ClickBase(); }
+    public virtual void __BB_OBFUSCATOR_64() { ClickBase(); }
+    public virtual void __BB_OBFUSCATOR_65() { ClickBase(); }
+    public virtual void __BB_OBFUSCATOR_66() { ClickBase(); }
+    public virtual void __BB_OBFUSCATOR_67() { ClickBase(); }
+    public virtual void __BB_OBFUSCATOR_68() { ClickBase(); }
+    public virtual void __BB_OBFUSCATOR_69() { ClickBase(); }
+    public virtual void __BB_OBFUSCATOR_70() { ClickBase(); }
+    public virtual void __BB_OBFUSCATOR_71() { StartBase(); }
+    public virtual void __BB_OBFUSCATOR_72() { ClickBase(); }
+    public virtual void __BB_OBFUSCATOR_73() { StartBase(); }
+    public virtual void __BB_OBFUSCATOR_74() { ClickBase(); }
+    public void __BB_OBFUSCATOR_77() { ClickBase(); }
+    public void __BB_OBFUSCATOR_90() { ClickBase(); }
+    public void __BB_OBFUSCATOR_115() { ClickBase(); }
+    public void __BB_OBFUSCATOR_117() { ClickBase(); }
+    public void __BB_OBFUSCATOR_129() { ClickBase(); }
+    public void __BB_OBFUSCATOR_131() { ClickBase(); }
+    public void __BB_OBFUSCATOR_132() { ClickBase(); }
+    public void __BB_OBFUSCATOR_137() { ClickBase(); }
+    public void __BB_OBFUSCATOR_96() { StartBase(); }
+    public void __BB_OBFUSCATOR_100() { StartBase(); }
+    public void __BB_OBFUSCATOR_108() { StartBase(); }
+    public void __BB_OBFUSCATOR_127() { StartBase(); }
 }

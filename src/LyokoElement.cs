@@ -537,6 +537,24 @@ public class LyokoElement : MonoBehaviour
 
     public virtual void SetTerritoire(Territoire t)
     {
+        SetTerritoireBase(t);
+    }
+
+    /// <summary>
+    /// Another name of SetTerritoire that subclasses override; ApplyTerritoire is its base part.
+    /// </summary>
+    public virtual void UpdateTerritoire(Territoire t)
+    {
+        SetTerritoireBase(t);
+    }
+
+    public void ApplyTerritoire(Territoire t)
+    {
+        SetTerritoireBase(t);
+    }
+
+    private void SetTerritoireBase(Territoire t)
+    {
         territoire = t;
         if ((bool)(UnityEngine.Object)GetComponent<LyokoGuide>())
         {
@@ -548,6 +566,10 @@ public class LyokoElement : MonoBehaviour
     }
 
     public virtual void RazA()
+    {
+    }
+
+    public virtual void PopReVirt()
     {
     }
 

@@ -554,6 +554,11 @@ public partial class LyokoGuide : LyokoElement
         }
     }
 
+    public void DoPopReVirt()
+    {
+        PopReVirt();
+    }
+
     public override void PopReVirt()
     {
         elementType = ElementTypes.nothing;

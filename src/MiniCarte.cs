@@ -173,6 +173,10 @@ public class MiniCarte : MonoBehaviour {
     }
 
     public virtual void LateUpdate() {
+        LateUpdateBase();
+    }
+
+    private void LateUpdateBase() {
         // Nothing moves before scene init ends or while paused.
         if (!GameScene.initEnd || VarG.modePause) {
             return;
@@ -650,4 +654,49 @@ public class MiniCarte : MonoBehaviour {
             base.gameObject.SetActive(value: false);
         }
     }
+
+    // Obfuscated copies of LateUpdate kept by the build: the hooks MiniCarteCrd overrides, and the members its copies call on the base, each doing the base per-frame update.
+    public virtual void __BB_OBFUSCATOR_1() { LateUpdateBase(); }
+    public virtual void __BB_OBFUSCATOR_4() { LateUpdateBase(); }
+    public virtual void __BB_OBFUSCATOR_5() { LateUpdateBase(); }
+    public virtual void __BB_OBFUSCATOR_6() { LateUpdateBase(); }
+    public virtual void __BB_OBFUSCATOR_7() { LateUpdateBase(); }
+    public virtual void __BB_OBFUSCATOR_9() { LateUpdateBase(); }
+    public virtual void __BB_OBFUSCATOR_12() { LateUpdateBase(); }
+    public virtual void __BB_OBFUSCATOR_13() { LateUpdateBase(); }
+    public virtual void __BB_OBFUSCATOR_14() { LateUpdateBase(); }
+    public virtual void __BB_OBFUSCATOR_15() { LateUpdateBase(); }
+    public virtual void __BB_OBFUSCATOR_16() { LateUpdateBase(); }
+    public virtual void __BB_OBFUSCATOR_18() { LateUpdateBase(); }
+    public virtual void __BB_OBFUSCATOR_20() { LateUpdateBase(); }
+    public virtual void __BB_OBFUSCATOR_23() { LateUpdateBase(); }
+    public virtual void __BB_OBFUSCATOR_24() { LateUpdateBase(); }
+    public virtual void __BB_OBFUSCATOR_28() { LateUpdateBase(); }
+    public virtual void __BB_OBFUSCATOR_31() { LateUpdateBase(); }
+    public virtual void __BB_OBFUSCATOR_33() { LateUpdateBase(); }
+    public virtual void __BB_OBFUSCATOR_35() { LateUpdateBase(); }
+    public virtual void __BB_OBFUSCATOR_39() { LateUpdateBase(); }
+    public virtual void __BB_OBFUSCATOR_40() { LateUpdateBase(); }
+    public virtual void __BB_OBFUSCATOR_44() { LateUpdateBase(); }
+    public virtual void __BB_OBFUSCATOR_46() { LateUpdateBase(); }
+    public virtual void __BB_OBFUSCATOR_49() { LateUpdateBase(); }
+    public virtual void __BB_OBFUSCATOR_52() { LateUpdateBase(); }
+    public virtual void __BB_OBFUSCATOR_57() { LateUpdateBase(); }
+    public virtual void __BB_OBFUSCATOR_59() { LateUpdateBase(); }
+    public virtual void __BB_OBFUSCATOR_60() { LateUpdateBase(); }
+    public virtual void __BB_OBFUSCATOR_61() { LateUpdateBase(); }
+    public virtual void __BB_OBFUSCATOR_63() { LateUpdateBase(); }
+    public virtual void __BB_OBFUSCATOR_64() { LateUpdateBase(); }
+    public virtual void __BB_OBFUSCATOR_65() { LateUpdateBase(); }
+    public virtual void __BB_OBFUSCATOR_66() { LateUpdateBase(); }
+    public virtual void __BB_OBFUSCATOR_71() { LateUpdateBase(); }
+    public virtual void __BB_OBFUSCATOR_72() { LateUpdateBase(); }
+    public virtual void __BB_OBFUSCATOR_74() { LateUpdateBase(); }
+    public virtual void __BB_OBFUSCATOR_75() { LateUpdateBase(); }
+    public virtual void __BB_OBFUSCATOR_80() { LateUpdateBase(); }
+    public virtual void __BB_OBFUSCATOR_81() { LateUpdateBase(); }
+    public virtual void __BB_OBFUSCATOR_82() { LateUpdateBase(); }
+    public virtual void __BB_OBFUSCATOR_88() { LateUpdateBase(); }
+    public void __BB_OBFUSCATOR_11() { LateUpdateBase(); }
+    public void __BB_OBFUSCATOR_22() { LateUpdateBase(); }
 }

@@ -208,6 +208,11 @@ public class SeaVehicle : Vehicle
     //attaque
     public virtual void Endommager(float a = 0, bool withFX = false)
     {
+        EndommagerBase(a, withFX);
+    }
+
+    private void EndommagerBase(float a = 0, bool withFX = false)
+    {
         Debug.Log("le " + GetNom() + " : a subi " + a + " points de dégats");
 
         if (a <= 0) Debug.LogError("attaque trop faible sur " + GetTranslatedName());
@@ -315,6 +320,16 @@ public class SeaVehicle : Vehicle
 
     //les methodes virtuelles
     public virtual bool UnDock(bool withErrorMessage = true) { return true; }
+    public virtual bool Clamp(bool withErrorMessage = true) { return true; }
+    public virtual void InitializeAsVehicle() { }
+    public virtual void ResetBuild() { }
+    public virtual void MAJ_Case_commmanded_shid() { }
+    public virtual void WhenGuerrieFinishEmbarquement(LyokoGuerrier _newLG) { }
+    public virtual void WhenGuerrieFinishDebarquement(LyokoGuerrier _newLG) { }
+    public void WhenGuerrieFinishTransfer(LyokoGuerrier _newLG) { }
+    // Obfuscated copies of MAJ_Case_commmanded_shid: the hook Skidbladnir overrides and the base part its copy calls.
+    public virtual void __BB_OBFUSCATOR_16() { }
+    public void __BB_OBFUSCATOR_7() { }
 
     public virtual void FinishMater(LyokoGuide _newlinkedLGuide)
     {
@@ -333,6 +348,11 @@ public class SeaVehicle : Vehicle
     }
 
     public virtual void DoRegen(bool withFX)
+    {
+        DoRegenBase(withFX);
+    }
+
+    private void DoRegenBase(bool withFX)
     {
         // Regeneration is 3 points per second of frame time, e.g. at 0.02 s per frame each call
         // adds 0.06 to the shield and, when docked, the same to the hull.
@@ -362,4 +382,12 @@ public class SeaVehicle : Vehicle
     }
 
     public virtual void OnHpValueDirectChange() { CheckRegenStatus(); }
+
+    // Obfuscated copies of Endommager kept by the build: the hook Skidbladnir overrides and the member its copy calls on the base, doing the base damage.
+    public virtual void __BB_OBFUSCATOR_2(float a = 0, bool withFX = false) { EndommagerBase(a, withFX); }
+    public void __BB_OBFUSCATOR_23(float a = 0, bool withFX = false) { EndommagerBase(a, withFX); }
+
+    // Obfuscated copies of DoRegen: the hook Skidbladnir overrides and the member its copy calls on the base, doing the base regeneration.
+    public virtual void __BB_OBFUSCATOR_13(bool withFX) { DoRegenBase(withFX); }
+    public void __BB_OBFUSCATOR_39(bool withFX) { DoRegenBase(withFX); }
 }

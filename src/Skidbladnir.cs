@@ -660,6 +660,14 @@ public partial class Skidbladnir : SeaVehicle
 		this.UpdateArmsAndAxis_LockStatus();
 	}
 
+	/// <summary>
+	/// The check DoRegen's copy makes before showing the regen effect: docked to the garage.
+	/// </summary>
+	public bool __BB_OBFUSCATOR_25()
+	{
+		return this.IsKindaDockedToGarage();
+	}
+
 	public override void __BB_OBFUSCATOR_13(bool withFX)
 	{
 		base.__BB_OBFUSCATOR_39(withFX);

@@ -132,6 +132,46 @@ public class Vehicle : VirtualBuild
         Debug.LogError("visible");
     }
 
+    public virtual void __BB_OBFUSCATOR_12(bool isRvlpDemater)
+    {
+        Debug.LogError("__BB_OBFUSCATOR_12 EMPTY, not override");
+    }
+
+    public virtual void __BB_OBFUSCATOR_26(bool isRvlpDemater)
+    {
+        Debug.LogError("__BB_OBFUSCATOR_26 EMPTY, not override");
+    }
+
+    public virtual void __BB_OBFUSCATOR_35(bool isRvlpDemater)
+    {
+        Debug.LogError("__BB_OBFUSCATOR_35 EMPTY, not override");
+    }
+
+    public virtual void __BB_OBFUSCATOR_54(bool isRvlpDemater)
+    {
+        Debug.LogError("__BB_OBFUSCATOR_54 EMPTY, not override");
+    }
+
+    public virtual void __BB_OBFUSCATOR_62(bool isRvlpDemater)
+    {
+        Debug.LogError("__BB_OBFUSCATOR_62 EMPTY, not override");
+    }
+
+    public virtual void __BB_OBFUSCATOR_3(LyokoGuide _newlinkedLGuide)
+    {
+        Debug.LogError("__BB_OBFUSCATOR_3 EMPTY, not override");
+    }
+
+    public virtual void __BB_OBFUSCATOR_10(LyokoGuide _newlinkedLGuide)
+    {
+        Debug.LogError("__BB_OBFUSCATOR_10 EMPTY, not override");
+    }
+
+    public virtual void __BB_OBFUSCATOR_19(LyokoGuide _newlinkedLGuide)
+    {
+        Debug.LogError("__BB_OBFUSCATOR_19 EMPTY, not override");
+    }
+
     public void DevirtualisationManuelle(bool isRvlpDemater)
     {
         // The flag is stored before the guide check, so it is updated even when no
