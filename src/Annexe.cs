@@ -62,4 +62,11 @@ public class Annexe : MonoBehaviour
     }
 
     #endregion animation
+
+    // Other names the callers use for the members above (obfuscated or variant names); each hands on to the member doing that work.
+    public void __BB_OBFUSCATOR_23(ActionsF AF, UnityEngine.Transform GameParent) { setOrigins(AF, GameParent); }
+    public void __BB_OBFUSCATOR_45(ActionsF AF, UnityEngine.Transform GameParent) { setOrigins(AF, GameParent); }
+    public void __BB_OBFUSCATOR_56(ActionsF AF, UnityEngine.Transform GameParent) { setOrigins(AF, GameParent); }
+    public void __BB_OBFUSCATOR_63(ActionsF AF, UnityEngine.Transform GameParent) { setOrigins(AF, GameParent); }
+    public void __BB_OBFUSCATOR_9(ActionsF AF, UnityEngine.Transform GameParent) { setOrigins(AF, GameParent); }
 }

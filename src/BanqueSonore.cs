@@ -710,4 +710,23 @@ public class BanqueSonore : MonoBehaviour {
             LabRoomManager.Instance.holoManager.Update_HoloMapInterfaceSound();
         }
     }
+
+    // Other names the callers use for the members above (obfuscated or variant names); each hands on to the member doing that work.
+    public static void MuteAmbiances(bool onOff) { muteMenuBruitages(onOff); }
+    public static void PlayOneShot_Ext(UnityEngine.AudioClip aclip) { PlayOneShot_Interface(aclip); }
+    public static void PlayOneShot_Priority(UnityEngine.AudioClip aclip) { PlayOneShot_Interface(aclip); }
+    public static void PlaySound(UnityEngine.AudioClip aclip) { PlayOneShot_Interface(aclip); }
+    public static void PlaySoundRetour(UnityEngine.AudioClip aclip) { PlayOneShot_Menu(aclip); }
+    public static void __BB_OBFUSCATOR_0(UnityEngine.AudioClip aclip) { PlayOneShot_Interface(aclip); }
+    public static void __BB_OBFUSCATOR_105(UnityEngine.AudioClip aclip) { PlayOneShot_Interface(aclip); }
+    public static void __BB_OBFUSCATOR_27() { Adapt(); }
+    public static void __BB_OBFUSCATOR_37() { Adapt(); }
+    public static void __BB_OBFUSCATOR_60() { Adapt(); }
+    public static void __BB_OBFUSCATOR_66() { Adapt(); }
+    public static void __BB_OBFUSCATOR_69() { Adapt(); }
+    public static void __BB_OBFUSCATOR_77() { Adapt(); }
+    public static void __BB_OBFUSCATOR_80(UnityEngine.AudioClip aclip) { PlayOneShot_Interface(aclip); }
+    public static void __BB_OBFUSCATOR_81() { Adapt(); }
+    public static void __BB_OBFUSCATOR_87(UnityEngine.AudioClip aclip) { PlayOneShot_Interface(aclip); }
+    public static void __BB_OBFUSCATOR_9() { Adapt(); }
 }

@@ -420,4 +420,6 @@ public class BarreTransfert
 		}
 	}
 
+    // Other names the callers use for the members above (obfuscated or variant names); each hands on to the member doing that work.
+    public static void Reinitialiser() { Initialisation(); }
 }

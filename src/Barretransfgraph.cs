@@ -97,4 +97,7 @@ public class Barretransfgraph : MonoBehaviour
 	public GameObject lightBar0;
 
 	public GameObject lightBar1;
+
+    // Other names the callers use for the members above (obfuscated or variant names); each hands on to the member doing that work.
+    public void pushFrontLast() { pushFront(); }
 }

@@ -592,4 +592,9 @@ public class BattleGuide
 		}
 		UpdateMajTimerJauge();
 	}
+
+    // Other names the callers use for the members above (obfuscated or variant names); each hands on to the member doing that work.
+    public bool __BB_OBFUSCATOR_129() { return doExists(); }
+    public bool __BB_OBFUSCATOR_47() { return doExists(); }
+    public bool __BB_OBFUSCATOR_92() { return doExists(); }
 }

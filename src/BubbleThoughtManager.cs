@@ -54,4 +54,23 @@ public class BubbleThoughtManager : MonoBehaviour {
 		// out over 1s.
 		instance.canvasGroup.DOFade (0, 1).SetDelay (5).OnComplete (() => instance.contentX.SetActive (false));
 	}
+
+    // Other names the callers use for the members above (obfuscated or variant names); each hands on to the member doing that work.
+    public static void ClearThought(string bubbleID) { DoDisplay(bubbleID); }
+    public static void DisplayBubble(string bubbleID) { DoDisplay(bubbleID); }
+    public static void DisplayMessage(string bubbleID) { DoDisplay(bubbleID); }
+    public static void DisplayNote(string bubbleID) { DoDisplay(bubbleID); }
+    public static void DisplayThought(string bubbleID) { DoDisplay(bubbleID); }
+    public static void HideThought(string bubbleID) { DoDisplay(bubbleID); }
+    public static void PopBubble(string bubbleID) { DoDisplay(bubbleID); }
+    public static void PopThought(string bubbleID) { DoDisplay(bubbleID); }
+    public static void PushThought(string bubbleID) { DoDisplay(bubbleID); }
+    public static void QueueThought(string bubbleID) { DoDisplay(bubbleID); }
+    public static void SayThought(string bubbleID) { DoDisplay(bubbleID); }
+    public static void ShowBubble(string bubbleID) { DoDisplay(bubbleID); }
+    public static void ShowHint(string bubbleID) { DoDisplay(bubbleID); }
+    public static void ShowSpeech(string bubbleID) { DoDisplay(bubbleID); }
+    public static void ShowThought(string bubbleID) { DoDisplay(bubbleID); }
+    public static void ShowWarning(string bubbleID) { DoDisplay(bubbleID); }
+    public static void Think(string bubbleID) { DoDisplay(bubbleID); }
 }

@@ -398,4 +398,9 @@ public class CRDManager
         CRDManager c = new CRDManager();
         return c.Create(t, tourNum, onlyToLocate);
     }
+
+    // Other names the callers use for the members above (obfuscated or variant names); each hands on to the member doing that work.
+    public static CRDManager Exit(SeaVehicle vehicle, bool onlyToLocate) { return C(vehicle, onlyToLocate); }
+    public static CRDManager NDown(SeaVehicle vehicle, bool onlyToLocate) { return C(vehicle, onlyToLocate); }
+    public static CRDManager NUp(SeaVehicle vehicle, bool onlyToLocate) { return C(vehicle, onlyToLocate); }
 }

@@ -778,4 +778,15 @@ public partial class CamRaycast_3Dobject : MonoBehaviour
             }
         }
     }
+
+    // Other names the callers use for the members above (obfuscated or variant names); each hands on to the member doing that work.
+    public void __BB_OBFUSCATOR_2(RaycastHit hit, bool kill) { RaycastHitNotOver(hit, kill); }
+    public void __BB_OBFUSCATOR_22(RaycastHit hit, bool kill) { DestroyLastHit(hit, kill); }
+    public void __BB_OBFUSCATOR_30(RaycastHit hit, bool kill) { DestroyLastHit(hit, kill); }
+    public void __BB_OBFUSCATOR_43(RaycastHit hit, bool kill) { mouseExitCheck(hit, kill); }
+    public void __BB_OBFUSCATOR_45(RaycastHit hit, bool kill) { DestroyLastHit(hit, kill); }
+    public void __BB_OBFUSCATOR_52(RaycastHit hit, bool kill) { DestroyLastHit(hit, kill); }
+    public void __BB_OBFUSCATOR_64(RaycastHit hit, bool kill) { mouseExitCheck(hit, kill); }
+    public void __BB_OBFUSCATOR_66(RaycastHit hit, bool kill) { DestroyLastHit(hit, kill); }
+    public void __BB_OBFUSCATOR_67(RaycastHit hit, bool kill) { RaycastHitNotOver(hit, kill); }
 }

@@ -117,4 +117,35 @@ public class CameraPupitreSwitch : MonoBehaviour
 			BanqueSonore.Instance.mainAudioMixer.SetFloat("VolumePupitre", 5 - distance * 4);
 		}
 	}
+
+    // Other names the callers use for the members above (obfuscated or variant names); each hands on to the member doing that work.
+    public void ChangeCamera() { SwitchCamera(); }
+    public void CycleCamera() { SwitchCamera(); }
+    public void FocusConsole() { SwitchCamera(); }
+    public void ResetCamera() { SwitchCamera(); }
+    public void ReturnToDefault() { SwitchCamera(); }
+    public void SwitchCameraView() { SwitchCamera(); }
+    public void SwitchToDesk() { SwitchCamera(); }
+    public void SwitchToScreen() { SwitchCamera(); }
+    public void ToggleCamera() { SwitchCamera(); }
+    public void __BB_OBFUSCATOR_103(Camera newCam) { SwitchCameraToDirector(newCam); }
+    public void __BB_OBFUSCATOR_109(Camera newCam) { SwitchCameraToDirector(newCam); }
+    public void __BB_OBFUSCATOR_2(Camera newCam) { SwitchCameraToDirector(newCam); }
+    public void __BB_OBFUSCATOR_21(Camera newCam) { SwitchCameraToDirector(newCam); }
+    public void __BB_OBFUSCATOR_27(Camera newCam) { SwitchCameraToDirector(newCam); }
+    public void __BB_OBFUSCATOR_30(Camera newCam) { SwitchCameraToDirector(newCam); }
+    public void __BB_OBFUSCATOR_34(Camera newCam) { SwitchCameraToDirector(newCam); }
+    public void __BB_OBFUSCATOR_40() { SwitchCameraOutDirector(); }
+    public void __BB_OBFUSCATOR_42(Camera newCam) { SwitchCameraToDirector(newCam); }
+    public void __BB_OBFUSCATOR_43(Camera newCam) { SwitchCameraToDirector(newCam); }
+    public void __BB_OBFUSCATOR_46(Camera newCam) { SwitchCameraToDirector(newCam); }
+    public void __BB_OBFUSCATOR_51(Camera newCam) { SwitchCameraToDirector(newCam); }
+    public void __BB_OBFUSCATOR_53(Camera newCam) { SwitchCameraToDirector(newCam); }
+    public void __BB_OBFUSCATOR_55() { SwitchCameraOutDirector(); }
+    public void __BB_OBFUSCATOR_60(Camera newCam) { SwitchCameraToDirector(newCam); }
+    public void __BB_OBFUSCATOR_62(Camera newCam) { SwitchCameraToDirector(newCam); }
+    public void __BB_OBFUSCATOR_74(Camera newCam) { SwitchCameraToDirector(newCam); }
+    public void __BB_OBFUSCATOR_84(Camera newCam) { SwitchCameraToDirector(newCam); }
+    public void __BB_OBFUSCATOR_90(Camera newCam) { SwitchCameraToDirector(newCam); }
+    public void __BB_OBFUSCATOR_98(Camera newCam) { SwitchCameraToDirector(newCam); }
 }

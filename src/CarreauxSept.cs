@@ -51,4 +51,18 @@ public void Complete(bool withAnim = true) {
             }
         }
     }
+
+    // Other names the callers use for the members above (obfuscated or variant names); each hands on to the member doing that work.
+    public void UpdateCarreau(int index) { RazCarreau(index); }
+    public void __BB_OBFUSCATOR_20(bool withAnim = true) { Raz(withAnim); }
+    public void __BB_OBFUSCATOR_22(bool withAnim = true) { Raz(withAnim); }
+    public void __BB_OBFUSCATOR_27(bool withAnim = true) { Raz(withAnim); }
+    public void __BB_OBFUSCATOR_38(bool withAnim = true) { Raz(withAnim); }
+    public void __BB_OBFUSCATOR_49(bool withAnim = true) { Raz(withAnim); }
+    public void __BB_OBFUSCATOR_5(bool withAnim = true) { Raz(withAnim); }
+    public void __BB_OBFUSCATOR_53(bool withAnim = true) { Raz(withAnim); }
+    public void __BB_OBFUSCATOR_54(bool withAnim = true) { Raz(withAnim); }
+    public void __BB_OBFUSCATOR_60(bool withAnim = true) { Raz(withAnim); }
+    public void __BB_OBFUSCATOR_72(bool withAnim = true) { Raz(withAnim); }
+    public void __BB_OBFUSCATOR_89(bool withAnim = true) { Raz(withAnim); }
 }

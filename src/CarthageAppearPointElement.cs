@@ -147,4 +147,7 @@ public class CarthageAppearPointElement : CarthageElement
 		vehicleAppearPoints_South.Clear();
 		vehicleAppearPoints.Clear();
 	}
+
+    // Other names the callers use for the members above (obfuscated or variant names); each hands on to the member doing that work.
+    public static CarthageElement GetFromDisplayName() { return Get_MonsterGarageAppearPoint(); }
 }

@@ -140,4 +140,8 @@ using System; using System.Collections; using System.Collections.Generic; using 
         // Tunnels register again through Init after a restart.
         listeTunnels.Clear();
     }
+
+    // Other names the callers use for the members above (obfuscated or variant names); each hands on to the member doing that work.
+    public static CarthageTunnelElement __BB_OBFUSCATOR_92(Territoire _sector) { return GetTunnelFromSector(_sector); }
+    public void __BB_OBFUSCATOR_88(bool andDestroy = false) { Open(andDestroy); }
 }

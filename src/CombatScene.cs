@@ -1587,4 +1587,7 @@ public class CombatScene : MonoBehaviour
         if (debugCombatV) ciblageAmi = true;
     }
     #endregion Methods
+
+    // Other names the callers use for the members above (obfuscated or variant names); each hands on to the member doing that work.
+    public void __BB_OBFUSCATOR_26(LyokoGuide executant, LyokoGuide opposant, MazeSpecialTile mazeTile = null) { initNewBattle(executant, opposant, mazeTile); }
 }

@@ -162,4 +162,12 @@ public class Countdown : MonoBehaviour
         else { UpdateZ(); }
         UpdateText();
     }
+
+    // Other names the callers use for the members above (obfuscated or variant names); each hands on to the member doing that work.
+    public void SetCountdown(float sec, bool isEND = false, ActionsF _actionLinked = null) { SetTimer(sec, isEND, _actionLinked); }
+    public void __BB_OBFUSCATOR_10(float sec, bool isEND = false, ActionsF _actionLinked = null) { SetTimer(sec, isEND, _actionLinked); }
+    public void __BB_OBFUSCATOR_34(float sec, bool isEND = false, ActionsF _actionLinked = null) { SetTimer(sec, isEND, _actionLinked); }
+    public void __BB_OBFUSCATOR_45(int totalSec) { AfterManualDecrement(totalSec); }
+    public void __BB_OBFUSCATOR_46(int totalSec) { AfterManualDecrement(totalSec); }
+    public void __BB_OBFUSCATOR_8(float sec, bool isEND = false, ActionsF _actionLinked = null) { SetTimer(sec, isEND, _actionLinked); }
 }

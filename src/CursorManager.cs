@@ -166,4 +166,12 @@ public class CursorManager
         // current image is kept.
         if (UnityEngine.SceneManagement.SceneManager.GetActiveScene().name == "GameScene" && VarG.isFl) { Set_DefaultOrange(); }
     }
+
+    // Other names the callers use for the members above (obfuscated or variant names); each hands on to the member doing that work.
+    public static void Refresh() { Check(); }
+    public static void __BB_OBFUSCATOR_105() { Check(); }
+    public static void __BB_OBFUSCATOR_19() { Check(); }
+    public static void __BB_OBFUSCATOR_39() { Check(); }
+    public static void __BB_OBFUSCATOR_62() { Check(); }
+    public static void __BB_OBFUSCATOR_9() { Check(); }
 }

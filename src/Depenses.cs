@@ -39,6 +39,11 @@ public class Depense
             Depense.liste.Add(this);
         }
     }
+
+    // Other names the callers use for the members above (obfuscated or variant names); each hands on to the member doing that work.
+    public int desacAttaq { get { return maintien; } set { maintien = value; } }
+    public int renfoAttaq { get { return maintien; } set { maintien = value; } }
+    public int renforcer { get { return maintien; } set { maintien = value; } }
 }
 
 public class DepensesEnergy

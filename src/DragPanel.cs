@@ -216,4 +216,8 @@ public class DragPanel : MonoBehaviour, IPointerDownHandler, IDragHandler, IPoin
             rotateFix_Xmax = rotateFix_Ymin;
         }
     }
+
+    // Other names the callers use for the members above (obfuscated or variant names); each hands on to the member doing that work.
+    public void OnMiniMask() { minimizeRotateClampFix(); }
+    public void reduceRotateClampFix(bool isAlsoReduced = false) { maximizeRotateClampFix(isAlsoReduced); }
 }

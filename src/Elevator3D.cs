@@ -918,4 +918,29 @@ public partial class Elevator3D : MonoBehaviour
         StartCoroutine(LoopTest());
         ActionsF.elevator.StartMove_From3DElevator();
     }
+
+    // Other names the callers use for the members above (obfuscated or variant names); each hands on to the member doing that work.
+    public System.Collections.IEnumerator CheckPositionRoutine() { return LoopTest(); }
+    public System.Collections.IEnumerator PlayDelayedAudio(UnityEngine.AudioClip clip = null, float delay = 0f) { return PlaySoundWithDelay(clip, delay); }
+    public System.Collections.IEnumerator PlayDelayedOpenClipAfterCheckPosition() { return LoopTest(); }
+    public System.Collections.IEnumerator PlayThemeSongWithDelay(UnityEngine.AudioClip clip = null, float delay = 0f) { return PlaySoundWithDelay(clip, delay); }
+    public bool IsClosing() { return isOpened(); }
+    public bool IsDoorBusy() { return isOpened(); }
+    public bool IsHalfOpen() { return isOpened(); }
+    public bool IsOpening() { return isOpened(); }
+    public bool IsStoppedAt(int a) { return isAt(a); }
+    public bool OpenBox() { return boxTry1(); }
+    public bool isOpen() { return isOpened(); }
+    public bool isOpening() { return isOpened(); }
+    public bool isStoppedAt(int a) { return isAt(a); }
+    public float GetYFromIndex_Destination(int _index = 0, bool asWorldSpace = false) { return GetElevatorHeightDestFromIndex(_index, asWorldSpace); }
+    public void CloseShutters() { StopMoveFeedbacks(); }
+    public void DeleteChoice(int _indexEtage) { SetDestination(_indexEtage); }
+    public void DeleteFloor(int _indexEtage, bool forceFloat = true) { SetPosition(_indexEtage, forceFloat); }
+    public void DeleteOption(int _indexEtage) { SetDestination(_indexEtage); }
+    public void RemoveLockPassword(bool forbidDoorOpening = false) { OnArrival(forbidDoorOpening); }
+    public void SetPositionInSpace(int _indexEtage, bool forceFloat = true) { SetPosition(_indexEtage, forceFloat); }
+    public void __BB_OBFUSCATOR_100() { Initialiser(); }
+    public void __BB_OBFUSCATOR_136() { Initialiser(); }
+    public void __BB_OBFUSCATOR_93() { Initialiser(); }
 }

@@ -43,4 +43,7 @@ public class Embarquement3D : MonoBehaviour
     {
         Instance.gameObject.SetActive(false);
     }
+
+    // Other names the callers use for the members above (obfuscated or variant names); each hands on to the member doing that work.
+    public static void __BB_OBFUSCATOR_6() { Display(); }
 }

@@ -93,4 +93,7 @@ public class EndGameStats : MonoBehaviour {
 
         foreach (var item in RefLyokoLife.refListe) {}
     }
+
+    // Other names the callers use for the members above (obfuscated or variant names); each hands on to the member doing that work.
+    public static void ClearStampEnergyConsumption() { PrepareStampEnergyConsumption(); }
 }

@@ -198,4 +198,15 @@ public class EnergieFournisseur
         eN.Recevoir(num, this.camp);
         ActionsF.terminal.AffEnergie();
     }
+
+    // Other names the callers use for the members above (obfuscated or variant names); each hands on to the member doing that work.
+    public bool AddTo(EnergieNeeder eN, int energyValue, bool energieTransfertAnim = false, bool forceTakingEnergy = false) { return SendTo(eN, energyValue, energieTransfertAnim, forceTakingEnergy); }
+    public bool RemoveTo(EnergieNeeder eN, int energyValue, bool energieTransfertAnim = false, bool forceTakingEnergy = false) { return SendTo(eN, energyValue, energieTransfertAnim, forceTakingEnergy); }
+    public bool __BB_OBFUSCATOR_11(int a) { return HasEnoughEnergy(a); }
+    public bool __BB_OBFUSCATOR_12(EnergieNeeder eN, int energyValue, bool energieTransfertAnim = false, bool forceTakingEnergy = false) { return SendTo(eN, energyValue, energieTransfertAnim, forceTakingEnergy); }
+    public bool __BB_OBFUSCATOR_14(EnergieNeeder eN, int energyValue, bool energieTransfertAnim = false, bool forceTakingEnergy = false) { return SendTo(eN, energyValue, energieTransfertAnim, forceTakingEnergy); }
+    public bool __BB_OBFUSCATOR_16(EnergieNeeder eN, int energyValue, bool energieTransfertAnim = false, bool forceTakingEnergy = false) { return SendTo(eN, energyValue, energieTransfertAnim, forceTakingEnergy); }
+    public void __BB_OBFUSCATOR_15(int a, string typeDepense) { GetBack(a, typeDepense); }
+    public void __BB_OBFUSCATOR_3(EnergieNeeder eN) { Appel_Energie(eN); }
+    public void __BB_OBFUSCATOR_4(int a, string typeDepense) { GetBack(a, typeDepense); }
 }

@@ -310,4 +310,13 @@ public class EnergieNeeder
             Tour.GetByUnivID(typeDepenseTOURID).TestPriseDeControle();
         }
     }
+
+    // Other names the callers use for the members above (obfuscated or variant names); each hands on to the member doing that work.
+    public void __BB_OBFUSCATOR_2(bool pourCampMineurs = true, bool pourCampMajeur = true) { RendreEnergie(pourCampMineurs, pourCampMajeur); }
+    public void __BB_OBFUSCATOR_20(bool pourCampMineurs = true, bool pourCampMajeur = true) { RendreEnergie(pourCampMineurs, pourCampMajeur); }
+    public void __BB_OBFUSCATOR_41(bool pourCampMineurs = true, bool pourCampMajeur = true) { RendreEnergie(pourCampMineurs, pourCampMajeur); }
+    public void __BB_OBFUSCATOR_42(bool pourCampMineurs = true, bool pourCampMajeur = true) { RendreEnergie(pourCampMineurs, pourCampMajeur); }
+    public void __BB_OBFUSCATOR_43(bool pourCampMineurs = true, bool pourCampMajeur = true) { RendreEnergie(pourCampMineurs, pourCampMajeur); }
+    public void __BB_OBFUSCATOR_44(bool pourCampMineurs = true, bool pourCampMajeur = true) { RendreEnergie(pourCampMineurs, pourCampMajeur); }
+    public void __BB_OBFUSCATOR_57(bool pourCampMineurs = true, bool pourCampMajeur = true) { RendreEnergie(pourCampMineurs, pourCampMajeur); }
 }

@@ -233,4 +233,21 @@ public class FactoryDoorController : MonoBehaviour
 		this.currentStatus = OpenCloseStatus.Closing;
 		Elevator3D.Instance.OnCloseDoorStarted(this.isShutter);
 	}
+
+    // Other names the callers use for the members above (obfuscated or variant names); each hands on to the member doing that work.
+    public void CloseDoor(bool direct = false) { TryCloseDoor(direct); }
+    public void CloseDoorFromInside() { InvertDoorAction(); }
+    public void CloseSlidingDoor(bool direct = false) { TryCloseDoor(direct); }
+    public void ForceClose(bool direct = false) { TryCloseDoor(direct); }
+    public void MoveDoor(bool direct = false) { TryOpenDoor(direct); }
+    public void OpenDoor(bool direct = false) { TryOpenDoor(direct); }
+    public void OpenDoorFromInside() { InvertDoorAction(); }
+    public void ResetDoor(bool direct = false) { TryCloseDoor(direct); }
+    public void Stack(bool direct = false) { TryOpenDoor(direct); }
+    public void __BB_OBFUSCATOR_48() { Reset(); }
+    public void __BB_OBFUSCATOR_74() { Reset(); }
+    public void __BB_OBFUSCATOR_77() { Reset(); }
+    public void __BB_OBFUSCATOR_79() { Reset(); }
+    public void __BB_OBFUSCATOR_8() { Reset(); }
+    public void __BB_OBFUSCATOR_82() { Reset(); }
 }

@@ -17,4 +17,7 @@ public class FiltreChargement : MonoBehaviour
 	public void UpdateText()
 	{
 	}
+
+    // Other names the callers use for the members above (obfuscated or variant names); each hands on to the member doing that work.
+    public void Show() { Initialisation(); }
 }

@@ -248,4 +248,7 @@ public class FlashbackManager
     // Sets a return delay of 60 seconds.
     ActionsF.rvlp.GestionRetour(false, 60f);
   }
+
+    // Other names the callers use for the members above (obfuscated or variant names); each hands on to the member doing that work.
+    public static void CallKag2() { CallKag(); }
 }

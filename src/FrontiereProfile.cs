@@ -169,4 +169,9 @@ public class FrontiereProfile
     }
 
     #endregion
+
+    // Other names the callers use for the members above (obfuscated or variant names); each hands on to the member doing that work.
+    public void __BB_OBFUSCATOR_44() { raz(); }
+    public void __BB_OBFUSCATOR_62() { raz(); }
+    public void __BB_OBFUSCATOR_92() { raz(); }
 }

@@ -245,4 +245,10 @@ public class Fx_Vmap : MonoBehaviour{
         }
     }
 
+    // Other names the callers use for the members above (obfuscated or variant names); each hands on to the member doing that work.
+    public static Fx_Vmap FxVzoneLg(FxType _fxType, UnityEngine.Vector3 _localCRD, Territoire _territoire, int _layerID, UnityEngine.GameObject otherParent = null) { return create(_fxType, _localCRD, _territoire, _layerID, otherParent); }
+    public static Fx_Vmap __BB_OBFUSCATOR_33(FxType _fxType, UnityEngine.Vector3 _localCRD, Territoire _territoire, int _layerID, UnityEngine.GameObject otherParent = null) { return create(_fxType, _localCRD, _territoire, _layerID, otherParent); }
+    public static Fx_Vmap __BB_OBFUSCATOR_35(FxType _fxType, UnityEngine.Vector3 _localCRD, Territoire _territoire, int _layerID, UnityEngine.GameObject otherParent = null) { return create(_fxType, _localCRD, _territoire, _layerID, otherParent); }
+    public static Fx_Vmap __BB_OBFUSCATOR_58(FxType _fxType, UnityEngine.Vector3 _localCRD, Territoire _territoire, int _layerID, UnityEngine.GameObject otherParent = null) { return create(_fxType, _localCRD, _territoire, _layerID, otherParent); }
+    public static Fx_Vmap __BB_OBFUSCATOR_60(FxType _fxType, UnityEngine.Vector3 _localCRD, Territoire _territoire, int _layerID, UnityEngine.GameObject otherParent = null) { return create(_fxType, _localCRD, _territoire, _layerID, otherParent); }
 }

@@ -127,4 +127,7 @@ public class GameSpeedControl : MonoBehaviour
 		Time.timeScale = Mathf.Floor(Time.timeScale * 10f) / 10f;
 		texfieldValue.text = Time.timeScale.ToString();
 	}
+
+    // Other names the callers use for the members above (obfuscated or variant names); each hands on to the member doing that work.
+    public static void RestoreSpeed() { ResetSpeed(); }
 }

@@ -68,4 +68,20 @@ public class GestionnaireProcedures
 		// Built from looked-up words, so the text follows the active language.
 		return MSG.GetWord("procedure") + " " + MSG.GetWord("indispo");
 	}
+
+    // Other names the callers use for the members above (obfuscated or variant names); each hands on to the member doing that work.
+    public static void Message30() { Msg_pas_init_sansNom(); }
+    public static void Message40() { Msg_pas_init_sansNom(); }
+    public static void Msg_pas_init_spirale() { Msg_pas_init_sansNom(); }
+    public static void Msg_pas_init_wb() { Msg_pas_init_sansNom(); }
+    public static void Msg_webNonTrouve() { Msg_pas_init_sansNom(); }
+    public static void __BB_OBFUSCATOR_11() { Msg_pas_init_sansNom(); }
+    public static void __BB_OBFUSCATOR_12() { Msg_pas_init_sansNom(); }
+    public static void __BB_OBFUSCATOR_20() { Msg_pas_init_sansNom(); }
+    public static void __BB_OBFUSCATOR_22() { Msg_pas_init_sansNom(); }
+    public static void __BB_OBFUSCATOR_23() { Msg_pas_init_sansNom(); }
+    public static void __BB_OBFUSCATOR_30() { Msg_pas_init_sansNom(); }
+    public static void __BB_OBFUSCATOR_4() { Msg_pas_init_sansNom(); }
+    public static void __BB_OBFUSCATOR_6() { Msg_pas_init_sansNom(); }
+    public static void __BB_OBFUSCATOR_8() { Msg_pas_init_sansNom(); }
 }

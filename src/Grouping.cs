@@ -100,4 +100,7 @@ public class Grouping : MonoBehaviour
     else
       lg.transform.localPosition = (Vector3) Vector2.zero;
   }
+
+    // Other names the callers use for the members above (obfuscated or variant names); each hands on to the member doing that work.
+    public static void __BB_OBFUSCATOR_55(LyokoGuide lgParent, LyokoGuide lg) { Grouper(lgParent, lg); }
 }

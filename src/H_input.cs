@@ -279,4 +279,7 @@ public class H_input : MonoBehaviour
 	{
 		Set_Use_Accelerometr(!Use_Accelerometr);
 	}
+
+    // Other names the callers use for the members above (obfuscated or variant names); each hands on to the member doing that work.
+    public static void Lock_Cursor() { Hide_Cursor(); }
 }

@@ -408,4 +408,7 @@ public class H_math : MonoBehaviour
         else if (Value > max)
             Value = max;
     }
+
+    // Other names the callers use for the members above (obfuscated or variant names); each hands on to the member doing that work.
+    public static void Clamp(ref float Value, float min, float max) { Limit(ref Value, min, max); }
 }

@@ -155,4 +155,19 @@ public class HoloManager : MonoBehaviour
         }
 
     }
+
+    // Other names the callers use for the members above (obfuscated or variant names); each hands on to the member doing that work.
+    public void __BB_OBFUSCATOR_1() { Initialiser(); }
+    public void __BB_OBFUSCATOR_10() { Initialiser(); }
+    public void __BB_OBFUSCATOR_102() { Initialiser(); }
+    public void __BB_OBFUSCATOR_107() { Initialiser(); }
+    public void __BB_OBFUSCATOR_122() { Initialiser(); }
+    public void __BB_OBFUSCATOR_15() { Initialiser(); }
+    public void __BB_OBFUSCATOR_18() { Initialiser(); }
+    public void __BB_OBFUSCATOR_19() { Initialiser(); }
+    public void __BB_OBFUSCATOR_22() { Initialiser(); }
+    public void __BB_OBFUSCATOR_28() { Initialiser(); }
+    public void __BB_OBFUSCATOR_38() { Initialiser(); }
+    public void __BB_OBFUSCATOR_53() { Initialiser(); }
+    public void __BB_OBFUSCATOR_99() { Initialiser(); }
 }

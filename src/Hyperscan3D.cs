@@ -741,4 +741,9 @@ public class Hyperscan3D : MonoBehaviour
 	/// before then throw.
 	/// </summary>
 	public static Hyperscan3D Instance;
+
+    // Other names the callers use for the members above (obfuscated or variant names); each hands on to the member doing that work.
+    public static void __BB_OBFUSCATOR_14() { Hide(); }
+    public static void __BB_OBFUSCATOR_34() { Hide(); }
+    public static void __BB_OBFUSCATOR_73() { Hide(); }
 }

@@ -538,4 +538,14 @@ public class InteractiveElement : MonoBehaviour
     public void __BB_OBFUSCATOR_100() { StartBase(); }
     public void __BB_OBFUSCATOR_108() { StartBase(); }
     public void __BB_OBFUSCATOR_127() { StartBase(); }
+
+    // Other names the callers use for the members above (obfuscated or variant names); each hands on to the member doing that work.
+    public void DoRepair() { TryRepair(); }
+    public void FixDamage() { TryRepair(); }
+    public void OnClosingDoor(bool direct) { Close(direct); }
+    public void OnOpeningClosingDoor(bool direct) { Close(direct); }
+    public void OnOpeningClosingDoor_Direct(bool direct) { Close(direct); }
+    public void OnOpeningDoor(bool direct) { Close(direct); }
+    public void Repair() { __BB_OBFUSCATOR_54(); }
+    public void StartRepair() { TryRepair(); }
 }

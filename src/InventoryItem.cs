@@ -173,4 +173,10 @@ public class InventoryItem : ScriptableObject
 		liste = null;
 		liste = Resources.LoadAll<InventoryItem>("Inventory/ScriptableObjects/");
 	}
+
+    // Other names the callers use for the members above (obfuscated or variant names); each hands on to the member doing that work.
+    public static InventoryItem GetItemByName(string _itemName) { return GetByName(_itemName); }
+    public static InventoryItem LookupByName(string _itemName) { return GetByName(_itemName); }
+    public static InventoryItem ResolveByName(string _itemName) { return GetByName(_itemName); }
+    public static InventoryItem SearchByName(string _itemName) { return GetByName(_itemName); }
 }

@@ -107,4 +107,14 @@ public class InventoryManager
 		}
 		return possessedItems.Contains(item);
 	}
+
+    // Other names the callers use for the members above (obfuscated or variant names); each hands on to the member doing that work.
+    public static InventoryItem FetchPossessedItem(int _id) { return GetPossessedItemFromID(_id); }
+    public static InventoryItem FindPossessedItemById(int _id) { return GetPossessedItemFromID(_id); }
+    public static InventoryItem LookupPossessedItem(int _id) { return GetPossessedItemFromID(_id); }
+    public static InventoryItem ResolvePossessedItem(int _id) { return GetPossessedItemFromID(_id); }
+    public static System.Collections.Generic.List<InventoryItem> ClonePossessedItems() { return GetPossessedItemList_COPY(); }
+    public static System.Collections.Generic.List<InventoryItem> CopyPossessedItems() { return GetPossessedItemList_COPY(); }
+    public static System.Collections.Generic.List<InventoryItem> DuplicatePossessedItems() { return GetPossessedItemList_COPY(); }
+    public static System.Collections.Generic.List<InventoryItem> GetPossessedItemsSnapshot() { return GetPossessedItemList_COPY(); }
 }

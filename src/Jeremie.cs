@@ -957,4 +957,7 @@ public class Jeremie : Camps
 			return;
 		}
 	}
+
+    // Other names the callers use for the members above (obfuscated or variant names); each hands on to the member doing that work.
+    public void __BB_OBFUSCATOR_48(int numTour = 0, bool immediat = false, TowerTypeAttack forcedAttaque = (TowerTypeAttack)0) { ActiverTour(numTour, immediat, forcedAttaque); }
 }

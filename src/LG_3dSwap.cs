@@ -108,4 +108,8 @@ public class LG_3dSwap : MonoBehaviour
             smr.shadowCastingMode = ss;
         }
     }
+
+    // Other names the callers use for the members above (obfuscated or variant names); each hands on to the member doing that work.
+    public UnityEngine.GameObject ApplyLyokoModel(string LGname, int costumeID = 4, int meshNum = 1, bool isEarth = false, RuntimeAnimatorController controller = null, bool isWireframe = false) { return SetLyokoModel(LGname, costumeID, meshNum, isEarth, controller, isWireframe); }
+    public UnityEngine.GameObject SwapLyokoModel(string LGname, int costumeID = 4, int meshNum = 1, bool isEarth = false, RuntimeAnimatorController controller = null, bool isWireframe = false) { return SetLyokoModel(LGname, costumeID, meshNum, isEarth, controller, isWireframe); }
 }

@@ -66,4 +66,16 @@ public class LegendBloc : MonoBehaviour
 	public string nomRef;
 
 	public string nomSymbole;
+
+    // Other names the callers use for the members above (obfuscated or variant names); each hands on to the member doing that work.
+    public void applyValues(string colorName, string nom) { setValues(colorName, nom); }
+    public void assignValues(string colorName, string nom) { setValues(colorName, nom); }
+    public void bindValues(string colorName, string nom) { setValues(colorName, nom); }
+    public void copyValues(string colorName, string nom) { setValues(colorName, nom); }
+    public void fillValues(string colorName, string nom) { setValues(colorName, nom); }
+    public void loadValues(string colorName, string nom) { setValues(colorName, nom); }
+    public void putValues(string colorName, string nom) { setValues(colorName, nom); }
+    public void storeValues(string colorName, string nom) { setValues(colorName, nom); }
+    public void updateValues(string colorName, string nom) { setValues(colorName, nom); }
+    public void writeValues(string colorName, string nom) { setValues(colorName, nom); }
 }

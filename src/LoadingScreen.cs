@@ -567,4 +567,8 @@ public class LoadingScreen : MonoBehaviour
 			Complete(type);
 		});
 	}
+
+    // Other names the callers use for the members above (obfuscated or variant names); each hands on to the member doing that work.
+    public void CallTransition(TransitionType type = (TransitionType)0, bool withXanaIcon = false) { Call(type, withXanaIcon); }
+    public void CallTransitionDirect(TransitionType type = (TransitionType)0, bool withXanaIcon = false) { Call(type, withXanaIcon); }
 }

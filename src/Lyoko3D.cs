@@ -126,4 +126,23 @@ public class Lyoko3D : MonoBehaviour
         // Restarts the wave from its first frame on layer 0 even if it is already playing.
         rebootSphere.GetComponent<Animator>().Play("rebootWaveSphericalOut", 0, 0);
     }
+
+    // Other names the callers use for the members above (obfuscated or variant names); each hands on to the member doing that work.
+    public void __BB_OBFUSCATOR_101() { UpdateStatus(); }
+    public void __BB_OBFUSCATOR_102() { UpdateStatus(); }
+    public void __BB_OBFUSCATOR_106() { UpdateStatus(); }
+    public void __BB_OBFUSCATOR_107() { UpdateStatus(); }
+    public void __BB_OBFUSCATOR_117() { UpdateStatus(); }
+    public void __BB_OBFUSCATOR_123() { UpdateStatus(); }
+    public void __BB_OBFUSCATOR_136() { UpdateStatus(); }
+    public void __BB_OBFUSCATOR_137() { UpdateStatus(); }
+    public void __BB_OBFUSCATOR_20() { UpdateStatus(); }
+    public void __BB_OBFUSCATOR_37() { UpdateStatus(); }
+    public void __BB_OBFUSCATOR_42() { UpdateStatus(); }
+    public void __BB_OBFUSCATOR_51() { UpdateStatus(); }
+    public void __BB_OBFUSCATOR_65() { UpdateStatus(); }
+    public void __BB_OBFUSCATOR_69() { UpdateStatus(); }
+    public void __BB_OBFUSCATOR_83() { UpdateStatus(); }
+    public void __BB_OBFUSCATOR_84() { UpdateStatus(); }
+    public void __BB_OBFUSCATOR_92() { UpdateStatus(); }
 }

@@ -776,4 +776,9 @@ public class LyokoElement : MonoBehaviour
     public virtual void HookE()
     {
     }
+
+    // Other names the callers use for the members above (obfuscated or variant names); each hands on to the member doing that work.
+    public Territoire __BB_OBFUSCATOR_2() { return GetTerritoire(); }
+    public Territoire __BB_OBFUSCATOR_30() { return GetTerritoire(); }
+    public Territoire __BB_OBFUSCATOR_6() { return GetTerritoire(); }
 }

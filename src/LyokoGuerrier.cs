@@ -2296,4 +2296,22 @@ public class LyokoGuerrier
         IFSCL.VarG.sissi.SetMissionAvailable(false);
         IFSCL.VarG.jim.SetMissionAvailable(false);
     }
+
+    // Other names the callers use for the members above (obfuscated or variant names); each hands on to the member doing that work.
+    public LyokoGuide GetLinkedGuide() { return GetGuide(); }
+    public LyokoGuide __BB_OBFUSCATOR_43() { return GetGuide(); }
+    public LyokoGuide findTheLyokoGuideCore() { return GetGuide(); }
+    public bool IsMissionData() { return IsMissionAvailable(); }
+    public bool IsReady() { return IsMissionAvailable(); }
+    public bool SetDevirtFlags(bool useCodeEarth = false, bool devirtManuelle = true, bool fromRVLP = false, bool forceLost = false) { return SetInDevirt(useCodeEarth, devirtManuelle, fromRVLP, forceLost); }
+    public bool __BB_OBFUSCATOR_32() { return IsInSkidbladnirOrNavskid(); }
+    public bool __BB_OBFUSCATOR_34(bool useCodeEarth = false, bool devirtManuelle = true, bool fromRVLP = false, bool forceLost = false) { return SetInDevirt(useCodeEarth, devirtManuelle, fromRVLP, forceLost); }
+    public static LyokoGuerrier __BB_OBFUSCATOR_39(string nomLG) { return GetByName(nomLG); }
+    public void SetObjectifDirect(RealObjectif _newObjectif = null, bool alternatif = false) { SetObjectif(_newObjectif, alternatif); }
+    public void SetObjectifFixed(RealObjectif _newObjectif = null, bool alternatif = false) { SetObjectif(_newObjectif, alternatif); }
+    public void SetObjectifFollow(RealObjectif _newObjectif = null, bool alternatif = false) { SetObjectif(_newObjectif, alternatif); }
+    public void SetObjectifImmediate(RealObjectif _newObjectif = null, bool alternatif = false) { SetObjectif(_newObjectif, alternatif); }
+    public void UpdateNucleusLyoko() { Jeremifier(); }
+    public void __BB_OBFUSCATOR_112() { GetOutScanList(); }
+    public void __BB_OBFUSCATOR_99(System.DateTime dt) { SetRevirtableTime(dt); }
 }

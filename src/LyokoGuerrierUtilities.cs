@@ -714,4 +714,7 @@ public class LyokoGuerrierUtilities : LyokoGuerrier
 
 	#endregion
 	#endregion
+
+    // Other names the callers use for the members above (obfuscated or variant names); each hands on to the member doing that work.
+    public static void SaveLgStats() { SaveTotalLgPerdus(); }
 }

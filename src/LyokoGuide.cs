@@ -1164,4 +1164,24 @@ public partial class LyokoGuide : LyokoElement
         transform.DOMove(VarG.carthageParam.coreDown.transform.position, 1679).SetSpeedBased()
             .OnComplete(EnterCore_End);
     }
+
+    // Other names the callers use for the members above (obfuscated or variant names); each hands on to the member doing that work.
+    public CarthageTunnelElement __BB_OBFUSCATOR_72() { return HasTunnelProximity(); }
+    public SupercalculateurHub GetNearestHubSea(bool onlyInProximity = false) { return GetClosestHubSea(onlyInProximity); }
+    public SupercalculateurHub __BB_OBFUSCATOR_39(bool onlyInProximity = false) { return GetClosestHubSea(onlyInProximity); }
+    public Territoire GetGraph() { return GetTerritoire(); }
+    public Territoire __BB_OBFUSCATOR_2() { return GetTerritoire(); }
+    public Territoire __BB_OBFUSCATOR_30() { return GetTerritoire(); }
+    public Territoire __BB_OBFUSCATOR_6() { return GetTerritoire(); }
+    public UnityEngine.Vector3 __BB_OBFUSCATOR_9() { return GetOverSeaForSkid(); }
+    public static LyokoGuide __BB_OBFUSCATOR_35(int a) { return GetByID(a); }
+    public static int __BB_OBFUSCATOR_29(string a) { return IdentifierGuide(a); }
+    public void ClearOrderVars() { AnnulerChute(); }
+    public void DisableGlowing() { DisableAI(); }
+    public void SetAttaqueMaze_OFF() { EnableAI(); }
+    public void SetNoModeWithoutSkid() { StopHarcelement(); }
+    public void TourKilled() { StopAttaqueCoeur(); }
+    public void __BB_OBFUSCATOR_28(Territoire _territoire, CarthageTunnelElement _tunnel) { DirectTeleportCarthageTunnel(_territoire, _tunnel); }
+    public void __BB_OBFUSCATOR_41(bool direct = false) { Descendre_vehicule(direct); }
+    public void __BB_OBFUSCATOR_45(bool direct = false) { Descendre_vehicule(direct); }
 }

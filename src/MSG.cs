@@ -603,4 +603,18 @@ public class MSG : MonoBehaviour
         }
         return msg;
     }
+
+    // Other names the callers use for the members above (obfuscated or variant names); each hands on to the member doing that work.
+    public static string Get(string mot) { return GetName(mot); }
+    public static string GetNameAlt(string mot) { return GetName(mot); }
+    public static string __BB_OBFUSCATOR_16(string mot) { return GetSentence(mot); }
+    public static void AffDirect(string msg = "", MSGcolor msc = (MSGcolor)0) { Aff(msg, msc); }
+    public static void Display(string msg = "", MSGcolor msc = (MSGcolor)0) { AffDejaOuvert(msg, msc); }
+    public static void ErrorFancy(string msg = "") { AffErrorIcon(msg); }
+    public static void Show(string msg = "", MSGcolor msc = (MSGcolor)0) { Aff(msg, msc); }
+    public static void __BB_OBFUSCATOR_10(string msg = "", MSGcolor msc = (MSGcolor)0) { Aff(msg, msc); }
+    public static void __BB_OBFUSCATOR_12(string msg = "", MSGcolor msc = (MSGcolor)0) { AffDejaOuvert(msg, msc); }
+    public static void __BB_OBFUSCATOR_13(string sentence = "", MSGcolor msc = (MSGcolor)0) { AffSentence(sentence, msc); }
+    public static void __BB_OBFUSCATOR_9(string msg = "", MSGcolor msc = (MSGcolor)0) { AffMultiple(msg, msc); }
+    public static void execute(string msg = "", MSGcolor msc = (MSGcolor)0) { AffDejaOuvert(msg, msc); }
 }

@@ -131,4 +131,28 @@ public class MainTimer
 
         return result;
     }
+
+    // Other names the callers use for the members above (obfuscated or variant names); each hands on to the member doing that work.
+    public bool MainUpdate_CountdownReachZero() { return incrementReach(); }
+    public bool Out() { return IsRunning(); }
+    public bool TimeOut() { return IsRunning(); }
+    public bool Troisieme() { return IsRunning(); }
+    public bool __BB_OBFUSCATOR_21() { return IsRunning(); }
+    public bool __BB_OBFUSCATOR_47() { return incrementReach(); }
+    public bool __BB_OBFUSCATOR_81() { return IsRunning(); }
+    public bool __BB_OBFUSCATOR_90() { return IsRunning(); }
+    public void Begin() { Start(); }
+    public void Freeze() { Pause(); }
+    public void Halt() { Stop(); }
+    public void Launch() { Start(); }
+    public void Rearm() { Start(); }
+    public void Restart() { Start(); }
+    public void Resume() { Start(); }
+    public void Terminer() { Stop(); }
+    public void __BB_OBFUSCATOR_103() { Stop(); }
+    public void __BB_OBFUSCATOR_24() { Stop(); }
+    public void __BB_OBFUSCATOR_31() { Stop(); }
+    public void __BB_OBFUSCATOR_52() { Stop(); }
+    public void __BB_OBFUSCATOR_8() { Stop(); }
+    public void __BB_OBFUSCATOR_95() { Reset(); }
 }

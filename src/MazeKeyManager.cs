@@ -263,4 +263,12 @@ public class MazeKeyManager : VirtualBuild
     public MazeKeyManager()
     {
     }
+
+    // Other names the callers use for the members above (obfuscated or variant names); each hands on to the member doing that work.
+    public MazeSpecialTile __BB_OBFUSCATOR_25(UnityEngine.Vector3 guidePosition) { return GetSpecialTile_IfClose(guidePosition); }
+    public MazeSpecialTile __BB_OBFUSCATOR_30(UnityEngine.Vector3 guidePosition) { return GetSpecialTile_IfClose(guidePosition); }
+    public MazeSpecialTile __BB_OBFUSCATOR_40(UnityEngine.Vector3 guidePosition) { return GetSpecialTile_IfClose(guidePosition); }
+    public MazeSpecialTile __BB_OBFUSCATOR_51(UnityEngine.Vector3 guidePosition) { return GetSpecialTile_IfClose(guidePosition); }
+    public MazeSpecialTile __BB_OBFUSCATOR_71(UnityEngine.Vector3 guidePosition) { return GetSpecialTile_IfClose(guidePosition); }
+    public MazeSpecialTile __BB_OBFUSCATOR_74(UnityEngine.Vector3 guidePosition) { return GetSpecialTile_IfClose(guidePosition); }
 }

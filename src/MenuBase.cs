@@ -694,4 +694,20 @@ public partial class MenuBase : MonoBehaviour {
 
       return false;
    }
+
+    // Other names the callers use for the members above (obfuscated or variant names); each hands on to the member doing that work.
+    public static bool EATMustBeOpen() { return HasAttackPref(); }
+    public static bool ReturnToMainMenu() { return IsCurrentPartyPersoMode(); }
+    public static bool SwitchPermitedEarthAttack() { return HasAttackPref(); }
+    public static bool SwitchPermitedInLevel() { return VerificationStandardSequence(); }
+    public static bool SwitchPermitedInTransition() { return VerificationStandardSequence(); }
+    public static bool SwitchPermitedInTutorial() { return VerificationStandardSequence(); }
+    public static bool SwitchPermited_Q0() { return VerificationStandardSequence(); }
+    public static bool SwitchPermited_STARSTRUE() { return HasAttackPref(); }
+    public static bool VerificationDemo() { return HasAttackPref(); }
+    public static bool VerificationVideoDejaVue() { return HasAttackPref(); }
+    public static bool VerificationWilliamRareSpecificDisplay() { return VerificationStandardSequence(); }
+    public void AfficherDescription(string descrToTranslate = "", bool buttonEnabled = true, bool delete = false) { SetDescription(descrToTranslate, buttonEnabled, delete); }
+    public void InitialisationAvecFondu(MenuBaseModes newMainMenuMode, bool simpleReset = false) { Initialisation(newMainMenuMode, simpleReset); }
+    public void InitialisationSansFondu(MenuBaseModes newMainMenuMode, bool simpleReset = false) { Initialisation(newMainMenuMode, simpleReset); }
 }

@@ -486,4 +486,8 @@ public class MenuBasePause : MenuBase
             SwitchInventoryToFullScreen(!fullscreenInventory);
         }
     }
+
+    // Other names the callers use for the members above (obfuscated or variant names); each hands on to the member doing that work.
+    public void ChangeMode_Base() { OnEscapeKey(); }
+    public void ChangeMode_InBlock() { OnEscapeKey(); }
 }

@@ -699,4 +699,7 @@ public class MiniCarte : MonoBehaviour {
     public virtual void __BB_OBFUSCATOR_88() { LateUpdateBase(); }
     public void __BB_OBFUSCATOR_11() { LateUpdateBase(); }
     public void __BB_OBFUSCATOR_22() { LateUpdateBase(); }
+
+    // Other names the callers use for the members above (obfuscated or variant names); each hands on to the member doing that work.
+    public void ResetDisparitionDelayed() { Appear(); }
 }

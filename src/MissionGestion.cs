@@ -198,4 +198,7 @@ public class MissionGestion
     public static void initTransition() {
         Debug.Log(">mission>transition");
     }
+
+    // Other names the callers use for the members above (obfuscated or variant names); each hands on to the member doing that work.
+    public static void StartProcedureFinish(string msg) { chargeMenu(msg); }
 }

@@ -389,4 +389,9 @@ public partial class OptimizationManager : MonoBehaviour
         }
     }
 
+    // Other names the callers use for the members above (obfuscated or variant names); each hands on to the member doing that work.
+    public void __BB_OBFUSCATOR_119() { ApplyQualityLevel(); }
+    public void __BB_OBFUSCATOR_39() { TurnLow(); }
+    public void __BB_OBFUSCATOR_52() { TurnLow(); }
+    public void __BB_OBFUSCATOR_55() { TurnVeryHigh(); }
 }

@@ -1089,4 +1089,28 @@ public class OverVehicle : Vehicle {
     }
   }
   #endregion
+
+    // Other names the callers use for the members above (obfuscated or variant names); each hands on to the member doing that work.
+    public LyokoGuide __BB_OBFUSCATOR_17() { return GetGuide(); }
+    public LyokoGuide __BB_OBFUSCATOR_28() { return GetGuide(); }
+    public LyokoGuide __BB_OBFUSCATOR_32() { return GetGuide(); }
+    public LyokoGuide __BB_OBFUSCATOR_39() { return GetGuide(); }
+    public LyokoGuide __BB_OBFUSCATOR_52() { return GetGuide(); }
+    public LyokoGuide __BB_OBFUSCATOR_72() { return GetGuide(); }
+    public VirtualBuildStatus __BB_OBFUSCATOR_29() { return GetStatus(); }
+    public static bool Is_VbBaby(string nomOV) { return IsOverV(nomOV); }
+    public static bool __BB_OBFUSCATOR_15(string nomOV) { return IsOverV(nomOV); }
+    public static bool __BB_OBFUSCATOR_50(string nomOV) { return IsOverV(nomOV); }
+    public static bool __BB_OBFUSCATOR_59(string nomOV) { return IsOverV(nomOV); }
+    public string __BB_OBFUSCATOR_2() { return GetTranslatedName(); }
+    public string __BB_OBFUSCATOR_48() { return GetTranslatedName(); }
+    public void DevirtualiserVehicle(bool isRvlpDemater) { DevirtualisationManuelle(isRvlpDemater); }
+    public void ForceDevirtualisation(bool isRvlpDemater) { DevirtualisationManuelle(isRvlpDemater); }
+    public void ResetVehicle(bool isRvlpDemater) { DevirtualisationManuelle(isRvlpDemater); }
+    public void __BB_OBFUSCATOR_0(string _nameToTranslate, VirtualBuildWindow _windowType, int _compilationHours, int _compilationMinutes = 0, bool _isOption = false) { GenerateBuildInfo(_nameToTranslate, _windowType, _compilationHours, _compilationMinutes, _isOption); }
+    public void __BB_OBFUSCATOR_14(LyokoGuerrier _newLG) { SetLGRef(_newLG); }
+    public void __BB_OBFUSCATOR_22(VirtualBuildStatus _status) { SetStatus(_status); }
+    public void __BB_OBFUSCATOR_34(string _nom) { SetNom(_nom); }
+    public void __BB_OBFUSCATOR_66(bool isRvlpDemater) { DevirtualisationManuelle(isRvlpDemater); }
+    public void __BB_OBFUSCATOR_69(VirtualBuildStatus _status) { SetStatus(_status); }
 }

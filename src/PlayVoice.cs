@@ -113,4 +113,7 @@ public class PlayVoice : MonoBehaviour
 	{
 		SubtitleManager.Display(_subtitleFileName, character, remove_LANGAGE);
 	}
+
+    // Other names the callers use for the members above (obfuscated or variant names); each hands on to the member doing that work.
+    public void __BB_OBFUSCATOR_8(CharacterBase characterBase, string _voiceFileName, bool withReverb) { CallVoice(characterBase, _voiceFileName, withReverb); }
 }

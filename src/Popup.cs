@@ -417,4 +417,21 @@ public class Popup : MonoBehaviour
         isAnimating = false;
     }
     #endregion
+
+    // Other names the callers use for the members above (obfuscated or variant names); each hands on to the member doing that work.
+    public void CancelPopup() { Cancel(); }
+    public void Close() { Hide(); }
+    public void CloseTheConfirmPopup() { Hide(); }
+    public void DisplayConfirm(TypePopup newTypePopup = (TypePopup)0, string overrideText = "") { Display(newTypePopup, overrideText); }
+    public void DisplayDescript(TypePopup newTypePopup = (TypePopup)0, string overrideText = "") { Display(newTypePopup, overrideText); }
+    public void DisplayError(TypePopup newTypePopup = (TypePopup)0, string overrideText = "") { Display(newTypePopup, overrideText); }
+    public void DisplayInGame(TypePopup newTypePopup = (TypePopup)0, string overrideText = "") { Display(newTypePopup, overrideText); }
+    public void DisplayInfo(TypePopup newTypePopup = (TypePopup)0, string overrideText = "") { Display(newTypePopup, overrideText); }
+    public void DisplayMessage(TypePopup newTypePopup = (TypePopup)0, string overrideText = "") { Display(newTypePopup, overrideText); }
+    public void DisplayOffer(TypePopup newTypePopup = (TypePopup)0, string overrideText = "") { Display(newTypePopup, overrideText); }
+    public void HideDescript() { Hide(); }
+    public void __BB_OBFUSCATOR_27(TypePopup newTypePopup = (TypePopup)0, string overrideText = "") { Display(newTypePopup, overrideText); }
+    public void __BB_OBFUSCATOR_54(TypePopup newTypePopup = (TypePopup)0, string overrideText = "") { Display(newTypePopup, overrideText); }
+    public void __BB_OBFUSCATOR_65(TypePopup newTypePopup = (TypePopup)0, string overrideText = "") { Display(newTypePopup, overrideText); }
+    public void __BB_OBFUSCATOR_82(TypePopup newTypePopup = (TypePopup)0, string overrideText = "") { Display(newTypePopup, overrideText); }
 }

@@ -181,4 +181,8 @@ public class PortraitPhoneLoc : MonoBehaviour
         GetComponent<Button>().enabled = false;
         animator.enabled = true;
     }
+
+    // Other names the callers use for the members above (obfuscated or variant names); each hands on to the member doing that work.
+    public void __BB_OBFUSCATOR_0() { OnClick(); }
+    public void __BB_OBFUSCATOR_10() { OnClick(); }
 }

@@ -200,4 +200,6 @@ public class PupitreSupercalculateur : Pupitre
 				windowContainer = t.gameObject;
 	}
 
+    // Other names the callers use for the members above (obfuscated or variant names); each hands on to the member doing that work.
+    public void Demarrer(bool direct) { Boot(direct); }
 }

@@ -98,4 +98,8 @@ public class RealGainOverlay : MonoBehaviour
 
         InteractiveElement.ForceKillCursor();
     }
+
+    // Other names the callers use for the members above (obfuscated or variant names); each hands on to the member doing that work.
+    public void __BB_OBFUSCATOR_76(InventoryItem item, UnityEngine.GameObject objectToDestroyIfTake = null) { DisplayInventoryObservation(item, objectToDestroyIfTake); }
+    public void __BB_OBFUSCATOR_87(InventoryItem item, UnityEngine.GameObject objectToDestroyIfTake = null) { DisplayInventoryObservation(item, objectToDestroyIfTake); }
 }

@@ -334,4 +334,9 @@ public class RealInteractivePanel : MonoBehaviour
     {
         eDisplay = _eDisplay;
     }
+
+    // Other names the callers use for the members above (obfuscated or variant names); each hands on to the member doing that work.
+    public void __BB_OBFUSCATOR_58(InteractivePanelActions[] listActions) { Display(listActions); }
+    public void __BB_OBFUSCATOR_60(InteractivePanelActions[] listActions) { Display(listActions); }
+    public void __BB_OBFUSCATOR_68(ElevatorDisplay _eDisplay) { LinkElevatorDisplay(_eDisplay); }
 }

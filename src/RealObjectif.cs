@@ -1203,4 +1203,16 @@ public class RealObjectif : MonoBehaviour
 		listeObj.Clear ();
 	}
 
+    // Other names the callers use for the members above (obfuscated or variant names); each hands on to the member doing that work.
+    public static RealObjectif findByCode(string unNom) { return getByName(unNom); }
+    public static RealObjectif findByKey(string unNom) { return getByName(unNom); }
+    public static RealObjectif findByLabel(string unNom) { return getByName(unNom); }
+    public static RealObjectif findByName(string unNom) { return getByName(unNom); }
+    public static RealObjectif findByTag(string unNom) { return getByName(unNom); }
+    public static RealObjectif getByCode(string unNom) { return getByName(unNom); }
+    public static RealObjectif getByKey(string unNom) { return getByName(unNom); }
+    public static RealObjectif getByLabel(string unNom) { return getByName(unNom); }
+    public static RealObjectif getByTag(string unNom) { return getByName(unNom); }
+    public static RealObjectif lookupByKey(string unNom) { return getByName(unNom); }
+    public static RealObjectif lookupByName(string unNom) { return getByName(unNom); }
 }

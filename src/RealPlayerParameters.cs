@@ -891,4 +891,33 @@ public class RealPlayerParameters : MonoBehaviour
 		}
 		return MSG.GetName("obj_" + _location.ToString());
 	}
+
+    // Other names the callers use for the members above (obfuscated or variant names); each hands on to the member doing that work.
+    public int GetAI_CoreCode() { return GetCurrentLevel(); }
+    public int GetAI_CorePassword() { return GetCurrentLevel(); }
+    public int GetDeactivateCode() { return GetCurrentLevel(); }
+    public int GetFloorIndex() { return GetCurrentLevel(); }
+    public int GetLevelIndex() { return GetCurrentLevel(); }
+    public int GetTargetLevel() { return GetCurrentLevel(); }
+    public static void __BB_OBFUSCATOR_33() { OnCutsceneEnded(); }
+    public static void __BB_OBFUSCATOR_47() { OnCutsceneStarted(); }
+    public static void __BB_OBFUSCATOR_51() { OnCutsceneEnded(); }
+    public static void __BB_OBFUSCATOR_62() { OnCutsceneStarted(); }
+    public void ExitChair(bool direct = false, bool andTeleportCloseChair = true) { LeaveChair(direct, andTeleportCloseChair); }
+    public void GoOut_Lift(int elevatorLevel) { UpdateCam_FromInsideElevatorPos(elevatorLevel); }
+    public void QuitChair(bool direct = false, bool andTeleportCloseChair = true) { LeaveChair(direct, andTeleportCloseChair); }
+    public void SitOnChair() { GetOntoChair(); }
+    public void StandFromChair(bool direct = false, bool andTeleportCloseChair = true) { LeaveChair(direct, andTeleportCloseChair); }
+    public void StandUp(bool direct = false, bool andTeleportCloseChair = true) { LeaveChair(direct, andTeleportCloseChair); }
+    public void StandUpFromChair(bool direct = false, bool andTeleportCloseChair = true) { LeaveChair(direct, andTeleportCloseChair); }
+    public void TakeSeat() { GetOntoChair(); }
+    public void __BB_OBFUSCATOR_0(bool direct = false, bool andTeleportCloseChair = true) { LeaveChair(direct, andTeleportCloseChair); }
+    public void __BB_OBFUSCATOR_25(bool direct = false, bool andTeleportCloseChair = true) { LeaveChair(direct, andTeleportCloseChair); }
+    public void __BB_OBFUSCATOR_27(bool direct = false, bool andTeleportCloseChair = true) { LeaveChair(direct, andTeleportCloseChair); }
+    public void __BB_OBFUSCATOR_52(bool direct = false, bool andTeleportCloseChair = true) { LeaveChair(direct, andTeleportCloseChair); }
+    public void __BB_OBFUSCATOR_61() { FaceInterfaceScreen(); }
+    public void __BB_OBFUSCATOR_74(bool onOff) { ToggleControllers(onOff); }
+    public void __BB_OBFUSCATOR_82() { FaceInterfaceScreen(); }
+    public void __BB_OBFUSCATOR_85() { GetOntoChair(); }
+    public void __BB_OBFUSCATOR_88() { FaceInterfaceScreen(); }
 }

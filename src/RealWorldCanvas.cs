@@ -1012,4 +1012,19 @@ public class RealWorldCanvas : MonoBehaviour
         realGainOverlay.__BB_OBFUSCATOR_87(item, objectToDestroyIfTake);
     }
 
+    // Other names the callers use for the members above (obfuscated or variant names); each hands on to the member doing that work.
+    public void ClosePopup() { CallIndispoPopup(); }
+    public void OpenInteractivePanel(UnityEngine.Transform t, InteractivePanelActions[] actions, ElevatorDisplay _eDisplay = null) { DisplayInteractivePanel(t, actions, _eDisplay); }
+    public void PresentInteractivePanel(UnityEngine.Transform t, InteractivePanelActions[] actions, ElevatorDisplay _eDisplay = null) { DisplayInteractivePanel(t, actions, _eDisplay); }
+    public void RefreshPopup() { CallIndispoPopup(); }
+    public void SetLightMode(bool onOff) { SetVisible(onOff); }
+    public void ShowActionPanel(UnityEngine.Transform t, InteractivePanelActions[] actions, ElevatorDisplay _eDisplay = null) { DisplayInteractivePanel(t, actions, _eDisplay); }
+    public void ShowDigicodePanel(UnityEngine.Transform t, InteractivePanelActions[] actions, ElevatorDisplay _eDisplay = null) { DisplayInteractivePanel(t, actions, _eDisplay); }
+    public void ShowElevatorPanel(UnityEngine.Transform t, InteractivePanelActions[] actions, ElevatorDisplay _eDisplay = null) { DisplayInteractivePanel(t, actions, _eDisplay); }
+    public void ShowFuturePopup() { CallIndispoPopup(); }
+    public void ShowInteractivePanel(UnityEngine.Transform t, InteractivePanelActions[] actions, ElevatorDisplay _eDisplay = null) { DisplayInteractivePanel(t, actions, _eDisplay); }
+    public void ShowUnavailablePopup() { CallIndispoPopup(); }
+    public void ShowWallpaper(bool onOff) { SetVisible(onOff); }
+    public void __BB_OBFUSCATOR_27() { CallIndispoPopup(); }
+    public void __BB_OBFUSCATOR_38() { CallIndispoPopup(); }
 }

@@ -1139,4 +1139,7 @@ public class RealWorldStage : MonoBehaviour
         RealPlayerParameters.instance.ToggleControllers(onOff);
         RealPlayerParameters.instance.FaceInterfaceScreen();
     }
+
+    // Other names the callers use for the members above (obfuscated or variant names); each hands on to the member doing that work.
+    public void Reinitialiser() { Initialisation(); }
 }

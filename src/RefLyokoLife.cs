@@ -280,4 +280,6 @@ public class RefLyokoLife : ScriptableObject
         return null;
     }
 
+    // Other names the callers use for the members above (obfuscated or variant names); each hands on to the member doing that work.
+    public static RefLyokoLife __BB_OBFUSCATOR_35(string NOM) { return Get(NOM); }
 }

@@ -217,4 +217,39 @@ public partial class ReplikaMap3D : MonoBehaviour
         Debug.Log("Closest Hub from crd '" + _crd + "' found as being '" + closestHub.nom + "'");
         StartCoroutine(CalculRoute(closestHub));
     }
+
+    // Other names the callers use for the members above (obfuscated or variant names); each hands on to the member doing that work.
+    public static void __BB_OBFUSCATOR_130() { Hide(); }
+    public static void __BB_OBFUSCATOR_2() { Display(); }
+    public static void __BB_OBFUSCATOR_31() { Hide(); }
+    public static void __BB_OBFUSCATOR_38() { Display(); }
+    public static void __BB_OBFUSCATOR_4() { CheckVisibility(); }
+    public static void __BB_OBFUSCATOR_40() { CheckVisibility(); }
+    public static void __BB_OBFUSCATOR_73() { CheckVisibility(); }
+    public static void __BB_OBFUSCATOR_82() { Hide(); }
+    public static void __BB_OBFUSCATOR_87() { CheckVisibility(); }
+    public static void __BB_OBFUSCATOR_98() { Hide(); }
+    public void __BB_OBFUSCATOR_106() { OnExitObject_FromActions(); }
+    public void __BB_OBFUSCATOR_11(Supercalculateur _sc) { CalculRoute(_sc); }
+    public void __BB_OBFUSCATOR_113(bool direct) { ClearRoute(direct); }
+    public void __BB_OBFUSCATOR_132(UnityEngine.GameObject gb) { OnSelectObject_FromActions(gb); }
+    public void __BB_OBFUSCATOR_138(bool direct) { ClearRoute(direct); }
+    public void __BB_OBFUSCATOR_141() { MoveSkidThroughHub(); }
+    public void __BB_OBFUSCATOR_142() { OnExitObject_FromActions(); }
+    public void __BB_OBFUSCATOR_143() { MoveSkidThroughHub(); }
+    public void __BB_OBFUSCATOR_145(bool direct) { ClearRoute(direct); }
+    public void __BB_OBFUSCATOR_17(UnityEngine.GameObject gb) { OnSelectObject_FromActions(gb); }
+    public void __BB_OBFUSCATOR_21(UnityEngine.GameObject gb) { OnOverObject_FromActions(gb); }
+    public void __BB_OBFUSCATOR_23() { MoveSkidThroughHub(); }
+    public void __BB_OBFUSCATOR_24(bool direct) { ClearRoute(direct); }
+    public void __BB_OBFUSCATOR_36() { OnExitObject_FromActions(); }
+    public void __BB_OBFUSCATOR_58(bool direct) { ClearRoute(direct); }
+    public void __BB_OBFUSCATOR_62(Supercalculateur _sc) { CalculRoute(_sc); }
+    public void __BB_OBFUSCATOR_68(Supercalculateur _sc) { CalculRoute(_sc); }
+    public void __BB_OBFUSCATOR_69() { MoveSkidThroughHub(); }
+    public void __BB_OBFUSCATOR_7(Supercalculateur _sc) { CalculRoute(_sc); }
+    public void __BB_OBFUSCATOR_8() { OnExitObject_FromActions(); }
+    public void __BB_OBFUSCATOR_85(bool direct) { ClearRoute(direct); }
+    public void __BB_OBFUSCATOR_9() { OnExitObject_FromActions(); }
+    public void __BB_OBFUSCATOR_90(Supercalculateur _sc) { CalculRoute(_sc); }
 }

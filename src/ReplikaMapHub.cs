@@ -103,4 +103,15 @@ public class ReplikaMapHub : LyokoElement
 		}
 		return null;
 	}
+
+    // Other names the callers use for the members above (obfuscated or variant names); each hands on to the member doing that work.
+    public static ReplikaMapHub __BB_OBFUSCATOR_21(SupercalculateurHub _sh) { return GetRmHub_Object(_sh); }
+    public static ReplikaMapHub __BB_OBFUSCATOR_53(SupercalculateurHub _sh) { return GetRmHub_Object(_sh); }
+    public static ReplikaMapHub __BB_OBFUSCATOR_79(SupercalculateurHub _sh) { return GetRmHub_Object(_sh); }
+    public static ReplikaMapHub __BB_OBFUSCATOR_89(SupercalculateurHub _sh) { return GetRmHub_Object(_sh); }
+    public static UnityEngine.GameObject __BB_OBFUSCATOR_56(SupercalculateurHub _sh) { return Get3D_Object(_sh); }
+    public static UnityEngine.GameObject __BB_OBFUSCATOR_67(SupercalculateurHub _sh) { return Get3D_Object(_sh); }
+    public static UnityEngine.GameObject __BB_OBFUSCATOR_87(SupercalculateurHub _sh) { return Get3D_Object(_sh); }
+    public void __BB_OBFUSCATOR_43() { OnSkidArrivesToHub(); }
+    public void __BB_OBFUSCATOR_68() { OnSkidArrivesToHub(); }
 }

@@ -43,4 +43,10 @@ public class ReplikaMapWorld : LyokoElement
         base.OnMouseExitRaycast();
         ActionsF.replikaMap.OnExitObject();
     }
+
+    // Other names the callers use for the members above (obfuscated or variant names); each hands on to the member doing that work.
+    public static UnityEngine.GameObject __BB_OBFUSCATOR_14(Supercalculateur _sc) { return Get3D_Object(_sc); }
+    public static UnityEngine.GameObject __BB_OBFUSCATOR_15(Supercalculateur _sc) { return Get3D_Object(_sc); }
+    public static UnityEngine.GameObject __BB_OBFUSCATOR_24(Supercalculateur _sc) { return Get3D_Object(_sc); }
+    public static UnityEngine.GameObject __BB_OBFUSCATOR_25(Supercalculateur _sc) { return Get3D_Object(_sc); }
 }

@@ -492,4 +492,10 @@ public class Scanner
     public bool IsWorkingAndAvailable(){
         return this.etat == 0 && this.puissance == 0 && this.id_int == "" && this.branchement;
     }
+
+    // Other names the callers use for the members above (obfuscated or variant names); each hands on to the member doing that work.
+    public static Scanner __BB_OBFUSCATOR_13(string nameLG) { return GetScannerByName(nameLG); }
+    public static Scanner __BB_OBFUSCATOR_9(string nameLG) { return GetScannerByName(nameLG); }
+    public void __BB_OBFUSCATOR_0(bool sansMESSAGE = false, bool delayOpening = false) { Brancher(sansMESSAGE, delayOpening); }
+    public void __BB_OBFUSCATOR_10(bool sansMESSAGE = false, bool delayOpening = false) { Brancher(sansMESSAGE, delayOpening); }
 }

@@ -112,4 +112,16 @@ public class ScannerObject : MonoBehaviour
 	{
 		liste.Clear();
 	}
+
+    // Other names the callers use for the members above (obfuscated or variant names); each hands on to the member doing that work.
+    public void __BB_OBFUSCATOR_109(bool direct = false) { UpdateJauges(direct); }
+    public void __BB_OBFUSCATOR_22(bool direct = false) { UpdateJauges(direct); }
+    public void __BB_OBFUSCATOR_28(int _id) { SetMatchingScanner(_id); }
+    public void __BB_OBFUSCATOR_31(bool direct = false) { UpdateJauges(direct); }
+    public void __BB_OBFUSCATOR_49(bool direct = false) { UpdateJauges(direct); }
+    public void __BB_OBFUSCATOR_57(bool direct = false) { UpdateJauges(direct); }
+    public void __BB_OBFUSCATOR_64(int _id) { SetMatchingScanner(_id); }
+    public void __BB_OBFUSCATOR_79(bool direct = false) { UpdateJauges(direct); }
+    public void __BB_OBFUSCATOR_92(int _id) { SetMatchingScanner(_id); }
+    public void __BB_OBFUSCATOR_94(int _id) { SetMatchingScanner(_id); }
 }

@@ -189,4 +189,9 @@ public class SkidModelManager : MonoBehaviour
 			}
 		}
 	}
+
+    // Other names the callers use for the members above (obfuscated or variant names); each hands on to the member doing that work.
+    public static void __BB_OBFUSCATOR_34() { UpdateAllModels(); }
+    public static void __BB_OBFUSCATOR_8() { UpdateAllModels(); }
+    public static void __BB_OBFUSCATOR_9() { UpdateAllModels(); }
 }

@@ -745,4 +745,8 @@ public partial class Skidbladnir : SeaVehicle
 	public bool IsCompletingTransition;
 
 	public bool TEMP_enabledTurboHelix;
+
+    // Other names the callers use for the members above (obfuscated or variant names); each hands on to the member doing that work.
+    public LyokoGuide __BB_OBFUSCATOR_34() { return GetGuide(); }
+    public void __BB_OBFUSCATOR_22() { UpdateArmsAndAxis_LockStatus(); }
 }

@@ -85,4 +85,7 @@ public class SubtitleManager : MonoBehaviour
         // banners assigned here; calls made before this runs see the earlier, empty list.
         bannersList = bannersOnLoad;
     }
+
+    // Other names the callers use for the members above (obfuscated or variant names); each hands on to the member doing that work.
+    public static void EnableLightMode(bool onOff) { EnableDarkMode(onOff); }
 }

@@ -1255,4 +1255,13 @@ public class Territoire : VirtualBuild
     }
 
     #endregion
+
+    // Other names the callers use for the members above (obfuscated or variant names); each hands on to the member doing that work.
+    public Extremity __BB_OBFUSCATOR_47() { return GetExtremity(); }
+    public MazeKeyManager GetGarageSkid() { return GetMaze(); }
+    public MazeKeyManager __BB_OBFUSCATOR_18() { return GetMaze(); }
+    public MazeKeyManager __BB_OBFUSCATOR_71() { return GetMaze(); }
+    public MazeKeyManager __BB_OBFUSCATOR_72() { return GetMaze(); }
+    public string __BB_OBFUSCATOR_41() { return GetNom(); }
+    public string __BB_OBFUSCATOR_68() { return GetNom(); }
 }

@@ -976,4 +976,10 @@ public class Toile : MonoBehaviour
     {
     }
     #endregion
+
+    // Other names the callers use for the members above (obfuscated or variant names); each hands on to the member doing that work.
+    public void __BB_OBFUSCATOR_11() { PlayTakingRoute(); }
+    public void __BB_OBFUSCATOR_2() { PlayTakingRoute(); }
+    public void __BB_OBFUSCATOR_28() { PlayTakingRoute(); }
+    public void __BB_OBFUSCATOR_4() { PlayTakingRoute(); }
 }

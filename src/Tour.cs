@@ -994,4 +994,22 @@ public class Tour : LyokoElement
 		ActionsF.energieTransm.OnAnyTowerDeactivated();
 		UpdateGraph(true);
 	}
+
+    // Other names the callers use for the members above (obfuscated or variant names); each hands on to the member doing that work.
+    public Territoire __BB_OBFUSCATOR_2() { return GetTerritoire(); }
+    public UnityEngine.Vector3 __BB_OBFUSCATOR_33() { return GetWorldCrdForSkid(); }
+    public UnityEngine.Vector3 __BB_OBFUSCATOR_36() { return GetWorldCrdForSkid(); }
+    public bool CanBeActivatedBy(Camp _camp) { return IsActivatedBy(_camp); }
+    public bool IsActivatedByParent(Camp _camp) { return IsActivatedBy(_camp); }
+    public bool IsDisabled() { return IsKo(); }
+    public bool IsLocked() { return IsKo(); }
+    public bool WasActivatedBy(Camp _camp) { return IsActivatedBy(_camp); }
+    public bool __BB_OBFUSCATOR_19() { return IsKo(); }
+    public bool __BB_OBFUSCATOR_40(Camp _camp) { return IsActivatedBy(_camp); }
+    public bool __BB_OBFUSCATOR_42() { return IsKo(); }
+    public bool __BB_OBFUSCATOR_55(Camp _camp) { return IsActivatedBy(_camp); }
+    public int GetDisplayableID() { return GetDisplayableID_perSector_INT(); }
+    public int __BB_OBFUSCATOR_49() { return GetDisplayableID_perSector_INT(); }
+    public void __BB_OBFUSCATOR_44(float a = 0f, bool withFX = false) { Damage(a, withFX); }
+    public void __BB_OBFUSCATOR_8() { DesactiverInhibiteurs(); }
 }

@@ -171,4 +171,7 @@ public class TowerInterior3D : MonoBehaviour
     {
         TowerInterior3D.instance.gameObject.SetActive(value: true);
     }
+
+    // Other names the callers use for the members above (obfuscated or variant names); each hands on to the member doing that work.
+    public static void __BB_OBFUSCATOR_3(bool reussite = true) { Action_codeTerre(reussite); }
 }

@@ -80,4 +80,26 @@ public class TutorialPanel : MonoBehaviour
         Invoke("Kill", 1f);
         beingKilled = true;
     }
+
+    // Other names the callers use for the members above (obfuscated or variant names); each hands on to the member doing that work.
+    public static void __BB_OBFUSCATOR_11(ReadmeCat cat) { Create(cat); }
+    public static void __BB_OBFUSCATOR_116(ReadmeCat cat) { Create(cat); }
+    public static void __BB_OBFUSCATOR_127(ReadmeCat cat) { Create(cat); }
+    public static void __BB_OBFUSCATOR_44(ReadmeCat cat) { Create(cat); }
+    public static void __BB_OBFUSCATOR_62(ReadmeCat cat) { Create(cat); }
+    public static void __BB_OBFUSCATOR_7(ReadmeCat cat) { Create(cat); }
+    public static void __BB_OBFUSCATOR_92(ReadmeCat cat) { Create(cat); }
+    public void __BB_OBFUSCATOR_111() { UpdateF(); }
+    public void __BB_OBFUSCATOR_112() { Kill(); }
+    public void __BB_OBFUSCATOR_121() { Kill(); }
+    public void __BB_OBFUSCATOR_13() { UpdateF(); }
+    public void __BB_OBFUSCATOR_131() { UpdateF(); }
+    public void __BB_OBFUSCATOR_132() { Kill(); }
+    public void __BB_OBFUSCATOR_16() { Kill(); }
+    public void __BB_OBFUSCATOR_19() { UpdateF(); }
+    public void __BB_OBFUSCATOR_2() { Kill(); }
+    public void __BB_OBFUSCATOR_23() { Kill(); }
+    public void __BB_OBFUSCATOR_42() { UpdateF(); }
+    public void __BB_OBFUSCATOR_73() { UpdateF(); }
+    public void __BB_OBFUSCATOR_98() { Kill(); }
 }

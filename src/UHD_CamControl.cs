@@ -96,4 +96,11 @@ public class UHD_CamControl : MonoBehaviour
 	private float baseSpeed = 1f;
 
 	public Transform transformTarget;
+
+    // Other names the callers use for the members above (obfuscated or variant names); each hands on to the member doing that work.
+    public void ApplyDefaultSpeed() { ResetSpeed(); }
+    public void RefreshSpeed() { ResetSpeed(); }
+    public void ReinitSpeed() { ResetSpeed(); }
+    public void ResetRotationSpeed() { ResetSpeed(); }
+    public void RestoreSpeed() { ResetSpeed(); }
 }

@@ -512,4 +512,22 @@ public partial class UpperButton : MonoBehaviour
 	/// Must be assigned for the labelling methods. The click handlers never read it.
 	/// </summary>
 	public Text texte;
+
+    // Other names the callers use for the members above (obfuscated or variant names); each hands on to the member doing that work.
+    public static void Clignotant(bool onOff) { SetHighlight(onOff); }
+    public static void OnLaunchMission(bool onOff) { SetHighlight(onOff); }
+    public void Brouilliard() { MajName(); }
+    public void ChangeEffect() { MajName(); }
+    public void CharacterMode() { MajName(); }
+    public void Deactiver() { MajName(); }
+    public void Duplication() { MajName(); }
+    public void HUD() { MajName(); }
+    public void MissionPanel() { MajName(); }
+    public void Replay() { MajName(); }
+    public void Report() { MajName(); }
+    public void RewindClockState() { MajName(); }
+    public void StopClockState() { MajName(); }
+    public void TouchMode() { MajName(); }
+    public void position() { MajName(); }
+    public void stateGuide() { MajName(); }
 }

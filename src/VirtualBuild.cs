@@ -315,4 +315,23 @@ public class VirtualBuild : MonoBehaviour
 		// SetupReadyTimes runs.
 		VirtualBuild.buildsCalled.Add(this);
 	}
+
+    // Other names the callers use for the members above (obfuscated or variant names); each hands on to the member doing that work.
+    public static bool IsGarageSkid_In_TheListVirtual() { return NeedSkidWindow(); }
+    public static bool IsTerritoireBuild_In_TheListVirtual() { return NeedLyokoWindow(); }
+    public static bool NeedVerification() { return AreAllBuildFinished(); }
+    public static bool __BB_OBFUSCATOR_1() { return NeedLyokoWindow(); }
+    public static bool __BB_OBFUSCATOR_32() { return NeedSkidWindow(); }
+    public static bool __BB_OBFUSCATOR_37() { return NeedLyokoWindow(); }
+    public static bool __BB_OBFUSCATOR_52() { return NeedSkidWindow(); }
+    public static bool __BB_OBFUSCATOR_64() { return NeedSkidWindow(); }
+    public static bool __BB_OBFUSCATOR_7() { return NeedSkidWindow(); }
+    public static bool __BB_OBFUSCATOR_76() { return NeedLyokoWindow(); }
+    public static void SwitchIfEnableCount(bool razInCreation = false) { RAZ_AllVb(razInCreation); }
+    public static void SwitchOverAllCount(bool razInCreation = false) { RAZ_AllVb(razInCreation); }
+    public string __BB_OBFUSCATOR_14() { return GetTranslatedName(); }
+    public string __BB_OBFUSCATOR_18() { return GetTranslatedName(); }
+    public string __BB_OBFUSCATOR_2() { return GetTranslatedName(); }
+    public string __BB_OBFUSCATOR_30() { return GetNom(); }
+    public string __BB_OBFUSCATOR_48() { return GetTranslatedName(); }
 }

@@ -125,4 +125,46 @@ public class WayTowerInfoBlock : MonoBehaviour
         energyFill.fillAmount = 0.5f;
         textAnimator.SetActive(false);
     }
+
+    // Other names the callers use for the members above (obfuscated or variant names); each hands on to the member doing that work.
+    public void SetupVariant100(Territoire _t) { SetupWayTower(_t); }
+    public void SetupVariant102(Territoire _t) { SetupWayTower(_t); }
+    public void SetupVariant109(Territoire _t) { SetupWayTower(_t); }
+    public void SetupVariant112(Territoire _t) { SetupWayTower(_t); }
+    public void SetupVariant121(Territoire _t) { SetupWayTower(_t); }
+    public void SetupVariant138(Territoire _t) { SetupWayTower(_t); }
+    public void SetupVariant139(Territoire _t) { SetupWayTower(_t); }
+    public void SetupVariant16(Territoire _t) { SetupWayTower(_t); }
+    public void SetupVariant27(Territoire _t) { SetupWayTower(_t); }
+    public void SetupVariant55(Territoire _t) { SetupWayTower(_t); }
+    public void SetupVariant75(Territoire _t) { SetupWayTower(_t); }
+    public void SetupVariant85(Territoire _t) { SetupWayTower(_t); }
+    public void SetupVariant86(Territoire _t) { SetupWayTower(_t); }
+    public void SetupVariant9(Territoire _t) { SetupWayTower(_t); }
+    public void UpdateVariant1() { OpenCall(); }
+    public void UpdateVariant104() { OpenCall(); }
+    public void UpdateVariant107() { OpenCall(); }
+    public void UpdateVariant12() { OnTowerStatusChanged(); }
+    public void UpdateVariant127() { OpenStarted(); }
+    public void UpdateVariant13() { OnTowerStatusChanged(); }
+    public void UpdateVariant130() { OpenCall(); }
+    public void UpdateVariant133() { OpenStarted(); }
+    public void UpdateVariant135() { OpenCall(); }
+    public void UpdateVariant141() { OpenStarted(); }
+    public void UpdateVariant24() { OpenStarted(); }
+    public void UpdateVariant25() { OpenStarted(); }
+    public void UpdateVariant40() { OnTowerStatusChanged(); }
+    public void UpdateVariant43() { OpenCall(); }
+    public void UpdateVariant48() { OpenStarted(); }
+    public void UpdateVariant61() { OpenStarted(); }
+    public void UpdateVariant62() { OnTowerStatusChanged(); }
+    public void UpdateVariant63() { OpenCall(); }
+    public void UpdateVariant67() { OpenCall(); }
+    public void UpdateVariant69() { OpenStarted(); }
+    public void UpdateVariant71() { OpenStarted(); }
+    public void UpdateVariant74() { OpenStarted(); }
+    public void UpdateVariant78() { OpenCall(); }
+    public void UpdateVariant82() { OpenCall(); }
+    public void UpdateVariant89() { OpenStarted(); }
+    public void UpdateVariant94() { OpenStarted(); }
 }

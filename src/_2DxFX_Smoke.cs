@@ -800,4 +800,9 @@ public partial class _2dxFX_Smoke : MonoBehaviour
             }
         }
     }
+
+    // Other names the callers use for the members above (obfuscated or variant names); each hands on to the member doing that work.
+    public void ProcessMaterial() { RefreshMaterial(); }
+    public void ResetMaterialState() { RefreshMaterial(); }
+    public void UpdateMaterialState() { RefreshMaterial(); }
 }

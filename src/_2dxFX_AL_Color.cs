@@ -628,4 +628,10 @@ public partial class _2dxFX_AL_Color : MonoBehaviour
 			CanvasImage.material.SetColor("2DxFX/Standard/Noise", _Color);
 		}
 	}
+
+    // Other names the callers use for the members above (obfuscated or variant names); each hands on to the member doing that work.
+    public void __BB_OBFUSCATOR_19() { UpdateMaterial(); }
+    public void __BB_OBFUSCATOR_67() { UpdateMaterial(); }
+    public void __BB_OBFUSCATOR_79() { UpdateMaterial(); }
+    public void __BB_OBFUSCATOR_89() { UpdateMaterial(); }
 }

@@ -791,4 +791,8 @@ public partial class _2dxFX_AL_DesintegrationFX : MonoBehaviour {
         }
     }
 
+    // Other names the callers use for the members above (obfuscated or variant names); each hands on to the member doing that work.
+    public void RefreshShader() { UpdateMaterial(); }
+    public void ResetMaterial() { UpdateMaterial(); }
+    public void RestoreMaterial() { UpdateMaterial(); }
 }

@@ -616,4 +616,6 @@ if(GetComponent<UnityEngine.UI.Image>()==true){CanvasImage = gameObject.GetCompo
     }//public void BugFix02()
 #endregion
     
+    // Other names the callers use for the members above (obfuscated or variant names); each hands on to the member doing that work.
+    public void Update05() { UpdateEffect(); }
 }//_2dxFX_AL_GrayScale

@@ -503,4 +503,7 @@ public partial class _2dxFX_AL_Jelly : MonoBehaviour
     {
         ShaderChange = 0;
     }
+
+    // Other names the callers use for the members above (obfuscated or variant names); each hands on to the member doing that work.
+    public void RefreshEffect() { UpdateJellyMaterial(); }
 }

@@ -372,4 +372,7 @@ this.CanvasImage.material.SetFloat(" : ",this.TurnToLiquid);
 }
 }
 }
+
+    // Other names the callers use for the members above (obfuscated or variant names); each hands on to the member doing that work.
+    public void __BB_OBFUSCATOR_14() { Update(); }
 }

@@ -703,4 +703,9 @@ public partial class _2dxFX_AL_WoodFX : MonoBehaviour
             }
         }
     }
+
+    // Other names the callers use for the members above (obfuscated or variant names); each hands on to the member doing that work.
+    public UnityEngine.Material _Alpha { get { return defaultMaterial; } set { defaultMaterial = value; } }
+    public void __BB_OBFUSCATOR_21() { Update(); }
+    public void __BB_OBFUSCATOR_24() { Update(); }
 }

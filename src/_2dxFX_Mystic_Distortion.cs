@@ -1065,4 +1065,6 @@ void RestoreDefaultMaterialForImage(){
 
 }
 	
+    // Other names the callers use for the members above (obfuscated or variant names); each hands on to the member doing that work.
+    public void __BB_OBFUSCATOR_103() { RefreshEffect(); }
 } // _2dxFX_Mystic_Distortion

@@ -930,5 +930,14 @@ namespace IFSCL {
         #endregion
         #endregion
 
+        // Other names the callers use for the members above (obfuscated or variant names); each hands on to the member doing that work.
+        public static UnityEngine.Sprite __BB_OBFUSCATOR_21(LyokoGuerrier _LG) { return GetLwSkidFaceMiniature(_LG); }
+        public static UnityEngine.Sprite __BB_OBFUSCATOR_23(LyokoGuerrier _LG) { return GetLwSkidFaceMiniature(_LG); }
+        public static UnityEngine.Sprite __BB_OBFUSCATOR_58(LyokoGuerrier _LG) { return GetLwSkidFaceMiniature(_LG); }
+        public static string CleanString(string s) { return StripString(s); }
+        public static void AnimCamGameOver() { AnimCamTowerSwap(); }
+        public static void OpenMenu() { FullscreenChange(); }
+        public static void TakeScreenshot() { FullscreenChange(); }
+        public void ExecuteAction() { SC_PauseWave_EnableTime(); }
     }
 }

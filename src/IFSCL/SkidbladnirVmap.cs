@@ -178,5 +178,14 @@ namespace IFSCL
         {
             colorBeingChanged = false;
         }
+
+        // Other names the callers use for the members above (obfuscated or variant names); each hands on to the member doing that work.
+        public void __BB_OBFUSCATOR_0(bool direct, float delay = 0f) { DoHighlightOn(direct, delay); }
+        public void __BB_OBFUSCATOR_100(bool direct, float delay = 0f) { DoHighlightOn(direct, delay); }
+        public void __BB_OBFUSCATOR_106(bool direct, float delay = 0f) { DoHighlightOn(direct, delay); }
+        public void __BB_OBFUSCATOR_14(bool direct) { DoHighlightOff(direct); }
+        public void __BB_OBFUSCATOR_41(bool direct, float delay = 0f) { DoHighlightOn(direct, delay); }
+        public void __BB_OBFUSCATOR_43(bool direct, float delay = 0f) { DoHighlightOn(direct, delay); }
+        public void __BB_OBFUSCATOR_8(bool direct) { DoHighlightOff(direct); }
     }
 }

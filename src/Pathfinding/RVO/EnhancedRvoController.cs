@@ -66,5 +66,10 @@ namespace Pathfinding.RVO
         {
             gravity = onOff;
         }
+
+        // Other names the callers use for the members above (obfuscated or variant names); each hands on to the member doing that work.
+        public bool locked { get { return gravity; } set { gravity = value; } }
+        public void disableVol(bool onOff) { SetGravity(onOff); }
+        public void enableVol(bool onOff) { SetGravity(onOff); }
     }
 }
