@@ -34,7 +34,49 @@ public enum TypePopup
     saveWindows,
     skipCutscene,
     indispoVersionOnlyStoryTemp,
-    bugReportOutdated
+    bugReportOutdated,
+    BackToMenu,
+    ConfirmAction,
+    ConfirmYESNO,
+    ContinousRotation,
+    Deactivation,
+    DisplayFactoryYESNO,
+    Generic,
+    Godviewchallenge,
+    Info,
+    MainMenu,
+    NewGame,
+    OpenSCIP_Error,
+    Quit,
+    QuitGame,
+    Restart,
+    RewindDurationMode,
+    Transition,
+    Warning,
+    WolfHowling,
+    XanaHowling,
+    analysisbugEarthCode3D,
+    bingo,
+    cheat,
+    flashNews,
+    fullText,
+    inShellProgram,
+    indispoDemoDefXana,
+    indispoDemoOffer,
+    langueMustRestart,
+    loadThisLevelRequested,
+    m,
+    newMessageAlert,
+    phone,
+    quitGame,
+    quitgame,
+    replayIsRequired,
+    returnToMenu,
+    setScreen,
+    shell,
+    skipCutsceneConfirm,
+    star,
+    xanaGuardianUseNotResolved
 }
 /// <summary>
 /// nothing is the default value, so an unassigned button performs no action; insertions in the
@@ -129,14 +171,17 @@ public enum TowerTypeAttack
     Meteore,
     PowerPlantOverload,
     ElectricSphere,
-    WeatherDisaster
+    WeatherDisaster,
+    Undefined
 }
 public enum ScannerEnergyAction
 {
     none,
     virt,
     devirt,
-    diffvirt
+    diffvirt,
+    fullrestart,
+    isnotdevirt
 }
 public enum LocationProperty
 {
@@ -167,7 +212,10 @@ public enum LocationProperty
     level25,
     kitchen,
     salon,
-    corridor2
+    corridor2,
+    bath,
+    cabinLift,
+    waterwayMeasure2
 }
 public enum MenuBaseModes
 {
@@ -191,7 +239,58 @@ public enum MenuBaseModes
     campagnePart4,
     agenda,
     phone,
-    save
+    save,
+    ExitGame,
+    about,
+    ammo,
+    audio_general,
+    audio_music,
+    audio_voices,
+    bugreport,
+    calendar,
+    config_attacks_earth,
+    config_attacks_lyoko,
+    config_audio,
+    config_generale_2,
+    config_generale_2_2,
+    config_keys,
+    config_mapping,
+    config_options,
+    config_pause,
+    continu,
+    controls,
+    easter_egg_esta,
+    esta_kadicBlocks,
+    graphics,
+    incrementors,
+    incrementors_scene,
+    ingame_display,
+    ingame_map,
+    items,
+    kadic_imports,
+    kalamarWarning,
+    keyMapping,
+    mapping_duplicate,
+    modWarning,
+    none,
+    o,
+    partieperso_xana,
+    pmenu,
+    server,
+    shortcuts,
+    skid_menu,
+    skid_transfer,
+    sound,
+    tips,
+    tower_pc,
+    transition,
+    tutorial,
+    unpauseMenu,
+    virtToLw,
+    volume,
+    warnings3,
+    x,
+    xanatif
 }
 public enum TypeMenu
 {
@@ -238,7 +337,14 @@ public enum MSGcolor
     red,
     grey,
     green,
-    yellow
+    yellow,
+    cyan,
+    darkorange,
+    fuchsia,
+    gray,
+    orange,
+    purple,
+    white
 }
 public enum PhoneColors
 {
@@ -255,7 +361,8 @@ public enum PlaybackActions
     fastbackward,
     fastforward,
     next,
-    prev
+    prev,
+    previous
 }
 public enum VirtualBuildValue
 {
@@ -274,13 +381,33 @@ public enum VirtualBuildStatus
     notCreated,
     inCreation,
     created,
-    inDestruction
+    inDestruction,
+    activated,
+    complete,
+    creationCompleted,
+    deactivated,
+    declared,
+    destroyed,
+    disabledButCreated,
+    disactivated,
+    inCreationSuspended,
+    inLyoko,
+    inVirtualization,
+    materialized,
+    none,
+    tooLowPower,
+    turnedOff,
+    turnedOn,
+    undestroyable,
+    validated,
+    virtualized
 }
 public enum VirtualBuildWindow
 {
     structureAssembler,
     skidAssembler,
-    overvehicleAssembler
+    overvehicleAssembler,
+    lyoko
 }
 public enum TerritoireType
 {
@@ -288,7 +415,14 @@ public enum TerritoireType
     carthage,
     reseau,
     replika,
-    replika_carthage
+    replika_carthage,
+    EXTERIOR,
+    EXT_ROUGE,
+    _OffsetName,
+    normal,
+    sector,
+    superCalculateur,
+    territoire
 }
 public enum WaitModes
 {
@@ -313,7 +447,9 @@ public enum ProgramsTypes
     cloneaelita,
     hopperchannel,
     firewall,
-    data
+    data,
+    devirtualisation,
+    retourverslepasse
 }
 public enum RealInfoScreenType
 {
@@ -326,7 +462,8 @@ public enum RealInfoScreenType
     roomPartChoice,
     crouchInfo,
     offerQuitDemo,
-    askCloseFrontierScanner
+    askCloseFrontierScanner,
+    close
 }
 public enum WorldType
 {
@@ -337,7 +474,9 @@ public enum WorldType
     frontiere,
     replika,
     merNumerique,
-    kadic
+    kadic,
+    carthage,
+    dead
 }
 public enum RoSousGroupes
 {
@@ -359,7 +498,8 @@ public enum SecondaryMenu
     strategies,
     cibleAllies,
     cibleEnnemis,
-    combo
+    combo,
+    emplacements
 }
 /// <summary>
 /// nothing is the default order, so a freshly created unit or field carries no order until one is
@@ -383,7 +523,43 @@ public enum Order
     throwAelita,
     throwItself,
     landAelita,
-    diveInSea
+    diveInSea,
+    GoesDownRegularK,
+    GoesUpAtPosition1,
+    GoesUpFinal,
+    Supersmoked,
+    attackUnit,
+    cancelThrowItself,
+    dropRebond,
+    enterTour,
+    fallInSea,
+    falling,
+    fleeingDelayedOK,
+    goTowardsAelita,
+    goTowardsDigiteur,
+    goTowardsSearcher,
+    goesDownCheckingDist,
+    goesDownRegular,
+    goesUpAtPositionZFromPDR,
+    goesUpDetected,
+    goesUpGoingRegular,
+    goesUpSurface,
+    harassLyoko,
+    harcelerLG,
+    jumpIn,
+    jumpInBase,
+    jumpInSea,
+    jumpOut,
+    landAelitaDelayed,
+    moveLift,
+    pushDigitEd,
+    pushFFA,
+    rebond,
+    rebondFinal,
+    rollAnimation,
+    throwItselfBTR,
+    triggerTower,
+    vortexOfBlur
 }
 public enum ReadmeCat
 {
@@ -411,7 +587,8 @@ public enum ReadmeCat
     skidbladnirNavskids,
     replikas,
     avatarControl,
-    intentionNote
+    intentionNote,
+    None
 }
 public enum SkidTransMode
 {
@@ -426,7 +603,9 @@ public enum SeaVehicleDockType
     none,
     skidClamp,
     tower,
-    garageSkid
+    garageSkid,
+    OnWater,
+    skidCloseArrows
 }
 /// <summary>
 /// Serializable so fields of this type can be saved by Unity's serializer.
@@ -440,7 +619,14 @@ public enum TransitionFG
 {
     nothing,
     scanner,
-    monteCharge
+    monteCharge,
+    BTS_Start,
+    END_DOORCLOSED_ELEV,
+    START_ELEV,
+    WAIT_ELEV,
+    ascenseur,
+    echelieStaticCat,
+    faire
 }
 /// <summary>
 /// nothing is the default, meaning no transition is running.
@@ -516,6 +702,9 @@ public enum OpenCloseStatus
     Closing = 1,
     Open = 2,
     Closed = 3,
+    Blocked,
+    Locked,
+    Opened,
 }
 public enum MazeStatus
 {
@@ -536,5 +725,6 @@ public enum MemoireWindowMode
     xanafying,
     normal,
     xanafied,
-    dead
+    dead,
+    inTransporteur
 }

@@ -27,7 +27,23 @@ public enum AnomalieInfo
     VirtualBuild,
     EnergyTransm,
     Clonage,
-    Virt
+    Virt,
+    Analyzer,
+    BoostFinished,
+    BuildCode,
+    BuildConflict,
+    Config,
+    Cooling,
+    Critical,
+    HexaCode,
+    Info,
+    LeftTime,
+    Non,
+    Simulator,
+    UpEye,
+    Vehicle,
+    Visual,
+    empty
 }
 
 public enum AppearPointType
@@ -40,7 +56,8 @@ public enum AudioRefType
 {
     music,
     realSFX,
-    ui
+    ui,
+    Music
 }
 
 public enum BattletxtType
@@ -108,7 +125,49 @@ public enum BtnLineAction
     ConfigXanaEarth,
     ResetWindows,
     QuitGame,
-    Fullscreen
+    Fullscreen,
+    Abrutir,
+    Activation,
+    B,
+    Campaign,
+    Cheats,
+    ClearPuppets,
+    HolomapNoise,
+    InGameConfig,
+    InGameMap,
+    InGameSettings,
+    InGameSkid,
+    None,
+    OpenLink,
+    Redirect,
+    Results,
+    ReturnToMenu,
+    SkipCutscene,
+    StartAlpha,
+    VoiceFileError,
+    Volume,
+    am,
+    back_IntroMenu,
+    back_MainMenu,
+    btnKillTryagain,
+    campagneWarning,
+    commandsOrder,
+    config_generale,
+    continuWarning,
+    difficulty,
+    k,
+    kalamarWarning,
+    language,
+    languageDuplicate,
+    languageDuplicate2,
+    mappingLine,
+    modWarning,
+    r,
+    retry1vs1Short,
+    settingsduplicate,
+    startGame,
+    subtitles,
+    v
 }
 
 public enum BtnLineStatus
@@ -117,7 +176,14 @@ public enum BtnLineStatus
     RightClick,
     LeftClick,
     Enter,
-    Exit
+    Exit,
+    Click,
+    Hover,
+    Inactive,
+    Press,
+    Release,
+    Submit,
+    Validate
 }
 
 /// <summary>
@@ -128,7 +194,17 @@ public enum Camp
     XANA,
     JEREMIE,
     NEUTRE,
-    HOPPER
+    HOPPER,
+    AELITA,
+    AUCUN,
+    CARTHAGE,
+    FRANZ,
+    FRANZHOPPER,
+    LYOKORU,
+    MATERIAL_SKID,
+    SCYPHERS,
+    TYRON,
+    WILLIAM
 }
 
 public enum CarthageBridgeType
@@ -155,7 +231,30 @@ public enum CarthagePos
     inTowerRoom,
     inGarageSkid,
     inDomeVoid,
-    onDomeBridge
+    onDomeBridge,
+    _ForkSkidLocalCrd,
+    belowDomeInfini,
+    dockingShield,
+    domeBridgeSimulation,
+    domeBridge_simulation_only,
+    downDomeBridge,
+    emergeInCarthage,
+    inCryptePenitence,
+    inDomeInfini,
+    inDomeRoom,
+    inSalleOrdi,
+    inSpecialSalleOrdi,
+    inTunnel,
+    inVoidInfini,
+    inZoneNet,
+    onCarthage,
+    onDomeBridgeEnd,
+    onMaterThrone,
+    passingBelowDomeBridge,
+    passingOverDomeBridge,
+    passingUnderDomeBridge,
+    territoire,
+    upDomeBridge
 }
 
 public enum CharacterBase
@@ -178,7 +277,8 @@ public enum CharacterBase
     kiwi,
     gfranz,
     gjeremie,
-    gaelita
+    gaelita,
+    NoCharacter
 }
 
 public enum CineConditionType
@@ -300,7 +400,11 @@ public enum DnaModes
     bugEarthCode,
     manquant,
     fusion,
-    exchange
+    exchange,
+    bugDevirt,
+    bugScan,
+    fusionFusion,
+    normal
 }
 
 public enum ElementTypes
@@ -342,7 +446,10 @@ public enum ElementTypes
     CarthageTower,
     PodsEntrance,
     ReplikaMapWorld,
-    ReplikaMapHub
+    ReplikaMapHub,
+    GarageShieldDesert,
+    GarageShieldIce,
+    TunnelIce
 }
 
 public enum ElevatorStatus
@@ -393,7 +500,18 @@ public enum FxType
     ascenseurAppear,
     chuteNoColumn,
     exitHub,
-    nothing
+    nothing,
+    _OffsetName,
+    _OffsetName5,
+    _OffsetName6,
+    _OffsetName8,
+    activation,
+    cloneDeath,
+    deathEvap_IdleDyn,
+    drainingSkidbladnir,
+    emergeSkid,
+    holoCart,
+    hubArrival
 }
 
 public enum HoloTargetType
@@ -500,7 +618,91 @@ public enum LgTransitions
     skidWaitInBetween,
     usingOffmeshLink,
     skidBackToFlyingHeight,
-    supersmokedOverSea
+    supersmokedOverSea,
+    Vehicle,
+    _Offset,
+    _Offset2,
+    _Offset3,
+    _Offset4,
+    _Offset5,
+    _Offset5_,
+    _Offset6,
+    _Offset6_,
+    _Offset7,
+    _Offset7__,
+    _Offset8,
+    _Offset9,
+    _OffsetThis,
+    _OffsetThis1,
+    _OffsetThis1__,
+    _OffsetThis2_,
+    _OffsetThis3_,
+    _OffsetThis4,
+    _OffsetThis4_,
+    _OffsetThis5_,
+    _OffsetThis5__,
+    _OffsetThis6,
+    _OffsetThis6_,
+    _OffsetThis6__,
+    _OffsetThis7,
+    _OffsetThis7_,
+    _OffsetThis7__,
+    _OffsetThis8,
+    _OffsetThis8_,
+    _OffsetThis9,
+    _OffsetThis9_,
+    _OffsetThis9__,
+    _OffsetThis9___,
+    _OffsetToggle,
+    _OffsetX,
+    _OffsetXYZ,
+    _Value2_,
+    carthageRoom,
+    cheatG,
+    chute,
+    corePassageEnter,
+    corePassageOrigin,
+    corePassageRise,
+    countdownSwitchPrefacingAlarmActivation,
+    descend,
+    goToGarageExit,
+    goToSkidTarget,
+    localElevatorOut,
+    lowerElevatorToTerritoireZero,
+    mountainTunnelExit,
+    mountainTunnelExitEnd,
+    none,
+    on_destroyed,
+    paz0ElevatorUp,
+    sectorFlyOver,
+    skidApproachingWorldSea,
+    skidArrivingAtHub,
+    skidBackToGarageExit,
+    skidClimbingCorePassage,
+    skidDiving,
+    skidDockingToTower,
+    skidEnteringWorldSea,
+    skidExitingWorldSea,
+    skidFlyingToSeaEntrance,
+    skidFollowingHubRoute,
+    skidIntoCorePassage,
+    skidLanding,
+    skidLeavingGarage,
+    skidTakingOff,
+    skidTakingRoute,
+    skidThroughTunnel,
+    skidToCorePassage,
+    skidToHubSea,
+    skidToLatestPosition,
+    skidToSeaEntrance,
+    skidToSeaLevel,
+    skidToTunnel,
+    skidUndockingFromTower,
+    switchPrefacingAlarmActivation,
+    takeHubRoute,
+    towerDownToLevel0,
+    transporter,
+    waitInCorePassage
 }
 
 public enum LgTypes
@@ -512,5 +714,12 @@ public enum LgTypes
     Monstre,
     Overv,
     Seav,
-    Clone
+    Clone,
+    Art,
+    Humain,
+    Livree,
+    Meduse,
+    aide,
+    humain,
+    lyokoGuerrier
 }

@@ -12,7 +12,8 @@ namespace SCPE
         /// <summary>
         /// Hexagons is the default mode.
         /// </summary>
-        public enum MosaicMode {Triangles, Hexagons }
+        public enum MosaicMode {Triangles, Hexagons,
+View3D }
         [Serializable]
         public sealed class MosaicModeParam : ParameterOverride<MosaicMode> { }
         
