@@ -537,6 +537,24 @@ public class LyokoElement : MonoBehaviour
 
     public virtual void SetTerritoire(Territoire t)
     {
+        SetTerritoireBase(t);
+    }
+
+    /// <summary>
+    /// Another name of SetTerritoire that subclasses override; ApplyTerritoire is its base part.
+    /// </summary>
+    public virtual void UpdateTerritoire(Territoire t)
+    {
+        SetTerritoireBase(t);
+    }
+
+    public void ApplyTerritoire(Territoire t)
+    {
+        SetTerritoireBase(t);
+    }
+
+    private void SetTerritoireBase(Territoire t)
+    {
         territoire = t;
         if ((bool)(UnityEngine.Object)GetComponent<LyokoGuide>())
         {
@@ -548,6 +566,10 @@ public class LyokoElement : MonoBehaviour
     }
 
     public virtual void RazA()
+    {
+    }
+
+    public virtual void PopReVirt()
     {
     }
 
@@ -754,4 +776,9 @@ public class LyokoElement : MonoBehaviour
     public virtual void HookE()
     {
     }
+
+    // Other names the callers use for the members above (obfuscated or variant names); each hands on to the member doing that work.
+    public Territoire __BB_OBFUSCATOR_2() { return GetTerritoire(); }
+    public Territoire __BB_OBFUSCATOR_30() { return GetTerritoire(); }
+    public Territoire __BB_OBFUSCATOR_6() { return GetTerritoire(); }
 }

@@ -660,6 +660,14 @@ public partial class Skidbladnir : SeaVehicle
 		this.UpdateArmsAndAxis_LockStatus();
 	}
 
+	/// <summary>
+	/// The check DoRegen's copy makes before showing the regen effect: docked to the garage.
+	/// </summary>
+	public bool __BB_OBFUSCATOR_25()
+	{
+		return this.IsKindaDockedToGarage();
+	}
+
 	public override void __BB_OBFUSCATOR_13(bool withFX)
 	{
 		base.__BB_OBFUSCATOR_39(withFX);
@@ -737,4 +745,8 @@ public partial class Skidbladnir : SeaVehicle
 	public bool IsCompletingTransition;
 
 	public bool TEMP_enabledTurboHelix;
+
+    // Other names the callers use for the members above (obfuscated or variant names); each hands on to the member doing that work.
+    public LyokoGuide __BB_OBFUSCATOR_34() { return GetGuide(); }
+    public void __BB_OBFUSCATOR_22() { UpdateArmsAndAxis_LockStatus(); }
 }
