@@ -40,7 +40,7 @@ public class ActionsAssemblerVehicle : ActionsF
 
 	#region overrides
 
-	public override bool __BB_OBFUSCATOR_0()
+	public new bool __BB_OBFUSCATOR_0()
 	{
         return Camps.jeremie.energyManager.HasEnoughEnergy(DepensesEnergy.overvehicule.maintien);
 	}
@@ -94,7 +94,7 @@ public class ActionsAssemblerVehicle : ActionsF
 			SkidModelManager.UpdateAllModels ();
 	}
 
-	public override bool __BB_OBFUSCATOR_9()
+	public new bool __BB_OBFUSCATOR_9()
 	{
         return Camps.jeremie.energyManager.HasEnoughEnergy(DepensesEnergy.overvehicule.maintien);
 	}
@@ -123,7 +123,7 @@ public class ActionsAssemblerVehicle : ActionsF
 		audioSourceFenetre.PlayOneShot(BanqueSonore.Instance.vehicleAssemblerAppear);
 	}
 
-	public override bool __BB_OBFUSCATOR_16()
+	public new bool __BB_OBFUSCATOR_16()
 	{
         return Camps.jeremie.energyManager.HasEnoughEnergy(DepensesEnergy.overvehicule.maintien);
 	}

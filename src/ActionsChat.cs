@@ -71,7 +71,7 @@ public class ActionsChat : ActionsF
         graph = fenetreGameObject.GetComponent<FChatPrefab>();
     }
 
-    public override void __BB_OBFUSCATOR_29(bool withErrorMessage = true)
+    public new void __BB_OBFUSCATOR_29(bool withErrorMessage = true)
     {
         if (etat == 0U) Ouvrir(false);
         else MSG.__BB_OBFUSCATOR_12("_Distortion", MSGcolor.red);

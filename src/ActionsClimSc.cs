@@ -327,23 +327,23 @@ public class ActionsClimSc : ActionsF
 
     #region booleens
 
-    public override bool __BB_OBFUSCATOR_4() { return Camps.jeremie.energyManager.__BB_OBFUSCATOR_11(DepensesEnergy.climsc.maintien); }
+    public new bool __BB_OBFUSCATOR_4() { return Camps.jeremie.energyManager.__BB_OBFUSCATOR_11(DepensesEnergy.climsc.maintien); }
 
-    public override bool __BB_OBFUSCATOR_23() { return Camps.jeremie.energyManager.__BB_OBFUSCATOR_11(DepensesEnergy.climsc.maintien); }
+    public new bool __BB_OBFUSCATOR_23() { return Camps.jeremie.energyManager.__BB_OBFUSCATOR_11(DepensesEnergy.climsc.maintien); }
 
-    public override bool __BB_OBFUSCATOR_31() { return Camps.jeremie.energyManager.HasEnoughEnergy(DepensesEnergy.climsc.maintien); }
+    public new bool __BB_OBFUSCATOR_31() { return Camps.jeremie.energyManager.HasEnoughEnergy(DepensesEnergy.climsc.maintien); }
 
-    public override bool __BB_OBFUSCATOR_39() { return Camps.jeremie.energyManager.__BB_OBFUSCATOR_11(DepensesEnergy.climsc.maintien); }
+    public new bool __BB_OBFUSCATOR_39() { return Camps.jeremie.energyManager.__BB_OBFUSCATOR_11(DepensesEnergy.climsc.maintien); }
 
-    public override bool __BB_OBFUSCATOR_60() { return Camps.jeremie.energyManager.HasEnoughEnergy(DepensesEnergy.climsc.maintien); }
+    public new bool __BB_OBFUSCATOR_60() { return Camps.jeremie.energyManager.HasEnoughEnergy(DepensesEnergy.climsc.maintien); }
 
-    public override bool __BB_OBFUSCATOR_67() { return Camps.jeremie.energyManager.__BB_OBFUSCATOR_11(DepensesEnergy.climsc.maintien); }
+    public new bool __BB_OBFUSCATOR_67() { return Camps.jeremie.energyManager.__BB_OBFUSCATOR_11(DepensesEnergy.climsc.maintien); }
 
-    public override bool __BB_OBFUSCATOR_73() { return Camps.jeremie.energyManager.HasEnoughEnergy(DepensesEnergy.climsc.maintien); }
+    public new bool __BB_OBFUSCATOR_73() { return Camps.jeremie.energyManager.HasEnoughEnergy(DepensesEnergy.climsc.maintien); }
 
-    public override bool __BB_OBFUSCATOR_74() { return Camps.jeremie.energyManager.HasEnoughEnergy(DepensesEnergy.climsc.maintien); }
+    public new bool __BB_OBFUSCATOR_74() { return Camps.jeremie.energyManager.HasEnoughEnergy(DepensesEnergy.climsc.maintien); }
 
-    public override bool __BB_OBFUSCATOR_78() { return Camps.jeremie.energyManager.__BB_OBFUSCATOR_11(DepensesEnergy.climsc.maintien); }
+    public new bool __BB_OBFUSCATOR_78() { return Camps.jeremie.energyManager.__BB_OBFUSCATOR_11(DepensesEnergy.climsc.maintien); }
 
     public virtual bool AskForEnergyVariante1() { return Camps.jeremie.energyManager.HasEnoughEnergy(DepensesEnergy.climsc.maintien); }
 

@@ -1099,7 +1099,7 @@ public class ActionsF
 	{
 	}
 
-	public void Hide()
+	public virtual void Hide()
 	{
 		fenetre.content.RendreInvisible();
 	}
@@ -1170,4 +1170,678 @@ public class ActionsF
 	{
 		return false;
 	}
+
+	// Hooks the window classes override or call through base under these names; each does what
+	// the base hook it stands beside does (Initialisation for the content-taking ones).
+	public virtual void AbortGeneration() { }
+	public virtual void Action_A() { }
+	public virtual void Action_A_Back() { }
+	public virtual void Action_B_Back() { }
+	public virtual void Action_Down() { }
+	public virtual void Action_Home() { }
+	public virtual void Action_L_Back() { }
+	public virtual void Action_Menu() { }
+	public virtual void Action_Select() { }
+	public virtual void Action_Start() { }
+	public virtual void Action_Up() { }
+	public virtual void Action_X() { }
+	public virtual void Action_X_Back() { }
+	public virtual void Action_Y() { }
+	public virtual void Action_Y_Back() { }
+	public virtual void ActionMain_A() { }
+	public virtual void ActionMain_A_Back() { }
+	public virtual void ActionMain_B() { }
+	public virtual void ActionMain_L() { }
+	public virtual void ActionMain_L_Back() { }
+	public virtual void ActionMain_R() { }
+	public virtual void ActionMain_Select() { }
+	public virtual void ActionMain_Start() { }
+	public virtual void ActionMain_X() { }
+	public virtual void ActionMain_X_Back() { }
+	public virtual void ActionMain_Y() { }
+	public virtual void ActionMain_Y_Back() { }
+	public virtual void Actions() { }
+	public virtual void Actions_Clicks() { }
+	public virtual void Actions_Data() { }
+	public virtual void Activate() { }
+	public virtual void ActivateDevtool_Actu() { }
+	public virtual void ActivateDevtool_Actu2() { }
+	public virtual void ActivateDevtool_test1() { }
+	public virtual void ActivateDevtool_test2() { }
+	public virtual void AdminArrierePlan(FContentPrefab fenetreGameObject) { fenetreGameObject.logicAction = this; }
+	public virtual void AdminArrierePlanDebut(FContentPrefab fenetreGameObject) { fenetreGameObject.logicAction = this; }
+	public virtual void AdminArrierePlanPendant() { }
+	public virtual void AdminArrierePlanPendantFonc() { }
+	public virtual void AdminArrierePlanUneFoisDebut(FContentPrefab fenetreGameObject) { fenetreGameObject.logicAction = this; }
+	public virtual void AdminArrierePlanXFois() { }
+	public virtual void AdminArrierePlanXZero() { }
+	public virtual void AdminArrierePlanZeroDebut(FContentPrefab fenetreGameObject) { fenetreGameObject.logicAction = this; }
+	public virtual void AdvanceProgress() { }
+	public virtual void Afficher() { }
+	public virtual void afficher() { }
+	public virtual void AfficherLegende8(FContentPrefab fenetreGameObject) { fenetreGameObject.logicAction = this; }
+	public virtual void AfficherLegende9(FContentPrefab fenetreGameObject) { fenetreGameObject.logicAction = this; }
+	public virtual void AffTemps() { }
+	public virtual void All() { }
+	public virtual void ApiUpdate(FContentPrefab fenetreGameObject) { fenetreGameObject.logicAction = this; }
+	public virtual void ApProcedure() { }
+	public virtual void ApProcedureDebut() { }
+	public virtual void ApProcedureFin() { }
+	public virtual void ApProcedureFonc() { }
+	public virtual void ApProcedureZero() { }
+	public virtual void AppSelectionChange() { }
+	public virtual bool AskForEnergyWhenOpen() { return false; }
+	public virtual void AvanceNFois() { }
+	public virtual void AvancePendant(FContentPrefab fenetreGameObject) { fenetreGameObject.logicAction = this; }
+	public virtual void AvancePendantInv() { }
+	public virtual void AvanceUneFois() { }
+	public virtual void AvanceUneFoisDebut(FContentPrefab fenetreGameObject) { fenetreGameObject.logicAction = this; }
+	public virtual void AvanceXFoisDebut() { }
+	public virtual void AvanceXFoisFin(FContentPrefab fenetreGameObject) { fenetreGameObject.logicAction = this; }
+	public virtual void AvanceZeroFois() { }
+	public virtual void AvRecharge() { }
+	public virtual void AvRechargeFin() { }
+	public virtual void AvRechargePendant() { }
+	public virtual void AvRechargePendantFonc() { }
+	public virtual void AvRechargeUneFoisDebut(FContentPrefab fenetreGameObject) { fenetreGameObject.logicAction = this; }
+	public virtual void AvRechargeXFoisFonc() { }
+	public virtual void AvRechargeXFoisPendantFonc() { }
+	public virtual void AvRechargeZeroDebut(FContentPrefab fenetreGameObject) { fenetreGameObject.logicAction = this; }
+	public virtual void BeginMusic() { }
+	public virtual void Bottom() { }
+	public virtual void BreakGeneration() { }
+	public virtual void CallTimerEnded() { }
+	public virtual void CallTimerStopped() { }
+	public virtual void CancelGeneration() { }
+	public virtual void Cascade() { }
+	public virtual void Cell(FContentPrefab fenetreGameObject) { fenetreGameObject.logicAction = this; }
+	public virtual void Changelog() { }
+	public bool CheckOpen(bool completely) { return IsOpen(completely); }
+	public virtual void ClearObtained() { }
+	public virtual void ClearRate() { }
+	public virtual void Clicks() { }
+	public virtual void Clicks_Data() { }
+	public virtual void Clicks_Data_Actions() { }
+	public virtual void ClicksData() { }
+	public virtual void close() { }
+	public virtual void Close(bool withErrorMessage = true) { }
+	public virtual void close2() { }
+	public virtual void CloseAll() { }
+	public virtual void CloseAll_pipe() { }
+	public virtual void CloseAllFinite() { }
+	public virtual void CloseFast() { }
+	public virtual void CloseOthers() { }
+	public virtual void ClosePhysical() { }
+	public virtual void CloseWindows() { }
+	public virtual void Column(FContentPrefab fenetreGameObject) { fenetreGameObject.logicAction = this; }
+	public virtual bool ConfirmAppSelect() { return false; }
+	public virtual void ConfirmObtained() { }
+	public virtual void Constructor(FContentPrefab fenetreGameObject) { fenetreGameObject.logicAction = this; }
+	public virtual void Copy(bool withErrorMessage = true) { }
+	public virtual void Data() { }
+	public virtual void Data_Actions() { }
+	public virtual void Data_Clicks() { }
+	public virtual void DebutMove_cb_mob_play(FContentPrefab fenetreGameObject) { fenetreGameObject.logicAction = this; }
+	public virtual void DebutMove_cb_mob_save(FContentPrefab fenetreGameObject) { fenetreGameObject.logicAction = this; }
+	public virtual void DebutMove_pipe(FContentPrefab fenetreGameObject) { fenetreGameObject.logicAction = this; }
+	public virtual void DebutMove_pipe_save(FContentPrefab fenetreGameObject) { fenetreGameObject.logicAction = this; }
+	public virtual void DebutMove_Play() { }
+	public virtual void Delete(bool withErrorMessage = true) { }
+	public virtual void DerouleDeuxFois() { }
+	public virtual void DerouleUneFoisDebut(FContentPrefab fenetreGameObject) { fenetreGameObject.logicAction = this; }
+	public virtual void DerouleUneFoisFin() { }
+	public virtual void DerouleXFois() { }
+	public virtual void DerouleZeroFois() { }
+	public virtual void DerouleZeroFoisBidon() { }
+	public virtual void Deuxieme() { }
+	public virtual void Distrib() { }
+	public virtual void Dock(FContentPrefab fenetreGameObject) { fenetreGameObject.logicAction = this; }
+	public virtual void Down() { }
+	public virtual void Edit(bool withErrorMessage = true) { }
+	public virtual void End() { }
+	public virtual void EnterState() { }
+	public virtual void Escape() { }
+	public virtual void EtreintePendant() { }
+	public virtual void EtreinteUneFoisBidon() { }
+	public virtual void EtreinteUneFoisPendant(FContentPrefab fenetreGameObject) { fenetreGameObject.logicAction = this; }
+	public virtual void EtreinteUneFoisZero() { }
+	public virtual void EtreinteXFois() { }
+	public virtual void EtreinteXFoisDebut() { }
+	public virtual void EtreinteXFoisFin() { }
+	public virtual void EtreinteXFoisPendant() { }
+	public virtual void EtreinteZeroFoisDebut(FContentPrefab fenetreGameObject) { fenetreGameObject.logicAction = this; }
+	public virtual void Exit() { }
+	public virtual void Exits() { }
+	public virtual void Exits_Actions() { }
+	public virtual void Exits_Data() { }
+	public virtual void ExitState() { }
+	public virtual void Export(bool withErrorMessage = true) { }
+	public virtual void Fermer() { Fermer(false); }
+	public virtual void Fermeture() { }
+	public virtual void FermetureCommandee() { }
+	public virtual void FermetureDebutee(FContentPrefab fenetreGameObject) { fenetreGameObject.logicAction = this; }
+	public virtual void FermetureFinie() { }
+	public virtual void FermetureFinie(FContentPrefab fenetreGameObject) { fenetreGameObject.logicAction = this; }
+	public virtual void FermetureTerminee(FContentPrefab fenetreGameObject) { fenetreGameObject.logicAction = this; }
+	public virtual void FillRate() { }
+	public virtual void Find(bool withErrorMessage = true) { }
+	public virtual void FirstSelected() { }
+	public virtual void Folder() { }
+	public virtual void Fonctionnement_SuperUser() { }
+	public virtual void Footer(FContentPrefab fenetreGameObject) { fenetreGameObject.logicAction = this; }
+	public virtual void ForceGiveKeyboardFocus() { }
+	public virtual void GetValue(bool withErrorMessage = true) { }
+	public virtual void Grid(FContentPrefab fenetreGameObject) { fenetreGameObject.logicAction = this; }
+	public virtual void GUDEBUG() { }
+	public virtual void HaltGeneration() { }
+	public virtual void HasDebug() { }
+	public virtual void Header(FContentPrefab fenetreGameObject) { fenetreGameObject.logicAction = this; }
+	public virtual void Help() { }
+	public virtual void Home() { }
+	public virtual void If(bool withErrorMessage = true) { }
+	public virtual void If_pipe(bool withErrorMessage = true) { }
+	public virtual void Import(bool withErrorMessage = true) { }
+	public virtual void initAndActivate(FContentPrefab fenetreGameObject) { fenetreGameObject.logicAction = this; }
+	public virtual void initFenetre(FContentPrefab fenetreGameObject) { fenetreGameObject.logicAction = this; }
+	public virtual void Initialisation(FContentPrefab fenetreGameObject, float posX, float posY) { fenetreGameObject.logicAction = this; }
+	public virtual void Initialisation5(FContentPrefab fenetreGameObject) { fenetreGameObject.logicAction = this; }
+	public virtual void Initialisation6(FContentPrefab fenetreGameObject) { fenetreGameObject.logicAction = this; }
+	public virtual void Initialisation_Actions() { }
+	public virtual void Initialisation_Clicks() { }
+	public virtual void Initialisation_Codes(FContentPrefab fenetreGameObject) { fenetreGameObject.logicAction = this; }
+	public virtual void Initialisation_Credits(FContentPrefab fenetreGameObject) { fenetreGameObject.logicAction = this; }
+	public virtual void Initialisation_Data_Actions() { }
+	public virtual void Initialisation_Data_Actions(FContentPrefab fenetreGameObject) { fenetreGameObject.logicAction = this; }
+	public virtual void Initialisation_Elevators(FContentPrefab fenetreGameObject) { fenetreGameObject.logicAction = this; }
+	public virtual void Initialisation_Graph(FContentPrefab fenetreGameObject) { fenetreGameObject.logicAction = this; }
+	public virtual void Initialisation_Guardian(FContentPrefab fenetreGameObject) { fenetreGameObject.logicAction = this; }
+	public virtual void Initialisation_Inventory(FContentPrefab fenetreGameObject) { fenetreGameObject.logicAction = this; }
+	public virtual void Initialisation_Replika(FContentPrefab fenetreGameObject) { fenetreGameObject.logicAction = this; }
+	public virtual void Initialisation_Scanners(FContentPrefab fenetreGameObject) { fenetreGameObject.logicAction = this; }
+	public virtual void Initialisation_Sea(FContentPrefab fenetreGameObject) { fenetreGameObject.logicAction = this; }
+	public virtual void Initialisation_Shortcuts(FContentPrefab fenetreGameObject) { fenetreGameObject.logicAction = this; }
+	public virtual void Initialisation_Status(FContentPrefab fenetreGameObject) { fenetreGameObject.logicAction = this; }
+	public virtual void Initialisation_Textures(FContentPrefab fenetreGameObject) { fenetreGameObject.logicAction = this; }
+	public virtual void Initialisation_Towers(FContentPrefab fenetreGameObject) { fenetreGameObject.logicAction = this; }
+	public virtual void Initialisation_Vehicles(FContentPrefab fenetreGameObject) { fenetreGameObject.logicAction = this; }
+	public virtual void InitialisationBase(FContentPrefab fenetreGameObject) { fenetreGameObject.logicAction = this; }
+	public virtual void InitialisationBigShow(FContentPrefab fenetreGameObject) { fenetreGameObject.logicAction = this; }
+	public virtual void InitialisationKadic(FContentPrefab fenetreGameObject) { fenetreGameObject.logicAction = this; }
+	public virtual void InitialisationLegende(FContentPrefab fenetreGameObject) { fenetreGameObject.logicAction = this; }
+	public virtual void InitialisationVariant0(FContentPrefab fenetreGameObject) { fenetreGameObject.logicAction = this; }
+	public virtual void InitialisationVariant1(FContentPrefab fenetreGameObject) { fenetreGameObject.logicAction = this; }
+	public virtual void InitialisationVariant10(FContentPrefab fenetreGameObject) { fenetreGameObject.logicAction = this; }
+	public virtual void InitialisationVariant11(FContentPrefab fenetreGameObject) { fenetreGameObject.logicAction = this; }
+	public virtual void InitialisationVariant12(FContentPrefab fenetreGameObject) { fenetreGameObject.logicAction = this; }
+	public virtual void InitialisationVariant13(FContentPrefab fenetreGameObject) { fenetreGameObject.logicAction = this; }
+	public virtual void InitialisationVariant14(FContentPrefab fenetreGameObject) { fenetreGameObject.logicAction = this; }
+	public virtual void InitialisationVariant15(FContentPrefab fenetreGameObject) { fenetreGameObject.logicAction = this; }
+	public virtual void InitialisationVariant16(FContentPrefab fenetreGameObject) { fenetreGameObject.logicAction = this; }
+	public virtual void InitialisationVariant17(FContentPrefab fenetreGameObject) { fenetreGameObject.logicAction = this; }
+	public virtual void InitialisationVariant18(FContentPrefab fenetreGameObject) { fenetreGameObject.logicAction = this; }
+	public virtual void InitialisationVariant19(FContentPrefab fenetreGameObject) { fenetreGameObject.logicAction = this; }
+	public virtual void InitialisationVariant2(FContentPrefab fenetreGameObject) { fenetreGameObject.logicAction = this; }
+	public virtual void InitialisationVariant20(FContentPrefab fenetreGameObject) { fenetreGameObject.logicAction = this; }
+	public virtual void InitialisationVariant21(FContentPrefab fenetreGameObject) { fenetreGameObject.logicAction = this; }
+	public virtual void InitialisationVariant22(FContentPrefab fenetreGameObject) { fenetreGameObject.logicAction = this; }
+	public virtual void InitialisationVariant23(FContentPrefab fenetreGameObject) { fenetreGameObject.logicAction = this; }
+	public virtual void InitialisationVariant24(FContentPrefab fenetreGameObject) { fenetreGameObject.logicAction = this; }
+	public virtual void InitialisationVariant25(FContentPrefab fenetreGameObject) { fenetreGameObject.logicAction = this; }
+	public virtual void InitialisationVariant26(FContentPrefab fenetreGameObject) { fenetreGameObject.logicAction = this; }
+	public virtual void InitialisationVariant27(FContentPrefab fenetreGameObject) { fenetreGameObject.logicAction = this; }
+	public virtual void InitialisationVariant28(FContentPrefab fenetreGameObject) { fenetreGameObject.logicAction = this; }
+	public virtual void InitialisationVariant29(FContentPrefab fenetreGameObject) { fenetreGameObject.logicAction = this; }
+	public virtual void InitialisationVariant3(FContentPrefab fenetreGameObject) { fenetreGameObject.logicAction = this; }
+	public virtual void InitialisationVariant30(FContentPrefab fenetreGameObject) { fenetreGameObject.logicAction = this; }
+	public virtual void InitialisationVariant31(FContentPrefab fenetreGameObject) { fenetreGameObject.logicAction = this; }
+	public virtual void InitialisationVariant4(FContentPrefab fenetreGameObject) { fenetreGameObject.logicAction = this; }
+	public virtual void InitialisationVariant5(FContentPrefab fenetreGameObject) { fenetreGameObject.logicAction = this; }
+	public virtual void InitialisationVariant6(FContentPrefab fenetreGameObject) { fenetreGameObject.logicAction = this; }
+	public virtual void InitialisationVariant7(FContentPrefab fenetreGameObject) { fenetreGameObject.logicAction = this; }
+	public virtual void InitialisationVariant8(FContentPrefab fenetreGameObject) { fenetreGameObject.logicAction = this; }
+	public virtual void InitialisationVariant9(FContentPrefab fenetreGameObject) { fenetreGameObject.logicAction = this; }
+	public virtual void InitialiseContent(FContentPrefab fenetreGameObject) { fenetreGameObject.logicAction = this; }
+	public virtual void InitialiseGraph(FContentPrefab fenetreGameObject) { fenetreGameObject.logicAction = this; }
+	public virtual void InitialiserFenetre(FContentPrefab fenetreGameObject) { fenetreGameObject.logicAction = this; }
+	public virtual void InitRate() { }
+	public virtual void InputOpening(bool withErrorMessage = true) { }
+	public virtual void Insert() { }
+	public virtual void Interaction() { }
+	public virtual void InterruptGeneration() { }
+	public virtual void IsAlreadyClose() { }
+	public virtual void IssueMemoireState() { }
+	public virtual void LaunchMPTest(bool withErrorMessage = true) { }
+	public virtual void LaunchMusic() { }
+	public virtual void Left() { }
+	public virtual void LinkGraph(FContentPrefab fenetreGameObject) { fenetreGameObject.logicAction = this; }
+	public virtual void Load(bool withErrorMessage = true) { }
+	public virtual void Loaded() { }
+	public virtual void LoadRate() { }
+	public virtual void MainRoboticUpdate() { }
+	public virtual void MarkObtained() { }
+	public virtual void Masquer() { }
+	public virtual void masquer() { }
+	public virtual void Maximize() { }
+	public virtual void Menu(FContentPrefab fenetreGameObject) { fenetreGameObject.logicAction = this; }
+	public virtual void Minimize() { }
+	public virtual void NextWindow() { }
+	public virtual void OnActivate(FContentPrefab fenetreGameObject) { fenetreGameObject.logicAction = this; }
+	public virtual void OnAskFocus() { }
+	public virtual void OnAskPause() { }
+	public virtual void OnCloseCall() { }
+	public virtual void OnCloseIsRequested() { }
+	public virtual void OnCmd_CreateAndConfigureConstraint(FContentPrefab fenetreGameObject) { fenetreGameObject.logicAction = this; }
+	public virtual void OnCmd_Exe__DstBlend() { }
+	public virtual void OnCmd_Exe__DstBlend_2() { }
+	public virtual void OnCmd_Exe__SrcBlend() { }
+	public virtual void OnCmd_Exe_CorpGardien_Franz_Hopper() { }
+	public virtual void OnCmd_Exe_CorpGardien_Jim() { }
+	public virtual void OnCmd_Exe_CorpGardien_Kadic() { }
+	public virtual void OnCmd_Exe_CorpGardien_Maitre() { }
+	public virtual void OnCmd_Exe_CorpGardien_Sissi() { }
+	public virtual void OnCmd_Exe_CorpGardien_Ulrich() { }
+	public virtual void OnCmd_Exe_ending() { }
+	public virtual void OnCmd_Exe_GlobalFOG() { }
+	public virtual void OnCmd_Exe_Height_Fog() { }
+	public virtual void OnCmd_Exe_Indispo() { }
+	public virtual void OnCmd_Exe_Log_Shadows() { }
+	public virtual void OnCmd_Exe_noreponse() { }
+	public virtual void OnCmd_Exe_SrcBlend() { }
+	public virtual void OnCmd_Exe_SSPP_Indispo() { }
+	public virtual void OnCmd_Exe_SSPP_Mountain_Replika() { }
+	public virtual void OnCmd_Exe_Tex_Scale() { }
+	public virtual void OnCmd_Setup(FContentPrefab fenetreGameObject) { fenetreGameObject.logicAction = this; }
+	public virtual void OnCmd_Setup_CorpGardien_Franz_Hopper(FContentPrefab fenetreGameObject) { fenetreGameObject.logicAction = this; }
+	public virtual void OnCmd_Setup_CorpGardien_Jim(FContentPrefab fenetreGameObject) { fenetreGameObject.logicAction = this; }
+	public virtual void OnCmd_Setup_CorpGardien_Kadic(FContentPrefab fenetreGameObject) { fenetreGameObject.logicAction = this; }
+	public virtual void OnCmd_Setup_CorpGardien_Maitre(FContentPrefab fenetreGameObject) { fenetreGameObject.logicAction = this; }
+	public virtual void OnCmd_Setup_CorpGardien_Sissi(FContentPrefab fenetreGameObject) { fenetreGameObject.logicAction = this; }
+	public virtual void OnCmd_Setup_CorpGardien_Ulrich(FContentPrefab fenetreGameObject) { fenetreGameObject.logicAction = this; }
+	public virtual void OnCmd_Setup_ending(FContentPrefab fenetreGameObject) { fenetreGameObject.logicAction = this; }
+	public virtual void OnCmd_Setup_Indispo(FContentPrefab fenetreGameObject) { fenetreGameObject.logicAction = this; }
+	public virtual void OnCmd_Setup_Jeremia(FContentPrefab fenetreGameObject) { fenetreGameObject.logicAction = this; }
+	public virtual void OnCmd_Setup_Log_Shadows(FContentPrefab fenetreGameObject) { fenetreGameObject.logicAction = this; }
+	public virtual void OnCmd_Setup_noreponse(FContentPrefab fenetreGameObject) { fenetreGameObject.logicAction = this; }
+	public virtual void OnCmd_Setup_SSPP_Indispo(FContentPrefab fenetreGameObject) { fenetreGameObject.logicAction = this; }
+	public virtual void OnCmd_Setup_SSPP_Mountain_Replika(FContentPrefab fenetreGameObject) { fenetreGameObject.logicAction = this; }
+	public virtual void OnContentABUILD(FContentPrefab fenetreGameObject) { fenetreGameObject.logicAction = this; }
+	public virtual void OnDeactivate(FContentPrefab fenetreGameObject) { fenetreGameObject.logicAction = this; }
+	public virtual void OnDeleteWindow() { }
+	public virtual void OnFocus(FContentPrefab fenetreGameObject) { fenetreGameObject.logicAction = this; }
+	public virtual void OnFullPowered() { }
+	public virtual void OnHide(FContentPrefab fenetreGameObject) { fenetreGameObject.logicAction = this; }
+	public virtual void OnLayoutBloc() { }
+	public virtual void OnLooseFocus() { }
+	public virtual void OnMaximize(FContentPrefab fenetreGameObject) { fenetreGameObject.logicAction = this; }
+	public virtual void OnMinimize(FContentPrefab fenetreGameObject) { fenetreGameObject.logicAction = this; }
+	public virtual void OnMove(FContentPrefab fenetreGameObject) { fenetreGameObject.logicAction = this; }
+	public virtual void OnNoPowered() { }
+	public virtual void OnOpen(FContentPrefab fenetreGameObject) { fenetreGameObject.logicAction = this; }
+	public virtual void OnOpenIsRequested() { }
+	public virtual void OnOpenWasCalled() { }
+	public virtual void OnPartialPowered() { }
+	public virtual void OnPauseFinished() { }
+	public virtual void OnPauseStarted() { }
+	public virtual void OnRefresh(FContentPrefab fenetreGameObject) { fenetreGameObject.logicAction = this; }
+	public virtual void OnReleaseFocus() { }
+	public virtual void OnReopen(FContentPrefab fenetreGameObject) { fenetreGameObject.logicAction = this; }
+	public virtual void OnReset(FContentPrefab fenetreGameObject) { fenetreGameObject.logicAction = this; }
+	public virtual void OnResize() { }
+	public virtual void OnRestore(FContentPrefab fenetreGameObject) { fenetreGameObject.logicAction = this; }
+	public virtual void OnResume() { }
+	public virtual void OnResumeStarted() { }
+	public virtual void OnSelect(FContentPrefab fenetreGameObject) { fenetreGameObject.logicAction = this; }
+	public virtual void OnSelectFile(FContentPrefab fenetreGameObject) { fenetreGameObject.logicAction = this; }
+	public virtual void OnShow(FContentPrefab fenetreGameObject) { fenetreGameObject.logicAction = this; }
+	public virtual void OnSwitch(FContentPrefab fenetreGameObject) { fenetreGameObject.logicAction = this; }
+	public virtual void Open() { }
+	public virtual void OpenCall(bool withErrorMessage = true) { }
+	public virtual void OpenCallErr(bool withErrorMessage = true) { }
+	public virtual void OpenCallVerbose(bool withErrorMessage = true) { }
+	public virtual void OpenF(bool withErrorMessage = true) { }
+	public virtual void OpenFast() { }
+	public virtual void OpenMusic() { }
+	public virtual void OpenPhysical() { }
+	public virtual void OpenTimers() { }
+	public virtual void OpenUrl(bool withErrorMessage = true) { }
+	public virtual void OpenWindow(FContentPrefab fenetreGameObject) { fenetreGameObject.logicAction = this; }
+	public virtual void OpenWindow_Actu(FContentPrefab fenetreGameObject) { fenetreGameObject.logicAction = this; }
+	public virtual void OpenWindow_Actu2(FContentPrefab fenetreGameObject) { fenetreGameObject.logicAction = this; }
+	public virtual void OpenWindow_test(FContentPrefab fenetreGameObject) { fenetreGameObject.logicAction = this; }
+	public virtual void OpenWindow_test2(FContentPrefab fenetreGameObject) { fenetreGameObject.logicAction = this; }
+	public virtual void OpenWindow_test3(FContentPrefab fenetreGameObject) { fenetreGameObject.logicAction = this; }
+	public virtual void Out() { }
+	public virtual void Ouverture(FContentPrefab fenetreGameObject) { fenetreGameObject.logicAction = this; }
+	public virtual void OuvertureAnnoncee(FContentPrefab fenetreGameObject) { fenetreGameObject.logicAction = this; }
+	public virtual void OuvertureDebutee(FContentPrefab fenetreGameObject) { fenetreGameObject.logicAction = this; }
+	public virtual void Ouvrir_NoVerif(bool withErrorMessage = true) { }
+	public virtual void OuvrirFenetre() { }
+	public virtual void ouvrirFenetre(FContentPrefab fenetreGameObject) { fenetreGameObject.logicAction = this; }
+	public virtual void OuvrirPhysique() { }
+	public virtual void PageLeft() { }
+	public virtual void PageRight() { }
+	public virtual void PageUp() { }
+	public virtual void Panel(FContentPrefab fenetreGameObject) { fenetreGameObject.logicAction = this; }
+	public virtual void Paste(bool withErrorMessage = true) { }
+	public virtual void pause() { }
+	public virtual void PausePhysical() { }
+	public virtual void PlayMusic() { }
+	public virtual void Power() { }
+	public virtual void Premiere(FContentPrefab fenetreGameObject) { fenetreGameObject.logicAction = this; }
+	public virtual void PrepareRate() { }
+	public virtual void PreparerFenetre(FContentPrefab fenetreGameObject) { fenetreGameObject.logicAction = this; }
+	public virtual void PrepareWindow(FContentPrefab fenetreGameObject) { fenetreGameObject.logicAction = this; }
+	public virtual void PresetRate() { }
+	public virtual void PreviousWindow() { }
+	public virtual void PrimeRate() { }
+	public virtual void Print(bool withErrorMessage = true) { }
+	public virtual void Quit() { }
+	public virtual void Rafraichir() { }
+	public virtual void rafraichir() { }
+	public virtual void Raz_FromReload() { }
+	public virtual void Redo() { }
+	public virtual void Refresh() { }
+	public virtual void Refresh(FContentPrefab fenetreGameObject) { fenetreGameObject.logicAction = this; }
+	public virtual void RefreshActions() { }
+	public virtual void RefreshData() { }
+	public virtual void RefreshVariant1() { }
+	public virtual void RefreshVariant10() { }
+	public virtual void RefreshVariant12() { }
+	public virtual void RefreshVariant18() { }
+	public virtual void RefreshVariant20() { }
+	public virtual void RefreshVariant21() { }
+	public virtual void RefreshVariant3() { }
+	public virtual void RefreshVariant5() { }
+	public virtual void RefreshVariant6() { }
+	public virtual void RefreshVariant7() { }
+	public virtual void RefreshVariant9() { }
+	public virtual void Reinitialiser() { }
+	public virtual void reinitialiser() { }
+	public virtual void Reload() { }
+	public virtual void Reload(FContentPrefab fenetreGameObject) { fenetreGameObject.logicAction = this; }
+	public virtual void ReloadBigShow(FContentPrefab fenetreGameObject) { fenetreGameObject.logicAction = this; }
+	public virtual void Rename() { }
+	public virtual void Replace(bool withErrorMessage = true) { }
+	public virtual void reprendre() { }
+	public virtual void ReprendreFermeture2(FContentPrefab fenetreGameObject) { fenetreGameObject.logicAction = this; }
+	public virtual void Reprise(FContentPrefab fenetreGameObject) { fenetreGameObject.logicAction = this; }
+	public virtual void Reset() { }
+	public virtual void ResetDisplay() { }
+	public virtual void ResetLegende1() { }
+	public virtual void ResetLegende2() { }
+	public virtual void ResetLegende3() { }
+	public virtual void ResetLegende8() { }
+	public virtual void ResetObtained() { }
+	public virtual void ResetPos() { }
+	public virtual void ResetRate() { }
+	public virtual void Resize() { }
+	public virtual void RestartMusic() { }
+	public virtual void Restore(bool withErrorMessage = true) { }
+	public virtual void ResumeMusic() { }
+	public virtual void RevientUneFois() { }
+	public virtual void RevientUneFois(FContentPrefab fenetreGameObject) { fenetreGameObject.logicAction = this; }
+	public virtual void RevientUneFoisDebut(FContentPrefab fenetreGameObject) { fenetreGameObject.logicAction = this; }
+	public virtual void RevientUneFoisPendant() { }
+	public virtual void RevientUneFoisPendantFonc() { }
+	public virtual void RevientXFois() { }
+	public virtual void RevientXFoisDebut(FContentPrefab fenetreGameObject) { fenetreGameObject.logicAction = this; }
+	public virtual void RevientXFoisPendant() { }
+	public virtual void RevientZeroDebut() { }
+	public virtual void RevientZeroFois() { }
+	public virtual void RevientZeroFoisDebut() { }
+	public virtual void RevientZeroFoisFin() { }
+	public virtual void RevientZeroFoisPendant() { }
+	public virtual void Right() { }
+	public virtual void Row(FContentPrefab fenetreGameObject) { fenetreGameObject.logicAction = this; }
+	public virtual void RunProgress() { }
+	public virtual void Save(bool withErrorMessage = true) { }
+	public virtual void SaveAs(bool withErrorMessage = true) { }
+	public virtual void SaveInfo() { }
+	public virtual void SaveQuit(bool withErrorMessage = true) { }
+	public virtual void SaveQuit_pipe(bool withErrorMessage = true) { }
+	public virtual void ScrollDown() { }
+	public virtual void ScrollLeft() { }
+	public virtual void ScrollRight() { }
+	public virtual void ScrollUp() { }
+	public virtual void SendToLayer(FContentPrefab fenetreGameObject) { fenetreGameObject.logicAction = this; }
+	public virtual void SequenceInit(FContentPrefab fenetreGameObject) { fenetreGameObject.logicAction = this; }
+	public virtual void SetupWindow(FContentPrefab fenetreGameObject) { fenetreGameObject.logicAction = this; }
+	public virtual void Shutdown() { }
+	public virtual void Sidebar(FContentPrefab fenetreGameObject) { fenetreGameObject.logicAction = this; }
+	public virtual void SkipGeneration() { }
+	public virtual void Spawn() { }
+	public virtual void StartMusic() { }
+	public virtual void StartRate() { }
+	public virtual void StatusBar(FContentPrefab fenetreGameObject) { fenetreGameObject.logicAction = this; }
+	public virtual void StepProgress() { }
+	public virtual void StopGeneration() { }
+	public virtual void StopTimers() { }
+	public virtual void Tab() { }
+	public virtual void Tab(FContentPrefab fenetreGameObject) { fenetreGameObject.logicAction = this; }
+	public virtual void TickProgress() { }
+	public virtual void Tile() { }
+	public virtual void TileHorizontally() { }
+	public virtual void Toolbar(FContentPrefab fenetreGameObject) { fenetreGameObject.logicAction = this; }
+	public virtual void Top() { }
+	public virtual void Troisieme() { }
+	public virtual void Undo() { }
+	public virtual void Undo_pipe() { }
+	public virtual void Up() { }
+	public virtual void Update() { }
+	public virtual void update() { }
+	public virtual void UpdateDisplay() { }
+	public virtual void UpdateGiveKeyboardFocus() { }
+	public virtual void updatelistLien() { }
+	public virtual void updatelistPoint() { }
+	public virtual void UpdateProgress() { }
+	public virtual void UpdateState() { }
+	public virtual void UpdateStopKeyboardFocus() { }
+	public virtual void UpdateTimersLate() { }
+	public virtual void UpdateZoneTimer() { }
+	public virtual void Windows() { }
+	public virtual void WindowsHint() { }
+	public virtual void ZeroRate() { }
+	public virtual void __BB_OBFUSCATOR_0() { }
+	public virtual void __BB_OBFUSCATOR_0(FContentPrefab fenetreGameObject) { fenetreGameObject.logicAction = this; }
+	public virtual void __BB_OBFUSCATOR_1() { }
+	public virtual void __BB_OBFUSCATOR_1(FContentPrefab fenetreGameObject) { fenetreGameObject.logicAction = this; }
+	public virtual void __BB_OBFUSCATOR_1(bool withErrorMessage = true) { }
+	public virtual void __BB_OBFUSCATOR_2() { }
+	public virtual void __BB_OBFUSCATOR_2(FContentPrefab fenetreGameObject) { fenetreGameObject.logicAction = this; }
+	public virtual void __BB_OBFUSCATOR_2(bool withErrorMessage = true) { }
+	public virtual void __BB_OBFUSCATOR_3() { }
+	public virtual void __BB_OBFUSCATOR_3(FContentPrefab fenetreGameObject) { fenetreGameObject.logicAction = this; }
+	public virtual void __BB_OBFUSCATOR_3(bool withErrorMessage = true) { }
+	public virtual void __BB_OBFUSCATOR_4() { }
+	public virtual void __BB_OBFUSCATOR_4(FContentPrefab fenetreGameObject) { fenetreGameObject.logicAction = this; }
+	public virtual void __BB_OBFUSCATOR_4(bool withErrorMessage = true) { }
+	public virtual void __BB_OBFUSCATOR_5() { }
+	public virtual void __BB_OBFUSCATOR_5(FContentPrefab fenetreGameObject) { fenetreGameObject.logicAction = this; }
+	public virtual void __BB_OBFUSCATOR_5(bool withErrorMessage = true) { }
+	public virtual void __BB_OBFUSCATOR_6() { }
+	public virtual void __BB_OBFUSCATOR_6(FContentPrefab fenetreGameObject) { fenetreGameObject.logicAction = this; }
+	public virtual void __BB_OBFUSCATOR_7() { }
+	public virtual void __BB_OBFUSCATOR_7(FContentPrefab fenetreGameObject) { fenetreGameObject.logicAction = this; }
+	public virtual void __BB_OBFUSCATOR_7(bool withErrorMessage = true) { }
+	public virtual void __BB_OBFUSCATOR_8() { }
+	public virtual void __BB_OBFUSCATOR_8(FContentPrefab fenetreGameObject) { fenetreGameObject.logicAction = this; }
+	public virtual void __BB_OBFUSCATOR_8(bool withErrorMessage = true) { }
+	public virtual void __BB_OBFUSCATOR_9() { }
+	public virtual void __BB_OBFUSCATOR_9(FContentPrefab fenetreGameObject) { fenetreGameObject.logicAction = this; }
+	public virtual void __BB_OBFUSCATOR_9(bool withErrorMessage = true) { }
+	public virtual void __BB_OBFUSCATOR_10() { }
+	public virtual void __BB_OBFUSCATOR_10(FContentPrefab fenetreGameObject) { fenetreGameObject.logicAction = this; }
+	public virtual void __BB_OBFUSCATOR_10(bool withErrorMessage = true) { }
+	public virtual void __BB_OBFUSCATOR_11() { }
+	public virtual void __BB_OBFUSCATOR_11(FContentPrefab fenetreGameObject) { fenetreGameObject.logicAction = this; }
+	public virtual void __BB_OBFUSCATOR_11(bool withErrorMessage = true) { }
+	public virtual void __BB_OBFUSCATOR_12() { }
+	public virtual void __BB_OBFUSCATOR_12(FContentPrefab fenetreGameObject) { fenetreGameObject.logicAction = this; }
+	public virtual void __BB_OBFUSCATOR_12(bool withErrorMessage = true) { }
+	public virtual void __BB_OBFUSCATOR_13() { }
+	public virtual void __BB_OBFUSCATOR_13(FContentPrefab fenetreGameObject) { fenetreGameObject.logicAction = this; }
+	public virtual void __BB_OBFUSCATOR_14() { }
+	public virtual void __BB_OBFUSCATOR_14(FContentPrefab fenetreGameObject) { fenetreGameObject.logicAction = this; }
+	public virtual void __BB_OBFUSCATOR_15() { }
+	public virtual void __BB_OBFUSCATOR_15(FContentPrefab fenetreGameObject) { fenetreGameObject.logicAction = this; }
+	public virtual void __BB_OBFUSCATOR_15(bool withErrorMessage = true) { }
+	public virtual void __BB_OBFUSCATOR_16() { }
+	public virtual void __BB_OBFUSCATOR_16(FContentPrefab fenetreGameObject) { fenetreGameObject.logicAction = this; }
+	public virtual void __BB_OBFUSCATOR_16(bool withErrorMessage = true) { }
+	public virtual void __BB_OBFUSCATOR_17() { }
+	public virtual void __BB_OBFUSCATOR_17(FContentPrefab fenetreGameObject) { fenetreGameObject.logicAction = this; }
+	public virtual void __BB_OBFUSCATOR_17(bool withErrorMessage = true) { }
+	public virtual void __BB_OBFUSCATOR_18() { }
+	public virtual void __BB_OBFUSCATOR_18(FContentPrefab fenetreGameObject) { fenetreGameObject.logicAction = this; }
+	public virtual void __BB_OBFUSCATOR_18(bool withErrorMessage = true) { }
+	public virtual void __BB_OBFUSCATOR_19() { }
+	public virtual void __BB_OBFUSCATOR_19(FContentPrefab fenetreGameObject) { fenetreGameObject.logicAction = this; }
+	public virtual void __BB_OBFUSCATOR_20() { }
+	public virtual void __BB_OBFUSCATOR_20(FContentPrefab fenetreGameObject) { fenetreGameObject.logicAction = this; }
+	public virtual void __BB_OBFUSCATOR_20(bool withErrorMessage = true) { }
+	public virtual void __BB_OBFUSCATOR_21() { }
+	public virtual void __BB_OBFUSCATOR_21(FContentPrefab fenetreGameObject) { fenetreGameObject.logicAction = this; }
+	public virtual void __BB_OBFUSCATOR_22() { }
+	public virtual void __BB_OBFUSCATOR_22(FContentPrefab fenetreGameObject) { fenetreGameObject.logicAction = this; }
+	public virtual void __BB_OBFUSCATOR_23() { }
+	public virtual void __BB_OBFUSCATOR_23(FContentPrefab fenetreGameObject) { fenetreGameObject.logicAction = this; }
+	public virtual void __BB_OBFUSCATOR_23(bool withErrorMessage = true) { }
+	public virtual void __BB_OBFUSCATOR_24() { }
+	public virtual void __BB_OBFUSCATOR_24(FContentPrefab fenetreGameObject) { fenetreGameObject.logicAction = this; }
+	public virtual void __BB_OBFUSCATOR_24(bool withErrorMessage = true) { }
+	public virtual void __BB_OBFUSCATOR_25() { }
+	public virtual void __BB_OBFUSCATOR_25(FContentPrefab fenetreGameObject) { fenetreGameObject.logicAction = this; }
+	public virtual void __BB_OBFUSCATOR_25(bool withErrorMessage = true) { }
+	public virtual void __BB_OBFUSCATOR_26() { }
+	public virtual void __BB_OBFUSCATOR_26(FContentPrefab fenetreGameObject) { fenetreGameObject.logicAction = this; }
+	public virtual void __BB_OBFUSCATOR_27() { }
+	public virtual void __BB_OBFUSCATOR_27(FContentPrefab fenetreGameObject) { fenetreGameObject.logicAction = this; }
+	public virtual void __BB_OBFUSCATOR_27(bool withErrorMessage = true) { }
+	public virtual void __BB_OBFUSCATOR_28() { }
+	public virtual void __BB_OBFUSCATOR_28(FContentPrefab fenetreGameObject) { fenetreGameObject.logicAction = this; }
+	public virtual void __BB_OBFUSCATOR_29() { }
+	public virtual void __BB_OBFUSCATOR_29(FContentPrefab fenetreGameObject) { fenetreGameObject.logicAction = this; }
+	public bool __BB_OBFUSCATOR_29(bool onConnectionErr) { return IsOpen(onConnectionErr); }
+	public virtual void __BB_OBFUSCATOR_30() { }
+	public virtual void __BB_OBFUSCATOR_30(FContentPrefab fenetreGameObject) { fenetreGameObject.logicAction = this; }
+	public virtual void __BB_OBFUSCATOR_30(bool withErrorMessage = true) { }
+	public virtual void __BB_OBFUSCATOR_31() { }
+	public virtual void __BB_OBFUSCATOR_31(FContentPrefab fenetreGameObject) { fenetreGameObject.logicAction = this; }
+	public virtual void __BB_OBFUSCATOR_31(bool withErrorMessage = true) { }
+	public virtual void __BB_OBFUSCATOR_32() { }
+	public virtual void __BB_OBFUSCATOR_32(FContentPrefab fenetreGameObject) { fenetreGameObject.logicAction = this; }
+	public virtual void __BB_OBFUSCATOR_32(bool withErrorMessage = true) { }
+	public virtual void __BB_OBFUSCATOR_33() { }
+	public virtual void __BB_OBFUSCATOR_33(FContentPrefab fenetreGameObject) { fenetreGameObject.logicAction = this; }
+	public virtual void __BB_OBFUSCATOR_34() { }
+	public virtual void __BB_OBFUSCATOR_34(FContentPrefab fenetreGameObject) { fenetreGameObject.logicAction = this; }
+	public virtual void __BB_OBFUSCATOR_34(bool withErrorMessage = true) { }
+	public virtual void __BB_OBFUSCATOR_35() { }
+	public virtual void __BB_OBFUSCATOR_35(FContentPrefab fenetreGameObject) { fenetreGameObject.logicAction = this; }
+	public virtual void __BB_OBFUSCATOR_35(bool withErrorMessage = true) { }
+	public virtual void __BB_OBFUSCATOR_36() { }
+	public virtual void __BB_OBFUSCATOR_36(FContentPrefab fenetreGameObject) { fenetreGameObject.logicAction = this; }
+	public virtual void __BB_OBFUSCATOR_36(bool withErrorMessage = true) { }
+	public virtual void __BB_OBFUSCATOR_37() { }
+	public virtual void __BB_OBFUSCATOR_37(FContentPrefab fenetreGameObject) { fenetreGameObject.logicAction = this; }
+	public virtual void __BB_OBFUSCATOR_37(bool withErrorMessage = true) { }
+	public virtual void __BB_OBFUSCATOR_38() { }
+	public virtual void __BB_OBFUSCATOR_38(FContentPrefab fenetreGameObject) { fenetreGameObject.logicAction = this; }
+	public virtual void __BB_OBFUSCATOR_39() { }
+	public virtual void __BB_OBFUSCATOR_39(FContentPrefab fenetreGameObject) { fenetreGameObject.logicAction = this; }
+	public virtual void __BB_OBFUSCATOR_39(bool withErrorMessage = true) { }
+	public virtual void __BB_OBFUSCATOR_40() { }
+	public virtual void __BB_OBFUSCATOR_40(FContentPrefab fenetreGameObject) { fenetreGameObject.logicAction = this; }
+	public virtual void __BB_OBFUSCATOR_40(bool withErrorMessage = true) { }
+	public virtual void __BB_OBFUSCATOR_41() { CloseFromClock(); }
+	public virtual void __BB_OBFUSCATOR_41(FContentPrefab fenetreGameObject) { fenetreGameObject.logicAction = this; }
+	public virtual void __BB_OBFUSCATOR_41(bool withErrorMessage = true) { }
+	public virtual void __BB_OBFUSCATOR_42() { }
+	public virtual void __BB_OBFUSCATOR_42(FContentPrefab fenetreGameObject) { fenetreGameObject.logicAction = this; }
+	public virtual void __BB_OBFUSCATOR_42(bool withErrorMessage = true) { }
+	public virtual void __BB_OBFUSCATOR_43() { }
+	public virtual void __BB_OBFUSCATOR_43(FContentPrefab fenetreGameObject) { fenetreGameObject.logicAction = this; }
+	public virtual void __BB_OBFUSCATOR_43(bool withErrorMessage = true) { }
+	public virtual void __BB_OBFUSCATOR_44() { }
+	public virtual void __BB_OBFUSCATOR_44(FContentPrefab fenetreGameObject) { fenetreGameObject.logicAction = this; }
+	public virtual void __BB_OBFUSCATOR_45() { }
+	public virtual void __BB_OBFUSCATOR_45(FContentPrefab fenetreGameObject) { fenetreGameObject.logicAction = this; }
+	public virtual void __BB_OBFUSCATOR_45(bool withErrorMessage = true) { }
+	public virtual void __BB_OBFUSCATOR_46() { }
+	public virtual void __BB_OBFUSCATOR_46(FContentPrefab fenetreGameObject) { fenetreGameObject.logicAction = this; }
+	public virtual void __BB_OBFUSCATOR_46(bool withErrorMessage = true) { }
+	public virtual void __BB_OBFUSCATOR_47() { }
+	public virtual void __BB_OBFUSCATOR_47(FContentPrefab fenetreGameObject) { fenetreGameObject.logicAction = this; }
+	public virtual void __BB_OBFUSCATOR_47(bool withErrorMessage = true) { }
+	public virtual void __BB_OBFUSCATOR_48() { }
+	public virtual void __BB_OBFUSCATOR_48(FContentPrefab fenetreGameObject) { fenetreGameObject.logicAction = this; }
+	public virtual void __BB_OBFUSCATOR_49() { }
+	public virtual void __BB_OBFUSCATOR_49(FContentPrefab fenetreGameObject) { fenetreGameObject.logicAction = this; }
+	public virtual void __BB_OBFUSCATOR_49(bool withErrorMessage = true) { }
+	public virtual void __BB_OBFUSCATOR_50() { }
+	public virtual void __BB_OBFUSCATOR_50(FContentPrefab fenetreGameObject) { fenetreGameObject.logicAction = this; }
+	public virtual void __BB_OBFUSCATOR_50(bool withErrorMessage = true) { }
+	public virtual void __BB_OBFUSCATOR_51() { }
+	public virtual void __BB_OBFUSCATOR_51(FContentPrefab fenetreGameObject) { fenetreGameObject.logicAction = this; }
+	public virtual void __BB_OBFUSCATOR_51(bool withErrorMessage = true) { }
+	public virtual void __BB_OBFUSCATOR_52() { }
+	public virtual void __BB_OBFUSCATOR_52(FContentPrefab fenetreGameObject) { fenetreGameObject.logicAction = this; }
+	public virtual void __BB_OBFUSCATOR_53() { }
+	public virtual void __BB_OBFUSCATOR_53(FContentPrefab fenetreGameObject) { fenetreGameObject.logicAction = this; }
+	public virtual void __BB_OBFUSCATOR_53(bool withErrorMessage = true) { }
+	public virtual void __BB_OBFUSCATOR_54() { }
+	public virtual void __BB_OBFUSCATOR_54(FContentPrefab fenetreGameObject) { fenetreGameObject.logicAction = this; }
+	public virtual void __BB_OBFUSCATOR_55() { }
+	public virtual void __BB_OBFUSCATOR_55(bool withErrorMessage = true) { }
+	public virtual void __BB_OBFUSCATOR_56() { }
+	public virtual void __BB_OBFUSCATOR_56(FContentPrefab fenetreGameObject) { fenetreGameObject.logicAction = this; }
+	public virtual void __BB_OBFUSCATOR_57() { }
+	public virtual void __BB_OBFUSCATOR_57(bool withErrorMessage = true) { }
+	public virtual void __BB_OBFUSCATOR_58() { }
+	public virtual void __BB_OBFUSCATOR_58(FContentPrefab fenetreGameObject) { fenetreGameObject.logicAction = this; }
+	public virtual void __BB_OBFUSCATOR_59() { }
+	public virtual void __BB_OBFUSCATOR_59(FContentPrefab fenetreGameObject) { fenetreGameObject.logicAction = this; }
+	public virtual void __BB_OBFUSCATOR_60() { }
+	public virtual void __BB_OBFUSCATOR_60(FContentPrefab fenetreGameObject) { fenetreGameObject.logicAction = this; }
+	public virtual void __BB_OBFUSCATOR_61() { }
+	public virtual void __BB_OBFUSCATOR_61(FContentPrefab fenetreGameObject) { fenetreGameObject.logicAction = this; }
+	public virtual void __BB_OBFUSCATOR_62() { }
+	public virtual void __BB_OBFUSCATOR_62(FContentPrefab fenetreGameObject) { fenetreGameObject.logicAction = this; }
+	public virtual void __BB_OBFUSCATOR_63() { }
+	public virtual void __BB_OBFUSCATOR_63(FContentPrefab fenetreGameObject) { fenetreGameObject.logicAction = this; }
+	public virtual void __BB_OBFUSCATOR_64() { }
+	public virtual void __BB_OBFUSCATOR_64(FContentPrefab fenetreGameObject) { fenetreGameObject.logicAction = this; }
+	public virtual void __BB_OBFUSCATOR_65() { }
+	public virtual void __BB_OBFUSCATOR_65(FContentPrefab fenetreGameObject) { fenetreGameObject.logicAction = this; }
+	public virtual void __BB_OBFUSCATOR_65(bool withErrorMessage = true) { }
+	public virtual void __BB_OBFUSCATOR_66() { }
+	public virtual void __BB_OBFUSCATOR_66(FContentPrefab fenetreGameObject) { fenetreGameObject.logicAction = this; }
+	public virtual void __BB_OBFUSCATOR_66(bool withErrorMessage = true) { }
+	public virtual void __BB_OBFUSCATOR_67() { }
+	public virtual void __BB_OBFUSCATOR_67(bool withErrorMessage = true) { }
+	public virtual void __BB_OBFUSCATOR_68() { }
+	public virtual void __BB_OBFUSCATOR_68(FContentPrefab fenetreGameObject) { fenetreGameObject.logicAction = this; }
+	public virtual void __BB_OBFUSCATOR_68(bool withErrorMessage = true) { }
+	public virtual void __BB_OBFUSCATOR_69() { }
+	public virtual void __BB_OBFUSCATOR_69(FContentPrefab fenetreGameObject) { fenetreGameObject.logicAction = this; }
+	public virtual void __BB_OBFUSCATOR_70() { }
+	public virtual void __BB_OBFUSCATOR_70(FContentPrefab fenetreGameObject) { fenetreGameObject.logicAction = this; }
+	public virtual void __BB_OBFUSCATOR_71() { }
+	public virtual void __BB_OBFUSCATOR_71(FContentPrefab fenetreGameObject) { fenetreGameObject.logicAction = this; }
+	public virtual void __BB_OBFUSCATOR_72() { }
+	public virtual void __BB_OBFUSCATOR_72(FContentPrefab fenetreGameObject) { fenetreGameObject.logicAction = this; }
+	public virtual void __BB_OBFUSCATOR_73() { }
+	public virtual void __BB_OBFUSCATOR_73(FContentPrefab fenetreGameObject) { fenetreGameObject.logicAction = this; }
+	public void __BB_OBFUSCATOR_73(bool callFromWindow) { PushFront(callFromWindow); }
+	public virtual void __BB_OBFUSCATOR_74() { }
+	public virtual void __BB_OBFUSCATOR_74(FContentPrefab fenetreGameObject) { fenetreGameObject.logicAction = this; }
+	public virtual void __BB_OBFUSCATOR_75() { }
+	public virtual void __BB_OBFUSCATOR_75(FContentPrefab fenetreGameObject) { fenetreGameObject.logicAction = this; }
+	public virtual void __BB_OBFUSCATOR_76(FContentPrefab fenetreGameObject) { fenetreGameObject.logicAction = this; }
+	public virtual void __BB_OBFUSCATOR_77() { }
+	public virtual void __BB_OBFUSCATOR_77(FContentPrefab fenetreGameObject) { fenetreGameObject.logicAction = this; }
+	public virtual void __BB_OBFUSCATOR_78() { }
+	public virtual void __BB_OBFUSCATOR_78(FContentPrefab fenetreGameObject) { fenetreGameObject.logicAction = this; }
+	public virtual void __BB_OBFUSCATOR_79() { }
+	public virtual void __BB_OBFUSCATOR_79(FContentPrefab fenetreGameObject) { fenetreGameObject.logicAction = this; }
 }

@@ -525,12 +525,12 @@ public class ActionsHyperscan : ActionsF
         return Camps.jeremie.energyManager.HasEnoughEnergy(DepensesEnergy.hyperscan.maintien);
     }
 
-    public override bool __BB_OBFUSCATOR_42()
+    public new bool __BB_OBFUSCATOR_42()
     {
         return Camps.jeremie.energyManager.HasEnoughEnergy(DepensesEnergy.hyperscan.maintien);
     }
 
-    public override bool __BB_OBFUSCATOR_44()
+    public new bool __BB_OBFUSCATOR_44()
     {
         return Camps.jeremie.energyManager.HasEnoughEnergy(DepensesEnergy.hyperscan.maintien);
     }

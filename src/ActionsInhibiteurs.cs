@@ -633,7 +633,7 @@ public class ActionsInhibiteurs : ActionsF
 		}
 	}
 
-	public override bool __BB_OBFUSCATOR_58()
+	public new bool __BB_OBFUSCATOR_58()
 	{
 		if (t == null)
 		{
@@ -902,7 +902,7 @@ public class ActionsInhibiteurs : ActionsF
 		t = null;
 	}
 
-	public override bool __BB_OBFUSCATOR_4()
+	public new bool __BB_OBFUSCATOR_4()
 	{
 		if (t == null)
 		{
@@ -1187,7 +1187,7 @@ public class ActionsInhibiteurs : ActionsF
 		}
 	}
 
-	public override bool __BB_OBFUSCATOR_63()
+	public new bool __BB_OBFUSCATOR_63()
 	{
 		if (t == null)
 		{
@@ -1395,7 +1395,7 @@ public class ActionsInhibiteurs : ActionsF
 		}
 	}
 
-	public override bool __BB_OBFUSCATOR_67()
+	public new bool __BB_OBFUSCATOR_67()
 	{
 		if (t == null)
 		{
@@ -1464,7 +1464,7 @@ public class ActionsInhibiteurs : ActionsF
 		Fermer(desactivate: true);
 	}
 
-	public override bool __BB_OBFUSCATOR_79()
+	public new bool __BB_OBFUSCATOR_79()
 	{
 		if (t == null)
 		{
@@ -1649,7 +1649,7 @@ public class ActionsInhibiteurs : ActionsF
 		}
 	}
 
-	public override bool __BB_OBFUSCATOR_49()
+	public new bool __BB_OBFUSCATOR_49()
 	{
 		if (t == null)
 		{
@@ -1669,7 +1669,7 @@ public class ActionsInhibiteurs : ActionsF
 		return false;
 	}
 
-	public override bool __BB_OBFUSCATOR_32()
+	public new bool __BB_OBFUSCATOR_32()
 	{
 		if (t == null)
 		{

@@ -358,15 +358,15 @@ public class ActionsMultiscan : ActionsF {
 		return Camps.jeremie.energyManager.HasEnoughEnergy(DepensesEnergy.combineTowers.maintien);
 	}
 	
-	public override bool __BB_OBFUSCATOR_11() {
+	public new bool __BB_OBFUSCATOR_11() {
 		return Camps.jeremie.energyManager.HasEnoughEnergy(DepensesEnergy.combineTowers.maintien);
 	}
 	
-	public override bool __BB_OBFUSCATOR_23() {
+	public new bool __BB_OBFUSCATOR_23() {
 		return Camps.jeremie.energyManager.__BB_OBFUSCATOR_11(DepensesEnergy.combineTowers.maintien);
 	}
 	
-	public override bool __BB_OBFUSCATOR_9() {
+	public new bool __BB_OBFUSCATOR_9() {
 		return Camps.jeremie.energyManager.__BB_OBFUSCATOR_11(DepensesEnergy.combineTowers.maintien);
 	}
 	

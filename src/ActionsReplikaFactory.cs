@@ -218,7 +218,7 @@ public class ActionsReplikaFactory : ActionsF
 		}
 	}
 
-	public override void __BB_OBFUSCATOR_29(bool withErrorMessage = true)
+	public new void __BB_OBFUSCATOR_29(bool withErrorMessage = true)
 	{
 		if (etat == 0u)
 		{

@@ -6,7 +6,7 @@ public class ActionsSkidArrimage : ActionsF
 	/// </summary>
 	public FSkidArrimagePrefab graph;
 
-	public override bool __BB_OBFUSCATOR_25()
+	public new bool __BB_OBFUSCATOR_25()
 	{
 		// Every energy check in this class uses the same cost,
 		// DepensesEnergy.overvehicule.maintien. Changing the cost here without changing the others
@@ -38,7 +38,7 @@ public class ActionsSkidArrimage : ActionsF
 		graph = fenetreGameObject.GetComponent<FSkidArrimagePrefab>();
 	}
 
-	public override bool __BB_OBFUSCATOR_11()
+	public new bool __BB_OBFUSCATOR_11()
 	{
 		return Camps.jeremie.energyManager.__BB_OBFUSCATOR_11(DepensesEnergy.overvehicule.maintien);
 	}
@@ -55,7 +55,7 @@ public class ActionsSkidArrimage : ActionsF
 		graph = fenetreGameObject.GetComponent<FSkidArrimagePrefab>();
 	}
 
-	public override bool __BB_OBFUSCATOR_29()
+	public new bool __BB_OBFUSCATOR_29()
 	{
 		return Camps.jeremie.energyManager.HasEnoughEnergy(DepensesEnergy.overvehicule.maintien);
 	}
@@ -66,7 +66,7 @@ public class ActionsSkidArrimage : ActionsF
 		graph = fenetreGameObject.GetComponent<FSkidArrimagePrefab>();
 	}
 
-	public override bool __BB_OBFUSCATOR_23()
+	public new bool __BB_OBFUSCATOR_23()
 	{
 		return Camps.jeremie.energyManager.__BB_OBFUSCATOR_11(DepensesEnergy.overvehicule.maintien);
 	}
@@ -95,7 +95,7 @@ public class ActionsSkidArrimage : ActionsF
 		graph = fenetreGameObject.GetComponent<FSkidArrimagePrefab>();
 	}
 
-	public override bool __BB_OBFUSCATOR_28()
+	public new bool __BB_OBFUSCATOR_28()
 	{
 		return Camps.jeremie.energyManager.HasEnoughEnergy(DepensesEnergy.overvehicule.maintien);
 	}
@@ -106,7 +106,7 @@ public class ActionsSkidArrimage : ActionsF
 		graph = fenetreGameObject.GetComponent<FSkidArrimagePrefab>();
 	}
 
-	public override bool __BB_OBFUSCATOR_14()
+	public new bool __BB_OBFUSCATOR_14()
 	{
 		return Camps.jeremie.energyManager.HasEnoughEnergy(DepensesEnergy.overvehicule.maintien);
 	}
@@ -123,7 +123,7 @@ public class ActionsSkidArrimage : ActionsF
 		graph = fenetreGameObject.GetComponent<FSkidArrimagePrefab>();
 	}
 
-	public override bool __BB_OBFUSCATOR_20()
+	public new bool __BB_OBFUSCATOR_20()
 	{
 		return Camps.jeremie.energyManager.__BB_OBFUSCATOR_11(DepensesEnergy.overvehicule.maintien);
 	}
@@ -146,7 +146,7 @@ public class ActionsSkidArrimage : ActionsF
 		graph = fenetreGameObject.GetComponent<FSkidArrimagePrefab>();
 	}
 
-	public override bool __BB_OBFUSCATOR_0()
+	public new bool __BB_OBFUSCATOR_0()
 	{
 		return Camps.jeremie.energyManager.HasEnoughEnergy(DepensesEnergy.overvehicule.maintien);
 	}
@@ -169,12 +169,12 @@ public class ActionsSkidArrimage : ActionsF
 		graph = fenetreGameObject.GetComponent<FSkidArrimagePrefab>();
 	}
 
-	public override bool __BB_OBFUSCATOR_33()
+	public new bool __BB_OBFUSCATOR_33()
 	{
 		return Camps.jeremie.energyManager.HasEnoughEnergy(DepensesEnergy.overvehicule.maintien);
 	}
 
-	public override bool __BB_OBFUSCATOR_32()
+	public new bool __BB_OBFUSCATOR_32()
 	{
 		return Camps.jeremie.energyManager.__BB_OBFUSCATOR_11(DepensesEnergy.overvehicule.maintien);
 	}
@@ -188,7 +188,7 @@ public class ActionsSkidArrimage : ActionsF
 		graph = fenetreGameObject.GetComponent<FSkidArrimagePrefab>();
 	}
 
-	public override bool __BB_OBFUSCATOR_34()
+	public new bool __BB_OBFUSCATOR_34()
 	{
 		return Camps.jeremie.energyManager.HasEnoughEnergy(DepensesEnergy.overvehicule.maintien);
 	}
@@ -199,7 +199,7 @@ public class ActionsSkidArrimage : ActionsF
 		graph = fenetreGameObject.GetComponent<FSkidArrimagePrefab>();
 	}
 
-	public override bool __BB_OBFUSCATOR_7()
+	public new bool __BB_OBFUSCATOR_7()
 	{
 		return Camps.jeremie.energyManager.HasEnoughEnergy(DepensesEnergy.overvehicule.maintien);
 	}
@@ -227,7 +227,7 @@ public class ActionsSkidArrimage : ActionsF
 		graph = fenetreGameObject.GetComponent<FSkidArrimagePrefab>();
 	}
 
-	public override bool __BB_OBFUSCATOR_16()
+	public new bool __BB_OBFUSCATOR_16()
 	{
 		return Camps.jeremie.energyManager.__BB_OBFUSCATOR_11(DepensesEnergy.overvehicule.maintien);
 	}

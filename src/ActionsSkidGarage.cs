@@ -9,7 +9,7 @@ public class ActionsSkidGarage:ActionsF
 { 
     public FSkidGaragePrefab graph;
 
-    public override bool __BB_OBFUSCATOR_35()
+    public new bool __BB_OBFUSCATOR_35()
     {
         // Shares its cost argument with every other bool override here. Changing the cost in one
         // of them without the rest would make the overrides disagree.
@@ -24,12 +24,12 @@ public class ActionsSkidGarage:ActionsF
         graph = fenetreGameObject.GetComponent<FSkidGaragePrefab>();
     }
 
-    public override bool __BB_OBFUSCATOR_41()
+    public new bool __BB_OBFUSCATOR_41()
     {
         return Camps.jeremie.energyManager.__BB_OBFUSCATOR_11( DepensesEnergy.overvehicule.maintien );
     }
 
-    public override bool __BB_OBFUSCATOR_62()
+    public new bool __BB_OBFUSCATOR_62()
     {
         return Camps.jeremie.energyManager.HasEnoughEnergy( DepensesEnergy.overvehicule.maintien );
     }
@@ -52,12 +52,12 @@ public class ActionsSkidGarage:ActionsF
         graph = fenetreGameObject.GetComponent<FSkidGaragePrefab>();
     }
 
-    public override bool __BB_OBFUSCATOR_39()
+    public new bool __BB_OBFUSCATOR_39()
     {
         return Camps.jeremie.energyManager.__BB_OBFUSCATOR_11( DepensesEnergy.overvehicule.maintien );
     }
 
-    public override bool __BB_OBFUSCATOR_54()
+    public new bool __BB_OBFUSCATOR_54()
     {
         return Camps.jeremie.energyManager.HasEnoughEnergy( DepensesEnergy.overvehicule.maintien );
     }
@@ -68,7 +68,7 @@ public class ActionsSkidGarage:ActionsF
         graph = fenetreGameObject.GetComponent<FSkidGaragePrefab>();
     }
 
-    public override bool __BB_OBFUSCATOR_67()
+    public new bool __BB_OBFUSCATOR_67()
     {
         return Camps.jeremie.energyManager.__BB_OBFUSCATOR_11( DepensesEnergy.overvehicule.maintien );
     }
@@ -79,32 +79,32 @@ public class ActionsSkidGarage:ActionsF
         graph = fenetreGameObject.GetComponent<FSkidGaragePrefab>();
     }
 
-    public override bool __BB_OBFUSCATOR_64()
+    public new bool __BB_OBFUSCATOR_64()
     {
         return Camps.jeremie.energyManager.__BB_OBFUSCATOR_11( DepensesEnergy.overvehicule.maintien );
     }
 
-    public override bool __BB_OBFUSCATOR_5()
+    public new bool __BB_OBFUSCATOR_5()
     {
         return Camps.jeremie.energyManager.__BB_OBFUSCATOR_11( DepensesEnergy.overvehicule.maintien );
     }
 
-    public override bool __BB_OBFUSCATOR_43()
+    public new bool __BB_OBFUSCATOR_43()
     {
         return Camps.jeremie.energyManager.__BB_OBFUSCATOR_11( DepensesEnergy.overvehicule.maintien );
     }
 
-    public override bool __BB_OBFUSCATOR_46()
+    public new bool __BB_OBFUSCATOR_46()
     {
         return Camps.jeremie.energyManager.__BB_OBFUSCATOR_11( DepensesEnergy.overvehicule.maintien );
     }
 
-    public override bool __BB_OBFUSCATOR_27()
+    public new bool __BB_OBFUSCATOR_27()
     {
         return Camps.jeremie.energyManager.HasEnoughEnergy( DepensesEnergy.overvehicule.maintien );
     }
 
-    public override bool __BB_OBFUSCATOR_17()
+    public new bool __BB_OBFUSCATOR_17()
     {
         return Camps.jeremie.energyManager.HasEnoughEnergy( DepensesEnergy.overvehicule.maintien );
     }
@@ -115,7 +115,7 @@ public class ActionsSkidGarage:ActionsF
         graph = fenetreGameObject.GetComponent<FSkidGaragePrefab>();
     }
 
-    public override bool __BB_OBFUSCATOR_53()
+    public new bool __BB_OBFUSCATOR_53()
     {
         return Camps.jeremie.energyManager.HasEnoughEnergy( DepensesEnergy.overvehicule.maintien );
     }
@@ -132,17 +132,17 @@ public class ActionsSkidGarage:ActionsF
         graph = fenetreGameObject.GetComponent<FSkidGaragePrefab>();
     }
 
-    public override bool __BB_OBFUSCATOR_42()
+    public new bool __BB_OBFUSCATOR_42()
     {
         return Camps.jeremie.energyManager.HasEnoughEnergy( DepensesEnergy.overvehicule.maintien );
     }
 
-    public override bool __BB_OBFUSCATOR_13()
+    public new bool __BB_OBFUSCATOR_13()
     {
         return Camps.jeremie.energyManager.HasEnoughEnergy( DepensesEnergy.overvehicule.maintien );
     }
 
-    public override bool __BB_OBFUSCATOR_44()
+    public new bool __BB_OBFUSCATOR_44()
     {
         return Camps.jeremie.energyManager.HasEnoughEnergy( DepensesEnergy.overvehicule.maintien );
     }
@@ -159,27 +159,27 @@ public class ActionsSkidGarage:ActionsF
         graph = fenetreGameObject.GetComponent<FSkidGaragePrefab>();
     }
 
-    public override bool __BB_OBFUSCATOR_47()
+    public new bool __BB_OBFUSCATOR_47()
     {
         return Camps.jeremie.energyManager.HasEnoughEnergy( DepensesEnergy.overvehicule.maintien );
     }
 
-    public override bool __BB_OBFUSCATOR_21()
+    public new bool __BB_OBFUSCATOR_21()
     {
         return Camps.jeremie.energyManager.__BB_OBFUSCATOR_11( DepensesEnergy.overvehicule.maintien );
     }
 
-    public override bool __BB_OBFUSCATOR_11()
+    public new bool __BB_OBFUSCATOR_11()
     {
         return Camps.jeremie.energyManager.__BB_OBFUSCATOR_11( DepensesEnergy.overvehicule.maintien );
     }
 
-    public override bool __BB_OBFUSCATOR_66()
+    public new bool __BB_OBFUSCATOR_66()
     {
         return Camps.jeremie.energyManager.__BB_OBFUSCATOR_11( DepensesEnergy.overvehicule.maintien );
     }
 
-    public override bool __BB_OBFUSCATOR_65()
+    public new bool __BB_OBFUSCATOR_65()
     {
         return Camps.jeremie.energyManager.__BB_OBFUSCATOR_11( DepensesEnergy.overvehicule.maintien );
     }
@@ -190,7 +190,7 @@ public class ActionsSkidGarage:ActionsF
         graph = fenetreGameObject.GetComponent<FSkidGaragePrefab>();
     }
 
-    public override bool __BB_OBFUSCATOR_40()
+    public new bool __BB_OBFUSCATOR_40()
     {
         return Camps.jeremie.energyManager.HasEnoughEnergy( DepensesEnergy.overvehicule.maintien );
     }
@@ -216,12 +216,12 @@ public class ActionsSkidGarage:ActionsF
         graph = fenetreGameObject.GetComponent<FSkidGaragePrefab>();
     }
 
-    public override bool __BB_OBFUSCATOR_12()
+    public new bool __BB_OBFUSCATOR_12()
     {
         return Camps.jeremie.energyManager.__BB_OBFUSCATOR_11( DepensesEnergy.overvehicule.maintien );
     }
 
-    public override bool __BB_OBFUSCATOR_4()
+    public new bool __BB_OBFUSCATOR_4()
     {
         return Camps.jeremie.energyManager.HasEnoughEnergy( DepensesEnergy.overvehicule.maintien );
     }
@@ -250,12 +250,12 @@ public class ActionsSkidGarage:ActionsF
         graph = fenetreGameObject.GetComponent<FSkidGaragePrefab>();
     }
 
-    public override bool __BB_OBFUSCATOR_10()
+    public new bool __BB_OBFUSCATOR_10()
     {
         return Camps.jeremie.energyManager.HasEnoughEnergy( DepensesEnergy.overvehicule.maintien );
     }
 
-    public override bool __BB_OBFUSCATOR_20()
+    public new bool __BB_OBFUSCATOR_20()
     {
         return Camps.jeremie.energyManager.HasEnoughEnergy( DepensesEnergy.overvehicule.maintien );
     }
@@ -266,12 +266,12 @@ public class ActionsSkidGarage:ActionsF
         graph = fenetreGameObject.GetComponent<FSkidGaragePrefab>();
     }
 
-    public override bool __BB_OBFUSCATOR_2()
+    public new bool __BB_OBFUSCATOR_2()
     {
         return Camps.jeremie.energyManager.HasEnoughEnergy( DepensesEnergy.overvehicule.maintien );
     }
 
-    public override bool __BB_OBFUSCATOR_51()
+    public new bool __BB_OBFUSCATOR_51()
     {
         return Camps.jeremie.energyManager.HasEnoughEnergy( DepensesEnergy.overvehicule.maintien );
     }
@@ -282,7 +282,7 @@ public class ActionsSkidGarage:ActionsF
         graph = fenetreGameObject.GetComponent<FSkidGaragePrefab>();
     }
 
-    public override bool __BB_OBFUSCATOR_57()
+    public new bool __BB_OBFUSCATOR_57()
     {
         return Camps.jeremie.energyManager.__BB_OBFUSCATOR_11( DepensesEnergy.overvehicule.maintien );
     }
@@ -293,17 +293,17 @@ public class ActionsSkidGarage:ActionsF
         graph = fenetreGameObject.GetComponent<FSkidGaragePrefab>();
     }
 
-    public override bool __BB_OBFUSCATOR_56()
+    public new bool __BB_OBFUSCATOR_56()
     {
         return Camps.jeremie.energyManager.__BB_OBFUSCATOR_11( DepensesEnergy.overvehicule.maintien );
     }
 
-    public override bool __BB_OBFUSCATOR_63()
+    public new bool __BB_OBFUSCATOR_63()
     {
         return Camps.jeremie.energyManager.__BB_OBFUSCATOR_11( DepensesEnergy.overvehicule.maintien );
     }
 
-    public override bool __BB_OBFUSCATOR_23()
+    public new bool __BB_OBFUSCATOR_23()
     {
         return Camps.jeremie.energyManager.HasEnoughEnergy( DepensesEnergy.overvehicule.maintien );
     }
@@ -332,7 +332,7 @@ public class ActionsSkidGarage:ActionsF
         graph = fenetreGameObject.GetComponent<FSkidGaragePrefab>();
     }
 
-    public override bool __BB_OBFUSCATOR_29()
+    public new bool __BB_OBFUSCATOR_29()
     {
         return Camps.jeremie.energyManager.HasEnoughEnergy( DepensesEnergy.overvehicule.maintien );
     }
@@ -343,7 +343,7 @@ public class ActionsSkidGarage:ActionsF
         graph = fenetreGameObject.GetComponent<FSkidGaragePrefab>();
     }
 
-    public override bool __BB_OBFUSCATOR_69()
+    public new bool __BB_OBFUSCATOR_69()
     {
         return Camps.jeremie.energyManager.__BB_OBFUSCATOR_11( DepensesEnergy.overvehicule.maintien );
     }
@@ -378,7 +378,7 @@ public class ActionsSkidGarage:ActionsF
         graph = fenetreGameObject.GetComponent<FSkidGaragePrefab>();
     }
 
-    public override bool __BB_OBFUSCATOR_38()
+    public new bool __BB_OBFUSCATOR_38()
     {
         return Camps.jeremie.energyManager.HasEnoughEnergy( DepensesEnergy.overvehicule.maintien );
     }
@@ -389,7 +389,7 @@ public class ActionsSkidGarage:ActionsF
         graph = fenetreGameObject.GetComponent<FSkidGaragePrefab>();
     }
 
-    public override bool __BB_OBFUSCATOR_31()
+    public new bool __BB_OBFUSCATOR_31()
     {
         return Camps.jeremie.energyManager.HasEnoughEnergy( DepensesEnergy.overvehicule.maintien );
     }
@@ -400,7 +400,7 @@ public class ActionsSkidGarage:ActionsF
         graph = fenetreGameObject.GetComponent<FSkidGaragePrefab>();
     }
 
-    public override bool __BB_OBFUSCATOR_55()
+    public new bool __BB_OBFUSCATOR_55()
     {
         return Camps.jeremie.energyManager.__BB_OBFUSCATOR_11( DepensesEnergy.overvehicule.maintien );
     }

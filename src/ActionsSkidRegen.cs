@@ -7,7 +7,7 @@ using UnityEngine;
 public class ActionsSkidRegen : ActionsF
 {
     public FSkidRegenPrefab graph;
-    public override bool __BB_OBFUSCATOR_19()
+    public new bool __BB_OBFUSCATOR_19()
     {
         // Uses the same upkeep cost as AskForEnergy, so that the gate on this path matches the
         // gate on opening.
@@ -36,17 +36,17 @@ public class ActionsSkidRegen : ActionsF
         graph = fenetreGameObject.GetComponent<FSkidRegenPrefab>();
     }
 
-    public override bool __BB_OBFUSCATOR_20()
+    public new bool __BB_OBFUSCATOR_20()
     {
         return Camps.jeremie.energyManager.__BB_OBFUSCATOR_11( DepensesEnergy.overvehicule.maintien );
     }
 
-    public override bool __BB_OBFUSCATOR_11()
+    public new bool __BB_OBFUSCATOR_11()
     {
         return Camps.jeremie.energyManager.HasEnoughEnergy( DepensesEnergy.overvehicule.maintien );
     }
 
-    public override bool __BB_OBFUSCATOR_12()
+    public new bool __BB_OBFUSCATOR_12()
     {
         return Camps.jeremie.energyManager.__BB_OBFUSCATOR_11( DepensesEnergy.overvehicule.maintien );
     }
@@ -57,7 +57,7 @@ public class ActionsSkidRegen : ActionsF
         graph = fenetreGameObject.GetComponent<FSkidRegenPrefab>();
     }
 
-    public override bool __BB_OBFUSCATOR_21()
+    public new bool __BB_OBFUSCATOR_21()
     {
         return Camps.jeremie.energyManager.HasEnoughEnergy( DepensesEnergy.overvehicule.maintien );
     }
@@ -74,7 +74,7 @@ public class ActionsSkidRegen : ActionsF
         graph = fenetreGameObject.GetComponent<FSkidRegenPrefab>();
     }
 
-    public override bool __BB_OBFUSCATOR_16()
+    public new bool __BB_OBFUSCATOR_16()
     {
         return Camps.jeremie.energyManager.__BB_OBFUSCATOR_11( DepensesEnergy.overvehicule.maintien );
     }
@@ -97,7 +97,7 @@ public class ActionsSkidRegen : ActionsF
         graph = fenetreGameObject.GetComponent<FSkidRegenPrefab>();
     }
 
-    public override bool __BB_OBFUSCATOR_8()
+    public new bool __BB_OBFUSCATOR_8()
     {
         return Camps.jeremie.energyManager.__BB_OBFUSCATOR_11( DepensesEnergy.overvehicule.maintien );
     }
@@ -114,7 +114,7 @@ public class ActionsSkidRegen : ActionsF
         graph = fenetreGameObject.GetComponent<FSkidRegenPrefab>();
     }
 
-    public override bool __BB_OBFUSCATOR_10()
+    public new bool __BB_OBFUSCATOR_10()
     {
         return Camps.jeremie.energyManager.__BB_OBFUSCATOR_11( DepensesEnergy.overvehicule.maintien );
     }
@@ -131,12 +131,12 @@ public class ActionsSkidRegen : ActionsF
         graph = fenetreGameObject.GetComponent<FSkidRegenPrefab>();
     }
 
-    public override bool __BB_OBFUSCATOR_15()
+    public new bool __BB_OBFUSCATOR_15()
     {
         return Camps.jeremie.energyManager.__BB_OBFUSCATOR_11( DepensesEnergy.overvehicule.maintien );
     }
 
-    public override bool __BB_OBFUSCATOR_1()
+    public new bool __BB_OBFUSCATOR_1()
     {
         return Camps.jeremie.energyManager.HasEnoughEnergy( DepensesEnergy.overvehicule.maintien );
     }

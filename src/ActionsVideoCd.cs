@@ -198,7 +198,7 @@ public class ActionsVideoCd : ActionsF
     {
     }
 
-    public override void __BB_OBFUSCATOR_29(bool withErrorMessage = true)
+    public new void __BB_OBFUSCATOR_29(bool withErrorMessage = true)
     {
         if (etat != 0)
         {

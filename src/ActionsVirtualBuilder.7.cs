@@ -241,7 +241,7 @@ public partial class ActionsVirtualBuilder : ActionsF
 	/// <summary>
 	/// The window can only run while there is enough energy for the build upkeep cost.
 	/// </summary>
-	public override bool __BB_OBFUSCATOR_66()
+	public new bool __BB_OBFUSCATOR_66()
 	{
 		return Camps.jeremie.energyManager.HasEnoughEnergy(DepensesEnergy.build.maintien);
 	}
