@@ -7,7 +7,6 @@ using DG.Tweening;
 using Tools;
 using UnityEngine.EventSystems;
 using TMPro;
-using static FPhoneAppGroup;
 
 public class FTelevisionPrefab : FContentPrefab
 {

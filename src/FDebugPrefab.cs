@@ -1,0 +1,6 @@
+/// <summary>
+/// Content of the debug window; ActionsDebug only binds it.
+/// </summary>
+public class FDebugPrefab : FContentPrefab
+{
+}
