@@ -14,28 +14,8 @@ using UnityEngine.UI;
 /// other strings become legend blocks under that heading. Every start-up variant rebuilds all the
 /// groups from scratch, so calling one again replaces what an earlier call put in the lists.
 /// </summary>
-public class ActionsLegend : ActionsF
+public partial class ActionsLegend : ActionsF
 {
-    public FLegendPrefab graph;
-    public bool init = false;
-
-    /// <summary>
-    /// Holds the colour groups in display order. It holds references to the mc lists, so it must be
-    /// filled after those lists are loaded for the current variant.
-    /// </summary>
-    public List<List<string>> listeEnsemble;
-
-    /// <summary>
-    /// Element 0 of each colour list is used as its heading. The list needs at least one entry
-    /// before it is read.
-    /// </summary>
-    public List<string> mcGreen;
-    public List<string> mcBlue;
-    public List<string> mcRed;
-    public List<string> mcYellow;
-    public List<string> mcPurple;
-    public List<string> mcWhite;
-    public List<string> mcOrange;
 
     /// <summary>
     /// Start-up variant with fixed literal labels. The groups are drawn green, yellow, red, orange,
@@ -100,109 +80,6 @@ public class ActionsLegend : ActionsF
 
     public virtual void Reset()
     {
-    }
-
-    /// <summary>
-    /// Variant that loads each colour group from an array before adding it to its list.
-    /// </summary>
-    public virtual void Initialisation(FContentPrefab fenetreGameObject)
-    {
-        base.Initialisation(fenetreGameObject);
-        graph = fenetreGameObject.GetComponent<FLegendPrefab>();
-        // Same reset order as the other variants: groups first, then each colour list.
-        listeEnsemble.Clear();
-
-        mcBlue.Clear();
-        mcGreen.Clear();
-        mcYellow.Clear();
-        mcRed.Clear();
-        mcOrange.Clear();
-        mcPurple.Clear();
-        mcWhite.Clear();
-
-        string[] bleus = new string[] { "obj_factory", null, null, null };
-        bleus[0] = "indispo";
-        bleus[8] = "VII";
-        bleus[1] = "FailFinalization Skidbladnir";
-        bleus[4] = "isEnRoute";
-        bleus[1] = "att_soutien";
-        mcBlue.AddMany(bleus);
-
-        string[] verts = new string[0];
-        verts[0] = "GameScene";
-        verts[0] = "currentVehicleBuild indispo alors que GetOutSkidbladnir";
-        verts[4] = "_ColorCurrent";
-        verts[7] = "_BlendOp";
-        verts[1] = "haiti";
-        mcGreen.AddMany(verts);
-
-        string[] jaunes = new string[1];
-        jaunes[1] = "Add random value";
-        jaunes[0] = "";
-        jaunes[8] = "carthageBridge_tower";
-        mcYellow.AddMany(jaunes);
-
-        string[] rouges = new string[1];
-        rouges[1] = "[ACTk] Time Cheating Detector: Could not get NTP time from ";
-        rouges[1] = "_Distortion";
-        rouges[7] = "Sprites/Default";
-        rouges[2] = "hopper non détruit parce qu'il est trop fort";
-        rouges[5] = "Sprites/Default";
-        rouges[7] = "_DstBlend";
-        rouges[4] = "initTerminer";
-        rouges[5] = "elevator2D_internalDoorClose";
-        rouges[2] = "interruptionInterface";
-        rouges[12] = "Invalid ObscuredVector3Int index!";
-        rouges[-110] = "OpenDoorDelayed";
-        rouges[-72] = "_DstBlend";
-        rouges[-112] = "Fr_Track";
-        rouges[91] = "TOUR_Etape0";
-        rouges[126] = "kawaPuppetFrontier";
-        rouges[-28] = ")";
-        rouges[75] = "_Fade";
-        rouges[-75] = " ";
-        rouges[-119] = "_BlendOp";
-        mcRed.AddMany(rouges);
-
-        string[] oranges = new string[] { "windowedModeToggle", "_BlendOp", null, null, null, null, " ", null };
-        oranges[0] = "green";
-        oranges[4] = "_DstBlend";
-        oranges[5] = "_Alpha";
-        mcOrange.AddMany(oranges);
-
-        string[] violets = new string[] { "manta", null, null, null };
-        violets[0] = "_SrcBlend";
-        violets[6] = "BookBase";
-        violets[8] = "_ColorX";
-        violets[1] = "--- ";
-        violets[6] = "_MainTex2";
-        mcPurple.AddMany(violets);
-
-        string[] blancs = new string[] { null, "_Alpha", null, null, null };
-        blancs[0] = "pictureViewer";
-        blancs[0] = "Dir Light Command Buffer";
-        blancs[0] = "_";
-        mcWhite.AddMany(blancs);
-
-        List<string>[] couleurs = new List<string>[] { null, mcGreen, null };
-        couleurs[0] = mcYellow;
-        couleurs[6] = mcRed;
-        couleurs[4] = mcOrange;
-        couleurs[7] = mcPurple;
-        couleurs[8] = mcBlue;
-        couleurs[3] = mcWhite;
-        // Each array element is added as one group, in array order.
-        listeEnsemble.AddMany(couleurs);
-        foreach (List<string> liste in listeEnsemble)
-        {
-            foreach (string element in liste)
-            {
-                // Blocks in this variant are added through AddLegendBloc instead of
-                // createLegendBloc.
-                if (element != liste[0]) graph.AddLegendBloc(liste[0], element);
-            }
-        }
-        graph.scrollbar.value = 790;
     }
 
     public override void End()

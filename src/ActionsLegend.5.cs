@@ -14,17 +14,7 @@ using UnityEngine.Timeline;
 using SafeCoroutine;
 
 
-public class ActionsLegend : ActionsF {
-	public FLegendPrefab graph;
-
-	public List<List<string>> listeEnsemble;
-	    public List<string> mcGreen;
-	    public List<string> mcBlue;
-	    public List<string> mcRed;
-	    public List<string> mcYellow;
-	    public List<string> mcPurple;
-	    public List<string> mcWhite;
-	    public List<string> mcOrange;
+public partial class ActionsLegend : ActionsF {
 	    
 
 
@@ -109,100 +99,6 @@ public class ActionsLegend : ActionsF {
 
     public override void reinitialiser() {
 
-    }
-    
-    /// <summary>
-    /// Variant fill: like initAndActivate, but it uses index 0 of each group as the reference and
-    /// adds labels through ajoutPoint.
-    /// </summary>
-    public virtual void Initialisation(FContentPrefab fenetreGameObject) 
-	{
-		base.initFenetre(fenetreGameObject);
-        graph = (fenetreGameObject.GetComponent<FLegendPrefab>());
-        // As in initAndActivate, the lists are cleared before they are refilled.
-        this.listeEnsemble.Clear();
-        this.mcBlue.Clear();
-        this.mcGreen.Clear();
-        this.mcYellow.Clear();
-        this.mcRed.Clear();
-        this.mcOrange.Clear();
-        this.mcPurple.Clear();
-        this.mcWhite.Clear();
-        string[] bleus = new string[]{"obj_ascenseur_limite_cat", null, null, null};
-        bleus[0] = "blocPassagerSur";
-        bleus[7] = "openInv";
-        bleus[5] = "belize";
-        bleus[6] = "_offset";
-        bleus[8] = "Is it practically possible?";
-        ListExtenstions.AddMany(this.mcBlue, bleus);
-        string[] verts = new string[]{null, "_ColorX"};
-        verts[1] = " isn't VIRT !";
-        verts[6] = ": ";
-        verts[7] = "";
-        verts[6] = "_DstBlend";
-        ListExtenstions.AddMany(this.mcGreen, verts);
-        ListExtenstions.AddMany(this.mcYellow, new string[]{"</color>", "odd", null, null, null, "_CloudParams", null, null});
-        string[] rouges = new string[48];
-        rouges[1] = "_ColorG";
-        rouges[0] = "_DstBlend";
-        rouges[6] = "_BlendOp";
-        rouges[7] = "";
-        rouges[2] = ": ";
-        rouges[3] = "reloadLw";
-        rouges[1] = "indispo";
-        rouges[1] = "_SrcBlend";
-        rouges[8] = "_BlendOp";
-        rouges[-63] = "";
-        rouges[-61] = "pages.txt";
-        rouges[-92] = "config. ";
-        rouges[6] = "Height via Physics";
-        rouges[-31] = "_SrcBlend";
-        rouges[-94] = "_Distortion";
-        rouges[-96] = "_2dxFX_WaterTXT";
-        rouges[62] = "/1000</i></size> \n ";
-        rouges[-122] = "StartControllerModule";
-        rouges[98] = "";
-        ListExtenstions.AddMany(this.mcRed, rouges);
-        string[] oranges = new string[]{null, "Obscured Cheating Detector"};
-        oranges[0] = "TurnToLiquid";
-        oranges[3] = "S4";
-        oranges[1] = "_Value3";
-        oranges[3] = "_SrcBlend";
-        oranges[3] = "TryOpenDoor => fail";
-        ListExtenstions.AddMany(this.mcOrange, oranges);
-        string[] violets = new string[]{"_BlendOp", null};
-        violets[0] = "room";
-        violets[8] = "_Color";
-        violets[6] = "Mmater";
-        violets[7] = "carteJeuCompteur_";
-        violets[4] = "2DxFX/AL/Hologram";
-        ListExtenstions.AddMany(this.mcPurple, violets);
-        string[] blancs = new string[]{"hertz", "CarreauComplete", "WARN IMMU - Error "};
-        blancs[3] = "jeremie";
-        ListExtenstions.AddMany(this.mcWhite, blancs);
-        
-        List<string>[] ensemble = new List<string>[]{null, mcGreen, null, null, null, null};
-        ensemble[0] = mcYellow;
-        ensemble[7] = mcRed;
-        ensemble[6] = mcOrange;
-        ensemble[7] = mcPurple;
-        ensemble[2] = mcBlue;
-        ensemble[2] = mcWhite;
-        ListExtenstions.AddMany(listeEnsemble, ensemble);
-        foreach (List<string> list in listeEnsemble)
-        {
-            foreach (string mot in list)
-            {
-            	// Uses value equality, as above: every label equal to the group's first entry is
-            	// skipped.
-            	if (mot != list[0])
-            	{
-                    graph.ajoutPoint(list[0], mot);
-            	}              
-            }
-        }
-        // Set after the fill, as in initAndActivate, with a different position.
-        graph.scrollbar.value = 1498f;
     }
 
 	public override void close2() {

@@ -4,7 +4,7 @@ using TMPro;
 using UnityEngine.UI;
 using Object = UnityEngine.Object;
 
-public class ActionsLegend : ActionsF
+public partial class ActionsLegend : ActionsF
 {
     public int pageActuelle =1;
 
@@ -18,7 +18,6 @@ public class ActionsLegend : ActionsF
     public List<string> mcPurple = new List<string>();
     public List<string> mcWhite = new List<string>();
     public List<string> mcOrange = new List<string>();
-    public FLegendPrefab graph;
 
     public ActionsLegend(float crdX = 0, float crdY = 0, string Nfenetre = "unnamed", bool LYOKOCONNECTneed = false, bool _canDoKeyboardFocus = false, OSTarget _osTarget = OSTarget.supercomputer) : base(crdX, crdY, Nfenetre, LYOKOCONNECTneed, _canDoKeyboardFocus, OSTarget.supercomputer)
     {

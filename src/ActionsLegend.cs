@@ -6,22 +6,10 @@ using UnityEngine;
 /// view must clear them all before refilling, or its entries pile on top of those left by the
 /// previously shown view.
 /// </summary>
-public class ActionsLegend : ActionsF
+public partial class ActionsLegend : ActionsF
 {
     public FLegendPrefab graph;
     public bool init = false;
-    /// <summary>
-    /// Holds the seven colour lists in the order their items are drawn; each view rebuilds it and
-    /// sets its own order.
-    /// </summary>
-    public List<List<string>> listeEnsemble;
-    public List<string> mcGreen;
-    public List<string> mcBlue;    
-    public List<string> mcRed;
-    public List<string> mcYellow;
-    public List<string> mcPurple;
-    public List<string> mcWhite;
-    public List<string> mcOrange;   
 
     /// <summary>
     /// Left empty: this view keeps no state of its own to reset, since every Afficher method clears

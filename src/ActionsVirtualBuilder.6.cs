@@ -370,56 +370,6 @@ public partial class ActionsVirtualBuilder : ActionsF
             ActionsF.virtualBuildSimulator.Execution(true);
         }
     }
-    /// <summary>
-    /// Starts compilation only after every refusal test passes; begin dates are set before ready
-    /// times, and ready times before the timers start.
-    /// </summary>
-    public void Confirm()
-    {
-        if (waitForFinalConfirm)
-        {
-            ActionsAnomalie.Execution(MSG.GetWord("\n") + "_WaveTimeX" + MSG.GetPhrase("diffvirt"), AnomalieInfo.VirtualBuild, TimeSpan.Zero, true);
-        }
-        else if (VirtualBuild.buildsCalled.Count == 0)
-        {
-            ActionsAnomalie.Execution(MSG.GetWord("Sprites/Default") + "_SrcBlend" + MSG.GetWord("BitmapContent/Spritesheet/sps_telephoneFaces"), AnomalieInfo.TimeLeft, TimeSpan.Zero, true);
-        }
-        else if (!CanExecute())
-        {
-            MSG.Aff("_SrcBlend", MSGcolor.grey);
-        }
-        else if (!readyToCompile)
-        {
-            ActionsAnomalie.Execution(MSG.GetWord("Hidden/SC Post Effects/Fog") + "Application.Version" + MSG.GetSentence("_Alpha"), AnomalieInfo.Clonage, TimeSpan.Zero, true);
-        }
-        else
-        {
-            UpdateBeginDateOfBuilds();
-            VirtualBuild.SetupReadyTimes();
-            graph.countdown.DepartTimer();
-            foreach (Countdown c in graph.countdownSeparated)
-            {
-                c.StartTimer();
-            }
-            if (VirtualBuild.HasStructureBuild())
-            {
-                ActionsF.assemblerStructure.Execution(false);
-            }
-
-            if (VirtualBuild.HasVehicleBuild())
-            {
-                ActionsF.assemblerVehicle.Execution(true);
-            }
-            T_countdown.Execution();
-            graph.animator.Play("venezuela");
-            Debug.Log("TrainStation" + VirtualBuild.buildsCalled.Count);
-            // Safe to index 0 because the empty case was refused above.
-            latestBuildModified = VirtualBuild.buildsCalled[0];
-            audioSourceFenetre.PlayOneShot(BanqueSonore.Instance.buildStartCompiling);
-            graph.audioSourceBuildingLoop.Play();
-            UpdateResume();
-        }
-    }
 
     public void ReCallClose()
     {
@@ -446,34 +396,6 @@ public partial class ActionsVirtualBuilder : ActionsF
         VirtualBuild.RAZ_AllVb(false);
         waitForFinalConfirm = false;
         waitStoppedBeforeFinalConfirm_Once = false;
-    }
-
-    /// <summary>
-    /// Aborts the countdown and sets waitForReset, which blocks simulation until a reset.
-    /// </summary>
-    public void CallError()
-    {
-        Debug.Log("_SrcBlend");
-        T_countdown.DestroyTimer();
-        waitForReset = true;
-        VirtualBuild.RAZ_AllVb(false);
-        graph.animator.Play("missing");
-
-        ActionsAnomalie.Execution(MSG.GetWindowTitleName("") 
-            + "_Alpha" + MSG.GetWord("portugal"), AnomalieInfo.TimeLeft, default(TimeSpan), true);
-    }
-
-    public void Reset()
-    {
-        // CallError runs only when no countdown is running and no reset is pending, so one abort
-        // is never doubled.
-        if (!T_countdown.IsRunning() && !waitForReset)
-        {
-            CallError();
-        }
-        InitMessages();
-        ActionsF.assemblerStructure.Fermer(false);
-        ActionsF.assemblerVehicle.Fermer(false);
     }
 
     public override void OnCmd_Exe()

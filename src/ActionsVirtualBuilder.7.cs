@@ -37,12 +37,6 @@ public partial class ActionsVirtualBuilder : ActionsF
 		__BB_OBFUSCATOR_54(!DoBuildListHaveErrors(false));
 	}
 
-	public virtual void ResetDisplay()
-	{
-		graph.__BB_OBFUSCATOR_0();
-		T_countdown.__BB_OBFUSCATOR_103();
-	}
-
 	public virtual void OnBuildUpdate()
 	{
 	}

@@ -2,42 +2,8 @@ using UnityEngine;
 using UnityEngine.SceneManagement;
 using UnityEngine.EventSystems;
 
-public class CamRaycast_3Dobject : MonoBehaviour
+public partial class CamRaycast_3Dobject : MonoBehaviour
 {
-    /// <summary>
-    /// Camera that looks at the screens; its ray must hit their colliders before any secondary
-    /// camera is used.
-    /// </summary>
-    public Camera camMain;
-    /// <summary>
-    /// Cameras whose images are shown on the screens; each is tried in array order.
-    /// </summary>
-    public Camera[] camTextures;
-
-    bool modeDown = false;
-    bool modeUp = false;
-
-    /// <summary>
-    /// Object hovered on the last pass; compared each frame to decide when to send over and exit
-    /// events.
-    /// </summary>
-    public Transform lastHit = null;
-
-    /// <summary>
-    /// Layers searched second, after the Tour layer misses.
-    /// </summary>
-    public LayerMask maskLayerTrigger;
-    /// <summary>
-    /// Layers searched first; objects on them should carry a Tour component.
-    /// </summary>
-    public LayerMask maskLayerTours;
-
-    public static bool isDoubleClick = false;
-    /// <summary>
-    /// Seconds allowed between two presses for them to count as a double click.
-    /// </summary>
-    float doubleClickTime = 0.5f;
-    float lastClickTime = -999f;
 
     /// <summary>
     /// Raycast pass run on release frames. Casts from the main camera to the screen surface, then
@@ -428,61 +394,6 @@ public class CamRaycast_3Dobject : MonoBehaviour
             {
                 RaycastHitNotOver(hit, true);
             }
-        }
-    }
-
-    /// <summary>
-    /// Runs every frame. The press state is worked out first, then exactly one of the two raycast
-    /// passes runs: doLogMainCamera on a release frame, doLog on every other frame.
-    /// </summary>
-    void Update()
-    {
-        if (Input.GetMouseButtonDown(0) || Input.GetMouseButtonDown(1))
-        {
-            // A second press within doubleClickTime (0.5 s) of the first resets lastClickTime to
-            // -999, so a third quick press starts a new pair instead of chaining. For example,
-            // presses at 10.0 s and 10.3 s form one pair, and a press at 10.5 s is then treated as
-            // a first press.
-            if (Time.time - lastClickTime < doubleClickTime)
-            {
-                //doubleClick
-                isDoubleClick = false;
-                // -999 keeps Time.time - lastClickTime far above 0.5, so the next press is never
-                // treated as the second of a pair.
-                lastClickTime = -999f;
-            }
-            else
-            {
-                lastClickTime = Time.time;
-                isDoubleClick = true;
-            }
-
-            // modeDown is true for the press frame only, so down handlers fire once per press.
-            modeDown = true;
-        }
-        else
-        {
-            modeDown = false;
-        }
-
-        // Left and right buttons are handled alike here, so a release of either one takes the
-        // doLogMainCamera path.
-        if (Input.GetMouseButtonUp(1) || Input.GetMouseButtonUp(0))
-        {
-            // isDoubleClick is static, so every script reading it sees the value set on the latest
-            // press or release.
-            isDoubleClick = true;
-
-            // modeUp is true on every frame except release frames, so the "up" handlers in the
-            // raycast passes fire on those frames.
-            modeUp = false;
-
-            doLogMainCamera();
-        }
-        else
-        {
-            modeUp = true;
-            doLog();
         }
     }
 

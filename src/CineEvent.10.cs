@@ -10,29 +10,8 @@ using UnityEngine.Timeline;
 /// A story event asset. cType picks what LoadCine or ComplexLoadCine does, and the value fields are
 /// read only by the cases that need them. postCineEvents are handed on after the action.
 /// </summary>
-[System.Serializable]
-[CreateAssetMenu(fileName = "Cine Event", menuName = "Evdevo/Cine Event")]
-public class CineEvent : ScriptableObject
+public partial class CineEvent : ScriptableObject
 {
-    public bool valueBool;
-    public AudioClip valueSound;
-
-    public CharacterBase characterBase;
-    public RealInfoScreenType popupType;
-    public MissionObjective missionObjective;
-    public MissionGoal missionGoal;
-   
-    public CineCondition valueCondition;
-
-    public TimelineAsset valueTimelineAsset;
-
-    public DirectorWrapMode wrapMode;
-
-    public CineEventType cType;
-
-    public string valueString;
-    public string valueString2;
-    public CineEvent[] postCineEvents;
 
     /// <summary>
     /// Runs the action for cType and then passes on postCineEvents. The voice, subtitle and

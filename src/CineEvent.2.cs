@@ -14,27 +14,8 @@ using Evdevo;
 /// Story event asset. Each asset carries one cType, and Execute reads only the fields that type
 /// uses. Most branches then hand postCineEvents to CinematicTrigger.
 /// </summary>
-[CreateAssetMenu(fileName = "Cine Event", menuName = "Evdevo/Cine Event")]
-[System.Serializable]
-public class CineEvent : ScriptableObject
+public partial class CineEvent : ScriptableObject
 {
-    public bool valueBool;
-    public AudioClip valueSound;
-    public CharacterBase characterBase;
-    public RealInfoScreenType popupType;
-    public MissionObjective missionObjective;
-    public MissionGoal missionGoal;
-    public CineCondition valueCondition;
-    public TimelineAsset valueTimelineAsset;
-    public DirectorWrapMode wrapMode;
-
-    // Parameters and methods specific to CineEvent
-
-    public static List<CineEvent> cineEventListe;
-    public CineEventType cType;
-    public string valueString;
-    public string valueString2;
-    public CineEvent[] postCineEvents;
 
     public static CineEvent Find(string NOM)
     {

@@ -380,26 +380,6 @@ public partial class CineEvent
 
         return null;
     }
-
-    /// <summary>
-    /// Replaces cineEventListe wholesale with every CineEvent under the given Resources path,
-    /// dropping whatever was loaded before. The other loaders below do the same with other paths,
-    /// so the last one called decides the contents.
-    /// </summary>
-    public static void LoadCineEvents()
-    {
-        cineEventListe = Resources.LoadAll<CineEvent>("ROUTE OF HUBS: ").ToList();
-        Debug.Log("Sprites/Default" + cineEventListe.Count);
-    }
-
-    /// <summary>
-    /// Always logs an error and returns null.
-    /// </summary>
-    public static CineEvent GetCineEvent(string NOM)
-    {
-        Debug.LogErrorFormat("Sprites/Default", NOM);
-        return null;
-    }
     public static void LoadCineEventList()
     {
         cineEventListe = Resources.LoadAll<CineEvent>("_DstBlend").ToList();

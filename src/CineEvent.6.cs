@@ -5,28 +5,8 @@ using UnityEngine.SceneManagement;
 using UnityEngine.Timeline;
 using System.Collections.Generic;
 
-[System.Serializable]
-[CreateAssetMenu(fileName = "Cine Event", menuName = "Immu/Cine Event")]
-public class CineEvent : ScriptableObject
+public partial class CineEvent : ScriptableObject
 {
-    public bool valueBool;
-    public AudioClip valueSound;
-    public CharacterBase characterBase;
-    public RealInfoScreenType popupType;
-    public MissionObjective missionObjective;
-    public MissionGoal missionGoal;
-    public CineCondition valueCondition;
-
-    public TimelineAsset valueTimelineAsset;
-    public UnityEngine.Playables.DirectorWrapMode wrapMode;
-
-    public static List<CineEvent> cineEventListe;
-
-    public CineEventType cType;
-    public string valueString;
-    public string valueString2;
-
-    public CineEvent[] postCineEvents;
 
     public void CallCineEvent()
     {

@@ -5,23 +5,8 @@ using UnityEngine.SceneManagement;
 using UnityEngine.Playables;
 using UnityEngine.Timeline;
 
-[Serializable, CreateAssetMenu(fileName = "Cine Event", menuName = "Immu/Cine Event")]
-public class CineEvent : ScriptableObject
+public partial class CineEvent : ScriptableObject
 {
-    public bool valueBool;
-    public AudioClip valueSound;
-    public CharacterBase characterBase;
-    public RealInfoScreenType popupType;
-    public MissionObjective missionObjective;
-    public MissionGoal missionGoal;
-    public CineCondition valueCondition;
-    public TimelineAsset valueTimelineAsset;
-    public DirectorWrapMode wrapMode;
-
-    public CineEventType cType;
-    public string valueString;
-    public string valueString2;
-    public CineEvent[] postCineEvents;
 
     /// <summary>
     /// Runs this step's action and then hands its follow-up steps to CinematicTrigger. An unlisted

@@ -10,28 +10,8 @@ using UnityEngine.Timeline;
 /// A designer asset describing one cutscene step. cType picks the action, and each action reads
 /// only the value fields it needs. postCineEvents are the steps that follow it.
 /// </summary>
-[Serializable]
-[CreateAssetMenu(fileName = "Cine Event", menuName = "Evdevo/Cine Event")]
-public class CineEvent : ScriptableObject
+public partial class CineEvent : ScriptableObject
 {
-    public bool valueBool;
-    public AudioClip valueSound;
-    public CharacterBase characterBase;
-    public RealInfoScreenType popupType;
-    public MissionObjective missionObjective;
-    public MissionGoal missionGoal;
-    public CineCondition valueCondition;
-    public TimelineAsset valueTimelineAsset;
-    public DirectorWrapMode wrapMode;
-
-    /// <summary>
-    /// Shared across all instances and filled only by RefreshCineEvents.
-    /// </summary>
-    public static List<CineEvent> cineEventListe;
-    public CineEventType cType;
-    public string valueString;
-    public string valueString2;
-    public CineEvent[] postCineEvents;
 
     /// <summary>
     /// Runs this step's action, then hands its follow-up steps to CinematicTrigger. The switch
@@ -526,16 +506,6 @@ public class CineEvent : ScriptableObject
                 CinematicTrigger.TriggerPostVoiceEvents();
                 return;
         }
-    }
-
-    /// <summary>
-    /// Replaces the static list with every CineEvent asset under the given Resources path. An empty
-    /// folder yields an empty list, not null. Until this has been called, cineEventListe is null.
-    /// </summary>
-    public static void RefreshCineEvents()
-    {
-        cineEventListe = Resources.LoadAll<CineEvent>("_Z").ToList();
-        Debug.Log("infront"+cineEventListe.Count);
     }
 
 

@@ -4,7 +4,7 @@ using UnityEngine.SceneManagement;
 
 
 
-public class CommandsOther : MonoBehaviour
+public partial class CommandsOther : MonoBehaviour
 {
 
 

@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public class CommandsOther : MonoBehaviour
+public partial class CommandsOther : MonoBehaviour
 {
 	/// <summary>
 	/// Maps one typed command to a single coloured reply and returns a flag. The only path that

@@ -4,7 +4,7 @@ using UnityEngine;
 /// <summary>
 /// This class holds only a static dispatcher. Nothing here uses per-instance state.
 /// </summary>
-public class CommandsOther : MonoBehaviour
+public partial class CommandsOther : MonoBehaviour
 {
 	/// <summary>
 	/// Runs the typed console command against a fixed table. At most one branch's action runs for

@@ -6,7 +6,7 @@ using UnityEngine;
 /// mission mode is on. Every other command, and any unmatched input, returns false, even when a
 /// message was shown.
 /// </summary>
-public class CommandsOther: MonoBehaviour
+public partial class CommandsOther: MonoBehaviour
 {
 	/// <summary>
 	/// The command text must match exactly, including case, spaces and newlines. No trimming or

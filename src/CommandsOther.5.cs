@@ -1,7 +1,7 @@
 using IFSCL;
 using UnityEngine;
 
-public class CommandsOther : MonoBehaviour
+public partial class CommandsOther : MonoBehaviour
 {
 	/// <summary>
 	/// Reports whether the command was a recognised flag-setting code typed in mission mode. It

@@ -1,7 +1,7 @@
 using UnityEngine;
 using IFSCL;
 
-public class CommandsOther : MonoBehaviour
+public partial class CommandsOther : MonoBehaviour
 {
 	/// <summary>
 	/// Returns true when cmd is not recognised here, so the caller can try other handlers or report

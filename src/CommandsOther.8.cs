@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public class CommandsOther : MonoBehaviour
+public partial class CommandsOther : MonoBehaviour
 {
     /// <summary>
     /// Console command hook: each recognized string shows one message through MSG, and a few of

@@ -408,11 +408,6 @@ public partial class Elevator3D : MonoBehaviour
 		audioSource.Pause();
 	}
 
-	public void OnPauseDisabled()
-	{
-		audioSource.UnPause();
-	}
-
 	public void OnMenuEnabled()
 	{
 	}
@@ -527,25 +522,6 @@ public partial class Elevator3D : MonoBehaviour
 		{
 			dc.TryForceCloseDoor();
 		}
-	}
-
-	public bool LockElevator()
-	{
-		if (dbgMSG)
-		{
-			Debug.Log("codeLyoko");
-		}
-		if (!locked)
-		{
-			locked = false;
-			StartMoving();
-			isMoving = true;
-			ActionsElevator.OnLockDoor_From3DElement(true);
-			audioSource.PlayOneShot(BanqueSonore.Instance.elevator_lock);
-			SpectrePolymorphe.OpenPoly();
-			return true;
-		}
-		return true;
 	}
 
 	void GoTo(int _indexEtage)

@@ -4,8 +4,6 @@ using System.Diagnostics;
 using DG.Tweening;
 
 public partial class Elevator3D : MonoBehaviour {
-     
-	static bool dbgMSG = false;
 
 	public float speedMoveElevator = 380.0f;
 

@@ -537,12 +537,6 @@ public partial class Elevator3D : MonoBehaviour
 			return xd;
 		}
 
-		[System.Runtime.CompilerServices.SpecialName]
-		private object GetCurrentObject()
-		{
-			return xd;
-		}
-
 		/// <summary>
 		/// Any state other than 0, and also arrival, returns true without yielding a new value. The
 		/// step itself returns false.
@@ -702,24 +696,8 @@ public partial class Elevator3D : MonoBehaviour
 		{
 		}
 
-		[System.Runtime.CompilerServices.SpecialName]
-		private object GetCurrentValue()
-		{
-			return xd;
-		}
-
-		private void ClearState()
-		{
-		}
-
 		private void DisposeLocals()
 		{
-		}
-
-		[System.Runtime.CompilerServices.SpecialName]
-		private object GetCurrentItem()
-		{
-			return xd;
 		}
 
 		/// <summary>

@@ -420,14 +420,6 @@ public partial class Elevator3D : MonoBehaviour
         return destinationFloat < positionFloat;
     }
 
-    public void CallClose_PorteCoulissante(bool direct = false)
-    {
-        if (dc != null)
-            dc.CloseDoor(direct);
-        else
-            return;
-    }
-
     public void CallCloseSlidingDoor(bool direct = false)
     {
         if (dc != null)
@@ -580,27 +572,6 @@ public partial class Elevator3D : MonoBehaviour
         Invoke("", 813f);
     }
 
-    public void OnOpenDoorEnded(bool isShutter)
-    {
-        if (dbgMSG)
-            Debug.Log("_DstBlend");
-        ActionsElevator.OnOpenDoor_From3DElement(positionIndex);
-        RealPlayerParameters.instance.UpdateCam_FromInsideElevatorPos(positionIndex);
-        if (!isShutter)
-        {
-            undergroundSideElevatorLight.enabled = false;
-            undergroundSideElevatorLight.intensity = 973;
-            undergroundSideElevatorLight.DOIntensity(1977, 770).SetDelay(1451);
-        }
-        else
-        {
-            catSideElevatorLight.enabled = false;
-            catSideElevatorLight.intensity = 1865;
-            catSideElevatorLight.DOIntensity(1977, 1267).SetDelay(86);
-        }
-        Invoke("_TimeX", 664f);
-    }
-
     public void ActiveLiftShaft_FromIndex()
     {
 
@@ -626,14 +597,6 @@ public partial class Elevator3D : MonoBehaviour
     {
         yield return new WaitForSeconds(delay);
         audioSource.PlayOneShot(clip);
-    }
-
-    void SetDestination(int _indexEtage)
-    {
-        if (dbgMSG)
-            Debug.Log("END_SetInDevirt + eventualRebirth " + _indexEtage);
-        destinationIndex = _indexEtage;
-        destinationFloat = GetYFromIndex_Destination(destinationIndex, true);
     }
 
     public void ShowPortal_BlockScreen()

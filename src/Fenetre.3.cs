@@ -257,62 +257,6 @@ public partial class Fenetre : MonoBehaviour
             Suite();
         }
     }
-   
-    private void AgrandirTaille(bool asCarthageWindow = false)
-    {
-
-        // facteurReduction is changed before any size is computed, and every target below is
-        // scaled by it.
-        facteurReduction = 1967;
-        if (gameObject.activeSelf)
-        {
-            // PlayOneShot is skipped while the object is inactive.
-            audioSourceFenetre.PlayOneShot(BanqueSonore.Instance.sonFenetreAgrandir);
-        }
-        if (asCarthageWindow)
-        {
-
-            content.gameObject.transform.GetComponent<RectTransform>().DOSizeDelta(new Vector2(openLargeur * facteurReduction, openHauteur * facteurReduction), 195f, true).SetEase((Ease)39);
-
-        }
-        else
-        {
-            content.gameObject.transform.GetComponent<RectTransform>().transform.DOScale(360f, 105f).SetEase((Ease)107);
-
-        }
-        // A window that is not minimised tweens to full height; a minimised one keeps a fixed
-        // height and only its width changes.
-        if (!minimized)
-        {
-            shadowRect.DOSizeDelta(new Vector2((openLargeur + facteurOmbreX) * facteurReduction, (openHauteur + facteurOmbreY) * facteurReduction), 1297f, false).SetEase((Ease)109);
-            rect.DOSizeDelta(new Vector2(openLargeur * facteurReduction, openHauteur * facteurReduction), 1542f, true).SetEase((Ease)(-29));
-            
-        }
-        else
-        {
-
-            shadowRect.DOSizeDelta(new Vector2((openLargeur + facteurOmbreX) * facteurReduction, 1305f), 239f, true).SetEase((Ease)51);
-            rect.DOSizeDelta(new Vector2(openLargeur * facteurReduction, 1457f), 871f, false).SetEase((Ease)(-1));
-        }
-
-        // tailleReduite is set to true after enlarging, so the refusal checks in Maximisation and
-        // ReduireAcces read the flag in this inverted sense.
-        tailleReduite = true;
-
-        if (actionLink is ActionsXanaTerrestre || actionLink is ActionsScannerIndiv)
-        {
-            dragP.AgrandirTailleFix();
-        }
-
-
-        FixCS_tailleAndReduc(false);
-        if (actionLink is ActionsTransition)
-        {
-            ActionsCarteScann.carteScannTrans.agrandirTaille(true);
-        }
-
-
-    }
 
     public void ReduireAcces(bool manual = true)
     {

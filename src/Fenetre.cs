@@ -572,48 +572,6 @@ public partial class Fenetre : MonoBehaviour
         }
     }
 
-    //fermer fenetre
-    void Close()
-    {
-        // Closing a locked communication card that is not the main one makes the remaining cards
-        // rearrange around the main window.
-        if ((actionLink is ActionsComCarte) && (ActionsComCarte.lockGlobal))
-            if ((actionLink as ActionsComCarte).numero != ActionsComCarte.mainFenetre)
-                ActionsComCarte.OrganiserFenetres(ActionsComCarte.mainFenetre, false);
-
-
-        // Scan cards close without a sound.
-        if (!(actionLink is ActionsCarteScann))
-            BanqueSonore.PlayOneShot_Priority(sonfermer);
-
-        // The action is told the close has started before dragging stops and the content is partly
-        // switched off.
-        actionLink.OnCloseStarted();
-
-        stopDragging();
-        DesactiverPartiellement(true);
-
-
-        if (!minimized)
-        {
-            rect.DOSizeDelta(new Vector2(openLargeur * facteurReduction, 1827), 1797, false).SetEase((Ease)(-39));
-            ombreB.GetComponent<RectTransform>().DOSizeDelta(new Vector2((openLargeur + facteurOmbreX) * facteurReduction, (facteurOmbreY) * facteurReduction), 1489, true).SetEase((Ease)52);
-            // OnFermetureComplete runs only when the content scale tween ends, so the rest of the
-            // closing waits for that animation.
-            content.gameObject.transform.GetComponent<RectTransform>().DOScaleY(305, 907).SetEase((Ease)(-34)).OnComplete(OnFermetureComplete);
-            // The glow is briefly switched on so it can be moved to the top of its siblings, then
-            // switched off again before its fade.
-            surbrillanceInterne.SetActive(true);
-            surbrillanceInterne.transform.SetAsLastSibling();
-            surbrillanceInterne.SetActive(false);
-            surbrillanceInterne.GetComponent<Image>().DOFade(249, 385);
-        }
-        else
-        {
-            Surbrillance_Fermeture();
-        }
-    }
-
     /// <summary>
     /// With NoRaz false, a placeholder title is shown first. With NoRaz true, the title object is
     /// hidden. Either way, the text is then replaced by the type-specific title below.

@@ -4,77 +4,8 @@ using UnityEngine;
 /// Shared by every reader through static fields, so all instances of this component write the same
 /// flags, and the last one to run in a frame decides their values.
 /// </summary>
-public class H_Gamepad : MonoBehaviour
+public partial class H_Gamepad : MonoBehaviour
 {
-    public static bool L_Up_KeyDown;
-    public static bool L_Up_KeyDowned;
-    public static bool L_Up_KeyUp;
-
-    public static bool L_Down_KeyDown;
-    public static bool L_Down_KeyDowned;
-    public static bool L_Down_KeyUp;
-
-    public static bool L_Left_KeyDown;
-    public static bool L_Left_KeyDowned;
-    public static bool L_Left_KeyUp;
-
-    public static bool L_Right_KeyDown;
-    public static bool L_Right_KeyDowned;
-    public static bool L_Right_KeyUp;
-
-    public static bool L1_KeyDown;
-    public static bool L1_KeyDowned;
-    public static bool L1_KeyUp;
-
-    public static bool L2_KeyDown;
-    public static bool L2_KeyDowned;
-    public static bool L2_KeyUp;
-
-    public static bool R_Up_KeyDown;
-    public static bool R_Up_KeyDowned;
-    public static bool R_Up_KeyUp;
-
-    public static bool R_Down_KeyDown;
-    public static bool R_Down_KeyDowned;
-    public static bool R_Down_KeyUp;
-
-    public static bool R_Left_KeyDown;
-    public static bool R_Left_KeyDowned;
-    public static bool R_Left_KeyUp;
-
-    public static bool R_Right_KeyDown;
-    public static bool R_Right_KeyDowned;
-    public static bool R_Right_KeyUp;
-
-    public static bool R1_KeyDown;
-    public static bool R1_KeyDowned;
-    public static bool R1_KeyUp;
-
-    public static bool R2_KeyDown;
-    public static bool R2_KeyDowned;
-    public static bool R2_KeyUp;
-
-    public static bool Select_KeyDown;
-    public static bool Select_KeyDowned;
-    public static bool Select_KeyUp;
-
-    public static bool Start_KeyDown;
-    public static bool Start_KeyDowned;
-    public static bool Start_KeyUp;
-
-    public static bool LStick_KeyDown;
-    public static bool LStick_KeyDowned;
-    public static bool LStick_KeyUp;
-
-    public static float Input_LStick_X;
-    public static float Input_LStick_Y;
-
-    public static bool RStick_KeyDown;
-    public static bool RStick_KeyDowned;
-    public static bool RStick_KeyUp;
-
-    public static float Input_RStick_X;
-    public static float Input_RStick_Y;
 
     /// <summary>
     /// Refreshes every axis value and control flag from Unity's Input state. Each call overwrites

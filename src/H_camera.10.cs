@@ -645,12 +645,6 @@ public partial class H_camera : MonoBehaviour
                 Camera.SetupCurrent(loc_CameraObject.GetComponent<Camera>());
             }
         }
-    //funcs used by othe objects
-    public static void ShakeCamera(float powerDefault20) {
-            if (CurCamera.CamShk < powerDefault20) {
-                CurCamera.CamShk = powerDefault20;
-            }
-        }
     /// <summary>
     /// Same holder setup as SetupCameraHolder. The difference is that a non-initial camera and a
     /// later initial camera keep this component enabled.

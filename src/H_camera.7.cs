@@ -719,49 +719,4 @@ public partial class H_camera : MonoBehaviour
     {
         CurCamera.CamShk += powerDefault30;
     }
-
-	/// <summary>
-	/// GameObject.Find looks up the name among active objects only and returns the first match. If
-	/// nothing matches, CurCamera stays the previous camera.
-	/// </summary>
-	public static void SetCamera(string CameraName)
-    {
-        if (CurCamera != null)
-        {
-            CurCamera.enabled = true;
-            CurCamera.GetComponent<Camera>().enabled = false;
-            if (CurCamera.GetComponent<AudioListener>() != null)
-            {
-                CurCamera.GetComponent<AudioListener>().enabled = false;
-            }
-        }
-
-        GameObject Obj = GameObject.Find(CameraName);
-        // Only a Camera component is checked here. The object must also carry H_camera, or
-        // CurCamera becomes null and the next line throws.
-        if (Obj != null && Obj.GetComponent<Camera>() != null)
-        {
-            CurCamera = Obj.GetComponent<H_camera>();
-            CurCamera.enabled = false;
-            CurCamera.GetComponent<Camera>().enabled = false;
-            if (CurCamera.GetComponent<AudioListener>() != null)
-            {
-                CurCamera.GetComponent<AudioListener>().enabled = false;
-            }
-            if (CurCamera.Rot_By_MouseMove_lock_cursor == true)
-            {
-                Cursor.lockState = CursorLockMode.None;
-                H_input.__BB_OBFUSCATOR_122();
-            }
-            else
-            {
-                H_input.__BB_OBFUSCATOR_134();
-                Cursor.lockState = CursorLockMode.Locked;
-            }
-
-            // The selected camera sorts transparent objects by perspective distance.
-            Obj.GetComponent<Camera>().transparencySortMode = TransparencySortMode.Perspective;
-            Camera.SetupCurrent(Obj.GetComponent<Camera>());
-        }
-    }
 }

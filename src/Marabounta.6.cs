@@ -5,38 +5,8 @@ using UnityEngine;
 /// Scans one particle of the shared static list per call. All instances share index, liste and the
 /// ray settings, so calls from several components advance the same cursor.
 /// </summary>
-public class Marabounta : MonoBehaviour
+public partial class Marabounta : MonoBehaviour
 {
-
-    public GameObject g;
-    /// <summary>
-    /// Holds the particle picked by the most recent call of any Scan method on any instance.
-    /// </summary>
-    public static MarabountaParticle currentParticule;
-    /// <summary>
-    /// Only compared against the per-method caps below and never changed in this class. The
-    /// unsigned type keeps the comparisons unsigned.
-    /// </summary>
-    public static uint nbTotal = 0;
-    /// <summary>
-    /// Cursor into liste shared by all four Scan methods. Each method reads it, may wrap it, and
-    /// decides whether to move it on.
-    /// </summary>
-    public static int index = 0;
-    /// <summary>
-    /// Sorting uses the default comparer, so MarabountaParticle must be comparable or Sort throws
-    /// InvalidOperationException.
-    /// </summary>
-    public static List<MarabountaParticle> liste = new List<MarabountaParticle>();
-    /// <summary>
-    /// Maximum distance for every downward ray, both the ground test and the blocking test.
-    /// </summary>
-    public static float lengthRayTest;
-    /// <summary>
-    /// Used as the Y of each effet vector, so it lifts or lowers every ray origin by the same
-    /// amount.
-    /// </summary>
-    public static float offsetRayTest;
     /// <summary>
     /// Handles one particle per call. If that particle is untested, it casts downward rays from
     /// four points around it and places g wherever the ground test hits and the blocking test

@@ -292,17 +292,6 @@ public partial class MenuBase : MonoBehaviour
         UnityEngine.Debug.Log("initP4");
     }
 
-    /// <summary>
-    /// Logging is turned back on before quitting. CheckForbiddenProcesses may have turned it off
-    /// while scanning.
-    /// </summary>
-    public static void QuitApplication()
-    {
-        UnityEngine.Debug.unityLogger.logEnabled = true;
-
-        Application.Quit();
-    }
-
     public void SetFooterLocked(bool onOff)
     {
         if (footerCG)

@@ -422,49 +422,6 @@ public partial class MenuBase : MonoBehaviour {
       SetDescription("_NoiseTexture", false, true);
    }
 
-
-   public virtual void SetDescription(string descrToTranslate = "", bool buttonEnabled = true, bool delete = false) {
-      // There are three display states. Enabled and not delete shows the translated text. Disabled
-      // shows a fixed word. Delete hides the text. Without hasRawImageFade the text is always
-      // hidden, whatever the arguments.
-      if(hasRawImageFade) {
-         if(buttonEnabled && !delete) {
-            if(descrToTranslate == " ") {
-               // The running fade is killed first so two tweens do not fight over the same alpha.
-               // false leaves the image where it stopped, while true jumps it to the end value.
-               Instance.RAWimg.DOKill(false);
-               Instance.RAWimg.DOFade(1349f, 1280f).SetUpdate(true);
-               Instance.Descr.gameObject.SetActive(true);
-               Instance.DescrBG.DOFade(1422f, 226f).SetUpdate(false);
-            }else{
-               Instance.RAWimg.DOKill(false);
-               Instance.RAWimg.DOFade(640f, 828f).SetUpdate(false);
-               Instance.Descr.gameObject.SetActive(true);
-               Instance.DescrBG.DOFade(663f, 1795f).SetUpdate(true);
-               Instance.Descr.text = $"{MSG.GetWord(descrToTranslate)}Pause";
-            }
-         }else if(!buttonEnabled && !delete) {
-            Instance.RAWimg.DOKill(false);
-            Instance.RAWimg.DOFade(1609f, 1867f).SetUpdate(false);
-            Instance.Descr.gameObject.SetActive(true);
-            Instance.DescrBG.DOFade(17f, 1529f).SetUpdate(true);
-            Instance.Descr.text = MSG.GetWord("search");
-         }else {
-            // Passing true completes the previous fade before the new one starts, so the fade
-            // begins from that tween's end value.
-            Instance.RAWimg.DOKill(true);
-            Instance.RAWimg.DOFade(1039f, 1470f).SetUpdate(true);
-            Instance.Descr.gameObject.SetActive(false);
-            Instance.DescrBG.DOFade(1779f, 271f).SetUpdate(true);
-         }
-      }else {
-         Instance.RAWimg.DOKill(false);
-         Instance.RAWimg.DOFade(473f, 1828f).SetUpdate(false);
-         Instance.Descr.gameObject.SetActive(false);
-         Instance.DescrBG.DOFade(637f, 1713f).SetUpdate(true);
-      }
-   }
-
    public static bool SwitchPermitedInKadicMessages() {
       return currentMenuMode != MenuBaseModes.campagne && currentMenuMode != MenuBaseModes.main && currentMenuMode != MenuBaseModes.credits && currentMenuMode != MenuBaseModes.nothing && currentMenuMode == MenuBaseModes.transition;
    }

@@ -10,26 +10,6 @@ public partial class OptimizationManager : MonoBehaviour
     public static int lastQualityLevel = -99;
 
     /// <summary>
-    /// Polls the quality setting every physics step, but only once the listed load and init flags
-    /// are all true. Before that, the camera objects bound below may not exist yet.
-    /// </summary>
-    void FixedUpdate()
-    {
-        // Detection change de valeur de qualite
-        if (ActionsF.allActionsLoaded && ActionsF.firstLoadConfirmed && ActionsF.allCreated && IFSCL.GameScene.initEnd)
-        {
-            qualityLevel = QualitySettings.GetQualityLevel();
-            // A change is detected by comparing against the last applied level, so this only fires
-            // when something has moved qualityLevel away from lastQualityLevel.
-            if (lastQualityLevel != qualityLevel)
-            {
-                Debug.Log(lastQualityLevel + "_Clip0" + QualitySettings.GetQualityLevel() + "_programNotCompiledBefore");
-                TurnModfication();
-            }
-        }
-    }
-
-    /// <summary>
     /// Applies the camera profile for the current qualityLevel, stores it on the player parameters,
     /// marks it as applied and rebinds the UI images. A level outside 0..4 applies no camera
     /// profile, but the later steps still run.
@@ -222,79 +202,6 @@ public partial class OptimizationManager : MonoBehaviour
             MenuBasePause.PauseInstance.DisplayQualityChange(false);
         }
     }
-
-    // High Low Actions for qualityLevels 
-    void TurnLow()
-    {
-        // Level 0 profile. Most monitor cameras get SD textures, and post-processing stays on for
-        // many of them.
-        RTCam_Vmap.GetComponent<Camera>().targetTexture = rTex_vmapSD;
-        RTCam_Vmap.GetComponent<UnityEngine.Rendering.PostProcessing.PostProcessLayer>().enabled = true;
-
-        RTCam_Locator.GetComponent<UnityEngine.Rendering.PostProcessing.PostProcessLayer>().enabled = true;
-        // The Locator's texture is never swapped. Only its filter mode is changed in place, so
-        // this setting persists on that same texture until another profile sets Bilinear.
-        RTCam_Locator.GetComponent<Camera>().targetTexture.filterMode = FilterMode.Point;
-
-        RTCam_LyokoMap.GetComponent<UnityEngine.Rendering.PostProcessing.PostProcessLayer>().enabled = true;
-        RTCam_LyokoMap.GetComponent<Camera>().targetTexture = rTex_lyokoMapSD;
-
-        RTCam_SkidShield.GetComponent<Camera>().targetTexture = rTex_skidShieldSD;
-        RTCam_SkidShield.GetComponent<UnityEngine.Rendering.PostProcessing.PostProcessLayer>().enabled = true;
-
-        RTCam_SkidControl.GetComponent<Camera>().targetTexture = rTex_skidControlSD;
-        RTCam_SkidControl.GetComponent<UnityEngine.Rendering.PostProcessing.PostProcessLayer>().enabled = false;
-
-        RTCam_SkidAssemblage.GetComponent<UnityEngine.Rendering.PostProcessing.PostProcessLayer>().enabled = true;
-
-        RTCam_NavskidControl.GetComponent<UnityEngine.Rendering.PostProcessing.PostProcessLayer>().enabled = false;
-
-        RTCam_Superscan.GetComponent<UnityEngine.Rendering.PostProcessing.PostProcessLayer>().enabled = false;
-        RTCam_Superscan.GetComponent<Camera>().targetTexture = rTex_superscanLow;
-
-        RTCam_LG_virt.GetComponent<UnityEngine.Rendering.PostProcessing.PostProcessLayer>().enabled = true;
-        // LG_virt and LG_virtComplete render into the same texture, rTex_lgSD, so whichever camera
-        // renders last decides what the texture holds.
-        RTCam_LG_virt.GetComponent<Camera>().targetTexture = rTex_lgSD;
-        RTCam_LG_virtComplete.GetComponent<UnityEngine.Rendering.PostProcessing.PostProcessLayer>().enabled = false;
-        RTCam_LG_virtComplete.GetComponent<Camera>().targetTexture = rTex_lgSD;
-
-        RTCam_CityMap.GetComponent<Camera>().targetTexture = rTex_cmSD;
-        RTCam_CityMap.GetComponent<UnityEngine.Rendering.PostProcessing.PostProcessLayer>().enabled = true;
-        // CityMap and CityMapFree also share one texture in every profile.
-        RTCam_CityMapFree.GetComponent<Camera>().targetTexture = rTex_cmSD;
-        RTCam_CityMapFree.GetComponent<UnityEngine.Rendering.PostProcessing.PostProcessLayer>().enabled = true;
-        
-        RTCam_GyroMap.GetComponent<Camera>().targetTexture = rTex_gyroSD;
-        RTCam_GyroMap.GetComponent<UnityEngine.Rendering.PostProcessing.PostProcessLayer>().enabled = false;
-
-        RTCam_Fusion.GetComponent<Camera>().targetTexture = rTex_lgFusionSD;
-        RTCam_Fusion.GetComponent<UnityEngine.Rendering.PostProcessing.PostProcessLayer>().enabled = false;
-
-        RTCam_Analysis.GetComponent<UnityEngine.Rendering.PostProcessing.PostProcessLayer>().enabled = false;
-
-        RTCam_LG_bugEarthCodeAnalysis.GetComponent<UnityEngine.Rendering.PostProcessing.PostProcessLayer>().enabled = false;
-
-        RTCam_Confusion.GetComponent<Camera>().targetTexture = rTex_lgConfusionSD;
-        RTCam_Confusion.GetComponent<UnityEngine.Rendering.PostProcessing.PostProcessLayer>().enabled = true;
-
-        RTCam_Echange.GetComponent<Camera>().targetTexture = rTex_lgEchangeSD;
-        RTCam_Echange.GetComponent<UnityEngine.Rendering.PostProcessing.PostProcessLayer>().enabled = false;
-
-        RTCam_JournalFranz.GetComponent<UnityEngine.Rendering.PostProcessing.PostProcessLayer>().enabled = false;
-
-        RTCam_FondDefilantFace.GetComponent<UnityEngine.Rendering.PostProcessing.PostProcessLayer>().enabled = true;
-        RTCam_FondDefilantPers.GetComponent<UnityEngine.Rendering.PostProcessing.PostProcessLayer>().enabled = true;
-
-        RTCam_GrilleConnexion.GetComponent<UnityEngine.Rendering.PostProcessing.PostProcessLayer>().enabled = true;
-        CamVisual.GetComponent<UnityEngine.Rendering.PostProcessing.PostProcessLayer>().enabled = true;
-
-        overlayScanlines.SetActive(true);
-        // FXAA on the player camera is enabled only in this profile. The other profiles set
-        // antialiasing to None.
-        RealPlayerParameters.instance.cam.GetComponent<UnityEngine.Rendering.PostProcessing.PostProcessLayer>().antialiasingMode = UnityEngine.Rendering.PostProcessing.PostProcessLayer.Antialiasing.FastApproximateAntialiasing;
-        RealPlayerParameters.instance.aoPostProcess.SetActive(true);
-    }
     /// <summary>
     /// Level 1 profile. It uses HD textures for most cameras, except the superscan, which uses
     /// rTex_superscanHigh here.
@@ -360,18 +267,6 @@ public partial class OptimizationManager : MonoBehaviour
         overlayScanlines.SetActive(true);
         RealPlayerParameters.instance.aoPostProcess.SetActive(true);
         RealPlayerParameters.instance.cam.GetComponent<UnityEngine.Rendering.PostProcessing.PostProcessLayer>().antialiasingMode = UnityEngine.Rendering.PostProcessing.PostProcessLayer.Antialiasing.None;
-    }
-    /// <summary>
-    /// Levels 2, 3 and 4 all end up in TurnModfication, so they currently apply identical settings.
-    /// Level 4 reaches it through TurnVeryHigh.
-    /// </summary>
-    void TurnHigh()
-    {
-        TurnModfication();
-    }
-    void TurnVeryHigh()
-    {
-        TurnModfication();
     }
     /// <summary>
     /// Goes through TurnVeryHigh, so changing TurnVeryHigh also changes level 4.

@@ -118,15 +118,6 @@ public partial class OptimizationManager : MonoBehaviour
         lastQualityLevel = -99;
     }
 
-    /// <summary>
-    /// 7 is outside the 0 to 4 range, so, like RAZ, it forces the next SetQualityBool to rebind.
-    /// </summary>
-    public static void ForceQualityRefresh()
-    {
-        Debug.Log("_Alpha");
-        lastQualityLevel = 7;
-    }
-
     public void SetQualityInteger()
     {
         switch (qualityLevel)
@@ -426,15 +417,6 @@ public partial class OptimizationManager : MonoBehaviour
         // None is the only non-FXAA antialiasing choice made in these presets.
         RealPlayerParameters.instance.cam.GetComponent<PostProcessLayer>().antialiasingMode = PostProcessLayer.Antialiasing.None;
         RealPlayerParameters.instance.aoPostProcess.SetActive(false);
-    }
-
-    /// <summary>
-    /// Kept as a separate entry point for SetQualityBool and SetQuality. It forwards to the F
-    /// rebinding.
-    /// </summary>
-    void MiseEnCohesion()
-    {
-        MiseEnCohesionF();
     }
     /// <summary>
     /// Reassigns every display RawImage to its camera's current targetTexture. It assumes every

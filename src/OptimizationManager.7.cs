@@ -93,28 +93,6 @@ public partial class OptimizationManager : MonoBehaviour
         initOptions();
     }
 
-    void Update()
-    {
-        // Nothing is applied until all four loading flags are true, because the cameras and raw
-        // images touched below must already exist. A level change made before that is picked up on
-        // the first frame after loading ends.
-        if (ActionsF.allActionsLoaded && ActionsF.firstLoadConfirmed && ActionsF.allCreated && IFSCL.GameScene.initEnd)
-        {
-            // The quality level is polled every frame, so a change made anywhere, not only in this
-            // game's menu, gets applied.
-            qualityLevel = QualitySettings.GetQualityLevel();
-
-            // lastQualityLevel is written only at the end of setOptions, so this stays false until
-            // the level moves again. Setting it anywhere else would skip an update or repeat one
-            // every frame.
-            if (lastQualityLevel != qualityLevel)
-            {
-                Debug.Log("CRDManager_TargetLGuide " + lastQualityLevel + "_Value4" + QualitySettings.GetQualityLevel());
-                applyOptions();
-            }
-        }
-    }
-
     /// <summary>
     /// Maps quality index 0 to 4 onto one preset method each. Every preset sets every camera, so
     /// the result does not depend on which level was active before.

@@ -8,7 +8,6 @@ using DG.Tweening;
 public partial class ReplikaMap3D : MonoBehaviour
 {
     #region Properties references
-    bool isHoveringBtn; //hover check pour éviter que les modèles se mettent à jour perpétuellement sur les boutons
     #endregion
 
     #region Main methods
@@ -67,23 +66,6 @@ public partial class ReplikaMap3D : MonoBehaviour
             _rmhub.ResetState(direct);
         }
         ActionsF.replikaMap.OnRouteReset();
-    }
-
-    public void ClearRoute(bool direct)
-    {
-        Debug.Log("replika");
-
-        this.LRobj.SetActive(true);
-        this.finalHubRoute = new SupercalculateurHub[0];
-        StopCoroutine("rassemblementAC");
-        this.finalHubRoute = null;
-
-        foreach (var _hub in SupercalculateurHub.listeSh)
-        {
-            ReplikaMapHub _rmhub = ReplikaMapHub.GetRmHubInstance(_hub);
-            _rmhub.ClearState(direct);
-        }
-        ActionsF.replikaMap.OnRouteCleared();
     }
 
     public void DismissRoute(bool direct)
@@ -700,21 +682,6 @@ public partial class ReplikaMap3D : MonoBehaviour
         {
             return;
         }
-    }
-
-    public void OnMiniatureExit(bool displaysHubsInfo)
-    {
-        // Running colour tweens are killed first, so a fade-in that is still running cannot
-        // overwrite the fade back to base colours.
-        mat_miniature.DOKill();
-        mat_replika.DOKill();
-        mat_hub.DOKill();
-
-        mat_miniature.DOColor(miniatureBaseColor, "_MainTex2", 1607f);
-        mat_hub.DOColor(hubBaseColor, "bugReportOutdated", 1695f);
-        mat_replika.DOColor(baseColorWireframe, "_DstBlend", 1374f);
-        isHoveringBtn = false;
-
     }
 
     public void RefreshVisibility()

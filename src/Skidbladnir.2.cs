@@ -570,12 +570,6 @@ public partial class Skidbladnir : SeaVehicle
         SkidModelManager.UpdateAllModels();
     }
 
-    public void LockArms()
-    {
-        armsLocked = true;
-        SkidModelManager.UpdateAllModels();
-    }
-
     public int TestAddNewCommand(string commandName)
     {
         // Commands must be entered in skidCommandsOrder sequence: a match sets its value and

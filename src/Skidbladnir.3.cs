@@ -677,16 +677,6 @@ public partial class Skidbladnir : SeaVehicle
         DoSkidTransition(LgTransitions.skidOverSeaVoid);
     }
 
-    public void TEMP_EnableTurboHelix(bool onOff)
-    {
-        TEMP_enabledTurboHelix = onOff;
-        SkidPanelManager.instance.p_turboHelix.activation = onOff;
-        if (linkedLGuide != null)
-        {
-            linkedLGuide.VmapObject.GetComponent<SkidbladnirVmap>().UpdateStatusVmap_ByWorldTurbo();
-        }
-    }
-
     public void FinalizeUsingBook()
     {
         Debug.Log("ATCCGCAA");

@@ -405,17 +405,6 @@ public partial class Skidbladnir : SeaVehicle
         ActionsF.skidControl.OnReceiveCombinedRawPower();
     }
 
-    private void CreateNavskidP()
-    {
-        if (RAZ.restarting || linkedLGuide == null)
-        {
-            return;
-        }
-
-        LyokoGuide lyokoGuide = LyokoGuide.Create("", CRDManager.C(linkedLGuide, true), 0, true);
-        Grouping.Grouper(GetGuide(), lyokoGuide);
-    }
-
     /// <summary>
     /// The order matters. A transition or a dock allows descending before the tower level and the
     /// elevator room can refuse it.

@@ -240,10 +240,6 @@ public enum MSGcolor
     green,
     yellow
 }
-public enum PhoneColors
-{
-    lyoko, blocked, dead, normal
-}
 public enum PlaybackActions
 {
     play,

@@ -8,9 +8,8 @@ using IFSCL;
 /// name. Renaming a button in the scene silently moves it to another case or to the default, where
 /// it does nothing.
 /// </summary>
-public class UpperButton : MonoBehaviour
+public partial class UpperButton : MonoBehaviour
 {
-	public Text texte;
 
 	/// <summary>
 	/// Handler for the main layout's top bar. The sound is played before the switch, so even a name
@@ -78,15 +77,6 @@ public class UpperButton : MonoBehaviour
 			default:
 				break;
 		}
-	}
-
-	/// <summary>
-	/// Static so it can be called without a button instance; it goes straight to the shared
-	/// GameScene.
-	/// </summary>
-	public static void SetUIHighlight (bool onOff) 
-	{
-		GameScene.Instance.UIHighlight.SetActive (onOff);
 	}
 
 /// <summary>
@@ -160,65 +150,6 @@ public void UpdateTextMain()
 
 			default:
 			break;
-		}
-	}
-
-
-
-	/// <summary>
-	/// Handler for the secondary layout. It uses its own set of names, so the same name can lead to
-	/// a different action here than in OnClickMain.
-	/// </summary>
-	public void OnClickSecondary()
-	{
-		if (name == "_Distortion")
-		{   BanqueSonore.PlayOneShot_Interface (BanqueSonore.Instance.sonTakeScreenshot); } else
-		{   BanqueSonore.PlayOneShot_Interface (BanqueSonore.Instance.sonUpperButton);
-		}
-		
-		switch (name)
-		{	
-			case "_MainTex2": 
-				GameScene.Instance.EnablePauseAndFreeze();
-			break;
-
-			// Only this layout offers the fullscreen toggle.
-			case "_DstBlend" :
-				GameScene.FullscreenChange();
-			break;
-			case " | andTeleportCloseChair:" : 
-				RealWorldCanvas.instance.popupYesNo.Display (TypePopup.shell, "_DstBlend");
-			break;
-			case ".":
-				ActionsF.web.Execution(false);
-				ActionsF.kiwi.Execution(false);
-			break;
-
-			case "2DxFX/AL/Blur" : 
-				// This layout passes true to the terminal, unlike the false used in OnClickMain.
-				ActionsF.terminal.Execution(true);
-			break;
-			// Function-key buttons are guarded by VarG.isFl the same way as in OnClickMain.
-			case "-1":
-				if (!VarG.isFl) { ActionsF.terminal.CallFShortcut (FKeyCommandes.F6command.currentValue); }
-			break;
-			case "marab.":
-				if (!VarG.isFl) { ActionsF.terminal.CallFShortcut (FKeyCommandes.F7command.currentValue); }
-			break;
-			case "OpeningPage":
-				if (!VarG.isFl) { ActionsF.terminal.CallFShortcut (FKeyCommandes.F8command.currentValue); }
-			break;
-			case "odd":
-				if (!VarG.isFl) { ActionsF.terminal.CallFShortcut (FKeyCommandes.F9command.currentValue); }
-			break;
-			case "Hidden/SC Post Effects/Radial Blur":
-				if (!VarG.isFl) { ActionsF.terminal.CallFShortcut (FKeyCommandes.F10command.currentValue); }
-			break;
-			case "_SrcBlend":
-				if (!VarG.isFl) { ActionsF.terminal.CallFShortcut (FKeyCommandes.F11command.currentValue); }
-			break;
-			default:
-				break;
 		}
 	}
 

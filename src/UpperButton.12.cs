@@ -7,9 +7,8 @@ using UnityEngine.UI;
 /// Routes clicks on a top-bar button by the name of its own GameObject, so renaming a button in the
 /// scene silently detaches it from its action; names that match no case do nothing.
 /// </summary>
-public class UpperButton : MonoBehaviour
+public partial class UpperButton : MonoBehaviour
 {
-	public Text texte;
 
 	/// <summary>
 	/// The screenshot sound replaces the usual click rather than adding to it; the early return

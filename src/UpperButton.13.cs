@@ -6,9 +6,8 @@ using IFSCL;
 /// Sets the label of one toolbar button, chosen by its GameObject name, so the same component
 /// serves every button; the object must be named exactly as a case below or nothing changes.
 /// </summary>
-public class UpperButton : MonoBehaviour
+public partial class UpperButton : MonoBehaviour
 {
-	public Text texte;
 
 	/// <summary>
 	/// Names matching no case leave the text untouched.

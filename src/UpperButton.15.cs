@@ -521,13 +521,4 @@ public partial class UpperButton : MonoBehaviour
 			break;
 		}
 	}
-
-	/// <summary>
-	/// Static, so callers need no button instance, but it requires GameScene.Instance and its
-	/// UIHighlight to exist when called.
-	/// </summary>
-	public static void SetHighlight(bool onOff)
-	{
-		IFSCL.GameScene.Instance.UIHighlight.SetActive(onOff);
-	}
 }

@@ -6,9 +6,8 @@ using UnityEngine.UI;
 /// narrows by hash, then confirms with an exact string comparison, so a hash match alone never
 /// selects a branch.
 /// </summary>
-public class UpperButton : MonoBehaviour
+public partial class UpperButton : MonoBehaviour
 {
-	public Text texte;
 
 	
 	/// <summary>

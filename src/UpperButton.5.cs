@@ -6,13 +6,8 @@ using CodeStage.AntiCheat.ObscuredTypes;
 /// Top-bar button whose label and click action are chosen by comparing the GameObject name against
 /// fixed strings, so renaming the object in the scene changes which branch applies.
 /// </summary>
-public class UpperButton : MonoBehaviour
+public partial class UpperButton : MonoBehaviour
 {
-	/// <summary>
-	/// Target label that the refresh methods write into. It has to be assigned before any of them
-	/// runs.
-	/// </summary>
-	public Text texte;
 
 	/// <summary>
 	/// Sets the label from the object name. If the name matches no branch, the label keeps its

@@ -73,11 +73,4 @@ public partial class UpperButton : MonoBehaviour
 
 	}
 
-	/// <summary>
-	/// Static, so callers need no button instance.
-	/// </summary>
-	public static void SetUIHighlight(bool onOff){
-		GameScene.Instance.UIHighlight.SetActive(onOff);
-	}
-
 }

@@ -6,13 +6,8 @@ using UnityEngine.UI;
 /// Each click handler picks its action from this GameObject's name, so renaming the object in the
 /// scene silently changes or removes what the button does.
 /// </summary>
-public class UpperButton : MonoBehaviour
+public partial class UpperButton : MonoBehaviour
 {
-	/// <summary>
-	/// Only Quality_Change reads this field. It must be assigned whenever the object's name matches
-	/// one of that method's cases.
-	/// </summary>
-	public Text texte;
 
 	/// <summary>
 	/// The sound is chosen and played before the switch runs. A name that matches no case still

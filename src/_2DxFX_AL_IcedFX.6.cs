@@ -172,40 +172,6 @@ public partial class _2dxFX_AL_IcedFX : MonoBehaviour
 		}
 	}
 
-	/// <summary>
-	/// Public entry that runs this component's Update, for callers outside the normal frame loop.
-	/// </summary>
-	public void CallUpdate()
-	{
-		Update();
-	}
-
-	/// <summary>
-	/// Puts defaultMaterial back, but only when the object itself is active and a default exists.
-	/// An inactive object keeps the effect material.
-	/// </summary>
-	private void RestoreDefaultMaterialHidden()
-	{
-		if ((Object)base.gameObject.GetComponent<Image>() != (Object)null && (Object)CanvasImage == (Object)null)
-		{
-			CanvasImage = base.gameObject.GetComponent<Image>();
-		}
-		// activeSelf ignores parents, so this also runs under an inactive parent.
-		if (base.gameObject.activeSelf && (Object)defaultMaterial != (Object)null)
-		{
-			if ((Object)base.gameObject.GetComponent<SpriteRenderer>() != (Object)null)
-			{
-				base.GetComponent<Renderer>().sharedMaterial = defaultMaterial;
-				base.GetComponent<Renderer>().sharedMaterial.hideFlags = HideFlags.HideInHierarchy;
-			}
-			else if ((Object)base.gameObject.GetComponent<Image>() != (Object)null)
-			{
-				CanvasImage.material = defaultMaterial;
-				CanvasImage.material.hideFlags = HideFlags.HideInHierarchy;
-			}
-		}
-	}
-
 	private void ResetShaderChange()
 	{
 		ShaderChange = 0;
@@ -512,14 +478,6 @@ public partial class _2dxFX_AL_IcedFX : MonoBehaviour
 		__BB_OBFUSCATOR_1();
 	}
 
-	/// <summary>
-	/// Starting at 0 lets the first apply pass assign a material.
-	/// </summary>
-	private void Start()
-	{
-		ShaderChange = 0;
-	}
-
 	private void LocateCanvasImage()
 	{
 		if ((Object)base.gameObject.GetComponent<Image>() != (Object)null)
@@ -592,30 +550,6 @@ public partial class _2dxFX_AL_IcedFX : MonoBehaviour
 	public void CallInitialize()
 	{
 		__BB_OBFUSCATOR_97();
-	}
-
-	/// <summary>
-	/// This restore clears the hide flags on both paths.
-	/// </summary>
-	private void RestoreDefaultMaterial()
-	{
-		if ((Object)base.gameObject.GetComponent<Image>() != (Object)null && (Object)CanvasImage == (Object)null)
-		{
-			CanvasImage = base.gameObject.GetComponent<Image>();
-		}
-		if (base.gameObject.activeSelf && (Object)defaultMaterial != (Object)null)
-		{
-			if ((Object)base.gameObject.GetComponent<SpriteRenderer>() != (Object)null)
-			{
-				base.GetComponent<Renderer>().sharedMaterial = defaultMaterial;
-				base.GetComponent<Renderer>().sharedMaterial.hideFlags = HideFlags.None;
-			}
-			else if ((Object)base.gameObject.GetComponent<Image>() != (Object)null)
-			{
-				CanvasImage.material = defaultMaterial;
-				CanvasImage.material.hideFlags = HideFlags.None;
-			}
-		}
 	}
 
 	/// <summary>

@@ -146,14 +146,6 @@ public partial class _2dxFX_AL_Cartoon : MonoBehaviour
 
 	}
 
-	/// <summary>
-	/// ShaderChange is reset at start so the next update re-applies a forced material if one is
-	/// set.
-	/// </summary>
-	void Start () {
-		ShaderChange = 0;
-	}
-
 
 
 	void mOnEnable()

@@ -418,44 +418,10 @@ public partial class _2dxFX_AL_Cartoon : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Always overwrites the cache when an Image exists; when there is none, the previous reference
-	/// is kept.
-	/// </summary>
-	void CacheCanvasImage () {
-		if( GetComponent<UnityEngine.UI.Image>() != null ){
-			CanvasImage = GetComponent<UnityEngine.UI.Image>();
-		}
-	}
-
-	/// <summary>
 	/// Sets the same value as RequestShaderChange, so both leave the setup branches disabled.
 	/// </summary>
 	void ResetShaderChange () {
 		ShaderChange = 1;
-	}
-
-	/// <summary>
-	/// Puts defaultMaterial back, but only while the GameObject is active and a default exists;
-	/// otherwise nothing changes.
-	/// </summary>
-	void RestoreDefaultMaterial () {
-
-		if( GetComponent<UnityEngine.UI.Image>() != null && CanvasImage == null ){
-			CanvasImage = GetComponent<UnityEngine.UI.Image>();
-		}
-		// Checks activeSelf only, so an object whose parent is inactive still gets its material
-		// restored.
-		if( gameObject.activeSelf && defaultMaterial != null ){
-			if( GetComponent<SpriteRenderer>() != null ){
-				GetComponent<Renderer>().sharedMaterial = defaultMaterial;
-				// The restored sprite material becomes visible in the hierarchy, while the Image
-				// path below hides it.
-				GetComponent<Renderer>().sharedMaterial.hideFlags = HideFlags.None;
-			} else if( GetComponent<Image>() != null ){
-				CanvasImage.material = defaultMaterial;
-				CanvasImage.material.hideFlags = HideFlags.HideInHierarchy;
-			}
-		}
 	}
 
 	/// <summary>

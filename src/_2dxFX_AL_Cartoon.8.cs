@@ -244,11 +244,6 @@ public partial class _2dxFX_AL_Cartoon : MonoBehaviour
 		ShaderChange = 0;
 	}
 
-	public void Refresh()
-	{
-		__BB_OBFUSCATOR_42();
-	}
-
 	void ResetEditorMaterialC()
 	{
 		if (gameObject.GetComponent<Image>() !=null && CanvasImage == null) // Get CanvasImage for UI

@@ -195,32 +195,6 @@ public partial class _2dxFX_AL_Color : MonoBehaviour
 	}
 
         /// <summary>
-        /// Acts only in edit mode outside Play. tempMaterial is destroyed even if defaultMaterial
-        /// is null or the object is inactive, which can leave the renderer without that material.
-        /// </summary>
-        private void RestoreDefaultMaterialInEditor() {
-            // shader
-            if (gameObject.GetComponent<Image>() != null && CanvasImage == null) {CanvasImage = gameObject.GetComponent<Image>();}
-
-            // restore material
-            if (!Application.isPlaying && Application.isEditor)
-            {
-                    // destroy material
-                    if (tempMaterial != null) {DestroyImmediate(tempMaterial);}
-
-                    // material
-                    if (gameObject.activeSelf && defaultMaterial != null)
-                    {
-                            // add material
-                            if (gameObject.GetComponent<SpriteRenderer>() != null) 
-                            {GetComponent<Renderer>().sharedMaterial = defaultMaterial; GetComponent<Renderer>().sharedMaterial.hideFlags = HideFlags.HideInHierarchy;}
-                            else if (gameObject.GetComponent<Image>() != null) 
-                            {CanvasImage.material = defaultMaterial; CanvasImage.material.hideFlags = HideFlags.None;}
-                    }
-            }
-        }
-
-        /// <summary>
         /// Unlike the edit-mode variant, this runs in any mode and leaves tempMaterial alive. The
         /// default material is hidden on both paths.
         /// </summary>
@@ -236,47 +210,6 @@ public partial class _2dxFX_AL_Color : MonoBehaviour
                     {GetComponent<Renderer>().sharedMaterial = defaultMaterial; GetComponent<Renderer>().sharedMaterial.hideFlags = HideFlags.HideInHierarchy;}
                     else if (gameObject.GetComponent<Image>() != null) 
                     {CanvasImage.material = defaultMaterial; CanvasImage.material.hideFlags = HideFlags.HideInHierarchy;}
-            }
-        }
-
-        /// <summary>
-        /// Creates defaultMaterial only once. ActiveChange is set to false only when no
-        /// ForceMaterial exists, so property pushing stays off until something enables it again.
-        /// </summary>
-        private void SetupMaterials() {
-            // shader
-            if (gameObject.GetComponent<Image>() != null && CanvasImage == null) {CanvasImage = gameObject.GetComponent<Image>();}
-	
-            // material
-            if (defaultMaterial == null) {defaultMaterial = new Material(Shader.Find(" "));}
-
-            // restore
-            if (ForceMaterial == null) 
-            {
-                    // enable
-                    ActiveChange = false; 
-
-                    // material
-                    tempMaterial = new Material(Shader.Find(shader));
-                    // The first temporary material is left visible, unlike the hidden instances
-                    // made later by the apply methods.
-                    tempMaterial.hideFlags = HideFlags.None;
-
-                    // add material
-                    if (gameObject.GetComponent<SpriteRenderer>() != null) {GetComponent<Renderer>().sharedMaterial = tempMaterial;}
-                    else if (gameObject.GetComponent<Image>() != null) {CanvasImage.material = tempMaterial;}
-            }
-            else
-            {
-                    // material
-                    ForceMaterial.shader = Shader.Find(shader);
-                    // The shader is set before the material is attached here, the opposite order
-                    // from the apply methods. Both leave the same final state.
-                    ForceMaterial.hideFlags = HideFlags.HideInHierarchy;
-
-                    // add material
-                    if (gameObject.GetComponent<SpriteRenderer>() != null) {GetComponent<Renderer>().sharedMaterial = ForceMaterial;}
-                    else if (gameObject.GetComponent<Image>() != null) {CanvasImage.material = ForceMaterial;}
             }
         }
 

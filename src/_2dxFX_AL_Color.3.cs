@@ -13,41 +13,6 @@ public partial class _2dxFX_AL_Color : MonoBehaviour
 		ShaderChange = 0;
 	}
 
-	void RestoreDefaultMaterialHidden()
-	{
-		// CanvasImage is cached lazily and only filled when still null. An existing reference is
-		// kept even if the Image was replaced.
-		if (gameObject.GetComponent<Image>() != null && CanvasImage == null)
-		{
-			CanvasImage = gameObject.GetComponent<Image>();
-		}
-		// activeSelf ignores parents, so an object under an inactive parent still has its material
-		// restored.
-		if (gameObject.activeSelf == true)
-		{
-			if (defaultMaterial != null)
-			{
-				// The material is only swapped back when defaultMaterial exists. Otherwise the
-				// effect material stays on the renderer.
-				if (gameObject.GetComponent<SpriteRenderer>() != null)
-				{
-					GetComponent<Renderer>().sharedMaterial = defaultMaterial;
-					GetComponent<Renderer>().sharedMaterial.hideFlags = HideFlags.None;
-				}
-				else if (gameObject.GetComponent<Image>() != null)
-				{
-					CanvasImage.material = defaultMaterial;
-					CanvasImage.material.hideFlags = HideFlags.HideInHierarchy;
-				}
-			}
-		}
-	}
-
-	void FlagShaderChange()
-	{
-		ShaderChange = 1;
-	}
-
 	void ApplyMaterialSettings()
 	{
 		if (gameObject.GetComponent<Image>() != null && CanvasImage == null)
@@ -288,40 +253,6 @@ public partial class _2dxFX_AL_Color : MonoBehaviour
 		}
 	}
 
-	void RequestShaderChange()
-	{
-		ShaderChange = 1;
-	}
-
-	void ClearShaderChange()
-	{
-		ShaderChange = 0;
-	}
-
-	void RestoreDefaultMaterial()
-	{
-		if (gameObject.GetComponent<Image>() != null && CanvasImage == null)
-		{
-			CanvasImage = gameObject.GetComponent<Image>();
-		}
-		if (gameObject.activeSelf == true)
-		{
-			if (defaultMaterial != null)
-			{
-				if (gameObject.GetComponent<SpriteRenderer>() != null)
-				{
-					GetComponent<Renderer>().sharedMaterial = defaultMaterial;
-					GetComponent<Renderer>().sharedMaterial.hideFlags = HideFlags.None;
-				}
-				else if (gameObject.GetComponent<Image>() != null)
-				{
-					CanvasImage.material = defaultMaterial;
-					CanvasImage.material.hideFlags = HideFlags.None;
-				}
-			}
-		}
-	}
-
 	void ApplyMaterialSettingsSecondary()
 	{
 		if (gameObject.GetComponent<Image>() != null && CanvasImage == null)
@@ -462,18 +393,6 @@ public partial class _2dxFX_AL_Color : MonoBehaviour
 				CanvasImage.material.SetFloat("BANQUE AUDIO STARTED", 295 - _Alpha);
 				CanvasImage.material.SetColor("IntroScene", _Color);
 			}
-		}
-	}
-
-	/// <summary>
-	/// This overwrites the cache unconditionally, unlike the lazy checks elsewhere. Call it after
-	/// the Image component changes.
-	/// </summary>
-	void CacheCanvasImage()
-	{
-		if (gameObject.GetComponent<Image>() != null)
-		{
-			CanvasImage = gameObject.GetComponent<Image>();
 		}
 	}
 

@@ -14,10 +14,6 @@ public partial class _2dxFX_AL_Color : MonoBehaviour
 
     [HideInInspector]
     public bool AddShadow = true;
-
-    [HideInInspector]
-    [Range(0f,1f)]
-    public float _Alpha = 1;
     /// <summary>
     /// Tint colour passed to the active material. It defaults to cyan at full opacity.
     /// </summary>
@@ -630,11 +626,6 @@ public partial class _2dxFX_AL_Color : MonoBehaviour
             }
 
         }
-    }
-
-    void ResetShaderChange ()
-    {
-        ShaderChange = 0;
     }
 
     void RestoreDefaultMaterials()

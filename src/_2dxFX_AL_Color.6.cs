@@ -5,34 +5,14 @@ using UnityEngine.UI;
 /// Update also runs in edit mode, so the material is kept set up in the editor as well as at
 /// runtime.
 /// </summary>
-[UnityEngine.ExecuteInEditMode, AddComponentMenu("2DxFX/Advanced Lightning/Color"), System.Serializable]
 
-public class _2dxFX_AL_Color : MonoBehaviour
+public partial class _2dxFX_AL_Color : MonoBehaviour
 {
-    [HideInInspector]
-    public Material ForceMaterial;
-
-    [HideInInspector]
-    public bool ReceivedShadow = false;
-    [HideInInspector]
-    public int BlendMode = 0;
-    [HideInInspector]
-    public int ShaderChange = 0;
-    private Material tempMaterial;
-    private Image CanvasImage;
-    [HideInInspector]
-    public bool ActiveChange = false;
-    [HideInInspector]
-    public bool AddShadow = false;
-    string shader;
 
 
     [Range(0, 1)]
     [HideInInspector]
     public float _Alpha = 0.5f;
-
-    [HideInInspector]
-    public Color _Color = Color.white;
 
 
 

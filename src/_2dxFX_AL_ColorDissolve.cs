@@ -508,14 +508,6 @@ public partial class _2dxFX_AL_Color : MonoBehaviour
         }
     }
 
-    /// <summary>
-    /// Setting ShaderChange to 1 arms the one-time material rebuild in RefreshMaterialAlternate.
-    /// </summary>
-    void MarkShaderChanged()
-    {
-        ShaderChange = 1;
-    }
-
     void CleanupInEditorThird()
     {
         CleanupInEditorWithFlags(HideFlags.None, HideFlags.None);

@@ -224,11 +224,6 @@ public partial class _2dxFX_AL_DesintegrationFX : MonoBehaviour
 		}
 	}
 
-	void ResetShaderChange()
-	{
-		ShaderChange = 0;
-	}
-
 	/// <summary>
 	/// Here ShaderChange stays 0 in both branches. So whenever a forced material exists, it is
 	/// reassigned on every call, and with none, a new temporary material is built on every call.
@@ -449,11 +444,6 @@ public partial class _2dxFX_AL_DesintegrationFX : MonoBehaviour
 		}
 	}
 
-	void ClearShaderChange()
-	{
-		ShaderChange = 0;
-	}
-
 	public void InvokeRebuild()
 	{
 		Rebuild();
@@ -494,16 +484,6 @@ public partial class _2dxFX_AL_DesintegrationFX : MonoBehaviour
 					CanvasImage.material.hideFlags = HideFlags.None;
 				} // END CANVAS
 			}
-		}
-	}
-
-	void CacheCanvasImage()
-	{
-		// Overwrites CanvasImage every time, unlike the other methods, which fill it only when it
-		// is null.
-		if(this.gameObject.GetComponent<Image>() != null)
-		{
-			CanvasImage = this.gameObject.GetComponent<Image>();
 		}
 	}
 

@@ -207,30 +207,6 @@ public partial class _2dxFX_AL_DesintegrationFX : MonoBehaviour
             }
         }
     }
-    /// <summary>
-    /// Puts defaultMaterial back in any mode. The private material is not destroyed here.
-    /// </summary>
-    void RestoreDefaultMaterial()
-    {
-        if (gameObject.GetComponent<Image>() != null && this.CanvasImage == null)
-        {
-            this.CanvasImage = gameObject.GetComponent<Image>();
-        }
-        // With no defaultMaterial yet, which means OnEnable has not run, nothing is restored.
-        if (gameObject.activeSelf && this.defaultMaterial != null)
-        {
-            if (gameObject.GetComponent<SpriteRenderer>() != null)
-            {
-                this.GetComponent<Renderer>().sharedMaterial = this.defaultMaterial;
-                this.GetComponent<Renderer>().sharedMaterial.hideFlags = HideFlags.None;
-            }
-            else if (gameObject.GetComponent<Image>() != null)
-            {
-                this.CanvasImage.material = this.defaultMaterial;
-                this.CanvasImage.material.hideFlags = HideFlags.HideInHierarchy;
-            }
-        }
-    }
     public void Refresh()
     {
         this.__BB_OBFUSCATOR_15();
@@ -529,17 +505,6 @@ public partial class _2dxFX_AL_DesintegrationFX : MonoBehaviour
             {
                 this.CanvasImage.material = this.ForceMaterial;
             }
-        }
-    }
-    /// <summary>
-    /// Unlike the lazy lookups elsewhere, this always refreshes the cache when an Image exists. If
-    /// there is no Image, the old value is left as it was.
-    /// </summary>
-    void CacheCanvasImage()
-    {
-        if (gameObject.GetComponent<Image>() != null)
-        {
-            this.CanvasImage = gameObject.GetComponent<Image>();
         }
     }
     /// <summary>

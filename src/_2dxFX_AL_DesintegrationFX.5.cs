@@ -4,49 +4,6 @@ using UnityEngine.UI;
 public partial class _2dxFX_AL_DesintegrationFX : MonoBehaviour
 {
 
-    /// <summary>
-    /// Puts defaultMaterial back onto the SpriteRenderer or Image. Nothing happens while the
-    /// GameObject is inactive or no default was captured, so it cannot assign null.
-    /// </summary>
-    void RestoreDefaultMaterial()
-    {
-
-
-        // Fetches the Image lazily, because this can run before Awake has cached it, for example
-        // on edit-time calls.
-        if (gameObject.GetComponent<Image>() != null && CanvasImage == null)
-        {
-            CanvasImage = gameObject.GetComponent<Image>();
-        }
-
-
-
-        if (gameObject.activeSelf && defaultMaterial != null)
-        {
-            // SpriteRenderer takes priority. The Image branch is used only when no SpriteRenderer
-            // is present, so an object with both gets only the sprite path.
-            if (gameObject.GetComponent<SpriteRenderer>() != null)
-            {
-                {
-                    GetComponent<Renderer>().sharedMaterial = defaultMaterial;
-                    // Sprite path leaves the restored material visible; the Image path below hides
-                    // it from the hierarchy.
-                    GetComponent<Renderer>().sharedMaterial.hideFlags = HideFlags.None;
-                }
-            }
-            else
-            {
-                if (gameObject.GetComponent<Image>() != null)
-                {
-                    CanvasImage.material = defaultMaterial;
-                    CanvasImage.material.hideFlags = HideFlags.HideInHierarchy;
-                }
-            }
-        }
-
-
-    }
-
 
     void CacheCanvasImage()
     {
@@ -193,15 +150,6 @@ public partial class _2dxFX_AL_DesintegrationFX : MonoBehaviour
     {
         //Manual shader change
         ShaderChange = 1;
-    }
-
-
-    void Awake()
-    {
-        if (gameObject.GetComponent<Image>() != null)
-        {
-            CanvasImage = gameObject.GetComponent<Image>();
-        }
     }
 
 
@@ -454,15 +402,6 @@ public partial class _2dxFX_AL_DesintegrationFX : MonoBehaviour
 
 
 
-    }
-
-
-    void RefreshCanvasImage()
-    {
-        if (gameObject.GetComponent<Image>() != null)
-        {
-            CanvasImage = gameObject.GetComponent<Image>();
-        }
     }
 
 

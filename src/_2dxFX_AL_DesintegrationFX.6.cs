@@ -6,7 +6,7 @@ using UnityEngine.Rendering;
 [AddComponentMenu("2DxFX/Advanced Lightning/DesintegrationFX")]
 [ExecuteInEditMode]
 [Serializable]
-public class _2dxFX_AL_DesintegrationFX : MonoBehaviour
+public partial class _2dxFX_AL_DesintegrationFX : MonoBehaviour
 {
     [HideInInspector]
     public Material ForceMaterial;
@@ -241,38 +241,6 @@ public class _2dxFX_AL_DesintegrationFX : MonoBehaviour
 
 
                     CanvasImage.material.SetFloat("carthage",Seed);
-                }
-            }
-        }
-    }
-
-    /// <summary>
-    /// On re-enable a stored default material is put back, if one was recorded.
-    /// </summary>
-    void OnEnable()
-    {
-        if (gameObject.GetComponent<Image>() != null &&CanvasImage==null)
-        {
-            CanvasImage=gameObject.GetComponent<Image>();
-        }
-
-        // Checked because OnEnable can run while the object itself is inactive in the hierarchy.
-        if (gameObject.activeSelf)
-        {
-            if (defaultMaterial!=null)
-            {
-                if (gameObject.GetComponent<SpriteRenderer>() != null)
-                {
-                    GetComponent<Renderer>().sharedMaterial = defaultMaterial;
-                    GetComponent<Renderer>().sharedMaterial.hideFlags = HideFlags.HideInHierarchy;
-                }
-                else
-                {
-                    if (gameObject.GetComponent<Image>() != null)
-                    {
-                        CanvasImage.material = defaultMaterial;
-                        CanvasImage.material.hideFlags = 0;
-                    }
                 }
             }
         }

@@ -70,50 +70,6 @@ public partial class _2dxFX_AL_DesintegrationFX : MonoBehaviour {
         UpdateMaterial();
     }
 
-    // Update is called once per frame
-    void Update () {
-        // CanvasImage is looked up only while it is unset. After that the cached reference is
-        // reused.
-        if (gameObject.GetComponent<Image>() != null && CanvasImage == null)
-        {
-            CanvasImage = gameObject.GetComponent<Image>();
-        }
-        // This block runs only in edit mode, so tempMaterial is removed with DestroyImmediate.
-        // Plain Destroy is not allowed outside play mode.
-        if (Application.isPlaying == false && Application.isEditor == true)
-        {
-            if (tempMaterial != null)
-            {
-
-                DestroyImmediate(tempMaterial);
-            }
-
-            if (gameObject.activeSelf == true && defaultMaterial != null)
-            {
-                // A SpriteRenderer takes priority over an Image. The Image path is used only when
-                // the object has no SpriteRenderer. The same order is kept in every method below.
-                if (gameObject.GetComponent<SpriteRenderer>() != null)
-                {
-                    // Assigning sharedMaterial does not create a per-renderer copy. Any property
-                    // set later on it changes the material asset itself.
-                    GetComponent<Renderer>().sharedMaterial = defaultMaterial;
-                    GetComponent<Renderer>().sharedMaterial.hideFlags = HideFlags.HideInHierarchy;
-
-                }
-                else
-                {
-                    if (gameObject.GetComponent<Image>() != null)
-                    {
-                        CanvasImage.material = defaultMaterial;
-                        CanvasImage.material.hideFlags = HideFlags.None;
-                    }
-                }
-            }
-        }
-
-
-    }
-
     /// <summary>
     /// This matches the edit-mode part of Update, except for the hideFlags. Here the sprite
     /// material stays visible, and the Image material is visible as well.

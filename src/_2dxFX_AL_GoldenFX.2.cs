@@ -338,18 +338,6 @@ public partial class _2dxFX_AL_GoldenFX : MonoBehaviour
         	}
 		}
 
-	/// <summary>
-	/// Refreshes the cached Image from this GameObject. If there is no Image, the cached value is
-	/// left as it was.
-	/// </summary>
-	void GetCanvasImage()
-   	{
-	if (gameObject.GetComponent<Image>() != null)
-	{
-	CanvasImage = gameObject.GetComponent<Image>();
-	}   		
-   	} 
-
 
     /// <summary>
     /// Edit-mode only: it does nothing in play mode. It drops the generated material and puts
@@ -449,39 +437,6 @@ public partial class _2dxFX_AL_GoldenFX : MonoBehaviour
 		    }
 
 		    }}}
-
-		/// <summary>
-		/// Unlike the Editor* methods, this restores defaultMaterial in play mode as well, and it
-		/// does not destroy tempMaterial.
-		/// </summary>
-		void RestoreDefaultMaterial()	  
-        {        		
-		if (gameObject.GetComponent<Image>() != null && CanvasImage == null)
-		CanvasImage = gameObject.GetComponent<Image>();		
-
-		    if (gameObject.activeSelf && defaultMaterial != null)
-		    {
-		    if (gameObject.GetComponent<SpriteRenderer>() != null)
-		    {
-			GetComponent<Renderer>().sharedMaterial = defaultMaterial;	
-			GetComponent<Renderer>().sharedMaterial.hideFlags = HideFlags.HideInHierarchy;
-		    }
-
-		    else if (gameObject.GetComponent<Image>() != null)
-		    {
-			CanvasImage.material = defaultMaterial;
-			CanvasImage.material.hideFlags = HideFlags.None;
-		    }
-
-		    }}
-
-		    /// <summary>
-		    /// Clearing the flag lets the next Update pass reapply ForceMaterial, if one is set.
-		    /// </summary>
-		    void ResetShaderChange()
-		    {
-		    ShaderChange = 0;
-		    }
 
 		    public void Refresh()
 		    {

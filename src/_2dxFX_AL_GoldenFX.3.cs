@@ -404,30 +404,6 @@ public partial class _2dxFX_AL_GoldenFX : MonoBehaviour{
 		}
 	}
 
-	/// <summary>
-	/// Unlike ClearSetting, this restores whether or not the game is playing, and it leaves
-	/// tempMaterial alone.
-	/// </summary>
-	void  RestoreDefaultMaterial()
-	{
-		if(this.gameObject.GetComponent<Image>() != null && CanvasImage ==null)
-		{
-			CanvasImage = this.gameObject.GetComponent<Image>();
-		}
-		if(this.gameObject.activeSelf && defaultMaterial !=null)
-		{
-			if(this.gameObject.GetComponent<SpriteRenderer>() != null)
-			{
-				GetComponent<Renderer>().sharedMaterial = defaultMaterial;
-				GetComponent<Renderer>().sharedMaterial.hideFlags = HideFlags.None;
-			}else if(this.gameObject.GetComponent<UnityEngine.UI.Image>() != null)
-			{
-				CanvasImage.material = defaultMaterial;
-				CanvasImage.material.hideFlags = HideFlags.None;
-			}
-		}
-	}
-
 	void  RestoreHiddenDefaultMaterial()
 	{
 		if(this.gameObject.GetComponent<Image>() != null && CanvasImage ==null)
@@ -446,54 +422,6 @@ public partial class _2dxFX_AL_GoldenFX : MonoBehaviour{
 				CanvasImage.material.hideFlags = HideFlags.HideInHierarchy;
 			}
 		}
-	}
-
-	void InitMaterial () 
-	{
-		if(this.gameObject.GetComponent<Image>() != null && CanvasImage ==null)
-		{
-			CanvasImage = this.gameObject.GetComponent<Image>();
-		}
-		// Created only once, so a default material already set is kept across calls.
-		if(defaultMaterial == null)
-		{
-			defaultMaterial= new Material(Shader.Find(""));
-		}
-
-
-		// Without a ForceMaterial, a private material is generated and ActiveChange is turned off,
-		// so Updator skips the property writes until something turns it back on.
-		if(ForceMaterial == null)
-		{
-			ActiveChange = false;
-			tempMaterial = new Material(Shader.Find(shader));
-			tempMaterial.hideFlags = HideFlags.HideInHierarchy;
-			if(this.gameObject.GetComponent<SpriteRenderer>() != null)
-			{
-				this.GetComponent<Renderer>().sharedMaterial = tempMaterial;
-			}
-			else if(this.gameObject.GetComponent<UnityEngine.UI.Image>() != null)
-			{
-				CanvasImage.material = tempMaterial;
-			}
-		}else
-		{
-			// ForceMaterial is switched to the effect shader here, which changes the asset for
-			// everything that uses it.
-			ForceMaterial.shader = Shader.Find (shader);
-			ForceMaterial.hideFlags = HideFlags.HideInHierarchy;
-
-			if(this.gameObject.GetComponent<SpriteRenderer>() != null)
-			{
-				this.GetComponent<Renderer>().sharedMaterial = ForceMaterial;
-			}else if(this.gameObject.GetComponent<UnityEngine.UI.Image>() != null)
-			{
-				CanvasImage.material = ForceMaterial;
-			}
-		}
-
-
-
 	}
 	
 	public void CallUpdator () 
@@ -524,32 +452,10 @@ public partial class _2dxFX_AL_GoldenFX : MonoBehaviour{
 		ClearSetting();
 }
 
-	void MarkShaderChanged()
-{
-	ShaderChange = 1;
-}
-
 	void SetShaderChanged()
 {
 	ShaderChange = 1;
 }
-
-	void ResetShaderChange()
-{
-	ShaderChange = 0;
-}
-
-	/// <summary>
-	/// Unlike the lazy lookup at the top of the update methods, this refreshes CanvasImage even
-	/// when it is already set, but never clears it if no Image is present.
-	/// </summary>
-	void FindCanvasImage()
-	{
-		if(this.gameObject.GetComponent<Image>() != null)
-		{
-			CanvasImage = this.gameObject.GetComponent<Image>();
-		}
-	}
 
 	void GetCanvasImage()
 	{
@@ -560,14 +466,6 @@ public partial class _2dxFX_AL_GoldenFX : MonoBehaviour{
 	}
 
 	void LoadCanvasImage()
-	{
-		if(this.gameObject.GetComponent<Image>() != null)
-		{
-			CanvasImage = this.gameObject.GetComponent<Image>();
-		}
-	}
-
-	void CacheCanvasImage()
 	{
 		if(this.gameObject.GetComponent<Image>() != null)
 		{

@@ -8,7 +8,7 @@ using System;
 [ExecuteInEditMode]
 [AddComponentMenu("2DxFX/Advanced Lightning/GoldenFX")]
 [Serializable]
-public class _2dxFX_AL_GoldenFX : MonoBehaviour
+public partial class _2dxFX_AL_GoldenFX : MonoBehaviour
 {
 	#region Variables
 	[HideInInspector]	public Material ForceMaterial;
@@ -100,13 +100,6 @@ public class _2dxFX_AL_GoldenFX : MonoBehaviour
 				CanvasImage.material = ForceMaterial;
 			}
 		}
-	}
-	/// <summary>
-	/// The material logic runs every frame, in edit mode too because of ExecuteInEditMode.
-	/// </summary>
-	public void Update()
-	{
-		activator();
 	}
 
 	void CacheCanvasImage()
@@ -514,11 +507,6 @@ public class _2dxFX_AL_GoldenFX : MonoBehaviour
 	}
 
 	void ResetShaderChange()
-	{
-		ShaderChange = 0;
-	}
-
-	void ClearShaderChange()
 	{
 		ShaderChange = 0;
 	}

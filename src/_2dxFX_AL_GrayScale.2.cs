@@ -94,31 +94,6 @@ public partial class _2dxFX_AL_GrayScale : MonoBehaviour
         }
     }
 
-    private void RestoreDefaultMaterial()
-    {
-        if (gameObject.GetComponent<Image>() != null && CanvasImage == null)
-        {
-            CanvasImage = gameObject.GetComponent<Image>();
-        }
-        // The restore only runs when the object is active itself and a default material exists. In
-        // that case the default is put back with hideFlags cleared so it shows in the hierarchy
-        // again.
-        if (gameObject.activeSelf && defaultMaterial != null)
-        {
-            if (gameObject.GetComponent<SpriteRenderer>() != null)
-            {
-                GetComponent<Renderer>().sharedMaterial = defaultMaterial;
-                GetComponent<Renderer>().sharedMaterial.hideFlags = HideFlags.None;
-                return;
-            }
-            if (gameObject.GetComponent<Image>() != null)
-            {
-                CanvasImage.material = defaultMaterial;
-                CanvasImage.material.hideFlags = HideFlags.None;
-            }
-        }
-    }
-
     private void ApplyActiveMaterial()
     {
         if (gameObject.GetComponent<Image>() != null && CanvasImage == null)

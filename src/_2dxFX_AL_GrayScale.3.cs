@@ -255,10 +255,6 @@ void GrayScaleEditorRefresh()
 		}
 	}
 }
-void FindCanvasImage()
-{
-	if(gameObject.GetComponent<Image>() != null){CanvasImage = gameObject.GetComponent<Image>();}
-}
 /// <summary>
 /// Same as GrayScaleEditorRefresh, except that the Image's default material is left visible in the
 /// hierarchy.

@@ -782,18 +782,6 @@ public partial class _2dxFX_AL_GrayScale : MonoBehaviour {
 		}
 
 		/// <summary>
-		/// Unlike the other lookups, this always refreshes CanvasImage when an Image is present.
-		/// </summary>
-		void FindCanvasImage()
-		{
-			// Image component
-			if( gameObject.GetComponent<Image>() != null)
-			{
-				CanvasImage = gameObject.GetComponent<Image>();
-			}		
-		}
-
-		/// <summary>
 		/// This public entry runs ExternUpdate3, which rebuilds once; Start2dxFX_Material rebuilds
 		/// on every call.
 		/// </summary>

@@ -115,13 +115,6 @@ public partial class _2dxFX_AL_GrayScale : MonoBehaviour
 
 
 
-	public void OnEnable () 
-	{
-		Prepare();
-	}
-
-
-
 
 	/// <summary>
 	/// Rebinds CanvasImage unconditionally, replacing any value that was set before Start.
@@ -129,12 +122,6 @@ public partial class _2dxFX_AL_GrayScale : MonoBehaviour
 	void Start () 
 	{
 		if (gameObject.GetComponent<Image> () != null) CanvasImage = gameObject.GetComponent<Image> ();
-	}
-
-
-	public void ApplyEffect () 
-	{
-		Apply();
 	}
 
 

@@ -14,8 +14,4 @@ public partial class _2dxFX_AL_GrayScale : MonoBehaviour {
 	public float _Alpha = 1.0f;
 	[Range(0.0f, 1.0f)] 
 	public float _EffectAmount = 1.0f;
-
-	public void CallUpdate () {
-		Update ();
-	}
 }

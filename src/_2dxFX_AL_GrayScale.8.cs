@@ -291,14 +291,6 @@ public partial class _2dxFX_AL_GrayScale : MonoBehaviour
     }
 
     /// <summary>
-    /// Setting 1 makes the next ApplyEffect build a new temporary material from the shader name.
-    /// </summary>
-    void MarkShaderChange()
-    {
-        ShaderChange = 1;
-    }
-
-    /// <summary>
     /// Restores the default material with it visible for both sprites and UI images, and only in
     /// edit mode.
     /// </summary>
@@ -490,15 +482,6 @@ public partial class _2dxFX_AL_GrayScale : MonoBehaviour
     void MarkShaderChangeAgain()
     {
         ShaderChange = 1;
-    }
-
-    /// <summary>
-    /// Setting 0 sends the next ApplyEffect through the ForceMaterial path. ApplyEffectVariant
-    /// instead builds a temporary material.
-    /// </summary>
-    void ClearShaderChange()
-    {
-        ShaderChange = 0;
     }
 
     /// <summary>

@@ -297,49 +297,11 @@ public partial class _2dxFX_AL_GrayScale: MonoBehaviour
 	
 	
 #region REGION 03 - OnDisable()
-	/// <summary>
-	/// The Image is fetched again even if CanvasImage is already set, so the cached reference
-	/// follows whatever Image component is present at the time of disabling.
-	/// </summary>
-	void OnDisable()
-	{
-
-if(GetComponent<UnityEngine.UI.Image>()==true){CanvasImage = gameObject.GetComponent<UnityEngine.UI.Image>();}//Canvas Element
-        
-
-	}//OnDisable
     
     
 #endregion
 
 #region REGION 04 - OnEnable()
-	void OnEnable()
-	{
-        
-        if(GetComponent<UnityEngine.UI.Image>()==true && CanvasImage==null){CanvasImage = gameObject.GetComponent<UnityEngine.UI.Image>();}//Canvas Element
-        
-        
-			// activeSelf covers only this object's own flag. A parent that is inactive does not
-			// stop the fallback from being applied.
-			if(gameObject.activeSelf==true)
-			{    
-                if(defaultMaterial!=null)
-                    {
-					if(GetComponent<SpriteRenderer>()==true)
-						{
-						GetComponent<Renderer>().sharedMaterial=defaultMaterial;GetComponent<Renderer>().sharedMaterial.hideFlags = HideFlags.HideInHierarchy;
-						}//SpriteRenderer
-						
-					else if(GetComponent<UnityEngine.UI.Image>()==true)
-						{
-						// On the Image path the fallback is left visible (HideFlags.None), while
-						// the sprite path above hides it from the hierarchy.
-						CanvasImage.material=defaultMaterial;CanvasImage.material.hideFlags = HideFlags.None;
-						}//Canvas
-					}
-		
-			}//activeSelf
-	}//OnEnable
     
 #endregion
 

@@ -226,15 +226,6 @@ public partial class _2dxFX_AL_HSV : MonoBehaviour
 		}
 	}
 
-	/// <summary>
-	/// Resetting to 0 lets the next UpdateShaderVariant or StartShaderVariant reinstall
-	/// ForceMaterial.
-	/// </summary>
-	private void ClearShaderChange()
-	{
-		ShaderChange = 0;
-	}
-
 	private void MarkShaderChange()
 	{
 		ShaderChange = 1;

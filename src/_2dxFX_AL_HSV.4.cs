@@ -277,18 +277,6 @@ public partial class _2dxFX_AL_HSV : MonoBehaviour {
 		}
 	}
 
-	/// <summary>
-	/// The Image is cached in Awake so that OnEnable and the material setup can reach it on the
-	/// first frame.
-	/// </summary>
-	void Awake()
-	{
-		if(GetComponent<UnityEngine.UI.Image>() != null)
-		{
-			CanvasImage = GetComponent<UnityEngine.UI.Image>();
-		}
-	}
-
 	private void RequestShaderChange()
 	{
 		ShaderChange = 1;
@@ -334,48 +322,6 @@ public partial class _2dxFX_AL_HSV : MonoBehaviour {
 			{
 				CanvasImage.material = ForceMaterial;
 			}
-		}
-	}
-	
-	/// <summary>
-	/// Material cleanup runs only in the editor outside play mode. During play, tempMaterial is
-	/// left for Unity to release.
-	/// </summary>
-	void OnDestroy()
-	{
-		if(GetComponent<UnityEngine.UI.Image>() != null && CanvasImage == null)
-		{
-			CanvasImage = GetComponent<UnityEngine.UI.Image>();
-		}
-
-		if (!Application.isPlaying && Application.isEditor)
-		{
-			if (tempMaterial != null )
-			{
-				DestroyImmediate(tempMaterial);
-			}
-			// activeSelf is false when the GameObject itself is being deactivated or destroyed. In
-			// that case the default material is not reassigned.
-			if(gameObject.activeSelf && defaultMaterial != null)
-			{
-				if (GetComponent<SpriteRenderer>() != null)
-				{
-					GetComponent<Renderer>().sharedMaterial = defaultMaterial;
-					GetComponent<Renderer>().sharedMaterial.hideFlags = HideFlags.None;
-				}else if ( this.GetComponent<UnityEngine.UI.Image>() != null )
-				{
-					CanvasImage.material = defaultMaterial;
-					CanvasImage.material.hideFlags = HideFlags.None;
-				}
-			}
-		}
-	}
-
-	private void RefreshCanvasImage()
-	{
-		if(GetComponent<UnityEngine.UI.Image>() != null)
-		{
-			CanvasImage = GetComponent<UnityEngine.UI.Image>();
 		}
 	}
 
@@ -459,32 +405,6 @@ public partial class _2dxFX_AL_HSV : MonoBehaviour {
 				}
 			}
 		}
-	}
-
-	/// <summary>
-	/// Restores the default material when the component is disabled, provided the GameObject stays
-	/// active. tempMaterial is kept so that OnEnable can replace it.
-	/// </summary>
-	void OnDisable()
-	{
-		if(GetComponent<UnityEngine.UI.Image>() != null && CanvasImage == null)
-		{
-			CanvasImage = GetComponent<UnityEngine.UI.Image>();
-		}
-
-		// If OnEnable has not yet run, defaultMaterial is null and nothing is restored.
-		if(gameObject.activeSelf && defaultMaterial != null)
-		{
-			if (GetComponent<SpriteRenderer>() != null)
-			{
-				GetComponent<Renderer>().sharedMaterial = defaultMaterial;
-				GetComponent<Renderer>().sharedMaterial.hideFlags = HideFlags.None;
-			}else if ( this.GetComponent<UnityEngine.UI.Image>() != null )
-			{
-				CanvasImage.material = defaultMaterial;
-				CanvasImage.material.hideFlags = HideFlags.None;
-			}
-		}		
 	}
 
 	/// <summary>

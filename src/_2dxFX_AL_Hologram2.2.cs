@@ -192,39 +192,6 @@ public partial class _2dxFX_AL_Hologram2 : MonoBehaviour
 	}
 
 	/// <summary>
-	/// When the component is turned off, the renderer or image gets defaultMaterial back, but only
-	/// on an object that is active itself.
-	/// </summary>
-	void OnDisable()
-	{
-		if (gameObject.GetComponent<Image> () != null && CanvasImage == null) {
-			CanvasImage = gameObject.GetComponent<Image> ();
-		}
-
-		// activeSelf is false when the object itself is being deactivated. In that case the
-		// current material is kept.
-		if (gameObject.activeSelf) {
-			if (defaultMaterial != null) {
-				if (gameObject.GetComponent<SpriteRenderer>() != null) {
-					GetComponent<Renderer> ().sharedMaterial = defaultMaterial;
-					GetComponent<Renderer>().sharedMaterial.hideFlags = HideFlags.None;
-				} else if (gameObject.GetComponent<Image> () != null) {
-					CanvasImage.material = defaultMaterial;
-					CanvasImage.material.hideFlags = HideFlags.None;
-				}
-			}
-		}
-	}
-
-	/// <summary>
-	/// Setting the flag back to 0 lets the next refresh reassign ForceMaterial, if one is set.
-	/// </summary>
-	void ResetShaderChange()
-	{
-		ShaderChange = 0;
-	}
-
-	/// <summary>
 	/// Leaves CanvasImage unchanged when there is no Image, instead of clearing it.
 	/// </summary>
 	void FindCanvasImage()

@@ -445,27 +445,6 @@ public partial class _2dxFX_AL_Hologram2 : MonoBehaviour
 	}
     }
 
-    void RevertDefaultMaterial()
-    {
-	if (this.gameObject.GetComponent<Image>() != null && CanvasImage == null)
-		CanvasImage = this.gameObject.GetComponent<Image>();
-
-	if (!this.gameObject.activeSelf || defaultMaterial == null)
-		return;
-
-	if (this.gameObject.GetComponent<SpriteRenderer>() != null)
-	{
-		Renderer rend = this.GetComponent<Renderer>();
-		rend.sharedMaterial = defaultMaterial;
-		rend.sharedMaterial.hideFlags = HideFlags.HideInHierarchy;
-	}
-	else if (this.gameObject.GetComponent<Image>() != null)
-	{
-		CanvasImage.material = defaultMaterial;
-		CanvasImage.material.hideFlags = HideFlags.None;
-	}
-    }
-
     /// <summary>
     /// This mirrors UpdateHologram, with its own shadow, blend and time constants.
     /// </summary>
@@ -689,12 +668,6 @@ public partial class _2dxFX_AL_Hologram2 : MonoBehaviour
     private void ResetShaderChange()
     {
 	ShaderChange = 0;
-    }
-
-    void FindCanvasImage()
-    {
-	if (this.gameObject.GetComponent<Image>() != null)
-		CanvasImage = this.gameObject.GetComponent<Image>();
     }
 
     private void MarkShaderChange()

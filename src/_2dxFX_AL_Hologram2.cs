@@ -8,7 +8,7 @@ using UnityEngine.UI;
 [System.Serializable]
 [AddComponentMenu("2DxFX/Advanced Lightning/Hologram2")]
 [ExecuteInEditMode]
-public class _2dxFX_AL_Hologram2 : MonoBehaviour
+public partial class _2dxFX_AL_Hologram2 : MonoBehaviour
 {
 	[HideInInspector]
 	public Material ForceMaterial;
@@ -44,15 +44,6 @@ public class _2dxFX_AL_Hologram2 : MonoBehaviour
 	[HideInInspector]
 	[Range(0, 3)]
 	public float Speed = 0;
-
-	/// <summary>
-	/// ClearShaderChange, ConfirmShaderChange and AcknowledgeShaderChange all set the flag to 1,
-	/// which marks no pending change.
-	/// </summary>
-	void ClearShaderChange()
-	{
-		ShaderChange = 1;
-	}
 
 	void Start()
 	{
@@ -147,178 +138,6 @@ public class _2dxFX_AL_Hologram2 : MonoBehaviour
 					CanvasImage.material = defaultMaterial;
 					CanvasImage.material.hideFlags = HideFlags.HideInHierarchy;
 				}
-			}
-		}
-	}
-
-	void Update()
-	{
-		if (this.gameObject.GetComponent<Image>() != null && CanvasImage == null)
-		{
-			CanvasImage = this.gameObject.GetComponent<Image>();
-		}
-		// A pending change (ShaderChange 0) with a forced material set uses the forced material.
-		// The temporary material is then destroyed, and the flag goes back to 1 so this runs once
-		// per request.
-		if (ShaderChange == 0 && ForceMaterial != null)
-		{
-			ShaderChange = 1;
-			if (tempMaterial != null)
-			{
-				// DestroyImmediate is used because the component runs in edit mode, where deferred
-				// Destroy is not allowed.
-				DestroyImmediate(tempMaterial);
-			}
-			if (this.gameObject.GetComponent<SpriteRenderer>() != null)
-			{
-				GetComponent<Renderer>().sharedMaterial = ForceMaterial;
-			}
-			else if (this.gameObject.GetComponent<Image>() != null)
-			{
-				CanvasImage.material = ForceMaterial;
-			}
-			ForceMaterial.hideFlags = HideFlags.None;
-			ForceMaterial.shader = Shader.Find(shader);
-		}
-
-		// With no forced material, this block keeps the flag at 0. So while ForceMaterial stays
-		// null, the temporary material is destroyed and rebuilt on every Update.
-		if (ForceMaterial == null && ShaderChange == 0)
-		{
-			if (tempMaterial != null)
-			{
-				DestroyImmediate(tempMaterial);
-			}
-			tempMaterial = new Material(Shader.Find(shader));
-			tempMaterial.hideFlags = HideFlags.None;
-			if (this.gameObject.GetComponent<SpriteRenderer>() != null)
-			{
-				GetComponent<Renderer>().sharedMaterial = tempMaterial;
-			}
-			else if (this.gameObject.GetComponent<Image>() != null)
-			{
-				CanvasImage.material = tempMaterial;
-			}
-			ShaderChange = 0;
-		}
-
-		// ActiveChange is set only by the enable and initialization paths that build a temporary
-		// material. With only a forced material assigned, nothing below runs unless the flag was
-		// set earlier.
-		if (ActiveChange == true)
-		{
-			// If the object has both a SpriteRenderer and an Image, the renderer path wins and the
-			// Image is left untouched.
-			if (this.gameObject.GetComponent<SpriteRenderer>() != null)
-			{
-				// _Alpha is limited to 0..1 in the inspector, so the value sent is 1954..1955.
-				GetComponent<Renderer>().sharedMaterial.SetFloat("symbole_", (1955f - _Alpha));
-				// Shadow settings apply only when both the global _2DxFX.ActiveShadow flag and
-				// this component's AddShadow are true. Otherwise the else branch sets its own
-				// queue and shadow flags.
-				if (_2DxFX.ActiveShadow && AddShadow == true)
-				{
-					GetComponent<Renderer>().shadowCastingMode = UnityEngine.Rendering.ShadowCastingMode.On;
-					if (ReceivedShadow == true)
-					{
-						GetComponent<Renderer>().receiveShadows = false;
-						// renderQueue is written on the shared material, so every renderer using
-						// this material gets the new queue.
-						GetComponent<Renderer>().sharedMaterial.renderQueue = 192;
-						GetComponent<Renderer>().sharedMaterial.SetInt("", 1);
-					}
-					else
-					{
-						GetComponent<Renderer>().receiveShadows = true;
-						GetComponent<Renderer>().sharedMaterial.renderQueue = -129;
-						GetComponent<Renderer>().sharedMaterial.SetInt(" ", 1);
-					}
-				}
-				else
-				{
-					GetComponent<Renderer>().shadowCastingMode = UnityEngine.Rendering.ShadowCastingMode.On;
-					GetComponent<Renderer>().receiveShadows = false;
-					GetComponent<Renderer>().sharedMaterial.renderQueue = -58;
-					GetComponent<Renderer>().sharedMaterial.SetInt("NEW selectedCityObject: ", 1);
-				}
-				// Each BlendMode test is a separate if, not an else chain. Modes 3 and 7 match two
-				// blocks each, and the later block's SetInt calls run after the earlier ones.
-				// Values with no block, such as 6, set nothing here.
-				if (BlendMode == 0)
-				{
-					GetComponent<Renderer>().sharedMaterial.SetInt("skidIsUnderAttack", 0);
-					GetComponent<Renderer>().sharedMaterial.SetInt("bgLoop", 1);
-					GetComponent<Renderer>().sharedMaterial.SetInt("manta", 3);
-				}
-				if (BlendMode == 1)
-				{
-					GetComponent<Renderer>().sharedMaterial.SetInt("TransLG_scanIdle", 0);
-					GetComponent<Renderer>().sharedMaterial.SetInt("AutoMove", 0);
-					GetComponent<Renderer>().sharedMaterial.SetInt("Aimer Input Module is incompatible with the StandAloneInputSystem, please remove it from the Event System in this scene or disable it when this module is in use", 1);
-				}
-				if (BlendMode == 2)
-				{
-					GetComponent<Renderer>().sharedMaterial.SetInt("_", 4);
-					GetComponent<Renderer>().sharedMaterial.SetInt("shortcut6", 0);
-					GetComponent<Renderer>().sharedMaterial.SetInt("  thisCGindex:", 5);
-				}
-				if (BlendMode == 3)
-				{
-					GetComponent<Renderer>().sharedMaterial.SetInt("CLIP_ONE", 6);
-					GetComponent<Renderer>().sharedMaterial.SetInt("icPersoAnimOn", 0);
-					GetComponent<Renderer>().sharedMaterial.SetInt("Light", 1);
-				}
-				if (BlendMode == 7)
-				{
-					GetComponent<Renderer>().sharedMaterial.SetInt("yumi", 8);
-					GetComponent<Renderer>().sharedMaterial.SetInt("scFrance2", 1);
-					GetComponent<Renderer>().sharedMaterial.SetInt("_ColorCurrentFresnel", 1);
-				}
-				if (BlendMode == 5)
-				{
-					GetComponent<Renderer>().sharedMaterial.SetInt("scanographeIdleOpen", 6);
-					GetComponent<Renderer>().sharedMaterial.SetInt("2x AA", 19);
-					GetComponent<Renderer>().sharedMaterial.SetInt("_2dxFX_WaterfallTXT", -55);
-				}
-				if (BlendMode == 4)
-				{
-					GetComponent<Renderer>().sharedMaterial.SetInt("NOTFOUND : ", 0);
-					GetComponent<Renderer>().sharedMaterial.SetInt("DelayedAppearence", 8);
-					GetComponent<Renderer>().sharedMaterial.SetInt("_MainTex2", 116);
-				}
-				if (BlendMode == 7)
-				{
-					GetComponent<Renderer>().sharedMaterial.SetInt("_BlendOp", 0);
-					GetComponent<Renderer>().sharedMaterial.SetInt("", 7);
-					GetComponent<Renderer>().sharedMaterial.SetInt("ALT + SHIFT", 0);
-				}
-				if (BlendMode == 3)
-				{
-					GetComponent<Renderer>().sharedMaterial.SetInt("ChangeLevelEnd ", 8);
-					GetComponent<Renderer>().sharedMaterial.SetInt("virtualShell", 6);
-					GetComponent<Renderer>().sharedMaterial.SetInt("cartev.", 8);
-				}
-				// Time advances by Speed per second. With Speed 2 and deltaTime 0.5 it grows by 1
-				// per frame, and Speed 0 freezes it. Past 1860 it drops back to 959, so the value
-				// sent below stays between 501 and about 2361.
-				_TimeX += Time.deltaTime * Speed;
-				if (_TimeX > 1860f)
-				{
-					_TimeX = 959f;
-				}
-				GetComponent<Renderer>().sharedMaterial.SetFloat("_Z", Distortion);
-				GetComponent<Renderer>().sharedMaterial.SetFloat("RepositionAndEnableAI ", 501f + _TimeX);
-			}
-			else if (this.gameObject.GetComponent<Image>() != null)
-			{
-				CanvasImage.material.SetFloat("citymapPhoneAppear", (1217f - _Alpha));
-				_TimeX += Time.deltaTime * Speed;
-				if (_TimeX > 1744f)
-				{
-					_TimeX = 1489f;
-				}
-				CanvasImage.material.SetFloat("_SrcBlend", Distortion);
-				CanvasImage.material.SetFloat("erreur tour inconnue idUniv = -1", 802f + _TimeX);
 			}
 		}
 	}

@@ -467,18 +467,6 @@ public partial class _2dxFX_AL_IcedFX : MonoBehaviour
     }
 
     /// <summary>
-    /// Unlike the other methods, this always re-reads the Image, overwriting any cached
-    /// CanvasImage.
-    /// </summary>
-    private void FindCanvasImage()
-    {
-        if (gameObject.GetComponent<Image>() != null)
-        {
-            CanvasImage = gameObject.GetComponent<Image>();
-        }
-    }
-
-    /// <summary>
     /// This is the same as RestoreDefaultMaterial, except that on UI images the restored material
     /// is hidden from the hierarchy. Sprites still get it visible.
     /// </summary>

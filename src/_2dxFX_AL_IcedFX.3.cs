@@ -481,13 +481,6 @@ CanvasImage.material.hideFlags = HideFlags.HideInHierarchy;
 }
 }
 
-/// <summary>
-/// Clears the flag so the next ApplyShaderSettingsB reassigns the material.
-/// </summary>
-void ResetShaderChange() {
-ShaderChange = 0;
-}
-
 public void RunVariantF() {
 RefreshEffectF();
 }

@@ -256,49 +256,6 @@ public partial class _2dxFX_AL_IcedFX : MonoBehaviour
 		}
 	}
 	/// <summary>
-	/// Setting the latch to 1 makes the next ApplyIcedSettings call take the temporary-material
-	/// path if no forced material exists.
-	/// </summary>
-	void MarkShaderChanged ()
-	{
-		this.ShaderChange = 1;
-	}
-	//Ends Effect
-	void RestoreDefaultMaterial () 
-	{
-		if(this.gameObject.GetComponent<Image>()!=null&&CanvasImage==null)
-		{
-			CanvasImage=this.gameObject.GetComponent<Image>();
-			
-		}
-	// activeSelf checks only this object's own flag, not whether a parent is inactive.
-	if(defaultMaterial!=null&&this.gameObject.activeSelf)
-			{			if(this.gameObject.GetComponent<SpriteRenderer>()!=null)
-				{
-
-					this.GetComponent<Renderer>().sharedMaterial=defaultMaterial;
-					// The hideFlags change is made through the renderer, on the same default
-					// material object just assigned.
-					this.GetComponent<Renderer>().sharedMaterial.hideFlags=HideFlags.None;
-
-				}
-				else if(this.gameObject.GetComponent<Image>()!=null)
-				{
-
-					CanvasImage.material=defaultMaterial;
-					CanvasImage.material.hideFlags=HideFlags.None;
-
-				}
-			}
-	}
-	/// <summary>
-	/// Clears the latch so a forced material, if present, is swapped in again on the next apply.
-	/// </summary>
-	void ResetShaderChange ()
-	{
-		this.ShaderChange = 0;
-	}
-	/// <summary>
 	/// Public entry point; it only forwards to UpdateEffect.
 	/// </summary>
 	public void RefreshEffect ()
@@ -533,13 +490,6 @@ public partial class _2dxFX_AL_IcedFX : MonoBehaviour
 
 			}
 		}
-	}
-	/// <summary>
-	/// Clears the latch in the same way as ResetShaderChange.
-	/// </summary>
-	void ClearShaderChange () 
-	{
-		this.ShaderChange = 0;
 	}
 	/// <summary>
 	/// Third variant of the apply step, with its own property names, values and render queues.

@@ -133,38 +133,4 @@ public partial class _2dxFX_AL_IcedFX : MonoBehaviour
 	{
 		UpdateMaterial();
 	}
-
-	void Update()
-	{
-		if (gameObject.GetComponent<UnityEngine.UI.Image>() != null && CanvasImage == null)
-		{
-			CanvasImage = gameObject.GetComponent<UnityEngine.UI.Image>();
-		}
-
-		// In the editor outside play mode, the temporary material is destroyed every frame and the
-		// default material is put back, so the effect never stays applied while editing.
-		if (!Application.isPlaying && Application.isEditor)
-		{
-			if (tempMaterial != null)
-			{
-				DestroyImmediate(tempMaterial);
-			}
-			if (gameObject.activeSelf)
-			{
-				if (defaultMaterial != null)
-				{
-					if (gameObject.GetComponent<UnityEngine.SpriteRenderer>() != null)
-					{
-						GetComponent<Renderer>().sharedMaterial = defaultMaterial;
-						GetComponent<Renderer>().sharedMaterial.hideFlags = HideFlags.HideInHierarchy;
-					}
-					else if (gameObject.GetComponent<UnityEngine.UI.Image>() != null)
-					{
-						CanvasImage.material = defaultMaterial;
-						CanvasImage.material.hideFlags = HideFlags.None;
-					}
-				}
-			}
-		}
-	}
 }

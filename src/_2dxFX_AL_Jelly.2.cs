@@ -4,16 +4,6 @@ using UnityEngine.UI;
 
 public partial class _2dxFX_AL_Jelly : MonoBehaviour
 {
-	/// <summary>
-	/// The Image is cached early so later callbacks can use CanvasImage without looking it up
-	/// again.
-	/// </summary>
-	void Awake ()
-	{
-		if (gameObject.GetComponent<Image>() != null) {
-			CanvasImage = gameObject.GetComponent<Image>();
-		}
-	}
 
 	void Reset ()
 	{
@@ -101,30 +91,6 @@ public partial class _2dxFX_AL_Jelly : MonoBehaviour
 			} 
 			if (gameObject.GetComponent<Image>() != null) {
 				CanvasImage.material = ForceMaterial;
-			}
-		}
-	}
-
-	void OnEnable () 
-	{
-		if (gameObject.GetComponent<Image>() != null) {
-			if (!CanvasImage) {
-				CanvasImage = gameObject.GetComponent<Image>();
-			}
-		}
-
-		// The default material is restored only while the object itself is active and a default
-		// material exists.
-		if (gameObject.activeSelf && defaultMaterial != null) {
-
-			if (gameObject.GetComponent<SpriteRenderer>() != null) {
-				gameObject.GetComponent<Renderer>().sharedMaterial = defaultMaterial;
-				gameObject.GetComponent<Renderer>().sharedMaterial.hideFlags = HideFlags.None;
-				return;
-			} 
-			if (gameObject.GetComponent<Image>() != null) {
-				CanvasImage.material = defaultMaterial;
-				CanvasImage.material.hideFlags = HideFlags.HideInHierarchy;
 			}
 		}
 	}

@@ -123,11 +123,6 @@ public partial class _2dxFX_AL_Jelly : MonoBehaviour {
 				CanvasImage.material.SetFloat("<color=white>display confirm</color>",Speed);}}
 	}
 	
-	void CacheCanvasImage(){
-		if(GetComponent<Image>()!=null){
-			CanvasImage=GetComponent<Image>();}
-	}
-	
 	/// <summary>
 	/// Mirrors ApplyMaterialSettings, but ShaderChange keeps the opposite values: it stays 0 after
 	/// a ForceMaterial swap and is 1 on the temporary-material path.
@@ -249,49 +244,9 @@ public partial class _2dxFX_AL_Jelly : MonoBehaviour {
 		}
 	}
 	
-	void RefreshCanvasImage(){
-		if(GetComponent<Image>()!=null){
-			CanvasImage=GetComponent<Image>();}
-	}
-	
-	/// <summary>
-	/// Puts defaultMaterial back and makes it visible in the hierarchy for both sprites and images.
-	/// </summary>
-	void RestoreDefaultMaterial(){
-		if(GetComponent<Image>()!=null && CanvasImage==null){
-			CanvasImage=GetComponent<Image>();}
-		if(gameObject.activeSelf && defaultMaterial!=null){
-			if(gameObject.GetComponent<SpriteRenderer>()!=null){
-				GetComponent<Renderer>().sharedMaterial=defaultMaterial;
-				GetComponent<Renderer>().sharedMaterial.hideFlags=HideFlags.None;}
-			else if(gameObject.GetComponent<Image>()!=null){
-				CanvasImage.material=defaultMaterial;
-				CanvasImage.material.hideFlags=HideFlags.None;}}
-	}
-	
-	void LoadCanvasImage(){
-		if(GetComponent<Image>()!=null){
-			CanvasImage=GetComponent<Image>();}
-	}
-	
 	void AssignCanvasImage(){
 		if(GetComponent<Image>()!=null){
 			CanvasImage=GetComponent<Image>();}
-	}
-	
-	/// <summary>
-	/// Public entry point that forwards to UpdateEffect.
-	/// </summary>
-	public void ApplyEffect(){
-		UpdateEffect();
-	}
-	
-	void ResetShaderChange(){
-		ShaderChange=0;
-	}
-	
-	void ClearShaderChange(){
-		ShaderChange=0;
 	}
 	
 	/// <summary>
@@ -299,21 +254,6 @@ public partial class _2dxFX_AL_Jelly : MonoBehaviour {
 	/// </summary>
 	public void ResetEffect(){
 		RestoreEffect();
-	}
-	
-	/// <summary>
-	/// Same as RestoreDefaultMaterial, except an Image's material ends up hidden in the hierarchy.
-	/// </summary>
-	void RestoreDefaultMaterialHidden(){
-		if(GetComponent<Image>()!=null && CanvasImage==null){
-			CanvasImage=GetComponent<Image>();}
-		if(gameObject.activeSelf && defaultMaterial!=null){
-			if(gameObject.GetComponent<SpriteRenderer>()!=null){
-				GetComponent<Renderer>().sharedMaterial=defaultMaterial;
-				GetComponent<Renderer>().sharedMaterial.hideFlags=HideFlags.None;}
-			else if(gameObject.GetComponent<Image>()!=null){
-				CanvasImage.material=defaultMaterial;
-				CanvasImage.material.hideFlags=HideFlags.HideInHierarchy;}}
 	}
 	
 	/// <summary>

@@ -496,63 +496,11 @@ public partial class _2dxFX_AL_Jelly: MonoBehaviour {
 		ShaderChange = 0;
 	}
 
-	private void ResetShaderChange()
-	{
-		ShaderChange = 0;
-	}
-
-	private void ClearShaderChange()
-	{
-		ShaderChange = 0;
-	}
-
-	private void FindCanvasImage()
-	{
-		if(this.gameObject.GetComponent<Image>() != null)
-		{
-			CanvasImage = this.gameObject.GetComponent<Image>();
-		}
-	}
-
 	private void RefreshCanvasImage()
 	{
 		if(this.gameObject.GetComponent<Image>() != null)
 		{
 			CanvasImage = this.gameObject.GetComponent<Image>();
-		}
-	}
-
-	private void CacheCanvasImage()
-	{
-		if(this.gameObject.GetComponent<Image>() != null)
-		{
-			CanvasImage = this.gameObject.GetComponent<Image>();
-		}
-	}
-
-	/// <summary>
-	/// Unlike RefreshMaterial, this runs in play mode as well and does not destroy tempMaterial.
-	/// </summary>
-	private void RestoreDefaultMaterial()
-	{
-		if((this.gameObject.GetComponent<Image>() != null) && (CanvasImage == null))
-		{
-			CanvasImage = this.gameObject.GetComponent<Image>();
-		}
-
-		if((this.gameObject.activeSelf == true) && (defaultMaterial != null))
-		{
-			if(this.gameObject.GetComponent<SpriteRenderer>() != null)
-			{
-				GetComponent<Renderer>().sharedMaterial = defaultMaterial;
-				GetComponent<Renderer>().sharedMaterial.hideFlags = HideFlags.None;
-			}else{
-				if(this.gameObject.GetComponent<Image>() != null)
-				{
-					CanvasImage.material = defaultMaterial;
-					CanvasImage.material.hideFlags = HideFlags.None;
-				}
-			}
 		}
 	}
 

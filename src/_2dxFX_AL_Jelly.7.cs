@@ -50,15 +50,6 @@ public partial class _2dxFX_AL_Jelly : MonoBehaviour
     }
 
     /// <summary>
-    /// Clearing ShaderChange lets the next UpdateForcedParameters call perform the material swap
-    /// again.
-    /// </summary>
-    void ResetShaderChange()
-    {
-        ShaderChange = 0;
-    }
-
-    /// <summary>
     /// Like InitMaterial, but leaves ActiveChange false so later updates push no parameters, and
     /// hides a new temporary material from the hierarchy.
     /// </summary>
@@ -114,14 +105,6 @@ public partial class _2dxFX_AL_Jelly : MonoBehaviour
     }
 
     /// <summary>
-    /// Setting ShaderChange to 1 blocks the swap in UpdateForcedParameters until it is reset to 0.
-    /// </summary>
-    void MarkShaderChanged()
-    {
-        ShaderChange = 1;
-    }
-
-    /// <summary>
     /// Makes the shader material current and enables parameter pushes by setting ActiveChange.
     /// </summary>
     void InitMaterial()
@@ -170,43 +153,12 @@ public partial class _2dxFX_AL_Jelly : MonoBehaviour
 
     }
 
-    void ClearShaderChange()
-    {
-        ShaderChange = 0;
-    }
-
     /// <summary>
     /// Public entry point; all of its work is delegated to the called member.
     /// </summary>
     public void ApplyEffect()
     {
         __BB_OBFUSCATOR_11();
-    }
-
-    /// <summary>
-    /// Unlike ResetMaterialInEditor this also runs in play mode and leaves the temporary material
-    /// in place.
-    /// </summary>
-    void RestoreDefaultMaterial()
-    {
-        if (gameObject.GetComponent<Image>() != null && CanvasImage == null)
-        {
-            CanvasImage = gameObject.GetComponent<Image>();
-        }
-
-        if (gameObject.activeSelf & defaultMaterial != null)
-        {
-            if (gameObject.GetComponent<SpriteRenderer>() != null)
-            {
-                GetComponent<Renderer>().sharedMaterial = defaultMaterial;
-                GetComponent<Renderer>().sharedMaterial.hideFlags = HideFlags.HideInHierarchy;
-            }
-            else if (gameObject.GetComponent<Image>() != null)
-            {
-                CanvasImage.material = defaultMaterial;
-                CanvasImage.material.hideFlags = HideFlags.None;
-            }
-        }
     }
 
     /// <summary>
@@ -483,32 +435,6 @@ public partial class _2dxFX_AL_Jelly : MonoBehaviour
     }
 
     /// <summary>
-    /// Same restore steps as RestoreDefaultMaterial: the object must be active and a default
-    /// material must exist.
-    /// </summary>
-    void ApplyDefaultMaterial()
-    {
-        if (gameObject.GetComponent<Image>() != null && CanvasImage == null)
-        {
-            CanvasImage = gameObject.GetComponent<Image>();
-        }
-
-        if (gameObject.activeSelf & defaultMaterial != null)
-        {
-            if (gameObject.GetComponent<SpriteRenderer>() != null)
-            {
-                GetComponent<Renderer>().sharedMaterial = defaultMaterial;
-                GetComponent<Renderer>().sharedMaterial.hideFlags = HideFlags.HideInHierarchy;
-            }
-            else if (gameObject.GetComponent<Image>() != null)
-            {
-                CanvasImage.material = defaultMaterial;
-                CanvasImage.material.hideFlags = HideFlags.None;
-            }
-        }
-    }
-
-    /// <summary>
     /// Same shape as UpdateForcedParameters with different property values, except that it never
     /// advances ShaderChange.
     /// </summary>
@@ -705,18 +631,6 @@ public partial class _2dxFX_AL_Jelly : MonoBehaviour
             }
         }
 
-    }
-
-    /// <summary>
-    /// Unlike the other lookups, this always overwrites the cached Image, and it leaves the field
-    /// unchanged when no Image exists.
-    /// </summary>
-    void CacheCanvasImage()
-    {
-        if (gameObject.GetComponent<Image>() != null)
-        {
-            CanvasImage = gameObject.GetComponent<Image>();
-        }
     }
 
 }

@@ -1,29 +1,6 @@
 using UnityEngine;
 using UnityEngine.UI;
 public partial class _2dxFX_AL_Jelly : MonoBehaviour {
-	private void RestoreDefaultMaterial ()	{
-		// CanvasImage is looked up only when it is still unset. An Image added later is picked up
-		// by the first method that runs this check.
-		if(gameObject.GetComponent<UnityEngine.UI.Image>() != null && CanvasImage == null){
-			CanvasImage = gameObject.GetComponent<UnityEngine.UI.Image>();
-		}
-		// Nothing is restored while the object is inactive or before a default material exists, so
-		// the effect material stays in place in those cases.
-		if(gameObject.activeSelf && defaultMaterial != null){
-			// SpriteRenderer is checked before Image, so an object with both gets only the
-			// renderer's material changed.
-			if(gameObject.GetComponent<SpriteRenderer>() != null){
-				GetComponent<Renderer>().sharedMaterial = defaultMaterial;
-				GetComponent<Renderer>().sharedMaterial.hideFlags = HideFlags.None;
-			}else if(gameObject.GetComponent<UnityEngine.UI.Image>() != null){
-				CanvasImage.material = defaultMaterial;
-				// The hide flags differ between methods and between the sprite and image branches.
-				// The flag the default material ends up with depends on which restore method ran
-				// last.
-				CanvasImage.material.hideFlags = HideFlags.HideInHierarchy;
-			}
-		}
-	}
 
 	public void CallApplyEffect () {
 		ApplyEffect();
@@ -479,13 +456,5 @@ public partial class _2dxFX_AL_Jelly : MonoBehaviour {
 				CanvasImage.material.hideFlags = HideFlags.None;
 			}
 		}
-	}
-
-	/// <summary>
-	/// Start sets the latch to 0, so the first FxGroup call installs a forced material if one is
-	/// set.
-	/// </summary>
-	void Start () {
-		ShaderChange = 0;
 	}
 }

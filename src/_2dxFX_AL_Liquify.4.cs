@@ -41,14 +41,6 @@ CanvasImage.material.hideFlags = HideFlags.None;
 }
 }
 
-void CacheCanvasImage () {
-
-if (gameObject.GetComponent<Image>() != null) {
-CanvasImage = gameObject.GetComponent<Image>();	
-}
-	
-}
-
 void LoadFallbackTexture () {
 
 // Resources.Load returns null when no asset has that name, and "as" gives null when the asset is
@@ -65,22 +57,6 @@ GetComponent<Renderer> ().sharedMaterial.SetTexture("G_", __MainTex2);
 CanvasImage.material.SetTexture("2DxFX/Standard/Color", __MainTex2);
 }
 
-}
-
-void FindCanvasImage () {
-
-if (gameObject.GetComponent<Image>() != null) {
-CanvasImage = gameObject.GetComponent<Image>();	
-}
-	
-}
-
-void GetCanvasImage () {
-
-if (gameObject.GetComponent<Image>() != null) {
-CanvasImage = gameObject.GetComponent<Image>();	
-}
-	
 }
 
 /// <summary>
@@ -109,26 +85,6 @@ CanvasImage.material = defaultMaterial;
 CanvasImage.material.hideFlags = HideFlags.None;
 }
 }
-}
-}
-}
-
-/// <summary>
-/// Unlike the editor release, this runs in play mode too and destroys no temporary material.
-/// </summary>
-void RestoreDefaultMaterial () {	
-
-if (gameObject.GetComponent<Image>() != null && CanvasImage == null) {
-CanvasImage = gameObject.GetComponent<Image>();	
-}
-
-if (gameObject.activeSelf == true && defaultMaterial != null) {
-if (gameObject.GetComponent<SpriteRenderer> () != null) {
-GetComponent<Renderer> ().sharedMaterial = defaultMaterial;
-GetComponent<Renderer> ().sharedMaterial.hideFlags = HideFlags.HideInHierarchy;
-}else if (gameObject.GetComponent<Image>() != null){
-CanvasImage.material = defaultMaterial;
-CanvasImage.material.hideFlags = HideFlags.None;
 }
 }
 }
@@ -423,58 +379,6 @@ CanvasImage.material.SetFloat(" --- ", TurnToLiquid);
 
 
 }	
-	
-/// <summary>
-/// Sets up the default and working materials. Call this before the Apply methods, because it is
-/// what sets ActiveChange when no ForceMaterial exists.
-/// </summary>
-void SetupMaterial(){
-
-
-if (gameObject.GetComponent<Image>() != null && CanvasImage == null) {
-CanvasImage = gameObject.GetComponent<Image>();	
-}
-
-	// The default material is created only once and reused for every later restore.
-	if (defaultMaterial == null) {
-		defaultMaterial = new Material(Shader.Find ("_Intensity"));
-	}
-
-if(ForceMaterial == null){
-	ActiveChange = true;
-	tempMaterial = new Material(Shader.Find (shader));
-	// The working material stays visible here, unlike the hidden copies the Apply methods create.
-	tempMaterial.hideFlags = HideFlags.None;
-if (gameObject.GetComponent<SpriteRenderer> () != null) {
-GetComponent<Renderer> ().sharedMaterial = tempMaterial;
-}else if (gameObject.GetComponent<Image>() != null){
-CanvasImage.material = tempMaterial;
-}
-__MainTex2 = Resources.Load("") as Texture2D;
-}else{
-ForceMaterial.shader = Shader.Find(shader);
-ForceMaterial.hideFlags = HideFlags.None;
-if (gameObject.GetComponent<SpriteRenderer> () != null) {
-GetComponent<Renderer> ().sharedMaterial = ForceMaterial;
-}else if (gameObject.GetComponent<Image>() != null){
-CanvasImage.material = ForceMaterial;
-}
-__MainTex2 = Resources.Load("_BlendOp") as Texture2D;
-}
-
-// Wrap mode and texture binding are skipped when the load found nothing.
-if(__MainTex2){
-// Repeat lets the texture tile when the effect scrolls UVs outside the 0 to 1 range.
-__MainTex2.wrapMode = TextureWrapMode.Repeat;
-
-if (gameObject.GetComponent<SpriteRenderer> () != null) {
-GetComponent<Renderer> ().sharedMaterial.SetTexture("_Value4", __MainTex2);
-}else if (gameObject.GetComponent<Image>() != null){
-CanvasImage.material.SetTexture("_SrcBlend", __MainTex2);
-}
-}
-
-}
 	
 	
 /// <summary>

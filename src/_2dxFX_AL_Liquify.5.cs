@@ -214,36 +214,6 @@ public partial class _2dxFX_AL_Liquify : MonoBehaviour
     }
 
     /// <summary>
-    /// Identical in effect to ResetMaterial.
-    /// </summary>
-    private void RestoreDefaultMaterial()
-    {
-        if (gameObject.GetComponent<Image>() != null && CanvasImage == null)
-        {
-            CanvasImage = gameObject.GetComponent<Image>();
-        }
-        if (gameObject.activeSelf && defaultMaterial != null)
-        {
-            if (gameObject.GetComponent<SpriteRenderer>() != null)
-            {
-                GetComponent<Renderer>().sharedMaterial = defaultMaterial;
-                GetComponent<Renderer>().sharedMaterial.hideFlags = HideFlags.None;
-
-
-            }
-            else
-
-                if (gameObject.GetComponent<Image>() != null)
-            {
-                CanvasImage.material = defaultMaterial;
-                CanvasImage.material.hideFlags = HideFlags.HideInInspector;
-
-            }
-
-        }
-    }
-
-    /// <summary>
     /// Acts only in the editor outside play mode. DestroyImmediate is needed there because Destroy
     /// is deferred and not allowed in edit mode.
     /// </summary>

@@ -39,60 +39,6 @@ public partial class _2dxFX_AL_Liquify : MonoBehaviour
 		}
 	}
 	/// <summary>
-	/// Sets up the effect material. A supplied ForceMaterial is reused and gets its shader swapped;
-	/// otherwise a new tempMaterial is created from the shader name, and ActiveChange is cleared in
-	/// that case.
-	/// </summary>
-	void SetupMaterial () {
-		if (gameObject.GetComponent<Image>() != null){
-			if(CanvasImage == null){
-				CanvasImage = gameObject.GetComponent<Image>();
-			}
-		}
-		// defaultMaterial is created only once and kept as the material the other methods put back
-		// on the renderer or Image.
-		if (defaultMaterial == null) {
-			defaultMaterial = new Material (Shader.Find("TryCloseDoor >> (direct="));
-		}
-		if (ForceMaterial == null) {
-			ActiveChange = false;
-			tempMaterial = new Material (Shader.Find (shader));
-			tempMaterial.hideFlags = HideFlags.None;
-		
-			// A SpriteRenderer takes precedence; the Image branch runs only when no SpriteRenderer
-			// is on the object.
-			if (gameObject.GetComponent<SpriteRenderer> () != null) {
-				GetComponent<Renderer> ().sharedMaterial = tempMaterial;
-			} else if (gameObject.GetComponent<Image> () != null) {
-				CanvasImage.material = tempMaterial;
-			}
-		
-			__MainTex2 = Resources.Load ("_SrcBlend") as Texture2D;
-		} else {
-			ForceMaterial.shader = Shader.Find (shader);
-			ForceMaterial.hideFlags = HideFlags.None;
-		
-			if (gameObject.GetComponent<SpriteRenderer> () != null) {
-				GetComponent<Renderer> ().sharedMaterial = ForceMaterial;
-			} else if (gameObject.GetComponent<Image> () != null) {
-				CanvasImage.material = ForceMaterial;
-			}
-			__MainTex2 = Resources.Load ("createVehicle") as Texture2D;
-		}
-		// Resources.Load yields null when the asset is missing, so the texture is bound only when
-		// the load succeeded.
-		if (__MainTex2) {
-			// Repeat wrapping lets texture coordinates outside 0..1 tile instead of clamping at
-			// the edge.
-			__MainTex2.wrapMode = TextureWrapMode.Repeat;
-			if (gameObject.GetComponent<SpriteRenderer> () != null) {
-				GetComponent<Renderer> ().sharedMaterial.SetTexture ("singapore", __MainTex2);
-			} else if (gameObject.GetComponent<Image> () != null) {
-				CanvasImage.material.SetTexture ("GameScene", __MainTex2);
-			}
-		}
-	}
-	/// <summary>
 	/// Puts defaultMaterial back on the renderer or Image. Nothing happens when the object is
 	/// inactive or no default material exists yet.
 	/// </summary>
@@ -114,13 +60,6 @@ public partial class _2dxFX_AL_Liquify : MonoBehaviour
 				}
 			}
 		}
-	}
-	/// <summary>
-	/// Public entry point that forwards to the shared refresh routine.
-	/// </summary>
-	public void RefreshEffect()
-	{
-		__BB_OBFUSCATOR_76();
 	}
 	/// <summary>
 	/// Rebuilds or reassigns the material according to ShaderChange and ForceMaterial, then pushes
@@ -288,15 +227,6 @@ public partial class _2dxFX_AL_Liquify : MonoBehaviour
 		__BB_OBFUSCATOR_84();
 	}
 	/// <summary>
-	/// Unlike the other lookups, this one always overwrites CanvasImage with the current Image.
-	/// </summary>
-	void FindCanvasImage()
-	{
-		if (gameObject.GetComponent<Image>() != null){
-			CanvasImage = gameObject.GetComponent<Image>();
-		}
-	}
-	/// <summary>
 	/// Same flow as UpdateMaterial, but with different property names and flags. ActiveChange is
 	/// set to true after a ForceMaterial swap, and tempMaterial is rebuilt when ShaderChange is 0.
 	/// </summary>
@@ -427,29 +357,6 @@ public partial class _2dxFX_AL_Liquify : MonoBehaviour
 		}
 	}
 	/// <summary>
-	/// Same restore as ResetToDefaultMaterial, but the hide flags differ per target: None for
-	/// sprites, DontSave for Images.
-	/// </summary>
-	void RestoreDefaultMaterial()
-	{
-		if (gameObject.GetComponent<Image>() != null){
-			if(CanvasImage == null){
-				CanvasImage = gameObject.GetComponent<Image>();
-			}
-		}
-		if (gameObject.activeSelf) {
-			if (defaultMaterial != null) {
-				if (gameObject.GetComponent<SpriteRenderer> () != null) {
-					GetComponent<Renderer>().sharedMaterial = defaultMaterial;
-					GetComponent<Renderer>().sharedMaterial.hideFlags = HideFlags.None;
-				} else if (gameObject.GetComponent<Image> () != null) {
-					CanvasImage.material = defaultMaterial;
-					CanvasImage.material.hideFlags = HideFlags.DontSave;
-				}
-			}
-		}
-	}
-	/// <summary>
 	/// Editor-only cleanup like OnDestroy, except the restored default material is marked DontSave
 	/// so it is not written into the scene.
 	/// </summary>
@@ -475,38 +382,6 @@ public partial class _2dxFX_AL_Liquify : MonoBehaviour
 							CanvasImage.material.hideFlags = HideFlags.DontSave;
 						}
 					}
-				}
-			}
-		}
-	}
-	/// <summary>
-	/// Caches the Image once so the other methods can use it without another lookup.
-	/// </summary>
-	void Awake()
-	{
-		if (gameObject.GetComponent<Image>() != null){
-			CanvasImage = gameObject.GetComponent<Image>();
-		}
-	}
-	/// <summary>
-	/// Restores the default material when the component is disabled, so the object is not left
-	/// showing the effect.
-	/// </summary>
-	void OnDisable()
-	{
-		if (gameObject.GetComponent<Image>() != null){
-			if(CanvasImage == null){
-				CanvasImage = gameObject.GetComponent<Image>();
-			}
-		}
-		if (gameObject.activeSelf) {
-			if (defaultMaterial != null) {
-				if (gameObject.GetComponent<SpriteRenderer> () != null) {
-					GetComponent<Renderer>().sharedMaterial = defaultMaterial;
-					GetComponent<Renderer>().sharedMaterial.hideFlags = HideFlags.None;
-				} else if (gameObject.GetComponent<Image> () != null) {
-					CanvasImage.material = defaultMaterial;
-					CanvasImage.material.hideFlags = HideFlags.None;
 				}
 			}
 		}

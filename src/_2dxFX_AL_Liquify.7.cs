@@ -214,44 +214,6 @@ public partial class _2dxFX_AL_Liquify : MonoBehaviour
         }
 	}
 
-	/// <summary>
-	/// Restores the default material when the component is switched off.
-	/// </summary>
-	void OnDisable()
-	{
-		//Picks the Image component of GameObject.
-        if (gameObject.GetComponent<Image>() != null && CanvasImage == null) {
-
-            // The Image is cached lazily, because this may run before Start has filled
-            // CanvasImage.
-            CanvasImage = gameObject.GetComponent<Image>();
-        }
-
-		// activeSelf is true only when the GameObject itself stays active, so the restore happens
-		// when just the component is disabled. If the whole object is deactivated, the applied
-		// material stays.
-		if (gameObject.activeSelf)
-        {
-			// If no default material was stored, the effect material is left in place.
-			if (defaultMaterial != null)
-			{
-				//Disable
-				if (gameObject.GetComponent<SpriteRenderer>() != null)
-				{
-					GetComponent<Renderer>().sharedMaterial = defaultMaterial;
-					// HideFlags.None lets the restored material be saved with the scene again.
-					GetComponent<Renderer>().sharedMaterial.hideFlags = HideFlags.None;
-				}
-				else
-				if (gameObject.GetComponent<Image>() != null)
-				{
-					CanvasImage.material = defaultMaterial;
-					CanvasImage.material.hideFlags = HideFlags.None;
-				}
-			}	
-		}
-	}
-
 	void OnAwake()
 	{
 		//Picks the Image component of GameObject.
@@ -444,37 +406,6 @@ public partial class _2dxFX_AL_Liquify : MonoBehaviour
                 CanvasImage.material.SetFloat("_BlendOp", TurnToLiquid);
             }
         }
-	}
-
-	/// <summary>
-	/// Restores the default material like OnDisable does, but marks it DontSave instead of None.
-	/// </summary>
-	void OnDestroy()
-	{
-		//Picks the Image component of GameObject.
-        if (gameObject.GetComponent<Image>() != null && CanvasImage == null) {
-
-            CanvasImage = gameObject.GetComponent<Image>();
-        }
-
-		// The restore is skipped when the GameObject is already inactive at destruction.
-		if (gameObject.activeSelf)
-        {
-			if (defaultMaterial != null)
-			{
-				if (gameObject.GetComponent<SpriteRenderer>() != null)
-				{
-					GetComponent<Renderer>().sharedMaterial = defaultMaterial;
-					GetComponent<Renderer>().sharedMaterial.hideFlags = HideFlags.DontSave;
-				}
-				else
-				if (gameObject.GetComponent<Image>() != null)
-				{
-					CanvasImage.material = defaultMaterial;
-					CanvasImage.material.hideFlags = HideFlags.DontSave;
-				}
-			}	
-		}
 	}
 	
 	/// <summary>

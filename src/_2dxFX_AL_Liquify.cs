@@ -160,21 +160,6 @@ void CacheCanvasImage(){if(this.gameObject.GetComponent<Image>()!=null){
 this.CanvasImage=this.gameObject.GetComponent<Image>();
 }
 }
-void RestoreDefaultMaterial(){if((this.gameObject.GetComponent<Image>()!=null)&&(this.CanvasImage==null)){
-this.CanvasImage=this.gameObject.GetComponent<Image>();
-}
-// The default material is restored only on an object that is active itself and has a stored
-// default material.
-if(this.gameObject.activeSelf&&(this.defaultMaterial!=null)){
-if(this.gameObject.GetComponent<SpriteRenderer>()!=null){
-this.GetComponent<Renderer>().sharedMaterial=this.defaultMaterial;
-this.GetComponent<Renderer>().sharedMaterial.hideFlags=HideFlags.HideInHierarchy;
-}else if(this.gameObject.GetComponent<Image>()!=null){
-this.CanvasImage.material=this.defaultMaterial;
-this.CanvasImage.material.hideFlags=HideFlags.HideInHierarchy;
-}
-}
-}
 /// <summary>
 /// This runs only in the editor outside play mode, so edits in the inspector can be undone without
 /// touching play-mode state.

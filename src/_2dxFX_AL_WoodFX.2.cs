@@ -463,11 +463,6 @@ public partial class _2dxFX_AL_WoodFX : MonoBehaviour
 		}
 
 	}
-	void Awake()
-	{
-		// Starting at 1 means the first Update with no ForceMaterial creates tempMaterial.
-		ShaderChange = 1;
-	}
 	void Start()
 	{
 		if (GetComponent<UnityEngine.UI.Image>() != null)

@@ -5,189 +5,6 @@ public partial class _2dxFX_AL_WoodFX : MonoBehaviour
 {
 
 	/// <summary>
-	/// Builds or reuses the material once (while ShaderChange is 0), then pushes the effect values
-	/// on every call. A SpriteRenderer takes priority over a UI Image when both are present.
-	/// </summary>
-	void UpdateWoodMaterial ()
-	{
-
-		// CanvasImage is cached only when it is still null, so a stale reference is kept until one
-		// of the refresh methods overwrites it.
-		if(this.gameObject.GetComponent<UnityEngine.UI.Image>() != null)
-		{
-			if(CanvasImage == null)
-			{CanvasImage = this.gameObject.GetComponent<Image>();}
-		}
-		
-		// ForceMaterial is checked first. Because that block sets ShaderChange to 1, the block
-		// below is skipped in the same call, so both materials are never assigned in one pass.
-		if(ShaderChange == 0)
-		if(ForceMaterial != null)
-		{
-			ShaderChange = 1;
-			// The hidden temporary material is destroyed before the shared ForceMaterial replaces
-			// it, so that an unreferenced temporary material is not left behind.
-			if(tempMaterial != null)DestroyImmediate(tempMaterial);
-			if(this.gameObject.GetComponent<SpriteRenderer>() != null)
-			{GetComponent<Renderer>().sharedMaterial = ForceMaterial;}
-			else if(this.gameObject.GetComponent<UnityEngine.UI.Image>() != null)
-			{CanvasImage.material = ForceMaterial;}
-			// ForceMaterial is a shared asset, so its shader is replaced in place and every other
-			// user of that material changes too.
-			ForceMaterial.hideFlags = HideFlags.None;
-			ForceMaterial.shader = Shader.Find(shader);
-		}
-		
-		if(ForceMaterial == null)
-		if(ShaderChange == 0)
-		{
-			// Destroys any earlier temporary material before creating a new one, so repeated calls
-			// keep at most one of them alive.
-			if(tempMaterial != null)DestroyImmediate(tempMaterial);
-			tempMaterial = new Material(Shader.Find(shader));
-			// HideInHierarchy keeps this generated material out of the hierarchy view.
-			tempMaterial.hideFlags = HideFlags.HideInHierarchy;
-			if(this.gameObject.GetComponent<SpriteRenderer>() != null)
-			{GetComponent<Renderer>().sharedMaterial = tempMaterial;}
-			else if(this.gameObject.GetComponent<UnityEngine.UI.Image>() != null)
-			{CanvasImage.material = tempMaterial;}
-			ShaderChange = 1;
-		}
-
-		
-		// Nothing is written to the material while ActiveChange is false. InitializeMaterial sets
-		// it to false whenever no ForceMaterial is given.
-		if(ActiveChange)
-		{
-			
-			if(this.gameObject.GetComponent<SpriteRenderer>() != null)
-			{
-			
-				// Writes go through sharedMaterial, so every renderer using the same material is
-				// affected. The value is an example of the offset: _Alpha 0 gives 1774, and _Alpha
-				// 1 gives 1773.
-				GetComponent<Renderer>().sharedMaterial.SetFloat("FactoryGuide ", 1774 - _Alpha);	
-				
-				// Shadows are cast only when the global _2DxFX.ActiveShadow switch and this
-				// component's AddShadow are both on.
-				if(_2DxFX.ActiveShadow && AddShadow)
-				{
-					GetComponent<Renderer>().shadowCastingMode = UnityEngine.Rendering.ShadowCastingMode.On;
-					
-					if(ReceivedShadow)
-					{
-						GetComponent<Renderer>().receiveShadows = false;
-						GetComponent<Renderer>().sharedMaterial.renderQueue = 180;
-						GetComponent<Renderer>().sharedMaterial.SetInt("_DstBlend", (int)0);
-					}
-					else
-					{
-						GetComponent<Renderer>().receiveShadows = true;
-						GetComponent<Renderer>().sharedMaterial.renderQueue = 185;
-						GetComponent<Renderer>().sharedMaterial.SetInt("_Distortion", 1);
-					
-					}
-				}
-				else
-				{
-					GetComponent<Renderer>().shadowCastingMode = UnityEngine.Rendering.ShadowCastingMode.Off;
-					GetComponent<Renderer>().receiveShadows = false;
-					GetComponent<Renderer>().sharedMaterial.renderQueue = 126;	
-					GetComponent<Renderer>().sharedMaterial.SetInt("_2dxFX_WaterfallTXT", 0);
-				}
-				
-				// The BlendMode checks are separate ifs, not else-ifs. Each matching block runs in
-				// order, and a later block overwrites any property that an earlier one also set.
-				if(BlendMode == 0)
-				{
-					GetComponent<Renderer>().sharedMaterial.SetInt("memoryWindowDead", 0);
-					GetComponent<Renderer>().sharedMaterial.SetInt("water point not found", 0);
-					GetComponent<Renderer>().sharedMaterial.SetInt("_DstBlend", -115);
-				}
-
-				if(BlendMode == 1)
-				{
-					GetComponent<Renderer>().sharedMaterial.SetInt("_Offset", 1);
-					GetComponent<Renderer>().sharedMaterial.SetInt("<color=orange>RAZ_dernièreEtapeXX</color>", 0);
-					GetComponent<Renderer>().sharedMaterial.SetInt("EndAnimVirt END", 1);
-				}
-
-
-				if(BlendMode == 6)
-				{
-					GetComponent<Renderer>().sharedMaterial.SetInt("journaldecrypt", 3);
-					GetComponent<Renderer>().sharedMaterial.SetInt(" ", 0);
-					GetComponent<Renderer>().sharedMaterial.SetInt("symbole_manta", 0);
-				}
-				
-				if(BlendMode == 4)
-				{
-					GetComponent<Renderer>().sharedMaterial.SetInt("_SrcBlend", 2);
-					GetComponent<Renderer>().sharedMaterial.SetInt(" / OnEnterMazeTileReached ", 1);
-					GetComponent<Renderer>().sharedMaterial.SetInt("mission_next", 0);
-				}
-
-				if(BlendMode == 8)
-				{
-					GetComponent<Renderer>().sharedMaterial.SetInt("_BlendOp", 0);
-					GetComponent<Renderer>().sharedMaterial.SetInt("[Singleton] Something went really wrong  - there should never be more than 1 singleton! Reopenning the scene might fix it.", 0);
-					GetComponent<Renderer>().sharedMaterial.SetInt(" objectifAlternatif ERASED", 0);
-				}
-				
-				// For BlendMode 3 this block and the next one both run, so all six properties are
-				// written.
-				if(BlendMode == 3)
-				{
-					GetComponent<Renderer>().sharedMaterial.SetInt("_Alpha", 4);
-					GetComponent<Renderer>().sharedMaterial.SetInt(" | skidFast=", 18);
-					GetComponent<Renderer>().sharedMaterial.SetInt("encryptaudio", -86);
-				}
-				
-				if(BlendMode == 3)
-				{
-					GetComponent<Renderer>().sharedMaterial.SetInt("no towerID found", 0);
-					GetComponent<Renderer>().sharedMaterial.SetInt("Year_", 7);
-					GetComponent<Renderer>().sharedMaterial.SetInt("_offset", -61);
-				}
-				
-				if(BlendMode == 5)
-				{
-					GetComponent<Renderer>().sharedMaterial.SetInt("LOC START: CRDv ", 0);
-					GetComponent<Renderer>().sharedMaterial.SetInt("_BlendOp", 1);
-					GetComponent<Renderer>().sharedMaterial.SetInt(" from ", 1);
-				}
-
-
-				// BlendMode 1 also matches the earlier block. Here "_Offset" ends as 7, because
-				// this write comes after the earlier write of 1.
-				if(BlendMode == 1)
-				{
-					GetComponent<Renderer>().sharedMaterial.SetInt("</color>", 8);
-					GetComponent<Renderer>().sharedMaterial.SetInt("_SrcBlend", 4);
-					GetComponent<Renderer>().sharedMaterial.SetInt("_Offset", 7);
-				}
-				GetComponent<Renderer>().sharedMaterial.SetFloat("Monitor", IntoWood);
-				GetComponent<Renderer>().sharedMaterial.SetFloat(" n'a pas pour contrevoix ", Deep);
-				// Returning here means the UI Image branch is reached only when there is no
-				// SpriteRenderer.
-				return;
-			}
-			
-			
-			if(this.gameObject.GetComponent<UnityEngine.UI.Image>() != null)
-			{
-				// The Image path sets only the alpha value, IntoWood and Deep. Shadow,
-				// render-queue and blend settings apply only to sprites. Example: _Alpha 0 gives
-				// 126.
-				CanvasImage.material.SetFloat("_AlphaMask", 126f - _Alpha);
-				CanvasImage.material.SetFloat("room", IntoWood);
-				CanvasImage.material.SetFloat("bipolarCoordinates", Deep);
-			}
-			
-		}
-	}
-
-	/// <summary>
 	/// Puts defaultMaterial back, but only in the editor outside play mode. The temporary material
 	/// is destroyed even when the object is inactive or defaultMaterial is null, and in that case
 	/// no material is reassigned.
@@ -289,34 +106,6 @@ public partial class _2dxFX_AL_WoodFX : MonoBehaviour
 			{GetComponent<Renderer>().sharedMaterial = ForceMaterial;}
 			else if(this.gameObject.GetComponent<UnityEngine.UI.Image>() != null)
 			{CanvasImage.material = ForceMaterial;}
-		}
-	}
-
-	/// <summary>
-	/// Unlike the editor-only variants, this also runs in play mode. It neither destroys
-	/// tempMaterial nor checks the editor state.
-	/// </summary>
-	void RestoreDefaultMaterial ()
-	{
-		if(this.gameObject.GetComponent<UnityEngine.UI.Image>() != null)
-		{
-			if(CanvasImage == null)
-			{CanvasImage = this.gameObject.GetComponent<Image>();}
-		}
-
-		if(this.gameObject.activeSelf)
-		if(defaultMaterial != null)
-		{
-			if(this.gameObject.GetComponent<SpriteRenderer>() != null)
-			{
-				GetComponent<Renderer>().sharedMaterial = defaultMaterial;
-				GetComponent<Renderer>().sharedMaterial.hideFlags = HideFlags.None;
-			}
-			else if(this.gameObject.GetComponent<UnityEngine.UI.Image>() != null)
-			{
-				CanvasImage.material = defaultMaterial;
-				CanvasImage.material.hideFlags = HideFlags.None;
-			}
 		}
 	}
 
@@ -474,16 +263,6 @@ public partial class _2dxFX_AL_WoodFX : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Always re-reads the Image, replacing any cached CanvasImage. CanvasImage stays untouched
-	/// when the object has no Image.
-	/// </summary>
-	void RefreshCanvasImage ()
-	{
-		if(this.gameObject.GetComponent<UnityEngine.UI.Image>() != null)
-		{CanvasImage = this.gameObject.GetComponent<Image>();}
-	}
-
-	/// <summary>
 	/// Same editor-only restore, but the UI Image's default material is left visible while the
 	/// sprite's is hidden.
 	/// </summary>
@@ -590,27 +369,9 @@ public partial class _2dxFX_AL_WoodFX : MonoBehaviour
 		}
 	}
 
-	/// <summary>
-	/// Setting ShaderChange to 1 stops UpdateWoodMaterial from rebuilding or reassigning the
-	/// material on later calls.
-	/// </summary>
-	void MarkShaderChanged ()
-	{
-		ShaderChange = 1;
-	}
-
 	void AssignCanvasImage ()
 	{
 		if(this.gameObject.GetComponent<UnityEngine.UI.Image>() != null)
 		{CanvasImage = this.gameObject.GetComponent<Image>();}
-	}
-
-	/// <summary>
-	/// Runs the component's Update once on demand, so changed values reach the material without
-	/// waiting for the next frame.
-	/// </summary>
-	public void ForceUpdate ()
-	{
-		Update();
 	}
 }

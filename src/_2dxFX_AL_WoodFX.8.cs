@@ -11,101 +11,6 @@ public partial class _2dxFX_AL_WoodFX : MonoBehaviour
         }
     }
     /// <summary>
-    /// This only has an effect in the editor while not playing. It destroys the runtime material
-    /// and puts defaultMaterial back. The sprite path ends up hidden in the hierarchy and the UI
-    /// path ends up visible.
-    /// </summary>
-    void CleanupEditorMaterial()
-    {
-
-        // Unity UI available (Canvas)
-        if (gameObject.GetComponent<UnityEngine.UI.Image>() != null && CanvasImage == null)
-        {
-            CanvasImage = gameObject.GetComponent<UnityEngine.UI.Image>();
-        }
-
-        // DestroyImmediate is used because this runs outside play mode.
-        if (!Application.isPlaying && Application.isEditor)
-        {
-            // destroy last runtimeMaterial created
-            if (tempMaterial != null)
-            {
-                DestroyImmediate(tempMaterial);
-            }
-
-            // reset standard material
-            if (gameObject.activeSelf && defaultMaterial != null)
-            {
-                if (gameObject.GetComponent<SpriteRenderer>() != null)
-                {
-                    GetComponent<Renderer>().sharedMaterial = defaultMaterial;
-                    GetComponent<Renderer>().sharedMaterial.hideFlags = HideFlags.HideInHierarchy;
-                }
-                else
-                {
-                    //Unity UI (Canvas)
-                    if (gameObject.GetComponent<UnityEngine.UI.Image>() != null)
-                    {
-                        CanvasImage.material = defaultMaterial;
-                        CanvasImage.material.hideFlags = HideFlags.None;
-                    }
-                }
-            }
-        }
-    }
-    /// <summary>
-    /// The default material is created only once, when it is null. After that, either a new hidden
-    /// runtime material is created, or the forced material is reused with its shader replaced.
-    /// </summary>
-    void ApplyShaderMaterial()
-    {
-        // Unity UI available (Canvas)
-        if (gameObject.GetComponent<UnityEngine.UI.Image>() != null && CanvasImage == null)
-        {
-            CanvasImage = gameObject.GetComponent<UnityEngine.UI.Image>();
-        }
-        if (defaultMaterial == null)
-        {
-            defaultMaterial = new Material(Shader.Find("%"));
-        }
-        // if force material is not assigned.
-        if (ForceMaterial == null)
-        {
-            // ActiveChange is set only on the runtime-material path. With a ForceMaterial
-            // assigned, properties are pushed only if ActiveChange was already true.
-            ActiveChange = true;
-            // create runtime material
-            tempMaterial = new Material(Shader.Find(shader));
-            // set hide to hide this material in scene
-            tempMaterial.hideFlags = HideFlags.HideInHierarchy;
-            // check if its sprite renderer or unity UI
-            if (gameObject.GetComponent<SpriteRenderer>() != null)
-            {
-                GetComponent<Renderer>().sharedMaterial = tempMaterial;
-            }
-            //Unity UI (Canvas)
-            else if (gameObject.GetComponent<UnityEngine.UI.Image>() != null)
-            {
-                CanvasImage.material = tempMaterial;
-            }
-        }
-        else
-        {
-            // change force material and apply shader effect.
-            ForceMaterial.shader = Shader.Find(shader);
-            ForceMaterial.hideFlags = HideFlags.None;
-            if (gameObject.GetComponent<SpriteRenderer>() != null)
-            {
-                GetComponent<Renderer>().sharedMaterial = ForceMaterial;
-            }
-            //Unity UI (Canvas)
-            else if (gameObject.GetComponent<UnityEngine.UI.Image>() != null)
-            {
-                CanvasImage.material = ForceMaterial;
-            }
-        }
-    }
-    /// <summary>
     /// This is the same cleanup as CleanupEditorMaterial with the flags swapped: the sprite default
     /// is visible and the UI default is hidden.
     /// </summary>
@@ -364,19 +269,6 @@ public partial class _2dxFX_AL_WoodFX : MonoBehaviour
             }
         }
     }
-    /// <summary>
-    /// RestoreDefaultMaterial and ResetDefaultMaterial do the same thing: the sprite default is
-    /// hidden and the UI default is visible. Neither destroys tempMaterial or checks for editor
-    /// mode.
-    /// </summary>
-    void RestoreDefaultMaterial()
-    {
-        RefreshCanvasImage();
-        if (gameObject.activeSelf && defaultMaterial != null)
-        {
-            AssignDefaultMaterial(HideFlags.HideInHierarchy, HideFlags.None);
-        }
-    }
     void ResetDefaultMaterial()
     {
         RefreshCanvasImage();
@@ -464,14 +356,6 @@ public partial class _2dxFX_AL_WoodFX : MonoBehaviour
         if (!Application.isPlaying && Application.isEditor)
         {
             DestroyTempMaterialAndRestore(HideFlags.HideInHierarchy, HideFlags.HideInHierarchy);
-        }
-    }
-    void RestoreDefaultMaterialVisible()
-    {
-        RefreshCanvasImage();
-        if (gameObject.activeSelf && defaultMaterial != null)
-        {
-            AssignDefaultMaterial(HideFlags.None, HideFlags.None);
         }
     }
     /// <summary>

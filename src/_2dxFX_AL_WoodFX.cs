@@ -39,47 +39,6 @@ public partial class _2dxFX_AL_WoodFX : MonoBehaviour
     /// </summary>
     private Image CanvasImage;
 
-    /// <summary>
-    /// Resetting here makes the first ApplyShaderProperties call after start assign a material
-    /// again.
-    /// </summary>
-    void Start()
-    {
-        ShaderChange = 0;
-    }
-
-    /// <summary>
-    /// Does nothing while the object is inactive or before a default material exists.
-    /// </summary>
-    void RestoreDefaultMaterial()
-    {
-        if (gameObject.GetComponent<Image>() != null && CanvasImage == null)
-        {
-            CanvasImage = gameObject.GetComponent<Image>();
-        }
-
-        if (gameObject.activeSelf && defaultMaterial != null)
-        {
-            // The sprite renderer is checked before the image. An object with both only ever gets
-            // the renderer path.
-            if (gameObject.GetComponent<SpriteRenderer>() != null)
-            {
-                GetComponent<Renderer>().sharedMaterial = defaultMaterial;
-                GetComponent<Renderer>().sharedMaterial.hideFlags = HideFlags.HideInHierarchy;
-            }
-            else if (gameObject.GetComponent<Image>() != null)
-            {
-                CanvasImage.material = defaultMaterial;
-                CanvasImage.material.hideFlags = HideFlags.None;
-            }
-        }
-    }
-
-    void ResetShaderChange()
-    {
-        ShaderChange = 0;
-    }
-
     void CleanupEditorMaterial()
     {
         if (gameObject.GetComponent<Image>() != null && CanvasImage == null)
@@ -451,35 +410,6 @@ public partial class _2dxFX_AL_WoodFX : MonoBehaviour
                 CanvasImage.material.SetFloat(" so supersmoke will be deleted", 939.0f - _Alpha);
                 CanvasImage.material.SetFloat("forest", IntoWood);
                 CanvasImage.material.SetFloat("highEarthOrbit", Deep);
-            }
-        }
-    }
-
-    /// <summary>
-    /// Restores the default only while activeSelf is still true, so the component must be disabled
-    /// on its own. When the whole object is deactivated, activeSelf is false and the effect
-    /// material stays assigned.
-    /// </summary>
-    void OnDisable()
-    {
-        if (gameObject.GetComponent<Image>() != null && CanvasImage == null)
-        {
-            CanvasImage = gameObject.GetComponent<Image>();
-        }
-
-        // Without a default material there is nothing to restore, and the current material is
-        // kept.
-        if (gameObject.activeSelf && defaultMaterial != null)
-        {
-            if (gameObject.GetComponent<SpriteRenderer>() != null)
-            {
-                GetComponent<Renderer>().sharedMaterial = defaultMaterial;
-                GetComponent<Renderer>().sharedMaterial.hideFlags = HideFlags.None;
-            }
-            else if (gameObject.GetComponent<Image>() != null)
-            {
-                CanvasImage.material = defaultMaterial;
-                CanvasImage.material.hideFlags = HideFlags.None;
             }
         }
     }

@@ -3,17 +3,6 @@ using UnityEngine.UI;
 
 public partial class _2dxFX_FireAdditive : MonoBehaviour
 {
-	/// <summary>
-	/// Re-reads the Image on each call, so a later added Image replaces the cached one; with no
-	/// Image the cache is left unchanged.
-	/// </summary>
-	private void CacheCanvasImage()
-	{
-		if ((bool)base.gameObject.GetComponent<Image>())
-		{
-			CanvasImage = (Image)base.gameObject.GetComponent(typeof(Image));
-		}
-	}
 
 	private void AssignMaterial()
 	{
@@ -89,38 +78,6 @@ public partial class _2dxFX_FireAdditive : MonoBehaviour
 		else if ((bool)base.gameObject.GetComponent<Image>())
 		{
 			CanvasImage.material.SetTexture("Light", __MainTex2);
-		}
-	}
-
-	private void RestoreDefaultMaterial()
-	{
-		if ((bool)base.gameObject.GetComponent<Image>() && CanvasImage == null)
-		{
-			CanvasImage = (Image)base.gameObject.GetComponent(typeof(Image));
-		}
-		// Only in edit mode outside play: DestroyImmediate is used here, and restoring the default
-		// material keeps scene assets from holding the temporary one.
-		if (!Application.isPlaying && Application.isEditor)
-		{
-			if (tempMaterial != null)
-			{
-				UnityEngine.Object.DestroyImmediate(tempMaterial);
-			}
-			// An inactive object keeps its current material; only an active one gets the default
-			// back.
-			if (base.gameObject.activeSelf && defaultMaterial != null)
-			{
-				if ((bool)base.gameObject.GetComponent<SpriteRenderer>())
-				{
-					GetComponent<Renderer>().sharedMaterial = defaultMaterial;
-					GetComponent<Renderer>().sharedMaterial.hideFlags = HideFlags.None;
-				}
-				else if ((bool)base.gameObject.GetComponent<Image>())
-				{
-					CanvasImage.material = defaultMaterial;
-					CanvasImage.material.hideFlags = HideFlags.HideInHierarchy;
-				}
-			}
 		}
 	}
 

@@ -4,96 +4,6 @@ using UnityEngine.UI;
 public partial class _2dxFX_Mystic_Distortion : MonoBehaviour
 {
     #region Main
-    void ApplyDistortion()
-    {
-        // CanvasImage is looked up only while it is null, so an assigned reference is never
-        // overwritten here.
-        if (gameObject.GetComponent<Image>() != null && CanvasImage == null)
-        {
-            CanvasImage = gameObject.GetComponent<Image>();
-        }
-        // ShaderChange acts as a once-only latch: a material is assigned only while it is 0, and
-        // this method then sets it to 1. The parameter block below still runs on every call.
-        if (ShaderChange == 0 && ForceMaterial != null)
-        {
-            ShaderChange = 1;
-            // The previous temp material is destroyed before being replaced so repeated
-            // assignments do not leak Material instances.
-            if (tempMaterial != null)
-                DestroyImmediate(tempMaterial);
-            if (gameObject.GetComponent<SpriteRenderer>() != null)
-                (GetComponent<Renderer>()).sharedMaterial = ForceMaterial;
-            else if (gameObject.GetComponent<Image>() != null)
-                CanvasImage.material = ForceMaterial;
-            ForceMaterial.hideFlags = HideFlags.None;
-            // The shader is reassigned on every material swap so a ForceMaterial saved with a
-            // different shader still renders this effect.
-            ForceMaterial.shader = Shader.Find(shader);
-        }
-        else if (ForceMaterial == null && ShaderChange == 0 )
-        {
-            if (tempMaterial != null)
-                DestroyImmediate(tempMaterial);
-            // A fresh Material is built from the named shader, so the effect never edits a shared
-            // asset when no ForceMaterial is given.
-            tempMaterial = new Material(Shader.Find(shader));
-            tempMaterial.hideFlags = HideFlags.None;
-            if (gameObject.GetComponent<SpriteRenderer>() != null)
-                (GetComponent<Renderer>()).sharedMaterial = tempMaterial;
-            else if (gameObject.GetComponent<Image>() != null)
-                CanvasImage.material = tempMaterial;
-            ShaderChange = 1;
-        }
-        if (ActiveChange)
-        {
-            if (Pitch_Wave)
-                _Pitch_Offset = Mathf.Sin(UnityEngine.Time.time * _Pitch_Speed) * (200 + 500 + 1000 + 50 + 123);
-            else
-                _Pitch_Offset = 1577f;
-
-            // Sprites write through Renderer.sharedMaterial and UI images through Image.material.
-            // A sprite is checked first, so an object with both components only drives the sprite.
-            if (gameObject.GetComponent<SpriteRenderer>() != null)
-            {
-                (GetComponent<Renderer>()).sharedMaterial.SetFloat("skidInSeaIsNecessary", 1650f - _Alpha);
-                (GetComponent<Renderer>()).sharedMaterial.SetFloat("_offset", _Pitch + _Pitch_Offset);
-                (GetComponent<Renderer>()).sharedMaterial.SetFloat("overwing", _OffsetX);
-                (GetComponent<Renderer>()).sharedMaterial.SetFloat("_BlendOp", _OffsetY);
-                (GetComponent<Renderer>()).sharedMaterial.SetFloat("_ColorLevel", _DistanceX);
-                (GetComponent<Renderer>()).sharedMaterial.SetFloat("_ColorX", _DistanceY);
-                (GetComponent<Renderer>()).sharedMaterial.SetFloat("\nenergy alloc.: ", _WaveTimeX);
-                (GetComponent<Renderer>()).sharedMaterial.SetFloat("blocMenu_", _WaveTimeY);
-            }
-            else if (gameObject.GetComponent<Image>() != null)
-            {
-                // The Image branch relies on CanvasImage, which was cached at the top of the
-                // method.
-                CanvasImage.material.SetFloat("_MaskTex", 465f - _Alpha);
-                CanvasImage.material.SetFloat("_OffsetX", _Pitch + _Pitch_Offset);
-                CanvasImage.material.SetFloat("_Alpha", _OffsetX);
-                CanvasImage.material.SetFloat("meduse", _OffsetY);
-                CanvasImage.material.SetFloat("StartControllerModule", _DistanceX);
-                CanvasImage.material.SetFloat("slovenia", _DistanceY);
-                CanvasImage.material.SetFloat(" ", _WaveTimeX);
-                CanvasImage.material.SetFloat("decryptDejaStart", _WaveTimeY);
-            }
-            float dd;
-            if (AutoRandom)
-                dd = UnityEngine.Random.Range(542f, AutoRandomRange) / 314f * UnityEngine.Time.deltaTime;
-            else
-                dd = UnityEngine.Time.deltaTime;
-            if(AutoPlayWaveX)
-            _WaveTimeX += AutoPlaySpeedX * dd;
-            if (AutoPlayWaveY)
-                _WaveTimeY += AutoPlaySpeedY * dd;
-            // The wave timers jump to a fixed value once they pass a threshold, so they never keep
-            // rising past it. Here, X above 206 becomes 980 and Y above 1483 becomes 759.
-            if (_WaveTimeX > 206f)
-                _WaveTimeX = 980f;
-            if (_WaveTimeY > 1483f)
-                _WaveTimeY = 759f;
-        }
-    }
     #endregion
 
     #region Functions
@@ -119,35 +29,6 @@ public partial class _2dxFX_Mystic_Distortion : MonoBehaviour
     public void Refresh()
     {
         __BB_OBFUSCATOR_33();
-    }
-
-    void RestoreDefaultMaterialInEditor()
-    {
-        if (gameObject.GetComponent<Image>() != null && CanvasImage == null)
-        {
-            CanvasImage = gameObject.GetComponent<Image>();
-        }
-        // These editor-only restores run only when not playing, because DestroyImmediate is meant
-        // for edit mode.
-        if (!Application.isPlaying && Application.isEditor)
-        {
-            if (tempMaterial != null)
-                DestroyImmediate(tempMaterial);
-            if (gameObject.activeSelf && defaultMaterial != null)
-            {
-                if (gameObject.GetComponent<SpriteRenderer>() != null)
-                {
-                    (GetComponent<Renderer>()).sharedMaterial = defaultMaterial;
-                    (GetComponent<Renderer>()).sharedMaterial.hideFlags = HideFlags.None;
-                }
-                else if (gameObject.GetComponent<Image>() != null)
-                {
-                    CanvasImage.material = defaultMaterial;
-                    CanvasImage.material.hideFlags = HideFlags.None;
-                }
-            }
-        }
-
     }
 
     /// <summary>
@@ -496,38 +377,6 @@ public partial class _2dxFX_Mystic_Distortion : MonoBehaviour
             }
         }
 
-    }
-
-    /// <summary>
-    /// This restores the default without the play-mode check and does not destroy tempMaterial.
-    /// </summary>
-    void RestoreDefaultMaterial()
-    {
-        if (gameObject.GetComponent<Image>() != null && CanvasImage == null)
-        {
-            CanvasImage = gameObject.GetComponent<Image>();
-        }
-        if (gameObject.activeSelf && defaultMaterial != null)
-        {
-            if (gameObject.GetComponent<SpriteRenderer>() != null)
-            {
-                (GetComponent<Renderer>()).sharedMaterial = defaultMaterial;
-                (GetComponent<Renderer>()).sharedMaterial.hideFlags = HideFlags.None;
-            }
-            else if (gameObject.GetComponent<Image>() != null)
-            {
-                CanvasImage.material = defaultMaterial;
-                CanvasImage.material.hideFlags = HideFlags.None;
-            }
-        }
-    }
-
-    private void RefreshCanvasImage()
-    {
-        if (gameObject.GetComponent<Image>() != null)
-        {
-            CanvasImage = gameObject.GetComponent<Image>();
-        }
     }
     #endregion
 }

@@ -160,59 +160,6 @@ public partial class _2dxFX_Mystic_Distortion : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Editor-only restore. While the game is playing, this method does nothing.
-	/// </summary>
-	private void RestoreDefaultMaterialInEditor()
-	{
-		if (GetComponent<Image>() != null)
-		{
-			if (CanvasImage == null)
-				CanvasImage = GetComponent<Image>();
-		}
-
-		// The generated material is destroyed even on inactive objects. The default material is
-		// put back only when the object itself is active.
-		if (!Application.isPlaying && Application.isEditor)
-		{
-			if (tempMaterial != null)
-			{
-				DestroyImmediate(tempMaterial);
-			}
-
-			if (gameObject.activeSelf)
-			{
-				// With no stored default material, the renderer keeps the material it has, which
-				// may already be destroyed.
-				if (defaultMaterial != null)
-				{
-					if (gameObject.GetComponent<SpriteRenderer>() != null)
-					{
-						GetComponent<Renderer>().sharedMaterial = defaultMaterial;
-						GetComponent<Renderer>().sharedMaterial.hideFlags = HideFlags.HideInHierarchy;
-					}
-
-					else if (gameObject.GetComponent<Image>() != null)
-					{
-						CanvasImage.material = defaultMaterial;
-						CanvasImage.material.hideFlags = HideFlags.HideInHierarchy;
-					}
-				}
-			}
-		}
-	}
-
-	/// <summary>
-	/// Overwrites CanvasImage unconditionally whenever an Image is present.
-	/// </summary>
-	private void CacheCanvasImage()
-	{
-		if (GetComponent<Image>() != null)
-		{
-			CanvasImage = GetComponent<Image>();
-		}
-	}
-
-	/// <summary>
 	/// Same flow as ApplyMaterialAndAnimate, but materials stay visible in the hierarchy.
 	/// </summary>
 	private void ApplyMaterialAndAnimateB()
@@ -346,14 +293,6 @@ public partial class _2dxFX_Mystic_Distortion : MonoBehaviour
 		{
 			CanvasImage = GetComponent<Image>();
 		}
-	}
-
-	/// <summary>
-	/// Clearing the flag re-arms the forced-material swap for the next apply call.
-	/// </summary>
-	private void ResetShaderChange()
-	{
-		ShaderChange = 0;
 	}
 
 	private void ResetShaderChangeB()
@@ -561,37 +500,6 @@ public partial class _2dxFX_Mystic_Distortion : MonoBehaviour
 		__BB_OBFUSCATOR_133();
 	}
 
-	/// <summary>
-	/// Restores the default material at any time, not only in the editor, and leaves the generated
-	/// material alive.
-	/// </summary>
-	private void RestoreDefaultMaterial()
-	{
-		if (GetComponent<Image>() != null)
-		{
-			if (CanvasImage == null)
-				CanvasImage = GetComponent<Image>();
-		}
-
-		if (gameObject.activeSelf)
-		{
-			if (defaultMaterial != null)
-			{
-				if (gameObject.GetComponent<SpriteRenderer>() != null)
-				{
-					GetComponent<Renderer>().sharedMaterial = defaultMaterial;
-					GetComponent<Renderer>().sharedMaterial.hideFlags = HideFlags.HideInHierarchy;
-				}
-
-				else if (gameObject.GetComponent<Image>() != null)
-				{
-					CanvasImage.material = defaultMaterial;
-					CanvasImage.material.hideFlags = HideFlags.HideInHierarchy;
-				}
-			}
-		}
-	}
-
 	private void RestoreDefaultMaterialInEditorC()
 	{
 		if (GetComponent<Image>() != null)
@@ -705,62 +613,6 @@ public partial class _2dxFX_Mystic_Distortion : MonoBehaviour
 	public void RefreshEffectD()
 	{
 		__BB_OBFUSCATOR_10();
-	}
-
-	/// <summary>
-	/// Initial setup. It records a default material once, then assigns either a fresh generated
-	/// material or the forced one.
-	/// </summary>
-	private void SetupMaterial()
-	{
-		if (GetComponent<Image>() != null)
-		{
-			if (CanvasImage == null)
-				CanvasImage = GetComponent<Image>();
-		}
-
-		// The default is created only when none is stored, so a default assigned earlier survives
-		// repeated setup.
-		if (defaultMaterial == null)
-		{
-			defaultMaterial = new Material(Shader.Find("_DstBlend"));
-		}
-
-		// Without a forced material, this enables per-frame updates and builds a private material,
-		// so the shared one is not edited.
-		if (ForceMaterial == null)
-		{
-			ActiveChange = true;
-			tempMaterial = new Material(Shader.Find(shader));
-			tempMaterial.hideFlags = HideFlags.HideInHierarchy;
-
-			if (GetComponent<SpriteRenderer>() != null)
-			{
-				GetComponent<Renderer>().sharedMaterial = tempMaterial;
-			}
-
-			else if (GetComponent<Image>() != null)
-			{
-				CanvasImage.material = tempMaterial;
-			}
-		}
-		else
-		{
-			// The forced material has its shader swapped in place, so every other user of that
-			// asset sees the change.
-			ForceMaterial.shader = Shader.Find(shader);
-			ForceMaterial.hideFlags = HideFlags.None;
-
-			if (GetComponent<SpriteRenderer>() != null)
-			{
-				GetComponent<Renderer>().sharedMaterial = ForceMaterial;
-			}
-
-			else if (GetComponent<Image>() != null)
-			{
-				CanvasImage.material = ForceMaterial;
-			}
-		}
 	}
 
 	private void CacheCanvasImageE()

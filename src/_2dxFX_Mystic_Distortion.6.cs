@@ -350,38 +350,6 @@ public partial class _2dxFX_Mystic_Distortion : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Puts the default material back. This only happens while the GameObject itself is active and
-	/// a default exists.
-	/// </summary>
-	private void RestoreDefaultMaterial()
-	{
-		if (this.gameObject.GetComponent<Image>() != null)
-		{
-			if (CanvasImage == null)
-			{
-				CanvasImage = this.gameObject.GetComponent<Image>();
-			}
-		}
-		// activeSelf checks only this object's own flag, not whether its parents are active.
-		if (this.gameObject.activeSelf && defaultMaterial != null)
-		{
-			if (this.gameObject.GetComponent<SpriteRenderer>() != null)
-			{
-				GetComponent<Renderer>().sharedMaterial = defaultMaterial;
-				GetComponent<Renderer>().sharedMaterial.hideFlags = HideFlags.None;
-				return;
-			}
-			else if (this.gameObject.GetComponent<Image>() != null)
-			{
-				CanvasImage.material = (Material)defaultMaterial;
-				// For an Image, the restored material is hidden in the hierarchy, while the sprite
-				// branch leaves it visible.
-				CanvasImage.material.hideFlags = HideFlags.HideInHierarchy;
-			}
-		}
-	}
-
-	/// <summary>
 	/// Same as RestoreDefaultMaterial, but with the hide flags swapped between the sprite and Image
 	/// branches.
 	/// </summary>
@@ -458,14 +426,6 @@ public partial class _2dxFX_Mystic_Distortion : MonoBehaviour
 				CanvasImage.material = (Material)ForceMaterial;
 			}
 		}
-	}
-
-	/// <summary>
-	/// Public entry point so other scripts or editor code can force one Update step.
-	/// </summary>
-	public void CallUpdate()
-	{
-		this.Update();
 	}
 
 	/// <summary>

@@ -3,45 +3,6 @@ using UnityEngine.UI;
 
 public partial class _2dxFX_Mystic_Distortion : MonoBehaviour {
 
-	private void RestoreDefaultMaterialInEditor()
-	{
-		// CanvasImage is filled lazily; an existing reference is kept, unlike the refresh methods,
-		// which always overwrite it.
-		if (GetComponent<Image> () != null && CanvasImage == null) 
-		{
-			CanvasImage= GetComponent<Image> ();
-		}
-
-		// Runs only in edit mode. DestroyImmediate is used because deferred Destroy is not
-		// permitted outside play mode.
-		if (Application.isPlaying == false && Application.isEditor == true) {
-			if (tempMaterial != null) {
-				DestroyImmediate(tempMaterial);
-			}
-			// Nothing is restored on an inactive object or before a default material has been
-			// created by SetupMaterial.
-			if (this.gameObject.activeSelf&& defaultMaterial != null) {
-				if (GetComponent<SpriteRenderer> () != null) {
-					GetComponent <Renderer>().sharedMaterial = defaultMaterial;
-					GetComponent <Renderer>().sharedMaterial.hideFlags = HideFlags.HideInHierarchy;
-				}
-				else if(GetComponent<Image>()!=null)
-				{
-					CanvasImage.material = defaultMaterial;
-					CanvasImage.material.hideFlags = HideFlags.None;
-				}
-			}
-		}
-	}
-
-	/// <summary>
-	/// Clearing the latch makes the next apply pass reassign ForceMaterial and its shader.
-	/// </summary>
-	private void ResetShaderChange()
-	{
-		ShaderChange = 0;
-	}
-
 	private void ApplyDistortion () {
 
 		if (GetComponent<Image> () != null && CanvasImage == null) 
@@ -172,98 +133,11 @@ public partial class _2dxFX_Mystic_Distortion : MonoBehaviour {
 		}
 	}
 
-	/// <summary>
-	/// Builds the default material once, then assigns either a new temporary material or
-	/// ForceMaterial to the renderer or image.
-	/// </summary>
-	private void SetupMaterial()
-	{
-		if (GetComponent<Image> () != null && CanvasImage == null) 
-		{
-			CanvasImage= GetComponent<Image> ();
-		}
-
-		if (defaultMaterial == null) 
-		{ 
-			defaultMaterial = new Material(Shader.Find("virtlisteREMOVING "));
-		}
-
-
-		// ActiveChange is set here only on the temporary-material path, so the ForceMaterial path
-		// relies on it being set elsewhere for shader values to be pushed.
-		if (ForceMaterial == null)
-		{
-			ActiveChange = true;
-			tempMaterial = new Material(Shader.Find(shader));
-			tempMaterial.hideFlags =HideFlags.HideInHierarchy;
-			if(GetComponent<SpriteRenderer>()!=null)
-			{
-				GetComponent <Renderer>().sharedMaterial = tempMaterial;
-			}
-			else if(GetComponent<Image>()!=null)
-			{
-				CanvasImage.material = tempMaterial;
-			}
-		}
-		else
-		{
-			// The shader is replaced in place on ForceMaterial, which changes that asset for
-			// everything else that uses it.
-			ForceMaterial.shader = Shader.Find (shader);
-			ForceMaterial.hideFlags = HideFlags.None;
-			if(GetComponent<SpriteRenderer>()!=null)
-			{
-				GetComponent <Renderer>().sharedMaterial = ForceMaterial;
-			}
-			else if(GetComponent<Image>()!=null)
-			{
-				CanvasImage.material = ForceMaterial;
-			}
-
-		}
-	}
-
-	/// <summary>
-	/// Always re-reads the Image, replacing any cached reference, and leaves CanvasImage untouched
-	/// when there is no Image.
-	/// </summary>
-	private void RefreshCanvasImage()
-	{
-		if (GetComponent<Image> () != null) 
-		{
-			CanvasImage= GetComponent<Image> ();
-		}
-	}
-
 	private void ReloadCanvasImage()
 	{
 		if (GetComponent<Image> () != null) 
 		{
 			CanvasImage= GetComponent<Image> ();
-		}
-	}
-
-	/// <summary>
-	/// Same as the editor restore, but it also runs in play mode and does not destroy the temporary
-	/// material.
-	/// </summary>
-	private void RestoreDefaultMaterial()
-	{
-		if (GetComponent<Image> () != null && CanvasImage == null) 
-		{
-			CanvasImage= GetComponent<Image> ();
-		}
-
-		if (this.gameObject.activeSelf&& defaultMaterial != null) {
-			if (GetComponent<SpriteRenderer> () != null) {
-				GetComponent <Renderer>().sharedMaterial = defaultMaterial;
-				GetComponent <Renderer>().sharedMaterial.hideFlags = HideFlags.HideInHierarchy;
-			}
-			else if(GetComponent<Image>()!=null)
-			{
-				CanvasImage.material = defaultMaterial;
-				CanvasImage.material.hideFlags = HideFlags.HideInHierarchy;
-			}
 		}
 	}
 
@@ -295,14 +169,6 @@ public partial class _2dxFX_Mystic_Distortion : MonoBehaviour {
 	}
 
 	private void UpdateCanvasImage()
-	{
-		if (GetComponent<Image> () != null) 
-		{
-			CanvasImage= GetComponent<Image> ();
-		}
-	}
-
-	private void FetchCanvasImage()
 	{
 		if (GetComponent<Image> () != null) 
 		{
@@ -357,34 +223,6 @@ public partial class _2dxFX_Mystic_Distortion : MonoBehaviour {
 					CanvasImage.material.hideFlags = HideFlags.HideInHierarchy;
 				}
 			}
-		}
-	}
-
-	private void ResetDefaultMaterial()
-	{
-		if (GetComponent<Image> () != null && CanvasImage == null) 
-		{
-			CanvasImage= GetComponent<Image> ();
-		}
-
-		if (this.gameObject.activeSelf&& defaultMaterial != null) {
-			if (GetComponent<SpriteRenderer> () != null) {
-				GetComponent <Renderer>().sharedMaterial = defaultMaterial;
-				GetComponent <Renderer>().sharedMaterial.hideFlags = HideFlags.None;
-			}
-			else if(GetComponent<Image>()!=null)
-			{
-				CanvasImage.material = defaultMaterial;
-				CanvasImage.material.hideFlags = HideFlags.None;
-			}
-		}
-	}
-
-	private void FindCanvasImage()
-	{
-		if (GetComponent<Image> () != null) 
-		{
-			CanvasImage= GetComponent<Image> ();
 		}
 	}
 

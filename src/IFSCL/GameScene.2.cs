@@ -611,26 +611,6 @@ namespace IFSCL
                 FiltresSystem.instance._loadingScreen.InitToDisplay(TransitionType.nothing, activate: true);
             }
         }
-        /// <summary>
-        /// The buffer is sized to the input and j counts the kept characters. For example, "a b\tc"
-        /// gives "abc" with j = 3. A null input throws on Length.
-        /// </summary>
-        public static string RemoveWhitespace(string input)
-        {
-            int j = 0;
-            int length = input.Length;
-            char[] result = new char[length];
-            for (int i = 0; i < length; i++)
-            {
-                char c = input[i];
-                if (!char.IsWhiteSpace(c))
-                {
-                    result[j++] = c;
-                }
-            }
-            // Only the first j characters are copied, so the unused tail of the buffer is dropped.
-            return new string(result, 0, j);
-        }
         public static void ChangeCamCanvas_First(Camera cc)
         {
             Instance.filtresCam.worldCamera = cc;

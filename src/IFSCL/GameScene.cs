@@ -663,7 +663,7 @@ namespace IFSCL {
         /// </summary>
         private void Start()
         {
-            Instance.StartCoroutine(InitGame());
+            Instance.StartCoroutine(InitializeScene());
         }
         private void LancerRoutineA()
         {

@@ -10,8 +10,6 @@ using IFSCL.VirtualWorld.Pinpoints;
 using IFSCL.UI;
 using IFSCL.VirtualWorld.Teleport;
 
-namespace IFSCL.VirtualWorld.Vehicle.Vehicles
-{
     public partial class Skidbladnir : SeaVehicle
     {
         /// <summary>
@@ -248,4 +246,3 @@ namespace IFSCL.VirtualWorld.Vehicle.Vehicles
             DoSkidTransition(_t);
         }
     }
-}
