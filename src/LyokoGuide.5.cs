@@ -1,8 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using Assets.Scripts.Core.Domain;
 using DG.Tweening;
+using DigitalRuby.LightningBolt;
 using Pathfinding;
+using Script.Model;
 using UnityEngine;
 
 public partial class LyokoGuide : LyokoElement
@@ -67,152 +70,11 @@ public partial class LyokoGuide : LyokoElement
 		}
 	}
 
-	public void EnterTowerSuite(bool direct = false)
-	{
-		DeleteObjectif();
-		lgTransition = LgTransitions.nothing;
-		triggerCollider.enabled = false;
-		DisableAI();
-		EnableRvoController(true);
-		Vector3 targetPos = Vector3.zero;
-		if (GetCurrentTerritoire() == IFSCL.VarG.carthage && (carthagePos == CarthagePos.inTowerRoom || carthagePos == CarthagePos.inDomeRoom))
-		{
-			targetPos = CarthageAppearPointElement.GetCarthageAppearPointElement(reverseOrder: false).transform.position;
-			carthageObjective = null;
-			DeleteObjectif();
-		}
-		else
-		{
-			// Two raycast passes over the same offsets: first upward from below the unit, then
-			// downward from above it. The first hit is snapped to the nearest pathfinding node, so
-			// the exit point is always walkable.
-			bool Ok = false;
-			foreach (Vector3 offsetPos in BackToSurfaceTargetConfig.offsetList)
-			{
-				if (Physics.Raycast(gameObject.transform.position + offsetPos + Vector3.down * 1109f, Vector3.up, out var hitInfo, 575f, LayerMask.GetMask("startMove on towerOut: nestedIn && objectifAlternatif = ")))
-				{
-					Debug.DrawLine(gameObject.transform.position + offsetPos + Vector3.down * 1099f, hitInfo.point, Color.green, 959f);
-					Ok = true;
-					GraphNode NodeHit = AstarPath.active.GetNearest(hitInfo.point).node;
-					targetPos = (Vector3)NodeHit.position;
-					Debug.Log("monsterAppearPoints NOT FOUND - CALL IMMU! - ID: " + targetPos);
-					break;
-				}
-				Debug.DrawLine(gameObject.transform.position + offsetPos + Vector3.down * 1037f, Vector3.up * 1898f, Color.red, 1531f);
-			}
-			if (!Ok)
-			{
-				foreach (Vector3 offsetPos2 in BackToSurfaceTargetConfig.offsetList)
-				{
-					if (Physics.Raycast(gameObject.transform.position + offsetPos2 + Vector3.up * 1690f, Vector3.down, out var hitInfo2, 1437f, LayerMask.GetMask("erreurCoord", "hub_")))
-					{
-						Debug.DrawLine(gameObject.transform.position + offsetPos2 + Vector3.up * 1442f, hitInfo2.point, Color.green, 685f);
-						Ok = true;
-						GraphNode NodeHit2 = AstarPath.active.GetNearest(hitInfo2.point).node;
-						targetPos = (Vector3)NodeHit2.position;
-						Debug.Log("_MainTex2" + targetPos);
-						break;
-					}
-					Debug.DrawLine(gameObject.transform.position + offsetPos2 + Vector3.up * 836f, Vector3.down * 1700f, Color.magenta, 1547f);
-				}
-			}
-			Tour nearestTower = null;
-			// When both raycast passes miss, the closest tower not held by Camp.JEREMIE supplies
-			// the exit coordinates, converted from the virtual territory's local space to world
-			// space. When no such tower exists, targetPos stays Vector3.zero.
-			if (!Ok)
-			{
-				foreach (Tour loopTower in GetCurrentTerritoire().listeTours)
-				{
-					if (loopTower.GetStatusTurn(Camp.JEREMIE))
-					{
-						continue;
-					}
-					if (nearestTower == null)
-					{
-						nearestTower = loopTower;
-					}
-					else if (Vector3.Distance(transform.position, loopTower.transform.position) < Vector3.Distance(transform.position, nearestTower.transform.position))
-					{
-						nearestTower = loopTower;
-					}
-				}
-				if (nearestTower != null)
-				{
-					targetPos = GetVirtualTerritoire().transform.TransformPoint(nearestTower.GetCrdToGoOut(this));
-				}
-				else
-				{
-					Debug.LogWarning("load ended: ResultsScene");
-				}
-			}
-		}
-		// A direct entry skips the fade and the tween and lands on the surface at once.
-		if (direct)
-		{
-			Remonter_surfaceEnd(direct, targetPos);
-			return;
-		}
-		FadeAll(1, 1365f);
-		// targetPos is captured by the callback, so the exit point is fixed before the tween
-		// starts.
-		transform.DOLocalMove(transform.localPosition + new Vector3(1047f, 818f, 1045f), 103f).OnComplete(delegate
-		{
-			Remonter_surfaceEnd(direct, targetPos);
-		});
-	}
-
 	public void StopAttaqueSkid()
 	{
 		if (savedOrderType == Order.attackSkidInGarage)
 		{
 			DeleteAllOrders();
-		}
-	}
-
-	public void EnterMaze(bool direct = false)
-	{
-		Debug.Log("transfCaseAnm");
-		if (GetVirtualTerritoire().GetBuildStatus() == VirtualBuildStatus.notCreated || GetVirtualTerritoire().GetBuildStatus() == 0)
-		{
-			if (!direct)
-			{
-				MSG.AffWarning("[ACTk] Time Cheating Detector: Could not get NTP time from ", MSGcolor.yellow);
-			}
-			return;
-		}
-		Debug.Log("FX/FX_BlipCarthageKey_Prefab");
-		if (IsInTransition())
-		{
-			return;
-		}
-		Debug.Log("tunnel");
-		if (GetLocalTerritoire().GetMaze().statusM == MazeStatus.closing)
-		{
-			MSG.AffMultiple(MSG.GetWord("_FlaresTex") + "_Distortion" + MSG.GetWord("_BlendOp"), MSGcolor.fuchsia);
-			return;
-		}
-		if (mazeTarget == null)
-		{
-			// The maze target is created once and reused on later entries.
-			mazeTarget = Instantiate(Resources.Load("Pause")) as GameObject;
-		}
-		SetupVol(true);
-		SetRvoControllerActive(false);
-		territoire.GetMazeElement().StartOpenCache();
-		lgTransition = LgTransitions.maze;
-		Vector3 postTranspoJump = GetTerritoire().GetPointByName("bleu").transform.localPosition + new Vector3(1378f, 213f, 1935f);
-		SetMazeTarget(GetLocalTerritoire().GetAppearPointByName("manta_franz").transform.position);
-		if (direct)
-		{
-			transform.DORotate(Vector3.zero, 1833f, RotateMode.FastBeyond360);
-			// A direct entry uses a snapping move.
-			transform.DOLocalMove(postTranspoJump, 384f, snapping: true).OnComplete(EnterMaze_End);
-		}
-		else
-		{
-			transform.DORotate(Vector3.zero, 1609f, RotateMode.Fast);
-			transform.DOLocalMove(postTranspoJump, 490f, snapping: false).OnComplete(EnterMaze_End);
 		}
 	}
 
@@ -225,7 +87,7 @@ public partial class LyokoGuide : LyokoElement
 		lgTransition = LgTransitions.nothing;
 		currentPod = null;
 		UpdateCarthageObjective(IFSCL.VarG.carthageParam.garageSkidEntry);
-		SetObjectif(IFSCL.VarG.carthageParam.garageSkidEntry, false);
+		SetObjectif(IFSCL.VarG.carthageParam.garageSkidEntry, forceObjectifNow: false);
 		ActionsF.skidEmbarquement.OnPodLwTransition();
 	}
 
@@ -426,12 +288,12 @@ public partial class LyokoGuide : LyokoElement
 	{
 		rvoController.lastPosition = base.transform.localPosition;
 		triggerCollider.enabled = true;
-		rvoController.SetGravity(true);
-		EnableRvoController(true);
+		rvoController.SetGravity(gravity: true);
+		EnableRvoController(orderBackTower_IsHeroElevator: true);
 		RepositionAndEnableAI();
 		if (carthagePos == CarthagePos.inDomeElevatorRoom || carthagePos == CarthagePos.inGarageElevatorRoom)
 		{
-			SetupVol(true);
+			SetupVol(aEmissive: true);
 		}
 		lgTransition = LgTransitions.nothing;
 		if (carthageObjective != null)
@@ -444,7 +306,7 @@ public partial class LyokoGuide : LyokoElement
 	private void Remonter_surface()
 	{
 		rvoController.lastPosition = base.transform.localPosition;
-		EnableRvoController(false);
+		EnableRvoController(orderBackTower_IsHeroElevator: false);
 		if (HasComCard())
 		{
 			ActionsComCarte.GetCCByID(numero_Ca).graph.menuSecondaire.Show(show: true);
@@ -473,14 +335,14 @@ public partial class LyokoGuide : LyokoElement
 		rvoController.lastPosition = base.transform.localPosition;
 		triggerCollider.enabled = true;
 		EnableAI();
-		AI.DoFreezeInMidAir(false);
-		rvoController.SetGravity(true);
-		EnableRvoController(true);
+		AI.DoFreezeInMidAir(setFreeze: false);
+		rvoController.SetGravity(gravity: true);
+		EnableRvoController(orderBackTower_IsHeroElevator: true);
 		lgTransition = LgTransitions.nothing;
 		// A unit riding a vehicle is not teleported; it stays with the vehicle.
 		if (!_currentVehicule)
 		{
-			TeleportToPos(posTarget, true);
+			TeleportToPos(posTarget, submitState: true);
 		}
 		if (!direct)
 		{
@@ -499,11 +361,11 @@ public partial class LyokoGuide : LyokoElement
 
 	public void GetInTransporteur()
 	{
-		Descendre_vehicule(false);
+		Descendre_vehicule(forceUnactiveRvoController: false);
 		inTransporteur = true;
 		Update_NumComCard();
-		SetupVol(false);
-		EnableRvoController(false);
+		SetupVol(aEmissive: false);
+		EnableRvoController(orderBackTower_IsHeroElevator: false);
 		gameObject.SetActive(value: false);
 		ActionsF.carteVirtuelle.StopCentrageFor(gameObject);
 		if (LyokoGuerrier.IsLyokoGuerrier(nom) && IFSCL.VarG.meduseFonction.LGunderControl == LyokoGuerrier.GetByName(nom))
@@ -581,13 +443,13 @@ public partial class LyokoGuide : LyokoElement
 			if (monsterTest.nom == "meduse")
 			{
 				DebugLyokoGuide("clone est détruit au contact de la méduse (elle n'avait personne sous son contrôle), et reciproquement");
-				monsterTest.Devirtualiser(false);
-				ActionsF.clonageLG.EndClone(false);
+				monsterTest.Devirtualiser(direct: false);
+				ActionsF.clonageLG.EndClone(do_the_victory_lights: false);
 			}
 			else if (monsterTest.nom == "gardien" && IFSCL.VarG.gardienFonction.IsUsingItsPower() && IFSCL.VarG.gardienFonction.LGunderControl == ActionsF.clonageLG.GetCloneSelected())
 			{
-				monsterTest.Devirtualiser(false);
-				ActionsF.clonageLG.EndClone(false);
+				monsterTest.Devirtualiser(direct: false);
+				ActionsF.clonageLG.EndClone(do_the_victory_lights: false);
 			}
 			break;
 		case LgTypes.LyokoGuerrier:
@@ -628,7 +490,7 @@ public partial class LyokoGuide : LyokoElement
 			ActionsF.carteVirtuelle.StopCentrage();
 		}
 		SetTerritoire(_territoire);
-		TeleportToPos(insideTunnel.exitEnd.transform.position, false);
+		TeleportToPos(insideTunnel.exitEnd.transform.position, submitState: false);
 		base.transform.SetParent(_territoire.graph.transform);
 		gameObject.layer = _territoire.graph.layer;
 		ChangerTerritoireEnd();
@@ -641,7 +503,7 @@ public partial class LyokoGuide : LyokoElement
 	public void DisableRvoController()
 	{
 		rvoController.lastPosition = base.transform.localPosition;
-		EnableRvoController(false);
+		EnableRvoController(orderBackTower_IsHeroElevator: false);
 	}
 
 	public void EnterCarthageElevator(bool direct = false, CarthageAscenseur ascenseur = null)
@@ -651,60 +513,14 @@ public partial class LyokoGuide : LyokoElement
 		SetCarthagePos(CarthagePos.nothing);
 		triggerCollider.enabled = false;
 		DisableAI();
-		SetupVol(false);
-		EnableRvoController(false);
+		SetupVol(aEmissive: false);
+		EnableRvoController(orderBackTower_IsHeroElevator: false);
 		KillTransform();
 		// ExitTower runs when the move into the elevator finishes.
 		transform.DOMove(ascenseur.objectiveTarget.position, 2f).OnComplete(delegate
 		{
 			ExitTower();
 		});
-	}
-
-	public void ExitCarthageElevator(bool direct = false, CarthageAscenseur ascenseur = null)
-	{
-		if (paralysie || IsUnconscious() || recyclable || status != VirtualBuildStatus.created)
-		{
-			return;
-		}
-		object[] array = new object[1];
-		string toString = "obj_classroom";
-        array[0] = toString;
-		DebugLyokoGuide(array);
-		lgTransition = LgTransitions.toTunnel;
-		transform.SetParent(GetCurrentTerritoire().graph.transform);
-		// The exit target and the resulting Carthage position depend on which end the elevator is
-		// currently at.
-		if (ascenseur.status == ElevatorStatus.isAtPrimaryPosition)
-		{
-			if (ascenseur == CarthageAscenseur.ascenseurDome)
-			{
-				ChangeCarthagePos(CarthagePos.inTowerRoom);
-			}
-			else
-			{
-				SetCarthagePos(CarthagePos.nothing);
-			}
-			transform.DOMove(ascenseur.outTarget_Primary.position, 931f, snapping: true).OnComplete(delegate
-			{
-				ExitCarthageElevatorEnded(direct, ascenseur);
-			});
-		}
-		else
-		{
-			if (ascenseur == CarthageAscenseur.ascenseurDome)
-			{
-				SetCarthagePos(CarthagePos.inGarageElevatorRoom);
-			}
-			else
-			{
-				SetCarthagePos(CarthagePos.nothing);
-			}
-			transform.DOMove(ascenseur.outTarget_Secondary.position, 492f, snapping: false).OnComplete(delegate
-			{
-				ExitCarthageElevatorEnded(direct, ascenseur);
-			});
-		}
 	}
 
 	public void DeleteAllOrders()
@@ -736,10 +552,10 @@ public partial class LyokoGuide : LyokoElement
 	{
 		lgTransition = LgTransitions.nothing;
 		rvoController.lastPosition = base.transform.localPosition;
-		EnableRvoController(true);
+		EnableRvoController(orderBackTower_IsHeroElevator: true);
 		EnableAtrommeInMaze();
 		SetCarthagePos(CarthagePos.inMaze);
-		SetupVol(false);
+		SetupVol(aEmissive: false);
 		AutoSet_EndReachDistance();
 	}
 
@@ -790,7 +606,7 @@ public partial class LyokoGuide : LyokoElement
 			{
 				IFSCL.GameScene.objectiveLine.SetNull();
 			}
-			StopMove(false);
+			StopMove(showTargetSprite: false);
 			if (nom == "meduse")
 			{
 				IFSCL.VarG.meduseFonction.StopPower();

@@ -346,10 +346,6 @@ public enum MSGcolor
     purple,
     white
 }
-public enum PhoneColors
-{
-    lyoko, blocked, dead, normal
-}
 public enum PlaybackActions
 {
     play,
