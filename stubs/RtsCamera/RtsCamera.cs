@@ -14,6 +14,17 @@ public class RtsCamera : MonoBehaviour
 		if (target != null) offset = transform.position - target.transform.position;
 	}
 
+	public bool IsFollowing => FollowTarget != null;
+	public void EndFollow() => FollowTarget = null;
+	// The game's copy of the rig names the follow target's getter several ways.
+	public Transform GetFollowTargetA() => FollowTarget != null ? FollowTarget.transform : null;
+	public Transform GetFollowTargetB() => GetFollowTargetA();
+	public Transform GetFollowTargetC() => GetFollowTargetA();
+	public Transform GetFollowTargetD() => GetFollowTargetA();
+	/// <summary>Switches the rig between its top-down and its 3D view.</summary>
+	public bool view3d { get; private set; }
+	public void switch3d() => view3d = !view3d;
+
 	void LateUpdate()
 	{
 		if (FollowTarget != null) transform.position = FollowTarget.transform.position + offset;
