@@ -66,11 +66,11 @@ public class ActionsAnomalie : ActionsF
 	}
 
 	/// <summary>
-	/// nom is a word key; it is translated before it is shown.
+	/// namef is a word key; it is translated before it is shown.
 	/// </summary>
-	public static void ExecutionMultiple(string nom)
+	public static void ExecutionMultiple(string namef)
 	{
-		ExecutionMultiple(MSG.GetWord(nom), AnomalieInfo.None, TimeSpan.Zero);
+		ExecutionMultiple(MSG.GetWord(namef), AnomalieInfo.None, TimeSpan.Zero);
 	}
 
 	/// <summary>
@@ -99,7 +99,7 @@ public class ActionsAnomalie : ActionsF
 	public static void __BB_OBFUSCATOR_68(string texte, AnomalieInfo info, TimeSpan timeToOverheat, bool withMsg = false) { ExecutionMultiple(texte, info, timeToOverheat, withMsg); }
 	public static void ShowWarning(string nom) { ExecutionMultiple(nom); }
 	public static void writeOnSkidbladnir(string nom) { ExecutionMultiple(nom); }
-	public static void __BB_OBFUSCATOR_28(string nom) { ExecutionMultiple(nom); }
+	public static void __BB_OBFUSCATOR_28(string texte2) { ExecutionMultiple(texte2); }
 	public static void __BB_OBFUSCATOR_50(string nom) { ExecutionMultiple(nom); }
 	public static void __BB_OBFUSCATOR_58(string nom) { ExecutionMultiple(nom); }
 

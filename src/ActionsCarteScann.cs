@@ -452,4 +452,9 @@ public class ActionsCarteScann : ActionsF
     }
 
     #endregion
+
+	// Other names its callers use for the members above.
+	public void PlacerSousFenetre(int a) { SetSiblingTo(a); }
+	public void ReduireTaille(bool manual = true) { reduireTaille(manual); }
+	public void bbd_carteClique() { UnhideComplete(); }
 }

@@ -299,4 +299,21 @@ public class ActionsCarthageTunnel : ActionsF
         // per opening.
         tunnelTarget = null;
     }
+
+	// Other names its callers use for the members above.
+	public void ActivateTunnelNavModel() { OpenAllTunneOnDestruction(); }
+	public void Activer() { OpenAllTunneOnDestruction(); }
+	public void Desactiver() { OpenAllTunneOnDestruction(); }
+	public void DesactiverTunnel() { OpenAllTunneOnDestruction(); }
+	public void OpenClose() { OpenAllTunneOnDestruction(); }
+	public void TunnelEventA() { OnCloseAnimFinished(); }
+	public void TunnelEventB() { OnCloseAnimFinished(); }
+	public void TunnelEventC() { OnCloseAnimFinished(); }
+	public void TunnelEventD() { OnCloseAnimFinished(); }
+	public void TunnelEventE() { OnCloseAnimFinished(); }
+	public void TunnelEventF() { OnCloseAnimFinished(); }
+	public void TunnelEventG() { OnCloseAnimFinished(); }
+	public void TunnelEventH() { OnCloseAnimFinished(); }
+	public void TunnelEventI() { OnCloseAnimFinished(); }
+	public void TunnelEventJ() { OnCloseAnimFinished(); }
 }

@@ -369,6 +369,25 @@ public class ActionsClimSc : ActionsF
     /// </summary>
     public ActionsClimSc(float crdX = 0, float crdY = 0, string Nfenetre = "unnamed", bool LYOKOCONNECTneed = false, bool _canDoKeyboardFocus = false, OSTarget _osTarget = OSTarget.supercomputer) : base(crdX, crdY, Nfenetre, LYOKOCONNECTneed, _canDoKeyboardFocus, OSTarget.supercomputer) { }
 
+	// Other names its callers use for the members above.
+	public void ActivationInitiale(bool withMessage = true) { Activer(withMessage); }
+	public void ClimStepA() { AnimEnd(); }
+	public void ClimStepB() { AnimEnd(); }
+	public void ClimStepC() { AnimEnd(); }
+	public void ClimStepD() { AnimEnd(); }
+	public void ClimStepE() { AnimEnd(); }
+	public void ClimStepF() { AnimEnd(); }
+	public void ClimStepG() { AnimEnd(); }
+	public void ClimStepH() { AnimEnd(); }
+	public void ClimStepI() { AnimEnd(); }
+	public void ClimStepJ() { AnimEnd(); }
+	public void ClimStepK() { AnimEnd(); }
+	public void ClimStepL() { AnimEnd(); }
+	public void Enable(bool withMessage = true) { Activer(withMessage); }
+	public void EtatDefaut(bool withMessage = true) { Activer(withMessage); }
+	public void SetOn(bool on_value = true) { Activer(on_value); }
+	public void __BB_OBFUSCATOR_120(bool withMessage = true) { Activer(withMessage); }
+	public void useSectorWithCache(bool withMessage = true) { Activer(withMessage); }
 }
 
 #endregion

@@ -1236,4 +1236,12 @@ public class ActionsComCarte : ActionsF
             }
         }
     }
+
+	// Other names its callers use for the members above.
+	public void ComRefresh() { MAJ_caracsCarte(); }
+	public static ActionsComCarte GetComCardByNum(int id) { return GetCCByID(id); }
+	public static ActionsComCarte GetComCarteByNumero(int id) { return GetCCByID(id); }
+	public static int IndexByName(string a) { return Identifier(a); }
+	public void ResetColorToBasic() { majImage(); }
+	public void SignalOrderReady() { AFFbattleMenu(); }
 }

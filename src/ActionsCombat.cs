@@ -500,7 +500,7 @@ public class ActionsCombat : ActionsF
 		
 		foreach(ActionsCombat ac in ActionsCombat.liste)
 		{
-			if(ac.recyclable && ac.etat == FContent.doExists)
+			if(ac.recyclable && ac.etat == 0u)
 			{
 				ac.recyclable = false;
 				ac.Execution(false);
@@ -524,7 +524,7 @@ public class ActionsCombat : ActionsF
 		
 		foreach(ActionsCombat ac in ActionsCombat.liste)
 		{
-			if(ac.recyclable && ac.etat == FContent.doExists)
+			if(ac.recyclable && ac.etat == 0u)
 			{
 				ac.recyclable = false;
 				ac.Execution(false);
@@ -552,7 +552,7 @@ public class ActionsCombat : ActionsF
 		
 		foreach(ActionsCombat ac in ActionsCombat.liste)
 		{
-			if(ac.recyclable && ac.etat == FContent.doExists)
+			if(ac.recyclable && ac.etat == 0u)
 			{
 				ac.recyclable = true;
 				ac.Execution(true);
@@ -576,7 +576,7 @@ public class ActionsCombat : ActionsF
 		
 		foreach(ActionsCombat ac in ActionsCombat.liste)
 		{
-			if(ac.recyclable && ac.etat == FContent.doExists)
+			if(ac.recyclable && ac.etat == 0u)
 			{
 				ac.recyclable = true;
 				ac.Execution(true);
@@ -609,7 +609,7 @@ public class ActionsCombat : ActionsF
 		// break makes sure only one window is claimed per call.
 		foreach(ActionsCombat ac in ActionsCombat.liste)
 		{
-			if(ac.recyclable && ac.etat == FContent.doExists)
+			if(ac.recyclable && ac.etat == 0u)
 			{
 				// Cleared before Execution and initNewBattle, so nothing reached from those calls
 				// can pick this same window again.
@@ -636,7 +636,7 @@ public class ActionsCombat : ActionsF
 		
 		foreach(ActionsCombat ac in ActionsCombat.liste)
 		{
-			if(ac.recyclable && ac.etat == FContent.doExists)
+			if(ac.recyclable && ac.etat == 0u)
 			{
 				ac.recyclable = true;
 				ac.Execution(false);
@@ -660,7 +660,7 @@ public class ActionsCombat : ActionsF
 		
 		foreach(ActionsCombat ac in ActionsCombat.liste)
 		{
-			if(ac.recyclable && ac.etat == FContent.doExists)
+			if(ac.recyclable && ac.etat == 0u)
 			{
 				ac.recyclable = true;
 				ac.Execution(false);
@@ -684,7 +684,7 @@ public class ActionsCombat : ActionsF
 		
 		foreach(ActionsCombat ac in ActionsCombat.liste)
 		{
-			if(ac.recyclable && ac.etat == FContent.doExists)
+			if(ac.recyclable && ac.etat == 0u)
 			{
 				ac.recyclable = false;
 				ac.Execution(false);
@@ -708,7 +708,7 @@ public class ActionsCombat : ActionsF
 		
 		foreach(ActionsCombat ac in ActionsCombat.liste)
 		{
-			if(ac.recyclable && ac.etat == FContent.doExists)
+			if(ac.recyclable && ac.etat == 0u)
 			{
 				ac.recyclable = true;
 				ac.Execution(false);
@@ -732,7 +732,7 @@ public class ActionsCombat : ActionsF
 		
 		foreach(ActionsCombat ac in ActionsCombat.liste)
 		{
-			if(ac.recyclable && ac.etat == FContent.doExists)
+			if(ac.recyclable && ac.etat == 0u)
 			{
 				ac.recyclable = false;
 				ac.Execution(false);

@@ -116,7 +116,7 @@ public class ActionsConsoleCode : ActionsF
 			configConsole = nnew;
 			// A non-instant open, so the OnOpenStarted and OnOpenFinished animation hooks run in
 			// sequence.
-			Ouvrir(instantané: false);
+			Ouvrir(fromReboot: false);
 		}
 		else
 		{
@@ -176,7 +176,7 @@ public class ActionsConsoleCode : ActionsF
 
 	public override void __BB_OBFUSCATOR_63()
 	{
-		if (ActionsF.consoleCode.etat == FRbx.erbx && ActionsF.rvlp.etape == 5)
+		if (ActionsF.consoleCode.etat == 1u && ActionsF.rvlp.etape == 5)
 		{
 			if (ActionsF.rvlp.__BB_OBFUSCATOR_19())
 			{
@@ -328,12 +328,12 @@ public class ActionsConsoleCode : ActionsF
 				return;
 			}
 			textToAdd += "_DissolveLineColor";
-			ActionsF.rvlp.Ouvrir(instantané: true);
-			ActionsF.rvlp.GestionRetour(enabled: true, ActionsF.rvlp.graph.secondes);
+			ActionsF.rvlp.Ouvrir(fromReboot: true);
+			ActionsF.rvlp.GestionRetour(desactiver: true, ActionsF.rvlp.graph.secondes);
 			ActionsF.rvlp.etape = 1;
 			GestionnaireProcedures.rvlp.__BB_OBFUSCATOR_7(pod: true);
 			graph.mainAnm.Play("_Value4", -1, 1950f);
-			Fermer(instantané: false);
+			Fermer(fromReboot: false);
 		}
 		graph.__BB_OBFUSCATOR_30();
 	}
@@ -356,7 +356,7 @@ public class ActionsConsoleCode : ActionsF
 		if (configConsole == ConfigConsoleType.nothing)
 		{
 			configConsole = nnew;
-			Ouvrir(instantané: true);
+			Ouvrir(fromReboot: true);
 		}
 		else
 		{
@@ -396,7 +396,7 @@ public class ActionsConsoleCode : ActionsF
 
 	public override void __BB_OBFUSCATOR_28()
 	{
-		if (ActionsF.consoleCode.etat == FRbx.erbx && ActionsF.rvlp.etape == 3)
+		if (ActionsF.consoleCode.etat == 1u && ActionsF.rvlp.etape == 3)
 		{
 			if (ActionsF.rvlp.HasMinimumSec())
 			{
@@ -443,7 +443,7 @@ public class ActionsConsoleCode : ActionsF
 		if (configConsole == ConfigConsoleType.nothing)
 		{
 			configConsole = nnew;
-			Ouvrir(instantané: true);
+			Ouvrir(fromReboot: true);
 		}
 		else
 		{
@@ -500,16 +500,16 @@ public class ActionsConsoleCode : ActionsF
 			// Order matters here: open the rvlp window, set its return with the chosen seconds,
 			// move to step 3, then finish the procedure. The console closes only after all of
 			// that.
-			ActionsF.rvlp.Ouvrir(instantané: false);
+			ActionsF.rvlp.Ouvrir(fromReboot: false);
 			// The seconds value passed is read from the rvlp window at this moment, so later edits
 			// to it do not affect this return.
-			ActionsF.rvlp.GestionRetour(enabled: false, ActionsF.rvlp.graph.secondes);
+			ActionsF.rvlp.GestionRetour(desactiver: false, ActionsF.rvlp.graph.secondes);
 			ActionsF.rvlp.etape = 3;
 			GestionnaireProcedures.rvlp.Terminer();
 			// Restarting ConsoleCodeAnm at normalized time 0 replays the window animation from its
 			// first frame before the close.
 			graph.mainAnm.Play("ConsoleCodeAnm", -1, 0f);
-			Fermer(instantané: false);
+			Fermer(fromReboot: false);
 		}
 		// Runs in both branches, so the console still gets its text started when the configuration
 		// is not rvlp.
@@ -560,7 +560,7 @@ public class ActionsConsoleCode : ActionsF
 	/// </summary>
 	public override void OnCmd_Exe()
 	{
-		if (ActionsF.consoleCode.etat == FRbx.rbx && ActionsF.rvlp.etape == 2)
+		if (ActionsF.consoleCode.etat == 1u && ActionsF.rvlp.etape == 2)
 		{
 			// HasMinimumSec gates the move to Part3. On failure a blue error is shown and the step
 			// stays at 2, so the player can correct the seconds and execute again.
@@ -620,7 +620,7 @@ public class ActionsConsoleCode : ActionsF
 		if (configConsole == ConfigConsoleType.nothing)
 		{
 			configConsole = nnew;
-			Ouvrir(instantané: true);
+			Ouvrir(fromReboot: true);
 		}
 		else
 		{
@@ -748,7 +748,7 @@ public class ActionsConsoleCode : ActionsF
 
 	public override void __BB_OBFUSCATOR_4()
 	{
-		if (ActionsF.consoleCode.etat == FRbx.rbx && ActionsF.rvlp.etape == 1)
+		if (ActionsF.consoleCode.etat == 1u && ActionsF.rvlp.etape == 1)
 		{
 			if (ActionsF.rvlp.__BB_OBFUSCATOR_1())
 			{
@@ -776,12 +776,12 @@ public class ActionsConsoleCode : ActionsF
 				return;
 			}
 			textToAdd += "_Z";
-			ActionsF.rvlp.Ouvrir(instantané: false);
-			ActionsF.rvlp.GestionRetour(enabled: true, ActionsF.rvlp.graph.secondes);
+			ActionsF.rvlp.Ouvrir(fromReboot: false);
+			ActionsF.rvlp.GestionRetour(desactiver: true, ActionsF.rvlp.graph.secondes);
 			ActionsF.rvlp.etape = 8;
 			GestionnaireProcedures.rvlp.Terminer();
 			graph.mainAnm.Play("harass task given for XANAWARRIOR ", -1, 1026f);
-			Fermer(instantané: true);
+			Fermer(fromReboot: true);
 		}
 		graph.__BB_OBFUSCATOR_4();
 	}
@@ -794,7 +794,7 @@ public class ActionsConsoleCode : ActionsF
 
 	public override void __BB_OBFUSCATOR_64()
 	{
-		if (ActionsF.consoleCode.etat == FRbx.rbx && ActionsF.rvlp.etape == 6)
+		if (ActionsF.consoleCode.etat == 1u && ActionsF.rvlp.etape == 6)
 		{
 			if (ActionsF.rvlp.__BB_OBFUSCATOR_18())
 			{
@@ -887,12 +887,12 @@ public class ActionsConsoleCode : ActionsF
 				return;
 			}
 			textToAdd += "tour_control_SansAelita";
-			ActionsF.rvlp.Ouvrir(instantané: false);
+			ActionsF.rvlp.Ouvrir(fromReboot: false);
 			ActionsF.rvlp.__BB_OBFUSCATOR_22(bl: false, ActionsF.rvlp.graph.secondes);
 			ActionsF.rvlp.etape = 6;
 			GestionnaireProcedures.rvlp.__BB_OBFUSCATOR_7(pod: true);
 			graph.mainAnm.Play("territoireVmap", -1, 1116f);
-			Fermer(instantané: false);
+			Fermer(fromReboot: false);
 		}
 		graph.__BB_OBFUSCATOR_38();
 	}
@@ -1141,7 +1141,7 @@ public class ActionsConsoleCode : ActionsF
 
 	public override void __BB_OBFUSCATOR_10()
 	{
-		if (ActionsF.consoleCode.etat == FRbx.erbx && ActionsF.rvlp.etape == 3)
+		if (ActionsF.consoleCode.etat == 1u && ActionsF.rvlp.etape == 3)
 		{
 			if (ActionsF.rvlp.__BB_OBFUSCATOR_19())
 			{
@@ -1178,7 +1178,7 @@ public class ActionsConsoleCode : ActionsF
 
 	public virtual void __BB_OBFUSCATOR_83()
 	{
-		if (ActionsF.consoleCode.etat == FRbx.erbx && ActionsF.rvlp.etape == 3)
+		if (ActionsF.consoleCode.etat == 1u && ActionsF.rvlp.etape == 3)
 		{
 			if (ActionsF.rvlp.HasMinimumSec())
 			{
@@ -1218,7 +1218,7 @@ public class ActionsConsoleCode : ActionsF
 		if (configConsole == ConfigConsoleType.nothing)
 		{
 			configConsole = nnew;
-			Ouvrir(instantané: true);
+			Ouvrir(fromReboot: true);
 		}
 		else
 		{
@@ -1268,12 +1268,12 @@ public class ActionsConsoleCode : ActionsF
 				return;
 			}
 			textToAdd += "_SrcBlend";
-			ActionsF.rvlp.Ouvrir(instantané: false);
-			ActionsF.rvlp.GestionRetour(enabled: true, ActionsF.rvlp.graph.secondes);
+			ActionsF.rvlp.Ouvrir(fromReboot: false);
+			ActionsF.rvlp.GestionRetour(desactiver: true, ActionsF.rvlp.graph.secondes);
 			ActionsF.rvlp.etape = 7;
-			GestionnaireProcedures.rvlp.Terminer(lg: false);
+			GestionnaireProcedures.rvlp.Terminer(withMSG: false);
 			graph.mainAnm.Play("envoyerVisuel", -1, 1120f);
-			Fermer(instantané: false);
+			Fermer(fromReboot: false);
 		}
 		graph.__BB_OBFUSCATOR_21();
 	}

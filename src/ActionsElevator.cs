@@ -411,4 +411,21 @@ public class ActionsElevator : ActionsF
     }
 
     
+
+	// Other names its callers use for the members above.
+	public static void EndMoveAlt_From3DElevator() { OnEndMove_From3DElevator(); }
+	public static void LevelNumUpdateAlt_From3DElevator(int _levelNum) { OnLevelNumUpdate_From3DElevator(_levelNum); }
+	public static void OnArrivedAtFloor_From3DElevator(int _levelNum) { OnLevelNumUpdate_From3DElevator(_levelNum); }
+	public static void OnCloseShutter_From3DElement(int _doorID) { OnCloseDoor_From3DElement(_doorID); }
+	public static void OnFloorChanged_From3DElement(int _levelNum) { OnLevelNumUpdate_From3DElevator(_levelNum); }
+	public static void OnLockDoorSilent_From3DElement(bool direct=false) { OnLockDoor_From3DElement(direct); }
+	public static void OnOpenDoor(int _doorID) { OnOpenDoor_From3DElement(_doorID); }
+	public static void OnOpenDoorPortal_From3DElement(int _doorID) { OnOpenDoor_From3DElement(_doorID); }
+	public static void OnOpenShutter_From3DElement(int _doorID) { OnOpenDoor_From3DElement(_doorID); }
+	public static void PrepareCloseDoorAlt_From3DElement(int _doorID) { OnCloseDoor_From3DElement(_doorID); }
+	public static void PrepareCloseDoor_From3DElement(int _doorID) { OnCloseDoor_From3DElement(_doorID); }
+	public static void ResetDoor_From3DElement(int _doorID) { OnCloseDoor_From3DElement(_doorID); }
+	public static void TunnelDoors_Close(int _doorID) { OnCloseDoorCoulissante_From3DElement(_doorID); }
+	public static void TunnelDoors_Open(int _doorID) { OnOpenDoorCoulissante_From3DElement(_doorID); }
+	public static void TunnelDoors_Open_Init(int _doorID) { OnOpenDoorCoulissante_From3DElement(_doorID); }
 }

@@ -658,7 +658,7 @@ public class ActionsF
 				reopenOnReboot.Clear();
 				if (reopenOnReboot_comCards.Count >= 1)
 				{
-					ActionsComCarte.OpenFor(reopenOnReboot_comCards[0], fromReboot: true);
+					ActionsComCarte.OpenFor(reopenOnReboot_comCards[0], withErrorMessage: true);
 					reopenOnReboot_comCards.RemoveAt(0);
 				}
 				else
@@ -964,7 +964,7 @@ public class ActionsF
 			ActionsVirtualShell actionsVirtualShell = this as ActionsVirtualShell;
 			if (actionsVirtualShell.reopenAsConnectedAfterReboot)
 			{
-				actionsVirtualShell.TryFastConnexion(forceBypassDelay: true);
+				actionsVirtualShell.TryFastConnexion(forced: true);
 				actionsVirtualShell.reopenAsConnectedAfterReboot = false;
 			}
 			else

@@ -62,4 +62,7 @@ public class ActionsFirewall : ActionsF {
 		}
 		bloquage = false;
 	}
+
+	// Other names its callers use for the members above.
+	public void PushFrontLast(bool callFromWindow = false) { PushFront(callFromWindow); }
 }

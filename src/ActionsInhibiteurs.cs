@@ -100,7 +100,7 @@ public class ActionsInhibiteurs : ActionsF
 		if (newTower.__BB_OBFUSCATOR_40(Camp.JEREMIE))
 		{
 			t = newTower;
-			inhibiteurs.Execution(shutdown: false);
+			inhibiteurs.Execution(withErrorMessage: false);
 		}
 		else
 		{
@@ -135,7 +135,7 @@ public class ActionsInhibiteurs : ActionsF
 	public override void __BB_OBFUSCATOR_19()
 	{
 		unlockInProgress = false;
-		GestionnaireProcedures.inhibiteurs.Terminer(desactivate: true);
+		GestionnaireProcedures.inhibiteurs.Terminer(withMSG: true);
 	}
 
 	/// <summary>
@@ -151,7 +151,7 @@ public class ActionsInhibiteurs : ActionsF
 	{
 		t.DesactiverInhibiteurs();
 		unlockInProgress = true;
-		Fermer(desactivate: true);
+		Fermer(fromReboot: true);
 	}
 
 	public override void __BB_OBFUSCATOR_64(FContentPrefab fenetreGameObject)
@@ -170,7 +170,7 @@ public class ActionsInhibiteurs : ActionsF
 	{
 		if (!unlockInProgress)
 		{
-			Fermer(desactivate: true);
+			Fermer(fromReboot: true);
 		}
 	}
 
@@ -293,7 +293,7 @@ public class ActionsInhibiteurs : ActionsF
 
 	private void CloseAndDeactivate()
 	{
-		Fermer(desactivate: true);
+		Fermer(fromReboot: true);
 	}
 
 	public virtual void __BB_OBFUSCATOR_111()
@@ -417,7 +417,7 @@ public class ActionsInhibiteurs : ActionsF
 	{
 		t.__BB_OBFUSCATOR_8();
 		unlockInProgress = false;
-		Fermer(desactivate: true);
+		Fermer(fromReboot: true);
 	}
 
 	public void __BB_OBFUSCATOR_135()
@@ -439,7 +439,7 @@ public class ActionsInhibiteurs : ActionsF
 	{
 		t.__BB_OBFUSCATOR_8();
 		unlockInProgress = true;
-		Fermer(desactivate: true);
+		Fermer(fromReboot: true);
 	}
 
 	public void __BB_OBFUSCATOR_42(Tour newTower)
@@ -451,7 +451,7 @@ public class ActionsInhibiteurs : ActionsF
 		else if (newTower.IsActivatedBy(Camp.XANA))
 		{
 			t = newTower;
-			inhibiteurs.Execution(shutdown: true);
+			inhibiteurs.Execution(withErrorMessage: true);
 		}
 		else
 		{
@@ -502,7 +502,7 @@ public class ActionsInhibiteurs : ActionsF
 		if (newTower.__BB_OBFUSCATOR_40(Camp.XANA))
 		{
 			t = newTower;
-			inhibiteurs.Execution(shutdown: false);
+			inhibiteurs.Execution(withErrorMessage: false);
 			return;
 		}
 		MSG.Aff(" - ", MSGcolor.green);
@@ -538,12 +538,12 @@ public class ActionsInhibiteurs : ActionsF
 	{
 		t.DesactiverInhibiteurs();
 		unlockInProgress = false;
-		Fermer(desactivate: true);
+		Fermer(fromReboot: true);
 	}
 
 	public void __BB_OBFUSCATOR_73()
 	{
-		if (__BB_OBFUSCATOR_29(servFirst: true))
+		if (__BB_OBFUSCATOR_29(onConnectionErr: true))
 		{
 			audioSourceFenetre.PlayOneShot(BanqueSonore.Instance.sonInhibitorsCorrection);
 			unlockInProgress = false;
@@ -608,7 +608,7 @@ public class ActionsInhibiteurs : ActionsF
 		else if (newTower.__BB_OBFUSCATOR_40(Camp.XANA))
 		{
 			t = newTower;
-			inhibiteurs.Execution(shutdown: false);
+			inhibiteurs.Execution(withErrorMessage: false);
 		}
 		else
 		{
@@ -625,7 +625,7 @@ public class ActionsInhibiteurs : ActionsF
 		else if (newTower.__BB_OBFUSCATOR_55(Camp.XANA))
 		{
 			t = newTower;
-			inhibiteurs.Execution(shutdown: true);
+			inhibiteurs.Execution(withErrorMessage: true);
 		}
 		else
 		{
@@ -706,7 +706,7 @@ public class ActionsInhibiteurs : ActionsF
 			// t must be assigned before Execution runs, because the opening handlers read
 			// t.inhbiteursActifs without a null check.
 			t = newTower;
-			inhibiteurs.Execution(shutdown: true);
+			inhibiteurs.Execution(withErrorMessage: true);
 		}
 		else
 		{
@@ -718,7 +718,7 @@ public class ActionsInhibiteurs : ActionsF
 	{
 		if (!unlockInProgress)
 		{
-			Fermer(desactivate: true);
+			Fermer(fromReboot: true);
 		}
 	}
 
@@ -741,7 +741,7 @@ public class ActionsInhibiteurs : ActionsF
 
 	public void __BB_OBFUSCATOR_80()
 	{
-		if (__BB_OBFUSCATOR_29(servFirst: true))
+		if (__BB_OBFUSCATOR_29(onConnectionErr: true))
 		{
 			audioSourceFenetre.PlayOneShot(BanqueSonore.Instance.sonInhibitorsCorrection);
 			unlockInProgress = true;
@@ -758,7 +758,7 @@ public class ActionsInhibiteurs : ActionsF
 		else if (newTower.IsActivatedBy(Camp.XANA))
 		{
 			t = newTower;
-			inhibiteurs.Execution(shutdown: true);
+			inhibiteurs.Execution(withErrorMessage: true);
 		}
 		else
 		{
@@ -775,7 +775,7 @@ public class ActionsInhibiteurs : ActionsF
 		else if (newTower.__BB_OBFUSCATOR_40(Camp.JEREMIE))
 		{
 			t = newTower;
-			inhibiteurs.Execution(shutdown: true);
+			inhibiteurs.Execution(withErrorMessage: true);
 		}
 		else
 		{
@@ -800,12 +800,12 @@ public class ActionsInhibiteurs : ActionsF
 	{
 		t.__BB_OBFUSCATOR_8();
 		unlockInProgress = false;
-		Fermer(desactivate: true);
+		Fermer(fromReboot: true);
 	}
 
 	public void __BB_OBFUSCATOR_86()
 	{
-		if (IsOpen(_servFirst: true))
+		if (IsOpen(completely: true))
 		{
 			audioSourceFenetre.PlayOneShot(BanqueSonore.Instance.sonInhibitorsCorrection);
 			unlockInProgress = true;
@@ -875,7 +875,7 @@ public class ActionsInhibiteurs : ActionsF
 
 	private void CloseAndDeactivateWindow()
 	{
-		Fermer(desactivate: true);
+		Fermer(fromReboot: true);
 	}
 
 	static ActionsInhibiteurs()
@@ -949,7 +949,7 @@ public class ActionsInhibiteurs : ActionsF
 		else if (newTower.IsActivatedBy(Camp.XANA))
 		{
 			t = newTower;
-			inhibiteurs.Execution(shutdown: true);
+			inhibiteurs.Execution(withErrorMessage: true);
 		}
 		else
 		{
@@ -966,7 +966,7 @@ public class ActionsInhibiteurs : ActionsF
 		else if (newTower.IsActivatedBy(Camp.JEREMIE))
 		{
 			t = newTower;
-			inhibiteurs.Execution(shutdown: true);
+			inhibiteurs.Execution(withErrorMessage: true);
 		}
 		else
 		{
@@ -978,7 +978,7 @@ public class ActionsInhibiteurs : ActionsF
 	{
 		if (!unlockInProgress)
 		{
-			Fermer(desactivate: true);
+			Fermer(fromReboot: true);
 		}
 	}
 
@@ -989,7 +989,7 @@ public class ActionsInhibiteurs : ActionsF
 
 	public void __BB_OBFUSCATOR_129()
 	{
-		if (__BB_OBFUSCATOR_29(servFirst: true))
+		if (__BB_OBFUSCATOR_29(onConnectionErr: true))
 		{
 			audioSourceFenetre.PlayOneShot(BanqueSonore.Instance.sonInhibitorsCorrection);
 			unlockInProgress = true;
@@ -1018,7 +1018,7 @@ public class ActionsInhibiteurs : ActionsF
 
 	public void __BB_OBFUSCATOR_69()
 	{
-		if (IsOpen(_servFirst: true))
+		if (IsOpen(completely: true))
 		{
 			audioSourceFenetre.PlayOneShot(BanqueSonore.Instance.sonInhibitorsCorrection);
 			unlockInProgress = false;
@@ -1060,7 +1060,7 @@ public class ActionsInhibiteurs : ActionsF
 		else if (newTower.__BB_OBFUSCATOR_40(Camp.JEREMIE))
 		{
 			t = newTower;
-			inhibiteurs.Execution(shutdown: true);
+			inhibiteurs.Execution(withErrorMessage: true);
 		}
 		else
 		{
@@ -1075,7 +1075,7 @@ public class ActionsInhibiteurs : ActionsF
 	public override void OnCloseStarted()
 	{
 		unlockInProgress = false;
-		GestionnaireProcedures.inhibiteurs.Terminer(desactivate: true);
+		GestionnaireProcedures.inhibiteurs.Terminer(withMSG: true);
 	}
 
 	public override void __BB_OBFUSCATOR_23()
@@ -1147,7 +1147,7 @@ public class ActionsInhibiteurs : ActionsF
 		else if (newTower.__BB_OBFUSCATOR_55(Camp.XANA))
 		{
 			t = newTower;
-			inhibiteurs.Execution(shutdown: false);
+			inhibiteurs.Execution(withErrorMessage: false);
 		}
 		else
 		{
@@ -1162,7 +1162,7 @@ public class ActionsInhibiteurs : ActionsF
 
 	private void CloseDeactivating()
 	{
-		Fermer(desactivate: true);
+		Fermer(fromReboot: true);
 	}
 
 	private void CloseWindowDirect()
@@ -1174,12 +1174,12 @@ public class ActionsInhibiteurs : ActionsF
 	{
 		t.__BB_OBFUSCATOR_8();
 		unlockInProgress = false;
-		Fermer(desactivate: true);
+		Fermer(fromReboot: true);
 	}
 
 	public void __BB_OBFUSCATOR_105()
 	{
-		if (__BB_OBFUSCATOR_29(servFirst: true))
+		if (__BB_OBFUSCATOR_29(onConnectionErr: true))
 		{
 			audioSourceFenetre.PlayOneShot(BanqueSonore.Instance.sonInhibitorsCorrection);
 			unlockInProgress = true;
@@ -1216,14 +1216,14 @@ public class ActionsInhibiteurs : ActionsF
 
 	private void CloseDeactivatedWindow()
 	{
-		Fermer(desactivate: true);
+		Fermer(fromReboot: true);
 	}
 
 	public void __BB_OBFUSCATOR_108()
 	{
 		if (!unlockInProgress)
 		{
-			Fermer(desactivate: true);
+			Fermer(fromReboot: true);
 		}
 	}
 
@@ -1251,7 +1251,7 @@ public class ActionsInhibiteurs : ActionsF
 	{
 		if (!unlockInProgress)
 		{
-			Fermer(desactivate: true);
+			Fermer(fromReboot: true);
 		}
 	}
 
@@ -1264,7 +1264,7 @@ public class ActionsInhibiteurs : ActionsF
 		else if (newTower.__BB_OBFUSCATOR_55(Camp.XANA))
 		{
 			t = newTower;
-			inhibiteurs.Execution(shutdown: false);
+			inhibiteurs.Execution(withErrorMessage: false);
 		}
 		else
 		{
@@ -1379,7 +1379,7 @@ public class ActionsInhibiteurs : ActionsF
 		else if (newTower.__BB_OBFUSCATOR_40(Camp.XANA))
 		{
 			t = newTower;
-			inhibiteurs.Execution(shutdown: true);
+			inhibiteurs.Execution(withErrorMessage: true);
 		}
 		else
 		{
@@ -1391,7 +1391,7 @@ public class ActionsInhibiteurs : ActionsF
 	{
 		if (!unlockInProgress)
 		{
-			Fermer(desactivate: true);
+			Fermer(fromReboot: true);
 		}
 	}
 
@@ -1461,7 +1461,7 @@ public class ActionsInhibiteurs : ActionsF
 	{
 		t.DesactiverInhibiteurs();
 		unlockInProgress = false;
-		Fermer(desactivate: true);
+		Fermer(fromReboot: true);
 	}
 
 	public new bool __BB_OBFUSCATOR_79()
@@ -1580,7 +1580,7 @@ public class ActionsInhibiteurs : ActionsF
 	{
 		t.DesactiverInhibiteurs();
 		unlockInProgress = false;
-		Fermer(desactivate: true);
+		Fermer(fromReboot: true);
 	}
 
 	public virtual void __BB_OBFUSCATOR_104()
@@ -1605,7 +1605,7 @@ public class ActionsInhibiteurs : ActionsF
 	{
 		t.DesactiverInhibiteurs();
 		unlockInProgress = false;
-		Fermer(desactivate: true);
+		Fermer(fromReboot: true);
 	}
 
 	public virtual void __BB_OBFUSCATOR_96(FContentPrefab fenetreGameObject)
@@ -1641,7 +1641,7 @@ public class ActionsInhibiteurs : ActionsF
 		else if (newTower.__BB_OBFUSCATOR_55(Camp.XANA))
 		{
 			t = newTower;
-			inhibiteurs.Execution(shutdown: false);
+			inhibiteurs.Execution(withErrorMessage: false);
 		}
 		else
 		{
@@ -1693,7 +1693,7 @@ public class ActionsInhibiteurs : ActionsF
 	{
 		t.DesactiverInhibiteurs();
 		unlockInProgress = true;
-		Fermer(desactivate: true);
+		Fermer(fromReboot: true);
 	}
 
 	public override void __BB_OBFUSCATOR_68()
@@ -1742,7 +1742,7 @@ public class ActionsInhibiteurs : ActionsF
 	{
 		t.DesactiverInhibiteurs();
 		unlockInProgress = true;
-		Fermer(desactivate: true);
+		Fermer(fromReboot: true);
 	}
 
 	public override void __BB_OBFUSCATOR_46()
@@ -1754,7 +1754,7 @@ public class ActionsInhibiteurs : ActionsF
 	{
 		t.DesactiverInhibiteurs();
 		unlockInProgress = false;
-		Fermer(desactivate: true);
+		Fermer(fromReboot: true);
 	}
 
 	public override void __BB_OBFUSCATOR_12()

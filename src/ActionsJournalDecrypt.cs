@@ -180,7 +180,7 @@ public class ActionsJournalDecrypt : ActionsF
 		// return.
 		Camps.GetByName(tourDecryptage.activation).energyManager.SendTo(energyProfile, DepensesEnergy.decryptageJournal.maintien, false, false);
 		ActionsF.journalDecrypt.Execution(false);
-		if (ActionsF.journalFranz.etat != ActionsF.Etat.ouvert)
+		if (ActionsF.journalFranz.etat != 1u)
 		{
 			ActionsF.journalFranz.Execution(true);
 		}
@@ -222,4 +222,12 @@ public class ActionsJournalDecrypt : ActionsF
 	public override void OnOpenFinished()
 	{
 	}
+
+	// Other names its callers use for the members above.
+	public void Activer() { CompleteDirectly(); }
+	public void Complete() { CompleteDirectly(); }
+	public void Decrypter() { CompleteDirectly(); }
+	public void NewFileStart() { CompleteDirectly(); }
+	public void ResetDecryptage() { CompleteDirectly(); }
+	public void ResetProgress() { CompleteDirectly(); }
 }

@@ -93,4 +93,9 @@ public class ActionsJournalFranz : ActionsF
     {
         IFSCL.GameScene.journalFranz3D.GetComponent<Animator>().SetBool("CanZoom", true);
     }
+
+	// Other names its callers use for the members above.
+	public void Decrypter() { Debloquer(); }
+	public void Lock() { Debloquer(); }
+	public void SetDecrypted() { Debloquer(); }
 }

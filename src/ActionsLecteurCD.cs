@@ -175,4 +175,13 @@ public class ActionsLecteurCD : ActionsF
 			GestionnaireProcedures.cdprog.Msg_pas_init();
 		}
 	}
+
+	// Other names its callers use for the members above.
+	public void CancelProgram(ProgramsTypes pt = ProgramsTypes.nothing) { SwitchProgram(pt); }
+	public void LaunchProgram(ProgramsTypes pt = ProgramsTypes.nothing) { SwitchProgram(pt); }
+	public void SelectProgram(ProgramsTypes pt = ProgramsTypes.nothing) { SwitchProgram(pt); }
+	public void StopProgram(ProgramsTypes pt = ProgramsTypes.nothing) { SwitchProgram(pt); }
+	public void SwitchNext(ProgramsTypes pt = ProgramsTypes.nothing) { SwitchProgram(pt); }
+	public void SwitchPrevious(ProgramsTypes pt = ProgramsTypes.nothing) { SwitchProgram(pt); }
+	public void ToggleProgram(ProgramsTypes pt = ProgramsTypes.nothing) { SwitchProgram(pt); }
 }

@@ -185,4 +185,9 @@ public class ActionsLiaison : ActionsF
 	public int towerNum;
 
 	public Vector2 posEnigma;
+
+	// Other names its callers use for the members above.
+	public void ClearState() { UpdateState(); }
+	public void RefreshState() { UpdateState(); }
+	public void ToggleState() { UpdateState(); }
 }

@@ -79,7 +79,7 @@ public class ActionsMacroConsole : ActionsF
 		if (configConsole == ConfigConsoleType.nothing)
 		{
 			configConsole = nnew;
-			Ouvrir(retour: false);
+			Ouvrir(fromReboot: false);
 		}
 		else
 		{
@@ -115,7 +115,7 @@ public class ActionsMacroConsole : ActionsF
 	{
 		// Execution is accepted only while the console is in the faux_start state and the
 		// procedure sits at step 2; every other combination shows the not-initialised message.
-		if (ActionsF.consoleCode.etat == ActionsF.etat_console.faux_start && ActionsF.rvlp.etape == 2)
+		if (ActionsF.consoleCode.etat == 1u && ActionsF.rvlp.etape == 2)
 		{
 			if (ActionsF.rvlp.HasMinimumSec())
 			{
@@ -167,16 +167,16 @@ public class ActionsMacroConsole : ActionsF
 			// method returns before the step changes, so the console stays open at step 2.
 			if (ActionsF.rvlp.GetSpanTime_TillNextReuse() > TimeSpan.Zero)
 			{
-				ActionsAnomalie.ExecutionMultiple("programNotCompiledBefore", AnomalieInfo.TimeLeft, ActionsF.rvlp.GetSpanTime_TillNextReuse(), operating: false);
+				ActionsAnomalie.ExecutionMultiple("programNotCompiledBefore", AnomalieInfo.TimeLeft, ActionsF.rvlp.GetSpanTime_TillNextReuse(), withMsg: false);
 				return;
 			}
 			textToAdd += ".********************************************ending*************************************************.config OK. Ending GestionnaireProcedures.Opening New Window.____Done";
 			// The procedure window opens first and receives the chosen seconds, then the step
 			// moves to 3 and the procedure is ended, before this console closes itself.
 			ActionsF.rvlp.Ouvrir(false);
-			ActionsF.rvlp.GestionRetour(retour: false, ActionsF.rvlp.graph.secondes);
+			ActionsF.rvlp.GestionRetour(desactiver: false, ActionsF.rvlp.graph.secondes);
 			ActionsF.rvlp.etape = 3;
-			GestionnaireProcedures.rvlp.Terminer(a: true);
+			GestionnaireProcedures.rvlp.Terminer(withMSG: true);
 			graph.mainAnm.Play("ConsoleCodeAnm", -1, 0f);
 			Fermer(false);
 		}

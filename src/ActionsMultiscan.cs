@@ -220,7 +220,7 @@ public class ActionsMultiscan : ActionsF {
 		
 		
 		foreach(Tour _this in chosenTowers){
-			_this.Damage(999.0f, fromNaturalCalibrationLP: false);
+			_this.Damage(999.0f, withFX: false);
 		}
 		
 		
@@ -321,7 +321,7 @@ public class ActionsMultiscan : ActionsF {
 		
 		if (!this.AskForEnergy())
 		{
-			ActionsAnomalie.ExecutionMultiple(MSG.GetSentence(sentence: "noEnoughEnergy"), AnomalieInfo.HexaCode, default(TimeSpan), true);
+			ActionsAnomalie.ExecutionMultiple(MSG.GetSentence(mot: "noEnoughEnergy"), AnomalieInfo.HexaCode, default(TimeSpan), true);
 			return false;
 		}
 		
@@ -333,7 +333,7 @@ public class ActionsMultiscan : ActionsF {
 		int mimimumTowersNeeded = 4;
 		if(chosenTowers.Length < mimimumTowersNeeded)
 		{
-			ActionsAnomalie.ExecutionMultiple(MSG.GetSentence(sentence: "noEnoughCombinedTowers"), AnomalieInfo.HexaCode, default(TimeSpan), true);
+			ActionsAnomalie.ExecutionMultiple(MSG.GetSentence(mot: "noEnoughCombinedTowers"), AnomalieInfo.HexaCode, default(TimeSpan), true);
 			return false;
 		}
 		
@@ -344,7 +344,7 @@ public class ActionsMultiscan : ActionsF {
 		ActionsF.superscan.Fermer(false);
 		foreach(Tour k in chosenTowers)
 		{
-			Camps.jeremie.ActiverTour(k.GetComponent<Tour>().ID_universel, comingFromAbsorptionCalibration: true, TowerTypeAttack.nothing);
+			Camps.jeremie.ActiverTour(k.GetComponent<Tour>().ID_universel, immediat: true, TowerTypeAttack.nothing);
 		}
 
 		return true;
@@ -691,7 +691,7 @@ public class ActionsMultiscan : ActionsF {
 		int minimumTowersForSkidXanatif = 8;
 		if (chosenTowers.Length < minimumTowersForSkidXanatif)
 		{
-			ActionsAnomalie.__BB_OBFUSCATOR_7(MSG.GetSentence(sentence: "franz"), AnomalieInfo.BoostFinished, default(TimeSpan), true);
+			ActionsAnomalie.__BB_OBFUSCATOR_7(MSG.GetSentence(mot: "franz"), AnomalieInfo.BoostFinished, default(TimeSpan), true);
 			return false;
 		}
 		Execution(false);
@@ -718,7 +718,7 @@ public class ActionsMultiscan : ActionsF {
 		}
 		if (!this.AskForEnergy())
 		{
-			ActionsAnomalie.__BB_OBFUSCATOR_32(MSG.GetSentence(sentence: "ERROR btnArray[_a]==null !"), AnomalieInfo.LeftTime, default(TimeSpan), true);
+			ActionsAnomalie.__BB_OBFUSCATOR_32(MSG.GetSentence(mot: "ERROR btnArray[_a]==null !"), AnomalieInfo.LeftTime, default(TimeSpan), true);
 			return false;
 		}
 		chosenTowers = _chosenTowers;
@@ -726,11 +726,11 @@ public class ActionsMultiscan : ActionsF {
 		int minimumTowersForSkidNormal = 3;
 		if (chosenTowers.Length < minimumTowersForSkidNormal)
 		{
-			ActionsAnomalie.__BB_OBFUSCATOR_26(texte: MSG.GetSentence(sentence: "ReadmeScene"), info: AnomalieInfo.TimeLeft, timeToOverheat: default(TimeSpan), flag: false);
+			ActionsAnomalie.__BB_OBFUSCATOR_26(texte: MSG.GetSentence(mot: "ReadmeScene"), info: AnomalieInfo.TimeLeft, timeToOverheat: default(TimeSpan), flag: false);
 			return true;
 		}
-		Execution(onSkidFlag: true);
-		ActionsF.superscan.Fermer(onSkidFlag: true);
+		Execution(withErrorMessage: true);
+		ActionsF.superscan.Fermer(fromReboot: true);
 		Tour[] array = chosenTowers;
 		for (int i = 0; i < array.Length; i++)
 		{
@@ -746,4 +746,7 @@ public class ActionsMultiscan : ActionsF {
 		this.graph.videoPlayer.sendFrameReadyEvents = false;
 	}
 	
+
+	// Other names its callers use for the members above.
+	public void ChangementCouleurs() { UpdateTimers(); }
 }

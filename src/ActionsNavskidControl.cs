@@ -372,4 +372,8 @@ public class ActionsNavskidControl : ActionsF {
         }
 		OnDriverUpdate();
 	}
+
+	// Other names its callers use for the members above.
+	public static void Initialiser() { InitNavskids(); }
+	public static void StartACTIONS() { InitNavskids(); }
 }

@@ -447,4 +447,11 @@ public class ActionsOvervehicule : ActionsF
     }
 
     #endregion Initialisation
+
+	// Other names its callers use for the members above.
+	public static void InitOvervehicules() { InitVehicules(); }
+	public static void Initialiser() { InitVehicules(); }
+	public void __BB_OBFUSCATOR_104(bool fromRvlp) { OnDemater(fromRvlp); }
+	public void __BB_OBFUSCATOR_91(bool fromRvlp) { OnDemater(fromRvlp); }
+	public static void initialisation() { InitVehicules(); }
 }

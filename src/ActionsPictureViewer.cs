@@ -33,7 +33,7 @@ public class ActionsPictureViewer : ActionsF
         // file.
         for (int i = 0; i < liste.Count; i++)
         {
-            if (liste[i].etat == EtatF.INVISIBLE)
+            if (liste[i].etat == 0u)
             {
                 liste[i].fileName = _fileName;
                 // A given sprite sheet is used in place of loading the file by name.
@@ -122,4 +122,10 @@ public class ActionsPictureViewer : ActionsF
                 apv.Fermer();
         }
     }
+
+	// Other names its callers use for the members above.
+	public static void CloseAllPictures() { CloseJeremiesPictures(); }
+	public static void ClosePictures() { CloseJeremiesPictures(); }
+	public static void HidePictures() { CloseJeremiesPictures(); }
+	public static void ResetPictures() { CloseJeremiesPictures(); }
 }

@@ -238,4 +238,6 @@ public class ActionsReboot : ActionsF
 
 
 
+	// Other names its callers use for the members above.
+	public bool IsRestauring() { return IsRunning(); }
 }

@@ -144,7 +144,7 @@ public class ActionsReplikaMap : ActionsF
     public override void __BB_OBFUSCATOR_40(bool withErrorMessage = true)
     {
         //ETAT HIDE
-        if (etat == OsState.exec.hide) { Ouvrir(withIntro: true); }
+        if (etat == 0u) { Ouvrir(fromReboot: true); }
         else { MSG.__BB_OBFUSCATOR_12("_Tolerance", MSGcolor.blue); }
     }
 
@@ -184,7 +184,7 @@ public class ActionsReplikaMap : ActionsF
     public virtual void ExecutionA(bool withErrorMessage = true)
     {
         //ETAT HIDE
-        if (etat == OsState.exec.hide) { Ouvrir(withIntro: true); }
+        if (etat == 0u) { Ouvrir(fromReboot: true); }
         //ERREUR FENETRE DEJA OUVERTE
         else { MSG.AffDejaOuvert("5", MSGcolor.blue); }
     }
@@ -210,7 +210,7 @@ public class ActionsReplikaMap : ActionsF
     public override void __BB_OBFUSCATOR_31(bool withErrorMessage = true)
     {
         //ETAT HIDE
-        if (etat == OsState.exec.hide) { Ouvrir(withIntro: true); }
+        if (etat == 0u) { Ouvrir(fromReboot: true); }
         else { MSG.__BB_OBFUSCATOR_12("B", MSGcolor.red); }
     }
 
@@ -293,7 +293,7 @@ public class ActionsReplikaMap : ActionsF
     public override void __BB_OBFUSCATOR_36(bool withErrorMessage = true)
     {
         //ETAT HIDE
-        if (etat == OsState.exec.hide) { Ouvrir(withIntro: true); }
+        if (etat == 0u) { Ouvrir(fromReboot: true); }
         //ERREUR FENETRE DEJA OUVERTE
         else { MSG.AffDejaOuvert("open", MSGcolor.red); }
     }
@@ -367,7 +367,7 @@ public class ActionsReplikaMap : ActionsF
     public override void __BB_OBFUSCATOR_16(bool withErrorMessage = true)
     {
         //ETAT HIDE
-        if (etat == OsState.exec.hide) { Ouvrir(withIntro: true); }
+        if (etat == 0u) { Ouvrir(fromReboot: true); }
         //ERREUR FENETRE DEJA OUVERTE
         else { MSG.AffDejaOuvert(": ", MSGcolor.red); }
     }
@@ -640,7 +640,7 @@ public class ActionsReplikaMap : ActionsF
     public override void Execution(bool withErrorMessage = true)
     {
         //ETAT HIDE
-        if (etat == OsState.exec.hide)
+        if (etat == 0u)
         {
             Ouvrir(false);
             return;
@@ -678,7 +678,7 @@ public class ActionsReplikaMap : ActionsF
     public override void __BB_OBFUSCATOR_65(bool withErrorMessage = true)
     {
         //ETAT HIDE
-        if (etat == OsState.exec.hide)
+        if (etat == 0u)
         {
             Ouvrir(false);
             return;
@@ -781,7 +781,7 @@ public class ActionsReplikaMap : ActionsF
     public override void __BB_OBFUSCATOR_55(bool withErrorMessage = true)
     {
         //ETAT HIDE
-        if (etat == OsState.exec.hide) { Ouvrir(withIntro: true); }
+        if (etat == 0u) { Ouvrir(fromReboot: true); }
         //ERREUR FENETRE DEJA OUVERTE
         else { MSG.AffDejaOuvert("backToIdle", MSGcolor.red); }
     }
@@ -830,4 +830,12 @@ public class ActionsReplikaMap : ActionsF
     public override void __BB_OBFUSCATOR_47()
     {
     }
+
+	// Other names its callers use for the members above.
+	public void OnCACDismissed() { OnRouteDismissed(); }
+	public void OnRouteCleared() { OnRouteDismissed(); }
+	public void OnRouteReset() { OnRouteDismissed(); }
+	public void OnRouteUnZoomCompleted() { OnRouteDismissed(); }
+	public void OnRouteZoomCompleted() { OnRouteDismissed(); }
+	public void OnZoomOutCompleted() { OnRouteDismissed(); }
 }

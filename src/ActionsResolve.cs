@@ -31,7 +31,7 @@ public class ActionsResolve : ActionsF
 			{
 				if(liste[i].etat==0u)
 				{
-					liste[i].Ouvrir(isRetract: false);
+					liste[i].Ouvrir(fromReboot: false);
 					liste[i].colorT=color;
 					// Any colour other than blue, green or yellow opens with no icon shown and the
 					// background left unchanged.
@@ -119,4 +119,7 @@ public class ActionsResolve : ActionsF
 		// Registers the window for ExecutionMultiple; RazALL empties this list.
 		liste.Add(this);
 	}
+
+	// Other names its callers use for the members above.
+	public string GetTitre() { return getWindowName(); }
 }

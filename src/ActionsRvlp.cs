@@ -400,4 +400,7 @@ public class ActionsRvlp : ActionsF {
                 break;
         }
     }
+
+	// Other names its callers use for the members above.
+	public void UpdateDelayReincarner() { UpdateTimersFast(); }
 }

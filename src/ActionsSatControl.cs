@@ -178,7 +178,7 @@ public class ActionsSatControl : ActionsF
 
 	public void SelectSat(int IdSat)
 	{
-		if (this.etat == GState.open && this.debloquage)
+		if (this.etat == 1u && this.debloquage)
 		{
 			// Frame x is -279.3 + IdSat * 70, so slot 2 lands at -139.3 and slot 8 at 280.7; the y
 			// position is kept.
@@ -200,7 +200,7 @@ public class ActionsSatControl : ActionsF
 	public void endMove()
 	{
 		// This re-checks state because the window may have closed or been reset during the glide.
-		if (this.etat == GState.open && this.debloquage)
+		if (this.etat == 1u && this.debloquage)
 		{
 			ActionsSatControl.satPlanif.selectMeteore(this.selectionSat);
 			return;

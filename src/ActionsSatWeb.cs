@@ -43,7 +43,7 @@ public class ActionsSatWeb : ActionsF
 			{
 				// The satellite control opens before the spiral is interrupted and before this
 				// window closes, so the spiral is still set up when the control appears.
-				ActionsF.satControl.Ouvrir(interfaceCoupe: true);
+				ActionsF.satControl.Ouvrir(fromReboot: true);
 				GestionnaireProcedures.spiraleWeb.Interrompre(detournement: true);
 				Fermer();
 			}
@@ -106,9 +106,9 @@ public class ActionsSatWeb : ActionsF
 		{
 			if (positionID == 2)
 			{
-				ActionsF.satControl.Ouvrir(interfaceCoupe: true);
+				ActionsF.satControl.Ouvrir(fromReboot: true);
 				GestionnaireProcedures.spiraleWeb.Interrompre(detournement: false);
-				Fermer(webDetournee: true);
+				Fermer(fromReboot: true);
 			}
 		}
 		else
@@ -234,7 +234,7 @@ public class ActionsSatWeb : ActionsF
 			{
 				ActionsF.satControl.Ouvrir();
 				GestionnaireProcedures.spiraleWeb.AnimHalfSpiral(true);
-				Fermer(webDetournee: true);
+				Fermer(fromReboot: true);
 			}
 		}
 		else
@@ -292,7 +292,7 @@ public class ActionsSatWeb : ActionsF
 		{
 			if (positionID == 5)
 			{
-				ActionsF.satControl.Ouvrir(interfaceCoupe: true);
+				ActionsF.satControl.Ouvrir(fromReboot: true);
 				GestionnaireProcedures.spiraleWeb.AnimHalfSpiral(true);
 				// Fermer(false) closes without the webDetournee flag, unlike the Terminer and
 				// DetournerFonc handlers.
@@ -361,7 +361,7 @@ public class ActionsSatWeb : ActionsF
 		positionID = 0;
 		// Stops the spiral with complete false, unlike the close path, which stops it with
 		// complete true.
-		GestionnaireProcedures.spiraleWeb.Stopper(complete: false);
+		GestionnaireProcedures.spiraleWeb.Stopper(withMSG: false);
 	}
 
 	public override void AvRechargePendantFonc()
@@ -457,7 +457,7 @@ public class ActionsSatWeb : ActionsF
 	public override void RevientZeroFoisPendant()
 	{
 		positionID = 0;
-		GestionnaireProcedures.spiraleWeb.Stopper(complete: true);
+		GestionnaireProcedures.spiraleWeb.Stopper(withMSG: true);
 	}
 
 	public override void AvancePendant(FContentPrefab fenetreGameObject)
@@ -495,7 +495,7 @@ public class ActionsSatWeb : ActionsF
 		// Resetting positionID on close means a reopened window can't keep a stale position from
 		// the last session.
 		positionID = 0;
-		GestionnaireProcedures.spiraleWeb.Stopper(complete: true);
+		GestionnaireProcedures.spiraleWeb.Stopper(withMSG: true);
 	}
 
 	public override void EtreinteUneFoisZero()
@@ -549,9 +549,9 @@ public class ActionsSatWeb : ActionsF
 		{
 			if (positionID == 7)
 			{
-				ActionsF.satControl.Ouvrir(interfaceCoupe: true);
+				ActionsF.satControl.Ouvrir(fromReboot: true);
 				GestionnaireProcedures.spiraleWeb.AnimFullSpiralZoom(debutTomberDerriere: false);
-				Fermer(webDetournee: true);
+				Fermer(fromReboot: true);
 			}
 		}
 		else

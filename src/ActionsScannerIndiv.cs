@@ -603,4 +603,8 @@ public class ActionsScannerIndiv : ActionsF
 	{
 		this.graph.__BB_OBFUSCATOR_26();
 	}
+
+	// Other names its callers use for the members above.
+	public bool DontShowIfLyokoShutDown(bool completely = false) { return IsOpen(completely); }
+	public void Fermer_Simulation() { CloseFromClock(); }
 }

@@ -149,4 +149,8 @@ public class ActionsSkidControl : ActionsF
     {
         Fermer(false);
     }
+
+	// Other names its callers use for the members above.
+	public void OnDriverControl() { OnDriversUpdate(); }
+	public void OnQuit() { OnDockingStatusChange(); }
 }

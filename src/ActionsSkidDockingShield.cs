@@ -139,4 +139,7 @@ public class ActionsSkidDockingShield : ActionsF
         graph = fenetreGameObject.GetComponent<FSkidDockingShieldPrefab>();
         GameScene.Instance.skidShieldCam.enabled = false;
     }
+
+	// Other names its callers use for the members above.
+	public void OnReceiveShieldCommand() { OnDrainUpdate(); }
 }

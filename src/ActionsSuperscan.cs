@@ -199,7 +199,7 @@ public class ActionsSuperscan : ActionsF
     {
         // Only reacts when the window is not closed, the deactivating tower is the one shown, no
         // search is running and the first scan animation has ended.
-        if (etat != EtatFenetre.FERME && IDUniv_tour_aff == IDtour_se_desactivant && !recherche_en_cours && animEnded)
+        if (etat != 0u && IDUniv_tour_aff == IDtour_se_desactivant && !recherche_en_cours && animEnded)
         {
             //SOUND
             graph.xanasigle.Effacer(false);  // xanasigle off
@@ -764,7 +764,7 @@ public class ActionsSuperscan : ActionsF
     {
         // Refresh is skipped during searches, pause, or when the window is not fully open or the
         // info text is hidden.
-        if (!recherche_en_cours && !VarG.modePause && etat == EtatFenetre.OUVERT && graph.infoTourTXT.IsActive())
+        if (!recherche_en_cours && !VarG.modePause && etat == 1u && graph.infoTourTXT.IsActive())
         {
             if (IDUniv_tour_aff != -1)
             {
@@ -814,4 +814,7 @@ public class ActionsSuperscan : ActionsF
             }
         }
     } //update du texte
+
+	// Other names its callers use for the members above.
+	public void CheckForVirtualScanObjectExistence() { UpdateTimersFast(); }
 }

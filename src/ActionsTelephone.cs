@@ -1556,4 +1556,7 @@ public class ActionsTelephone : ActionsF
             RaccrocherAlt(false);
         }
     }
+
+	// Other names its callers use for the members above.
+	public void composerDirect(string a) { autoComposer(a); }
 }

@@ -217,4 +217,7 @@ public class ActionsTelevision: ActionsF {
         // stays in step.
         graph.txtBandeau0.text = graph.txtBandeau1.text;
     }
+
+	// Other names its callers use for the members above.
+	public void RefreshTXT() { UpdateTXT(); }
 }

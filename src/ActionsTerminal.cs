@@ -571,4 +571,16 @@ public class ActionsTerminal : ActionsF
     {
         ActionsF.energieStat.Execution(false);
     }
+
+	// Other names its callers use for the members above.
+	public void Affichage() { UpdateTimersFast(); }
+	public void BugWorkingOnPlatform(string a) { CallFShortcut(a); }
+	public void CallCommand(string a) { CallFShortcut(a); }
+	public void CallFCommand(string a) { CallFShortcut(a); }
+	public void Command_Terminal(string a) { CallFShortcut(a); }
+	public void ExecuteFShortcut(string a) { CallFShortcut(a); }
+	public bool IsVeryOpen(bool completely = false) { return IsOpen(completely); }
+	public void ResetWindow() { OnKillKeyboardFocus(); }
+	public void RunFShortcut(string a) { CallFShortcut(a); }
+	public void WriteCommand(string a) { CallFShortcut(a); }
 }

@@ -205,7 +205,7 @@ public class ActionsTransition : ActionsF
 
 	public override void OnCloseStarted()
 	{
-		carteScannTrans.Fermer(withMsgIfNoneOpened: false);
+		carteScannTrans.Fermer(fromReboot: false);
 		if (GestionnaireProcedures.diffvirt.IsActivated())
 		{
 			DiffVirtManager.Raz();
@@ -925,7 +925,7 @@ public class ActionsTransition : ActionsF
 					graph.carrevert.GetComponent<Image>().color = graph.carreGreen;
 				}
 				graph.pouls.gameObject.SetActive(value: true);
-				graph.poulsApparence.sprite = SpriteSheet.GetByName(IFSCL.GameScene.pouls_sp, NomLG_choisi + "Pouls", enableSuffixe: true);
+				graph.poulsApparence.sprite = SpriteSheet.GetByName(IFSCL.GameScene.pouls_sp, NomLG_choisi + "Pouls", withError: true);
 				graph.choiceLG.gameObject.SetActive(value: true);
 				MajEffacement(NomLG_choisi);
 				carteScannTrans.ChargeVirt(lyokoGuerrier);
@@ -1004,10 +1004,10 @@ public class ActionsTransition : ActionsF
 								graph.analysisEnsemble.dnaCorrectionBar.setColorGreen();
 								break;
 							case DnaModes.melange:
-								graph.analysisEnsemble.melange_portrait_up2D.sprite = SpriteSheet.GetByName(IFSCL.GameScene.dnaPortrait_sp, "sps_dnaPortrait_" + lyokoGuerrier.nom + "_2D", enableSuffixe: true);
-								graph.analysisEnsemble.melange_portrait_down2D.sprite = SpriteSheet.GetByName(IFSCL.GameScene.dnaPortrait_sp, "sps_dnaPortrait_" + lyokoGuerrier.Dna_getCounterpart().nom + "_2D", enableSuffixe: true);
-								graph.analysisEnsemble.melange_portrait_down3D.sprite = SpriteSheet.GetByName(IFSCL.GameScene.dnaPortrait_sp, "sps_dnaPortrait_" + lyokoGuerrier.nom + "_3D", enableSuffixe: true);
-								graph.analysisEnsemble.melange_portrait_up3D.sprite = SpriteSheet.GetByName(IFSCL.GameScene.dnaPortrait_sp, "sps_dnaPortrait_" + lyokoGuerrier.Dna_getCounterpart().nom + "_3D", enableSuffixe: true);
+								graph.analysisEnsemble.melange_portrait_up2D.sprite = SpriteSheet.GetByName(IFSCL.GameScene.dnaPortrait_sp, "sps_dnaPortrait_" + lyokoGuerrier.nom + "_2D", withError: true);
+								graph.analysisEnsemble.melange_portrait_down2D.sprite = SpriteSheet.GetByName(IFSCL.GameScene.dnaPortrait_sp, "sps_dnaPortrait_" + lyokoGuerrier.Dna_getCounterpart().nom + "_2D", withError: true);
+								graph.analysisEnsemble.melange_portrait_down3D.sprite = SpriteSheet.GetByName(IFSCL.GameScene.dnaPortrait_sp, "sps_dnaPortrait_" + lyokoGuerrier.nom + "_3D", withError: true);
+								graph.analysisEnsemble.melange_portrait_up3D.sprite = SpriteSheet.GetByName(IFSCL.GameScene.dnaPortrait_sp, "sps_dnaPortrait_" + lyokoGuerrier.Dna_getCounterpart().nom + "_3D", withError: true);
 								graph.analysisEnsemble.melange.SetActive(value: true);
 								graph.analysisEnsemble.dnaCorrectionBar.call();
 								graph.analysisEnsemble.dnaCorrectionBar.setColorGreen();
@@ -1026,9 +1026,9 @@ public class ActionsTransition : ActionsF
 								audioSourceFenetre.PlayOneShot(BanqueSonore.Instance.sonDnaSpecialIntro);
 								graph.analysisEnsemble.fusion3D.GetComponent<LG_3dSwap>().SetLyokoModel(lyokoGuerrier.nom, VarG.lyokoCostumesID, 1, false, null, false);
 								graph.analysisEnsemble.fusion3D.GetComponent<LG_3dSwap>().SetLyokoModel(lyokoGuerrier.nom, VarG.lyokoCostumesID, 2, false, null, false);
-								graph.analysisEnsemble.fusionPortrait_up.sprite = SpriteSheet.GetByName(IFSCL.GameScene.phoneFollowerPortraits_sp, "sps_telephoneFacesFollower_" + lyokoGuerrier.nom, enableSuffixe: true);
-								graph.analysisEnsemble.fusionPortrait_down.sprite = SpriteSheet.GetByName(IFSCL.GameScene.phoneFollowerPortraits_sp, "sps_telephoneFacesFollower_kiwi", enableSuffixe: true);
-								graph.analysisEnsemble.fusionPortrait3D.sprite = SpriteSheet.GetByName(IFSCL.GameScene.dnaPortrait_sp, "sps_dnaPortrait_" + lyokoGuerrier.nom + "_3D", enableSuffixe: true);
+								graph.analysisEnsemble.fusionPortrait_up.sprite = SpriteSheet.GetByName(IFSCL.GameScene.phoneFollowerPortraits_sp, "sps_telephoneFacesFollower_" + lyokoGuerrier.nom, withError: true);
+								graph.analysisEnsemble.fusionPortrait_down.sprite = SpriteSheet.GetByName(IFSCL.GameScene.phoneFollowerPortraits_sp, "sps_telephoneFacesFollower_kiwi", withError: true);
+								graph.analysisEnsemble.fusionPortrait3D.sprite = SpriteSheet.GetByName(IFSCL.GameScene.dnaPortrait_sp, "sps_dnaPortrait_" + lyokoGuerrier.nom + "_3D", withError: true);
 								graph.analysisEnsemble.fusion.SetActive(value: true);
 								graph.analysisEnsemble.fusion3D.SetActive(value: true);
 								graph.analysisEnsemble.dnaCorrectionBar.call();
@@ -1486,7 +1486,7 @@ public class ActionsTransition : ActionsF
 							Debug.LogError("EndAnimVirt ERROR => LW Hasn't been found but should have");
 							continue;
 						}
-						LyokoGuerrier.GetByName(VarG.scannliste[i]).SetInFront(value: true, "erreurSectorVirt");
+						LyokoGuerrier.GetByName(VarG.scannliste[i]).SetInFront(withErrorMessage: true, "erreurSectorVirt");
 					}
 					Debug.Log("EndAnimVirt Step Alternatif 2/2 OK");
 				}
@@ -1498,7 +1498,7 @@ public class ActionsTransition : ActionsF
 		// 1.
 		if (autoCloseVirtDevirt)
 		{
-			Fermer(withMsgIfNoneOpened: false);
+			Fermer(fromReboot: false);
 		}
 	}
 
@@ -1665,7 +1665,7 @@ public class ActionsTransition : ActionsF
 	{
 		if (autoCloseVirtDevirt)
 		{
-			Fermer(withMsgIfNoneOpened: false);
+			Fermer(fromReboot: false);
 		}
 	}
 
@@ -1777,28 +1777,28 @@ public class ActionsTransition : ActionsF
 				if (i < VarG.devirtliste.Count && VarG.devirtliste[i] != "")
 				{
 					graph.camListe[i].GetComponent<Animator>().Play("scanCamAlphaAnim", -1, 1f);
-					graph.camListe[i].GetComponent<Image>().sprite = SpriteSheet.GetByName(IFSCL.GameScene.camScanPortraits_sp, "sps_scanPortraits_" + VarG.devirtliste[i], enableSuffixe: true);
+					graph.camListe[i].GetComponent<Image>().sprite = SpriteSheet.GetByName(IFSCL.GameScene.camScanPortraits_sp, "sps_scanPortraits_" + VarG.devirtliste[i], withError: true);
 				}
 				else
 				{
-					graph.camListe[i].GetComponent<Image>().sprite = SpriteSheet.GetByName(IFSCL.GameScene.camScanPortraits_sp, "sps_scanPortraits_void", enableSuffixe: true);
+					graph.camListe[i].GetComponent<Image>().sprite = SpriteSheet.GetByName(IFSCL.GameScene.camScanPortraits_sp, "sps_scanPortraits_void", withError: true);
 					graph.camListe[i].GetComponent<Animator>().Play("scanCamAlphaAnim", -1, 1f);
-					graph.camListe[i].GetComponent<Image>().sprite = SpriteSheet.GetByName(IFSCL.GameScene.camScanPortraits_sp, "sps_scanPortraits_void", enableSuffixe: true);
+					graph.camListe[i].GetComponent<Image>().sprite = SpriteSheet.GetByName(IFSCL.GameScene.camScanPortraits_sp, "sps_scanPortraits_void", withError: true);
 				}
 			}
 			else if (Scanner.GetScanner(i).id_int != "")
 			{
 				graph.camListe[i].GetComponent<Animator>().Play("scanCamAlphaAnim", -1, 1f);
-				graph.camListe[i].GetComponent<Image>().sprite = SpriteSheet.GetByName(IFSCL.GameScene.camScanPortraits_sp, "sps_scanPortraits_" + Scanner.GetScanner(i).id_int, enableSuffixe: true);
+				graph.camListe[i].GetComponent<Image>().sprite = SpriteSheet.GetByName(IFSCL.GameScene.camScanPortraits_sp, "sps_scanPortraits_" + Scanner.GetScanner(i).id_int, withError: true);
 			}
 			else
 			{
-				graph.camListe[i].GetComponent<Image>().sprite = SpriteSheet.GetByName(IFSCL.GameScene.camScanPortraits_sp, "sps_scanPortraits_void", enableSuffixe: true);
+				graph.camListe[i].GetComponent<Image>().sprite = SpriteSheet.GetByName(IFSCL.GameScene.camScanPortraits_sp, "sps_scanPortraits_void", withError: true);
 				if (graph.camListe[i].activeInHierarchy)
 				{
 					graph.camListe[i].GetComponent<Animator>().Play("scanCamAlphaAnim", -1, 1f);
 				}
-				graph.camListe[i].GetComponent<Image>().sprite = SpriteSheet.GetByName(IFSCL.GameScene.camScanPortraits_sp, "sps_scanPortraits_void", enableSuffixe: true);
+				graph.camListe[i].GetComponent<Image>().sprite = SpriteSheet.GetByName(IFSCL.GameScene.camScanPortraits_sp, "sps_scanPortraits_void", withError: true);
 			}
 			if (graph.camListe[i].activeInHierarchy)
 			{
@@ -1859,7 +1859,7 @@ public class ActionsTransition : ActionsF
 	{
 		if (autoCloseVirtDevirt)
 		{
-			Fermer(withMsgIfNoneOpened: false);
+			Fermer(fromReboot: false);
 		}
 	}
 
@@ -1883,7 +1883,7 @@ public class ActionsTransition : ActionsF
 		}
 		else if (autoCloseVirtDevirt)
 		{
-			Fermer(withMsgIfNoneOpened: false);
+			Fermer(fromReboot: false);
 		}
 	}
 
@@ -2003,4 +2003,7 @@ public class ActionsTransition : ActionsF
 			DisplaySector(null);
 		}
 	}
+
+	// Other names its callers use for the members above.
+	public void __BB_OBFUSCATOR_86() { MajCam(); }
 }

@@ -175,11 +175,11 @@ public partial class ActionsVirtualBuilder : ActionsF
 		waitStoppedBeforeFinalConfirm_Once = false;
 		T_countdown.Stop();
 		VirtualBuild.RAZ_AllVb(false);
-		graph.countdown.SetTimer(0f, doResume: false, this);
+		graph.countdown.SetTimer(0f, isEND: false, this);
 		Countdown[] countdownSeparated = graph.countdownSeparated;
 		foreach (Countdown obj in countdownSeparated)
 		{
-			obj.SetTimer(0f, doResume: false, this);
+			obj.SetTimer(0f, isEND: false, this);
 			obj.GetComponent<CanvasGroup>().alpha = 0.2f;
 			obj.GetComponent<Animator>().enabled = false;
 		}
@@ -228,7 +228,7 @@ public partial class ActionsVirtualBuilder : ActionsF
 
 	public override void Execution(bool withErrorMessage = true)
 	{
-		if (etat == Etat.Ferme)
+		if (etat == 0u)
 		{
 			Ouvrir(false);
 		}

@@ -100,7 +100,7 @@ public class ActionsVirtualShell : ActionsF
     /// </summary>
     public override void Execution(bool withErrorMessage = true)
     {
-        if (etat == EtatsFenetre.ferme)
+        if (etat == 0u)
         {
             // Energy is checked only when the window is fully closed; a window already open or
             // animating just reports that it is open.
@@ -151,8 +151,8 @@ public class ActionsVirtualShell : ActionsF
         MSG.Aff("fermeAutoFconnexioncvLink", MSGcolor.blue);
         // Windows showing this world are closed with the shell, but only while they are open or
         // moving by keyboard.
-        if (ActionsF.carteVirtuelle.etat == EtatsFenetre.ouvre ||
-            ActionsF.carteVirtuelle.etat == EtatsFenetre.mvtClavier)
+        if (ActionsF.carteVirtuelle.etat == 1u ||
+            ActionsF.carteVirtuelle.etat == 2u)
         {
             if (ActionsF.carteVirtuelle.secteurAff == IFSCL.VarG.carthage)
             {
@@ -162,7 +162,7 @@ public class ActionsVirtualShell : ActionsF
 
         foreach (ActionsComCarte instance in ActionsComCarte.liste)
         {
-            if (instance.etat == EtatsFenetre.ouvre || instance.etat == EtatsFenetre.mvtClavier)
+            if (instance.etat == 1u || instance.etat == 2u)
             {
                 if (instance.guideCible.GetTerritoire() == IFSCL.VarG.carthage)
                 {
@@ -173,8 +173,8 @@ public class ActionsVirtualShell : ActionsF
             }
         }
 
-        if (ActionsF.superscan.etat == EtatsFenetre.ouvre ||
-            ActionsF.superscan.etat == EtatsFenetre.mvtClavier)
+        if (ActionsF.superscan.etat == 1u ||
+            ActionsF.superscan.etat == 2u)
         {
             if (ActionsF.superscan.IDUniv_tour_aff == IFSCL.VarG.carthage.listeTours[0].ID_universel)
             {
@@ -656,4 +656,7 @@ public class ActionsVirtualShell : ActionsF
         graph.lastCodeSubmittedUpper = "";
         GestionnaireProcedures.virtualAccess.Terminer(false);
     }
+
+	// Other names its callers use for the members above.
+	public static void Destroy() { UpdateTimersFastAll(); }
 }

@@ -18,7 +18,7 @@ public class FAssemblerVehiclePrefab : FContentPrefab
 
 	private void Update()
 	{
-		if (!VarG.modePause && !RAZ.restarting && GameScene.initEnd && ActionsF.virtualBuilder.IsOpen(single: false))
+		if (!VarG.modePause && !RAZ.restarting && GameScene.initEnd && ActionsF.virtualBuilder.IsOpen(completely: false))
 		{
 			// The finish animation follows the final-confirm flag every frame while the builder is
 			// open.
@@ -60,7 +60,7 @@ public class FAssemblerVehiclePrefab : FContentPrefab
 
 	public void CallFinishClose()
 	{
-		ActionsF.assemblerVehicle.Fermer(single: false);
+		ActionsF.assemblerVehicle.Fermer(fromReboot: false);
 	}
 
 	private void Awake()

@@ -249,4 +249,8 @@ public class FCarteVillePrefab : FContentPrefab
     public RawImage rawCityMap;
     public RawImage rawCityMapFree;
     public RawImage rawGyroMap;
+
+	// Other names its callers use for the members above.
+	public OverCheck __BB_OBFUSCATOR_30() { return GetContentOverCheck(); }
+	public OverCheck __BB_OBFUSCATOR_39() { return GetContentOverCheck(); }
 }

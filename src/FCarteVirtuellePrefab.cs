@@ -55,4 +55,8 @@ public class FCarteVirtuellePrefab : FContentPrefab
 			audioSource_DestructionLoop.Stop();
 		}
 	}
+
+	// Other names its callers use for the members above.
+	public OverCheck __BB_OBFUSCATOR_3() { return GetContentOverCheck(); }
+	public OverCheck __BB_OBFUSCATOR_39() { return GetContentOverCheck(); }
 }

@@ -72,4 +72,22 @@
             }
             typingCoroutine = StartCoroutine(TypeText());
         }
+
+	// Other names its callers use for the members above.
+	public void __BB_OBFUSCATOR_10() { StartCR(); }
+	public void __BB_OBFUSCATOR_11() { StartCR(); }
+	public void __BB_OBFUSCATOR_13() { StartCR(); }
+	public void __BB_OBFUSCATOR_17() { StartCR(); }
+	public void __BB_OBFUSCATOR_21() { StartCR(); }
+	public void __BB_OBFUSCATOR_27() { StartCR(); }
+	public void __BB_OBFUSCATOR_29() { StartCR(); }
+	public void __BB_OBFUSCATOR_3() { StartCR(); }
+	public void __BB_OBFUSCATOR_30() { StartCR(); }
+	public void __BB_OBFUSCATOR_33() { StartCR(); }
+	public void __BB_OBFUSCATOR_35() { StartCR(); }
+	public void __BB_OBFUSCATOR_38() { StartCR(); }
+	public void __BB_OBFUSCATOR_4() { StartCR(); }
+	public void __BB_OBFUSCATOR_40() { StartCR(); }
+	public void __BB_OBFUSCATOR_6() { StartCR(); }
+	public void __BB_OBFUSCATOR_8() { StartCR(); }
     }

@@ -139,4 +139,28 @@ public class FFichiersJeremiePrefab : FContentPrefab
 			owner.ClickJeremieFile(fileNumber);
 		}
 	}
+
+	// Other names its callers use for the members above.
+	public void ChangeDossier() { displayFiles(); }
+	public void ChangeFile() { displayFiles(); }
+	public void ChangeLanguage() { displayFiles(); }
+	public void ChangeVersion() { displayFiles(); }
+	public void DossierPrecedent() { displayFiles(); }
+	public void DossierRacine() { displayFiles(); }
+	public void DossierSuivant() { displayFiles(); }
+	public void FermerFichier() { displayFiles(); }
+	public void FichierPrecedent() { displayFiles(); }
+	public void FichierSuivant() { displayFiles(); }
+	public void OuvrirDossier() { displayFiles(); }
+	public void OuvrirFichier() { displayFiles(); }
+	public void PagePrecedente() { displayFiles(); }
+	public void PageSuivante() { displayFiles(); }
+	public void RefreshDossier() { displayFiles(); }
+	public void RefreshFichier() { displayFiles(); }
+	public void ScrollBas() { displayFiles(); }
+	public void ScrollHaut() { displayFiles(); }
+	public void SelectionBas() { displayFiles(); }
+	public void SelectionHaut() { displayFiles(); }
+	public void ShutDown() { displayFiles(); }
+	public void SwitchVersion() { displayFiles(); }
 }

@@ -76,4 +76,19 @@ public class FFranzEncryptPrefab : FContentPrefab
         // language costs no rebuild. Outside play mode no rebuild is queued.
         if (modified && Application.isPlaying) needsGraphRebuild = true;
     }
+
+	// Other names its callers use for the members above.
+	public void __BB_OBFUSCATOR_15() { UpdateTrackMuting(); }
+	public void __BB_OBFUSCATOR_18() { UpdateTrackMuting(); }
+	public void __BB_OBFUSCATOR_22() { UpdateTrackMuting(); }
+	public void __BB_OBFUSCATOR_23() { UpdateTrackMuting(); }
+	public void __BB_OBFUSCATOR_26() { UpdateTrackMuting(); }
+	public void __BB_OBFUSCATOR_29() { UpdateTrackMuting(); }
+	public void __BB_OBFUSCATOR_31() { UpdateTrackMuting(); }
+	public void __BB_OBFUSCATOR_32() { UpdateTrackMuting(); }
+	public void __BB_OBFUSCATOR_33() { UpdateTrackMuting(); }
+	public void __BB_OBFUSCATOR_43() { UpdateTrackMuting(); }
+	public void __BB_OBFUSCATOR_46() { UpdateTrackMuting(); }
+	public void __BB_OBFUSCATOR_47() { UpdateTrackMuting(); }
+	public void __BB_OBFUSCATOR_7() { UpdateTrackMuting(); }
 }

@@ -289,4 +289,20 @@ public class FHyperscanPrefab : FContentPrefab
         extraClampDown.SetActive(onOff);
     }
     #endregion extra clamp
+
+	// Other names its callers use for the members above.
+	public void __BB_OBFUSCATOR_1() { GaugeReset(); }
+	public void __BB_OBFUSCATOR_11(Continent _continent) { SetContinent(_continent); }
+	public void __BB_OBFUSCATOR_12(bool onOff = false) { SetExtraClamp(onOff); }
+	public void __BB_OBFUSCATOR_13(Continent _continent) { SetContinent(_continent); }
+	public void __BB_OBFUSCATOR_18() { GaugeReset(); }
+	public void __BB_OBFUSCATOR_19() { GaugeReset(); }
+	public void __BB_OBFUSCATOR_21() { GaugeReset(); }
+	public void __BB_OBFUSCATOR_25() { GaugeReset(); }
+	public void __BB_OBFUSCATOR_3() { GaugeReset(); }
+	public void __BB_OBFUSCATOR_32() { GaugeReset(); }
+	public void __BB_OBFUSCATOR_33() { GaugeReset(); }
+	public void __BB_OBFUSCATOR_45(Continent _continent) { SetContinent(_continent); }
+	public void __BB_OBFUSCATOR_49(float value) { GaugeUpdate(value); }
+	public void __BB_OBFUSCATOR_52() { GaugeReset(); }
 }

@@ -93,4 +93,27 @@ public class FInhibiteursPrefab : FContentPrefab
             ActionsF.inhibiteurs.unlockEnd();
         }
     }
+
+	// Other names its callers use for the members above.
+	public void __BB_OBFUSCATOR_108(string a, bool last = false) { start(a, last); }
+	public void __BB_OBFUSCATOR_124(string a, bool SETalreadyUnlocked = false) { start(a, SETalreadyUnlocked); }
+	public void __BB_OBFUSCATOR_125(string a, bool last = false) { start(a, last); }
+	public void __BB_OBFUSCATOR_129(string a, bool last = false) { start(a, last); }
+	public void __BB_OBFUSCATOR_138(string a, bool SETalreadyUnlocked = false) { start(a, SETalreadyUnlocked); }
+	public void __BB_OBFUSCATOR_23(string a, bool last = false) { start(a, last); }
+	public void __BB_OBFUSCATOR_31(string a, bool SETalreadyUnlocked = false) { start(a, SETalreadyUnlocked); }
+	public void __BB_OBFUSCATOR_41(string a, bool last = false) { start(a, last); }
+	public void __BB_OBFUSCATOR_45(string a, bool last = false) { start(a, last); }
+	public void __BB_OBFUSCATOR_5(string a, bool last = false) { start(a, last); }
+	public void __BB_OBFUSCATOR_50(string a, bool last = false) { start(a, last); }
+	public void __BB_OBFUSCATOR_60(string a, bool last = false) { start(a, last); }
+	public void __BB_OBFUSCATOR_64(string a, bool last = false) { start(a, last); }
+	public void __BB_OBFUSCATOR_66(string a, bool last = false) { start(a, last); }
+	public void __BB_OBFUSCATOR_8(string a, bool last = false) { start(a, last); }
+	public void __BB_OBFUSCATOR_81(string a, bool SETalreadyUnlocked = false) { start(a, SETalreadyUnlocked); }
+	public void __BB_OBFUSCATOR_86(string a, bool last = false) { start(a, last); }
+	public void __BB_OBFUSCATOR_88(string a, bool last = false) { start(a, last); }
+	public void __BB_OBFUSCATOR_90(string a, bool last = false) { start(a, last); }
+	public void callLinkStep() { callNextLink(); }
+	public void callObjStep() { callNextObj(); }
 }

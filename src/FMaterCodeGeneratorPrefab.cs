@@ -22,4 +22,18 @@ public class FMaterCodeGeneratorPrefab : FContentPrefab
             t.text = alphabet[Random.Range(0, alphabet.Length)];
         }
     }
+
+	// Other names its callers use for the members above.
+	public void ApplyRate(float value) { UpdateValues(value); }
+	public void DisplayRate(float value) { UpdateValues(value); }
+	public void DrawRate(float value) { UpdateValues(value); }
+	public void PrintRate(float value) { UpdateValues(value); }
+	public void PushRate(float value) { UpdateValues(value); }
+	public void RefreshRate(float value) { UpdateValues(value); }
+	public void RenderRate(float value) { UpdateValues(value); }
+	public void SetProgress(float value) { UpdateValues(value); }
+	public void SetRate(float value) { UpdateValues(value); }
+	public void ShowProgress(float value) { UpdateValues(value); }
+	public void ShowRate(float value) { UpdateValues(value); }
+	public void WriteRate(float value) { UpdateValues(value); }
 }

@@ -66,7 +66,7 @@ public class FReplikaMapPrefab : FContentPrefab
         {
             if (sc.discovered)
             {
-                if (sc.GetStatus() == Status.DESTROYED)
+                if (sc.GetStatus() == VirtualBuildStatus.notCreated)
                 {
                     destroyedReplikasList_TXT.text += sc.GetTranslatedContinent().ToUpper() + " - " + sc.codename.ToUpper() + "\n";
                 }
@@ -149,4 +149,26 @@ public class FReplikaMapPrefab : FContentPrefab
     {
         ReplikaMap3D.Instance.OnMiniatureExit(displaysHubsInfo);
     }
+
+	// Other names its callers use for the members above.
+	public void __BB_OBFUSCATOR_1() { DisplayHubsInfos(); }
+	public void __BB_OBFUSCATOR_105(bool direct) { HideClamps(direct); }
+	public void __BB_OBFUSCATOR_11() { DisplayHubsInfos(); }
+	public void __BB_OBFUSCATOR_113(bool direct) { HideClamps(direct); }
+	public void __BB_OBFUSCATOR_115() { DisplayHubsInfos(); }
+	public void __BB_OBFUSCATOR_120(bool direct) { HideClamps(direct); }
+	public void __BB_OBFUSCATOR_125() { DisplayHubsInfos(); }
+	public void __BB_OBFUSCATOR_127() { DisplayHubsInfos(); }
+	public void __BB_OBFUSCATOR_14(bool direct) { HideClamps(direct); }
+	public void __BB_OBFUSCATOR_141() { DisplayClamps(); }
+	public void __BB_OBFUSCATOR_34() { DisplayHubsInfos(); }
+	public void __BB_OBFUSCATOR_39() { DisplayHubsInfos(); }
+	public void __BB_OBFUSCATOR_48(bool direct) { HideClamps(direct); }
+	public void __BB_OBFUSCATOR_55() { DisplayHubsInfos(); }
+	public void __BB_OBFUSCATOR_58() { DisplayHubsInfos(); }
+	public void __BB_OBFUSCATOR_60(bool direct) { HideClamps(direct); }
+	public void __BB_OBFUSCATOR_64() { DisplayHubsInfos(); }
+	public void __BB_OBFUSCATOR_9() { DisplayHubsInfos(); }
+	public void __BB_OBFUSCATOR_90() { DisplayClamps(); }
+	public void __BB_OBFUSCATOR_91(bool direct) { HideClamps(direct); }
 }

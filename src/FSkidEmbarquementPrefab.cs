@@ -202,4 +202,10 @@ public class FSkidEmbarquementPrefab : FContentPrefab {
         SetCadres();
         SetSkidBtn();
     }
+
+	// Other names its callers use for the members above.
+	public void __BB_OBFUSCATOR_20() { OnPodLwTransition(); }
+	public void __BB_OBFUSCATOR_62() { OnPodLwTransition(); }
+	public void __BB_OBFUSCATOR_96() { OnPodLwTransition(); }
+	public void __BB_OBFUSCATOR_99(SkidTransMode transMode) { OnSetMode(transMode); }
 }

@@ -92,4 +92,8 @@ public class FTelephonePrefab : FContentPrefab {
     {
         ActionsF.telephone.Telephone_boutonNum(numero, false);
     }
+
+	// Other names its callers use for the members above.
+	public void __BB_OBFUSCATOR_11() { Update_QuickPhoneBtns(); }
+	public void __BB_OBFUSCATOR_45() { Update_QuickPhoneBtns(); }
 }

@@ -72,4 +72,8 @@ public class FVirtualBuilderPrefab : FContentPrefab
 	{
 		readyTxt.text = MSG.GetWord("ready");
 	}
+
+	// Other names its callers use for the members above.
+	public void __BB_OBFUSCATOR_53(string a) { AddLine(a); }
+	public void __BB_OBFUSCATOR_81(string a) { AddLine(a); }
 }

@@ -81,4 +81,7 @@ public class FenetreFocusManager
     {
         return currentKeyboardFocus;
     }
+
+	// Other names its callers use for the members above.
+	public static ActionsF GetLast() { return GetCurrent(); }
 }
