@@ -567,4 +567,8 @@ public class ActionsAssemblerStructure : ActionsF
 	}
 
     #endregion
+
+	// Other names its callers use for the members above.
+	public void ChangerCouleurEtatEtCommentaires() { ReCallClose(); }
+	public void ReCall() { ReCallClose(); }
 }

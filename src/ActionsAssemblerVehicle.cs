@@ -223,4 +223,9 @@ public class ActionsAssemblerVehicle : ActionsF
 		Fermer (true);
 	}
     #endregion
+
+	// Other names its callers use for the members above.
+	public void ChangerCouleurEtatEtCommentaires() { ReCallClose(); }
+	public void ReCall() { ReCallClose(); }
+	public void ReCallAction() { ReCallClose(); }
 }

@@ -457,4 +457,7 @@ public class ActionsCarteScann : ActionsF
 	public void PlacerSousFenetre(int a) { SetSiblingTo(a); }
 	public void ReduireTaille(bool manual = true) { reduireTaille(manual); }
 	public void bbd_carteClique() { UnhideComplete(); }
+
+	// Other names its callers use for the members above.
+	public void bbd_putLink(int a) { SetSiblingTo(a); }
 }

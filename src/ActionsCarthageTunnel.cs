@@ -316,4 +316,7 @@ public class ActionsCarthageTunnel : ActionsF
 	public void TunnelEventH() { OnCloseAnimFinished(); }
 	public void TunnelEventI() { OnCloseAnimFinished(); }
 	public void TunnelEventJ() { OnCloseAnimFinished(); }
+
+	// Other names its callers use for the members above.
+	public void SetActif(bool actif) { OpenAllTunneOnDestruction(); }
 }

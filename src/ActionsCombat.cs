@@ -930,13 +930,13 @@ public class ActionsCombat : ActionsF
 		// lists (JeremieGuides_rajout and XanaGuides_rajout).
 		List<LyokoGuide> list = new List<LyokoGuide>();
 		foreach (BattleGuide bat in graph.combatScene.AllBattleGuides){
-			if(bat.doExists() && bat.lgType == LGList.Lyokoguerrier) list.Add(bat.linkedGuide);
+			if(bat.doExists() && bat.lgType == LgTypes.LyokoGuerrier) list.Add(bat.linkedGuide);
 		}
 		foreach (LyokoGuide bat2 in graph.combatScene.JeremieGuides_rajout){
-			if(bat2.lgType == LGList.Lyokoguerrier) list.Add(bat2);
+			if(bat2.lgType == LgTypes.LyokoGuerrier) list.Add(bat2);
 		}
 		foreach (LyokoGuide bat2 in graph.combatScene.XanaGuides_rajout){
-			if(bat2.lgType == LGList.Lyokoguerrier) list.Add(bat2);
+			if(bat2.lgType == LgTypes.LyokoGuerrier) list.Add(bat2);
 		}
 		// A com card opens only for a warrior that is not under Xana control and has none yet.
 		foreach (LyokoGuide lg in list){
@@ -1262,13 +1262,13 @@ public class ActionsCombat : ActionsF
 		
 		List<LyokoGuide> list = new List<LyokoGuide>();
 		foreach (BattleGuide bat in graph.combatScene.AllBattleGuides){
-			if(bat.__BB_OBFUSCATOR_92() && bat.lgType == LGList.Lyokoguerrier) list.Add(bat.linkedGuide);
+			if(bat.__BB_OBFUSCATOR_92() && bat.lgType == LgTypes.LyokoGuerrier) list.Add(bat.linkedGuide);
 		}
 		foreach (LyokoGuide bat2 in graph.combatScene.JeremieGuides_rajout){
-			if(bat2.lgType == LGList.Lyokoguerrier) list.Add(bat2);
+			if(bat2.lgType == LgTypes.LyokoGuerrier) list.Add(bat2);
 		}
 		foreach (LyokoGuide bat2 in graph.combatScene.XanaGuides_rajout){
-			if(bat2.lgType == LGList.Lyokoguerrier) list.Add(bat2);
+			if(bat2.lgType == LgTypes.LyokoGuerrier) list.Add(bat2);
 		}
 		foreach (LyokoGuide lg in list){
 			if(!LyokoGuerrier.__BB_OBFUSCATOR_39(lg.nom).controleXana && !lg.HasComCard()) ActionsComCarte.OpenFor(lg.nom, true);
@@ -1286,13 +1286,13 @@ public class ActionsCombat : ActionsF
 		
 		List<LyokoGuide> list = new List<LyokoGuide>();
 		foreach (BattleGuide bat in graph.combatScene.AllBattleGuides){
-			if(bat.doExists() && bat.lgType == LGList.Lyokoguerrier) list.Add(bat.linkedGuide);
+			if(bat.doExists() && bat.lgType == LgTypes.LyokoGuerrier) list.Add(bat.linkedGuide);
 		}
 		foreach (LyokoGuide bat2 in graph.combatScene.JeremieGuides_rajout){
-			if(bat2.lgType == LGList.Lyokoguerrier) list.Add(bat2);
+			if(bat2.lgType == LgTypes.LyokoGuerrier) list.Add(bat2);
 		}
 		foreach (LyokoGuide bat2 in graph.combatScene.XanaGuides_rajout){
-			if(bat2.lgType == LGList.Lyokoguerrier) list.Add(bat2);
+			if(bat2.lgType == LgTypes.LyokoGuerrier) list.Add(bat2);
 		}
 		foreach (LyokoGuide lg in list){
 			if(!LyokoGuerrier.GetByName(lg.nom).controleXana && !lg.HasComCard()) ActionsComCarte.OpenFor(lg.nom, false);
@@ -1310,13 +1310,13 @@ public class ActionsCombat : ActionsF
 		
 		List<LyokoGuide> list = new List<LyokoGuide>();
 		foreach (BattleGuide bat in graph.combatScene.AllBattleGuides){
-			if(bat.doExists() && bat.lgType == LGList.Lyokoguerrier) list.Add(bat.linkedGuide);
+			if(bat.doExists() && bat.lgType == LgTypes.LyokoGuerrier) list.Add(bat.linkedGuide);
 		}
 		foreach (LyokoGuide bat2 in graph.combatScene.JeremieGuides_rajout){
-			if(bat2.lgType == LGList.Lyokoguerrier) list.Add(bat2);
+			if(bat2.lgType == LgTypes.LyokoGuerrier) list.Add(bat2);
 		}
 		foreach (LyokoGuide bat2 in graph.combatScene.XanaGuides_rajout){
-			if(bat2.lgType == LGList.Lyokoguerrier) list.Add(bat2);
+			if(bat2.lgType == LgTypes.LyokoGuerrier) list.Add(bat2);
 		}
 		foreach (LyokoGuide lg in list){
 			if(!LyokoGuerrier.GetByName(lg.nom).controleXana && !lg.HasComCard()) ActionsComCarte.OpenFor(lg.nom, false);
@@ -1334,13 +1334,13 @@ public class ActionsCombat : ActionsF
 		
 		List<LyokoGuide> list = new List<LyokoGuide>();
 		foreach (BattleGuide bat in graph.combatScene.AllBattleGuides){
-			if(bat.__BB_OBFUSCATOR_92() && bat.lgType == LGList.Lyokoguerrier) list.Add(bat.linkedGuide);
+			if(bat.__BB_OBFUSCATOR_92() && bat.lgType == LgTypes.LyokoGuerrier) list.Add(bat.linkedGuide);
 		}
 		foreach (LyokoGuide bat2 in graph.combatScene.JeremieGuides_rajout){
-			if(bat2.lgType == LGList.Lyokoguerrier) list.Add(bat2);
+			if(bat2.lgType == LgTypes.LyokoGuerrier) list.Add(bat2);
 		}
 		foreach (LyokoGuide bat2 in graph.combatScene.XanaGuides_rajout){
-			if(bat2.lgType == LGList.Lyokoguerrier) list.Add(bat2);
+			if(bat2.lgType == LgTypes.LyokoGuerrier) list.Add(bat2);
 		}
 		foreach (LyokoGuide lg in list){
 			if(!LyokoGuerrier.__BB_OBFUSCATOR_39(lg.nom).controleXana && !lg.HasComCard()) ActionsComCarte.OpenFor(lg.nom, true);
@@ -1358,13 +1358,13 @@ public class ActionsCombat : ActionsF
 		
 		List<LyokoGuide> list = new List<LyokoGuide>();
 		foreach (BattleGuide bat in graph.combatScene.AllBattleGuides){
-			if(bat.__BB_OBFUSCATOR_129() && bat.lgType == LGList.Lyokoguerrier) list.Add(bat.linkedGuide);
+			if(bat.__BB_OBFUSCATOR_129() && bat.lgType == LgTypes.LyokoGuerrier) list.Add(bat.linkedGuide);
 		}
 		foreach (LyokoGuide bat2 in graph.combatScene.JeremieGuides_rajout){
-			if(bat2.lgType == LGList.Lyokoguerrier) list.Add(bat2);
+			if(bat2.lgType == LgTypes.LyokoGuerrier) list.Add(bat2);
 		}
 		foreach (LyokoGuide bat2 in graph.combatScene.XanaGuides_rajout){
-			if(bat2.lgType == LGList.Lyokoguerrier) list.Add(bat2);
+			if(bat2.lgType == LgTypes.LyokoGuerrier) list.Add(bat2);
 		}
 		foreach (LyokoGuide lg in list){
 			if(!LyokoGuerrier.GetByName(lg.nom).controleXana && !lg.HasComCard()) ActionsComCarte.OpenFor(lg.nom, true);
@@ -1382,13 +1382,13 @@ public class ActionsCombat : ActionsF
 		
 		List<LyokoGuide> list = new List<LyokoGuide>();
 		foreach (BattleGuide bat in graph.combatScene.AllBattleGuides){
-			if(bat.__BB_OBFUSCATOR_92() && bat.lgType == LGList.Lyokoguerrier) list.Add(bat.linkedGuide);
+			if(bat.__BB_OBFUSCATOR_92() && bat.lgType == LgTypes.LyokoGuerrier) list.Add(bat.linkedGuide);
 		}
 		foreach (LyokoGuide bat2 in graph.combatScene.JeremieGuides_rajout){
-			if(bat2.lgType == LGList.Lyokoguerrier) list.Add(bat2);
+			if(bat2.lgType == LgTypes.LyokoGuerrier) list.Add(bat2);
 		}
 		foreach (LyokoGuide bat2 in graph.combatScene.XanaGuides_rajout){
-			if(bat2.lgType == LGList.Lyokoguerrier) list.Add(bat2);
+			if(bat2.lgType == LgTypes.LyokoGuerrier) list.Add(bat2);
 		}
 		foreach (LyokoGuide lg in list){
 			if(!LyokoGuerrier.__BB_OBFUSCATOR_39(lg.nom).controleXana && !lg.HasComCard()) ActionsComCarte.OpenFor(lg.nom, true);
@@ -1406,13 +1406,13 @@ public class ActionsCombat : ActionsF
 		
 		List<LyokoGuide> list = new List<LyokoGuide>();
 		foreach (BattleGuide bat in graph.combatScene.AllBattleGuides){
-			if(bat.doExists () && bat.lgType == LGList.Lyokoguerrier) list.Add(bat.linkedGuide);
+			if(bat.doExists () && bat.lgType == LgTypes.LyokoGuerrier) list.Add(bat.linkedGuide);
 		}
 		foreach (LyokoGuide bat2 in graph.combatScene.JeremieGuides_rajout){
-			if(bat2.lgType == LGList.Lyokoguerrier) list.Add(bat2);
+			if(bat2.lgType == LgTypes.LyokoGuerrier) list.Add(bat2);
 		}
 		foreach (LyokoGuide bat2 in graph.combatScene.XanaGuides_rajout){
-			if(bat2.lgType == LGList.Lyokoguerrier) list.Add(bat2);
+			if(bat2.lgType == LgTypes.LyokoGuerrier) list.Add(bat2);
 		}
 		foreach (LyokoGuide lg in list){
 			if(!LyokoGuerrier.GetByName(lg.nom).controleXana && !lg.HasComCard()) ActionsComCarte.OpenFor(lg.nom, false);
@@ -1433,13 +1433,13 @@ public class ActionsCombat : ActionsF
 		
 		List<LyokoGuide> list = new List<LyokoGuide>();
 		foreach (BattleGuide bat in graph.combatScene.AllBattleGuides){
-			if(bat.__BB_OBFUSCATOR_129() && bat.lgType == LGList.Lyokoguerrier) list.Add(bat.linkedGuide);
+			if(bat.__BB_OBFUSCATOR_129() && bat.lgType == LgTypes.LyokoGuerrier) list.Add(bat.linkedGuide);
 		}
 		foreach (LyokoGuide bat2 in graph.combatScene.JeremieGuides_rajout){
-			if(bat2.lgType == LGList.Lyokoguerrier) list.Add(bat2);
+			if(bat2.lgType == LgTypes.LyokoGuerrier) list.Add(bat2);
 		}
 		foreach (LyokoGuide bat2 in graph.combatScene.XanaGuides_rajout){
-			if(bat2.lgType == LGList.Lyokoguerrier) list.Add(bat2);
+			if(bat2.lgType == LgTypes.LyokoGuerrier) list.Add(bat2);
 		}
 		foreach (LyokoGuide lg in list){
 			if(!LyokoGuerrier.GetByName(lg.nom).controleXana && !lg.HasComCard()) ActionsComCarte.OpenFor(lg.nom, false);
@@ -1457,13 +1457,13 @@ public class ActionsCombat : ActionsF
 		
 		List<LyokoGuide> list = new List<LyokoGuide>();
 		foreach (BattleGuide bat in graph.combatScene.AllBattleGuides){
-			if(bat.__BB_OBFUSCATOR_47() && bat.lgType == LGList.Lyokoguerrier) list.Add(bat.linkedGuide);
+			if(bat.__BB_OBFUSCATOR_47() && bat.lgType == LgTypes.LyokoGuerrier) list.Add(bat.linkedGuide);
 		}
 		foreach (LyokoGuide bat2 in graph.combatScene.JeremieGuides_rajout){
-			if(bat2.lgType == LGList.Lyokoguerrier) list.Add(bat2);
+			if(bat2.lgType == LgTypes.LyokoGuerrier) list.Add(bat2);
 		}
 		foreach (LyokoGuide bat2 in graph.combatScene.XanaGuides_rajout){
-			if(bat2.lgType == LGList.Lyokoguerrier) list.Add(bat2);
+			if(bat2.lgType == LgTypes.LyokoGuerrier) list.Add(bat2);
 		}
 		foreach (LyokoGuide lg in list){
 			if(!LyokoGuerrier.__BB_OBFUSCATOR_39(lg.nom).controleXana && !lg.HasComCard()) ActionsComCarte.OpenFor(lg.nom, false);

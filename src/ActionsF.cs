@@ -535,7 +535,7 @@ public class ActionsF
 
 	public void bhd_btn02()
 	{
-		fenetre.bhd_btn02();
+		fenetre.bbd_btn02();
 	}
 
 	/// <summary>

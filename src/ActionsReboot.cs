@@ -240,4 +240,7 @@ public class ActionsReboot : ActionsF
 
 	// Other names its callers use for the members above.
 	public bool IsRestauring() { return IsRunning(); }
+
+	// Other names its callers use for the members above.
+	public bool IsStopped() { return IsRunning(); }
 }

@@ -838,4 +838,7 @@ public class ActionsReplikaMap : ActionsF
 	public void OnRouteUnZoomCompleted() { OnRouteDismissed(); }
 	public void OnRouteZoomCompleted() { OnRouteDismissed(); }
 	public void OnZoomOutCompleted() { OnRouteDismissed(); }
+
+	// Other names its callers use for the members above.
+	public void OnRouteCalculated() { OnRouteCalculationSucceded(); }
 }

@@ -153,4 +153,7 @@ public class ActionsSkidControl : ActionsF
 	// Other names its callers use for the members above.
 	public void OnDriverControl() { OnDriversUpdate(); }
 	public void OnQuit() { OnDockingStatusChange(); }
+
+	// Other names its callers use for the members above.
+	public void __BB_OBFUSCATOR_98() { OnDamageReceived(); }
 }

@@ -2006,4 +2006,7 @@ public class ActionsTransition : ActionsF
 
 	// Other names its callers use for the members above.
 	public void __BB_OBFUSCATOR_86() { MajCam(); }
+
+	// Other names its callers use for the members above.
+	public bool IsDnaDisplayed() { return IsDnaCurrentlyDisplayed; }
 }

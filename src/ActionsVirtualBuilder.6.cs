@@ -612,4 +612,7 @@ public partial class ActionsVirtualBuilder : ActionsF
     {
         LoadSavedSubmits();
     }
+
+	// Other names its callers use for the members above.
+	public void ChangerCouleurEtatEtCommentaires() { ReCallClose(); }
 }

@@ -589,4 +589,7 @@ public class ActionsVisuelUHD : ActionsF
             graph.camControl.enabled = !a;
         }
     }
+
+	// Other names its callers use for the members above.
+	public void CanContinueUpdate(bool fast) { UpdateTimersFast(); }
 }

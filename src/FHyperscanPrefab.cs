@@ -305,4 +305,7 @@ public class FHyperscanPrefab : FContentPrefab
 	public void __BB_OBFUSCATOR_45(Continent _continent) { SetContinent(_continent); }
 	public void __BB_OBFUSCATOR_49(float value) { GaugeUpdate(value); }
 	public void __BB_OBFUSCATOR_52() { GaugeReset(); }
+
+	// Other names its callers use for the members above.
+	public void __BB_OBFUSCATOR_34(float value) { GaugeUpdate(value); }
 }

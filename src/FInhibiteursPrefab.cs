@@ -116,4 +116,9 @@ public class FInhibiteursPrefab : FContentPrefab
 	public void __BB_OBFUSCATOR_90(string a, bool last = false) { start(a, last); }
 	public void callLinkStep() { callNextLink(); }
 	public void callObjStep() { callNextObj(); }
+
+	// Other names its callers use for the members above.
+	public void __BB_OBFUSCATOR_51(string a, bool last = false) { start(a, last); }
+	public void __BB_OBFUSCATOR_93(string a, bool last = false) { start(a, last); }
+	public void __BB_OBFUSCATOR_94(string a, bool last = false) { start(a, last); }
 }

@@ -171,4 +171,11 @@ public class FReplikaMapPrefab : FContentPrefab
 	public void __BB_OBFUSCATOR_9() { DisplayHubsInfos(); }
 	public void __BB_OBFUSCATOR_90() { DisplayClamps(); }
 	public void __BB_OBFUSCATOR_91(bool direct) { HideClamps(direct); }
+
+	// Other names its callers use for the members above.
+	public void __BB_OBFUSCATOR_110() { OnDismissRoute(); }
+	public void __BB_OBFUSCATOR_2(bool direct) { HideClamps(direct); }
+	public OverCheck __BB_OBFUSCATOR_2() { return GetContentOverCheck(); }
+	public void __BB_OBFUSCATOR_22() { DisplayClamps(); }
+	public void __BB_OBFUSCATOR_77(bool minimize) { HideClamps(minimize); }
 }

@@ -82,4 +82,8 @@ public class FScannerIndivPrefab : FContentPrefab
 	public void __BB_OBFUSCATOR_92(bool direct = false) { StartAnim(direct); }
 	public void __BB_OBFUSCATOR_93() { StopAnim(); }
 	public void __BB_OBFUSCATOR_98() { StopAnim(); }
+
+	// Other names its callers use for the members above.
+	public void AssignVirtualBuilder(ActionsF f, bool withColorFx = false) { SetLinkedAction(f, withColorFx); }
+	public void WhoCalledVb(ActionsF f, bool withColorFx = false) { SetLinkedAction(f, withColorFx); }
 }

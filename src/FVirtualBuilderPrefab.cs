@@ -76,4 +76,20 @@ public class FVirtualBuilderPrefab : FContentPrefab
 	// Other names its callers use for the members above.
 	public void __BB_OBFUSCATOR_53(string a) { AddLine(a); }
 	public void __BB_OBFUSCATOR_81(string a) { AddLine(a); }
+
+	// Other names its callers use for the members above.
+	public void __BB_OBFUSCATOR_11(string a) { AddLine(a); }
+	public void __BB_OBFUSCATOR_20(string a) { AddLine(a); }
+	public void __BB_OBFUSCATOR_23(string a) { AddLine(a); }
+	public void __BB_OBFUSCATOR_31(string a) { AddLine(a); }
+	public void __BB_OBFUSCATOR_33(string a) { AddLine(a); }
+	public void __BB_OBFUSCATOR_40(string a) { AddLine(a); }
+	public void __BB_OBFUSCATOR_41(string a) { AddLine(a); }
+	public void __BB_OBFUSCATOR_49(string a) { AddLine(a); }
+	public void __BB_OBFUSCATOR_51(string a) { AddLine(a); }
+	public void __BB_OBFUSCATOR_66(string a) { AddLine(a); }
+	public void __BB_OBFUSCATOR_73(string a) { AddLine(a); }
+	public void __BB_OBFUSCATOR_0() { StopCR(); }
+	public void __BB_OBFUSCATOR_58() { StopCR(); }
+	public void __BB_OBFUSCATOR_35() { StartCR(); }
 }

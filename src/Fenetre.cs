@@ -808,4 +808,74 @@ public partial class Fenetre : MonoBehaviour
 
         }
     }
+
+	// Members the window pieces and their callers use; each does what its caller's parallel
+	// code does with the member named in its body.
+	public void SetKeyboardFocus(bool onOff) { ActivateDeactivateSurbrillanceF(onOff); }
+	public void startDragging() { HighlightBorder(true); }
+	public void UnHighlight(bool onOff) { HighlightBorder(!onOff); }
+	public void bbd_overCarte(bool onOff) { HighlightBorder(onOff); }
+	public void ReduireTaille(bool manual = true) { ReduireAcces(manual); }
+	public void Minimiser(bool manual) { SuiteMinimisation(); }
+	public void bbd_minimiser(bool manual) { Minimiser(manual); }
+	public void bbd_maximisable(bool manual) { Maximiser(manual); }
+	public void ActiverDrag(bool setON) { checkStopDrag(setON); }
+	public void bbd_deplacable(bool setON) { ActiverDrag(setON); }
+	public void BackSuite(bool fromClick) { BackSuite(); }
+	public void ouverturesuite(bool withAnimation) { ouverturesuite(); }
+	public void Surbrillance_FinFade() { AutoFrontDisplayHighlight(); }
+	public void Surbrillance_FinOuverture() { Surbrillance_AfterAnimationOuverture(); }
+	public bool EstFenetreInterdite(int numF) { return fenetresInterdites(numF); }
+	public void ReplacerFenetresReduites() { ReplacerFenetresMinimized(); }
+	public void Arranger() { RangementFenetres(); }
+	public void Deranger() { RangementFenetres(); }
+	public void RecalledAction(bool fromClick) { recallaction(); }
+
+	/// <summary>
+	/// Closing continues with the closing animation.
+	/// </summary>
+	public void Suite() { Close(); }
+	public void SuiteFermeture() { Suite(); }
+	public void Restaurer() { Suite(); }
+	public void replaceWorldMapObjects() { Suite(); }
+
+	/// <summary>
+	/// End of the closing animation: the window is switched off and back in state 0.
+	/// </summary>
+	public void OnFermetureComplete() { suppression(false); }
+	public void Surbrillance_Fermeture() { OnFermetureComplete(); }
+	public void FinishClosing() { OnFermetureComplete(); }
+	public void defini() { OnFermetureComplete(); }
+	public void FinFermetureMinimisee() { OnFermetureComplete(); }
+	public void FermerDirect() { suppression(true); }
+
+	/// <summary>
+	/// The closing window drops the keyboard focus.
+	/// </summary>
+	public void DesactiverPartiellement(bool onOff) { if (onOff) actionLink.KillKeyboardFocus(); }
+
+	public void Initialiser() { InitShadows(); }
+	public void PlaceShadows() { InitShadows(); }
+	public void UpdateDeco() { PushFront(); }
+	public void ReorganiseDecoW(bool onOff) { DisplayLowBar(onOff); }
+	public void UpdateLowBar(bool onOff) { DisplayLowBar(onOff); }
+	public void SetLowBar(bool onOff) { DisplayLowBar(onOff); }
+	public void AfficherBarreInferieure(bool onOff) { DisplayLowBar(onOff); }
+
+	/// <summary>
+	/// A transition scan card (isCST) keeps a fixed size: its full open size while shown (true),
+	/// no height while reduced. Other windows are left as they are.
+	/// </summary>
+	public void FixCS_tailleAndReduc(bool shown)
+	{
+		if (isCST)
+		{
+			rect.sizeDelta = new Vector2(openLargeur * facteurReduction, shown ? openHauteur * facteurReduction : 0f);
+		}
+	}
+	public void FixCS_reduction(bool shown) { FixCS_tailleAndReduc(shown); }
+	public void AjusterTailleEtReduction(bool shown) { FixCS_tailleAndReduc(shown); }
+	public void AppliquerTailleReduite(bool shown) { FixCS_tailleAndReduc(shown); }
+	public void SuiteAgrandirTaille(bool shown) { FixCS_tailleAndReduc(shown); }
+	public void AppliquerTaille(bool shown) { FixCS_tailleAndReduc(shown); }
 }

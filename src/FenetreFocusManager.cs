@@ -84,4 +84,8 @@ public class FenetreFocusManager
 
 	// Other names its callers use for the members above.
 	public static ActionsF GetLast() { return GetCurrent(); }
+
+	// Other names its callers use for the members above.
+	public static void AffichageForFastUpdate() { CheckFocusStatus(); }
+	public static void AffichageForSlowUpdate() { ShortcutsTrigger(); }
 }

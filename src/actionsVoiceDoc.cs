@@ -38,7 +38,7 @@ public class ActionsVoiceDoc : ActionsF
     /// supercomputer OS.
     /// </summary>
     public ActionsVoiceDoc(float crdX = 0, float crdY = 0, string Nfenetre = "unnamed",
-        bool LYOKOCONNECTneed = false, bool _canDoKeyboardFocus = false, ActionsF.OSTarget _osTarget = ActionsF.OSTarget.supercomputer)
+        bool LYOKOCONNECTneed = false, bool _canDoKeyboardFocus = false, OSTarget _osTarget = OSTarget.supercomputer)
         : base(crdX, crdY, Nfenetre, LYOKOCONNECTneed, _canDoKeyboardFocus, _osTarget)
     {
     }
