@@ -3,7 +3,7 @@ using UnityEngine;
 using UnityEngine.Playables;
 
 [Serializable]
-public class VoiceSwitcherBehaviour : PlayableBehaviour {
+public class AudioSwitcherBehaviour : PlayableBehaviour {
     public AudioClip AudioClip;
     public string text;
     public CineEvent cineVoiceEvent;

@@ -805,4 +805,5 @@ public partial class _2dxFX_Smoke : MonoBehaviour
     public void ProcessMaterial() { RefreshMaterial(); }
     public void ResetMaterialState() { RefreshMaterial(); }
     public void UpdateMaterialState() { RefreshMaterial(); }
+    void Update() { RefreshMaterial(); }
 }

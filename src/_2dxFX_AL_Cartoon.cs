@@ -218,4 +218,9 @@ void Start(){
 	}
 	
   }
+
+    // Other names the callers use for the members above (obfuscated or variant names); each hands on to the member doing that work.
+    void __BB_OBFUSCATOR_38() { Update(); }
+    void __BB_OBFUSCATOR_42() { Update(); }
+    void __BB_OBFUSCATOR_53() { Update(); }
 }

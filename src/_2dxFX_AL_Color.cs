@@ -276,4 +276,12 @@ public partial class _2dxFX_AL_Color : MonoBehaviour
 	{
 		ShaderChange = 0;
 	}
+
+    // Other names the callers use for the members above (obfuscated or variant names); each hands on to the member doing that work.
+    void __BB_OBFUSCATOR_19() { UpdateMaterial(); }
+    void __BB_OBFUSCATOR_79() { UpdateMaterial(); }
+    void __BB_OBFUSCATOR_89() { UpdateMaterial(); }
+    void UpdateMaterialState() { UpdateMaterial(); }
+    void RebuildMaterial() { UpdateMaterial(); }
+    void RestoreMaterial() { UpdateMaterial(); }
 }

@@ -751,4 +751,9 @@ public partial class _2dxFX_AL_DesintegrationFX : MonoBehaviour {
     public void RefreshShader() { UpdateMaterial(); }
     public void ResetMaterial() { UpdateMaterial(); }
     public void RestoreMaterial() { UpdateMaterial(); }
+    void __BB_OBFUSCATOR_15() { UpdateMaterial(); }
+    void ApplyShaderReset() { UpdateMaterial(); }
+    void Rebuild() { UpdateMaterial(); }
+    void ResetShadervoid() { UpdateMaterial(); }
+    void Synchronize() { UpdateMaterial(); }
 }

@@ -642,4 +642,10 @@ public partial class _2dxFX_AL_GoldenFX : MonoBehaviour
 	{
 		ShaderChange = 1;
 	}
+
+    // Other names the callers use for the members above (obfuscated or variant names); each hands on to the member doing that work.
+    void __BB_OBFUSCATOR_18() { Update(); }
+    void __BB_OBFUSCATOR_68() { Update(); }
+    void Declare() { Update(); }
+    void Prepare() { Update(); }
 }

@@ -580,4 +580,8 @@ public partial class _2dxFX_AL_GrayScale: MonoBehaviour
     
     // Other names the callers use for the members above (obfuscated or variant names); each hands on to the member doing that work.
     public void Update05() { UpdateEffect(); }
+    void __BB_OBFUSCATOR_31() { UpdateEffect(); }
+    void __BB_OBFUSCATOR_85() { UpdateEffect(); }
+    void DefaultRender() { UpdateEffect(); }
+    void GrayScaleUpdate() { UpdateEffect(); }
 }//_2dxFX_AL_GrayScale

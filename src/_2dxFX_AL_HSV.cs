@@ -357,4 +357,11 @@ public partial class _2dxFX_AL_HSV : MonoBehaviour
             }
         }
     }
+
+    // Other names the callers use for the members above (obfuscated or variant names); each hands on to the member doing that work.
+    void Update() { UpdateShaderVariant(); }
+    void __BB_OBFUSCATOR_41() { Update(); }
+    void __BB_OBFUSCATOR_48() { Update(); }
+    void __BB_OBFUSCATOR_50() { Update(); }
+    void UpdateEffect() { Update(); }
 }

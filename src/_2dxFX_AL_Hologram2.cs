@@ -488,4 +488,13 @@ public partial class _2dxFX_AL_Hologram2 : MonoBehaviour
 			}
 		}
 	}
+
+    // Other names the callers use for the members above (obfuscated or variant names); each hands on to the member doing that work.
+    void __BB_OBFUSCATOR_6() { Update(); }
+    void __BB_OBFUSCATOR_39() { Update(); }
+    void __BB_OBFUSCATOR_61() { Update(); }
+    void __BB_OBFUSCATOR_101() { Update(); }
+    void RefreshMaterialB() { Update(); }
+    void RefreshMaterialD() { Update(); }
+    void RefreshMaterialE() { Update(); }
 }

@@ -133,4 +133,12 @@ public partial class _2dxFX_AL_IcedFX : MonoBehaviour
 	{
 		UpdateMaterial();
 	}
+
+    // Other names the callers use for the members above (obfuscated or variant names); each hands on to the member doing that work.
+    void __BB_OBFUSCATOR_1() { Update(); }
+    void __BB_OBFUSCATOR_97() { Update(); }
+    void ControlShaderType() { Update(); }
+    void RefreshEffectE() { Update(); }
+    void RefreshEffectF() { Update(); }
+    void UpdateEffect() { Update(); }
 }

@@ -310,4 +310,12 @@ public partial class _2dxFX_AL_Jelly : MonoBehaviour
 
     // Other names the callers use for the members above (obfuscated or variant names); each hands on to the member doing that work.
     public void RefreshEffect() { UpdateJellyMaterial(); }
+    void __BB_OBFUSCATOR_11() { UpdateJellyMaterial(); }
+    void __BB_OBFUSCATOR_12() { UpdateJellyMaterial(); }
+    void __BB_OBFUSCATOR_71() { UpdateJellyMaterial(); }
+    void __BB_OBFUSCATOR_99() { UpdateJellyMaterial(); }
+    void __BB_OBFUSCATOR_119() { UpdateJellyMaterial(); }
+    void ApplyExtendedSettings() { UpdateJellyMaterial(); }
+    void ApplyLegacySettings() { UpdateJellyMaterial(); }
+    void RestoreEffect() { UpdateJellyMaterial(); }
 }

@@ -21,6 +21,8 @@ public partial class _2dxFX_AL_Liquify : MonoBehaviour
 	private Material tempMaterial;
 	private Material defaultMaterial;
 	private Image CanvasImage;
+	[HideInInspector]
+	public Texture2D __MainTex2;
 
   public void OnApplicationQuit()
   {

@@ -360,4 +360,9 @@ this.CanvasImage.material.SetFloat(" : ",this.TurnToLiquid);
 
     // Other names the callers use for the members above (obfuscated or variant names); each hands on to the member doing that work.
     public void __BB_OBFUSCATOR_14() { Update(); }
+    void __BB_OBFUSCATOR_0() { Update(); }
+    void __BB_OBFUSCATOR_84() { Update(); }
+    void Process() { Update(); }
+    void RefreshMaterial() { Update(); }
+    void OnApplicationFocus() { OnApplicationPause(); }
 }

@@ -38,6 +38,12 @@ public partial class _2dxFX_AL_WoodFX : MonoBehaviour
     /// runs first.
     /// </summary>
     private Image CanvasImage;
+    string shader = "2DxFX/AL/WoodFX";
+    [HideInInspector] public bool ActiveChange = true;
+    [HideInInspector] public bool AddShadow = true;
+    [Range(0, 1)] [HideInInspector] public float _Alpha = 1f;
+    [HideInInspector] public float IntoWood;
+    [HideInInspector] public float Deep;
 
     void CleanupEditorMaterial()
     {
@@ -635,7 +641,13 @@ public partial class _2dxFX_AL_WoodFX : MonoBehaviour
     }
 
     // Other names the callers use for the members above (obfuscated or variant names); each hands on to the member doing that work.
-    public UnityEngine.Material _Alpha { get { return defaultMaterial; } set { defaultMaterial = value; } }
+    void __BB_OBFUSCATOR_75() { Update(); }
+    void __BB_OBFUSCATOR_89() { Update(); }
+    void __BB_OBFUSCATOR_109() { Update(); }
+    void ApplyMaterialSettings() { Update(); }
+    void ApplyMaterialSettingsAlt() { Update(); }
+    void RefreshEffect() { Update(); }
+    void OnWillRenderObject() { Update(); }
     public void __BB_OBFUSCATOR_21() { Update(); }
     public void __BB_OBFUSCATOR_24() { Update(); }
 }

@@ -1067,4 +1067,10 @@ void RestoreDefaultMaterialForImage(){
 	
     // Other names the callers use for the members above (obfuscated or variant names); each hands on to the member doing that work.
     public void __BB_OBFUSCATOR_103() { RefreshEffect(); }
+    void __BB_OBFUSCATOR_10() { RefreshEffect(); }
+    void __BB_OBFUSCATOR_18() { RefreshEffect(); }
+    void __BB_OBFUSCATOR_33() { RefreshEffect(); }
+    void __BB_OBFUSCATOR_94() { RefreshEffect(); }
+    void __BB_OBFUSCATOR_133() { RefreshEffect(); }
+    void RestoreMaterial() { RefreshEffect(); }
 } // _2dxFX_Mystic_Distortion

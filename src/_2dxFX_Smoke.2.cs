@@ -33,6 +33,14 @@ public partial class _2dxFX_Smoke : MonoBehaviour
 	[HideInInspector()]
 	public bool ActiveChange = true;
 
+	[HideInInspector()] public float _Value4;
+	[HideInInspector()] public Material ForceMaterial;
+	[HideInInspector()] public int ShaderChange = 0;
+	[HideInInspector()] public Texture2D __MainTex2;
+	Material tempMaterial;
+	Material defaultMaterial;
+	UnityEngine.UI.Image CanvasImage;
+
     void OnEnable()
 	{
 		if (GetComponent<UnityEngine.UI.Image>() != null && CanvasImage == null) CanvasImage = GetComponent<UnityEngine.UI.Image>();
