@@ -42,7 +42,7 @@ public class ActionsAnomalie : ActionsF
 	/// Opens the first closed card with texte shown as it is. For AnomalieInfo.TimeLeft the time
 	/// left is added after the text. withMsg also writes the text in the terminal.
 	/// </summary>
-	public static void ExecutionMultiple(string texte, AnomalieInfo info, TimeSpan timeToOverheat, bool withMsg = false)
+	public static void ExecutionMultiple(string texte, AnomalieInfo info, TimeSpan timeToOverheat = default(TimeSpan), bool withMsg = false)
 	{
 		if (!activation)
 		{
@@ -97,6 +97,7 @@ public class ActionsAnomalie : ActionsF
 	public static void __BB_OBFUSCATOR_32(string texte, AnomalieInfo info, TimeSpan timeToOverheat, bool withMsg = false) { ExecutionMultiple(texte, info, timeToOverheat, withMsg); }
 	public static void __BB_OBFUSCATOR_66(string texte, AnomalieInfo info, TimeSpan timeToOverheat, bool withMsg = false) { ExecutionMultiple(texte, info, timeToOverheat, withMsg); }
 	public static void __BB_OBFUSCATOR_68(string texte, AnomalieInfo info, TimeSpan timeToOverheat, bool withMsg = false) { ExecutionMultiple(texte, info, timeToOverheat, withMsg); }
+	public static void Execution(string texte, AnomalieInfo info, TimeSpan timeToOverheat, bool withMsg) { ExecutionMultiple(texte, info, timeToOverheat, withMsg); }
 	public static void ShowWarning(string nom) { ExecutionMultiple(nom); }
 	public static void writeOnSkidbladnir(string nom) { ExecutionMultiple(nom); }
 	public static void __BB_OBFUSCATOR_28(string texte2) { ExecutionMultiple(texte2); }

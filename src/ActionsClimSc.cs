@@ -388,6 +388,9 @@ public class ActionsClimSc : ActionsF
 	public void SetOn(bool on_value = true) { Activer(on_value); }
 	public void __BB_OBFUSCATOR_120(bool withMessage = true) { Activer(withMessage); }
 	public void useSectorWithCache(bool withMessage = true) { Activer(withMessage); }
+
+	// Other names its callers use for the members above.
+	public new bool __BB_OBFUSCATOR_59() { return AskForEnergy(); }
 }
 
 #endregion

@@ -991,4 +991,7 @@ public class ActionsHyperscan : ActionsF
     public override void __BB_OBFUSCATOR_7()
     {
     }
+
+	// Other names its callers use for the members above.
+	public new bool __BB_OBFUSCATOR_59() { return AskForEnergy(); }
 }

@@ -230,4 +230,7 @@ public class ActionsJournalDecrypt : ActionsF
 	public void NewFileStart() { CompleteDirectly(); }
 	public void ResetDecryptage() { CompleteDirectly(); }
 	public void ResetProgress() { CompleteDirectly(); }
+
+	// Other names its callers use for the members above.
+	public void Initialisation() { CompleteDirectly(); }
 }

@@ -98,4 +98,7 @@ public class ActionsJournalFranz : ActionsF
 	public void Decrypter() { Debloquer(); }
 	public void Lock() { Debloquer(); }
 	public void SetDecrypted() { Debloquer(); }
+
+	// Other names its callers use for the members above.
+	public void Initialisation() { Debloquer(); }
 }

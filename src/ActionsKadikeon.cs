@@ -357,4 +357,20 @@ public class ActionsKadikeon : ActionsF {
 		 base.__BB_OBFUSCATOR_0(fenetreGameObject);
 		 graph = fenetreGameObject.GetComponent<FKadikeonPrefab>();
 	}
+
+	// Other names its callers use for the members above.
+	public void __BB_OBFUSCATOR_3(uint num) { BTN(num); }
+	public void __BB_OBFUSCATOR_4(uint num) { BTN(num); }
+	public void __BB_OBFUSCATOR_10(uint num) { BTN(num); }
+	public void __BB_OBFUSCATOR_12(uint num) { BTN(num); }
+	public void __BB_OBFUSCATOR_14(uint num) { BTN(num); }
+	public void __BB_OBFUSCATOR_19(uint num) { BTN(num); }
+	public void __BB_OBFUSCATOR_21(uint num) { BTN(num); }
+	public void __BB_OBFUSCATOR_24(uint num) { BTN(num); }
+	public void __BB_OBFUSCATOR_28(uint num) { BTN(num); }
+	public void __BB_OBFUSCATOR_43(uint num) { BTN(num); }
+	public void __BB_OBFUSCATOR_52(uint num) { BTN(num); }
+	public void __BB_OBFUSCATOR_55(uint num) { BTN(num); }
+	public void __BB_OBFUSCATOR_57(uint num) { BTN(num); }
+	public void __BB_OBFUSCATOR_67(uint num) { BTN(num); }
 }

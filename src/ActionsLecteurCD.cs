@@ -184,4 +184,12 @@ public class ActionsLecteurCD : ActionsF
 	public void SwitchNext(ProgramsTypes pt = ProgramsTypes.nothing) { SwitchProgram(pt); }
 	public void SwitchPrevious(ProgramsTypes pt = ProgramsTypes.nothing) { SwitchProgram(pt); }
 	public void ToggleProgram(ProgramsTypes pt = ProgramsTypes.nothing) { SwitchProgram(pt); }
+
+	// Other names its callers use for the members above.
+	public void __BB_OBFUSCATOR_24(ProgramsTypes pt) { SwitchProgram(pt); }
+	public void __BB_OBFUSCATOR_42(ProgramsTypes pt) { SwitchProgram(pt); }
+	public void __BB_OBFUSCATOR_63(ProgramsTypes pt) { SwitchProgram(pt); }
+	public void __BB_OBFUSCATOR_64(ProgramsTypes pt) { SwitchProgram(pt); }
+	public void __BB_OBFUSCATOR_68(ProgramsTypes pt) { SwitchProgram(pt); }
+	public void __BB_OBFUSCATOR_72(ProgramsTypes pt) { SwitchProgram(pt); }
 }

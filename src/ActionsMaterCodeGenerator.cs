@@ -716,4 +716,10 @@ public class ActionsMaterCodeGenerator : ActionsF
         //On inscrit le taux sur l'ecran
         graph.WriteRate(694);
     }
+
+	// Other names its callers use for the members above.
+	public bool Activate(bool completely) { return IsOpen(completely); }
+
+	// Other names its callers use for the members above.
+	public void CloseQuietly() { base.ResetDisplay(); }
 }

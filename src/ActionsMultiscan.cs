@@ -749,4 +749,7 @@ public class ActionsMultiscan : ActionsF {
 
 	// Other names its callers use for the members above.
 	public void ChangementCouleurs() { UpdateTimers(); }
+
+	// Other names its callers use for the members above.
+	public new bool __BB_OBFUSCATOR_59() { return AskForEnergy(); }
 }

@@ -376,4 +376,8 @@ public class ActionsNavskidControl : ActionsF {
 	// Other names its callers use for the members above.
 	public static void Initialiser() { InitNavskids(); }
 	public static void StartACTIONS() { InitNavskids(); }
+
+	// Other names its callers use for the members above.
+	public static void Initialisation() { InitNavskids(); }
+	public static new void __BB_OBFUSCATOR_2() { InitNavskids(); }
 }

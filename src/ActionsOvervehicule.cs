@@ -149,7 +149,7 @@ public class ActionsOvervehicule : ActionsF
             // so it waits for the falling warrior instead of dropping with it.
             LGRef.SetObjectif(create);
             LGRef.Monter_vehicule();
-            create.AI.DoFreezeInMidAir();
+            create.AI.DoFreezeInMidAir(true);
             return;
         }
 
@@ -169,7 +169,7 @@ public class ActionsOvervehicule : ActionsF
 
         Debug.Log("Checking Appear points - none");
         //SPAWN PAR DEFAUT
-        LyokoGuide create1 = LyokoGuide.Create(nom, CRDManager.C(LGRef));
+        LyokoGuide create1 = LyokoGuide.Create(nom, CRDManager.C(LGRef, false));
     }
 
     public void OnDemater(bool fromRvlp)
@@ -454,4 +454,11 @@ public class ActionsOvervehicule : ActionsF
 	public void __BB_OBFUSCATOR_104(bool fromRvlp) { OnDemater(fromRvlp); }
 	public void __BB_OBFUSCATOR_91(bool fromRvlp) { OnDemater(fromRvlp); }
 	public static void initialisation() { InitVehicules(); }
+
+	// Other names its callers use for the members above.
+	public static void Initialisation() { InitVehicules(); }
+	public static void Create() { InitVehicules(); }
+	public static ActionsOvervehicule __BB_OBFUSCATOR_26(string _nomOverV) { return GetByName(_nomOverV); }
+	public override void __BB_OBFUSCATOR_1(bool withErrorMessage = true) { OnDemater(withErrorMessage); }
+	public void __BB_OBFUSCATOR_77(bool fromRvlp) { OnDemater(fromRvlp); }
 }

@@ -15,7 +15,6 @@ public class ActionsRebours : ActionsF
 {
 	public FReboursPrefab graph;
 
-    [Obfuscation(Exclude = true, StripAfterObfuscation = false)]
     public ActionsRebours(float crdX = 0, float crdY = 0, string Nfenetre = "unnamed", bool LYOKOCONNECTneed = false,bool _canDoKeyboardFocus = false,OSTarget _osTarget = OSTarget.supercomputer ) : base(crdX, crdY, Nfenetre, LYOKOCONNECTneed,_canDoKeyboardFocus,OSTarget.supercomputer)
 	{
 	}

@@ -55,7 +55,6 @@ public class ActionsReloadLw : ActionsF
 		ReloadLw3D.Instance.Display();
 	}
 
-    [Obfuscation(Exclude = true, StripAfterObfuscation = false)]
     public ActionsReloadLw(float crdX = 0, float crdY = 0,string Nfenetre = "unnamed", bool LYOKOCONNECTneed = false, bool _canDoKeyboardFocus = false, OSTarget _osTarget = OSTarget.supercomputer) : base(crdX, crdY, Nfenetre, LYOKOCONNECTneed,_canDoKeyboardFocus,_osTarget)
 	{
 	}

@@ -98,7 +98,7 @@ public class ActionsReplikaMap : ActionsF
 
         // The old route is cleared before the new calculation starts, so two routes are never
         // drawn together.
-        ReplikaMap3D.Instance.ClearRoute();
+        ReplikaMap3D.Instance.ClearRoute(false);
         // The coroutine runs on the map instance, so it lives as long as that object, not this
         // window.
         ReplikaMap3D.Instance.StartCoroutine(ReplikaMap3D.Instance.CalculRoute(_hubDestination));
@@ -129,7 +129,7 @@ public class ActionsReplikaMap : ActionsF
     /// <summary>
     /// Clears the drawn route regardless of whether the map is open.
     /// </summary>
-    public void ClearRouteCmd() { ReplikaMap3D.Instance.ClearRoute(); Debug.Log("clear route"); }
+    public void ClearRouteCmd() { ReplikaMap3D.Instance.ClearRoute(false); Debug.Log("clear route"); }
 
     /// <summary>
     /// Clamps are displayed first, then the panel is emptied, so no target text sits over the
@@ -529,7 +529,7 @@ public class ActionsReplikaMap : ActionsF
     /// On arrival the destination hub reacts first and the route is cleared afterwards, so the
     /// finished route does not stay on the map.
     /// </summary>
-    public void OnSkidTakingRouteEnded(SupercalculateurHub destination) { ReplikaMapHub.GetRmHub_Object(destination).OnSkidArrivesToHub(); ReplikaMap3D.Instance.ClearRoute(); }
+    public void OnSkidTakingRouteEnded(SupercalculateurHub destination) { ReplikaMapHub.GetRmHub_Object(destination).OnSkidArrivesToHub(); ReplikaMap3D.Instance.ClearRoute(false); }
 
     public void SelectWorldD(Supercalculateur sc) { OnSelectObject(ReplikaMapWorld.__BB_OBFUSCATOR_15(sc)); }
 
@@ -562,7 +562,7 @@ public class ActionsReplikaMap : ActionsF
 
     public void SelectWorldE(Supercalculateur sc) { OnSelectObject(ReplikaMapWorld.__BB_OBFUSCATOR_15(sc)); }
 
-    public void OnSkidArrivedC(SupercalculateurHub destination) { ReplikaMapHub.GetRmHub_Object(destination).__BB_OBFUSCATOR_43(); ReplikaMap3D.Instance.ClearRoute(); }
+    public void OnSkidArrivedC(SupercalculateurHub destination) { ReplikaMapHub.GetRmHub_Object(destination).__BB_OBFUSCATOR_43(); ReplikaMap3D.Instance.ClearRoute(false); }
 
     public void CalculerRouteHubF(SupercalculateurHub _hubDestination)
     {
@@ -670,7 +670,7 @@ public class ActionsReplikaMap : ActionsF
             return;
         }
 
-        ReplikaMap3D.Instance.ClearRoute();
+        ReplikaMap3D.Instance.ClearRoute(false);
         ReplikaMap3D.Instance.CalculRoute(_scDestination);
     }
 
@@ -809,7 +809,7 @@ public class ActionsReplikaMap : ActionsF
             return;
         }
 
-        ReplikaMap3D.Instance.ClearRoute();
+        ReplikaMap3D.Instance.ClearRoute(false);
         ReplikaMap3D.Instance.CalculRoute(_crdDestinationRMAP);
     }
 
@@ -824,7 +824,7 @@ public class ActionsReplikaMap : ActionsF
             return;
         }
 
-        ReplikaMap3D.Instance.ClearRoute();
+        ReplikaMap3D.Instance.ClearRoute(false);
         ReplikaMap3D.Instance.CalculRoute(_crdDestinationRMAP);
     }
     public override void __BB_OBFUSCATOR_47()

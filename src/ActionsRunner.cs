@@ -85,4 +85,25 @@ public class ActionsRunner : ActionsF
         run_finished = false;
     }
 
+	/// <summary>
+	/// The runner game shown in this window.
+	/// </summary>
+	public MonoBehaviour refMono;
+
+	public bool estOuvert;
+
+	/// <summary>
+	/// Hides the window: at once (direct) or through the closing animation.
+	/// </summary>
+	public void DisparaitreFenetre(bool direct, bool fromReboot)
+	{
+		if (direct)
+		{
+			CloseFromClock();
+		}
+		else
+		{
+			Fermer(fromReboot);
+		}
+	}
 }

@@ -403,4 +403,12 @@ public class ActionsRvlp : ActionsF {
 
 	// Other names its callers use for the members above.
 	public void UpdateDelayReincarner() { UpdateTimersFast(); }
+
+	// Other names its callers use for the members above.
+	public new bool __BB_OBFUSCATOR_1() { return HasMinimumSec(); }
+	public new bool __BB_OBFUSCATOR_18() { return HasMinimumSec(); }
+	public new bool __BB_OBFUSCATOR_19() { return HasMinimumSec(); }
+	public new System.TimeSpan __BB_OBFUSCATOR_6() { return GetSpanTime_TillNextReuse(); }
+	public new System.TimeSpan __BB_OBFUSCATOR_11() { return GetSpanTime_TillNextReuse(); }
+	public void __BB_OBFUSCATOR_22(bool bl, float newSec) { GestionRetour(bl, newSec); }
 }

@@ -607,4 +607,7 @@ public class ActionsScannerIndiv : ActionsF
 	// Other names its callers use for the members above.
 	public bool DontShowIfLyokoShutDown(bool completely = false) { return IsOpen(completely); }
 	public void Fermer_Simulation() { CloseFromClock(); }
+
+	// Other names its callers use for the members above.
+	public bool Open(bool completely) { return IsOpen(completely); }
 }

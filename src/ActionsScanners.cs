@@ -1451,4 +1451,9 @@ public class ActionsScanners : ActionsF
 		}
 		return num;
 	}
+
+	// Other names its callers use for the members above.
+	public void __BB_OBFUSCATOR_63(bool b) { MajApparencesScanners(b); }
+	public void __BB_OBFUSCATOR_23(int id) { AnimerBarreVirtDevirt(id); }
+	public void __BB_OBFUSCATOR_70(int id, bool b) { Animerscannerpower(id, b); }
 }

@@ -1419,7 +1419,7 @@ public class ActionsTransition : ActionsF
 						string text = VarG.scannliste[num];
 						if (GameScene.gVirtData.territoire == VarG.carthage)
 						{
-							LyokoGuide.Create(text, CRDManager.C("carthage", "arena"));
+							LyokoGuide.Create(text, CRDManager.C("carthage", "arena", false));
 						}
 						else if (flag2)
 						{
@@ -2009,4 +2009,7 @@ public class ActionsTransition : ActionsF
 
 	// Other names its callers use for the members above.
 	public bool IsDnaDisplayed() { return IsDnaCurrentlyDisplayed; }
+
+	// Other names its callers use for the members above.
+	public new string __BB_OBFUSCATOR_37() { return NomLG_choisi; }
 }

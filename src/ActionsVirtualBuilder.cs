@@ -958,4 +958,8 @@ public partial class ActionsVirtualBuilder : ActionsF
         audioSourceFenetre.PlayOneShot(BanqueSonore.Instance.sonScannerOFF);
 
     }
+
+	// Other names its callers use for the members above.
+	public bool State(bool withAnomalies) { return !DoBuildListHaveErrors(withAnomalies); }
+	public void OrderShield_Add(VirtualBuild buildObj) { buildObj.AddToBuildList(); }
 }

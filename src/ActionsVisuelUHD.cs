@@ -591,5 +591,5 @@ public class ActionsVisuelUHD : ActionsF
     }
 
 	// Other names its callers use for the members above.
-	public void CanContinueUpdate(bool fast) { UpdateTimersFast(); }
+	public bool CanContinueUpdate(bool completely) { return IsOpen(completely); }
 }

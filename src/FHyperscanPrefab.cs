@@ -124,7 +124,7 @@ public class FHyperscanPrefab : FContentPrefab
 
             // While a clamped hyperscan is on, the counter is reset at 100, so the continent never
             // changes.
-            if (loopBeforeChangingContinent >= 100 && ActionsF.hyperscan.clampedHyperscan != ClampedHyperscan.off)
+            if (loopBeforeChangingContinent >= 100 && ActionsF.hyperscan.clampedHyperscan != Continent.none)
                 loopBeforeChangingContinent = 0;
 
             // After 100 passes of about 0.1 s each (roughly 10 s), the next continent is selected.
