@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// A runner of the runner mini-game; ActionsRunner keeps them in its lap lists.
+/// A racer of the runner game (ActionsRunner keeps them in its lap lists).
 /// </summary>
 public class EnemiMono : MonoBehaviour
 {
