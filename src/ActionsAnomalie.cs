@@ -42,7 +42,7 @@ public class ActionsAnomalie : ActionsF
 	/// Opens the first closed card with texte shown as it is. For AnomalieInfo.TimeLeft the time
 	/// left is added after the text. withMsg also writes the text in the terminal.
 	/// </summary>
-	public static void ExecutionMultiple(string texte, AnomalieInfo info, TimeSpan timeToOverheat, bool withMsg = false)
+	public static void ExecutionMultiple(string texte, AnomalieInfo info, TimeSpan timeToOverheat = default(TimeSpan), bool withMsg = false)
 	{
 		if (!activation)
 		{
@@ -66,11 +66,11 @@ public class ActionsAnomalie : ActionsF
 	}
 
 	/// <summary>
-	/// nom is a word key; it is translated before it is shown.
+	/// namef is a word key; it is translated before it is shown.
 	/// </summary>
-	public static void ExecutionMultiple(string nom)
+	public static void ExecutionMultiple(string namef)
 	{
-		ExecutionMultiple(MSG.GetWord(nom), AnomalieInfo.None, TimeSpan.Zero);
+		ExecutionMultiple(MSG.GetWord(namef), AnomalieInfo.None, TimeSpan.Zero);
 	}
 
 	/// <summary>
@@ -97,9 +97,10 @@ public class ActionsAnomalie : ActionsF
 	public static void __BB_OBFUSCATOR_32(string texte, AnomalieInfo info, TimeSpan timeToOverheat, bool withMsg = false) { ExecutionMultiple(texte, info, timeToOverheat, withMsg); }
 	public static void __BB_OBFUSCATOR_66(string texte, AnomalieInfo info, TimeSpan timeToOverheat, bool withMsg = false) { ExecutionMultiple(texte, info, timeToOverheat, withMsg); }
 	public static void __BB_OBFUSCATOR_68(string texte, AnomalieInfo info, TimeSpan timeToOverheat, bool withMsg = false) { ExecutionMultiple(texte, info, timeToOverheat, withMsg); }
+	public static void Execution(string texte, AnomalieInfo info, TimeSpan timeToOverheat, bool withMsg) { ExecutionMultiple(texte, info, timeToOverheat, withMsg); }
 	public static void ShowWarning(string nom) { ExecutionMultiple(nom); }
 	public static void writeOnSkidbladnir(string nom) { ExecutionMultiple(nom); }
-	public static void __BB_OBFUSCATOR_28(string nom) { ExecutionMultiple(nom); }
+	public static void __BB_OBFUSCATOR_28(string texte2) { ExecutionMultiple(texte2); }
 	public static void __BB_OBFUSCATOR_50(string nom) { ExecutionMultiple(nom); }
 	public static void __BB_OBFUSCATOR_58(string nom) { ExecutionMultiple(nom); }
 

@@ -175,4 +175,21 @@ public class ActionsLecteurCD : ActionsF
 			GestionnaireProcedures.cdprog.Msg_pas_init();
 		}
 	}
+
+	// Other names its callers use for the members above.
+	public void CancelProgram(ProgramsTypes pt = ProgramsTypes.nothing) { SwitchProgram(pt); }
+	public void LaunchProgram(ProgramsTypes pt = ProgramsTypes.nothing) { SwitchProgram(pt); }
+	public void SelectProgram(ProgramsTypes pt = ProgramsTypes.nothing) { SwitchProgram(pt); }
+	public void StopProgram(ProgramsTypes pt = ProgramsTypes.nothing) { SwitchProgram(pt); }
+	public void SwitchNext(ProgramsTypes pt = ProgramsTypes.nothing) { SwitchProgram(pt); }
+	public void SwitchPrevious(ProgramsTypes pt = ProgramsTypes.nothing) { SwitchProgram(pt); }
+	public void ToggleProgram(ProgramsTypes pt = ProgramsTypes.nothing) { SwitchProgram(pt); }
+
+	// Other names its callers use for the members above.
+	public void __BB_OBFUSCATOR_24(ProgramsTypes pt) { SwitchProgram(pt); }
+	public void __BB_OBFUSCATOR_42(ProgramsTypes pt) { SwitchProgram(pt); }
+	public void __BB_OBFUSCATOR_63(ProgramsTypes pt) { SwitchProgram(pt); }
+	public void __BB_OBFUSCATOR_64(ProgramsTypes pt) { SwitchProgram(pt); }
+	public void __BB_OBFUSCATOR_68(ProgramsTypes pt) { SwitchProgram(pt); }
+	public void __BB_OBFUSCATOR_72(ProgramsTypes pt) { SwitchProgram(pt); }
 }

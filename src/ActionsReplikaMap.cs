@@ -98,7 +98,7 @@ public class ActionsReplikaMap : ActionsF
 
         // The old route is cleared before the new calculation starts, so two routes are never
         // drawn together.
-        ReplikaMap3D.Instance.ClearRoute();
+        ReplikaMap3D.Instance.ClearRoute(false);
         // The coroutine runs on the map instance, so it lives as long as that object, not this
         // window.
         ReplikaMap3D.Instance.StartCoroutine(ReplikaMap3D.Instance.CalculRoute(_hubDestination));
@@ -129,7 +129,7 @@ public class ActionsReplikaMap : ActionsF
     /// <summary>
     /// Clears the drawn route regardless of whether the map is open.
     /// </summary>
-    public void ClearRouteCmd() { ReplikaMap3D.Instance.ClearRoute(); Debug.Log("clear route"); }
+    public void ClearRouteCmd() { ReplikaMap3D.Instance.ClearRoute(false); Debug.Log("clear route"); }
 
     /// <summary>
     /// Clamps are displayed first, then the panel is emptied, so no target text sits over the
@@ -144,7 +144,7 @@ public class ActionsReplikaMap : ActionsF
     public override void __BB_OBFUSCATOR_40(bool withErrorMessage = true)
     {
         //ETAT HIDE
-        if (etat == OsState.exec.hide) { Ouvrir(withIntro: true); }
+        if (etat == 0u) { Ouvrir(fromReboot: true); }
         else { MSG.__BB_OBFUSCATOR_12("_Tolerance", MSGcolor.blue); }
     }
 
@@ -184,7 +184,7 @@ public class ActionsReplikaMap : ActionsF
     public virtual void ExecutionA(bool withErrorMessage = true)
     {
         //ETAT HIDE
-        if (etat == OsState.exec.hide) { Ouvrir(withIntro: true); }
+        if (etat == 0u) { Ouvrir(fromReboot: true); }
         //ERREUR FENETRE DEJA OUVERTE
         else { MSG.AffDejaOuvert("5", MSGcolor.blue); }
     }
@@ -210,7 +210,7 @@ public class ActionsReplikaMap : ActionsF
     public override void __BB_OBFUSCATOR_31(bool withErrorMessage = true)
     {
         //ETAT HIDE
-        if (etat == OsState.exec.hide) { Ouvrir(withIntro: true); }
+        if (etat == 0u) { Ouvrir(fromReboot: true); }
         else { MSG.__BB_OBFUSCATOR_12("B", MSGcolor.red); }
     }
 
@@ -293,7 +293,7 @@ public class ActionsReplikaMap : ActionsF
     public override void __BB_OBFUSCATOR_36(bool withErrorMessage = true)
     {
         //ETAT HIDE
-        if (etat == OsState.exec.hide) { Ouvrir(withIntro: true); }
+        if (etat == 0u) { Ouvrir(fromReboot: true); }
         //ERREUR FENETRE DEJA OUVERTE
         else { MSG.AffDejaOuvert("open", MSGcolor.red); }
     }
@@ -367,7 +367,7 @@ public class ActionsReplikaMap : ActionsF
     public override void __BB_OBFUSCATOR_16(bool withErrorMessage = true)
     {
         //ETAT HIDE
-        if (etat == OsState.exec.hide) { Ouvrir(withIntro: true); }
+        if (etat == 0u) { Ouvrir(fromReboot: true); }
         //ERREUR FENETRE DEJA OUVERTE
         else { MSG.AffDejaOuvert(": ", MSGcolor.red); }
     }
@@ -529,7 +529,7 @@ public class ActionsReplikaMap : ActionsF
     /// On arrival the destination hub reacts first and the route is cleared afterwards, so the
     /// finished route does not stay on the map.
     /// </summary>
-    public void OnSkidTakingRouteEnded(SupercalculateurHub destination) { ReplikaMapHub.GetRmHub_Object(destination).OnSkidArrivesToHub(); ReplikaMap3D.Instance.ClearRoute(); }
+    public void OnSkidTakingRouteEnded(SupercalculateurHub destination) { ReplikaMapHub.GetRmHub_Object(destination).OnSkidArrivesToHub(); ReplikaMap3D.Instance.ClearRoute(false); }
 
     public void SelectWorldD(Supercalculateur sc) { OnSelectObject(ReplikaMapWorld.__BB_OBFUSCATOR_15(sc)); }
 
@@ -562,7 +562,7 @@ public class ActionsReplikaMap : ActionsF
 
     public void SelectWorldE(Supercalculateur sc) { OnSelectObject(ReplikaMapWorld.__BB_OBFUSCATOR_15(sc)); }
 
-    public void OnSkidArrivedC(SupercalculateurHub destination) { ReplikaMapHub.GetRmHub_Object(destination).__BB_OBFUSCATOR_43(); ReplikaMap3D.Instance.ClearRoute(); }
+    public void OnSkidArrivedC(SupercalculateurHub destination) { ReplikaMapHub.GetRmHub_Object(destination).__BB_OBFUSCATOR_43(); ReplikaMap3D.Instance.ClearRoute(false); }
 
     public void CalculerRouteHubF(SupercalculateurHub _hubDestination)
     {
@@ -640,7 +640,7 @@ public class ActionsReplikaMap : ActionsF
     public override void Execution(bool withErrorMessage = true)
     {
         //ETAT HIDE
-        if (etat == OsState.exec.hide)
+        if (etat == 0u)
         {
             Ouvrir(false);
             return;
@@ -670,7 +670,7 @@ public class ActionsReplikaMap : ActionsF
             return;
         }
 
-        ReplikaMap3D.Instance.ClearRoute();
+        ReplikaMap3D.Instance.ClearRoute(false);
         ReplikaMap3D.Instance.CalculRoute(_scDestination);
     }
 
@@ -678,7 +678,7 @@ public class ActionsReplikaMap : ActionsF
     public override void __BB_OBFUSCATOR_65(bool withErrorMessage = true)
     {
         //ETAT HIDE
-        if (etat == OsState.exec.hide)
+        if (etat == 0u)
         {
             Ouvrir(false);
             return;
@@ -781,7 +781,7 @@ public class ActionsReplikaMap : ActionsF
     public override void __BB_OBFUSCATOR_55(bool withErrorMessage = true)
     {
         //ETAT HIDE
-        if (etat == OsState.exec.hide) { Ouvrir(withIntro: true); }
+        if (etat == 0u) { Ouvrir(fromReboot: true); }
         //ERREUR FENETRE DEJA OUVERTE
         else { MSG.AffDejaOuvert("backToIdle", MSGcolor.red); }
     }
@@ -809,7 +809,7 @@ public class ActionsReplikaMap : ActionsF
             return;
         }
 
-        ReplikaMap3D.Instance.ClearRoute();
+        ReplikaMap3D.Instance.ClearRoute(false);
         ReplikaMap3D.Instance.CalculRoute(_crdDestinationRMAP);
     }
 
@@ -824,10 +824,21 @@ public class ActionsReplikaMap : ActionsF
             return;
         }
 
-        ReplikaMap3D.Instance.ClearRoute();
+        ReplikaMap3D.Instance.ClearRoute(false);
         ReplikaMap3D.Instance.CalculRoute(_crdDestinationRMAP);
     }
     public override void __BB_OBFUSCATOR_47()
     {
     }
+
+	// Other names its callers use for the members above.
+	public void OnCACDismissed() { OnRouteDismissed(); }
+	public void OnRouteCleared() { OnRouteDismissed(); }
+	public void OnRouteReset() { OnRouteDismissed(); }
+	public void OnRouteUnZoomCompleted() { OnRouteDismissed(); }
+	public void OnRouteZoomCompleted() { OnRouteDismissed(); }
+	public void OnZoomOutCompleted() { OnRouteDismissed(); }
+
+	// Other names its callers use for the members above.
+	public void OnRouteCalculated() { OnRouteCalculationSucceded(); }
 }

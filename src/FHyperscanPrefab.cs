@@ -124,7 +124,7 @@ public class FHyperscanPrefab : FContentPrefab
 
             // While a clamped hyperscan is on, the counter is reset at 100, so the continent never
             // changes.
-            if (loopBeforeChangingContinent >= 100 && ActionsF.hyperscan.clampedHyperscan != ClampedHyperscan.off)
+            if (loopBeforeChangingContinent >= 100 && ActionsF.hyperscan.clampedHyperscan != Continent.none)
                 loopBeforeChangingContinent = 0;
 
             // After 100 passes of about 0.1 s each (roughly 10 s), the next continent is selected.
@@ -289,4 +289,23 @@ public class FHyperscanPrefab : FContentPrefab
         extraClampDown.SetActive(onOff);
     }
     #endregion extra clamp
+
+	// Other names its callers use for the members above.
+	public void __BB_OBFUSCATOR_1() { GaugeReset(); }
+	public void __BB_OBFUSCATOR_11(Continent _continent) { SetContinent(_continent); }
+	public void __BB_OBFUSCATOR_12(bool onOff = false) { SetExtraClamp(onOff); }
+	public void __BB_OBFUSCATOR_13(Continent _continent) { SetContinent(_continent); }
+	public void __BB_OBFUSCATOR_18() { GaugeReset(); }
+	public void __BB_OBFUSCATOR_19() { GaugeReset(); }
+	public void __BB_OBFUSCATOR_21() { GaugeReset(); }
+	public void __BB_OBFUSCATOR_25() { GaugeReset(); }
+	public void __BB_OBFUSCATOR_3() { GaugeReset(); }
+	public void __BB_OBFUSCATOR_32() { GaugeReset(); }
+	public void __BB_OBFUSCATOR_33() { GaugeReset(); }
+	public void __BB_OBFUSCATOR_45(Continent _continent) { SetContinent(_continent); }
+	public void __BB_OBFUSCATOR_49(float value) { GaugeUpdate(value); }
+	public void __BB_OBFUSCATOR_52() { GaugeReset(); }
+
+	// Other names its callers use for the members above.
+	public void __BB_OBFUSCATOR_34(float value) { GaugeUpdate(value); }
 }
