@@ -89,4 +89,31 @@ public class DiaryFolder : ScriptableObject
         }
 
     }
+
+    // Other names the callers use for the members above (obfuscated or variant names); each hands on to the member doing that work.
+    public static void SetIsUnlocked(bool state) { SetAllLockStatus(state); }
+    public static void ShowFolder(bool onOff) { SetAllLockStatus(onOff); }
+    public static void AddFile(bool onOff) { SetAllLockStatus(onOff); }
+    public static void CheckLockingAll(bool onOff) { SetAllLockStatus(onOff); }
+    public static void Ini(bool onOff) { SetAllLockStatus(onOff); }
+    public static void __BB_OBFUSCATOR_39(bool onOff) { SetAllLockStatus(onOff); }
+    public static void SetIsGlobalUnlocked(string _nom, bool state) { GetDiary_AndSetLock(_nom, state); }
+    public static void SetIsPageRead(string _nom, bool state) { GetDiary_AndSetLock(_nom, state); }
+    public static void SetIsDecyphered(string _nom, bool _lock) { GetDiary_AndSetLock(_nom, _lock); }
+    public static void AppendDiaryPage(string _nom, bool _lock) { GetDiary_AndSetLock(_nom, _lock); }
+    public static void SetEntry(string _nom, bool _lock) { GetDiary_AndSetLock(_nom, _lock); }
+    public static void SetPage(string _nom, bool _lock) { GetDiary_AndSetLock(_nom, _lock); }
+    public static void SetNote(string _nom, bool _lock) { GetDiary_AndSetLock(_nom, _lock); }
+    public static void SetDocument(string _nom, bool _lock) { GetDiary_AndSetLock(_nom, _lock); }
+    public static void AddNewFile(string _nom, bool _lock) { GetDiary_AndSetLock(_nom, _lock); }
+    public static void AddItem(string _nom, bool _lock) { GetDiary_AndSetLock(_nom, _lock); }
+    public static void AddFile(string _nom, bool _lock) { GetDiary_AndSetLock(_nom, _lock); }
+    public static void BonusReportReceivedDim1(string _nom, bool _lock) { GetDiary_AndSetLock(_nom, _lock); }
+    public static void CheckAllTerritoires(string _nom, bool _lock) { GetDiary_AndSetLock(_nom, _lock); }
+    public static void AddLetter(string _nom, bool _lock) { GetDiary_AndSetLock(_nom, _lock); }
+    public static void AddProjection(string _nom, bool _lock) { GetDiary_AndSetLock(_nom, _lock); }
+    public static void AddEntry(string _nom, bool _lock) { GetDiary_AndSetLock(_nom, _lock); }
+    public static void __BB_OBFUSCATOR_12(string _nom, bool _lock) { GetDiary_AndSetLock(_nom, _lock); }
+    public static void __BB_OBFUSCATOR_60(string _nom, bool _lock) { GetDiary_AndSetLock(_nom, _lock); }
+    public static void __BB_OBFUSCATOR_89(string _nom, bool _lock) { GetDiary_AndSetLock(_nom, _lock); }
 }

@@ -38,4 +38,14 @@ public class Displayable : MonoBehaviour
     {
         displayables.Clear();
     }
+
+    // Other names the callers use for GetDisplayable (variant names); each hands on to it.
+    public static GameObject Find(string _name) { return GetDisplayable(_name); }
+    public static GameObject FindObj(string _name) { return GetDisplayable(_name); }
+    public static GameObject FindObjectByName(string _name) { return GetDisplayable(_name); }
+    public static GameObject FindPresentationObject(string _name) { return GetDisplayable(_name); }
+    public static GameObject Get(string _name) { return GetDisplayable(_name); }
+    public static GameObject GetDisplayObject(string _name) { return GetDisplayable(_name); }
+    public static GameObject GetPresentationObject(string _name) { return GetDisplayable(_name); }
+    public static GameObject LookupDisplayObject(string _name) { return GetDisplayable(_name); }
 }

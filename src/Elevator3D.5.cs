@@ -101,7 +101,7 @@ public partial class Elevator3D : MonoBehaviour {
                                 UnityEngine.Debug.Log("Elevator_boxTrapOpening - sub Side OPEN ");
                             }
 
-                            boxIntSub.Close();
+                            boxIntSub.Close(false);
                             porteCoulissanteLeft.Play("Elevator_boxTrapClose", 1, 0f);
                             HideShutter();
                             porteCoulissanteFront.Play("Elevator_boxTrapOpen", 1, 0f);
@@ -146,7 +146,7 @@ public partial class Elevator3D : MonoBehaviour {
                                 UnityEngine.Debug.Log("Elevator_boxTrapOpening - cat Side OPEN ");
                             }
 
-                            boxIntCat.Close();
+                            boxIntCat.Close(false);
 
                             porteCoulissanteLeft.Play("Elevator_boxTrapOpen", 1, 0f);
                             HideShutter();

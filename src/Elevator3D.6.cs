@@ -5,6 +5,13 @@ public partial class Elevator3D : MonoBehaviour
 {
 	private sealed partial class eg : System.Collections.Generic.IEnumerator<object>, System.Collections.IEnumerator, System.IDisposable
 	{
+		// The iterator's state (xc), current value (xd), owner (xe) and last reported floor (xf); MoveNext runs the resumable step.
+		int xc; object xd; Elevator3D xe; int xf;
+		bool System.Collections.IEnumerator.MoveNext() { return StepTowardDestinationE(); }
+		object System.Collections.Generic.IEnumerator<object>.Current { get { return GetCurrent(); } }
+		object System.Collections.IEnumerator.Current { get { return GetCurrent(); } }
+		void System.Collections.IEnumerator.Reset() { ResetUnsupported(); }
+		void System.IDisposable.Dispose() { Release(); }
 		/// <summary>
 		/// Runs one step of the elevator coroutine: state 0 runs a step and sets state 1, any other
 		/// state returns false, so this body runs once per enumerator.

@@ -906,4 +906,82 @@ public partial class Elevator3D : MonoBehaviour
     public void __BB_OBFUSCATOR_100() { Initialiser(); }
     public void __BB_OBFUSCATOR_136() { Initialiser(); }
     public void __BB_OBFUSCATOR_93() { Initialiser(); }
+    public void __BB_OBFUSCATOR_0() { HideShutter(); }
+    public void __BB_OBFUSCATOR_125() { HideShutter(); }
+    public IEnumerator __BB_OBFUSCATOR_44() { return LoopTest(); }
+    public IEnumerator __BB_OBFUSCATOR_106() { return LoopTest(); }
+    public IEnumerator MYLOOP() { return LoopTest(); }
+    public IEnumerator Runthrough() { return LoopTest(); }
+    public IEnumerator MoveCoroutine() { return LoopTest(); }
+    public IEnumerator MoveElevatorAlt() { return LoopTest(); }
+    public IEnumerator DelayedPlayClip(AudioClip clip = null, float delay = 0f) { return PlaySoundWithDelay(clip, delay); }
+    public IEnumerator PlayElevatorSoundDelayedAlt(AudioClip clip = null, float delay = 0f) { return PlaySoundWithDelay(clip, delay); }
+    public void __BB_OBFUSCATOR_4(int _indexEtage, bool goUp = true) { SetPosition(_indexEtage, goUp); }
+    public void __BB_OBFUSCATOR_72(int _indexEtage, bool goUp = true) { SetPosition(_indexEtage, goUp); }
+    public void __BB_OBFUSCATOR_94(int _indexEtage, bool goUp = true) { SetPosition(_indexEtage, goUp); }
+    public void __BB_OBFUSCATOR_114(int _indexEtage, bool goUp = true) { SetPosition(_indexEtage, goUp); }
+    public void __BB_OBFUSCATOR_115(int _indexEtage, bool goUp = true) { SetPosition(_indexEtage, goUp); }
+    public void SetPositionIndex(int _indexEtage, bool forceFloat = true) { SetPosition(_indexEtage, forceFloat); }
+    public void SetPosLevel(int _indexEtage, bool forceFloat = true) { SetPosition(_indexEtage, forceFloat); }
+    public void __BB_OBFUSCATOR_36(bool goUp = false) { ReachDestination(goUp); }
+    public void __BB_OBFUSCATOR_50(bool goUp = false) { ReachDestination(goUp); }
+    public void ReachLevel(bool forbidDoorOpening = false) { ReachDestination(forbidDoorOpening); }
+    public void OnArrived(bool forbidDoorOpening = false) { ReachDestination(forbidDoorOpening); }
+    public bool __BB_OBFUSCATOR_7() { return IsGoingDown(); }
+    public bool __BB_OBFUSCATOR_9() { return IsGoingDown(); }
+    public bool __BB_OBFUSCATOR_56() { return IsGoingDown(); }
+    public bool __BB_OBFUSCATOR_77() { return IsGoingDown(); }
+    public bool IsDescending() { return IsGoingDown(); }
+    public bool IsMovingDown() { return IsGoingDown(); }
+    public bool __BB_OBFUSCATOR_121(int a) { return isAt(a); }
+    public bool isAtFloor(int a) { return isAt(a); }
+    public bool IsCurrentLevel(int a) { return isAt(a); }
+    public bool IsLevelReached(int a) { return isAt(a); }
+    public bool __BB_OBFUSCATOR_21() { return isOpened(); }
+    public bool __BB_OBFUSCATOR_39() { return isOpened(); }
+    public bool __BB_OBFUSCATOR_55() { return isOpened(); }
+    public bool __BB_OBFUSCATOR_70() { return isOpened(); }
+    public bool isFullyOpen() { return isOpened(); }
+    public bool isInLimitedAccessPower() { return isOpened(); }
+    public bool isInLocalControl() { return isOpened(); }
+    public bool isRoomOpen() { return isOpened(); }
+    public bool isNotInMainframe() { return isOpened(); }
+    public bool isNotInLab() { return isOpened(); }
+    public bool isInVSMainframe() { return isOpened(); }
+    public bool isBlackVirtualRoom() { return isOpened(); }
+    public bool isInVSKanka() { return isOpened(); }
+    public float GetYFromIndexAlt(int _index = 0, bool asWorldSpace = false) { return GetYFromIndex(_index, asWorldSpace); }
+    public float GetPosYFromIndex(int _index = 0, bool asWorldSpace = false) { return GetYFromIndex(_index, asWorldSpace); }
+    public float GetYFromIndex2(int _index = 0, bool asWorldSpace = false) { return GetYFromIndex(_index, asWorldSpace); }
+    public void SetDestinationIndex(int _indexEtage) { SetDestination(_indexEtage); }
+    public void PlayElevatorSoundAlt2(AudioClip _ac, float delay = 0) { PlayElevatorSound(_ac, delay); }
+    public void PlayElevatorSoundDelayed(AudioClip _ac, float delay = 0) { PlayElevatorSound(_ac, delay); }
+    public void PlayElevatorSoundStart(AudioClip _ac, float delay = 0) { PlayElevatorSound(_ac, delay); }
+    public void PlayDoorSound(AudioClip _ac, float delay = 0) { PlayElevatorSound(_ac, delay); }
+    public void PlayDoorSoundDelayed(AudioClip _ac, float delay = 0) { PlayElevatorSound(_ac, delay); }
+    public void PlayDelayed(AudioClip _ac, float delay = 0) { PlayElevatorSound(_ac, delay); }
+    public void PlayDelayedClip(AudioClip _ac, float delay = 0) { PlayElevatorSound(_ac, delay); }
+    public void StackNewMoveCallAlt2(int _indexEtage, bool closeIf_OpenAndAlreadyThere = false) { StackNewMoveCall(_indexEtage, closeIf_OpenAndAlreadyThere); }
+    public void CallDigipad_ChooseLevel_Locked(int _indexEtage, bool closeIf_OpenAndAlreadyThere = false) { StackNewMoveCall(_indexEtage, closeIf_OpenAndAlreadyThere); }
+    public void CallLevelAlternative(int _indexEtage, bool closeIf_OpenAndAlreadyThere = false) { StackNewMoveCall(_indexEtage, closeIf_OpenAndAlreadyThere); }
+    public void FG_CallLevel(int _indexEtage, bool closeIf_OpenAndAlreadyThere = false) { StackNewMoveCall(_indexEtage, closeIf_OpenAndAlreadyThere); }
+    public void CloseDoors(bool direct = false) { TryCloseDoor(direct); }
+    public void CloseDoorsAndMove(bool direct = false) { TryCloseDoor(direct); }
+    public void ForceCloseDoor(bool direct = false) { TryCloseDoor(direct); }
+    public void StartOpenDoor(bool direct = false) { TryCloseDoor(direct); }
+    public void CallMove() { TryOpenDoor(); }
+    public void OpenDoorHere() { TryOpenDoor(); }
+    public void TryOpenDoorAlt() { TryOpenDoor(); }
+    public void OnTunnelDoorsClosed() { OnCloseDoorEnded(); }
+    public void LightFlickerAlt() { LightFlicker(); }
+    public void lightFlickerInteris() { LightFlickerReset(); }
+    public void curvyColorLight_night() { LightFlickerReset(); }
+    public void StartMoving() { StartMove(); }
+    public void CancelShutter() { ShowShutter(); }
+    public void StopShutterInvokes() { ShowShutter(); }
+    public void PrepareShutter() { DoUnLock(); }
+    public void ScheduleShutter() { DoUnLock(); }
+    public void OpenShutterDoor() { DoUnLock(); }
+    public void StartLightFlicker() { RazFromRestartRvlp(); }
+    public void ArriveAtFloor(int _indexEtage, bool asOpened = false) { SetDirectAt(_indexEtage, asOpened); }
 }

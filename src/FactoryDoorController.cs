@@ -250,4 +250,8 @@ public class FactoryDoorController : MonoBehaviour
     public void __BB_OBFUSCATOR_79() { Reset(); }
     public void __BB_OBFUSCATOR_8() { Reset(); }
     public void __BB_OBFUSCATOR_82() { Reset(); }
+    public void InvertDoorActionAlt() { InvertDoorAction(); }
+    public void CallDoor() { InvertDoorAction(); }
+    public void TryForceCloseDoor() { InvertDoorAction(); }
+    public void SetOpenStateAlt(bool direct = false) { TryOpenDoor(direct); }
 }

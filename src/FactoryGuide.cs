@@ -683,4 +683,9 @@ public class FactoryGuide : MonoBehaviour {
 
         }
     }
+
+    // Other names the callers use for the members above (obfuscated or variant names); each hands on to the member doing that work.
+    public static int GetEtageIndex(RoSousGroupes sg) { return GetLevelFromSousGroupe(sg); }
+    public void __BB_OBFUSCATOR_34() { Sortir_scanner(); }
+    public void __BB_OBFUSCATOR_11() { DisableGuide(); }
 };

@@ -548,4 +548,37 @@ public class InteractiveElement : MonoBehaviour
     public void OnOpeningDoor(bool direct) { Close(direct); }
     public void Repair() { __BB_OBFUSCATOR_54(); }
     public void StartRepair() { TryRepair(); }
+    public void AttemptRepair() { TryRepair(); }
+    public void Fix() { TryRepair(); }
+    public void ActiveAfterReparation() { TryRepair(); }
+    public void RepairElement() { TryRepair(); }
+    public void RestoreAfterDamage() { TryRepair(); }
+    public void __BB_OBFUSCATOR_101() { TryRepair(); }
+    public void __BB_OBFUSCATOR_103() { TryRepair(); }
+    public void __BB_OBFUSCATOR_59(bool direct) { RepairInstance(direct); }
+    public void __BB_OBFUSCATOR_1(bool activated) { Close(activated); }
+    public void __BB_OBFUSCATOR_6(bool activated) { Close(activated); }
+    public void __BB_OBFUSCATOR_32(bool activated) { Close(activated); }
+    public void __BB_OBFUSCATOR_35(bool direct) { Close(direct); }
+    public void __BB_OBFUSCATOR_41(bool componentEnabled) { Close(componentEnabled); }
+    public void __BB_OBFUSCATOR_51(bool componentEnabled) { Close(componentEnabled); }
+    public void __BB_OBFUSCATOR_116(bool direct) { Close(direct); }
+    public void BoxState(bool direct) { Close(direct); }
+    public void SetOpen(bool direct) { Close(direct); }
+    public void Turn(bool direct) { Close(direct); }
+    public void TurnBox(bool direct) { Close(direct); }
+    // Static forms the hover code calls (the instance hooks of the same names are ChestFFX's overrides): each clears the hovered object.
+    public static void __BB_OBFUSCATOR_118() { KillLastHoveredObject(); }
+    public static void __BB_OBFUSCATOR_126() { KillLastHoveredObject(); }
+    public static void __BB_OBFUSCATOR_12(bool killHovered = true) { KillLastHoveredObject(); }
+    public static void __BB_OBFUSCATOR_22(bool killHovered = true) { KillLastHoveredObject(); }
+    public static void __BB_OBFUSCATOR_28(bool killHovered = true) { KillLastHoveredObject(); }
+    public static void __BB_OBFUSCATOR_36(bool killHovered = true) { KillLastHoveredObject(); }
+
+    // Hides the element and removes it from the scene (called once its push tween has ended).
+    public void HideAndDestroy(bool direct)
+    {
+        gameObject.SetActive(false);
+        Destroy(gameObject);
+    }
 }

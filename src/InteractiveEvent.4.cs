@@ -847,4 +847,26 @@ public partial class InteractiveEvent
 			return;
 		}
 	}
+
+	// The element a push tween was started for, and the callbacks that remove it when the tween completes.
+	sealed class ElementScope
+	{
+		public InteractiveElement ie;
+		public void OnPushBoxUpDone() { ie.HideAndDestroy(false); }
+		public void OnPushBoxUpEnded() { ie.HideAndDestroy(false); }
+		public void OnPushBoxUpFinished() { ie.HideAndDestroy(false); }
+		public void OnPushBoxUpReached() { ie.HideAndDestroy(false); }
+		public void OnPushBoxUpStopped() { ie.HideAndDestroy(false); }
+		public void OnPushBoxDownDone() { ie.HideAndDestroy(true); }
+		public void OnPushBoxDownEnded() { ie.HideAndDestroy(true); }
+		public void OnPushBoxDownFinished() { ie.HideAndDestroy(true); }
+		public void OnPushBoxDownReached() { ie.HideAndDestroy(true); }
+		public void OnPushBoxDownStopped() { ie.HideAndDestroy(true); }
+		public void OnExtBoxButtonDone() { ie.HideAndDestroy(false); }
+		public void OnExtBoxButtonEnded() { ie.HideAndDestroy(false); }
+		public void OnExtBoxButtonFinished() { ie.HideAndDestroy(false); }
+		public void OnExtBoxButtonReached() { ie.HideAndDestroy(false); }
+		public void OnExtBoxButtonStopped() { ie.HideAndDestroy(false); }
+		public void OnExtBoxButtonReleased() { ie.HideAndDestroy(false); }
+	}
 }

@@ -770,4 +770,22 @@ public partial class InteractiveEvent
 			return;
 		}
 	}
+
+	// The element a push tween was started for, and the callbacks that remove it when the tween completes.
+	sealed class ElementTween
+	{
+		public InteractiveElement ie;
+		public void OnUpComplete() { ie.HideAndDestroy(false); }
+		public void OnUpCompleteB() { ie.HideAndDestroy(false); }
+		public void OnUpCompleteC() { ie.HideAndDestroy(false); }
+		public void OnUpCompleteD() { ie.HideAndDestroy(false); }
+		public void OnDownComplete() { ie.HideAndDestroy(true); }
+		public void OnDownCompleteB() { ie.HideAndDestroy(true); }
+		public void OnDownCompleteC() { ie.HideAndDestroy(true); }
+		public void OnDownCompleteD() { ie.HideAndDestroy(true); }
+		public void OnButtonComplete() { ie.HideAndDestroy(false); }
+		public void OnButtonCompleteB() { ie.HideAndDestroy(false); }
+		public void OnButtonCompleteC() { ie.HideAndDestroy(false); }
+		public void OnButtonCompleteD() { ie.HideAndDestroy(false); }
+	}
 }

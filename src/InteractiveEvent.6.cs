@@ -4,6 +4,9 @@ using DG.Tweening;
 
 public partial class InteractiveEvent
 {
+    // Key of the thought shown when an intact fuse holder is used.
+    const string THOUGHT_ELEVATOR_START_DELETE_AIDE = "THOUGHT_ELEVATOR_START_DELETE_AIDE";
+
     /// <summary>
     /// Dispatches one interaction on ie by its interactiveEventType. Types without a case here fall
     /// through the switch and do nothing.

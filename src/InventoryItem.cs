@@ -179,4 +179,5 @@ public class InventoryItem : ScriptableObject
     public static InventoryItem LookupByName(string _itemName) { return GetByName(_itemName); }
     public static InventoryItem ResolveByName(string _itemName) { return GetByName(_itemName); }
     public static InventoryItem SearchByName(string _itemName) { return GetByName(_itemName); }
+    public static InventoryItem FindByName(string _itemName) { return GetByName(_itemName); }
 }

@@ -117,4 +117,17 @@ public class InventoryManager
     public static System.Collections.Generic.List<InventoryItem> CopyPossessedItems() { return GetPossessedItemList_COPY(); }
     public static System.Collections.Generic.List<InventoryItem> DuplicatePossessedItems() { return GetPossessedItemList_COPY(); }
     public static System.Collections.Generic.List<InventoryItem> GetPossessedItemsSnapshot() { return GetPossessedItemList_COPY(); }
+    public static void AddToInventory(string itemName, bool onlyIfNotInInventory = true) { AddItem(itemName, onlyIfNotInInventory); }
+    public static void AddDocument(string itemName, bool onlyIfNotInInventory = true) { AddItem(itemName, onlyIfNotInInventory); }
+    public static void AddProject(string itemName, bool onlyIfNotInInventory = true) { AddItem(itemName, onlyIfNotInInventory); }
+    public static void SetTool(string itemName, bool onlyIfNotInInventory = true) { AddItem(itemName, onlyIfNotInInventory); }
+    public static void SetConnection(string itemName, bool onlyIfNotInInventory = true) { AddItem(itemName, onlyIfNotInInventory); }
+    public static void AfficherPuiseur(string itemName, bool onlyIfNotInInventory = true) { AddItem(itemName, onlyIfNotInInventory); }
+    public static void MaterAnimObject(string itemName, bool onlyIfNotInInventory = true) { AddItem(itemName, onlyIfNotInInventory); }
+    public static void UpdatePresetUrl(string itemName, bool onlyIfNotInInventory = true) { AddItem(itemName, onlyIfNotInInventory); }
+    public static void __BB_OBFUSCATOR_6(string itemName, bool onlyIfNotInInventory = true) { AddItem(itemName, onlyIfNotInInventory); }
+    public static void __BB_OBFUSCATOR_24(string itemName, bool onlyIfNotInInventory = true) { AddItem(itemName, onlyIfNotInInventory); }
+    public static void __BB_OBFUSCATOR_28(string itemName, bool onlyIfNotInInventory = true) { AddItem(itemName, onlyIfNotInInventory); }
+    public static void __BB_OBFUSCATOR_29(string itemName, bool onlyIfNotInInventory = true) { AddItem(itemName, onlyIfNotInInventory); }
+    public static void __BB_OBFUSCATOR_58(string itemName, bool onlyIfNotInInventory = true) { AddItem(itemName, onlyIfNotInInventory); }
 }

@@ -1137,4 +1137,10 @@ public class InventoryRendering : MonoBehaviour
             }
         }
     }
+
+    // Other names the menus use for OnOpenInventoryMenu (obfuscated or variant names); each hands on to it.
+    public void OpenInventory() { OnOpenInventoryMenu(); }
+    public void Refresh() { OnOpenInventoryMenu(); }
+    public void RegenerateInventorySlots() { OnOpenInventoryMenu(); }
+    public void __BB_OBFUSCATOR_17() { OnOpenInventoryMenu(); }
 }

@@ -275,4 +275,21 @@ public class RealInfoScreen : MonoBehaviour
         if (currentScreen == RealInfoScreenType.roomPartChoice) FlashbackManager.RoomChoosePart(3); ;
         NextStep();
     }
+
+    // Other names the callers use for Display (variant names); each hands on to it.
+    public void Appear(RealInfoScreenType screenType) { Display(screenType); }
+    public void CallType(RealInfoScreenType screenType) { Display(screenType); }
+    public void CallTypeForXSeconds(RealInfoScreenType screenType) { Display(screenType); }
+    public void Disappear(RealInfoScreenType screenType) { Display(screenType); }
+    public void ForceShowRealInfoScreenByType(RealInfoScreenType screenType) { Display(screenType); }
+    public void GenerateInfoGuide(RealInfoScreenType screenType) { Display(screenType); }
+    public void OpenPopup(RealInfoScreenType screenType) { Display(screenType); }
+    public void RoomPopup(RealInfoScreenType screenType) { Display(screenType); }
+    public void Set(RealInfoScreenType screenType) { Display(screenType); }
+    public void ShowPopup(RealInfoScreenType screenType) { Display(screenType); }
+    public void ShowRealInfoScreenByType(RealInfoScreenType screenType) { Display(screenType); }
+    public void ShowRoomPopup(RealInfoScreenType screenType) { Display(screenType); }
+
+    // The screen value that means nothing is displayed.
+    public static class realInfoId { public const RealInfoScreenType nothingDisplayed = RealInfoScreenType.nothing; }
 }

@@ -920,4 +920,33 @@ public class RealPlayerParameters : MonoBehaviour
     public void __BB_OBFUSCATOR_82() { FaceInterfaceScreen(); }
     public void __BB_OBFUSCATOR_85() { GetOntoChair(); }
     public void __BB_OBFUSCATOR_88() { FaceInterfaceScreen(); }
+    public int GetCurrentFloor() { return GetCurrentLevel(); }
+    public int GetCurrentStage() { return GetCurrentLevel(); }
+    public int GetFloor() { return GetCurrentLevel(); }
+    public int GetLevel() { return GetCurrentLevel(); }
+    public int __BB_OBFUSCATOR_1() { return GetCurrentLevel(); }
+    public int __BB_OBFUSCATOR_9() { return GetCurrentLevel(); }
+    public int __BB_OBFUSCATOR_38() { return GetCurrentLevel(); }
+    public void BlockChairOppenent() { GetOntoChair(); }
+    public void GetOffChair(bool direct = false, bool andTeleportCloseChair = true) { LeaveChair(direct, andTeleportCloseChair); }
+    public void UpdateCamFromElevator(int elevatorLevel) { UpdateCam_FromInsideElevatorPos(elevatorLevel); }
+    public void UpdateCamAlt_FromInsideElevatorPos(int elevatorLevel) { UpdateCam_FromInsideElevatorPos(elevatorLevel); }
+    public void MovePlayerTo(GameObject _object) { TeleportTo(_object); }
+    public void AddStaticFilter(bool onOff) { AddScreenBlur(onOff); }
+    public void CallFadeToPause(bool onOff) { AddScreenBlur(onOff); }
+    public void CorruptionEffect(bool onOff) { AddScreenBlur(onOff); }
+    public void MakeScreenDirty(bool onOff) { AddScreenBlur(onOff); }
+    public void PartCamActivation(bool onOff) { AddScreenBlur(onOff); }
+    public void SetTransition(bool onOff) { AddScreenBlur(onOff); }
+    public void ToggleTransition(bool onOff) { AddScreenBlur(onOff); }
+    public void ChangeAmbientOcclusion(int a) { SetQuality(a); }
+    public void ChangeColors(int a) { SetQuality(a); }
+    public void OnFullScreenChanged(int a) { SetQuality(a); }
+    public void SetParamsForQuality(int a) { SetQuality(a); }
+    public void TurnTourActivePar(int a) { SetQuality(a); }
+    public void TurnTourPasActivePar(int a) { SetQuality(a); }
+    public void TurnTourPasDescente(int a) { SetQuality(a); }
+    public void _RefreshQualityLevel(int a) { SetQuality(a); }
+    public void _UpdateAOIntesity(int a) { SetQuality(a); }
+    public void setQualityOf3DBDEMwaterContre(int a) { SetQuality(a); }
 }

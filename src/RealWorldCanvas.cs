@@ -1027,4 +1027,32 @@ public class RealWorldCanvas : MonoBehaviour
     public void ShowWallpaper(bool onOff) { SetVisible(onOff); }
     public void __BB_OBFUSCATOR_27() { CallIndispoPopup(); }
     public void __BB_OBFUSCATOR_38() { CallIndispoPopup(); }
+    public void CallPupitrePopup(Transform t, InteractivePanelActions[] actions, ElevatorDisplay _eDisplay = null) { DisplayInteractivePanel(t, actions, _eDisplay); }
+    public void IsInteractivePanelPopup(Transform t, InteractivePanelActions[] actions, ElevatorDisplay _eDisplay = null) { DisplayInteractivePanel(t, actions, _eDisplay); }
+    public void OpenActionPanel(Transform t, InteractivePanelActions[] actions, ElevatorDisplay _eDisplay = null) { DisplayInteractivePanel(t, actions, _eDisplay); }
+    public void __BB_OBFUSCATOR_31(Transform t, InteractivePanelActions[] actions, ElevatorDisplay _eDisplay = null) { DisplayInteractivePanel(t, actions, _eDisplay); }
+    public void __BB_OBFUSCATOR_37(Transform t, InteractivePanelActions[] actions, ElevatorDisplay _eDisplay = null) { DisplayInteractivePanel(t, actions, _eDisplay); }
+    public void __BB_OBFUSCATOR_54(Transform t, InteractivePanelActions[] actions, ElevatorDisplay _eDisplay = null) { DisplayInteractivePanel(t, actions, _eDisplay); }
+    public void __BB_OBFUSCATOR_72(Transform t, InteractivePanelActions[] actions, ElevatorDisplay _eDisplay = null) { DisplayInteractivePanel(t, actions, _eDisplay); }
+    public void IsFutureOnlyPopup() { CallIndispoPopup(); }
+    public void ShowFutureOnlyPopup() { CallIndispoPopup(); }
+    public void ShowUnavailableNotice() { CallIndispoPopup(); }
+    public void OpenIndispo() { CallIndispoPopup(); }
+    public void CloseOverVehicleMenu() { CallIndispoPopup(); }
+    public void LoadTerminalWindow() { CallIndispoPopup(); }
+    public void ResetTerminalWindow() { CallIndispoPopup(); }
+    public bool IsNotificationVisible() { return IsInteractivePanelVisible(); }
+    public bool IsMenuOverlayVisible() { return IsGainOverlayVisible(); }
+    public bool IsThereActiveCommunication() { return IsGainOverlayVisible(); }
+    public bool IsThereOpenDialog() { return IsThereActivatedPopup(); }
+    public bool IsRealStreetVisible() { return IsThereActivatedPopup(); }
+    public void AfficherPointsBleus(bool onOff) { SetVisible(onOff); }
+    public void LockControl(bool onOff) { SetVisible(onOff); }
+    public void SetRunning(bool onOff) { SetVisible(onOff); }
+    public void ShowPauseGraphics(bool onOff) { SetVisible(onOff); }
+    public void __BB_OBFUSCATOR_29(bool onOff) { SetVisible(onOff); }
+    public void ActiverPointsBleus(bool displayOnOff = true) { DisplayBgTxt(displayOnOff); }
+    public void SetControlsHintEnabled(bool displayOnOff = true) { DisplayBgTxt(displayOnOff); }
+    public void ShowYumiCallScreen(bool show = true) { DisplayBgTxt(show); }
+    public void __BB_OBFUSCATOR_47(bool displayOnOff = true) { DisplayBgTxt(displayOnOff); }
 }

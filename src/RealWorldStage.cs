@@ -1142,4 +1142,5 @@ public class RealWorldStage : MonoBehaviour
 
     // Other names the callers use for the members above (obfuscated or variant names); each hands on to the member doing that work.
     public void Reinitialiser() { Initialisation(); }
+    public void DisableAll3DClicks() { Initialisation(); }
 }

@@ -63,4 +63,8 @@ public class ScannerCommandBox : InteractiveElement
             TryRepair();
         }
     }
+
+    // Other names the callers use for RepairInstance (obfuscated names); each hands on to it.
+    public void __BB_OBFUSCATOR_111(bool direct) { RepairInstance(direct); }
+    public void __BB_OBFUSCATOR_56(bool direct) { RepairInstance(direct); }
 }

@@ -79,4 +79,40 @@ public class TriggerCollider : MonoBehaviour
 			linkedCityObject.OnMouseDownRaycast(isDoubleClick, isRight, isLeft);
 		}
 	}
+
+	// Other names the raycaster uses for the handlers above (obfuscated or variant names); each hands on to the handler doing that work.
+	public void OnMouseDownRaycastBase(bool isDoubleClick, bool isRight, bool isLeft) { OnMouseDownRaycast(isDoubleClick, isRight, isLeft); }
+	public void OnMouseDownRaycastGraphic(bool isDoubleClick, bool isRight, bool isLeft) { OnMouseDownRaycast(isDoubleClick, isRight, isLeft); }
+	public void OnMouseDownRaycastMap(bool isDoubleClick, bool isRight, bool isLeft) { OnMouseDownRaycast(isDoubleClick, isRight, isLeft); }
+	public void __BB_OBFUSCATOR_66(bool isDoubleClick, bool isRight, bool isLeft) { OnMouseDownRaycast(isDoubleClick, isRight, isLeft); }
+	public void __BB_OBFUSCATOR_75(bool isDoubleClick, bool isRight, bool isLeft) { OnMouseDownRaycast(isDoubleClick, isRight, isLeft); }
+	public void __BB_OBFUSCATOR_84(bool isDoubleClick, bool isRight, bool isLeft) { OnMouseDownRaycast(isDoubleClick, isRight, isLeft); }
+	public void __BB_OBFUSCATOR_111(bool isDoubleClick, bool isRight, bool isLeft) { OnMouseDownRaycast(isDoubleClick, isRight, isLeft); }
+	public void __BB_OBFUSCATOR_114(bool isDoubleClick, bool isRight, bool isLeft) { OnMouseDownRaycast(isDoubleClick, isRight, isLeft); }
+	public void OnMouseUpRaycastBase() { OnMouseUpRaycast(); }
+	public void OnMouseUpRaycastGraphic() { OnMouseUpRaycast(); }
+	public void __BB_OBFUSCATOR_19() { OnMouseUpRaycast(); }
+	public void __BB_OBFUSCATOR_45() { OnMouseUpRaycast(); }
+	public void __BB_OBFUSCATOR_53() { OnMouseUpRaycast(); }
+	public void __BB_OBFUSCATOR_91() { OnMouseUpRaycast(); }
+	public void __BB_OBFUSCATOR_130() { OnMouseUpRaycast(); }
+	public void OnMouseOverRaycastBase() { OnMouseOverRaycast(); }
+	public void OnMouseOverRaycastGraphic() { OnMouseOverRaycast(); }
+	public void OnMouseOverRaycastMap() { OnMouseOverRaycast(); }
+	public void __BB_OBFUSCATOR_7() { OnMouseOverRaycast(); }
+	public void __BB_OBFUSCATOR_15() { OnMouseOverRaycast(); }
+	public void __BB_OBFUSCATOR_86() { OnMouseOverRaycast(); }
+	public void __BB_OBFUSCATOR_96() { OnMouseOverRaycast(); }
+	public void __BB_OBFUSCATOR_99() { OnMouseOverRaycast(); }
+	public void __BB_OBFUSCATOR_127() { OnMouseOverRaycast(); }
+	public void OnMouseExitRaycastBase() { OnMouseExitRaycast(); }
+	public void OnMouseExitRaycastGraphic() { OnMouseExitRaycast(); }
+	public void OnMouseExitRaycastLong() { OnMouseExitRaycast(); }
+	public void OnMouseExitRaycastMap() { OnMouseExitRaycast(); }
+	public void OnMouseExitRaycastTrigger() { OnMouseExitRaycast(); }
+	public void OnMouseOverExit() { OnMouseExitRaycast(); }
+	public void OnMouseOverExitRaycast() { OnMouseExitRaycast(); }
+	public void __BB_OBFUSCATOR_6() { OnMouseExitRaycast(); }
+	public void __BB_OBFUSCATOR_8() { OnMouseExitRaycast(); }
+	public void __BB_OBFUSCATOR_93() { OnMouseExitRaycast(); }
 }

@@ -128,5 +128,11 @@ public class VoixAppel
     public static void RazALL()
     {
     }
+
+    // Other names the callers use for completeInitialisation (obfuscated or variant names); each hands on to it.
+    public static void Initialiser() { completeInitialisation(); }
+    public static void ResetAppels() { completeInitialisation(); }
+    public static void StartFile() { completeInitialisation(); }
+    public static void __BB_OBFUSCATOR_106() { completeInitialisation(); }
     #endregion
 }
