@@ -1,5 +1,4 @@
 using UnityEngine;
-using Lyoko;
 using IFSCL;
 
 public class ActionsDigitalSeaSensors : ActionsF

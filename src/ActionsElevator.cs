@@ -4,7 +4,6 @@ using System;
 using System.Linq;
 
 using DG.Tweening;
-using Utils;
 using UnityEngine.UI;
 using UnityEngine.Events;
 using TMPro;

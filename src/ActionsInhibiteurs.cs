@@ -1,5 +1,4 @@
 using DG.Tweening;
-using TryAxis;
 using UnityEngine;
 
 public class ActionsInhibiteurs : ActionsF

@@ -2,7 +2,6 @@ using UnityEngine;
 using UnityEngine.UI;
 using UnityEngine.Animations;
 using TMPro;
-using LoLExt;
 using UnityEngine.Timeline;
 
 public class ActionsJournalVideoFranz : ActionsF

@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using DG.Tweening;
-using Framework.ConstantLib;
-using Lyoko.Sound;
 using TMPro;
 using UnityEngine;
 using UnityEngine.Events;

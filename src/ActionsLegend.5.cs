@@ -9,9 +9,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using DG.Tweening;
 using Debug = System.Diagnostics.Debug;
-using SafeCoroutineTest;
 using UnityEngine.Timeline;
-using SafeCoroutine;
 
 
 public class ActionsLegend : ActionsF {

@@ -1,21 +1,16 @@
 using System.Collections;
 using System.Collections.Generic;
-using Lyoko;
 using UnityEngine;
 
 using UnityEngine.UI;
-using AC_fenetres;
 
-using QuameRaTools;
 
 using IFSCL;
 
 using DG.Tweening;
 
 using TMPro;
-using SLT.Lyoko;
 
-using InGameForms;
 using IEnumerator = System.Collections.IEnumerator;
 
 /// <summary>

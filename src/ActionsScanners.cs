@@ -1,6 +1,5 @@
 using UnityEngine;
 using UnityEngine.UI;
-using Lyoko.Localisation;
 using System.Linq;
 using UnityEngine.Events;
 

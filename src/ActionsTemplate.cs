@@ -1,9 +1,5 @@
-using PreLW;
-using JetBrains.Annotations;
 using UnityEngine;
 using DG.Tweening;
-using FullSerializer;
-using LyokoModsManager;
 using System.Runtime.CompilerServices;
 #pragma warning disable CS0162
 public class ActionsTemplate : ActionsF

@@ -1,5 +1,4 @@
 using IFSCL;
-using ReloadLyoko;
 using System;
 using System.Collections.Generic;
 using UnityEngine;

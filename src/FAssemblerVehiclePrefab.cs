@@ -2,7 +2,6 @@ using IFSCL;
 using LyokoAPI;
 using UnityEngine;
 using UnityEngine.UI;
-using VersionCode;
 
 public class FAssemblerVehiclePrefab : FContentPrefab
 {

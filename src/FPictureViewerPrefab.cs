@@ -1,9 +1,5 @@
-using Bibliox;
-using Bibliox.Samples;
-using Bibliox.SpriteSheets;
 using DG.Tweening;
 using IFSCL;
-using LevelSelection.Prefabs;
 using TMPro;
 using UnityEngine;
 using UnityEngine.UI;

@@ -1,4 +1,3 @@
-using Assets.Scripts.Forum.Objets_Visiteur;
 using UnityEngine;
 
 public class FScannerIndivPrefab : FContentPrefab

@@ -1,6 +1,4 @@
 using System.Resources;
-using Lyoko;
-using Recorders;
 using UnityEngine;
 using UnityEngine.UI;
 

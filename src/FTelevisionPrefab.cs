@@ -4,7 +4,6 @@ using UnityEngine.UI;
 using static ActionsF;
 using static DG.Tweening.DOTween;
 using DG.Tweening;
-using Tools;
 using UnityEngine.EventSystems;
 using TMPro;
 

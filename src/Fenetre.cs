@@ -5,7 +5,6 @@ using UnityEngine.UI;
 using DG.Tweening;
 using UnityEngine.Events;
 using IFSCL;
-using ICSL;
 using UnityEngine.Video;
 using UnityEngine.SceneManagement;
 
