@@ -719,7 +719,6 @@ public class ActionsMaterCodeGenerator : ActionsF
 
 	// Other names its callers use for the members above.
 	public bool Activate(bool completely) { return IsOpen(completely); }
-
-	// Other names its callers use for the members above.
 	public void CloseQuietly() { base.ResetDisplay(); }
+	public void selectedEntry_UpdateMatColor(Supercalculateur _mv) { SetupMv(_mv); }
 }

@@ -962,4 +962,46 @@ public partial class ActionsVirtualBuilder : ActionsF
 	// Other names its callers use for the members above.
 	public bool State(bool withAnomalies) { return !DoBuildListHaveErrors(withAnomalies); }
 	public void OrderShield_Add(VirtualBuild buildObj) { buildObj.AddToBuildList(); }
+	public void AddVirtualBuild(VirtualBuild vb) { OrderShield_Add(vb); }
+	public bool __BB_OBFUSCATOR_8(string _buildName, VirtualBuildValue vbv = VirtualBuildValue.structure, string _value = "", string _value2 = "") { return TrySubmitValue(_buildName, vbv, _value, _value2); }
+	public bool IsBuildAvailable(string _buildName, VirtualBuildValue vbv = VirtualBuildValue.structure, string _value = "", string _value2 = "") { return TrySubmitValue(_buildName, vbv, _value, _value2); }
+	// The readiness switch, under the names the other copies of the window use.
+	public void MyVirtualBuilder_WorkComplete(bool onOff) { SetReadyToCompile(onOff); }
+	public void ResetAllBackgroundColors(bool onOff) { SetReadyToCompile(onOff); }
+	public void Reboot(bool onOff) { SetReadyToCompile(onOff); }
+	public void FVirtualBuilderPrefab_MaskState(bool onOff) { SetReadyToCompile(onOff); }
+	public void CallValidate(bool onOff) { SetReadyToCompile(onOff); }
+	public void LockBuilder(bool onOff) { SetReadyToCompile(onOff); }
+	public void CompileBuild(bool onOff) { SetReadyToCompile(onOff); }
+	public void UpdateValues(bool onOff) { SetReadyToCompile(onOff); }
+	public void __BB_OBFUSCATOR_54(bool onOff) { SetReadyToCompile(onOff); }
+	// The build list check: true when the queue has errors; the Confirm_ forms answer the opposite.
+	public bool IsSimulationBlocked(bool withAnomalies = true) { return DoBuildListHaveErrors(withAnomalies); }
+	public bool CheckBuildOrder(bool withAnomalies = true) { return DoBuildListHaveErrors(withAnomalies); }
+	public bool __BB_OBFUSCATOR_75(bool withAnomalies) { return DoBuildListHaveErrors(withAnomalies); }
+	public bool Confirm_WorkComplete(bool withAnomalies) { return State(withAnomalies); }
+	public bool Confirm_AppSelectChg(bool withAnomalies) { return State(withAnomalies); }
+	// A batch that can no longer go on is aborted.
+	public void CancelConfirm() { CallError(); }
+	public void ReleaseBuilds() { CallError(); }
+	public void ReleaseBuilds(bool callFromWindow) { PushFront(callFromWindow); }
+	public void Countdown_RAZ() { InitMessages(); }
+	// Refreshes of the summary, the step indicators and the gauge.
+	public void HoloHPManager_UpdateTab() { UpdateResume(); }
+	public void HoloHP_UpdateTab() { UpdateResume(); }
+	public void Build_RefreshRes() { UpdateResume(); }
+	public void RefreshResume() { UpdateResume(); }
+	public void RefreshBuildList() { UpdateResume(); }
+	public void RefreshListVb() { UpdateResume(); }
+	public void UpdateSelection() { UpdateResume(); }
+	public void UpdateTempData() { UpdateResume(); }
+	public void UpdateBuilderDisplay() { UpdateResume(); }
+	public void UpdateBuildList() { FillersUpdate(); }
+	public void FillersRefresh() { FillersUpdate(); }
+	public void GaugeRefresh() { GaugeUpdate(); }
+	public bool Evaluate(bool completely = false) { return IsOpen(completely); }
+	public bool CanExecute() { return AskForEnergy(); }
+	public void UpdateBeginDateOfBuilds() { SaveBuildParameters(); }
+	public void LoadSavedSubmits() { RestoreBuildParameters(); }
+	public void CloseWindow() { Fermer(false); }
 }

@@ -60,4 +60,15 @@ public class FCombatPrefab : FContentPrefab
         // This toggles rather than pauses, so a second call resumes the timers.
         combatScene.timersPaused = !combatScene.timersPaused;
     }
+
+    // Other names its callers use for Initialisation.
+    public void __BB_OBFUSCATOR_10(ActionsCombat AC, int nID) { Initialisation(AC, nID); }
+    public void __BB_OBFUSCATOR_42(ActionsCombat AC, int nID) { Initialisation(AC, nID); }
+    public void __BB_OBFUSCATOR_61(ActionsCombat AC, int nID) { Initialisation(AC, nID); }
+    public void __BB_OBFUSCATOR_58(ActionsCombat AC, int nID) { Initialisation(AC, nID); }
+    public void __BB_OBFUSCATOR_9(ActionsCombat AC, int nID) { Initialisation(AC, nID); }
+    public void __BB_OBFUSCATOR_71(ActionsCombat AC, int nID) { Initialisation(AC, nID); }
+    public void __BB_OBFUSCATOR_63(ActionsCombat AC, int nID) { Initialisation(AC, nID); }
+    public void __BB_OBFUSCATOR_39(ActionsCombat AC, int nID) { Initialisation(AC, nID); }
+    public void __BB_OBFUSCATOR_35(ActionsCombat AC, int nID) { Initialisation(AC, nID); }
 }
