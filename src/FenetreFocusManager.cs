@@ -81,4 +81,11 @@ public class FenetreFocusManager
     {
         return currentKeyboardFocus;
     }
+
+	// Other names its callers use for the members above.
+	public static ActionsF GetLast() { return GetCurrent(); }
+
+	// Other names its callers use for the members above.
+	public static void AffichageForFastUpdate() { CheckFocusStatus(); }
+	public static void AffichageForSlowUpdate() { ShortcutsTrigger(); }
 }
