@@ -540,4 +540,7 @@ public class Agenda : MonoBehaviour
 		progressionFeedback.SetActive(false);
 		waitFx.SetActive(false);
 	}
+
+	// Other names the callers use for the members above; each hands on to the member doing that work.
+	public void OpenAgenda() { TryLaunch(); }
 }

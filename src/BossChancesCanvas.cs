@@ -64,4 +64,12 @@ public class BossChancesCanvas : MonoBehaviour
 			sportif.gameObject.SetActive(sportif.LGuerrier != null && sportif.LGuerrier.IsVirt() && !sportif.LGuerrier.controleXana);
 		}
 	}
+
+	// Other names the callers use for the members above (obfuscated or variant names); each hands on to the member doing that work.
+	public static void Initialiser() { DisablePanels(); }
+	public static void Refaire() { DisablePanels(); }
+	public static void Reset() { DisablePanels(); }
+	public static void ResetChances() { DisablePanels(); }
+	public static void __BB_OBFUSCATOR_40() { DisablePanels(); }
+	public static void initMonsters() { DisablePanels(); }
 }

@@ -73,4 +73,39 @@ public class BubbleThoughtManager : MonoBehaviour {
     public static void ShowThought(string bubbleID) { DoDisplay(bubbleID); }
     public static void ShowWarning(string bubbleID) { DoDisplay(bubbleID); }
     public static void Think(string bubbleID) { DoDisplay(bubbleID); }
+    public static void Active(string bubbleID) { DoDisplay(bubbleID); }
+    public static void Add(string bubbleID) { DoDisplay(bubbleID); }
+    public static void BubbleThought(string bubbleID) { DoDisplay(bubbleID); }
+    public static void Buble(string bubbleID) { DoDisplay(bubbleID); }
+    public static void CreateOrOverwriteThought(string bubbleID) { DoDisplay(bubbleID); }
+    public static void Display(string bubbleID) { DoDisplay(bubbleID); }
+    public static void DisplayBubbleThought(string bubbleID) { DoDisplay(bubbleID); }
+    public static void DisplayText(string bubbleID) { DoDisplay(bubbleID); }
+    public static void DisplayTrad(string bubbleID) { DoDisplay(bubbleID); }
+    public static void DisplayTranslated(string bubbleID) { DoDisplay(bubbleID); }
+    public static void DoDisplayText(string bubbleID) { DoDisplay(bubbleID); }
+    public static void DoDisplayTrad(string bubbleID) { DoDisplay(bubbleID); }
+    public static void Show(string bubbleID) { DoDisplay(bubbleID); }
+    public static void ShowBubbleFromDefaultPosition(string bubbleID) { DoDisplay(bubbleID); }
+    public static void ShowMessage(string bubbleID) { DoDisplay(bubbleID); }
+    public static void ShowText(string bubbleID) { DoDisplay(bubbleID); }
+    public static void ShowTrad(string bubbleID) { DoDisplay(bubbleID); }
+    public static void UnlockThought(string bubbleID) { DoDisplay(bubbleID); }
+    public static void __BB_OBFUSCATOR_15(string bubbleID) { DoDisplay(bubbleID); }
+    public static void __BB_OBFUSCATOR_17(string bubbleID) { DoDisplay(bubbleID); }
+    public static void __BB_OBFUSCATOR_23(string bubbleID) { DoDisplay(bubbleID); }
+    public static void __BB_OBFUSCATOR_30(string bubbleID) { DoDisplay(bubbleID); }
+    public static void __BB_OBFUSCATOR_37(string bubbleID) { DoDisplay(bubbleID); }
+    public static void __BB_OBFUSCATOR_45(string bubbleID) { DoDisplay(bubbleID); }
+    public static void __BB_OBFUSCATOR_46(string bubbleID) { DoDisplay(bubbleID); }
+    public static void __BB_OBFUSCATOR_47(string bubbleID) { DoDisplay(bubbleID); }
+    public static void __BB_OBFUSCATOR_6(string bubbleID) { DoDisplay(bubbleID); }
+    public static void __BB_OBFUSCATOR_8(string bubbleID) { DoDisplay(bubbleID); }
+    public static void ClearThoughts() { Kill(); }
+    public static void Erase() { Kill(); }
+    public static void ForceThoughtsUnconditional() { Kill(); }
+    public static void HideBubble() { Kill(); }
+    public static void HideThoughts() { Kill(); }
+    public static void NO_BUBBLE() { Kill(); }
+    public static void StopBubble() { Kill(); }
 }

@@ -789,4 +789,46 @@ public partial class CamRaycast_3Dobject : MonoBehaviour
     public void __BB_OBFUSCATOR_64(RaycastHit hit, bool kill) { mouseExitCheck(hit, kill); }
     public void __BB_OBFUSCATOR_66(RaycastHit hit, bool kill) { DestroyLastHit(hit, kill); }
     public void __BB_OBFUSCATOR_67(RaycastHit hit, bool kill) { RaycastHitNotOver(hit, kill); }
+    void version3() { suite(); }
+    void modeAvant() { suite(); }
+    void modeArriere() { suite(); }
+    void modeCarteForetRelease() { suite(); }
+    void raycastsOnRelease() { suite(); }
+    void raycastsOnHold() { suite(); }
+    void raycastsFallback() { suite(); }
+    void raycastsHover() { suite(); }
+    void raycastsDefault() { suite(); }
+    void raycastsUiRelease() { suite(); }
+    void raycastsPointer() { suite(); }
+    void raycastsLegacy() { suite(); }
+    void ResetClickState() { suite(); }
+    void UpdateHover() { suite(); }
+    void ReleaseClick() { suite(); }
+    void RefreshHover() { suite(); }
+    void ReleaseSecondaryClick() { suite(); }
+    void ClearLastHit() { suite(); }
+    void __BB_OBFUSCATOR_5() { suite(); }
+    void mouseExitCheck3(RaycastHit hit, bool kill) { mouseExitCheck(hit, kill); }
+    void mouseExitCheck4(RaycastHit hit, bool kill) { mouseExitCheck(hit, kill); }
+    void mouseExitCheck5(RaycastHit hit, bool kill) { mouseExitCheck(hit, kill); }
+    void mouseExitCheck6(RaycastHit hit, bool kill) { mouseExitCheck(hit, kill); }
+    void mouseExitCheck7(RaycastHit hit, bool kill) { mouseExitCheck(hit, kill); }
+    void mouseExitCheck8(RaycastHit hit, bool kill) { mouseExitCheck(hit, kill); }
+    void mouseExitCheck9(RaycastHit hit, bool kill) { mouseExitCheck(hit, kill); }
+    void mouseExitCheck10(RaycastHit hit, bool kill) { mouseExitCheck(hit, kill); }
+    void mouseExitCheck11(RaycastHit hit, bool kill) { mouseExitCheck(hit, kill); }
+    void mouseExitCheck12(RaycastHit hit, bool kill) { mouseExitCheck(hit, kill); }
+    void mouseExitCheckTour(RaycastHit hit, bool kill) { mouseExitCheck(hit, kill); }
+    void mouseExitCheckTrigger(RaycastHit hit, bool kill) { mouseExitCheck(hit, kill); }
+    void mouseExitCheckElement(RaycastHit hit, bool kill) { mouseExitCheck(hit, kill); }
+    void mouseExitCheckSelected(RaycastHit hit, bool kill) { mouseExitCheck(hit, kill); }
+    void mouseExitCheckTriggerAlt(RaycastHit hit, bool kill) { mouseExitCheck(hit, kill); }
+    void mouseExitCheckLayer(RaycastHit hit, bool kill) { mouseExitCheck(hit, kill); }
+    void mouseExitCheckWorld(RaycastHit hit, bool kill) { mouseExitCheck(hit, kill); }
+    void mouseExitCheckMiss(RaycastHit hit, bool kill) { mouseExitCheck(hit, kill); }
+    void DisableLastHitTrigger(RaycastHit hit, bool kill) { mouseExitCheck(hit, kill); }
+    void DisableLastHitElement(RaycastHit hit, bool kill) { mouseExitCheck(hit, kill); }
+    void DisableLastHitKill(RaycastHit hit, bool kill) { mouseExitCheck(hit, kill); }
+    void DisableLastHitTour(RaycastHit hit, bool kill) { mouseExitCheck(hit, kill); }
+    void DisableLastHitPhone(RaycastHit hit, bool kill) { mouseExitCheck(hit, kill); }
 }

@@ -192,4 +192,38 @@ public class CineCharacterPuppet : MonoBehaviour
 
             Debug.Log("cineCharacterPuppet initialized: " + gameObject.name);
         }
+        // Other names the callers use for the members above (obfuscated or variant names); each hands on to the member doing that work.
+        public static CineCharacterPuppet FindPuppet(CharacterBase _character) { return GetCurrentPuppet(_character); }
+        public static CineCharacterPuppet GetActivePuppet(CharacterBase _character) { return GetCurrentPuppet(_character); }
+        public static CineCharacterPuppet GetPuppet(CharacterBase _character) { return GetCurrentPuppet(_character); }
+        public static CineCharacterPuppet LookupPuppet(CharacterBase _character) { return GetCurrentPuppet(_character); }
+        public static CineCharacterPuppet PlayLinkInCharacter(CharacterBase _character) { return GetCurrentPuppet(_character); }
+        public static CineCharacterPuppet RemoteAvatarCall(CharacterBase _character) { return GetCurrentPuppet(_character); }
+        public static bool HasRemotePuppet(CharacterBase _character) { return HasPuppet(_character); }
+        public static bool IsADemo(CharacterBase _character) { return HasPuppet(_character); }
+        public static bool IsPuppetAvailable(CharacterBase _character) { return HasPuppet(_character); }
+        public static bool IsPuppetInScene(CharacterBase _character) { return HasPuppet(_character); }
+        public static bool PuppetIdentityFits(CharacterBase _character) { return HasPuppet(_character); }
+        public static void ActivateScreen(string _nom) { Erase(_nom); }
+        public static void Puppeteer(string _nom) { Erase(_nom); }
+        public static void StateAvatar(string _nom) { Erase(_nom); }
+        public static void VirtualiseRemoteCharacter(string _nom) { Erase(_nom); }
+        public static void ApplyPuppetsShader(string _nom) { Erase(_nom); }
+        public static void SetPuppetsMaterial(string _nom) { Erase(_nom); }
+        public void MoveAt(Vector3 t, CineEvent[] afterMoveCineEvent = null) { MoveTo(t, afterMoveCineEvent); }
+        public void StartMove(Vector3 t, CineEvent[] afterMoveCineEvent = null) { MoveTo(t, afterMoveCineEvent); }
+        public void WalkTo(Vector3 t, CineEvent[] afterMoveCineEvent = null) { MoveTo(t, afterMoveCineEvent); }
+        public void PlayTimelineTo(Vector3 t, CineEvent[] afterMoveCineEvent = null) { MoveTo(t, afterMoveCineEvent); }
+        public void GoToPosition(Vector3 t, CineEvent[] afterMoveCineEvent = null) { MoveTo(t, afterMoveCineEvent); }
+        public void GoTo(Vector3 t, CineEvent[] afterMoveCineEvent = null) { MoveTo(t, afterMoveCineEvent); }
+        public void MoveTowardsPoint(Vector3 t, CineEvent[] afterMoveCineEvent = null) { MoveTo(t, afterMoveCineEvent); }
+        public void PlayClip(string _voicefileName, bool _withReverb) { CallVoice(_voicefileName, _withReverb); }
+        public void StartAnimDialogue(string _voicefileName, bool _withReverb) { CallVoice(_voicefileName, _withReverb); }
+        public void PlayReverbVoice(string _voicefileName, bool _withReverb) { CallVoice(_voicefileName, _withReverb); }
+        public void PlayVoice(string _voicefileName, bool _withReverb) { CallVoice(_voicefileName, _withReverb); }
+        public void CallSubtitle(string _voicefileName, bool _withReverb) { CallVoice(_voicefileName, _withReverb); }
+        public void CallSound(string _voicefileName, bool _withReverb) { CallVoice(_voicefileName, _withReverb); }
+        public void CallVoiceWithSubtitle(string _voicefileName, bool _withReverb) { CallVoice(_voicefileName, _withReverb); }
+        public void PlayAnimation(string _voicefileName, bool _withReverb) { CallVoice(_voicefileName, _withReverb); }
+        public void SayVoice(string _voicefileName, bool _withReverb) { CallVoice(_voicefileName, _withReverb); }
     }

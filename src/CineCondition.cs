@@ -91,4 +91,14 @@ public class CineCondition : ScriptableObject
         completed = _a;
         Debug.Log("condition " + name + " set to " + _a);
     }
+
+    // Other names the callers use for the members above (obfuscated or variant names); each hands on to the member doing that work.
+    public void ChangeTo(bool _a) { SetComplete(_a); }
+    public void SetResult(bool _a) { SetComplete(_a); }
+    public void SetState(bool _a) { SetComplete(_a); }
+    public void SetTo(bool _a) { SetComplete(_a); }
+    public void SetValue(bool _a) { SetComplete(_a); }
+    public void setActive(bool _a) { SetComplete(_a); }
+    public void SetCondition(bool _a) { SetComplete(_a); }
+    public bool isTrue { get { return completed; } set { SetComplete(value); } }
 }

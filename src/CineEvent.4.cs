@@ -183,7 +183,7 @@ public partial class CineEvent
 
                 // No null check here: an unknown name makes GetDisplayable's result null and the
                 // next line throws before the follow-up events are queued.
-                Displayable addObject = Displayable.GetDisplayable(valueString);
+                GameObject addObject = Displayable.GetDisplayable(valueString);
                 addObject.gameObject.SetActive(true);
 
                 CinematicTrigger.postVoiceEvents = postCineEvents.ToList();
@@ -539,7 +539,7 @@ public partial class CineEvent
 
                 // No null check: an unknown name throws here before the follow-up events are
                 // queued.
-                Displayable hideObject = Displayable.GetDisplayable(valueString);
+                GameObject hideObject = Displayable.GetDisplayable(valueString);
                 hideObject.gameObject.SetActive(false);
 
                 CinematicTrigger.postVoiceEvents = postCineEvents.ToList();

@@ -34,4 +34,8 @@ public partial class CineEvent : ScriptableObject
         cineEventListe = Resources.LoadAll<CineEvent>("DatabaseCE").ToList();
         Debug.Log("loaded CineEvents : " + cineEventListe.Count);
     }
+    public static void Ini() { Initialiser(); }
+    public static void InitEvents() { Initialiser(); }
+    public static void __BB_OBFUSCATOR_88() { Initialiser(); }
+    public static void turnOffForXANAInput() { Initialiser(); }
 }

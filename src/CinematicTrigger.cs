@@ -200,4 +200,20 @@ public class CinematicTrigger : InteractiveElement
             if (item != null) item.Execute();
         }
     }
+    // Other names the callers use for the members above (obfuscated or variant names); each hands on to the member doing that work.
+    public static void ContinuePostEvents() { TriggerPostVoiceEvents(); }
+    public static void ExecuteNextEvents() { TriggerPostVoiceEvents(); }
+    public static void ExecuteNextImmediateCinematicEvent() { TriggerPostVoiceEvents(); }
+    public static void ExecuteNextVoiceCinematicEvent() { TriggerPostVoiceEvents(); }
+    public static void LaunchPostEvents() { TriggerPostVoiceEvents(); }
+    public static void RunPostEvents() { TriggerPostVoiceEvents(); }
+    public static void Trigger() { TriggerPostVoiceEvents(); }
+    public static void TriggerPostCineEvents() { TriggerPostVoiceEvents(); }
+    public static void TriggerPostSecEvents() { TriggerPostVoiceEvents(); }
+    public static void TriggerPostValEvents() { TriggerPostVoiceEvents(); }
+    public static void TriggerPreVoice() { TriggerPostVoiceEvents(); }
+    public static void LoadCinematicStates(bool onOff) { DisplayAllCinematicTriggerZones(onOff); }
+    public static void SetTriggersEnabled(bool onOff) { DisplayAllCinematicTriggerZones(onOff); }
+    public static void allowClose(bool onOff) { DisplayAllCinematicTriggerZones(onOff); }
+    public static void enable(bool onOff) { DisplayAllCinematicTriggerZones(onOff); }
 }

@@ -170,4 +170,12 @@ public class Countdown : MonoBehaviour
     public void __BB_OBFUSCATOR_45(int totalSec) { AfterManualDecrement(totalSec); }
     public void __BB_OBFUSCATOR_46(int totalSec) { AfterManualDecrement(totalSec); }
     public void __BB_OBFUSCATOR_8(float sec, bool isEND = false, ActionsF _actionLinked = null) { SetTimer(sec, isEND, _actionLinked); }
+    public void RefreshSub(float sec, bool isEND = false, ActionsF _actionLinked = null) { SetTimer(sec, isEND, _actionLinked); }
+    public void Update_SubTimeDisplay(float sec, bool isEND = false, ActionsF _actionLinked = null) { SetTimer(sec, isEND, _actionLinked); }
+    public void Update_TimeDisplay(float sec, bool isEND = false, ActionsF _actionLinked = null) { SetTimer(sec, isEND, _actionLinked); }
+    public void __BB_OBFUSCATOR_18(float sec, bool isEND = false, ActionsF _actionLinked = null) { SetTimer(sec, isEND, _actionLinked); }
+    public void __BB_OBFUSCATOR_5(float sec, bool isEND = false, ActionsF _actionLinked = null) { SetTimer(sec, isEND, _actionLinked); }
+    public void EndDisplay(bool isEND = false, bool forceTo0 = true) { EndAll(isEND, forceTo0); }
+    public void EndSeparated(bool isEND = false, bool forceTo0 = true) { EndAll(isEND, forceTo0); }
+    public void StopTimer(bool isEND = false, bool forceTo0 = true) { EndAll(isEND, forceTo0); }
 }

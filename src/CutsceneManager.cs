@@ -1697,4 +1697,18 @@ public class CutsceneManager
         ReadmeOverlay.authorized = true;
     }
 
+    // Other names the callers use for the members above (obfuscated or variant names); each hands on to the member doing that work.
+    public static void ChangeTimeLine(PlayableDirector dp, TimelineAsset valueTimelineAsset, DirectorWrapMode wrapMode, bool _skippable) { SetAndPlayCutscene(dp, valueTimelineAsset, wrapMode, _skippable); }
+    public static void LoadPlayableDir(PlayableDirector dp, TimelineAsset valueTimelineAsset, DirectorWrapMode wrapMode, bool _skippable) { SetAndPlayCutscene(dp, valueTimelineAsset, wrapMode, _skippable); }
+    public static void PlayCutscene(PlayableDirector dp, TimelineAsset valueTimelineAsset, DirectorWrapMode wrapMode, bool _skippable) { SetAndPlayCutscene(dp, valueTimelineAsset, wrapMode, _skippable); }
+    public static void PlayDirector(PlayableDirector dp, TimelineAsset valueTimelineAsset, DirectorWrapMode wrapMode, bool _skippable) { SetAndPlayCutscene(dp, valueTimelineAsset, wrapMode, _skippable); }
+    public static void PlayTimeLine(PlayableDirector dp, TimelineAsset valueTimelineAsset, DirectorWrapMode wrapMode, bool _skippable) { SetAndPlayCutscene(dp, valueTimelineAsset, wrapMode, _skippable); }
+    public static void PlayTimelineOnDirector(PlayableDirector dp, TimelineAsset valueTimelineAsset, DirectorWrapMode wrapMode, bool _skippable) { SetAndPlayCutscene(dp, valueTimelineAsset, wrapMode, _skippable); }
+    public static void StartDirector(PlayableDirector dp, TimelineAsset valueTimelineAsset, DirectorWrapMode wrapMode, bool _skippable) { SetAndPlayCutscene(dp, valueTimelineAsset, wrapMode, _skippable); }
+    public static void directorStartGame(PlayableDirector dp, TimelineAsset valueTimelineAsset, DirectorWrapMode wrapMode, bool _skippable) { SetAndPlayCutscene(dp, valueTimelineAsset, wrapMode, _skippable); }
+    public static void directorWomBlack(PlayableDirector dp, TimelineAsset valueTimelineAsset, DirectorWrapMode wrapMode, bool _skippable) { SetAndPlayCutscene(dp, valueTimelineAsset, wrapMode, _skippable); }
+    public static bool IsCutsceneActive() { return IsPlayingCutscene(); }
+    public static bool IsCutsceneRunning() { return IsPlayingCutscene(); }
+    public static bool CanSkipCutscene() { return IsCurrentCutsceneSkippable(); }
+    public static bool IsCutsceneSkippable() { return IsCurrentCutsceneSkippable(); }
 }

@@ -38,4 +38,10 @@ public class EasterEgg3D : MonoBehaviour
     public void afterDisappear()
     {
     }
+
+    // Other names the callers use for the members above (obfuscated or variant names); each hands on to the member doing that work.
+    public void OnMouseDownRaycastSecondary(bool isDoubleClick = false, bool isRight = false, bool isLeft = false) { OnMouseDownRaycast(isDoubleClick, isRight, isLeft); }
+    public void __BB_OBFUSCATOR_10(bool isDoubleClick = false, bool isRight = false, bool isLeft = false) { OnMouseDownRaycast(isDoubleClick, isRight, isLeft); }
+    public void __BB_OBFUSCATOR_21(bool isDoubleClick = false, bool isRight = false, bool isLeft = false) { OnMouseDownRaycast(isDoubleClick, isRight, isLeft); }
+    public void __BB_OBFUSCATOR_30(bool isDoubleClick = false, bool isRight = false, bool isLeft = false) { OnMouseDownRaycast(isDoubleClick, isRight, isLeft); }
 }

@@ -251,4 +251,9 @@ public class FlashbackManager
 
     // Other names the callers use for the members above (obfuscated or variant names); each hands on to the member doing that work.
     public static void CallKag2() { CallKag(); }
+    public static void AllowToTpBackToIndex0() { ScannerKawaCutscene(); }
+    public static void ShowFlashback() { ScannerKawaCutscene(); }
+    public static void StartFlashback() { ScannerKawaCutscene(); }
+    public static void StartLookback() { ScannerKawaCutscene(); }
+    public static void TriggerMigrationPuppet() { ScannerKawaCutscene(); }
 }

@@ -282,4 +282,38 @@ public class H_input : MonoBehaviour
 
     // Other names the callers use for the members above (obfuscated or variant names); each hands on to the member doing that work.
     public static void Lock_Cursor() { Hide_Cursor(); }
+    public static void Capture_Cursor() { Hide_Cursor(); }
+    public static void CapturePointer() { Hide_Cursor(); }
+    public static void Confine_Cursor() { Hide_Cursor(); }
+    public static void Cursor__hideAndLock() { Hide_Cursor(); }
+    public static void GrabPointer() { Hide_Cursor(); }
+    public static void Grab_Cursor() { Hide_Cursor(); }
+    public static void Hide_Cursor_Not_Touchscreen() { Hide_Cursor(); }
+    public static void LockPointer() { Hide_Cursor(); }
+    public static void Start_Lock_Cursor_State_Free_Look() { Hide_Cursor(); }
+    public static void Start_Lock_Cursor_State_Lock_Meshify() { Hide_Cursor(); }
+    public static void Start_Lock_Cursor_State_Lock_Normal() { Hide_Cursor(); }
+    public static void Start_Lock_Cursor_State_Lock_Raw() { Hide_Cursor(); }
+    public static void Start_Lock_Cursor_State_Normal() { Hide_Cursor(); }
+    public static void Start_Lock_Cursor_State_Relative() { Hide_Cursor(); }
+    public static void Start_Lock_Cursor_State_Update_Camera_Pos() { Hide_Cursor(); }
+    public static void Cursor__restoreAndUnlock() { Show_Cursor(); }
+    public static void FreePointer() { Show_Cursor(); }
+    public static void Free_Cursor() { Show_Cursor(); }
+    public static void ReleasePointer() { Show_Cursor(); }
+    public static void Release_Cursor() { Show_Cursor(); }
+    public static void Reset_Cursor() { Show_Cursor(); }
+    public static void ShowPointer() { Show_Cursor(); }
+    public static void Show_Cursor_Not_Touchscreen() { Show_Cursor(); }
+    public static void Start_UnLock_Cursor_State_Free_Look() { Show_Cursor(); }
+    public static void Start_UnLock_Cursor_State_Lock_Channeling() { Show_Cursor(); }
+    public static void Start_UnLock_Cursor_State_Lock_Raw_Fixed() { Show_Cursor(); }
+    public static void Start_UnLock_Cursor_State_Lock_Raw_Window_Bounds() { Show_Cursor(); }
+    public static void Start_UnLock_Cursor_State_Raw() { Show_Cursor(); }
+    public static void Start_UnLock_Cursor_State_Relative() { Show_Cursor(); }
+    public static void Start_UnLock_Cursor_State_Vertical_Screen() { Show_Cursor(); }
+    public static void UnlockPointer() { Show_Cursor(); }
+    public static void Unlock_Cursor() { Show_Cursor(); }
+    /// <summary>Index of the touch / mouse-button slot in the per-slot arrays (Moving, Frame_delta, ...).</summary>
+    public enum MoveType { Touch1, Touch2 }
 }

@@ -411,4 +411,23 @@ public class H_math : MonoBehaviour
 
     // Other names the callers use for the members above (obfuscated or variant names); each hands on to the member doing that work.
     public static void Clamp(ref float Value, float min, float max) { Limit(ref Value, min, max); }
+    public static void Border_Limited(ref float Value, float min, float max) { Limit(ref Value, min, max); }
+    public static void ClampAngle(ref float Value, float min, float max) { Limit(ref Value, min, max); }
+    public static void ClampBetween(ref float Value, float min, float max) { Limit(ref Value, min, max); }
+    public static void ClampRange(ref float Value, float min, float max) { Limit(ref Value, min, max); }
+    public static void ClampSoft(ref float Value, float min, float max) { Limit(ref Value, min, max); }
+    public static void ClampValue(ref float Value, float min, float max) { Limit(ref Value, min, max); }
+    public static void FlowLinear(ref float who, float to, int mul, int div) { Flow(ref who, to, mul, div); }
+    public static void FlowSoft(ref float who, float to, int mul, int div) { Flow(ref who, to, mul, div); }
+    public static void FlowEase(ref float who, float to, int mul, int div) { Flow(ref who, to, mul, div); }
+    public static void FlowTowards(ref float who, float to, int mul, int div) { Flow(ref who, to, mul, div); }
+    public static void FlowClamped(ref float who, float to, int mul, int div) { Flow(ref who, to, mul, div); }
+    public static void MoveTowards(ref float who, float to, int mul, int div) { Flow(ref who, to, mul, div); }
+    public static void SmoothFlow(ref float who, float to, int mul, int div) { Flow(ref who, to, mul, div); }
+    public static void SoftFlow(ref float who, float to, int mul, int div) { Flow(ref who, to, mul, div); }
+    public static void SlowFlow(ref float who, float to, int mul, int div) { Flow(ref who, to, mul, div); }
+    public static void AngularSmooth(ref float who, float to, int mul, int div) { AngularFlow_GRAD(ref who, to, mul, div); }
+    public static void FlowAngle(ref float who, float to, int mul, int div) { AngularFlow_GRAD(ref who, to, mul, div); }
+    public static void FlowAngleSoft(ref float who, float to, int mul, int div) { AngularFlow_GRAD(ref who, to, mul, div); }
+    public static float COS(float corner) { return GRADcos(corner); }
 }

@@ -155,4 +155,30 @@ public class MainTimer
     public void __BB_OBFUSCATOR_52() { Stop(); }
     public void __BB_OBFUSCATOR_8() { Stop(); }
     public void __BB_OBFUSCATOR_95() { Reset(); }
+    public bool ButtonUnlocked() { return IsRunning(); }
+    public bool IsActive() { return IsRunning(); }
+    public bool IsCounting() { return IsRunning(); }
+    public bool IsTicking() { return IsRunning(); }
+    public bool IsDesert() { return IsRunning(); }
+    public bool IsMoving() { return IsRunning(); }
+    public bool IsStarted() { return IsRunning(); }
+    public bool __BB_OBFUSCATOR_102() { return IsRunning(); }
+    public bool __BB_OBFUSCATOR_39() { return IsRunning(); }
+    public bool CallTimerUpdate() { return incrementReach(); }
+    public bool TimerUpdate() { return incrementReach(); }
+    public bool HasTicked() { return incrementReach(); }
+    public bool IntervalPassed() { return incrementReach(); }
+    public bool DelayReached() { return incrementReach(); }
+    public bool IsElapsed() { return incrementReach(); }
+    public bool StepReached() { return incrementReach(); }
+    public bool TickReached() { return incrementReach(); }
+    public bool __BB_OBFUSCATOR_109() { return incrementReach(); }
+    public void KillTimer() { Stop(); }
+    public void StopTimer() { Stop(); }
+    public void Zero() { Stop(); }
+    public void SetDefaut() { Stop(); }
+    public void __BB_OBFUSCATOR_89() { Stop(); }
+    public void __BB_OBFUSCATOR_99() { Stop(); }
+    /// <summary>Time counted since the last step was reached.</summary>
+    public float GetElapsed() { return count; }
 }

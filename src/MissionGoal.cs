@@ -118,4 +118,14 @@ public class MissionGoal : ScriptableObject
         return textToReturn;
 
     }
+
+    // Other names the callers use for the members above (obfuscated or variant names); each hands on to the member doing that work.
+    public void ApplyGoal() { SetToCurrentGame(); }
+    public void ChangeTo() { SetToCurrentGame(); }
+    public void Init() { SetToCurrentGame(); }
+    public void SaveGoalAndSetObjective() { SetToCurrentGame(); }
+    public void SetActive() { SetToCurrentGame(); }
+    public void SetAsCurrentGoal() { SetToCurrentGame(); }
+    public void SetGoal() { SetToCurrentGame(); }
+    public void SetGoalAndRemove() { SetToCurrentGame(); }
 }

@@ -194,4 +194,10 @@ public class MissionObjective : ScriptableObject
    }
 
     #endregion
+
+    // Other names the callers use for the members above (obfuscated or variant names); each hands on to the member doing that work.
+    public void Activate() { AddToGame(); }
+    public void Add() { AddToGame(); }
+    public void Appear() { AddToGame(); }
+    public void Init() { AddToGame(); }
 }

@@ -394,4 +394,47 @@ public partial class OptimizationManager : MonoBehaviour
     public void __BB_OBFUSCATOR_39() { TurnLow(); }
     public void __BB_OBFUSCATOR_52() { TurnLow(); }
     public void __BB_OBFUSCATOR_55() { TurnVeryHigh(); }
+    void ApplyShaderBase() { TurnLow(); }
+    void ApplyShaderHighBase() { TurnHigh(); }
+    void ApplyShaderUltraBase() { TurnVeryHigh(); }
+    void TurnBalanced() { TurnMedium(); }
+    void TurnEnhanced() { TurnHigh(); }
+    void SetVeryLowQuality() { ApplyVeryLowPreset(); }
+    void SetLowQuality() { ApplyLowPreset(); }
+    void SetMediumQuality() { ApplyMediumPreset(); }
+    void SetHighQuality() { ApplyHighPreset(); }
+    void SetUltraQuality() { ApplyUltraPreset(); }
+    void ApplyVeryLowQuality() { ApplyVeryLowPreset(); }
+    void ApplyLowQuality() { ApplyLowPreset(); }
+    void ApplyMediumQuality() { ApplyMediumPreset(); }
+    void ApplyNormalQuality() { ApplyMediumPreset(); }
+    void ApplyUltraQuality() { ApplyUltraPreset(); }
+    void GoodRessource() { ApplyHighPreset(); }
+    void SetLowPreset() { ApplyLowPreset(); }
+    void SetMediumPreset() { ApplyMediumPreset(); }
+    void SetHighPreset() { ApplyHighPreset(); }
+    void SetShader3Preset() { ApplyHighPreset(); }
+    void SetShader4Preset() { ApplyUltraPreset(); }
+    void SetLow() { SetLowF(); }
+    void SetMedium() { SetMediumF(); }
+    void SetHigh() { SetHighF(); }
+    void SetUltra() { SetUltraF(); }
+    void SetMax() { SetMaxF(); }
+    void SetLowI() { SetLowF(); }
+    void SetMediumI() { SetMediumF(); }
+    void SetHighI() { SetHighF(); }
+    void SetUltraI() { SetUltraF(); }
+    void RefreshQualitySettings() { MiseEnCohesion(); }
+    void OptimResolution() { MiseEnCohesion(); }
+    void RefreshLinesDisplay() { MiseEnCohesion(); }
+    void RefreshStaticLines() { MiseEnCohesion(); }
+    void MiseEnCohesionI() { MiseEnCohesion(); }
+    void updateFieldColorNow() { MiseEnCohesion(); }
+    void RestoreQualitySettings() { ApplyQualityLevel(); }
+    void ApplyQualityLevelSilent() { ApplyQualityLevel(); }
+    void NewMask() { ApplyQualityLevel(); }
+    void NewShader() { ApplyQualityLevel(); }
+    void UpdateValues() { ApplyQualityLevel(); }
+    /// <summary>Applies the options of the current quality level once, at start.</summary>
+    void initOptions() { qualityLevel = QualitySettings.GetQualityLevel(); setOptions(); }
 }

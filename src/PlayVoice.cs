@@ -116,4 +116,13 @@ public class PlayVoice : MonoBehaviour
 
     // Other names the callers use for the members above (obfuscated or variant names); each hands on to the member doing that work.
     public void __BB_OBFUSCATOR_8(CharacterBase characterBase, string _voiceFileName, bool withReverb) { CallVoice(characterBase, _voiceFileName, withReverb); }
+    public void CallVoices(CharacterBase characterBase, string _voiceFileName, bool withReverb) { CallVoice(characterBase, _voiceFileName, withReverb); }
+    public void PlayClip(CharacterBase characterBase, string _voiceFileName, bool withReverb) { CallVoice(characterBase, _voiceFileName, withReverb); }
+    public void PlayVoiceLine(CharacterBase characterBase, string _voiceFileName, bool withReverb) { CallVoice(characterBase, _voiceFileName, withReverb); }
+    public void CallSubtitle(string _subtitleFileName, CharacterBase character, bool remove_LANGAGE) { CallSubtitleOnly(_subtitleFileName, character, remove_LANGAGE); }
+    public void CallVoiceSubtitleWithDico(string _subtitleFileName, CharacterBase character, bool remove_LANGAGE) { CallSubtitleOnly(_subtitleFileName, character, remove_LANGAGE); }
+    public void DisplayOnlySubtitle(string _subtitleFileName, CharacterBase character, bool remove_LANGAGE) { CallSubtitleOnly(_subtitleFileName, character, remove_LANGAGE); }
+    public void PlayQuestionWithParams(string _subtitleFileName, CharacterBase character, bool remove_LANGAGE) { CallSubtitleOnly(_subtitleFileName, character, remove_LANGAGE); }
+    public void RegisterTextForCineEvent(string _subtitleFileName, CharacterBase character, bool remove_LANGAGE) { CallSubtitleOnly(_subtitleFileName, character, remove_LANGAGE); }
+    public void ShowSubtitle(string _subtitleFileName, CharacterBase character, bool remove_LANGAGE) { CallSubtitleOnly(_subtitleFileName, character, remove_LANGAGE); }
 }

@@ -202,4 +202,5 @@ public class PupitreSupercalculateur : Pupitre
 
     // Other names the callers use for the members above (obfuscated or variant names); each hands on to the member doing that work.
     public void Demarrer(bool direct) { Boot(direct); }
+    public void ResetCalculations(bool direct) { Boot(direct); }
 }

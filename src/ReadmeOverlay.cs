@@ -449,4 +449,5 @@ public class ReadmeOverlay : MonoBehaviour
     // Other names the callers use for the members above (obfuscated or variant names); each hands on to the member doing that work.
     public void __BB_OBFUSCATOR_31(ReadmeCat catType) { SelectCategory(catType); }
     public void __BB_OBFUSCATOR_55(ReadmeCat catType) { SelectCategory(catType); }
+    public static void CheckIfReadmeButtonPressed() { InputChecking(); }
 }

@@ -43,4 +43,10 @@ public class TargetMarker : MonoBehaviour
 			GetComponent<MeshRenderer>().enabled = areMarkersVisible;
 		}
 	}
+    // Other names the callers use for the members above (obfuscated or variant names); each hands on to the member doing that work.
+    public static void InitBEGINGAME(bool onOff) { DisplayAllTargetMarkers(onOff); }
+    public static void SetLimitesVisibles(bool onOff) { DisplayAllTargetMarkers(onOff); }
+    public static void SetMarkersVisible(bool onOff) { DisplayAllTargetMarkers(onOff); }
+    public static void __BB_OBFUSCATOR_59(bool onOff) { DisplayAllTargetMarkers(onOff); }
+    public static void enable(bool onOff) { DisplayAllTargetMarkers(onOff); }
 }

@@ -102,4 +102,5 @@ public class TutorialPanel : MonoBehaviour
     public void __BB_OBFUSCATOR_42() { UpdateF(); }
     public void __BB_OBFUSCATOR_73() { UpdateF(); }
     public void __BB_OBFUSCATOR_98() { Kill(); }
+    public void __BB_OBFUSCATOR_60() { Show(); }
 }

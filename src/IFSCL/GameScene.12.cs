@@ -6,7 +6,6 @@ using System.Collections;
 using UnityEngine.Playables;
 using UnityEngine.Rendering.PostProcessing;
 using Pathfinding;
-using UnityEngine.TextCore;
 using UnityEngine.Networking;
 using TMPro;
 using System.Collections.Generic;

@@ -9,6 +9,9 @@ namespace IFSCL
 	{
 		private sealed partial class el
 		{
+			public Vector3 v3;
+			public RaycastHit hit;
+			public int total;
 			internal void TagNodeByTerritory(GraphNode node)
 			{
 				v3 = (Vector3)node.position;

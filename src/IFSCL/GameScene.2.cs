@@ -554,7 +554,7 @@ namespace IFSCL
                 MissionGestion.resultat = true;
             }
             // The menu is loaded for both game over and win; only gameOverReason tells them apart.
-            MissionGestion.chargeMenu();
+            MissionGestion.chargeMenu(msg);
         }
         public static Sprite GetLwSkidBodyMiniature(LyokoGuerrier _LG)
         {
@@ -575,7 +575,7 @@ namespace IFSCL
             {
                 MissionGestion.resultat = true;
             }
-            MissionGestion.chargeMenu();
+            MissionGestion.chargeMenu(msg);
         }
         /// <summary>
         /// gameOverCalled is cleared here, so the result screen can run without the game-over

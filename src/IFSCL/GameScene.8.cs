@@ -318,13 +318,13 @@ namespace IFSCL
 			}
 			// The worlds are created only after the warriors are placed. The Lyoko supercomputer
 			// is built intact or destroyed depending on whether Lyoko is present at startup.
-			VarG.scReseau.Creer(value: false);
-			VarG.scMontagne.Creer(value: false);
-			VarG.scMontagne2.Creer(value: true);
+			VarG.scReseau.Creer(actif: false);
+			VarG.scMontagne.Creer(actif: false);
+			VarG.scMontagne2.Creer(actif: true);
 			if (SavedGameOptions.lyokoOnStartup.toBool())
 			{
 				Debug.Log("Light");
-				VarG.scLyoko.Creer(value: true);
+				VarG.scLyoko.Creer(actif: true);
 			}
 			else
 			{

@@ -12,6 +12,15 @@ namespace IFSCL
     {
         private sealed partial class ek : IEnumerator<object>, IEnumerator, IDisposable
         {
+            private int yk;
+            private object yl;
+            private GameScene ym;
+            private bool yn;
+            object IEnumerator<object>.Current { get { return yl; } }
+            object IEnumerator.Current { get { return yl; } }
+            void IDisposable.Dispose() { }
+            bool IEnumerator.MoveNext() { return MoveNextCore(); }
+            void IEnumerator.Reset() { throw new NotSupportedException(); }
             /// <summary>
             /// Hand-written iterator body for a coroutine: yk holds the resume point and yl the
             /// value handed back to Unity. Returning true yields yl, and returning false ends the

@@ -3,6 +3,7 @@ using UnityEngine;
 using UnityEngine.EventSystems;
 using UnityEngine.SceneManagement;
 using UnityEngine.UI;
+using System.Collections;
 using System.Collections.Generic;
 
 namespace IFSCL {
@@ -711,7 +712,7 @@ namespace IFSCL {
 
                 if (SceneManager.GetActiveScene().name == "_BlendOp" && MenuBase.Instance && qualityPopupAuthorized)
                 {
-                    menuPause.OnPauseDisabled(true);
+                    menuPause.OnPauseDisabled();
                     return;
                 }
 
@@ -939,5 +940,45 @@ namespace IFSCL {
         public static void OpenMenu() { FullscreenChange(); }
         public static void TakeScreenshot() { FullscreenChange(); }
         public void ExecuteAction() { SC_PauseWave_EnableTime(); }
+
+        // Scene state flags read and set across the game (initEnd: interface started; gameOverCalled: actions suspended).
+        public static bool initEnd, gameOverCalled, gameOverOffer_CalledOnce, qualityPopupAuthorized, worldsInitialized, demarrageRapide, diffVirtAvailable, destroySectorAvailable;
+        public static string System52;
+        public static GestionnaireVirtData gVirtData;
+        public static void RChanceRate(int year, int month, int day, int hour, int minute, int second, int ms, bool andSetAsStartTime) { SetupFictionalTime(year, month, day, hour, minute, second, ms, andSetAsStartTime); }
+        public static void GameTimeUpdate(int year, int month, int day, int hour, int minute, int second, int ms, bool andSetAsStartTime) { SetupFictionalTime(year, month, day, hour, minute, second, ms, andSetAsStartTime); }
+        public static void SetGameDate(int year, int month, int day, int hour, int minute, int second, int ms, bool andSetAsStartTime) { SetupFictionalTime(year, month, day, hour, minute, second, ms, andSetAsStartTime); }
+        public static void Init_Territories(int year, int month, int day, int hour, int minute, int second, int ms, bool andSetAsStartTime) { SetupFictionalTime(year, month, day, hour, minute, second, ms, andSetAsStartTime); }
+        public void OperatorOn() { OnLoadingScreenClick(); }
+        public void __BB_OBFUSCATOR_7() { OnLoadingScreenClick(); }
+        public static void __BB_OBFUSCATOR_82(int year, int month, int day, int hour, int minute, int second, int ms, bool andSetAsStartTime) { SetupFictionalTime(year, month, day, hour, minute, second, ms, andSetAsStartTime); }
+        public void ActivateCam() { OnLoadingScreenClick(); }
+        public void DisableFreezeTime_Start() { ManqueEnergieAuOS(); }
+        public void CloseMenu() { DisableFreezeTime_Start(); }
+        public void ResumeGame() { DisableFreezeTime_Start(); }
+        public void OpenPAUSEMENU() { DisableFreezeTime_Start(); }
+        public static void DisablePauseAndFreeze() { Instance.DisableFreezeTime_Start(); }
+        public void CallRebootWaves() { RelaunchRebootWave(); }
+        public void LaunchConfirmationRTS() { OnKeyEscape(); }
+        public void SetFiltresCam(Camera cc) { ChangeCamCanvas(cc); }
+        public static void AnimCamGlitch() { AnimCamGresillement(); }
+        public static void ShowResults() { AnimCamGameOver(); }
+        public static void ToggleFullscreen() { FullscreenChange(); }
+        public static void SwitchScreenMode() { FullscreenChange(); }
+        public static void ToggleScreenMode() { FullscreenChange(); }
+        public static void ToggleOptions() { FullscreenChange(); }
+        public static void ClosePopup() { FullscreenChange(); }
+        public static void BigBang() { FullscreenChange(); }
+        public static void QuitToMenu() { FullscreenChange(); }
+        public static void showReplaceableEntity() { FullscreenChange(); }
+        IEnumerator RoutineA() { return InitializeScene(); }
+        IEnumerator RoutineB() { return InitializeScene(); }
+        /// <summary>Tags one node for the aerial paths: 0 over a territory map (ray from 5 above, 10 long), 1 elsewhere; counts it.</summary>
+        static void PROCESSNODE(GraphNode node, ref Vector3 v3, ref int total)
+        {
+            v3 = (Vector3)node.position;
+            node.Tag = Physics.Raycast(v3 + Vector3.up * 5f, Vector3.down, out RaycastHit hit, 10f, LayerMask.GetMask("territoireVmap")) ? 0u : 1u;
+            total++;
+        }
     }
 }
