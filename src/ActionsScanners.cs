@@ -1,6 +1,5 @@
 using UnityEngine;
 using UnityEngine.UI;
-using Lyoko.Localisation;
 using System.Linq;
 using UnityEngine.Events;
 
@@ -1451,4 +1450,9 @@ public class ActionsScanners : ActionsF
 		}
 		return num;
 	}
+
+	// Other names its callers use for the members above.
+	public void __BB_OBFUSCATOR_63(bool b) { MajApparencesScanners(b); }
+	public void __BB_OBFUSCATOR_23(int id) { AnimerBarreVirtDevirt(id); }
+	public void __BB_OBFUSCATOR_70(int id, bool b) { Animerscannerpower(id, b); }
 }
