@@ -945,6 +945,7 @@ namespace IFSCL {
         public static bool initEnd, gameOverCalled, gameOverOffer_CalledOnce, qualityPopupAuthorized, worldsInitialized, demarrageRapide, diffVirtAvailable, destroySectorAvailable;
         public static string System52;
         public static GestionnaireVirtData gVirtData;
+        public static void SetupFictionalTime(System.DateTime t, bool andSetAsStartTime) { SetupFictionalTime(t.Year, t.Month, t.Day, t.Hour, t.Minute, t.Second, t.Millisecond, andSetAsStartTime); }
         public static void RChanceRate(int year, int month, int day, int hour, int minute, int second, int ms, bool andSetAsStartTime) { SetupFictionalTime(year, month, day, hour, minute, second, ms, andSetAsStartTime); }
         public static void GameTimeUpdate(int year, int month, int day, int hour, int minute, int second, int ms, bool andSetAsStartTime) { SetupFictionalTime(year, month, day, hour, minute, second, ms, andSetAsStartTime); }
         public static void SetGameDate(int year, int month, int day, int hour, int minute, int second, int ms, bool andSetAsStartTime) { SetupFictionalTime(year, month, day, hour, minute, second, ms, andSetAsStartTime); }
