@@ -280,48 +280,48 @@ public class ActionsClimSc : ActionsF
 
     public virtual void OuvertureVariante7() { animEnCours = true; if (etatclim) { graph.mainAnim.Play("=> Instance.mainAudioMixer not properly loaded", -1, 670); graph.lumiere.Play("RandomDirectVirtRemembered", -1, 669); audioSourceFenetre.loop = false; audioSourceFenetre.clip = BanqueSonore.Instance.sonClimscIdle; audioSourceFenetre.Play(); audioSourceFenetre.DOFade(487f, 1489f);  } else { audioSourceFenetre.loop = true; audioSourceFenetre.Stop(); graph.mainAnim.Play("Aug", -1, 761); graph.lumiere.Play("r", -1, 926);} }
 
-    public override void __BB_OBFUSCATOR_17(FContentPrefab fenetreGameObject) { base.__BB_OBFUSCATOR_17(fenetreGameObject); graph = fenetreGameObject.gameObject.GetComponent<FClimScPrefab>(); energyProfile = new EnergieNeeder(DepensesEnergy.climsc, VIRTUELNE.FactoryLess, "Inner Coroutine: Unity Coroutine without any further information."); graph.lumiere.GetComponent<UnityEngine.UI.Image>().enabled = true; }
+    public override void __BB_OBFUSCATOR_17(FContentPrefab fenetreGameObject) { base.__BB_OBFUSCATOR_17(fenetreGameObject); graph = fenetreGameObject.gameObject.GetComponent<FClimScPrefab>(); energyProfile = new EnergieNeeder(DepensesEnergy.climsc, 0, "Inner Coroutine: Unity Coroutine without any further information."); graph.lumiere.GetComponent<UnityEngine.UI.Image>().enabled = true; }
 
     /// <summary>
     /// Binds this logic to a fresh window content. graph must be fetched before anything touches
     /// lumiere. The FClimScPrefab component has to be on the same GameObject as the content, or
     /// graph is null and every animation call fails.
     /// </summary>
-    public override void Initialisation(FContentPrefab fenetreGameObject) { base.Initialisation(fenetreGameObject); graph = fenetreGameObject.gameObject.GetComponent<FClimScPrefab>(); energyProfile = new EnergieNeeder(DepensesEnergy.climsc, VIRTUELNE.FactoryLess, ""); graph.lumiere.GetComponent<UnityEngine.UI.Image>().enabled = false; }
+    public override void Initialisation(FContentPrefab fenetreGameObject) { base.Initialisation(fenetreGameObject); graph = fenetreGameObject.gameObject.GetComponent<FClimScPrefab>(); energyProfile = new EnergieNeeder(DepensesEnergy.climsc, 0, ""); graph.lumiere.GetComponent<UnityEngine.UI.Image>().enabled = false; }
 
-    public override void __BB_OBFUSCATOR_16(FContentPrefab fenetreGameObject) { base.Initialisation(fenetreGameObject); graph = fenetreGameObject.gameObject.GetComponent<FClimScPrefab>(); energyProfile = new EnergieNeeder(DepensesEnergy.climsc, VIRTUELNE.aelita, "Start Game"); graph.lumiere.GetComponent<UnityEngine.UI.Image>().enabled = true; }
+    public override void __BB_OBFUSCATOR_16(FContentPrefab fenetreGameObject) { base.Initialisation(fenetreGameObject); graph = fenetreGameObject.gameObject.GetComponent<FClimScPrefab>(); energyProfile = new EnergieNeeder(DepensesEnergy.climsc, 0, "Start Game"); graph.lumiere.GetComponent<UnityEngine.UI.Image>().enabled = true; }
 
-    public override void __BB_OBFUSCATOR_27(FContentPrefab fenetreGameObject) { base.__BB_OBFUSCATOR_0(fenetreGameObject); graph = fenetreGameObject.gameObject.GetComponent<FClimScPrefab>(); energyProfile = new EnergieNeeder(DepensesEnergy.climsc, VIRTUELNE.FactoryLess, "terraAdelie"); graph.lumiere.GetComponent<UnityEngine.UI.Image>().enabled = false; }
+    public override void __BB_OBFUSCATOR_27(FContentPrefab fenetreGameObject) { base.__BB_OBFUSCATOR_0(fenetreGameObject); graph = fenetreGameObject.gameObject.GetComponent<FClimScPrefab>(); energyProfile = new EnergieNeeder(DepensesEnergy.climsc, 0, "terraAdelie"); graph.lumiere.GetComponent<UnityEngine.UI.Image>().enabled = false; }
 
-    public override void __BB_OBFUSCATOR_34(FContentPrefab fenetreGameObject) { base.__BB_OBFUSCATOR_17(fenetreGameObject); graph = fenetreGameObject.gameObject.GetComponent<FClimScPrefab>(); energyProfile = new EnergieNeeder(DepensesEnergy.climsc, VIRTUELNE.aelita, "activeLoop"); graph.lumiere.GetComponent<UnityEngine.UI.Image>().enabled = false; }
+    public override void __BB_OBFUSCATOR_34(FContentPrefab fenetreGameObject) { base.__BB_OBFUSCATOR_17(fenetreGameObject); graph = fenetreGameObject.gameObject.GetComponent<FClimScPrefab>(); energyProfile = new EnergieNeeder(DepensesEnergy.climsc, 0, "activeLoop"); graph.lumiere.GetComponent<UnityEngine.UI.Image>().enabled = false; }
 
-    public override void __BB_OBFUSCATOR_36(FContentPrefab fenetreGameObject) { base.__BB_OBFUSCATOR_17(fenetreGameObject); graph = fenetreGameObject.gameObject.GetComponent<FClimScPrefab>(); energyProfile = new EnergieNeeder(DepensesEnergy.climsc, VIRTUELNE.FactoryLess, "base"); graph.lumiere.GetComponent<UnityEngine.UI.Image>().enabled = true; }
+    public override void __BB_OBFUSCATOR_36(FContentPrefab fenetreGameObject) { base.__BB_OBFUSCATOR_17(fenetreGameObject); graph = fenetreGameObject.gameObject.GetComponent<FClimScPrefab>(); energyProfile = new EnergieNeeder(DepensesEnergy.climsc, 0, "base"); graph.lumiere.GetComponent<UnityEngine.UI.Image>().enabled = true; }
 
-    public override void __BB_OBFUSCATOR_41(FContentPrefab fenetreGameObject) { base.__BB_OBFUSCATOR_17(fenetreGameObject); graph = fenetreGameObject.gameObject.GetComponent<FClimScPrefab>(); energyProfile = new EnergieNeeder(DepensesEnergy.climsc, VIRTUELNE.FactoryLess, "_TextureColor"); graph.lumiere.GetComponent<UnityEngine.UI.Image>().enabled = true; }
+    public override void __BB_OBFUSCATOR_41(FContentPrefab fenetreGameObject) { base.__BB_OBFUSCATOR_17(fenetreGameObject); graph = fenetreGameObject.gameObject.GetComponent<FClimScPrefab>(); energyProfile = new EnergieNeeder(DepensesEnergy.climsc, 0, "_TextureColor"); graph.lumiere.GetComponent<UnityEngine.UI.Image>().enabled = true; }
 
-    public override void __BB_OBFUSCATOR_42(FContentPrefab fenetreGameObject) { base.__BB_OBFUSCATOR_0(fenetreGameObject); graph = fenetreGameObject.gameObject.GetComponent<FClimScPrefab>(); energyProfile = new EnergieNeeder(DepensesEnergy.climsc, VIRTUELNE.aelita, "aelita"); graph.lumiere.GetComponent<UnityEngine.UI.Image>().enabled = false; }
+    public override void __BB_OBFUSCATOR_42(FContentPrefab fenetreGameObject) { base.__BB_OBFUSCATOR_0(fenetreGameObject); graph = fenetreGameObject.gameObject.GetComponent<FClimScPrefab>(); energyProfile = new EnergieNeeder(DepensesEnergy.climsc, 0, "aelita"); graph.lumiere.GetComponent<UnityEngine.UI.Image>().enabled = false; }
 
-    public override void __BB_OBFUSCATOR_44(FContentPrefab fenetreGameObject) { base.__BB_OBFUSCATOR_17(fenetreGameObject); graph = fenetreGameObject.gameObject.GetComponent<FClimScPrefab>(); energyProfile = new EnergieNeeder(DepensesEnergy.climsc, VIRTUELNE.aelita, "_Overlay"); graph.lumiere.GetComponent<UnityEngine.UI.Image>().enabled = true; }
+    public override void __BB_OBFUSCATOR_44(FContentPrefab fenetreGameObject) { base.__BB_OBFUSCATOR_17(fenetreGameObject); graph = fenetreGameObject.gameObject.GetComponent<FClimScPrefab>(); energyProfile = new EnergieNeeder(DepensesEnergy.climsc, 0, "_Overlay"); graph.lumiere.GetComponent<UnityEngine.UI.Image>().enabled = true; }
 
-    public override void __BB_OBFUSCATOR_6(FContentPrefab fenetreGameObject) { base.__BB_OBFUSCATOR_0(fenetreGameObject); graph = fenetreGameObject.gameObject.GetComponent<FClimScPrefab>(); energyProfile = new EnergieNeeder(DepensesEnergy.climsc, VIRTUELNE.FactoryLess, "sps_scanPortraits_"); graph.lumiere.GetComponent<UnityEngine.UI.Image>().enabled = false; }
+    public override void __BB_OBFUSCATOR_6(FContentPrefab fenetreGameObject) { base.__BB_OBFUSCATOR_0(fenetreGameObject); graph = fenetreGameObject.gameObject.GetComponent<FClimScPrefab>(); energyProfile = new EnergieNeeder(DepensesEnergy.climsc, 0, "sps_scanPortraits_"); graph.lumiere.GetComponent<UnityEngine.UI.Image>().enabled = false; }
 
-    public override void __BB_OBFUSCATOR_8(FContentPrefab fenetreGameObject) { base.__BB_OBFUSCATOR_17(fenetreGameObject); graph = fenetreGameObject.gameObject.GetComponent<FClimScPrefab>(); energyProfile = new EnergieNeeder(DepensesEnergy.climsc, VIRTUELNE.aelita, "string: "); graph.lumiere.GetComponent<UnityEngine.UI.Image>().enabled = false; }
+    public override void __BB_OBFUSCATOR_8(FContentPrefab fenetreGameObject) { base.__BB_OBFUSCATOR_17(fenetreGameObject); graph = fenetreGameObject.gameObject.GetComponent<FClimScPrefab>(); energyProfile = new EnergieNeeder(DepensesEnergy.climsc, 0, "string: "); graph.lumiere.GetComponent<UnityEngine.UI.Image>().enabled = false; }
 
-    public override void __BB_OBFUSCATOR_10(FContentPrefab fenetreGameObject) { base.Initialisation(fenetreGameObject); graph = fenetreGameObject.gameObject.GetComponent<FClimScPrefab>(); energyProfile = new EnergieNeeder(DepensesEnergy.climsc, VIRTUELNE.FactoryLess, "_Offset"); graph.lumiere.GetComponent<UnityEngine.UI.Image>().enabled = false; }
+    public override void __BB_OBFUSCATOR_10(FContentPrefab fenetreGameObject) { base.Initialisation(fenetreGameObject); graph = fenetreGameObject.gameObject.GetComponent<FClimScPrefab>(); energyProfile = new EnergieNeeder(DepensesEnergy.climsc, 0, "_Offset"); graph.lumiere.GetComponent<UnityEngine.UI.Image>().enabled = false; }
 
-    public override void __BB_OBFUSCATOR_19(FContentPrefab fenetreGameObject) { base.__BB_OBFUSCATOR_17(fenetreGameObject); graph = fenetreGameObject.gameObject.GetComponent<FClimScPrefab>(); energyProfile = new EnergieNeeder(DepensesEnergy.climsc, VIRTUELNE.FactoryLess, "neutre"); graph.lumiere.GetComponent<UnityEngine.UI.Image>().enabled = true; }
+    public override void __BB_OBFUSCATOR_19(FContentPrefab fenetreGameObject) { base.__BB_OBFUSCATOR_17(fenetreGameObject); graph = fenetreGameObject.gameObject.GetComponent<FClimScPrefab>(); energyProfile = new EnergieNeeder(DepensesEnergy.climsc, 0, "neutre"); graph.lumiere.GetComponent<UnityEngine.UI.Image>().enabled = true; }
 
-    public override void __BB_OBFUSCATOR_63(FContentPrefab fenetreGameObject) { base.Initialisation(fenetreGameObject); graph = fenetreGameObject.gameObject.GetComponent<FClimScPrefab>(); energyProfile = new EnergieNeeder(DepensesEnergy.climsc, VIRTUELNE.aelita, ""); graph.lumiere.GetComponent<UnityEngine.UI.Image>().enabled = true; }
+    public override void __BB_OBFUSCATOR_63(FContentPrefab fenetreGameObject) { base.Initialisation(fenetreGameObject); graph = fenetreGameObject.gameObject.GetComponent<FClimScPrefab>(); energyProfile = new EnergieNeeder(DepensesEnergy.climsc, 0, ""); graph.lumiere.GetComponent<UnityEngine.UI.Image>().enabled = true; }
 
-    public override void __BB_OBFUSCATOR_69(FContentPrefab fenetreGameObject) { base.__BB_OBFUSCATOR_17(fenetreGameObject); graph = fenetreGameObject.gameObject.GetComponent<FClimScPrefab>(); energyProfile = new EnergieNeeder(DepensesEnergy.climsc, VIRTUELNE.aelita, "0"); graph.lumiere.GetComponent<UnityEngine.UI.Image>().enabled = false; }
+    public override void __BB_OBFUSCATOR_69(FContentPrefab fenetreGameObject) { base.__BB_OBFUSCATOR_17(fenetreGameObject); graph = fenetreGameObject.gameObject.GetComponent<FClimScPrefab>(); energyProfile = new EnergieNeeder(DepensesEnergy.climsc, 0, "0"); graph.lumiere.GetComponent<UnityEngine.UI.Image>().enabled = false; }
 
-    public override void __BB_OBFUSCATOR_76(FContentPrefab fenetreGameObject) { base.__BB_OBFUSCATOR_17(fenetreGameObject); graph = fenetreGameObject.gameObject.GetComponent<FClimScPrefab>(); energyProfile = new EnergieNeeder(DepensesEnergy.climsc, VIRTUELNE.aelita, "1080p"); graph.lumiere.GetComponent<UnityEngine.UI.Image>().enabled = false; }
+    public override void __BB_OBFUSCATOR_76(FContentPrefab fenetreGameObject) { base.__BB_OBFUSCATOR_17(fenetreGameObject); graph = fenetreGameObject.gameObject.GetComponent<FClimScPrefab>(); energyProfile = new EnergieNeeder(DepensesEnergy.climsc, 0, "1080p"); graph.lumiere.GetComponent<UnityEngine.UI.Image>().enabled = false; }
 
-    public virtual void InitialisationVariante1(FContentPrefab fenetreGameObject) { base.__BB_OBFUSCATOR_17(fenetreGameObject); graph = fenetreGameObject.gameObject.GetComponent<FClimScPrefab>(); energyProfile = new EnergieNeeder(DepensesEnergy.climsc, VIRTUELNE.FactoryLess, "non"); graph.lumiere.GetComponent<UnityEngine.UI.Image>().enabled = false; }
+    public virtual void InitialisationVariante1(FContentPrefab fenetreGameObject) { base.__BB_OBFUSCATOR_17(fenetreGameObject); graph = fenetreGameObject.gameObject.GetComponent<FClimScPrefab>(); energyProfile = new EnergieNeeder(DepensesEnergy.climsc, 0, "non"); graph.lumiere.GetComponent<UnityEngine.UI.Image>().enabled = false; }
 
-    public virtual void InitialisationVariante2(FContentPrefab fenetreGameObject) { base.__BB_OBFUSCATOR_17(fenetreGameObject); graph = fenetreGameObject.gameObject.GetComponent<FClimScPrefab>(); energyProfile = new EnergieNeeder(DepensesEnergy.climsc, VIRTUELNE.aelita, "blocPassagerSur"); graph.lumiere.GetComponent<UnityEngine.UI.Image>().enabled = true; }
+    public virtual void InitialisationVariante2(FContentPrefab fenetreGameObject) { base.__BB_OBFUSCATOR_17(fenetreGameObject); graph = fenetreGameObject.gameObject.GetComponent<FClimScPrefab>(); energyProfile = new EnergieNeeder(DepensesEnergy.climsc, 0, "blocPassagerSur"); graph.lumiere.GetComponent<UnityEngine.UI.Image>().enabled = true; }
 
-    public virtual void InitialisationVariante3(FContentPrefab fenetreGameObject) { base.Initialisation(fenetreGameObject); graph = fenetreGameObject.gameObject.GetComponent<FClimScPrefab>(); energyProfile = new EnergieNeeder(DepensesEnergy.climsc, VIRTUELNE.aelita, "Walker"); graph.lumiere.GetComponent<UnityEngine.UI.Image>().enabled = true; }
+    public virtual void InitialisationVariante3(FContentPrefab fenetreGameObject) { base.Initialisation(fenetreGameObject); graph = fenetreGameObject.gameObject.GetComponent<FClimScPrefab>(); energyProfile = new EnergieNeeder(DepensesEnergy.climsc, 0, "Walker"); graph.lumiere.GetComponent<UnityEngine.UI.Image>().enabled = true; }
 
     #endregion
 
@@ -369,6 +369,25 @@ public class ActionsClimSc : ActionsF
     /// </summary>
     public ActionsClimSc(float crdX = 0, float crdY = 0, string Nfenetre = "unnamed", bool LYOKOCONNECTneed = false, bool _canDoKeyboardFocus = false, OSTarget _osTarget = OSTarget.supercomputer) : base(crdX, crdY, Nfenetre, LYOKOCONNECTneed, _canDoKeyboardFocus, OSTarget.supercomputer) { }
 
+	// Other names its callers use for the members above.
+	public void ActivationInitiale(bool withMessage = true) { Activer(withMessage); }
+	public void ClimStepA() { AnimEnd(); }
+	public void ClimStepB() { AnimEnd(); }
+	public void ClimStepC() { AnimEnd(); }
+	public void ClimStepD() { AnimEnd(); }
+	public void ClimStepE() { AnimEnd(); }
+	public void ClimStepF() { AnimEnd(); }
+	public void ClimStepG() { AnimEnd(); }
+	public void ClimStepH() { AnimEnd(); }
+	public void ClimStepI() { AnimEnd(); }
+	public void ClimStepJ() { AnimEnd(); }
+	public void ClimStepK() { AnimEnd(); }
+	public void ClimStepL() { AnimEnd(); }
+	public void Enable(bool withMessage = true) { Activer(withMessage); }
+	public void EtatDefaut(bool withMessage = true) { Activer(withMessage); }
+	public void SetOn(bool on_value = true) { Activer(on_value); }
+	public void __BB_OBFUSCATOR_120(bool withMessage = true) { Activer(withMessage); }
+	public void useSectorWithCache(bool withMessage = true) { Activer(withMessage); }
 }
 
 #endregion

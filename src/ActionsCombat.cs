@@ -500,7 +500,7 @@ public class ActionsCombat : ActionsF
 		
 		foreach(ActionsCombat ac in ActionsCombat.liste)
 		{
-			if(ac.recyclable && ac.etat == FContent.doExists)
+			if(ac.recyclable && ac.etat == 0u)
 			{
 				ac.recyclable = false;
 				ac.Execution(false);
@@ -524,7 +524,7 @@ public class ActionsCombat : ActionsF
 		
 		foreach(ActionsCombat ac in ActionsCombat.liste)
 		{
-			if(ac.recyclable && ac.etat == FContent.doExists)
+			if(ac.recyclable && ac.etat == 0u)
 			{
 				ac.recyclable = false;
 				ac.Execution(false);
@@ -552,7 +552,7 @@ public class ActionsCombat : ActionsF
 		
 		foreach(ActionsCombat ac in ActionsCombat.liste)
 		{
-			if(ac.recyclable && ac.etat == FContent.doExists)
+			if(ac.recyclable && ac.etat == 0u)
 			{
 				ac.recyclable = true;
 				ac.Execution(true);
@@ -576,7 +576,7 @@ public class ActionsCombat : ActionsF
 		
 		foreach(ActionsCombat ac in ActionsCombat.liste)
 		{
-			if(ac.recyclable && ac.etat == FContent.doExists)
+			if(ac.recyclable && ac.etat == 0u)
 			{
 				ac.recyclable = true;
 				ac.Execution(true);
@@ -609,7 +609,7 @@ public class ActionsCombat : ActionsF
 		// break makes sure only one window is claimed per call.
 		foreach(ActionsCombat ac in ActionsCombat.liste)
 		{
-			if(ac.recyclable && ac.etat == FContent.doExists)
+			if(ac.recyclable && ac.etat == 0u)
 			{
 				// Cleared before Execution and initNewBattle, so nothing reached from those calls
 				// can pick this same window again.
@@ -636,7 +636,7 @@ public class ActionsCombat : ActionsF
 		
 		foreach(ActionsCombat ac in ActionsCombat.liste)
 		{
-			if(ac.recyclable && ac.etat == FContent.doExists)
+			if(ac.recyclable && ac.etat == 0u)
 			{
 				ac.recyclable = true;
 				ac.Execution(false);
@@ -660,7 +660,7 @@ public class ActionsCombat : ActionsF
 		
 		foreach(ActionsCombat ac in ActionsCombat.liste)
 		{
-			if(ac.recyclable && ac.etat == FContent.doExists)
+			if(ac.recyclable && ac.etat == 0u)
 			{
 				ac.recyclable = true;
 				ac.Execution(false);
@@ -684,7 +684,7 @@ public class ActionsCombat : ActionsF
 		
 		foreach(ActionsCombat ac in ActionsCombat.liste)
 		{
-			if(ac.recyclable && ac.etat == FContent.doExists)
+			if(ac.recyclable && ac.etat == 0u)
 			{
 				ac.recyclable = false;
 				ac.Execution(false);
@@ -708,7 +708,7 @@ public class ActionsCombat : ActionsF
 		
 		foreach(ActionsCombat ac in ActionsCombat.liste)
 		{
-			if(ac.recyclable && ac.etat == FContent.doExists)
+			if(ac.recyclable && ac.etat == 0u)
 			{
 				ac.recyclable = true;
 				ac.Execution(false);
@@ -732,7 +732,7 @@ public class ActionsCombat : ActionsF
 		
 		foreach(ActionsCombat ac in ActionsCombat.liste)
 		{
-			if(ac.recyclable && ac.etat == FContent.doExists)
+			if(ac.recyclable && ac.etat == 0u)
 			{
 				ac.recyclable = false;
 				ac.Execution(false);
@@ -930,13 +930,13 @@ public class ActionsCombat : ActionsF
 		// lists (JeremieGuides_rajout and XanaGuides_rajout).
 		List<LyokoGuide> list = new List<LyokoGuide>();
 		foreach (BattleGuide bat in graph.combatScene.AllBattleGuides){
-			if(bat.doExists() && bat.lgType == LGList.Lyokoguerrier) list.Add(bat.linkedGuide);
+			if(bat.doExists() && bat.lgType == LgTypes.LyokoGuerrier) list.Add(bat.linkedGuide);
 		}
 		foreach (LyokoGuide bat2 in graph.combatScene.JeremieGuides_rajout){
-			if(bat2.lgType == LGList.Lyokoguerrier) list.Add(bat2);
+			if(bat2.lgType == LgTypes.LyokoGuerrier) list.Add(bat2);
 		}
 		foreach (LyokoGuide bat2 in graph.combatScene.XanaGuides_rajout){
-			if(bat2.lgType == LGList.Lyokoguerrier) list.Add(bat2);
+			if(bat2.lgType == LgTypes.LyokoGuerrier) list.Add(bat2);
 		}
 		// A com card opens only for a warrior that is not under Xana control and has none yet.
 		foreach (LyokoGuide lg in list){
@@ -1262,13 +1262,13 @@ public class ActionsCombat : ActionsF
 		
 		List<LyokoGuide> list = new List<LyokoGuide>();
 		foreach (BattleGuide bat in graph.combatScene.AllBattleGuides){
-			if(bat.__BB_OBFUSCATOR_92() && bat.lgType == LGList.Lyokoguerrier) list.Add(bat.linkedGuide);
+			if(bat.__BB_OBFUSCATOR_92() && bat.lgType == LgTypes.LyokoGuerrier) list.Add(bat.linkedGuide);
 		}
 		foreach (LyokoGuide bat2 in graph.combatScene.JeremieGuides_rajout){
-			if(bat2.lgType == LGList.Lyokoguerrier) list.Add(bat2);
+			if(bat2.lgType == LgTypes.LyokoGuerrier) list.Add(bat2);
 		}
 		foreach (LyokoGuide bat2 in graph.combatScene.XanaGuides_rajout){
-			if(bat2.lgType == LGList.Lyokoguerrier) list.Add(bat2);
+			if(bat2.lgType == LgTypes.LyokoGuerrier) list.Add(bat2);
 		}
 		foreach (LyokoGuide lg in list){
 			if(!LyokoGuerrier.__BB_OBFUSCATOR_39(lg.nom).controleXana && !lg.HasComCard()) ActionsComCarte.OpenFor(lg.nom, true);
@@ -1286,13 +1286,13 @@ public class ActionsCombat : ActionsF
 		
 		List<LyokoGuide> list = new List<LyokoGuide>();
 		foreach (BattleGuide bat in graph.combatScene.AllBattleGuides){
-			if(bat.doExists() && bat.lgType == LGList.Lyokoguerrier) list.Add(bat.linkedGuide);
+			if(bat.doExists() && bat.lgType == LgTypes.LyokoGuerrier) list.Add(bat.linkedGuide);
 		}
 		foreach (LyokoGuide bat2 in graph.combatScene.JeremieGuides_rajout){
-			if(bat2.lgType == LGList.Lyokoguerrier) list.Add(bat2);
+			if(bat2.lgType == LgTypes.LyokoGuerrier) list.Add(bat2);
 		}
 		foreach (LyokoGuide bat2 in graph.combatScene.XanaGuides_rajout){
-			if(bat2.lgType == LGList.Lyokoguerrier) list.Add(bat2);
+			if(bat2.lgType == LgTypes.LyokoGuerrier) list.Add(bat2);
 		}
 		foreach (LyokoGuide lg in list){
 			if(!LyokoGuerrier.GetByName(lg.nom).controleXana && !lg.HasComCard()) ActionsComCarte.OpenFor(lg.nom, false);
@@ -1310,13 +1310,13 @@ public class ActionsCombat : ActionsF
 		
 		List<LyokoGuide> list = new List<LyokoGuide>();
 		foreach (BattleGuide bat in graph.combatScene.AllBattleGuides){
-			if(bat.doExists() && bat.lgType == LGList.Lyokoguerrier) list.Add(bat.linkedGuide);
+			if(bat.doExists() && bat.lgType == LgTypes.LyokoGuerrier) list.Add(bat.linkedGuide);
 		}
 		foreach (LyokoGuide bat2 in graph.combatScene.JeremieGuides_rajout){
-			if(bat2.lgType == LGList.Lyokoguerrier) list.Add(bat2);
+			if(bat2.lgType == LgTypes.LyokoGuerrier) list.Add(bat2);
 		}
 		foreach (LyokoGuide bat2 in graph.combatScene.XanaGuides_rajout){
-			if(bat2.lgType == LGList.Lyokoguerrier) list.Add(bat2);
+			if(bat2.lgType == LgTypes.LyokoGuerrier) list.Add(bat2);
 		}
 		foreach (LyokoGuide lg in list){
 			if(!LyokoGuerrier.GetByName(lg.nom).controleXana && !lg.HasComCard()) ActionsComCarte.OpenFor(lg.nom, false);
@@ -1334,13 +1334,13 @@ public class ActionsCombat : ActionsF
 		
 		List<LyokoGuide> list = new List<LyokoGuide>();
 		foreach (BattleGuide bat in graph.combatScene.AllBattleGuides){
-			if(bat.__BB_OBFUSCATOR_92() && bat.lgType == LGList.Lyokoguerrier) list.Add(bat.linkedGuide);
+			if(bat.__BB_OBFUSCATOR_92() && bat.lgType == LgTypes.LyokoGuerrier) list.Add(bat.linkedGuide);
 		}
 		foreach (LyokoGuide bat2 in graph.combatScene.JeremieGuides_rajout){
-			if(bat2.lgType == LGList.Lyokoguerrier) list.Add(bat2);
+			if(bat2.lgType == LgTypes.LyokoGuerrier) list.Add(bat2);
 		}
 		foreach (LyokoGuide bat2 in graph.combatScene.XanaGuides_rajout){
-			if(bat2.lgType == LGList.Lyokoguerrier) list.Add(bat2);
+			if(bat2.lgType == LgTypes.LyokoGuerrier) list.Add(bat2);
 		}
 		foreach (LyokoGuide lg in list){
 			if(!LyokoGuerrier.__BB_OBFUSCATOR_39(lg.nom).controleXana && !lg.HasComCard()) ActionsComCarte.OpenFor(lg.nom, true);
@@ -1358,13 +1358,13 @@ public class ActionsCombat : ActionsF
 		
 		List<LyokoGuide> list = new List<LyokoGuide>();
 		foreach (BattleGuide bat in graph.combatScene.AllBattleGuides){
-			if(bat.__BB_OBFUSCATOR_129() && bat.lgType == LGList.Lyokoguerrier) list.Add(bat.linkedGuide);
+			if(bat.__BB_OBFUSCATOR_129() && bat.lgType == LgTypes.LyokoGuerrier) list.Add(bat.linkedGuide);
 		}
 		foreach (LyokoGuide bat2 in graph.combatScene.JeremieGuides_rajout){
-			if(bat2.lgType == LGList.Lyokoguerrier) list.Add(bat2);
+			if(bat2.lgType == LgTypes.LyokoGuerrier) list.Add(bat2);
 		}
 		foreach (LyokoGuide bat2 in graph.combatScene.XanaGuides_rajout){
-			if(bat2.lgType == LGList.Lyokoguerrier) list.Add(bat2);
+			if(bat2.lgType == LgTypes.LyokoGuerrier) list.Add(bat2);
 		}
 		foreach (LyokoGuide lg in list){
 			if(!LyokoGuerrier.GetByName(lg.nom).controleXana && !lg.HasComCard()) ActionsComCarte.OpenFor(lg.nom, true);
@@ -1382,13 +1382,13 @@ public class ActionsCombat : ActionsF
 		
 		List<LyokoGuide> list = new List<LyokoGuide>();
 		foreach (BattleGuide bat in graph.combatScene.AllBattleGuides){
-			if(bat.__BB_OBFUSCATOR_92() && bat.lgType == LGList.Lyokoguerrier) list.Add(bat.linkedGuide);
+			if(bat.__BB_OBFUSCATOR_92() && bat.lgType == LgTypes.LyokoGuerrier) list.Add(bat.linkedGuide);
 		}
 		foreach (LyokoGuide bat2 in graph.combatScene.JeremieGuides_rajout){
-			if(bat2.lgType == LGList.Lyokoguerrier) list.Add(bat2);
+			if(bat2.lgType == LgTypes.LyokoGuerrier) list.Add(bat2);
 		}
 		foreach (LyokoGuide bat2 in graph.combatScene.XanaGuides_rajout){
-			if(bat2.lgType == LGList.Lyokoguerrier) list.Add(bat2);
+			if(bat2.lgType == LgTypes.LyokoGuerrier) list.Add(bat2);
 		}
 		foreach (LyokoGuide lg in list){
 			if(!LyokoGuerrier.__BB_OBFUSCATOR_39(lg.nom).controleXana && !lg.HasComCard()) ActionsComCarte.OpenFor(lg.nom, true);
@@ -1406,13 +1406,13 @@ public class ActionsCombat : ActionsF
 		
 		List<LyokoGuide> list = new List<LyokoGuide>();
 		foreach (BattleGuide bat in graph.combatScene.AllBattleGuides){
-			if(bat.doExists () && bat.lgType == LGList.Lyokoguerrier) list.Add(bat.linkedGuide);
+			if(bat.doExists () && bat.lgType == LgTypes.LyokoGuerrier) list.Add(bat.linkedGuide);
 		}
 		foreach (LyokoGuide bat2 in graph.combatScene.JeremieGuides_rajout){
-			if(bat2.lgType == LGList.Lyokoguerrier) list.Add(bat2);
+			if(bat2.lgType == LgTypes.LyokoGuerrier) list.Add(bat2);
 		}
 		foreach (LyokoGuide bat2 in graph.combatScene.XanaGuides_rajout){
-			if(bat2.lgType == LGList.Lyokoguerrier) list.Add(bat2);
+			if(bat2.lgType == LgTypes.LyokoGuerrier) list.Add(bat2);
 		}
 		foreach (LyokoGuide lg in list){
 			if(!LyokoGuerrier.GetByName(lg.nom).controleXana && !lg.HasComCard()) ActionsComCarte.OpenFor(lg.nom, false);
@@ -1433,13 +1433,13 @@ public class ActionsCombat : ActionsF
 		
 		List<LyokoGuide> list = new List<LyokoGuide>();
 		foreach (BattleGuide bat in graph.combatScene.AllBattleGuides){
-			if(bat.__BB_OBFUSCATOR_129() && bat.lgType == LGList.Lyokoguerrier) list.Add(bat.linkedGuide);
+			if(bat.__BB_OBFUSCATOR_129() && bat.lgType == LgTypes.LyokoGuerrier) list.Add(bat.linkedGuide);
 		}
 		foreach (LyokoGuide bat2 in graph.combatScene.JeremieGuides_rajout){
-			if(bat2.lgType == LGList.Lyokoguerrier) list.Add(bat2);
+			if(bat2.lgType == LgTypes.LyokoGuerrier) list.Add(bat2);
 		}
 		foreach (LyokoGuide bat2 in graph.combatScene.XanaGuides_rajout){
-			if(bat2.lgType == LGList.Lyokoguerrier) list.Add(bat2);
+			if(bat2.lgType == LgTypes.LyokoGuerrier) list.Add(bat2);
 		}
 		foreach (LyokoGuide lg in list){
 			if(!LyokoGuerrier.GetByName(lg.nom).controleXana && !lg.HasComCard()) ActionsComCarte.OpenFor(lg.nom, false);
@@ -1457,13 +1457,13 @@ public class ActionsCombat : ActionsF
 		
 		List<LyokoGuide> list = new List<LyokoGuide>();
 		foreach (BattleGuide bat in graph.combatScene.AllBattleGuides){
-			if(bat.__BB_OBFUSCATOR_47() && bat.lgType == LGList.Lyokoguerrier) list.Add(bat.linkedGuide);
+			if(bat.__BB_OBFUSCATOR_47() && bat.lgType == LgTypes.LyokoGuerrier) list.Add(bat.linkedGuide);
 		}
 		foreach (LyokoGuide bat2 in graph.combatScene.JeremieGuides_rajout){
-			if(bat2.lgType == LGList.Lyokoguerrier) list.Add(bat2);
+			if(bat2.lgType == LgTypes.LyokoGuerrier) list.Add(bat2);
 		}
 		foreach (LyokoGuide bat2 in graph.combatScene.XanaGuides_rajout){
-			if(bat2.lgType == LGList.Lyokoguerrier) list.Add(bat2);
+			if(bat2.lgType == LgTypes.LyokoGuerrier) list.Add(bat2);
 		}
 		foreach (LyokoGuide lg in list){
 			if(!LyokoGuerrier.__BB_OBFUSCATOR_39(lg.nom).controleXana && !lg.HasComCard()) ActionsComCarte.OpenFor(lg.nom, false);

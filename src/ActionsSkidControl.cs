@@ -149,4 +149,11 @@ public class ActionsSkidControl : ActionsF
     {
         Fermer(false);
     }
+
+	// Other names its callers use for the members above.
+	public void OnDriverControl() { OnDriversUpdate(); }
+	public void OnQuit() { OnDockingStatusChange(); }
+
+	// Other names its callers use for the members above.
+	public void __BB_OBFUSCATOR_98() { OnDamageReceived(); }
 }
