@@ -617,4 +617,17 @@ public class MSG : MonoBehaviour
     public static void __BB_OBFUSCATOR_13(string sentence = "", MSGcolor msc = (MSGcolor)0) { AffSentence(sentence, msc); }
     public static void __BB_OBFUSCATOR_9(string msg = "", MSGcolor msc = (MSGcolor)0) { AffMultiple(msg, msc); }
     public static void execute(string msg = "", MSGcolor msc = (MSGcolor)0) { AffDejaOuvert(msg, msc); }
+    public static string GetText(string mot) { return GetWord(mot); }
+    public static string GetPhrase(string mot) { return GetWord(mot); }
+    public static string GetTranslation(string mot) { return GetSentence(mot); }
+    public static string __BB_OBFUSCATOR_18(string mot) { return GetSentence(mot); }
+    public static void Affich(string msg = "", MSGcolor msc = (MSGcolor)0) { Aff(msg, msc); }
+    public static void AffSimple(string msg = "", MSGcolor msc = (MSGcolor)0) { Aff(msg, msc); }
+    public static void AffSingle(string msg = "", MSGcolor msc = (MSGcolor)0) { Aff(msg, msc); }
+    public static void AffWord(string msg = "", MSGcolor msc = (MSGcolor)0) { Aff(msg, msc); }
+    public static void AffTexte(string msg = "", MSGcolor msc = (MSGcolor)0) { Aff(msg, msc); }
+    public static void AffPopup(string msg = "", MSGcolor msc = (MSGcolor)0) { Aff(msg, msc); }
+    public static void AffColored(string msg = "", MSGcolor msc = (MSGcolor)0) { AffMultiple(msg, msc); }
+    public static void AffInfo(string msg = "", MSGcolor msc = (MSGcolor)0) { AffMultiple(msg, msc); }
+    public static void AffErreur(string msg = "", MSGcolor msc = (MSGcolor)0) { AffMultiple(msg, msc); }
 }
