@@ -729,4 +729,39 @@ public class BanqueSonore : MonoBehaviour {
     public static void __BB_OBFUSCATOR_81() { Adapt(); }
     public static void __BB_OBFUSCATOR_87(UnityEngine.AudioClip aclip) { PlayOneShot_Interface(aclip); }
     public static void __BB_OBFUSCATOR_9() { Adapt(); }
+    public static void PlayOneShot(UnityEngine.AudioClip aclip) { PlayOneShot_Interface(aclip); }
+    public static void JouerSon(UnityEngine.AudioClip aclip) { PlayOneShot_Interface(aclip); }
+    public static void PlayOneShot_Fermeture(UnityEngine.AudioClip aclip) { PlayOneShot_Interface(aclip); }
+    public static void PlayOneShot_Forced(UnityEngine.AudioClip aclip) { PlayOneShot_Interface(aclip); }
+    public static void PlayOneShot_Build(UnityEngine.AudioClip aclip) { PlayOneShot_Interface(aclip); }
+    public static void PlayOneShot_InterfaceAlt(UnityEngine.AudioClip aclip) { PlayOneShot_Interface(aclip); }
+    public static void PlayOneShot_MakeScreenshot(UnityEngine.AudioClip aclip) { PlayOneShot_Interface(aclip); }
+    public static void PlayOneShot_ScreenshotAlt(UnityEngine.AudioClip aclip) { PlayOneShot_Interface(aclip); }
+    public static void PlayOneShot_Sound(UnityEngine.AudioClip aclip) { PlayOneShot_Interface(aclip); }
+    public static void PlayOneShot_Synthe(UnityEngine.AudioClip aclip) { PlayOneShot_Interface(aclip); }
+    public static void PlayOneShot_UI(UnityEngine.AudioClip aclip) { PlayOneShot_Interface(aclip); }
+    public static void PlaySoundOnce(UnityEngine.AudioClip aclip) { PlayOneShot_Interface(aclip); }
+    public static void PlaySoundUnscaled(UnityEngine.AudioClip aclip) { PlayOneShot_Interface(aclip); }
+    public static void PlayUISound(UnityEngine.AudioClip aclip) { PlayOneShot_Interface(aclip); }
+    public static void ReproductionOn(UnityEngine.AudioClip aclip) { PlayOneShot_Interface(aclip); }
+    public static void PlayMenuSound(UnityEngine.AudioClip aclip) { PlayOneShot_Menu(aclip); }
+    public static void PlayOptionSound(UnityEngine.AudioClip aclip) { PlayOneShot_Menu(aclip); }
+    public static void PlaySFX(UnityEngine.AudioClip aclip) { PlayOneShot_Menu(aclip); }
+    public static void TriggerSound(UnityEngine.AudioClip aclip) { PlayOneShot_Menu(aclip); }
+    public static void PlayBtnOk(UnityEngine.AudioClip aclip) { PlayOneShot_Sfx(aclip); }
+    public static void PlayBtnPress(UnityEngine.AudioClip aclip) { PlayOneShot_Sfx(aclip); }
+    public static void PlayBtnSuc(UnityEngine.AudioClip aclip) { PlayOneShot_Sfx(aclip); }
+    public static void PlayOneShot_SfxAlt(UnityEngine.AudioClip aclip) { PlayOneShot_Sfx(aclip); }
+    public static void playOneShot_static(UnityEngine.AudioClip aclip) { PlayOneShot_Sfx(aclip); }
+    public static void ChargerMusiques() { checkSuperC_noise(); }
+    public static void LoadSounds() { checkSuperC_noise(); }
+    public static void __BB_OBFUSCATOR_82() { checkSuperC_noise(); }
+    public static void ChargerSons() { StartAUDIO(); }
+    public static void InitMixers() { StartAUDIO(); }
+    public static void __BB_OBFUSCATOR_41() { StartAUDIO(); }
+    public static void InitAmbientSounds() { StartAUDIO(); }
+    public static void playFlux() { StartAUDIO(); }
+    public static void asDefaultStartup() { StartAUDIO(); }
+    /// <summary>Stops the music source at once, or fades it out over the 0.5 s that Play fades in with and then stops it.</summary>
+    public static void StopMusic(bool fade) { if (fade) { Instance.sourceMusic.DOFade(0f, 0.5f).OnComplete(Instance.sourceMusic.Stop); } else { Instance.sourceMusic.Stop(); } }
 }

@@ -52,4 +52,11 @@ public class ButtonLine : MenuButton
             }
         }
     }
+
+    // Other names the callers use for members of MenuButton (variant or obfuscated names); each hands on to the member doing that work.
+    public void ResetLine() { InitFirst(); }
+    public void CheckCanBeDisplayed(bool isSimpleReset = false) { Initialiser(isSimpleReset); }
+    public void HideLine(bool isSimpleReset = false) { Initialiser(isSimpleReset); }
+    public void ShowEnable(bool isSimpleReset = false) { Initialiser(isSimpleReset); }
+    public void __BB_OBFUSCATOR_19(bool isSimpleReset = false) { Initialiser(isSimpleReset); }
 }

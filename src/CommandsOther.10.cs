@@ -1,12 +1,10 @@
 using System;
 using System.Xml.XPath;
-using DG.Pooling;
 using DG.Tweening;
 using DG.Tweening.Core;
 using DG.Tweening.Plugins.Options;
 using IFSCL;
 using Pathfinding;
-using Pathfinding.Ionic.Zlib;
 using TMPro;
 using UnityEngine;
 using UnityEngine.EventSystems;

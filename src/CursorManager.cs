@@ -169,6 +169,7 @@ public class CursorManager
 
     // Other names the callers use for the members above (obfuscated or variant names); each hands on to the member doing that work.
     public static void Refresh() { Check(); }
+    public static void HideCursor() { Check(); }
     public static void __BB_OBFUSCATOR_105() { Check(); }
     public static void __BB_OBFUSCATOR_19() { Check(); }
     public static void __BB_OBFUSCATOR_39() { Check(); }

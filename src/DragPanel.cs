@@ -220,4 +220,8 @@ public class DragPanel : MonoBehaviour, IPointerDownHandler, IDragHandler, IPoin
     // Other names the callers use for the members above (obfuscated or variant names); each hands on to the member doing that work.
     public void OnMiniMask() { minimizeRotateClampFix(); }
     public void reduceRotateClampFix(bool isAlsoReduced = false) { maximizeRotateClampFix(isAlsoReduced); }
+    public void isVerrouiller(bool isAlsoReduced = false) { maximizeRotateClampFix(isAlsoReduced); }
+    public void Verrouiller(bool isAlsoReduced = false) { maximizeRotateClampFix(isAlsoReduced); }
+    public void reduireRotate() { reductionClampFix(); }
+    public void ReduireTailleFix() { reductionClampFix(); }
 }

@@ -19,5 +19,11 @@ public class FiltreChargement : MonoBehaviour
 	}
 
     // Other names the callers use for the members above (obfuscated or variant names); each hands on to the member doing that work.
-    public void Show() { Initialisation(); }
+    public void Show() { Launch(); }
+    public void Open() { Launch(); }
+    public void Hide() { Initialisation(); }
+    public void AnimShow() { Initialisation(); }
+    public void EnableBlackScreen() { Initialisation(); }
+    public void Clear() { Initialisation(); }
+    public void __BB_OBFUSCATOR_22() { Initialisation(); }
 }

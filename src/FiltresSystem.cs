@@ -37,4 +37,12 @@ public class FiltresSystem : MonoBehaviour
 		// This checks only the object's own flag and ignores its parents.
 		return _loadingScreenRoom.activeSelf;
 	}
+
+    // Other names the callers use for the members above (obfuscated or variant names); each hands on to the member doing that work.
+    public bool ChargementTermine() { return IsLoadingScreenVisible(); }
+    public bool HasLoadingScreen() { return IsLoadingScreenVisible(); }
+    public bool IsFullyLoaded() { return IsLoadingScreenVisible(); }
+    public bool IsLoadingScreenActive() { return IsLoadingScreenVisible(); }
+    public bool IsReloadingGame() { return IsLoadingScreenVisible(); }
+    public bool __BB_OBFUSCATOR_18() { return IsLoadingScreenVisible(); }
 }

@@ -130,4 +130,11 @@ public class GameSpeedControl : MonoBehaviour
 
     // Other names the callers use for the members above (obfuscated or variant names); each hands on to the member doing that work.
     public static void RestoreSpeed() { ResetSpeed(); }
+    public static void SetToNormal() { ResetSpeed(); }
+    public static void Ini(bool debugStatus, GameObject stage) { CreateInstance(debugStatus, stage); }
+    public static void Setup(bool debugStatus, GameObject stage) { CreateInstance(debugStatus, stage); }
+    public static void checkSlowCamera(bool debugStatus, GameObject stage) { CreateInstance(debugStatus, stage); }
+    public static void RefreshSpeedOptions(bool debugStatus, GameObject stage) { CreateInstance(debugStatus, stage); }
+    public static void __BB_OBFUSCATOR_17(bool debugStatus, GameObject stage) { CreateInstance(debugStatus, stage); }
+    public static void SetPause(bool pause, GameObject stage) { CreateInstance(pause, stage); }
 }

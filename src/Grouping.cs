@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;
-using System.Diagnostics;
 using System.Diagnostics.CodeAnalysis;
 using UnityEngine;
 using UnityEngine.UI;
@@ -103,4 +102,6 @@ public class Grouping : MonoBehaviour
 
     // Other names the callers use for the members above (obfuscated or variant names); each hands on to the member doing that work.
     public static void __BB_OBFUSCATOR_55(LyokoGuide lgParent, LyokoGuide lg) { Grouper(lgParent, lg); }
+    public static void AjouterAuGroupe(LyokoGuide lgParent, LyokoGuide lg) { Grouper(lgParent, lg); }
+    public static void GroupWith(LyokoGuide lgParent, LyokoGuide lg) { Grouper(lgParent, lg); }
 }

@@ -273,7 +273,7 @@ public partial class MenuBase : MonoBehaviour
 			}
 		}
 		// These are the tabs and the Start button shown on the custom-game screens.
-		if (this.IsCurrentPartyPersoMode())
+		if (IsCurrentPartyPersoMode())
 		{
 			switch (bl.enm)
 			{
@@ -327,7 +327,7 @@ public partial class MenuBase : MonoBehaviour
 				{
 					// A custom game starts only if the check passes. Options are then saved to XML
 					// before the game type is set and the loading screen is called.
-					if (this.CanStartCustomGameCheck(true))
+					if (CanStartCustomGameCheck(true))
 					{
 						XmlHandler.SauvegarderGameOptions(false);
 						VarG.gameType_Untranslated = "customgame";
@@ -342,7 +342,7 @@ public partial class MenuBase : MonoBehaviour
 				break;
 			}
 		}
-		if (this.IsCurrentCampaignMode())
+		if (IsCurrentCampaignMode())
 		{
 			// Every left click on the story screens plays the select sound, except for Back and
 			// HolomapSound.
@@ -355,7 +355,7 @@ public partial class MenuBase : MonoBehaviour
 			{
 				if (blAction == BtnLineStatus.LeftClick)
 				{
-					if (this.CanStartCustomGameCheck(true))
+					if (CanStartCustomGameCheck(true))
 					{
 						XmlHandler.SauvegarderGameOptions(false);
 						// The Start button on the story screens shares the custom-game check and
@@ -713,7 +713,7 @@ public partial class MenuBase : MonoBehaviour
 													bl.ActionB(blAction, SavedGameOptions.lyokoOnStartup, true, true, false, false, null, false);
 													if (blAction == BtnLineStatus.LeftClick || blAction == BtnLineStatus.RightClick)
 													{
-														MenuBase.Initialisation(MenuBaseModes.config_startup, true);
+														Initialisation(MenuBaseModes.config_startup, true);
 													}
 												}
 												else if (num == 9)
@@ -886,7 +886,7 @@ public partial class MenuBase : MonoBehaviour
 		// another screen.
 		if (menuBaseModes != MenuBaseModes.nothing)
 		{
-			MenuBase.Initialisation(menuBaseModes, false);
+			Initialisation(menuBaseModes, false);
 		}
 	}
 }

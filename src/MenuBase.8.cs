@@ -398,7 +398,7 @@ public partial class MenuBase : MonoBehaviour
                         this.Initialisation(MenuBaseModes.options, false);
                         return;
                     }
-                    else if (this.IsCurrentPartyPersoMode())
+                    else if (IsCurrentPartyPersoMode())
                     {
                         this.Initialisation(MenuBaseModes.main, false);
                         return;

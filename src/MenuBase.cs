@@ -667,4 +667,78 @@ public partial class MenuBase : MonoBehaviour {
     public void AfficherDescription(string descrToTranslate = "", bool buttonEnabled = true, bool delete = false) { SetDescription(descrToTranslate, buttonEnabled, delete); }
     public void InitialisationAvecFondu(MenuBaseModes newMainMenuMode, bool simpleReset = false) { Initialisation(newMainMenuMode, simpleReset); }
     public void InitialisationSansFondu(MenuBaseModes newMainMenuMode, bool simpleReset = false) { Initialisation(newMainMenuMode, simpleReset); }
+    public void ChangeMenu(MenuBaseModes newMainMenuMode, bool simpleReset = false) { Initialisation(newMainMenuMode, simpleReset); }
+    public void ChangeMenuMode(MenuBaseModes newMainMenuMode, bool simpleReset = false) { Initialisation(newMainMenuMode, simpleReset); }
+    public void MenuModed(MenuBaseModes newMainMenuMode, bool simpleReset = false) { Initialisation(newMainMenuMode, simpleReset); }
+    public void RefreshMenuMode(MenuBaseModes newMainMenuMode, bool simpleReset = false) { Initialisation(newMainMenuMode, simpleReset); }
+    public void ReloadMenu(MenuBaseModes newMainMenuMode, bool simpleReset = false) { Initialisation(newMainMenuMode, simpleReset); }
+    public void OpenPauseSubMenu(MenuBaseModes newMainMenuMode, bool simpleReset = false) { Initialisation(newMainMenuMode, simpleReset); }
+    public void SaveResetBackupForPartiePerso(MenuBaseModes newMainMenuMode, bool simpleReset = false) { Initialisation(newMainMenuMode, simpleReset); }
+    public void InitialisationDirecte(MenuBaseModes newMainMenuMode, bool simpleReset = false) { Initialisation(newMainMenuMode, simpleReset); }
+    public void InitialisationRapide(MenuBaseModes newMainMenuMode, bool simpleReset = false) { Initialisation(newMainMenuMode, simpleReset); }
+    public void __BB_OBFUSCATOR_3(MenuBaseModes newMainMenuMode, bool simpleReset = false) { InitialisationContinued(newMainMenuMode, simpleReset); }
+    public void __BB_OBFUSCATOR_10(MenuBaseModes newMainMenuMode, bool simpleReset = false) { InitialisationContinued(newMainMenuMode, simpleReset); }
+    public static bool IsConfigMenuActive() { return IsCurrentPartyPersoMode(); }
+    public static bool IsWarningsMenu() { return IsCurrentPartyPersoMode(); }
+    public static bool NotEnStealthGame() { return IsCurrentPartyPersoMode(); }
+    public static bool IsCampagneVariables() { return IsCurrentPartyPersoMode(); }
+    public static bool IsMainMenuActive() { return IsCurrentCampaignMode(); }
+    public static bool IsKillMenu() { return IsCurrentCampaignMode(); }
+    public static bool IsPartiePerso() { return IsCurrentCampaignMode(); }
+    public static bool MainMenuGenericEnm_Check() { return IsCurrentCampaignMode(); }
+    public static bool HasEnoughEarthAttacks() { return HasAttackPref(); }
+    public static bool NeedsLyokoOnStartup() { return VerificationStandardSequence(); }
+    public static bool isAttackOrVirtuality() { return VerificationStandardSequence(); }
+    public static bool CanStartCustomGameCheck(bool testProgram) { return CanStartGame(testProgram); }
+    public static bool CanStartCustomGame(bool _otherwiseOpenPopup) { return CanStartCustomGameCheck(_otherwiseOpenPopup); }
+    public static bool ConfirmQuit(bool _otherwiseOpenPopup) { return CanStartCustomGameCheck(_otherwiseOpenPopup); }
+    public static bool ConfirmReturnToMenu(bool _otherwiseOpenPopup) { return CanStartCustomGameCheck(_otherwiseOpenPopup); }
+    public static bool ConfirmRetry(bool _otherwiseOpenPopup) { return CanStartCustomGameCheck(_otherwiseOpenPopup); }
+    public static bool ConfirmTryAgain(bool _otherwiseOpenPopup) { return CanStartCustomGameCheck(_otherwiseOpenPopup); }
+    public static bool CheckCampagneVariables(bool _otherwiseOpenPopup) { return CanStartCustomGameCheck(_otherwiseOpenPopup); }
+    public static bool CheckPartiePerso(bool _otherwiseOpenPopup) { return CanStartCustomGameCheck(_otherwiseOpenPopup); }
+    public static void KillFileXanaX() { Quit(); }
+    public static void KillFileMyOK() { Quit(); }
+    public static void OnMatchingProcess() { Quit(); }
+    public static void RemapKey(string keyName) { CallToModifyMapping(keyName); }
+    public static void BindKey(string keyName) { CallToModifyMapping(keyName); }
+    public static void AssignKey(string keyName) { CallToModifyMapping(keyName); }
+    public static void EditMapping(string keyName) { CallToModifyMapping(keyName); }
+    public static void ChangeMapping(string keyName) { CallToModifyMapping(keyName); }
+    public static void ShowInfo(string keyName) { CallToModifyMapping(keyName); }
+    public static void LoadConfig(string keyName) { CallToModifyMapping(keyName); }
+    public static void LoadSAV_PC(string keyName) { CallToModifyMapping(keyName); }
+    public static void SwitchFullscreenAndResolution(string keyName) { CallToModifyMapping(keyName); }
+    public static void TooltipIdentifier(string keyName) { CallToModifyMapping(keyName); }
+    public static void ChangeTextureQualityLevel(string keyName) { CallToModifyMapping(keyName); }
+    public static void I18N(string keyName) { CallToModifyMapping(keyName); }
+
+    /// <summary>
+    /// The story screens: the campaign screen and its four parts.
+    /// </summary>
+    public static bool IsCurrentCampaignMode()
+    {
+        return currentMenuMode == MenuBaseModes.campagne || currentMenuMode == MenuBaseModes.campagnePart1 || currentMenuMode == MenuBaseModes.campagnePart2 || currentMenuMode == MenuBaseModes.campagnePart3 || currentMenuMode == MenuBaseModes.campagnePart4;
+    }
+
+    /// <summary>
+    /// Asks for a new key for the mapping entry keyName (the PlayerPrefs key, e.g. keyboardInput_Up).
+    /// The copies of this routine in the MenuBase pieces agree on the steps: log the stored key,
+    /// refresh the walk controller's keys, then open the popup of the menu in use (the pause menu's
+    /// in GameScene). Their popup type differs in every copy, so the plain type is used, with the
+    /// entry's translated name.
+    /// </summary>
+    public static void CallToModifyMapping(string keyName)
+    {
+        Debug.Log(PlayerPrefs.GetString(keyName));
+        CustomFpsController.UpdateControlStrings();
+        if (SceneManager.GetActiveScene().name == "GameScene")
+        {
+            IFSCL.GameScene.Instance.menuPause.popup.Display(TypePopup.nothing, MSG.GetWord(keyName));
+        }
+        else
+        {
+            Instance.popup.Display(TypePopup.nothing, MSG.GetWord(keyName));
+        }
+    }
 }

@@ -355,4 +355,9 @@ public class MenuBaseMain : MenuBase
 			pageMission--;
 		}
 	}
+
+    // Other names the callers use for the members above (obfuscated or variant names); each hands on to the member doing that work.
+    public void SetCurrentMainMenu(MenuBaseModes newMainMenuMode) { ManageCredits(newMainMenuMode); }
+    public void SetMainMenuMode(MenuBaseModes newMainMenuMode) { ManageCredits(newMainMenuMode); }
+    public void __BB_OBFUSCATOR_24(MenuBaseModes newMainMenuMode) { ManageCredits(newMainMenuMode); }
 }

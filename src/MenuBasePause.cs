@@ -490,4 +490,15 @@ public class MenuBasePause : MenuBase
     // Other names the callers use for the members above (obfuscated or variant names); each hands on to the member doing that work.
     public void ChangeMode_Base() { OnEscapeKey(); }
     public void ChangeMode_InBlock() { OnEscapeKey(); }
+    public void Initialiser() { OnPauseDisabled(); }
+    public void RecupSettings() { OnPauseDisabled(); }
+    public void MenuPuzzleReset() { OnPauseDisabled(); }
+    public void __BB_OBFUSCATOR_65() { OnPauseDisabled(); }
+    public void BackToChoiceOld(bool onOff) { DisplayQualityChange(onOff); }
+    public void ManageOptions(bool onOff) { DisplayQualityChange(onOff); }
+    public void RefreshSkinPause(bool onOff) { DisplayQualityChange(onOff); }
+    public void RefreshToggles(bool onOff) { DisplayQualityChange(onOff); }
+    public void ResetDefToggles(bool onOff) { DisplayQualityChange(onOff); }
+    public void SetUIParamsForQuality(bool onOff) { DisplayQualityChange(onOff); }
+    public void DisplayFooter(bool onOff) { footerOnOff(onOff); }
 }

@@ -772,4 +772,5 @@ public class MenuButton : MonoBehaviour
 	public void ActionSlider(BtnLineStatus blAction, int missionID, bool doSetText = true, bool futureOnly = false) => MissionB(blAction, missionID, doSetText, futureOnly);
 	public void DefaultActionA(BtnLineStatus blAction, int missionID, bool doSetText = true, bool futureOnly = false) => MissionB(blAction, missionID, doSetText, futureOnly);
 	public void UpdateOnReset(BtnLineStatus blAction, int missionID, bool doSetText = true, bool futureOnly = false) => MissionB(blAction, missionID, doSetText, futureOnly);
+	public void SetToggle(BtnLineStatus blAction, int missionID, bool doSetText = true, bool futureOnly = false) => MissionB(blAction, missionID, doSetText, futureOnly);
 }

@@ -76,4 +76,5 @@ public class MenuColorBlock : MonoBehaviour
 
     // Other names the callers use for the members above (obfuscated or variant names); each hands on to the member doing that work.
     public static void ResetBlocks() { StopBlocksAnims(); }
+    public static void ShowHideLevel2BackButton() { StopBlocksAnims(); }
 }

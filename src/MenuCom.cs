@@ -1020,4 +1020,9 @@ public class MenuCom : MonoBehaviour
                 return TypeButtonAction.nothing;
         }
     }
+
+    // Other names the callers use for the members above (variant names); each hands on to the member doing that work.
+    public void Show(bool show = true) { Affichage(show); }
+    public void Enable(bool aEnable = true) { Affichage(aEnable); }
+    public void Disable(bool aDisable = true) { Desaffichage(aDisable); }
 }

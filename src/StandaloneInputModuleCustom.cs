@@ -10,4 +10,14 @@ public class StandaloneInputModuleCustom : StandaloneInputModule
     {
         return GetLastPointerEventData(id);
     }
+
+    // Other names the callers use for the members above (obfuscated or variant names); each hands on to the member doing that work.
+    public PointerEventData GetCurrentPointerEventData(int id) { return GetLastPointerEventDataPublic(id); }
+    public PointerEventData GetPointerEventDataCached(int id) { return GetLastPointerEventDataPublic(id); }
+    public PointerEventData GetPointerEventDataForId(int id) { return GetLastPointerEventDataPublic(id); }
+    public PointerEventData GetTouchPointerEventData(int id) { return GetLastPointerEventDataPublic(id); }
+    public PointerEventData __BB_OBFUSCATOR_5(int id) { return GetLastPointerEventDataPublic(id); }
+    public PointerEventData __BB_OBFUSCATOR_6(int id) { return GetLastPointerEventDataPublic(id); }
+    public PointerEventData __BB_OBFUSCATOR_7(int id) { return GetLastPointerEventDataPublic(id); }
+    public PointerEventData __BB_OBFUSCATOR_11(int id) { return GetLastPointerEventDataPublic(id); }
 }

@@ -70,4 +70,9 @@ public class StringValue : ScriptableObject {
 			if (sv.name.Contains("nameTranslation_")) sv.TranslateName();
 		}
 	}
+
+	// Other names the callers use for GetAndSet; each hands on to it.
+	public static void Set(string searchedName, object _newValue) { GetAndSet(searchedName, _newValue); }
+	public static void Assign(string searchedName, object _newValue) { GetAndSet(searchedName, _newValue); }
+	public static void Store(string searchedName, object _newValue) { GetAndSet(searchedName, _newValue); }
 }

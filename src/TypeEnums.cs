@@ -396,7 +396,8 @@ public enum VirtualBuildStatus
     turnedOn,
     undestroyable,
     validated,
-    virtualized
+    virtualized,
+    invisible
 }
 public enum VirtualBuildWindow
 {
@@ -418,7 +419,8 @@ public enum TerritoireType
     normal,
     sector,
     superCalculateur,
-    territoire
+    territoire,
+    secteur
 }
 public enum WaitModes
 {

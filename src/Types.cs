@@ -456,7 +456,9 @@ public enum ElevatorStatus
 {
     isMoving,
     isAtPrimaryPosition,
-    isAtSecondaryPosition
+    isAtSecondaryPosition,
+    inMovementToPrimaryPosition,
+    inMovementToSecondaryPosition
 }
 
 public enum EnergyTargetType
@@ -722,4 +724,13 @@ public enum LgTypes
     aide,
     humain,
     lyokoGuerrier
+}
+
+/// <summary>
+/// Named values of ActionsClonageLG.cloneStatus, which is an int (0: no clone, 1: while the scanner
+/// runs, 2: once the clone exists); MenuCom compares the field with them.
+/// </summary>
+public static class LgCloningStatus
+{
+    public const int noClone = 0;
 }

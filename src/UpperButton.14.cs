@@ -87,12 +87,12 @@ public partial class UpperButton : MonoBehaviour
 				RealWorldCanvas.instance.popupYesNo.ShowPopupAlt(TypePopup.flashNews, ": \n <size=20><i>");
 				break;
 			case "odd":
-				ActionsF.web.Execution(warningConnection: true);
+				ActionsF.web.Execution(withErrorMessage: true);
 				// Unlike OnClick, both web and kiwi are opened here with a connection warning.
-				ActionsF.kiwi.Execution(warningConnection: true);
+				ActionsF.kiwi.Execution(withErrorMessage: true);
 				break;
 			case "day":
-				ActionsF.terminal.Execution(warningConnection: false);
+				ActionsF.terminal.Execution(withErrorMessage: false);
 				break;
 			case " ":
 				if (!ObscuredBool.GetValue(VarG.isFl))

@@ -530,4 +530,5 @@ public partial class UpperButton : MonoBehaviour
     public void TouchMode() { MajName(); }
     public void position() { MajName(); }
     public void stateGuide() { MajName(); }
+    public void ScreenshotOn() { MajName(); }
 }

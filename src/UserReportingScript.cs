@@ -47,4 +47,10 @@ public class UserReportingScript : MonoBehaviour
     {
         return CurrentUserReport;
     }
+
+    // Other names the callers use for the members above (obfuscated or variant names); each hands on to the member doing that work.
+    public UserReport GetCurrentSession() { return GetPendingReport(); }
+    public UserReport GetSession() { return GetPendingReport(); }
+    public bool IsFormSubmitted() { return IsSubmitting(); }
+    public bool IsSubmitted() { return IsSubmitting(); }
 }

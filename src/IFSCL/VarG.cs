@@ -481,5 +481,15 @@ namespace IFSCL
             // keep earlier values after this method.
             replika_banquise = GameObject.Find("GetReplikaPolymorphe").GetComponent<Territoire>().Initialisation("banquise_replika", 0, new Vector2Int(0, 0), scBanquise, TerritoireType.replika, false, false, true);
         }
+
+        // Other names the callers use for OnGameInit (obfuscated or variant names); each hands on to it.
+        public static void ClearMonster() { OnGameInit(); }
+        public static void InitAfterCreate() { OnGameInit(); }
+        public static void InitReferences() { OnGameInit(); }
+        public static void Initialisation() { OnGameInit(); }
+        public static void __BB_OBFUSCATOR_17() { OnGameInit(); }
+
+        /// <summary>Read by MenuBase.hasLyoko; nothing sets it, so it stays false.</summary>
+        public static bool lwActivation;
     }
 }
