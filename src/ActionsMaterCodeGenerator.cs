@@ -716,4 +716,9 @@ public class ActionsMaterCodeGenerator : ActionsF
         //On inscrit le taux sur l'ecran
         graph.WriteRate(694);
     }
+
+	// Other names its callers use for the members above.
+	public bool Activate(bool completely) { return IsOpen(completely); }
+	public void CloseQuietly() { base.ResetDisplay(); }
+	public void selectedEntry_UpdateMatColor(Supercalculateur _mv) { SetupMv(_mv); }
 }

@@ -1,10 +1,13 @@
 using System.Collections.Generic;
 
+/// <summary>
+/// AddMany: appends several items to a list in one call (used to register windows and to fill
+/// lists of names).
+/// </summary>
 public static class ListExtenstions
 {
-    /// <summary>Appends the elements to the list in the order given, nulls included.</summary>
-    public static void AddMany<T>(this List<T> list, params T[] elements)
-    {
-        list.AddRange(elements);
-    }
+	public static void AddMany<T>(this List<T> list, params T[] items)
+	{
+		list.AddRange(items);
+	}
 }
