@@ -85,6 +85,12 @@ namespace Unity.Cloud.BugReporting.Plugin
 	}
 }
 
+namespace Unity.Cloud.UserReporting
+{
+	/// <summary>A user report being made; the game only holds it while its form is open.</summary>
+	public class UserReport { }
+}
+
 namespace Unity.Cloud.UserReporting.Client
 {
 	public class UserReportingClient
