@@ -325,4 +325,11 @@ public class AttaqueTour
             }
         }
     }
+    public static void ReinitTours() { Initialisation(); }
+    public static void Redefine() { Initialisation(); }
+    public static void Initialiser() { Initialisation(); }
+    public static void ResetAttaques() { Initialisation(); }
+    public static void PlaySound() { Initialisation(); }
+    public static void __BB_OBFUSCATOR_16() { Initialisation(); }
+    public static void CheckAttaques() { UpdateTimers(); }
 }

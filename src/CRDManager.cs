@@ -400,7 +400,10 @@ public class CRDManager
     }
 
     // Other names the callers use for the members above (obfuscated or variant names); each hands on to the member doing that work.
-    public static CRDManager Exit(SeaVehicle vehicle, bool onlyToLocate) { return C(vehicle, onlyToLocate); }
-    public static CRDManager NDown(SeaVehicle vehicle, bool onlyToLocate) { return C(vehicle, onlyToLocate); }
-    public static CRDManager NUp(SeaVehicle vehicle, bool onlyToLocate) { return C(vehicle, onlyToLocate); }
+    public static CRDManager Exit(SeaVehicle vehicle, bool onlyToLocate = true) { return C(vehicle, onlyToLocate); }
+    public static CRDManager NDown(SeaVehicle vehicle, bool onlyToLocate = true) { return C(vehicle, onlyToLocate); }
+    public static CRDManager NUp(SeaVehicle vehicle, bool onlyToLocate = true) { return C(vehicle, onlyToLocate); }
+    public static CRDManager Entry(SeaVehicle vehicle, bool onlyToLocate = true) { return C(vehicle, onlyToLocate); }
+    public static CRDManager CalculPositionOBJETsurSI(LyokoGuide lyokoguide, bool onlyToLocate = false) { return C(lyokoguide, onlyToLocate); }
+    public static CRDManager GetNextFreeCRD(LyokoGuide lyokoguide, bool onlyToLocate) { return C(lyokoguide, onlyToLocate); }
 }

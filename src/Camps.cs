@@ -163,4 +163,15 @@ public class Camps {
         }
         return Camps.neutre;
     }
+    /// <summary>The warriors' side (Jeremie's camp).</summary>
+    public static Camps lyoko { get { return jeremie; } }
+    public static void CheckPointsCait() { UpdateTimers(); }
+    public void Initialiser(int taux, Camp c, string n, Color a, Color b, Color32 f, Color u) { Init(taux, c, n, a, b, f, u); }
+    public void SetPoint(int taux, Camp c, string n, Color a, Color b, Color32 f, Color u) { Init(taux, c, n, a, b, f, u); }
+    public void Initialisation(string taux, Camp c, string n, Color a, Color b, Color32 f, Color u) { Init(int.TryParse(taux, out int v) ? v : tauxEnergieInitial, c, n, a, b, f, u); }
+    /// <summary>Tower colours only; the energy supply keeps its value.</summary>
+    public void SetData(Camp c, Color a, Color b, Color32 f, Color u) {
+        if (energyManager == null) energyManager = new EnergieFournisseur(c);
+        towerColorVmap = a; towerColorSuperscan = b; towerColorSuperscanFresnel = f; towerColorUHD = u;
+    }
 }

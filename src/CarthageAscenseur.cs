@@ -245,4 +245,5 @@ public class CarthageAscenseur : LyokoElement
     #endregion
 
 
+    public void SetElevatorStatus(ElevatorStatus _status) { status = _status; }
 }

@@ -116,7 +116,11 @@ public class CorePassage : MonoBehaviour
 
     // Other names the callers use for the members above (obfuscated or variant names); each hands on to the member doing that work.
     public UnityEngine.Transform __BB_OBFUSCATOR_13() { return GetTransform_ExitOrigin(); }
-    public void __BB_OBFUSCATOR_26() { Display(); }
+    public UnityEngine.Transform __BB_OBFUSCATOR_26() { return GetTransform_ExitTarget(); }
     public void __BB_OBFUSCATOR_5() { Hide(); }
     public void __BB_OBFUSCATOR_6() { Display(); }
+    public Transform GetEntranceTransform() { return GetTransform_EnterTarget(); }
+    public Transform GetTopTransform() { return GetTransform_ExitTarget(); }
+    public Transform GetCoreTransform() { return GetTransform_EnterOrigin(); }
+    public void __BB_OBFUSCATOR_0() { Hide(); }
 }

@@ -371,4 +371,10 @@ public class DiffVirtManager
 			}
 		}
 	}
+	public static void BuildFromGraph(FTransitionPrefab loadedGraph) { Initialisation(loadedGraph); }
+	public static void Initialiser(FTransitionPrefab loadedGraph) { Initialisation(loadedGraph); }
+	public static void ResetData(FTransitionPrefab loadedGraph) { Initialisation(loadedGraph); }
+	public static void SetDifficulty(FTransitionPrefab loadedGraph) { Initialisation(loadedGraph); }
+	public static void __BB_OBFUSCATOR_21(FTransitionPrefab loadedGraph) { Initialisation(loadedGraph); }
+	public static void UpdateGain() { UpdateTimersFast(); }
 }

@@ -209,4 +209,11 @@ public class EnergieFournisseur
     public void __BB_OBFUSCATOR_15(int a, string typeDepense) { GetBack(a, typeDepense); }
     public void __BB_OBFUSCATOR_3(EnergieNeeder eN) { Appel_Energie(eN); }
     public void __BB_OBFUSCATOR_4(int a, string typeDepense) { GetBack(a, typeDepense); }
+    public int energyInitial { get { return tauxACTUEL; } set { SetValue(value); } }
+    public void ApplyValue(int a) { SetValue(a); }
+    public void ResetValue(int a) { SetValue(a); }
+    public void SetInitialValue(int a) { SetValue(a); }
+    public void __BB_OBFUSCATOR_10(int a) { SetValue(a); }
+    public void __BB_OBFUSCATOR_6(int a) { SetValue(a); }
+    public bool HasEnergy(int a) { return HasEnoughEnergy(a); }
 }

@@ -44,4 +44,6 @@ public class Franz : Camps
         else energyManager.SendTo(Tour.GetByUnivID(numTour).energyProfile, DepensesEnergy.tour.maintien, false, false);
 
     }
+    public void InitialiserFranz(int taux, Camp c, string n, Color a, Color b, Color32 f, Color u) { Init(taux, c, n, a, b, f, u); }
+    public void __BB_OBFUSCATOR_47(int taux, Camp c, string n, Color a, Color b, Color32 f, Color u) { Init(taux, c, n, a, b, f, u); }
 }

@@ -174,4 +174,5 @@ public class FrontiereProfile
     public void __BB_OBFUSCATOR_44() { raz(); }
     public void __BB_OBFUSCATOR_62() { raz(); }
     public void __BB_OBFUSCATOR_92() { raz(); }
+    public static void ShowFrontiereProfile() { EffacementProgressif(); }
 }

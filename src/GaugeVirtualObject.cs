@@ -124,4 +124,11 @@ public class GaugeVirtualObject : MonoBehaviour
         // Start runs again.
         liste.Add(this);
     }
+    public static void ClearAll() { Initialisation(); }
+    public static void Initialise() { Initialisation(); }
+    public static void Initialiser() { Initialisation(); }
+    public static void ResetTours() { Initialisation(); }
+    public static void UpdateNumber() { Initialisation(); }
+    public static void __BB_OBFUSCATOR_40() { Initialisation(); }
+    public static void UpdateGauge() { UpdateTimersFast(); }
 }

@@ -2314,4 +2314,16 @@ public class LyokoGuerrier
     public void UpdateNucleusLyoko() { Jeremifier(); }
     public void __BB_OBFUSCATOR_112() { GetOutScanList(); }
     public void __BB_OBFUSCATOR_99(System.DateTime dt) { SetRevirtableTime(dt); }
+    public LyokoGuide guide { get { return GetGuide(); } }
+    public LyokoGuide __BB_OBFUSCATOR_44() { return GetGuide(); }
+    public static LyokoGuerrier FindByName(string nomLG) { return GetByName(nomLG); }
+    public static LyokoGuerrier GetFeuilleByName(string nomLG) { return GetByName(nomLG); }
+    public static void Initialisation() { Initialiser(); }
+    public static void InitListe() { Initialiser(); }
+    public static void UpdateState() { UpdateAllTimerFast(); }
+    public static void CheckFiabilite() { UpdateAllTimers(); }
+    public bool HaveBeenScanned() { return IsMissionAvailable(); }
+    public bool IsVirtualised() { return IsMissionAvailable(); }
+    public bool IsVirtualized() { return IsMissionAvailable(); }
+    public void StopPower1(bool _definitif = false) { Dexanatifier(_definitif); }
 }

@@ -717,4 +717,14 @@ public class LyokoGuerrierUtilities : LyokoGuerrier
 
     // Other names the callers use for the members above (obfuscated or variant names); each hands on to the member doing that work.
     public static void SaveLgStats() { SaveTotalLgPerdus(); }
+	public static void startupIndianaSetDesert() { InitPhoneGuides(); }
+	public static void LoadGroupsFactoryNames() { InitPhoneGuides(); }
+	public static void PersosCombatsAll() { InitPhoneGuides(); }
+	public static void PrepareWarriors() { InitPhoneGuides(); }
+	public static void __BB_OBFUSCATOR_22() { InitPhoneGuides(); }
+	public static void StartupCheckUpdates() { InitFactoryGuides(); }
+	public static void MakeMonstresPasDispo() { InitFactoryGuides(); }
+	public static void CreateNormalAttacks() { InitFactoryGuides(); }
+	public static void PlaceWarriors() { InitFactoryGuides(); }
+	public static void __BB_OBFUSCATOR_41() { InitFactoryGuides(); }
 }

@@ -143,4 +143,5 @@ public class Meteore
         pourcentageRestant = restant / total * 100f;
         return (int)pourcentageRestant;
     }
+	public static void DestructionMeteores() { UpdateTimersFast(); }
 }

@@ -6,4 +6,6 @@ using UnityEngine;
 public class Neutre : Camps
 {
     public Neutre(Camp _camp) : base() { camp = _camp; }
+    public void InitialiserNeutre(int taux, Camp c, string n, Color a, Color b, Color32 f, Color u) { Init(taux, c, n, a, b, f, u); }
+    public void __BB_OBFUSCATOR_17(int taux, Camp c, string n, Color a, Color b, Color32 f, Color u) { Init(taux, c, n, a, b, f, u); }
 }

@@ -282,4 +282,20 @@ public class RefLyokoLife : ScriptableObject
 
     // Other names the callers use for the members above (obfuscated or variant names); each hands on to the member doing that work.
     public static RefLyokoLife __BB_OBFUSCATOR_35(string NOM) { return Get(NOM); }
+    public static void Awake() { Initialiser(); }
+    public static void Initialisation() { Initialiser(); }
+    public static void InitialiserReferences() { Initialiser(); }
+    public static void Ini() { Initialiser(); }
+    public static void AddMonster() { Traduire(); }
+    public static void ChargerReferences() { Traduire(); }
+    public static void Refresh() { Traduire(); }
+    public static void InitialiserColliders() { Traduire(); }
+    public static void __BB_OBFUSCATOR_10() { Traduire(); }
+    public static float GetSpeedByLevel(LyokoLifeSpeed speed) { return GetSpeedValue(speed); }
+    public static float GetSpeedByRank(LyokoLifeSpeed speed) { return GetSpeedValue(speed); }
+    public static RefLyokoLife GetVehiculeRef(string NOM) { return Get(NOM); }
+    public static RefLyokoLife GetHumanRef(string NOM) { return Get(NOM); }
+    public static RefLyokoLife GetCreatureRef(string NOM) { return Get(NOM); }
+    public float GetBaseSpeed() { return GetCurrentSpeedValue(); }
+    public float GetBoostedSpeed() { return GetCurrentSpeedValue(); }
 }

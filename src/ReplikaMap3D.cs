@@ -252,4 +252,32 @@ public partial class ReplikaMap3D : MonoBehaviour
     public void __BB_OBFUSCATOR_85(bool direct) { ClearRoute(direct); }
     public void __BB_OBFUSCATOR_9() { OnExitObject_FromActions(); }
     public void __BB_OBFUSCATOR_90(Supercalculateur _sc) { CalculRoute(_sc); }
+    public static void Generer() { Initialiser(); }
+    public static void InitReplikas() { Initialiser(); }
+    public static void __BB_OBFUSCATOR_91() { Initialiser(); }
+    System.Collections.IEnumerator CalculRoute(SupercalculateurHub _hubDestination) { return ShowFastestPathCoroutine(_hubDestination); }
+    public SupercalculateurHub GetNearestHub(Vector3 coordinatesRMAP) { return GetClosestHubFromDestination(coordinatesRMAP); }
+    public SupercalculateurHub GetHubAt(Vector3 coordinatesRMAP) { return GetClosestHubFromDestination(coordinatesRMAP); }
+    public SupercalculateurHub GetHubOfSc(Supercalculateur destinationSc) { return GetClosestHubFromDestination(destinationSc); }
+    public void InitRouteCalculation(SupercalculateurHub origin, SupercalculateurHub destination) { SetPathCalculatorContainer(origin, destination); }
+    public void execTrackingDataCalculator(SupercalculateurHub origin, SupercalculateurHub destination) { SetPathCalculatorContainer(origin, destination); }
+    public void DrawRoute() { GenerateLineRenderer(); }
+    public void SelectWorld(ReplikaMapWorld mapWorld) { DoZoomTranslate(mapWorld); }
+    public void ZoomCompleted() { OnZoomCompleted(); }
+    public void OnUnZoomTweenCompleted() { OnUnZoomCompleted(); }
+    public void CamPostFX() { OnUnZoomCompleted(); }
+    public void RefreshDisplay() { RefreshWorldsVisibility(); }
+    public void OnMiniatureHover(bool displaysHubsInfo) { OnMiniatureEnter(displaysHubsInfo); }
+    public void OnRtActHover(bool displaysHubsInfo) { OnMiniatureEnter(displaysHubsInfo); }
+    public void CacheHubs() { Hide(); }
+    public void BuildMap() { Hide(); }
+    public void __BB_OBFUSCATOR_12(ReplikaMapWorld mapWorld) { DoZoomTranslate(mapWorld); }
+    public void __BB_OBFUSCATOR_14(ReplikaMapWorld mapWorld) { DoZoomTranslate(mapWorld); }
+    public void __BB_OBFUSCATOR_15(ReplikaMapWorld mapWorld) { DoZoomTranslate(mapWorld); }
+    public void __BB_OBFUSCATOR_27(ReplikaMapWorld mapWorld) { DoZoomTranslate(mapWorld); }
+    public void __BB_OBFUSCATOR_30() { UnZoomTranslate(); }
+    public void __BB_OBFUSCATOR_41() { UnZoomTranslate(); }
+    public void __BB_OBFUSCATOR_48() { UnZoomTranslate(); }
+    public void __BB_OBFUSCATOR_74() { UnZoomTranslate(); }
+    public void __BB_OBFUSCATOR_105() { UnZoomTranslate(); }
 }

@@ -114,4 +114,18 @@ public class ReplikaMapHub : LyokoElement
     public static UnityEngine.GameObject __BB_OBFUSCATOR_87(SupercalculateurHub _sh) { return Get3D_Object(_sh); }
     public void __BB_OBFUSCATOR_43() { OnSkidArrivesToHub(); }
     public void __BB_OBFUSCATOR_68() { OnSkidArrivesToHub(); }
+	public static ReplikaMapHub GetRmHub(SupercalculateurHub _sh) { return GetRmHub_Object(_sh); }
+	public static ReplikaMapHub FindRmHub(SupercalculateurHub _sh) { return GetRmHub_Object(_sh); }
+	public static ReplikaMapHub FindByHub(SupercalculateurHub _sh) { return GetRmHub_Object(_sh); }
+	public static ReplikaMapHub GetByHub(SupercalculateurHub _sh) { return GetRmHub_Object(_sh); }
+	public void CreateFromCustomID(SupercalculateurHub _sh) { Setup(_sh); }
+	public void MarkOnRoute() { HighlightRoute(); }
+	public void ShowAsRouteStep() { HighlightRoute(); }
+	public void ResetState(bool direct) { UnHighlightRoute(direct); }
+	public void Dismiss(bool direct) { UnHighlightRoute(direct); }
+	public void __BB_OBFUSCATOR_22() { OnSkidArrivesToHub(); }
+	public void __BB_OBFUSCATOR_61() { OnSkidArrivesToHub(); }
+	public void __BB_OBFUSCATOR_72() { OnSkidArrivesToHub(); }
+	public void __BB_OBFUSCATOR_63() { OnSkidDepartsFromHub(); }
+	public void __BB_OBFUSCATOR_84() { OnSkidDepartsFromHub(); }
 }

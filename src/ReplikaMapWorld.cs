@@ -49,4 +49,5 @@ public class ReplikaMapWorld : LyokoElement
     public static UnityEngine.GameObject __BB_OBFUSCATOR_15(Supercalculateur _sc) { return Get3D_Object(_sc); }
     public static UnityEngine.GameObject __BB_OBFUSCATOR_24(Supercalculateur _sc) { return Get3D_Object(_sc); }
     public static UnityEngine.GameObject __BB_OBFUSCATOR_25(Supercalculateur _sc) { return Get3D_Object(_sc); }
+    public void Initialize(Supercalculateur _sc) { Setup(_sc); }
 }

@@ -498,4 +498,11 @@ public class Scanner
     public static Scanner __BB_OBFUSCATOR_9(string nameLG) { return GetScannerByName(nameLG); }
     public void __BB_OBFUSCATOR_0(bool sansMESSAGE = false, bool delayOpening = false) { Brancher(sansMESSAGE, delayOpening); }
     public void __BB_OBFUSCATOR_10(bool sansMESSAGE = false, bool delayOpening = false) { Brancher(sansMESSAGE, delayOpening); }
+    /// <summary>The name of an empty slot (a scanner with nobody inside has id_int "").</summary>
+    public const string codenamea = "";
+    public static void RebuildMemory() { RestartALL(); }
+    public static void ResetAll() { RestartALL(); }
+    public static void UpdateLocations() { RestartALL(); }
+    public static void __BB_OBFUSCATOR_1() { RestartALL(); }
+    public void __BB_OBFUSCATOR_11(ScannerEnergyAction energyAction) { Vider(energyAction); }
 }

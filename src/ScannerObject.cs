@@ -124,4 +124,5 @@ public class ScannerObject : MonoBehaviour
     public void __BB_OBFUSCATOR_79(bool direct = false) { UpdateJauges(direct); }
     public void __BB_OBFUSCATOR_92(int _id) { SetMatchingScanner(_id); }
     public void __BB_OBFUSCATOR_94(int _id) { SetMatchingScanner(_id); }
+	public static void CheckValueScanner() { UpdateTimersFast(); }
 }

@@ -53,4 +53,9 @@ public class SkidCommand
         translatedName = StringValue.Get("nameTranslation_" + nom);
     }
     #endregion
+    public void GenerateZone1Code() { LoadTranslation(); }
+    public void GenerateZone2Code() { LoadTranslation(); }
+    public void GenerateZone3Code() { LoadTranslation(); }
+    public void ResetValue() { value = false; }
+    public bool GetOperationMode() { return value; }
 }

@@ -88,7 +88,7 @@ public partial class Skidbladnir : SeaVehicle
 		{
 			return;
 		}
-		LyokoGuide newMeduse = LyokoGuide.Create("", this.CRDManager.C(this.linkedLGuide, false), 0, false);
+		LyokoGuide newMeduse = LyokoGuide.Create("", CRDManager.C(this.linkedLGuide, false), 0, false);
 		Grouping.__BB_OBFUSCATOR_55(this.__BB_OBFUSCATOR_34(), newMeduse);
 	}
 
@@ -115,7 +115,7 @@ public partial class Skidbladnir : SeaVehicle
 		{
 			return;
 		}
-		LyokoGuide navskid = LyokoGuide.Create("navskidP", this.CRDManager.C(this.linkedLGuide, false), 0, false);
+		LyokoGuide navskid = LyokoGuide.Create("navskidP", CRDManager.C(this.linkedLGuide, false), 0, false);
 		Grouping.Grouper(this.GetGuide(), navskid);
 	}
 
@@ -749,4 +749,28 @@ public partial class Skidbladnir : SeaVehicle
     // Other names the callers use for the members above (obfuscated or variant names); each hands on to the member doing that work.
     public LyokoGuide __BB_OBFUSCATOR_34() { return GetGuide(); }
     public void __BB_OBFUSCATOR_22() { UpdateArmsAndAxis_LockStatus(); }
+	public bool IsMovingForward;
+	/// <summary>Debug view of the vessel: how it is docked and the transition its guide is in.</summary>
+	public SeaVehicleDockType keyMap { get { return dockedType; } }
+	public LgTransitions nav { get { return linkedLGuide == null ? LgTransitions.nothing : linkedLGuide.lgTransition; } }
+	/// <summary>Locates the vessel on the map, then starts the transition (TravelWithCarteCinematic).</summary>
+	private System.Collections.IEnumerator LocOnComplete(LgTransitions t, bool outsideLyoko) { return TravelWithCarteCinematic(outsideLyoko, t); }
+	private void vr() { CompleteSkidTransition(); }
+	private void vs() { CompleteSkidTransition(); }
+	private void vt() { CompleteSkidTransition(); }
+	private void OnRunningAwayEnded() { CompleteSkidTransition(); }
+	private void OnLandingEnded() { CompleteSkidTransition(); }
+	private void OnSkidTransitionEnded() { CompleteSkidTransition(); }
+	private void OnArrivalCompleted() { CompleteSkidTransition(); }
+	public bool IsKindaDocked() { return IsKindaDockedToGarage(); }
+	public bool IsNearClamp() { return CanDockRightAway(); }
+	public LyokoGuide GetParentGroup() { return GetGuide(); }
+	public LyokoGuide GetActiveGuide() { return GetGuide(); }
+	public LyokoGuide GetCurrentArea() { return GetGuide(); }
+	public LyokoGuide GetCurrentSector() { return GetGuide(); }
+	public LyokoGuide GetLocation() { return GetGuide(); }
+	public GameObject GetVmapObject() { return linkedLGuide.VmapObject; }
+	public bool IsCreated() { return GetStatus() == VirtualBuildStatus.created; }
+	public bool IsOperational() { return GetStatus() == VirtualBuildStatus.created; }
+	public void SetSeaMode(bool direct) { linkedLGuide.VmapObject.GetComponent<SkidbladnirVmap>().UpdateVmapModel_Colors(direct); }
 }

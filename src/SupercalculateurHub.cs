@@ -126,4 +126,22 @@ public class SupercalculateurHub
     {
         return vmapObject.exitOrigin;
     }
+    public Transform GetEntryTransform() { return GetTransform_EnterOrigin(); }
+    public Transform GetRouteTransform() { return GetTransform_EnterTarget(); }
+    public Transform GetTransform() { return GetTransform_ExitOrigin(); }
+    public Transform GetVmapTransform() { return GetTransform_ExitOrigin(); }
+    public Transform GetOutsidePos() { return GetTransform_ExitOrigin(); }
+    public Transform GetSecondPos() { return GetTransform_ExitOrigin(); }
+    public Transform GetThirdPos() { return GetTransform_ExitOrigin(); }
+    public Transform GetExitOutsideRoom2() { return GetTransform_ExitOrigin(); }
+    public Transform GetExitTunnel() { return GetTransform_ExitOrigin(); }
+    public Transform GetTransform2() { return GetTransform_ExitOrigin(); }
+    public Transform __BB_OBFUSCATOR_19() { return GetTransform_ExitOrigin(); }
+    public Transform GetExitTransform() { return GetTransform_ExitTarget(); }
+    public Transform GetTransform_NearFunnel() { return GetTransform_ExitTarget(); }
+    public Transform __BB_OBFUSCATOR_69() { return GetTransform_ExitTarget(); }
+    public void OpenRoute() { AnimerActivation(); }
+    public void __BB_OBFUSCATOR_59() { AnimerActivation(); }
+    public void GoToExteriorRoom(bool direct, bool delay) { AnimerActivation(); }
+    public void GoToTunnel(bool direct, bool delay) { AnimerActivation(); }
 }

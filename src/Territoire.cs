@@ -1264,4 +1264,32 @@ public class Territoire : VirtualBuild
     public MazeKeyManager __BB_OBFUSCATOR_72() { return GetMaze(); }
     public string __BB_OBFUSCATOR_41() { return GetNom(); }
     public string __BB_OBFUSCATOR_68() { return GetNom(); }
+    public static void ActiverDesactiverTousLesOverlays(bool onOff) { DisplayAllJumpPoints(onOff); }
+    public static void SetAllVisible(bool onOff) { DisplayAllJumpPoints(onOff); }
+    public static void enable(bool onOff) { DisplayAllJumpPoints(onOff); }
+    public static void routeReinitBEGINGAME(bool onOff) { DisplayAllJumpPoints(onOff); }
+    public VirtualBuild GetVirtualBuild() { return this; }
+    public void ActivationNextExecution(bool immediat = false, bool _autoSetWayTower = false) { Creer(immediat, _autoSetWayTower); }
+    public void BuildTerritoire(bool immediat = false, bool _autoSetWayTower = false) { Creer(immediat, _autoSetWayTower); }
+    public void ActiverTour(bool immediat = false, Tour _tourOrigin = null, Camps origin = null) { Detruire(immediat, _tourOrigin, origin); }
+    public float CalculateMaxAltitude(bool asWorldCoordinates = false) { return GetDigitalSeaLevel(asWorldCoordinates); }
+    public float GetDigitalSeaFloorLevel(bool asWorldCoordinates = false) { return GetDigitalSeaLevel(asWorldCoordinates); }
+    public float __BB_OBFUSCATOR_43(bool asWorldCoordinates = false) { return GetDigitalSeaLevel(asWorldCoordinates); }
+    public void SetSeaLevelPreview(int a) { SetDigitalSeaLevel(a); }
+    public Extremity GetSeaEntrance() { return GetExtremity(); }
+    public Extremity __BB_OBFUSCATOR_20() { return GetExtremity(); }
+    public Extremity __BB_OBFUSCATOR_51() { return GetExtremity(); }
+    public Transform GetTransform_ExitOrigin() { return corePassage.GetTransform_ExitOrigin(); }
+    public MazeKeyManager GetGardiens() { return GetMaze(); }
+    public MazeKeyManager GetTerritoireGround() { return GetMaze(); }
+    public Supercalculateur GetColorMv() { return GetMondeV(); }
+    public Supercalculateur GetThermalMomentum() { return GetMondeV(); }
+    public VirtualBuildStatus StatusCarthageArea() { return GetStatus(); }
+    public string GetBuildCode() { return buildCode; }
+    public string GetBipolarText() { return bipolarCoordinates.x + "/" + bipolarCoordinates.y; }
+    public string GetTranslatedType() { return MSG.GetWord(tType.ToString()); }
+    public string getRealOrPreviewTypeName() { return GetTranslatedType(); }
+    public string GetEtatAnalyse() { return GetStatus().ToString(); }
+    /// <summary>Applies the sector's current dissolve again once a guide reaches another level of it.</summary>
+    public void InnerLoadConfigNiv(bool direct = false) { SetDissolveValues(dissolveDistance); }
 }

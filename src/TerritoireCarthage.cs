@@ -508,4 +508,16 @@ public class TerritoireCarthage : Territoire {
             garageSkidAnimator.SetBool("engage", false);
         }
     }
+    /// <summary>Where a guide stands after coming out of a tunnel.</summary>
+    public CarthageElement exitOfTunnelProva;
+    public void ActiverElementLyokoDansSc5(bool onOff, bool direct = false) { EnableGarageSkid(onOff, direct); }
+    public void EnableTrainsSimulators(bool onOff, bool direct = false) { EnableGarageSkid(onOff, direct); }
+    public void ResetTrainsSimulators(bool onOff, bool direct = false) { EnableGarageSkid(onOff, direct); }
+    public void ShowSector(bool onOff, bool direct = false) { EnableGarageSkid(onOff, direct); }
+    public void HideSector(bool onOff, bool direct = false) { EnableGarageSkid(onOff, direct); }
+    public void setTunnel_Value(bool onOff, bool direct = false) { EnableGarageSkid(onOff, direct); }
+    public void ActivationGarage(bool onOff, bool direct = false) { EnableGarageSkid(onOff, direct); }
+    public void ActivateAccess(bool onOff, bool direct = false) { EnableGarageSkid(onOff, direct); }
+    public void __BB_OBFUSCATOR_49(bool onOff, bool direct = false) { EnableGarageSkid(onOff, direct); }
+    public void EjectSkiDome() { OnDockingStatusChange(); }
 }

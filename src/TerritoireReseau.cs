@@ -74,4 +74,8 @@ public class TerritoireReseau : Territoire
     {
       return obj.vmapObject;
     }
+    public void BeginStun() { Initialiser(); }
+    public void CreateLetName() { Initialiser(); }
+    public void InitReseau() { Initialiser(); }
+    public void __BB_OBFUSCATOR_6() { Initialiser(); }
 }

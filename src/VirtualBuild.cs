@@ -334,4 +334,45 @@ public class VirtualBuild : MonoBehaviour
     public string __BB_OBFUSCATOR_2() { return GetTranslatedName(); }
     public string __BB_OBFUSCATOR_30() { return GetNom(); }
     public string __BB_OBFUSCATOR_48() { return GetTranslatedName(); }
+	/// <summary>Structure builds open the Lyoko window, vehicle builds the skid assembler.</summary>
+	public enum VirtualBuildCategory { Structure, Vehicle }
+	public static bool IsPartOfCategory(VirtualBuildCategory category) { return category == VirtualBuildCategory.Structure ? NeedLyokoWindow() : NeedSkidWindow(); }
+	public static bool AreAllBuildsDone() { return AreAllBuildFinished(); }
+	public static bool NeedLyokoCheck() { return NeedLyokoWindow(); }
+	public static bool IsTerritoiresCalled() { return NeedLyokoWindow(); }
+	public static bool DoesBuildListHaveSeaVehicles() { return NeedLyokoWindow(); }
+	public static bool NeedSkidCheck() { return NeedSkidWindow(); }
+	public static bool NeedSkidbladnir() { return NeedSkidWindow(); }
+	public static bool IsSkidCalled() { return NeedSkidWindow(); }
+	public static bool IsVirtualSeaConstructionCalled() { return NeedSkidWindow(); }
+	public static void ClearAllBuilds(bool razInCreation = false) { RAZ_AllVb(razInCreation); }
+	public static void ResetAllBuilds(bool razInCreation = false) { RAZ_AllVb(razInCreation); }
+	public static void PreCloseAllBuildForAnAction() { RAZ_AllVb(); }
+	public static void CloseAllBuildForAnAction() { RAZ_AllVb(); }
+	public static void __BB_OBFUSCATOR_21(bool razInCreation = false) { RAZ_AllVb(razInCreation); }
+	public static void __BB_OBFUSCATOR_6(bool razInCreation = false) { RAZ_AllVb(razInCreation); }
+	public static TimeSpan GetCalled_TotalSpanTime() { return GetCalled_Original_TotalSpanTime_TillBuilt(); }
+	public static TimeSpan GetMaxTime() { return GetCalled_Original_TotalSpanTime_TillBuilt(); }
+	public static VirtualBuild GetVBByButtonName(string _a) { return GetBuildableByName(_a); }
+	public TimeSpan GetCalled_TotalSpanTimeRemaining() { return GetSpanTime_TillBuilt(); }
+	public TimeSpan __BB_OBFUSCATOR_59() { return GetSpanTime_TillBuilt(); }
+	public VirtualBuildStatus GetCurrentStatus() { return GetStatus(); }
+	public VirtualBuildStatus __BB_OBFUSCATOR_29() { return GetStatus(); }
+	public VirtualBuildStatus GetBuildStatus() { return GetStatus(); }
+	public void CallBuild() { AddToBuildList(); }
+	public void Build_Remove() { SaveSubmits(); }
+	public void __BB_OBFUSCATOR_28() { SaveSubmits(); }
+	public void __BB_OBFUSCATOR_13() { RestoreSubmits(); }
+	/// <summary>The number of warriors aboard, for a vehicle; other builds carry nobody.</summary>
+	public int CountConducteurs() { Vehicle v = this as Vehicle; return v == null ? 0 : v.utilisateurListe.Count; }
+	public string GetEnergyName() { return GetTranslatedName(); }
+	public string GetFenetreName() { return GetTranslatedName(); }
+	public string GetFullName() { return GetTranslatedName(); }
+	public string GetShortName() { return GetTranslatedName(); }
+	public string GetPicoPond() { return GetNom(); }
+	public string GetMapPresets() { return GetNom(); }
+	public string GetExactSetixCoordinates() { return GetNom(); }
+	public string GetTypeName() { return GetNom(); }
+	public string GetRealOrPreviewName() { return GetNom(); }
+	public string __BB_OBFUSCATOR_38() { return GetNom(); }
 }

@@ -295,4 +295,10 @@ public class Xana : Camps
             DoAttack();
         }
     }
+    public void InitialiserXana(int taux, Camp c, string n, Color a, Color b, Color32 f, Color u) { Init(taux, c, n, a, b, f, u); }
+    public void __BB_OBFUSCATOR_137(int taux, Camp c, string n, Color a, Color b, Color32 f, Color u) { Init(taux, c, n, a, b, f, u); }
+    /// <summary>Start of a session: the attack clock starts.</summary>
+    public void Initialisation() { ResetAttackTime(); }
+    public void UsualBossToHarassCheck() { Gerer_Xanatifies(); }
+    public void UpdateTimersSlow() { UsualBossToHarassCheck(); }
 }

@@ -187,5 +187,14 @@ namespace IFSCL
         public void __BB_OBFUSCATOR_41(bool direct, float delay = 0f) { DoHighlightOn(direct, delay); }
         public void __BB_OBFUSCATOR_43(bool direct, float delay = 0f) { DoHighlightOn(direct, delay); }
         public void __BB_OBFUSCATOR_8(bool direct) { DoHighlightOff(direct); }
+        public void SetClimbMode(bool direct, float delay = 0f) { DoHighlightOn(direct, delay); }
+        public void SetCorePassageMode(bool direct, float delay = 0f) { DoHighlightOn(direct, delay); }
+        public void SetDivingMode(bool direct, float delay = 0f) { DoHighlightOn(direct, delay); }
+        public void SetPropulsorsMode(bool direct, float delay = 0f) { DoHighlightOn(direct, delay); }
+        public void SetSurfaceMode(bool direct, float delay = 0f) { DoHighlightOn(direct, delay); }
+        public void __BB_OBFUSCATOR_89(bool direct, float delay = 0f) { DoHighlightOn(direct, delay); }
+        public void DisplayLookTarget() { DoHighlightOn(false); }
+        public void HideAntiAliasing() { DoHighlightOff(false); }
+        public void UpdateLockDisplay() { UpdateVmapModel_Colors(false); }
     }
 }
