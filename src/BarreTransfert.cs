@@ -422,4 +422,5 @@ public class BarreTransfert
 
     // Other names the callers use for the members above (obfuscated or variant names); each hands on to the member doing that work.
     public static void Reinitialiser() { Initialisation(); }
+	public static void FreeCursor() { Initialisation(); }
 }

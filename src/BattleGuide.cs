@@ -597,4 +597,7 @@ public class BattleGuide
     public bool __BB_OBFUSCATOR_129() { return doExists(); }
     public bool __BB_OBFUSCATOR_47() { return doExists(); }
     public bool __BB_OBFUSCATOR_92() { return doExists(); }
+	public void PersonnaliseDebug() { UpdatePolymorphAttacks(); }
+	public void Bar_refreshPsy(int a) { AddAP_fromReload(a); }
+	public void RegainAP(int a) { AddAP_fromReload(a); }
 }

@@ -465,4 +465,5 @@ public class CarteGraph : MonoBehaviour {
         if (IFSCL.VarG.langage == "fr") ActionsF.terminal.CallFShortcut("cartev." + LGref.nom);
         else ActionsF.terminal.CallFShortcut("vmap." + LGref.nom);
     }
+    public void StartBattle(CombatScene _combatScene) { DoPolymorph(_combatScene); }
 }

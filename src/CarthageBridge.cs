@@ -85,4 +85,5 @@ public class CarthageBridge : MonoBehaviour
 			}
 		}
 	}
+	public static void RefreshMoveCrossMap() { TryEraseKeyRoomBridge(); }
 }

@@ -319,4 +319,5 @@ public class EnergieNeeder
     public void __BB_OBFUSCATOR_43(bool pourCampMineurs = true, bool pourCampMajeur = true) { RendreEnergie(pourCampMineurs, pourCampMajeur); }
     public void __BB_OBFUSCATOR_44(bool pourCampMineurs = true, bool pourCampMajeur = true) { RendreEnergie(pourCampMineurs, pourCampMajeur); }
     public void __BB_OBFUSCATOR_57(bool pourCampMineurs = true, bool pourCampMajeur = true) { RendreEnergie(pourCampMineurs, pourCampMajeur); }
+    public void CallTakingEnergy(bool pourCampMineurs = true, bool pourCampMajeur = true) { RendreEnergie(pourCampMineurs, pourCampMajeur); }
 }

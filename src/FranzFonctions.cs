@@ -57,7 +57,7 @@ public class FranzFonctions : MonoBehaviour
 		localPosition.y = currentGuide.GetTerritoire().GetDigitalSeaLevel(false) + 1869f;
 		currentGuide.gameObject.transform.localPosition = localPosition;
 		VarG.aelita.GetGuide().transform.localPosition = currentGuide.gameObject.transform.localPosition;
-		if (!ActionsF.carteVirtuelle.locateMode && ActionsF.carteVirtuelle.IsOpen(wideV: true))
+		if (!ActionsF.carteVirtuelle.locateMode && ActionsF.carteVirtuelle.IsOpen(true))
 		{
 			ActionsF.carteVirtuelle.Centrer(lyokoGuide);
 		}
@@ -264,7 +264,7 @@ public class FranzFonctions : MonoBehaviour
 		localPosition.y = currentGuide.GetTerritoire().GetDigitalSeaLevel(true) + 946f;
 		currentGuide.gameObject.transform.localPosition = localPosition;
 		VarG.aelita.GetGuide().transform.localPosition = currentGuide.gameObject.transform.localPosition;
-		if (!ActionsF.carteVirtuelle.locateMode && ActionsF.carteVirtuelle.IsOpen(wideV: true))
+		if (!ActionsF.carteVirtuelle.locateMode && ActionsF.carteVirtuelle.IsOpen(true))
 		{
 			ActionsF.carteVirtuelle.Centrer(lyokoGuide);
 		}
@@ -368,7 +368,7 @@ public class FranzFonctions : MonoBehaviour
 		localPosition.y = currentGuide.GetTerritoire().GetDigitalSeaLevel(true) + 1097f;
 		currentGuide.gameObject.transform.localPosition = localPosition;
 		VarG.aelita.GetGuide().transform.localPosition = currentGuide.gameObject.transform.localPosition;
-		if (!ActionsF.carteVirtuelle.locateMode && ActionsF.carteVirtuelle.IsOpen(wideV: true))
+		if (!ActionsF.carteVirtuelle.locateMode && ActionsF.carteVirtuelle.IsOpen(true))
 		{
 			ActionsF.carteVirtuelle.Centrer(lyokoGuide);
 		}
@@ -682,7 +682,7 @@ public class FranzFonctions : MonoBehaviour
 		localPosition.y = currentGuide.GetTerritoire().GetDigitalSeaLevel(false) + 721f;
 		currentGuide.gameObject.transform.localPosition = localPosition;
 		VarG.aelita.GetGuide().transform.localPosition = currentGuide.gameObject.transform.localPosition;
-		if (!ActionsF.carteVirtuelle.locateMode && ActionsF.carteVirtuelle.IsOpen(wideV: true))
+		if (!ActionsF.carteVirtuelle.locateMode && ActionsF.carteVirtuelle.IsOpen(true))
 		{
 			ActionsF.carteVirtuelle.Centrer(lyokoGuide);
 		}
@@ -742,7 +742,7 @@ public class FranzFonctions : MonoBehaviour
 		}
 		currentGuide.triggerCollider.enabled = false;
 		currentGuide.DisableGlowing();
-		currentGuide.DisableAI(normal: false);
+		currentGuide.DisableAI();
 		Vector3 endValue = currentGuide.closestJump.transform.localPosition + currentGuide.closestJump.transform.forward * 899f;
 		currentGuide.transform.DOLocalMove(endValue, 330f, snapping: true).OnComplete(keyboardInput_Up);
 	}
@@ -872,7 +872,7 @@ public class FranzFonctions : MonoBehaviour
 		// The companion is moved onto the guide before the two are grouped, so the group starts
 		// from one shared position.
 		VarG.aelita.GetGuide().transform.localPosition = currentGuide.gameObject.transform.localPosition;
-		if (!ActionsF.carteVirtuelle.locateMode && ActionsF.carteVirtuelle.IsOpen(wideV: false))
+		if (!ActionsF.carteVirtuelle.locateMode && ActionsF.carteVirtuelle.IsOpen(false))
 		{
 			ActionsF.carteVirtuelle.Centrer(lyokoGuide);
 		}
@@ -998,7 +998,7 @@ public class FranzFonctions : MonoBehaviour
 		localPosition.y = currentGuide.GetTerritoire().GetDigitalSeaLevel(true) + 1522f;
 		currentGuide.gameObject.transform.localPosition = localPosition;
 		VarG.aelita.GetGuide().transform.localPosition = currentGuide.gameObject.transform.localPosition;
-		if (!ActionsF.carteVirtuelle.locateMode && ActionsF.carteVirtuelle.IsOpen(wideV: false))
+		if (!ActionsF.carteVirtuelle.locateMode && ActionsF.carteVirtuelle.IsOpen(false))
 		{
 			ActionsF.carteVirtuelle.Centrer(lyokoGuide);
 		}
@@ -1055,7 +1055,7 @@ public class FranzFonctions : MonoBehaviour
 		localPosition.y = currentGuide.GetTerritoire().GetDigitalSeaLevel(false) + 1035f;
 		currentGuide.gameObject.transform.localPosition = localPosition;
 		VarG.aelita.GetGuide().transform.localPosition = currentGuide.gameObject.transform.localPosition;
-		if (!ActionsF.carteVirtuelle.locateMode && ActionsF.carteVirtuelle.IsOpen(wideV: false))
+		if (!ActionsF.carteVirtuelle.locateMode && ActionsF.carteVirtuelle.IsOpen(false))
 		{
 			ActionsF.carteVirtuelle.Centrer(lyokoGuide);
 		}
@@ -1129,7 +1129,7 @@ public class FranzFonctions : MonoBehaviour
 		localPosition.y = currentGuide.GetTerritoire().GetDigitalSeaLevel(true) + 1385f;
 		currentGuide.gameObject.transform.localPosition = localPosition;
 		VarG.aelita.GetGuide().transform.localPosition = currentGuide.gameObject.transform.localPosition;
-		if (!ActionsF.carteVirtuelle.locateMode && ActionsF.carteVirtuelle.IsOpen(wideV: true))
+		if (!ActionsF.carteVirtuelle.locateMode && ActionsF.carteVirtuelle.IsOpen(true))
 		{
 			ActionsF.carteVirtuelle.Centrer(lyokoGuide);
 		}
@@ -1283,7 +1283,7 @@ public class FranzFonctions : MonoBehaviour
 		localPosition.y = currentGuide.GetTerritoire().GetDigitalSeaLevel(true) + 412f;
 		currentGuide.gameObject.transform.localPosition = localPosition;
 		VarG.aelita.GetGuide().transform.localPosition = currentGuide.gameObject.transform.localPosition;
-		if (!ActionsF.carteVirtuelle.locateMode && ActionsF.carteVirtuelle.IsOpen(wideV: true))
+		if (!ActionsF.carteVirtuelle.locateMode && ActionsF.carteVirtuelle.IsOpen(true))
 		{
 			ActionsF.carteVirtuelle.Centrer(lyokoGuide);
 		}
@@ -1397,7 +1397,7 @@ public class FranzFonctions : MonoBehaviour
 		// The trigger is re-enabled here, whereas DelayedGoesUp and keyboardInput_Rise disable it.
 		currentGuide.triggerCollider.enabled = true;
 		currentGuide.DisableGlowing();
-		currentGuide.DisableAI(normal: true);
+		currentGuide.DisableAI();
 		Vector3 endValue = currentGuide.closestJump.transform.localPosition + currentGuide.closestJump.transform.forward * 1471f;
 		currentGuide.transform.DOLocalMove(endValue, 1001f).OnComplete(KeyboardInput_Left_A);
 	}
@@ -1464,7 +1464,7 @@ public class FranzFonctions : MonoBehaviour
 		localPosition.y = currentGuide.GetTerritoire().GetDigitalSeaLevel(false) + 1747f;
 		currentGuide.gameObject.transform.localPosition = localPosition;
 		VarG.aelita.GetGuide().transform.localPosition = currentGuide.gameObject.transform.localPosition;
-		if (!ActionsF.carteVirtuelle.locateMode && ActionsF.carteVirtuelle.IsOpen(wideV: false))
+		if (!ActionsF.carteVirtuelle.locateMode && ActionsF.carteVirtuelle.IsOpen(false))
 		{
 			ActionsF.carteVirtuelle.Centrer(lyokoGuide);
 		}
@@ -1655,7 +1655,7 @@ public class FranzFonctions : MonoBehaviour
 		localPosition.y = currentGuide.GetTerritoire().GetDigitalSeaLevel(false) + 1961f;
 		currentGuide.gameObject.transform.localPosition = localPosition;
 		VarG.aelita.GetGuide().transform.localPosition = currentGuide.gameObject.transform.localPosition;
-		if (!ActionsF.carteVirtuelle.locateMode && ActionsF.carteVirtuelle.IsOpen(wideV: true))
+		if (!ActionsF.carteVirtuelle.locateMode && ActionsF.carteVirtuelle.IsOpen(true))
 		{
 			ActionsF.carteVirtuelle.Centrer(lyokoGuide);
 		}
@@ -1885,4 +1885,9 @@ public class FranzFonctions : MonoBehaviour
 		endValue = currentGuide.closestJump.transform.localPosition + currentGuide.closestJump.transform.forward * 1851f;
 		currentGuide.transform.DOLocalMove(endValue, 1522f, snapping: true).SetSpeedBased().OnComplete(keyboardInput_W);
 	}
+	/// <summary>Pauses the guide's tweens while it is frozen (the mirror of ResumeActivity).</summary>
+	public void ExternCallForBridgeOnOff() { currentGuide.DOPause(); }
+	/// <summary>A guide saved from the digital sea: Franz appears after a delay.</summary>
+	public void SetBridgeHopperToFinal() { CallDelayedAppearance(); }
+	public void WrongPlaceEnd() { CallDelayedAppearance(); }
 }

@@ -251,4 +251,11 @@ public class Fx_Vmap : MonoBehaviour{
     public static Fx_Vmap __BB_OBFUSCATOR_35(FxType _fxType, UnityEngine.Vector3 _localCRD, Territoire _territoire, int _layerID, UnityEngine.GameObject otherParent = null) { return create(_fxType, _localCRD, _territoire, _layerID, otherParent); }
     public static Fx_Vmap __BB_OBFUSCATOR_58(FxType _fxType, UnityEngine.Vector3 _localCRD, Territoire _territoire, int _layerID, UnityEngine.GameObject otherParent = null) { return create(_fxType, _localCRD, _territoire, _layerID, otherParent); }
     public static Fx_Vmap __BB_OBFUSCATOR_60(FxType _fxType, UnityEngine.Vector3 _localCRD, Territoire _territoire, int _layerID, UnityEngine.GameObject otherParent = null) { return create(_fxType, _localCRD, _territoire, _layerID, otherParent); }
+	public static Fx_Vmap AnalysisEffect(FxType _fxType, Vector3 _localCRD, Territoire _territoire, int _layerID, GameObject otherParent = null) { return create(_fxType, _localCRD, _territoire, _layerID, otherParent); }
+	public static Fx_Vmap Create(FxType _fxType, Vector3 _localCRD, Territoire _territoire, int _layerID, GameObject otherParent = null) { return create(_fxType, _localCRD, _territoire, _layerID, otherParent); }
+	public static Fx_Vmap CreateFXWithTerritoryOffset(FxType _fxType, Vector3 _localCRD, Territoire _territoire, int _layerID, GameObject otherParent = null) { return create(_fxType, _localCRD, _territoire, _layerID, otherParent); }
+	public static Fx_Vmap CreateFx(FxType _fxType, Vector3 _localCRD, Territoire _territoire, int _layerID, GameObject otherParent = null) { return create(_fxType, _localCRD, _territoire, _layerID, otherParent); }
+	public static Fx_Vmap LeanDestroyFX(FxType _fxType, Vector3 _localCRD, Territoire _territoire, int _layerID, GameObject otherParent = null) { return create(_fxType, _localCRD, _territoire, _layerID, otherParent); }
+	public static Fx_Vmap ReVirt(FxType _fxType, Vector3 _localCRD, Territoire _territoire, int _layerID, GameObject otherParent = null) { return create(_fxType, _localCRD, _territoire, _layerID, otherParent); }
+	public void Release() { EndAnim(); }
 }

@@ -122,4 +122,5 @@ public class GarageSkidState : VirtualBuild
 	{
 		Debug.Log("GS ADDED");
 	}
+	public string getRealOrPreviewData() { return GetTranslatedName(); }
 }

@@ -781,4 +781,18 @@ public class LyokoElement : MonoBehaviour
     public Territoire __BB_OBFUSCATOR_2() { return GetTerritoire(); }
     public Territoire __BB_OBFUSCATOR_30() { return GetTerritoire(); }
     public Territoire __BB_OBFUSCATOR_6() { return GetTerritoire(); }
+    public bool isSelectedByPlayer() { return IsSelected(); }
+    public void OnMouseDownRaycastElement(bool isDoubleClick, bool isRight, bool isLeft) { OnMouseDownRaycast(isDoubleClick, isRight, isLeft); }
+    public void __BB_OBFUSCATOR_45(bool isDoubleClick, bool isRight, bool isLeft) { OnMouseDownRaycast(isDoubleClick, isRight, isLeft); }
+    public void OnMouseUpRaycastElement() { OnMouseUpRaycast(); }
+    public void __BB_OBFUSCATOR_39() { OnMouseUpRaycast(); }
+    public void OnMouseOverRaycastElement() { OnMouseOverRaycast(); }
+    public void OnMouseOverRaycastTour() { OnMouseOverRaycast(); }
+    public void __BB_OBFUSCATOR_47() { OnMouseOverRaycast(); }
+    public void OnMouseExitRaycastElement() { OnMouseExitRaycast(); }
+    public void OnMouseExitRaycastFade() { OnMouseExitRaycast(); }
+    public void OnMouseOverExit() { OnMouseExitRaycast(); }
+    public void OnMouseOverExitRaycast() { OnMouseExitRaycast(); }
+    public void __BB_OBFUSCATOR_4() { OnMouseExitRaycast(); }
+    public void __BB_OBFUSCATOR_8() { OnMouseExitRaycast(); }
 }

@@ -93,7 +93,7 @@ public partial class LyokoGuide : LyokoElement
 		}
 		else
 		{
-			base.KillTransform();
+			this.KillTransform();
 		}
 		if (this.nestedIN == null)
 		{
@@ -122,7 +122,7 @@ public partial class LyokoGuide : LyokoElement
 		this.DeleteObjectif();
 		this.lgTransition = LgTransitions.nothing;
 		this.SetCarthagePos(CarthagePos.inCoreRoom);
-		base.UpdateCarthageObjective(null);
+		this.UpdateCarthageObjective(null);
 		this.transform.position = VarG.carthageParam.coreDown.transform.position;
 		if (this.HasComCard())
 		{
@@ -134,7 +134,7 @@ public partial class LyokoGuide : LyokoElement
 			this.SetupVol(this.canOriginallyFly);
 			this.AutoSet_EndReachDistance();
 		}
-		base.OnLanding_ReloadOrder();
+		this.OnLanding_ReloadOrder();
 	}
 
 	/// <summary>
@@ -236,7 +236,7 @@ public partial class LyokoGuide : LyokoElement
 		{
 			// Superspeed stops before the lock, so no boosted movement carries into the fight.
 			this.T_Superspeed.Stop();
-			base.DebugLyokoGuide(new object[]
+			this.DebugLyokoGuide(new object[]
 			{
 				base.nom + " engageCombat, [" + this.idUnique + "] inBattle : " + this.inBattle
 			});
@@ -378,7 +378,7 @@ public partial class LyokoGuide : LyokoElement
 		if (this.carthagePos != CarthagePos.inMaze)
 		{
 			this.currentMazeMoveAction = MazeMoveAction.stop;
-			base.KillTransform();
+			this.KillTransform();
 			return;
 		}
 		if (this.currentMazeMoveAction != MazeMoveAction.stop)
@@ -420,7 +420,7 @@ public partial class LyokoGuide : LyokoElement
 				this.mazeTarget.transform.position
 			}));
 			this.currentMazeMoveAction = MazeMoveAction.stop;
-			base.KillTransform();
+			this.KillTransform();
 			this.mazeDirection = Vector3.zero;
 			return;
 		}
@@ -480,7 +480,7 @@ public partial class LyokoGuide : LyokoElement
 				if (this.SetMazeTarget(this.mazeTarget.transform.position + this.mazeDirection * (float)this.tileDistance))
 				{
 					this.EnableRvoController(false);
-					base.KillTransform();
+					this.KillTransform();
 					this.transform.DOMove(this.mazeTarget.GetComponent<LyokoElement>().transform.position, 3f, false).OnComplete(delegate()
 					{
 						this.EndMoveMazeTweenReplacer();
@@ -679,7 +679,7 @@ public partial class LyokoGuide : LyokoElement
 		}
 		this.lgTransition = LgTransitions.podToPod;
 		this.EnableRvoController(false);
-		base.KillTransform();
+		this.KillTransform();
 		this.transform.DOLocalMove(this.objectif.transform.localPosition, 8f, false).SetSpeedBased<Tweener>().OnComplete(new TweenCallback(podTransitContext.OnPodReached));
 	}
 
@@ -759,7 +759,7 @@ public partial class LyokoGuide : LyokoElement
 		this.EnableRvoController(false);
 		this.lgTransition = LgTransitions.carthageInterface;
 		this.transform.DOLookAt(VarG.carthageParam.carthageInterface.transform.position, 0f, AxisConstraint.None, null);
-		base.KillTransform();
+		this.KillTransform();
 		Debug.Log("DO MOVE");
 		this.transform.DOMove(VarG.carthageParam.carthageInterface.transform.position, 2f, false).OnComplete(delegate()
 		{
@@ -874,14 +874,14 @@ public partial class LyokoGuide : LyokoElement
 		this.EnableRvoController(false);
 		if (this.carthagePos == CarthagePos.inKeyRoom)
 		{
-			base.KillTransform();
+			this.KillTransform();
 			this.transform.DORotate(Vector3.zero, 0.01f, RotateMode.Fast);
 			this.FadeAll(0, 2f);
 			this.transform.DOMove(CarthageBridge.keyRoomBridge.exit.position, 8f, false).SetSpeedBased<Tweener>().OnComplete(new TweenCallback(this.TransitionCarthageRoom_End));
 		}
 		else if (this.carthagePos == CarthagePos.inArena && _destination != LgTransitions.toArena)
 		{
-			base.KillTransform();
+			this.KillTransform();
 			this.transform.DORotate(Vector3.zero, 0.01f, RotateMode.Fast);
 			if (this.carthagePos == CarthagePos.inArena && Vector3.Distance(base.transform.position, CarthageBridge.arenaRoomBridge.exit.position) > 4f)
 			{
@@ -896,21 +896,21 @@ public partial class LyokoGuide : LyokoElement
 		}
 		else if (this.carthagePos == CarthagePos.inTowerRoom && _destination != LgTransitions.toTowerRoom)
 		{
-			base.KillTransform();
+			this.KillTransform();
 			this.transform.DORotate(Vector3.zero, 0.01f, RotateMode.Fast);
 			this.FadeAll(0, 1f);
 			this.transform.DOMove(CarthageBridge.towerRoomBridge.exit.position, 8f, false).SetSpeedBased<Tweener>().OnComplete(new TweenCallback(this.TransitionCarthageRoom_End));
 		}
 		else if (this.carthagePos == CarthagePos.inDomeElevatorRoom)
 		{
-			base.KillTransform();
+			this.KillTransform();
 			this.transform.DORotate(Vector3.zero, 0.01f, RotateMode.Fast);
 			this.FadeAll(0, 1f);
 			this.transform.DOMove(CarthageBridge.elevatorDomeRoomBridge.exit.position, 8f, false).SetSpeedBased<Tweener>().OnComplete(new TweenCallback(this.TransitionCarthageRoom_End));
 		}
 		else if (this.carthagePos == CarthagePos.inGarageElevatorRoom)
 		{
-			base.KillTransform();
+			this.KillTransform();
 			this.transform.DORotate(Vector3.zero, 0.01f, RotateMode.Fast);
 			this.FadeAll(0, 1f);
 			this.transform.DOMove(CarthageBridge.elevatorGarageRoomBridge.exit.position, 8f, false).SetSpeedBased<Tweener>().OnComplete(new TweenCallback(this.TransitionCarthageRoom_End));

@@ -271,4 +271,7 @@ public class MazeKeyManager : VirtualBuild
     public MazeSpecialTile __BB_OBFUSCATOR_51(UnityEngine.Vector3 guidePosition) { return GetSpecialTile_IfClose(guidePosition); }
     public MazeSpecialTile __BB_OBFUSCATOR_71(UnityEngine.Vector3 guidePosition) { return GetSpecialTile_IfClose(guidePosition); }
     public MazeSpecialTile __BB_OBFUSCATOR_74(UnityEngine.Vector3 guidePosition) { return GetSpecialTile_IfClose(guidePosition); }
+    public MazeSpecialTile __BB_OBFUSCATOR_41(UnityEngine.Vector3 guidePosition) { return GetSpecialTile_IfClose(guidePosition); }
+    public MazeSpecialTile __BB_OBFUSCATOR_46(UnityEngine.Vector3 guidePosition) { return GetSpecialTile_IfClose(guidePosition); }
+    public MazeSpecialTile __BB_OBFUSCATOR_67(UnityEngine.Vector3 guidePosition) { return GetSpecialTile_IfClose(guidePosition); }
 }

@@ -702,4 +702,11 @@ public class MiniCarte : MonoBehaviour {
 
     // Other names the callers use for the members above (obfuscated or variant names); each hands on to the member doing that work.
     public void ResetDisparitionDelayed() { Appear(); }
+    public void SetSymbole(string _symbolName) { SetSymbol(_symbolName); }
+    public void HideCard() { Disappear(); }
+    public void GetLgMapAsset() { Appear(); }
+    public void PointVisibility() { ResetStatusM(); }
+    public void DisableWholeMicarteObject() { gameObject.SetActive(false); }
+    /// <summary>Scales the card; the size is given in thousandths.</summary>
+    public void ChangeCarteSize(int size) { transform.localScale = Vector3.one * (size / 1000f); }
 }

@@ -1113,4 +1113,7 @@ public class OverVehicle : Vehicle {
     public void __BB_OBFUSCATOR_34(string _nom) { SetNom(_nom); }
     public void __BB_OBFUSCATOR_66(bool isRvlpDemater) { DevirtualisationManuelle(isRvlpDemater); }
     public void __BB_OBFUSCATOR_69(VirtualBuildStatus _status) { SetStatus(_status); }
+    public static bool CheckIfOverVehicleExists(string nomOV) { return IsOverV(nomOV); }
+    public static bool IsOverVByName(string nomOV) { return IsOverV(nomOV); }
+    public LyokoGuide __BB_OBFUSCATOR_24() { return GetGuide(); }
 }

@@ -102,4 +102,6 @@ public class RawLocator : MonoBehaviour
             crdZ.text = "-" + (int)(Random.value * 100000);
         }
     }
+    /// <summary>A step of the locating animation: the locate blip sounds.</summary>
+    public void locStep() { ActionsF.carteVirtuelle.audioSourceFenetre.PlayOneShot(BanqueSonore.Instance.sonLocateBip); }
 }

@@ -143,4 +143,25 @@ public class Scanographe3D : InteractiveElement
             ScannerRoomManager.Instance.UpdateLights_FromScanographeChange(direct);
         }
     }
+    public void DeployScanography(bool direct, bool delay, ScannerEnergyAction energyAction) { Open(direct, delay, energyAction); }
+    public void GoDown(bool direct, bool delay, ScannerEnergyAction energyAction) { Open(direct, delay, energyAction); }
+    public void GoUp(bool direct, bool delay, ScannerEnergyAction energyAction) { Open(direct, delay, energyAction); }
+    public void InteractionClicked(bool direct, bool delay, ScannerEnergyAction energyAction) { Open(direct, delay, energyAction); }
+    public void OpenClose(bool direct, bool delay, ScannerEnergyAction energyAction) { Open(direct, delay, energyAction); }
+    public void OpenCloseScanographe(bool direct, bool delay, ScannerEnergyAction energyAction) { Open(direct, delay, energyAction); }
+    public void OpenScanographe(bool direct, bool delay, ScannerEnergyAction energyAction) { Open(direct, delay, energyAction); }
+    public void OpenScanography(bool direct, bool delay, ScannerEnergyAction energyAction) { Open(direct, delay, energyAction); }
+    public void ScannerOpen(bool direct, bool delay, ScannerEnergyAction energyAction) { Open(direct, delay, energyAction); }
+    public void RetractScanography(bool direct, bool delay, ScannerEnergyAction energyAction) { Open(direct, delay, energyAction); }
+    public void CloseScanography(bool direct, bool delay, ScannerEnergyAction energyAction) { Open(direct, delay, energyAction); }
+    public void __BB_OBFUSCATOR_10(bool direct, bool delay, ScannerEnergyAction energyAction) { Open(direct, delay, energyAction); }
+    public void __BB_OBFUSCATOR_16(bool direct, bool delay, ScannerEnergyAction energyAction) { Open(direct, delay, energyAction); }
+    public void __BB_OBFUSCATOR_22(bool direct, bool delay, ScannerEnergyAction energyAction) { Open(direct, delay, energyAction); }
+    public void CloseScanner(bool direct) { Close(direct); }
+    public void ForceClose(bool direct) { Close(direct); }
+    public void GoDown(bool direct) { Close(direct); }
+    public void OpenArm(bool direct) { Close(direct); }
+    public void ScannerClose(bool direct) { Close(direct); }
+    public void ShowArm(bool direct) { Close(direct); }
+    public void ButClose() { Close(); }
 }

@@ -26,4 +26,7 @@ public class SpectrePolymorphe : AttaqueTour
     // Other names the callers use for the members above (obfuscated or variant names); each hands on to the member doing that work.
     public static void NotifyElevatorLock() { UpdateLockAscenseur(); }
     public static void NotifyElevatorLocked() { UpdateLockAscenseur(); }
+    public static void ClosePoly() { UpdateLockAscenseur(); }
+    public static void OpenPoly() { UpdateLockAscenseur(); }
+    public static void UpdateLockAscenseurAlt() { UpdateLockAscenseur(); }
 }

@@ -162,10 +162,10 @@ public class TerritoireCarthage : Territoire {
         // Opening the maze marks it closed and removing it marks it resolved. EnableGarageSkid
         // relies on this status.
         if (onOff) {
-            (GetMaze() as MazeSuper).statusM = MazeStatus.closed;
+            GetMaze().statusM = MazeStatus.closed;
         }
         else {
-            (GetMaze() as MazeSuper).statusM = MazeStatus.resolved;
+            GetMaze().statusM = MazeStatus.resolved;
         }
     }
 
@@ -211,7 +211,7 @@ public class TerritoireCarthage : Territoire {
 
         // Only logs. Creation still goes ahead when the maze is built and not resolved, so callers
         // are expected to call EnableMaze(false) first.
-        if (onOff && (GetMaze() as MazeSuper).GetStatus() == VirtualBuildStatus.created && (GetMaze() as MazeSuper).statusM != MazeStatus.resolved)
+        if (onOff && GetMaze().GetStatus() == VirtualBuildStatus.created && GetMaze().statusM != MazeStatus.resolved)
         {
             Debug.LogError("maze should be disabled on creating garageSkid");
         }

@@ -1012,4 +1012,6 @@ public class Tour : LyokoElement
     public int __BB_OBFUSCATOR_49() { return GetDisplayableID_perSector_INT(); }
     public void __BB_OBFUSCATOR_44(float a = 0f, bool withFX = false) { Damage(a, withFX); }
     public void __BB_OBFUSCATOR_8() { DesactiverInhibiteurs(); }
+	public static void Affichage() { UpdateAllTimersFast(); }
+	public Vector3 GetWorldCrdForSkidDocking() { return GetWorldCrdForDockingSkid(); }
 }

@@ -915,4 +915,8 @@ public class Vehicle : VirtualBuild
     {
         return linkedLGuide;
     }
+    public LyokoGuide GetLyokoGuide() { return GetGuide(); }
+    public void LeaveDriver(string _toRemove) { RemoveLG(_toRemove); }
+    /// <summary>The vehicle is lost: nobody is aboard any more.</summary>
+    public void DisableConductibility() { utilisateurListe.Clear(); }
 }

@@ -70,5 +70,10 @@ namespace Pathfinding {
 			Debug.Log("on disable AI for "+gameObject.name);
 			base.OnDisable();
 		}
+		/// <summary>The layers the agent walks on (its ground mask).</summary>
+		public LayerMask collidesOn { get { return groundMask; } set { SetGroundMask(value); } }
+		public void SetWalkSpeed(float _newSpeed) { SetMaxSpeed(_newSpeed); }
+		public void SetRideSpeed(float _newSpeed) { SetMaxSpeed(_newSpeed); }
+		public void UnlockPathfinding(bool onOff) { SetSearching(onOff); }
 	}
 }

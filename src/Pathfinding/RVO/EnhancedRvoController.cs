@@ -68,8 +68,18 @@ namespace Pathfinding.RVO
         }
 
         // Other names the callers use for the members above (obfuscated or variant names); each hands on to the member doing that work.
-        public bool locked { get { return gravity; } set { gravity = value; } }
-        public void disableVol(bool onOff) { SetGravity(onOff); }
-        public void enableVol(bool onOff) { SetGravity(onOff); }
+        public void disableVol(bool fly) { SetGravity(fly); }
+        public void enableVol(bool fly) { SetGravity(fly); }
+        /// <summary>Position where the guide last stepped out of an elevator.</summary>
+        public Vector3 lastCrdOut;
+        /// <summary>A locked agent is not pushed by the others.</summary>
+        public bool lockMove { get { return locked; } set { locked = value; } }
+        public void Stop() { DoLock(true); }
+        public void FreezeMovement(bool onOff) { DoLock(onOff); }
+        public void SetFrozen(bool onOff) { DoLock(onOff); }
+        public void SetActiveMovement(bool onOff) { DoLock(!onOff); }
+        public void SetActive(bool onOff) { enabled = onOff; }
+        public void SetCollisions(bool onOff) { enabled = onOff; }
+        public bool IsAiming() { return velocity != Vector3.zero; }
     }
 }
