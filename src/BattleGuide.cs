@@ -600,4 +600,5 @@ public class BattleGuide
 	public void PersonnaliseDebug() { UpdatePolymorphAttacks(); }
 	public void Bar_refreshPsy(int a) { AddAP_fromReload(a); }
 	public void RegainAP(int a) { AddAP_fromReload(a); }
+	public bool IsActive() { return doExists(); }
 }

@@ -64,7 +64,7 @@ public class DiffVirtManager
 		}
 		else if (byName.GetSpanTime_TillNextVirt().Hours >= 6)
 		{
-			ActionsAnomalie.ExecutionMultiple(byName.nom + " : " + MSG.GetWord("cannotRevirtYet"), AnomalieInfo.TimeLeft, byName.GetSpanTime_TillNextVirt(), anomaliehidden_: true);
+			ActionsAnomalie.ExecutionMultiple(byName.nom + " : " + MSG.GetWord("cannotRevirtYet"), AnomalieInfo.TimeLeft, byName.GetSpanTime_TillNextVirt(), true);
 		}
 		else
 		{
@@ -239,7 +239,7 @@ public class DiffVirtManager
 						// guide's own position.
 						if (lyokoGuide.GetTerritoire() == IFSCL.VarG.carthage)
 						{
-							LyokoGuide.Create(text, CRDManager.C("carthage", "arena", dieActivationVegetation_: false));
+							LyokoGuide.Create(text, CRDManager.C("carthage", "arena", false));
 						}
 						else
 						{

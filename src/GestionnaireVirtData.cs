@@ -5,7 +5,6 @@ using static UnityEngine.Mathf;
 using Pathfinding;
 using DG.Tweening;
 using DG.Tweening.Core;
-using DG.Tweening.Plugins.Core.PathCore;
 using DG.Tweening.Plugins.Options;
 
 //Classe: GestionnaireVirtData (Contient les coordonnees, un territoire et eventuellement une tour (si le LogicModule/LG est sur une tour))

@@ -4,7 +4,6 @@ using static UnityEngine.Mathf;
 using Pathfinding;
 using DG.Tweening;
 using DG.Tweening.Core;
-using DG.Tweening.Plugins.Core.PathCore;
 using DG.Tweening.Plugins.Options;
 
 

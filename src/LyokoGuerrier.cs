@@ -2326,4 +2326,5 @@ public class LyokoGuerrier
     public bool IsVirtualised() { return IsMissionAvailable(); }
     public bool IsVirtualized() { return IsMissionAvailable(); }
     public void StopPower1(bool _definitif = false) { Dexanatifier(_definitif); }
+    public void ConfirmPodTaken(string _newPodName) { SetDefaultSeaVname_OnTransitEnd(_newPodName); }
 }

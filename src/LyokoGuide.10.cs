@@ -349,7 +349,7 @@ public partial class LyokoGuide : LyokoElement
         }
     }
 
-    void ChangeLevelEnd(bool upOrDown, Vector3 point)
+    void ChangeLevelEnd(bool upOrDown, Vector3 point = default)
     {
         Debug.Log("ChangeLevelEnd "+ upOrDown.ToString());
         TeleportToPos(point, false);
@@ -463,11 +463,11 @@ public partial class LyokoGuide : LyokoElement
             {
                 PV = 50;
             }
-            _ = StopMove();
+            StopMove();
         }
         else if(lgType == LgTypes.Monstre)
         {
-            _ = StartMove();
+            StartMove();
         }
     }
     public void DropSupersmokedOverSea(LyokoGuide _lg)

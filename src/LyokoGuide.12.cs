@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using DG.Tweening;
 using IFSCL;
 using UnityEngine;
-using UnityEngine.Rendering.VirtualTexturing;
 using Object = UnityEngine.Object;
 
 public partial class LyokoGuide : LyokoElement

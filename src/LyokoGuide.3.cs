@@ -275,7 +275,7 @@ public partial class LyokoGuide : LyokoElement
                         }
                         else
                         {
-                            Devirtualiser(true, null);
+                            Devirtualiser(true);
                         }
                     }
                 }
@@ -406,7 +406,7 @@ public partial class LyokoGuide : LyokoElement
                     }
                     else
                     {
-                        Devirtualiser(false, null);
+                        Devirtualiser(false);
                     }
                 }
             }
@@ -818,7 +818,7 @@ public partial class LyokoGuide : LyokoElement
 
     public Vector3 FindSurfaceTarget()
     {
-        Vector3[] offsetList = BackToSurfaceTargetConfig.offsetList;
+        Vector3[] offsetList = BackToSurfaceTargetConfig.offsetList.ToArray();
         for (int i = 0; i < offsetList.Length; i++)
         {
             Vector3 vector = offsetList[i];

@@ -612,8 +612,8 @@ public partial class LyokoGuide : LyokoElement
         if (!inTour)
         {
             triggerCollider.enabled = true;
-            Fx_Vmap.create(FxType.activation, transform.localPosition + new Vector3(0, 300, 0), GetTerritoire());
-            Fx_Vmap.create(FxType.holoCart, new Vector3(transform.localPosition.x, GetTerritoire().GetDigitalSeaLevel(), transform.localPosition.z), GetTerritoire());
+            Fx_Vmap.create(FxType.activation, transform.localPosition + new Vector3(0, 300, 0), GetTerritoire(), gameObject.layer);
+            Fx_Vmap.create(FxType.holoCart, new Vector3(transform.localPosition.x, GetTerritoire().GetDigitalSeaLevel(), transform.localPosition.z), GetTerritoire(), gameObject.layer);
             rvoController.SetGravity(false);
             EnableRvoController(false);
         }

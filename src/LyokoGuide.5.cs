@@ -1,11 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Assets.Scripts.Core.Domain;
 using DG.Tweening;
-using DigitalRuby.LightningBolt;
 using Pathfinding;
-using Script.Model;
 using UnityEngine;
 
 public partial class LyokoGuide : LyokoElement
@@ -87,7 +84,7 @@ public partial class LyokoGuide : LyokoElement
 		lgTransition = LgTransitions.nothing;
 		currentPod = null;
 		UpdateCarthageObjective(IFSCL.VarG.carthageParam.garageSkidEntry);
-		SetObjectif(IFSCL.VarG.carthageParam.garageSkidEntry, forceObjectifNow: false);
+		SetObjectif(IFSCL.VarG.carthageParam.garageSkidEntry, false);
 		ActionsF.skidEmbarquement.OnPodLwTransition();
 	}
 
@@ -288,12 +285,12 @@ public partial class LyokoGuide : LyokoElement
 	{
 		rvoController.lastPosition = base.transform.localPosition;
 		triggerCollider.enabled = true;
-		rvoController.SetGravity(gravity: true);
-		EnableRvoController(orderBackTower_IsHeroElevator: true);
+		rvoController.SetGravity(true);
+		EnableRvoController(true);
 		RepositionAndEnableAI();
 		if (carthagePos == CarthagePos.inDomeElevatorRoom || carthagePos == CarthagePos.inGarageElevatorRoom)
 		{
-			SetupVol(aEmissive: true);
+			SetupVol(true);
 		}
 		lgTransition = LgTransitions.nothing;
 		if (carthageObjective != null)
@@ -306,7 +303,7 @@ public partial class LyokoGuide : LyokoElement
 	private void Remonter_surface()
 	{
 		rvoController.lastPosition = base.transform.localPosition;
-		EnableRvoController(orderBackTower_IsHeroElevator: false);
+		EnableRvoController(false);
 		if (HasComCard())
 		{
 			ActionsComCarte.GetCCByID(numero_Ca).graph.menuSecondaire.Show(show: true);
@@ -335,14 +332,14 @@ public partial class LyokoGuide : LyokoElement
 		rvoController.lastPosition = base.transform.localPosition;
 		triggerCollider.enabled = true;
 		EnableAI();
-		AI.DoFreezeInMidAir(setFreeze: false);
-		rvoController.SetGravity(gravity: true);
-		EnableRvoController(orderBackTower_IsHeroElevator: true);
+		AI.DoFreezeInMidAir(false);
+		rvoController.SetGravity(true);
+		EnableRvoController(true);
 		lgTransition = LgTransitions.nothing;
 		// A unit riding a vehicle is not teleported; it stays with the vehicle.
 		if (!_currentVehicule)
 		{
-			TeleportToPos(posTarget, submitState: true);
+			TeleportToPos(posTarget, true);
 		}
 		if (!direct)
 		{
@@ -361,11 +358,11 @@ public partial class LyokoGuide : LyokoElement
 
 	public void GetInTransporteur()
 	{
-		Descendre_vehicule(forceUnactiveRvoController: false);
+		Descendre_vehicule(false);
 		inTransporteur = true;
 		Update_NumComCard();
-		SetupVol(aEmissive: false);
-		EnableRvoController(orderBackTower_IsHeroElevator: false);
+		SetupVol(false);
+		EnableRvoController(false);
 		gameObject.SetActive(value: false);
 		ActionsF.carteVirtuelle.StopCentrageFor(gameObject);
 		if (LyokoGuerrier.IsLyokoGuerrier(nom) && IFSCL.VarG.meduseFonction.LGunderControl == LyokoGuerrier.GetByName(nom))
@@ -443,13 +440,13 @@ public partial class LyokoGuide : LyokoElement
 			if (monsterTest.nom == "meduse")
 			{
 				DebugLyokoGuide("clone est détruit au contact de la méduse (elle n'avait personne sous son contrôle), et reciproquement");
-				monsterTest.Devirtualiser(direct: false);
-				ActionsF.clonageLG.EndClone(do_the_victory_lights: false);
+				monsterTest.Devirtualiser(false);
+				ActionsF.clonageLG.EndClone(false);
 			}
 			else if (monsterTest.nom == "gardien" && IFSCL.VarG.gardienFonction.IsUsingItsPower() && IFSCL.VarG.gardienFonction.LGunderControl == ActionsF.clonageLG.GetCloneSelected())
 			{
-				monsterTest.Devirtualiser(direct: false);
-				ActionsF.clonageLG.EndClone(do_the_victory_lights: false);
+				monsterTest.Devirtualiser(false);
+				ActionsF.clonageLG.EndClone(false);
 			}
 			break;
 		case LgTypes.LyokoGuerrier:
@@ -490,7 +487,7 @@ public partial class LyokoGuide : LyokoElement
 			ActionsF.carteVirtuelle.StopCentrage();
 		}
 		SetTerritoire(_territoire);
-		TeleportToPos(insideTunnel.exitEnd.transform.position, submitState: false);
+		TeleportToPos(insideTunnel.exitEnd.transform.position, false);
 		base.transform.SetParent(_territoire.graph.transform);
 		gameObject.layer = _territoire.graph.layer;
 		ChangerTerritoireEnd();
@@ -503,7 +500,7 @@ public partial class LyokoGuide : LyokoElement
 	public void DisableRvoController()
 	{
 		rvoController.lastPosition = base.transform.localPosition;
-		EnableRvoController(orderBackTower_IsHeroElevator: false);
+		EnableRvoController(false);
 	}
 
 	public void EnterCarthageElevator(bool direct = false, CarthageAscenseur ascenseur = null)
@@ -513,8 +510,8 @@ public partial class LyokoGuide : LyokoElement
 		SetCarthagePos(CarthagePos.nothing);
 		triggerCollider.enabled = false;
 		DisableAI();
-		SetupVol(aEmissive: false);
-		EnableRvoController(orderBackTower_IsHeroElevator: false);
+		SetupVol(false);
+		EnableRvoController(false);
 		KillTransform();
 		// ExitTower runs when the move into the elevator finishes.
 		transform.DOMove(ascenseur.objectiveTarget.position, 2f).OnComplete(delegate
@@ -552,10 +549,10 @@ public partial class LyokoGuide : LyokoElement
 	{
 		lgTransition = LgTransitions.nothing;
 		rvoController.lastPosition = base.transform.localPosition;
-		EnableRvoController(orderBackTower_IsHeroElevator: true);
+		EnableRvoController(true);
 		EnableAtrommeInMaze();
 		SetCarthagePos(CarthagePos.inMaze);
-		SetupVol(aEmissive: false);
+		SetupVol(false);
 		AutoSet_EndReachDistance();
 	}
 
@@ -606,7 +603,7 @@ public partial class LyokoGuide : LyokoElement
 			{
 				IFSCL.GameScene.objectiveLine.SetNull();
 			}
-			StopMove(showTargetSprite: false);
+			StopMove(false);
 			if (nom == "meduse")
 			{
 				IFSCL.VarG.meduseFonction.StopPower();

@@ -81,7 +81,7 @@ public partial class LyokoGuide : LyokoElement
 	/// franz has its tween paused rather than killed, so it can resume later. Other guides lose
 	/// their transform tweens.
 	/// </summary>
-	public void StopMove(bool deleteTarget)
+	public void StopMove(bool deleteTarget = false)
 	{
 		if (deleteTarget && this.AI != null)
 		{
@@ -161,7 +161,7 @@ public partial class LyokoGuide : LyokoElement
 		float num = 999999f;
 		if (onlyInProximity)
 		{
-			num = LyokoGuide.WORLDsea_PROXIMITY_MIN;
+			num = this.WORLDsea_PROXIMITY_MIN;
 		}
 		Supercalculateur result = null;
 		Vector3 b = new Vector3(this.transform.position.x, 0f, this.transform.position.z);
@@ -431,7 +431,7 @@ public partial class LyokoGuide : LyokoElement
 			RaycastHit raycastHit;
 			// A back move whose far tile lands on something named "arena" leaves the maze for the
 			// arena instead of stepping onto another tile.
-			if (this.currentMazeMoveAction == MazeMoveAction.back && Physics.Raycast(vector + this.mazeDirection * (float)this.tileDistance, Vector3.down, out raycastHit, (float)LayerMask.GetMask(new string[]
+			if (this.currentMazeMoveAction == MazeMoveAction.back && Physics.Raycast(vector + this.mazeDirection * (float)tileDistance, Vector3.down, out raycastHit, (float)LayerMask.GetMask(new string[]
 			{
 				"terrainSurvol",
 				"cryptoCube",
@@ -445,17 +445,17 @@ public partial class LyokoGuide : LyokoElement
 			// A step is accepted only if, at one third, two thirds and the full tile distance,
 			// nothing blocks the horizontal ray and floor exists within 15 units below. With a
 			// tileDistance of 30, the probes sit at 9.9, 19.8 and 30 units.
-			if (!Physics.Raycast(vector, this.mazeDirection, (float)this.tileDistance * 0.33f) && Physics.Raycast(vector + this.mazeDirection * ((float)this.tileDistance * 0.33f), Vector3.down, 15f, LayerMask.GetMask(new string[]
+			if (!Physics.Raycast(vector, this.mazeDirection, (float)tileDistance * 0.33f) && Physics.Raycast(vector + this.mazeDirection * ((float)tileDistance * 0.33f), Vector3.down, 15f, LayerMask.GetMask(new string[]
 			{
 				"terrainSurvol",
 				"cryptoCube",
 				"territoireVmap"
-			})) && !Physics.Raycast(vector, this.mazeDirection, (float)this.tileDistance * 0.66f) && Physics.Raycast(vector + this.mazeDirection * ((float)this.tileDistance * 0.66f), Vector3.down, 15f, LayerMask.GetMask(new string[]
+			})) && !Physics.Raycast(vector, this.mazeDirection, (float)tileDistance * 0.66f) && Physics.Raycast(vector + this.mazeDirection * ((float)tileDistance * 0.66f), Vector3.down, 15f, LayerMask.GetMask(new string[]
 			{
 				"terrainSurvol",
 				"cryptoCube",
 				"territoireVmap"
-			})) && !Physics.Raycast(vector, this.mazeDirection, (float)this.tileDistance) && Physics.Raycast(vector + this.mazeDirection * (float)this.tileDistance, Vector3.down, 15f, LayerMask.GetMask(new string[]
+			})) && !Physics.Raycast(vector, this.mazeDirection, (float)tileDistance) && Physics.Raycast(vector + this.mazeDirection * (float)tileDistance, Vector3.down, 15f, LayerMask.GetMask(new string[]
 			{
 				"terrainSurvol",
 				"cryptoCube",
@@ -463,21 +463,21 @@ public partial class LyokoGuide : LyokoElement
 			})))
 			{
 				Debug.Log("hitmaz success");
-				Debug.DrawLine(vector + this.mazeDirection * (float)this.tileDistance, vector + this.mazeDirection * (float)this.tileDistance + Vector3.down * 15f, Color.red, 5f);
-				Debug.DrawLine(vector + this.mazeDirection * ((float)this.tileDistance * 0.33f), vector + this.mazeDirection * ((float)this.tileDistance * 0.33f) + Vector3.down * 15f, Color.cyan, 5f);
-				Debug.DrawLine(vector + this.mazeDirection * ((float)this.tileDistance * 0.66f), vector + this.mazeDirection * ((float)this.tileDistance * 0.66f) + Vector3.down * 15f, Color.magenta, 5f);
+				Debug.DrawLine(vector + this.mazeDirection * (float)tileDistance, vector + this.mazeDirection * (float)tileDistance + Vector3.down * 15f, Color.red, 5f);
+				Debug.DrawLine(vector + this.mazeDirection * ((float)tileDistance * 0.33f), vector + this.mazeDirection * ((float)tileDistance * 0.33f) + Vector3.down * 15f, Color.cyan, 5f);
+				Debug.DrawLine(vector + this.mazeDirection * ((float)tileDistance * 0.66f), vector + this.mazeDirection * ((float)tileDistance * 0.66f) + Vector3.down * 15f, Color.magenta, 5f);
 				Debug.Log(string.Concat(new object[]
 				{
 					"newMazeTarget",
 					this.nomTraduit,
 					" pos: ",
 					this.mazeTarget.transform.position,
-					this.mazeDirection * (float)this.tileDistance
+					this.mazeDirection * (float)tileDistance
 				}));
 				// The tween runs at a fixed 3 seconds, not by speed, and its completion calls
 				// OnEnterMazeTileReached again. Each finished step chains the next one until the
 				// action becomes stop or a probe fails.
-				if (this.SetMazeTarget(this.mazeTarget.transform.position + this.mazeDirection * (float)this.tileDistance))
+				if (this.SetMazeTarget(this.mazeTarget.transform.position + this.mazeDirection * (float)tileDistance))
 				{
 					this.EnableRvoController(false);
 					this.KillTransform();
@@ -724,7 +724,7 @@ public partial class LyokoGuide : LyokoElement
 		{
 			this.AI.SetRideSpeed(RefLyokoLife.GetVehiculeRef(this._currentVehicule.nom).GetBaseSpeed());
 		}
-		else if (this.lgType == LyokoTypes.human)
+		else if (this.lgType == LgTypes.LyokoGuerrier)
 		{
 			if (this.savedOrderType == Order.throwAelita)
 			{
@@ -802,7 +802,7 @@ public partial class LyokoGuide : LyokoElement
 		{
 			this.AI.SetMaxSpeed(RefLyokoLife.Get(this._currentVehicule.nom).GetCurrentSpeedValue());
 		}
-		else if (this.lgType == LyokoTypes.human)
+		else if (this.lgType == LgTypes.LyokoGuerrier)
 		{
 			if (this.savedOrderType == Order.throwAelita)
 			{

@@ -1184,4 +1184,33 @@ public partial class LyokoGuide : LyokoElement
     public void __BB_OBFUSCATOR_28(Territoire _territoire, CarthageTunnelElement _tunnel) { DirectTeleportCarthageTunnel(_territoire, _tunnel); }
     public void __BB_OBFUSCATOR_41(bool direct = false) { Descendre_vehicule(direct); }
     public void __BB_OBFUSCATOR_45(bool direct = false) { Descendre_vehicule(direct); }
+    public bool hasBeenDestroyed;
+    /// <summary>Holds the guide and the pod of a pod-to-pod transit until the move ends.</summary>
+    public class PodTransitContext { public LyokoGuide guide; public CarthageElement _POD; public void OnPodReached() { guide.TransitPodEnd(_POD); } }
+    public static LyokoGuide GetByEditorID(int id) { return GetByIndex(id); }
+    public bool IsReVirtPopped() { return elementType == ElementTypes.nothing; }
+    public bool IsOnGround() { return IsOnDryGround(); }
+    public bool IsOverVflag() { return IsOnDryGround(); }
+    public bool DoRaycast() { return IsFlying(); }
+    public bool IsFocused() { return IsSelected(); }
+    public bool IsCaptured() { return IsMeduseGardienOccuper(); }
+    public bool CuratorSonUnlockCheck() { return IsGardienOccuper(); }
+    public bool __BB_OBFUSCATOR_24() { return HasSkidProximity(); }
+    public bool ContentTerritoire(TerritoireType t) { return GetTerritoire() != null && GetTerritoire().tType == t; }
+    public Territoire GetNetwork() { return GetTerritoire(); }
+    public Territoire GetClosestPlateau() { return GetTerritoire(); }
+    public Territoire GetTowerBack() { return GetTerritoire(); }
+    public SupercalculateurHub GetHub(bool onlyInProximity = false) { return GetClosestHubSea(onlyInProximity); }
+    public Vector3 GetSavedPosition() { return latestPosition; }
+    public void HideMapMarker() { Mcarte.Disappear(); }
+    public void SetInsideVehicle(bool onOff) { inSkidbladnirOrNavskid = onOff; }
+    public void RemoveFromCurrentTerritoire() { Update_NumComCard(); }
+    public void PlayFlyAnimation(bool onOff) { EnableRvoController(!onOff); }
+    public void EnablePodTransition(bool onOff) { EnableRvoController(); }
+    public void EnableAtrommeInMaze() { DisableAI(); }
+    public void DeleteBrokenFx() { DeleteChildFx(FxType.nothing, true); }
+    public void ReloadSavedOrder() { OnLanding_ReloadOrder(); }
+    public void ResumeAI() { EnableAI(); }
+    public void OnLanding() { DoTimedFall(); }
+    public void OnThrownToSea() { EndThrow(); }
 }

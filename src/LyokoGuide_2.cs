@@ -421,7 +421,7 @@ public partial class LyokoGuide : LyokoElement
 
             if (!tourBool)
             {
-                for (int i = 0; i < GetTerritoire().listeTours.Length; i++)
+                for (int i = 0; i < GetTerritoire().listeTours.Count; i++)
                 {
                     if (GetTerritoire().listeTours[i].status == VirtualBuildStatus.created)
                     {

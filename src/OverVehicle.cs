@@ -1116,4 +1116,6 @@ public class OverVehicle : Vehicle {
     public static bool CheckIfOverVehicleExists(string nomOV) { return IsOverV(nomOV); }
     public static bool IsOverVByName(string nomOV) { return IsOverV(nomOV); }
     public LyokoGuide __BB_OBFUSCATOR_24() { return GetGuide(); }
+    public LyokoGuide __BB_OBFUSCATOR_34() { return GetGuide(); }
+    public void __BB_OBFUSCATOR_22(bool isRvlpDemater) { DevirtualisationManuelle(isRvlpDemater); }
 }

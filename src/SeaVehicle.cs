@@ -393,4 +393,6 @@ public class SeaVehicle : Vehicle
 	public static void UpdateSeaVehicle() { UpdateAllTimers(); }
 	public static bool __BB_OBFUSCATOR_17(string _nom) { return IsSeaVehicle(_nom); }
 	public string GetDebugName() { return GetTranslatedName(); }
+	public static bool __BB_OBFUSCATOR_3(string _nom) { return IsSeaVehicle(_nom); }
+	public void Invoke(float a, bool withFX) { EndommagerBase(a, withFX); }
 }

@@ -515,7 +515,7 @@ public partial class Skidbladnir : SeaVehicle
         SkidPanelManager.instance.p_turboHelix.activation = onOff;
         if (linkedLGuide != null)
         {
-            linkedLGuide.VmapObject.GetComponent<IFSCL.SkidbladnirVmap>().DoHighlightOff();
+            linkedLGuide.VmapObject.GetComponent<IFSCL.SkidbladnirVmap>().DoHighlightOff(false);
         }
     }
 

@@ -773,4 +773,6 @@ public partial class Skidbladnir : SeaVehicle
 	public bool IsCreated() { return GetStatus() == VirtualBuildStatus.created; }
 	public bool IsOperational() { return GetStatus() == VirtualBuildStatus.created; }
 	public void SetSeaMode(bool direct) { linkedLGuide.VmapObject.GetComponent<SkidbladnirVmap>().UpdateVmapModel_Colors(direct); }
+	public void __BB_OBFUSCATOR_3(bool direct) { SetSeaMode(direct); }
+	public void __BB_OBFUSCATOR_23(bool direct) { SetSeaMode(direct); }
 }

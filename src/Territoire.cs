@@ -1292,4 +1292,5 @@ public class Territoire : VirtualBuild
     public string GetEtatAnalyse() { return GetStatus().ToString(); }
     /// <summary>Applies the sector's current dissolve again once a guide reaches another level of it.</summary>
     public void InnerLoadConfigNiv(bool direct = false) { SetDissolveValues(dissolveDistance); }
+    public new Extremity __BB_OBFUSCATOR_52() { return GetExtremity(); }
 }

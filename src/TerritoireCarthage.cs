@@ -409,7 +409,7 @@ public class TerritoireCarthage : Territoire {
         if (withMazeManager) {
             // The key manager is added to the game scene object, not to this sector, so it
             // outlives the sector. raz() is called on it when destruction starts.
-            superc.mazeManager = (IFSCL.GameScene.Instance as GameScene).gameObject.AddComponent<MazeKeyManager>();
+            superc.mazeManager = (IFSCL.GameScene.Instance as IFSCL.GameScene).gameObject.AddComponent<MazeKeyManager>();
             superc.mazeManager.Init(this);
         }
 

@@ -1,5 +1,4 @@
 using DG.Tweening.Core.Easing;
-using DG.Tweening.Plugins.Core.PathCore;
 using TMPro;
 using UnityEngine;
 using UnityEngine.UI;

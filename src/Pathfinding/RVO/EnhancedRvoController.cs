@@ -75,11 +75,11 @@ namespace Pathfinding.RVO
         /// <summary>A locked agent is not pushed by the others.</summary>
         public bool lockMove { get { return locked; } set { locked = value; } }
         public void Stop() { DoLock(true); }
-        public void FreezeMovement(bool onOff) { DoLock(onOff); }
+        public void FreezeMovement(bool onOff) { DoLock(!onOff); }
         public void SetFrozen(bool onOff) { DoLock(onOff); }
         public void SetActiveMovement(bool onOff) { DoLock(!onOff); }
         public void SetActive(bool onOff) { enabled = onOff; }
         public void SetCollisions(bool onOff) { enabled = onOff; }
-        public bool IsAiming() { return velocity != Vector3.zero; }
+        public bool IsAiming() { return enabled; }
     }
 }
