@@ -789,6 +789,7 @@ public class LyokoElement : MonoBehaviour
     public void OnMouseOverRaycastElement() { OnMouseOverRaycast(); }
     public void OnMouseOverRaycastTour() { OnMouseOverRaycast(); }
     public void __BB_OBFUSCATOR_47() { OnMouseOverRaycast(); }
+    public void __BB_OBFUSCATOR_40() { OnMouseOverRaycast(); }
     public void OnMouseExitRaycastElement() { OnMouseExitRaycast(); }
     public void OnMouseExitRaycastFade() { OnMouseExitRaycast(); }
     public void OnMouseOverExit() { OnMouseExitRaycast(); }

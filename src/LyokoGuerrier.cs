@@ -323,7 +323,7 @@ public class LyokoGuerrier
             {
                 if (worldType == WorldType.factory)
                 {
-                    if (objectifLastReached.sousGroupe == RoSousGroupes.scanners && !factoryGuide.isInsideElevator && factoryGuide.transition == FactoryTransition.nothing)
+                    if (objectifLastReached.sousGroupe == RoSousGroupes.scanners && !factoryGuide.isInsideElevator && factoryGuide.transition == TransitionFG.nothing)
                     {
                         return true;
                     }
@@ -692,14 +692,14 @@ public class LyokoGuerrier
     {
         T_Inconscient.Stop();
         inconscientInfini = false;
-        if (ActionsF.memoireLG.LwSelected == this && ActionsF.memoireLG.etat != EtatMemoire.nothing)
+        if (ActionsF.memoireLG.LwSelected == this && ActionsF.memoireLG.etat != 0u)
         {
             ActionsF.memoireLG.Fermer(false);
         }
 
         if (IsVirt())
         {
-            GetGuide().blocageATT = MovingBlock.cannotStop_decreasing;
+            GetGuide().blocageATT = 0;
             GetGuide().StartMove();
         }
 
@@ -770,7 +770,7 @@ public class LyokoGuerrier
         // The guide must exist here even when the warrior is not virtualised, because blocageATT
         // is set on it unconditionally.
         T_Inconscient.Start();
-        GetGuide().blocageATT = MovingBlock.notFrozen;
+        GetGuide().blocageATT = 7;
     }
 
     public void PerdreCodeADN()

@@ -120,7 +120,7 @@ public partial class ReplikaMap3D : MonoBehaviour
         return result;
     }
 
-    public void ClearRoute(bool direct)
+    public void ClearRoute(bool direct = false)
     {
         Debug.Log("CLEAR ROUTE");
 

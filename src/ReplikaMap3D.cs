@@ -231,31 +231,31 @@ public partial class ReplikaMap3D : MonoBehaviour
     public static void __BB_OBFUSCATOR_98() { Hide(); }
     public void __BB_OBFUSCATOR_106() { OnExitObject_FromActions(); }
     public void __BB_OBFUSCATOR_11(Supercalculateur _sc) { CalculRoute(_sc); }
-    public void __BB_OBFUSCATOR_113(bool direct) { ClearRoute(direct); }
+    public void __BB_OBFUSCATOR_113(bool tailTarget = false) { ClearRoute(tailTarget); }
     public void __BB_OBFUSCATOR_132(UnityEngine.GameObject gb) { OnSelectObject_FromActions(gb); }
-    public void __BB_OBFUSCATOR_138(bool direct) { ClearRoute(direct); }
+    public void __BB_OBFUSCATOR_138(bool tailTarget = false) { ClearRoute(tailTarget); }
     public void __BB_OBFUSCATOR_141() { MoveSkidThroughHub(); }
     public void __BB_OBFUSCATOR_142() { OnExitObject_FromActions(); }
     public void __BB_OBFUSCATOR_143() { MoveSkidThroughHub(); }
-    public void __BB_OBFUSCATOR_145(bool direct) { ClearRoute(direct); }
+    public void __BB_OBFUSCATOR_145(bool tailTarget = false) { ClearRoute(tailTarget); }
     public void __BB_OBFUSCATOR_17(UnityEngine.GameObject gb) { OnSelectObject_FromActions(gb); }
     public void __BB_OBFUSCATOR_21(UnityEngine.GameObject gb) { OnOverObject_FromActions(gb); }
     public void __BB_OBFUSCATOR_23() { MoveSkidThroughHub(); }
-    public void __BB_OBFUSCATOR_24(bool direct) { ClearRoute(direct); }
+    public void __BB_OBFUSCATOR_24(bool tailTarget = false) { ClearRoute(tailTarget); }
     public void __BB_OBFUSCATOR_36() { OnExitObject_FromActions(); }
-    public void __BB_OBFUSCATOR_58(bool direct) { ClearRoute(direct); }
+    public void __BB_OBFUSCATOR_58(bool tailTarget = false) { ClearRoute(tailTarget); }
     public void __BB_OBFUSCATOR_62(Supercalculateur _sc) { CalculRoute(_sc); }
     public void __BB_OBFUSCATOR_68(Supercalculateur _sc) { CalculRoute(_sc); }
     public void __BB_OBFUSCATOR_69() { MoveSkidThroughHub(); }
     public void __BB_OBFUSCATOR_7(Supercalculateur _sc) { CalculRoute(_sc); }
     public void __BB_OBFUSCATOR_8() { OnExitObject_FromActions(); }
-    public void __BB_OBFUSCATOR_85(bool direct) { ClearRoute(direct); }
+    public void __BB_OBFUSCATOR_85(bool tailTarget = false) { ClearRoute(tailTarget); }
     public void __BB_OBFUSCATOR_9() { OnExitObject_FromActions(); }
     public void __BB_OBFUSCATOR_90(Supercalculateur _sc) { CalculRoute(_sc); }
     public static void Generer() { Initialiser(); }
     public static void InitReplikas() { Initialiser(); }
     public static void __BB_OBFUSCATOR_91() { Initialiser(); }
-    System.Collections.IEnumerator CalculRoute(SupercalculateurHub _hubDestination) { return ShowFastestPathCoroutine(_hubDestination); }
+    public System.Collections.IEnumerator CalculRoute(SupercalculateurHub _hubDestination) { return ShowFastestPathCoroutine(_hubDestination); }
     public SupercalculateurHub GetNearestHub(Vector3 coordinatesRMAP) { return GetClosestHubFromDestination(coordinatesRMAP); }
     public SupercalculateurHub GetHubAt(Vector3 coordinatesRMAP) { return GetClosestHubFromDestination(coordinatesRMAP); }
     public SupercalculateurHub GetHubOfSc(Supercalculateur destinationSc) { return GetClosestHubFromDestination(destinationSc); }
@@ -280,4 +280,6 @@ public partial class ReplikaMap3D : MonoBehaviour
     public void __BB_OBFUSCATOR_48() { UnZoomTranslate(); }
     public void __BB_OBFUSCATOR_74() { UnZoomTranslate(); }
     public void __BB_OBFUSCATOR_105() { UnZoomTranslate(); }
+    public void __BB_OBFUSCATOR_7(Vector3 _crd) { CalculRoute(_crd); }
+    public void __BB_OBFUSCATOR_68(Vector3 _crd) { CalculRoute(_crd); }
 }

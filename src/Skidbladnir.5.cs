@@ -58,7 +58,7 @@ public partial class Skidbladnir : SeaVehicle
 
         linkedLGuide.DirectTeleport(IFSCL.VarG.reseau, null, takeHubDestination.GetSecondPos().position);
         linkedLGuide.transform.LookAt(takeHubDestination.GetTransform_ExitTarget());
-        StartCoroutine(LocOnComplete(LyokoElement.LgTransitions.skidGoingToTunnel, false));
+        StartCoroutine(LocOnComplete(LgTransitions.skidGoingToTunnel, false));
 
         yield return null;
     }
@@ -71,7 +71,7 @@ public partial class Skidbladnir : SeaVehicle
 
         linkedLGuide.DirectTeleport(IFSCL.VarG.reseau, null, takeHubDestination.GetTransform_ExitOrigin().position);
         linkedLGuide.transform.LookAt(takeHubDestination.GetTransform_ExitTarget());
-        StartCoroutine(LocOnComplete(LyokoElement.LgTransitions.skidGoingToTunnel, false));
+        StartCoroutine(LocOnComplete(LgTransitions.skidGoingToTunnel, false));
 
         yield return null;
     }
@@ -88,7 +88,7 @@ public partial class Skidbladnir : SeaVehicle
 
         linkedLGuide.DirectTeleport(IFSCL.VarG.reseau, null, takeHubDestination.GetSecondPos().position);
         linkedLGuide.transform.LookAt(takeHubDestination.GetTransform_ExitTarget());
-        StartCoroutine(LocOnComplete(LyokoElement.LgTransitions.skidGoingToTunnel, false));
+        StartCoroutine(LocOnComplete(LgTransitions.skidGoingToTunnel, false));
 
         yield return null;
     }
@@ -105,7 +105,7 @@ public partial class Skidbladnir : SeaVehicle
         linkedLGuide.DirectTeleport(IFSCL.VarG.reseau, null, takeHubDestination.GetTransform_ExitOrigin().position);
         // Aims at a position, not a Transform, so the target is read once at this frame.
         linkedLGuide.transform.LookAt(takeHubDestination.GetSecondPos().position);
-        StartCoroutine(LocOnComplete(LyokoElement.LgTransitions.skidOverSeaVoid, true));
+        StartCoroutine(LocOnComplete(LgTransitions.skidOverSeaVoid, true));
 
         yield return null;
     }
@@ -118,7 +118,7 @@ public partial class Skidbladnir : SeaVehicle
 
         linkedLGuide.DirectTeleport(IFSCL.VarG.reseau, null, takeHubDestination.GetOutsidePos().position);
         linkedLGuide.transform.LookAt(takeHubDestination.GetSecondPos().position);
-        StartCoroutine(LocOnComplete(LyokoElement.LgTransitions.skidOverSeaVoid, true));
+        StartCoroutine(LocOnComplete(LgTransitions.skidOverSeaVoid, true));
 
         yield return null;
     }
@@ -134,7 +134,7 @@ public partial class Skidbladnir : SeaVehicle
 
         linkedLGuide.DirectTeleport(IFSCL.VarG.reseau, null, takeHubDestination.GetExitOutsideRoom2().position);
         linkedLGuide.transform.LookAt(takeHubDestination.GetSecondPos().position);
-        StartCoroutine(LocOnComplete(LyokoElement.LgTransitions.skid2Cant, true));
+        StartCoroutine(LocOnComplete(LgTransitions.skid2Cant, true));
 
         yield return null;
     }
@@ -147,7 +147,7 @@ public partial class Skidbladnir : SeaVehicle
 
         linkedLGuide.DirectTeleport(IFSCL.VarG.reseau, null, takeHubDestination.GetExitTunnel().position);
         linkedLGuide.transform.LookAt(takeHubDestination.GetTransform_ExitTarget());
-        StartCoroutine(LocOnComplete(LyokoElement.LgTransitions.skid1Cant, true));
+        StartCoroutine(LocOnComplete(LgTransitions.skid1Cant, true));
 
         yield return null;
     }
@@ -163,7 +163,7 @@ public partial class Skidbladnir : SeaVehicle
 
         linkedLGuide.DirectTeleport(IFSCL.VarG.reseau, null, takeHubDestination.GetTransform2().position);
         linkedLGuide.transform.LookAt(takeHubDestination.GetTransform_NearFunnel());
-        StartCoroutine(LocOnComplete(LyokoElement.LgTransitions.skidCant, true));
+        StartCoroutine(LocOnComplete(LgTransitions.skidCant, true));
 
         yield return null;
     }
@@ -176,7 +176,7 @@ public partial class Skidbladnir : SeaVehicle
 
         linkedLGuide.DirectTeleport(IFSCL.VarG.reseau, null, takeHubDestination.GetTransform2().position);
         linkedLGuide.transform.LookAt(takeHubDestination.GetTransform_ExitTarget());
-        StartCoroutine(LocOnComplete(LyokoElement.LgTransitions.skidLabVoid, true));
+        StartCoroutine(LocOnComplete(LgTransitions.skidLabVoid, true));
 
         yield return null;
     }
@@ -192,7 +192,7 @@ public partial class Skidbladnir : SeaVehicle
 
         linkedLGuide.DirectTeleport(IFSCL.VarG.reseau, null, takeHubDestination.GetExitOutsideRoom2().position);
         linkedLGuide.transform.LookAt(takeHubDestination.GetTransform_ExitTarget());
-        StartCoroutine(LocOnComplete(LyokoElement.LgTransitions.skidCant, true));
+        StartCoroutine(LocOnComplete(LgTransitions.skidCant, true));
 
         yield return null;
     }
@@ -205,7 +205,7 @@ public partial class Skidbladnir : SeaVehicle
 
         linkedLGuide.DirectTeleport(IFSCL.VarG.reseau, null, takeHubDestination.GetSecondPos().position);
         linkedLGuide.transform.LookAt(takeHubDestination.GetTransform_ExitTarget());
-        StartCoroutine(LocOnComplete(LyokoElement.LgTransitions.skidOverSeaVoid, false));
+        StartCoroutine(LocOnComplete(LgTransitions.skidOverSeaVoid, false));
 
         yield return null;
     }
@@ -218,7 +218,7 @@ public partial class Skidbladnir : SeaVehicle
 
         linkedLGuide.DirectTeleport(IFSCL.VarG.reseau, null, takeHubDestination.GetThirdPos().position);
         linkedLGuide.transform.LookAt(takeHubDestination.GetTransform_ExitTarget());
-        StartCoroutine(LocOnComplete(LyokoElement.LgTransitions.skidCant, false));
+        StartCoroutine(LocOnComplete(LgTransitions.skidCant, false));
 
         yield return null;
     }
@@ -232,7 +232,7 @@ public partial class Skidbladnir : SeaVehicle
 
         linkedLGuide.DirectTeleport(IFSCL.VarG.reseau, null, takeHubDestination.GetSecondPos().position);
         linkedLGuide.transform.LookAt(takeHubDestination.GetTransform_ExitTarget());
-        StartCoroutine(LocOnComplete(LyokoElement.LgTransitions.skidCant, false));
+        StartCoroutine(LocOnComplete(LgTransitions.skidCant, false));
 
         yield return null;
     }
@@ -245,7 +245,7 @@ public partial class Skidbladnir : SeaVehicle
 
         linkedLGuide.DirectTeleport(IFSCL.VarG.reseau, null, takeHubDestination.GetSecondPos().position);
         linkedLGuide.transform.LookAt(takeHubDestination.GetTransform_ExitTarget());
-        StartCoroutine(LocOnComplete(LyokoElement.LgTransitions.skidOverSeaVoid, false));
+        StartCoroutine(LocOnComplete(LgTransitions.skidOverSeaVoid, false));
 
         yield return null;
     }
@@ -259,7 +259,7 @@ public partial class Skidbladnir : SeaVehicle
     {
         yield return new WaitForSeconds(2f);
         linkedLGuide.DirectTeleport(IFSCL.VarG.reseau, null, linkedLGuide.GetTerritoire().superc.GetTransform_ExitOrigin().position);
-        StartCoroutine(LocOnComplete(LyokoElement.LgTransitions.skidExitingWorld, true));
+        StartCoroutine(LocOnComplete(LgTransitions.skidExitingWorld, true));
     }
 
     /// <summary>
@@ -270,7 +270,7 @@ public partial class Skidbladnir : SeaVehicle
     {
         yield return new WaitForSeconds(295f);
         linkedLGuide.DirectTeleport(IFSCL.VarG.reseau, null, linkedLGuide.GetTerritoire().GetComponent<Territoire>().GetTransform_ExitOrigin().position);
-        StartCoroutine(LocOnComplete(LyokoElement.LgTransitions.skidOverSeaVoid, true));
+        StartCoroutine(LocOnComplete(LgTransitions.skidOverSeaVoid, true));
     }
 
     /// <summary>
@@ -308,7 +308,7 @@ public partial class Skidbladnir : SeaVehicle
         linkedLGuide.DirectTeleportSurface(target, new Vector3(target.GetComponent<Territoire>().GetExtremity().transform.position.x, target.GetDigitalSeaLevel(true) - 75, target.GetComponent<Territoire>().GetExtremity().transform.position.z));
         // Started only after DirectTeleportSurface has run, so the completion sequence begins from
         // the new surface position.
-        StartCoroutine(LocOnComplete(LyokoElement.LgTransitions.skidChamberDeCalibrage, true));
+        StartCoroutine(LocOnComplete(LgTransitions.skidChamberDeCalibrage, true));
         yield return null;
     }
 
@@ -331,7 +331,7 @@ public partial class Skidbladnir : SeaVehicle
     {
         yield return new WaitForSeconds(812f);
         linkedLGuide.DirectTeleport(IFSCL.VarG.reseau, null, linkedLGuide.GetTowerBack().GetComponent<Territoire>().GetTransform_ExitOrigin().position);
-        StartCoroutine(LocOnComplete(LyokoElement.LgTransitions.oufTour, true));
+        StartCoroutine(LocOnComplete(LgTransitions.oufTour, true));
     }
 
     /// <summary>
@@ -341,7 +341,7 @@ public partial class Skidbladnir : SeaVehicle
     {
         yield return new WaitForSeconds(1072f);
         linkedLGuide.DirectTeleport(IFSCL.VarG.reseau, null, linkedLGuide.GetClosestWorldSea(false).GetTransform_ExitOrigin().position);
-        StartCoroutine(LocOnComplete(LyokoElement.LgTransitions.skidSubmerge, false));
+        StartCoroutine(LocOnComplete(LgTransitions.skidSubmerge, false));
     }
 
     /// <summary>
@@ -352,28 +352,28 @@ public partial class Skidbladnir : SeaVehicle
     {
         yield return new WaitForSeconds(1066f);
         linkedLGuide.DirectTeleport(IFSCL.VarG.reseau, null, linkedLGuide.GetTerritoire().GetComponent<Territoire>().GetTransform_ExitOrigin().position);
-        StartCoroutine(LocOnComplete(LyokoElement.LgTransitions.skidLovatLandingPlace, true));
+        StartCoroutine(LocOnComplete(LgTransitions.skidLovatLandingPlace, true));
     }
 
     private IEnumerator GoToForestRobuste()
     {
         yield return new WaitForSeconds(624f);
         linkedLGuide.DirectTeleport(IFSCL.VarG.reseau, null, linkedLGuide.GetTerritoire().GetComponent<Territoire>().GetTransform_ExitOrigin().position);
-        StartCoroutine(LocOnComplete(LyokoElement.LgTransitions.skidLiberationArbreDArtificille, false));
+        StartCoroutine(LocOnComplete(LgTransitions.skidLiberationArbreDArtificille, false));
     }
 
     private IEnumerator GoToIceRobuste()
     {
         yield return new WaitForSeconds(1835f);
         linkedLGuide.DirectTeleport(IFSCL.VarG.reseau, null, linkedLGuide.GetTerritoire().GetComponent<Territoire>().GetTransform_ExitOrigin().position);
-        StartCoroutine(LocOnComplete(LyokoElement.LgTransitions.skidLiberationBarreDeFranchissement, true));
+        StartCoroutine(LocOnComplete(LgTransitions.skidLiberationBarreDeFranchissement, true));
     }
 
     private IEnumerator GoToDesertScyllaFortressRobuste()
     {
         yield return new WaitForSeconds(1142f);
         linkedLGuide.DirectTeleport(IFSCL.VarG.reseau, null, linkedLGuide.GetTerritoire().GetComponent<Territoire>().GetTransform_ExitOrigin().position);
-        StartCoroutine(LocOnComplete(LyokoElement.LgTransitions.skidLiberationVaisseauxDiffuseur, false));
+        StartCoroutine(LocOnComplete(LgTransitions.skidLiberationVaisseauxDiffuseur, false));
     }
 
     /// <summary>
@@ -384,35 +384,35 @@ public partial class Skidbladnir : SeaVehicle
     {
         yield return new WaitForSeconds(477f);
         linkedLGuide.DirectTeleport(IFSCL.VarG.reseau, null, linkedLGuide.GetClosestPlateau().superc.GetTransform_ExitOrigin().position);
-        StartCoroutine(LocOnComplete(LyokoElement.LgTransitions.skidLiberationMontPrevost, true));
+        StartCoroutine(LocOnComplete(LgTransitions.skidLiberationMontPrevost, true));
     }
 
     private IEnumerator GoTelpe117()
     {
         yield return new WaitForSeconds(1453f);
         linkedLGuide.DirectTeleport(IFSCL.VarG.reseau, null, linkedLGuide.GetClosestPlateau().superc.GetTransform_ExitOrigin().position);
-        StartCoroutine(LocOnComplete(LyokoElement.LgTransitions.skidLiberationTeleportZero, false));
+        StartCoroutine(LocOnComplete(LgTransitions.skidLiberationTeleportZero, false));
     }
 
     private IEnumerator GoSup()
     {
         yield return new WaitForSeconds(1345f);
         linkedLGuide.DirectTeleport(IFSCL.VarG.reseau, null, linkedLGuide.GetClosestPlateau().superc.GetTransform_ExitOrigin().position);
-        StartCoroutine(LocOnComplete(LyokoElement.LgTransitions.skidFromWorldSea, false));
+        StartCoroutine(LocOnComplete(LgTransitions.skidFromWorldSea, false));
     }
 
     private IEnumerator GoToGS()
     {
         yield return new WaitForSeconds(1287f);
         linkedLGuide.DirectTeleport(IFSCL.VarG.reseau, null, linkedLGuide.GetClosestPlateau().superc.GetTransform_ExitOrigin().position);
-        StartCoroutine(LocOnComplete(LyokoElement.LgTransitions.skidLiberationUsinePomper, true));
+        StartCoroutine(LocOnComplete(LgTransitions.skidLiberationUsinePomper, true));
     }
 
     private IEnumerator GoToLab1()
     {
         yield return new WaitForSeconds(1009f);
         linkedLGuide.DirectTeleport(IFSCL.VarG.reseau, null, linkedLGuide.GetClosestPlateau().superc.GetTransform_ExitOrigin().position);
-        StartCoroutine(LocOnComplete(LyokoElement.LgTransitions.skidLiberationModuleExterieur, false));
+        StartCoroutine(LocOnComplete(LgTransitions.skidLiberationModuleExterieur, false));
     }
 
     /// <summary>
@@ -422,7 +422,7 @@ public partial class Skidbladnir : SeaVehicle
     {
         yield return new WaitForSeconds(705f);
         linkedLGuide.DirectTeleport(IFSCL.VarG.reseau, null, linkedLGuide.GetClosestPlateau().superc.GetTransform_ExitOrigin().position);
-        StartCoroutine(LocOnComplete(LyokoElement.LgTransitions.skidLiberationDJC, true));
+        StartCoroutine(LocOnComplete(LgTransitions.skidLiberationDJC, true));
     }
 
     /// <summary>
@@ -432,6 +432,6 @@ public partial class Skidbladnir : SeaVehicle
     {
         yield return new WaitForSeconds(601f);
         linkedLGuide.DirectTeleport(IFSCL.VarG.reseau, null, linkedLGuide.GetClosestPlateau().superc.GetTransform_ExitOrigin().position);
-        StartCoroutine(LocOnComplete(LyokoElement.LgTransitions.skidLiberationDJC, false));
+        StartCoroutine(LocOnComplete(LgTransitions.skidLiberationDJC, false));
     }
 }

@@ -9,7 +9,7 @@ namespace Pathfinding {
 	public class AIPathEnhanced : RichAI {
 		[HideInInspector] public AIDestinationSetter AI_Setter;
 
-		public void DoFreezeInMidAir(bool onOff)
+		public void DoFreezeInMidAir(bool onOff = true)
 		{
 			canMove = !onOff;
 		}
