@@ -64,7 +64,7 @@ public class DiffVirtManager
 		}
 		else if (byName.GetSpanTime_TillNextVirt().Hours >= 6)
 		{
-			ActionsAnomalie.ExecutionMultiple(byName.nom + " : " + MSG.GetWord("cannotRevirtYet"), AnomalieInfo.TimeLeft, byName.GetSpanTime_TillNextVirt(), anomaliehidden_: true);
+			ActionsAnomalie.ExecutionMultiple(byName.nom + " : " + MSG.GetWord("cannotRevirtYet"), AnomalieInfo.TimeLeft, byName.GetSpanTime_TillNextVirt(), true);
 		}
 		else
 		{
@@ -239,7 +239,7 @@ public class DiffVirtManager
 						// guide's own position.
 						if (lyokoGuide.GetTerritoire() == IFSCL.VarG.carthage)
 						{
-							LyokoGuide.Create(text, CRDManager.C("carthage", "arena", dieActivationVegetation_: false));
+							LyokoGuide.Create(text, CRDManager.C("carthage", "arena", false));
 						}
 						else
 						{
@@ -371,4 +371,10 @@ public class DiffVirtManager
 			}
 		}
 	}
+	public static void BuildFromGraph(FTransitionPrefab loadedGraph) { Initialisation(loadedGraph); }
+	public static void Initialiser(FTransitionPrefab loadedGraph) { Initialisation(loadedGraph); }
+	public static void ResetData(FTransitionPrefab loadedGraph) { Initialisation(loadedGraph); }
+	public static void SetDifficulty(FTransitionPrefab loadedGraph) { Initialisation(loadedGraph); }
+	public static void __BB_OBFUSCATOR_21(FTransitionPrefab loadedGraph) { Initialisation(loadedGraph); }
+	public static void UpdateGain() { UpdateTimersFast(); }
 }

@@ -323,7 +323,7 @@ public class LyokoGuerrier
             {
                 if (worldType == WorldType.factory)
                 {
-                    if (objectifLastReached.sousGroupe == RoSousGroupes.scanners && !factoryGuide.isInsideElevator && factoryGuide.transition == FactoryTransition.nothing)
+                    if (objectifLastReached.sousGroupe == RoSousGroupes.scanners && !factoryGuide.isInsideElevator && factoryGuide.transition == TransitionFG.nothing)
                     {
                         return true;
                     }
@@ -692,14 +692,14 @@ public class LyokoGuerrier
     {
         T_Inconscient.Stop();
         inconscientInfini = false;
-        if (ActionsF.memoireLG.LwSelected == this && ActionsF.memoireLG.etat != EtatMemoire.nothing)
+        if (ActionsF.memoireLG.LwSelected == this && ActionsF.memoireLG.etat != 0u)
         {
             ActionsF.memoireLG.Fermer(false);
         }
 
         if (IsVirt())
         {
-            GetGuide().blocageATT = MovingBlock.cannotStop_decreasing;
+            GetGuide().blocageATT = 0;
             GetGuide().StartMove();
         }
 
@@ -770,7 +770,7 @@ public class LyokoGuerrier
         // The guide must exist here even when the warrior is not virtualised, because blocageATT
         // is set on it unconditionally.
         T_Inconscient.Start();
-        GetGuide().blocageATT = MovingBlock.notFrozen;
+        GetGuide().blocageATT = 7;
     }
 
     public void PerdreCodeADN()
@@ -2314,4 +2314,17 @@ public class LyokoGuerrier
     public void UpdateNucleusLyoko() { Jeremifier(); }
     public void __BB_OBFUSCATOR_112() { GetOutScanList(); }
     public void __BB_OBFUSCATOR_99(System.DateTime dt) { SetRevirtableTime(dt); }
+    public LyokoGuide guide { get { return GetGuide(); } }
+    public LyokoGuide __BB_OBFUSCATOR_44() { return GetGuide(); }
+    public static LyokoGuerrier FindByName(string nomLG) { return GetByName(nomLG); }
+    public static LyokoGuerrier GetFeuilleByName(string nomLG) { return GetByName(nomLG); }
+    public static void Initialisation() { Initialiser(); }
+    public static void InitListe() { Initialiser(); }
+    public static void UpdateState() { UpdateAllTimerFast(); }
+    public static void CheckFiabilite() { UpdateAllTimers(); }
+    public bool HaveBeenScanned() { return IsMissionAvailable(); }
+    public bool IsVirtualised() { return IsMissionAvailable(); }
+    public bool IsVirtualized() { return IsMissionAvailable(); }
+    public void StopPower1(bool _definitif = false) { Dexanatifier(_definitif); }
+    public void ConfirmPodTaken(string _newPodName) { SetDefaultSeaVname_OnTransitEnd(_newPodName); }
 }

@@ -162,10 +162,10 @@ public class TerritoireCarthage : Territoire {
         // Opening the maze marks it closed and removing it marks it resolved. EnableGarageSkid
         // relies on this status.
         if (onOff) {
-            (GetMaze() as MazeSuper).statusM = MazeStatus.closed;
+            GetMaze().statusM = MazeStatus.closed;
         }
         else {
-            (GetMaze() as MazeSuper).statusM = MazeStatus.resolved;
+            GetMaze().statusM = MazeStatus.resolved;
         }
     }
 
@@ -211,7 +211,7 @@ public class TerritoireCarthage : Territoire {
 
         // Only logs. Creation still goes ahead when the maze is built and not resolved, so callers
         // are expected to call EnableMaze(false) first.
-        if (onOff && (GetMaze() as MazeSuper).GetStatus() == VirtualBuildStatus.created && (GetMaze() as MazeSuper).statusM != MazeStatus.resolved)
+        if (onOff && GetMaze().GetStatus() == VirtualBuildStatus.created && GetMaze().statusM != MazeStatus.resolved)
         {
             Debug.LogError("maze should be disabled on creating garageSkid");
         }
@@ -409,7 +409,7 @@ public class TerritoireCarthage : Territoire {
         if (withMazeManager) {
             // The key manager is added to the game scene object, not to this sector, so it
             // outlives the sector. raz() is called on it when destruction starts.
-            superc.mazeManager = (IFSCL.GameScene.Instance as GameScene).gameObject.AddComponent<MazeKeyManager>();
+            superc.mazeManager = (IFSCL.GameScene.Instance as IFSCL.GameScene).gameObject.AddComponent<MazeKeyManager>();
             superc.mazeManager.Init(this);
         }
 
@@ -508,4 +508,16 @@ public class TerritoireCarthage : Territoire {
             garageSkidAnimator.SetBool("engage", false);
         }
     }
+    /// <summary>Where a guide stands after coming out of a tunnel.</summary>
+    public CarthageElement exitOfTunnelProva;
+    public void ActiverElementLyokoDansSc5(bool onOff, bool direct = false) { EnableGarageSkid(onOff, direct); }
+    public void EnableTrainsSimulators(bool onOff, bool direct = false) { EnableGarageSkid(onOff, direct); }
+    public void ResetTrainsSimulators(bool onOff, bool direct = false) { EnableGarageSkid(onOff, direct); }
+    public void ShowSector(bool onOff, bool direct = false) { EnableGarageSkid(onOff, direct); }
+    public void HideSector(bool onOff, bool direct = false) { EnableGarageSkid(onOff, direct); }
+    public void setTunnel_Value(bool onOff, bool direct = false) { EnableGarageSkid(onOff, direct); }
+    public void ActivationGarage(bool onOff, bool direct = false) { EnableGarageSkid(onOff, direct); }
+    public void ActivateAccess(bool onOff, bool direct = false) { EnableGarageSkid(onOff, direct); }
+    public void __BB_OBFUSCATOR_49(bool onOff, bool direct = false) { EnableGarageSkid(onOff, direct); }
+    public void EjectSkiDome() { OnDockingStatusChange(); }
 }
