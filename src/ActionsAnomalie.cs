@@ -99,6 +99,7 @@ public class ActionsAnomalie : ActionsF
 	public static void __BB_OBFUSCATOR_68(string texte, AnomalieInfo info, TimeSpan timeToOverheat, bool withMsg = false) { ExecutionMultiple(texte, info, timeToOverheat, withMsg); }
 	public static void Execution(string texte, AnomalieInfo info, TimeSpan timeToOverheat, bool withMsg) { ExecutionMultiple(texte, info, timeToOverheat, withMsg); }
 	public static void ShowWarning(string nom) { ExecutionMultiple(nom); }
+	public static void Execution(string nom) { ExecutionMultiple(nom); }
 	public static void writeOnSkidbladnir(string nom) { ExecutionMultiple(nom); }
 	public static void __BB_OBFUSCATOR_28(string texte2) { ExecutionMultiple(texte2); }
 	public static void __BB_OBFUSCATOR_50(string nom) { ExecutionMultiple(nom); }

@@ -145,7 +145,7 @@ public class ActionsConsoleCode : ActionsF
 	{
 		if (configConsole == ConfigConsoleType.nothing && ActionsF.rvlp.etape >= 1)
 		{
-			GestionnaireProcedures.rvlp.__BB_OBFUSCATOR_41(enabled: false);
+			GestionnaireProcedures.rvlp.__BB_OBFUSCATOR_41(withMSG: false);
 			ActionsF.rvlp.etape = 0;
 		}
 	}
@@ -331,7 +331,7 @@ public class ActionsConsoleCode : ActionsF
 			ActionsF.rvlp.Ouvrir(fromReboot: true);
 			ActionsF.rvlp.GestionRetour(desactiver: true, ActionsF.rvlp.graph.secondes);
 			ActionsF.rvlp.etape = 1;
-			GestionnaireProcedures.rvlp.__BB_OBFUSCATOR_7(pod: true);
+			GestionnaireProcedures.rvlp.__BB_OBFUSCATOR_7(withMSG: true);
 			graph.mainAnm.Play("_Value4", -1, 1950f);
 			Fermer(fromReboot: false);
 		}
@@ -890,7 +890,7 @@ public class ActionsConsoleCode : ActionsF
 			ActionsF.rvlp.Ouvrir(fromReboot: false);
 			ActionsF.rvlp.__BB_OBFUSCATOR_22(bl: false, ActionsF.rvlp.graph.secondes);
 			ActionsF.rvlp.etape = 6;
-			GestionnaireProcedures.rvlp.__BB_OBFUSCATOR_7(pod: true);
+			GestionnaireProcedures.rvlp.__BB_OBFUSCATOR_7(withMSG: true);
 			graph.mainAnm.Play("territoireVmap", -1, 1116f);
 			Fermer(fromReboot: false);
 		}
@@ -1029,7 +1029,7 @@ public class ActionsConsoleCode : ActionsF
 	{
 		if (configConsole == ConfigConsoleType.rvlp && ActionsF.rvlp.etape >= 1)
 		{
-			GestionnaireProcedures.rvlp.__BB_OBFUSCATOR_38(enabled: false);
+			GestionnaireProcedures.rvlp.__BB_OBFUSCATOR_38(withMSG: false);
 			ActionsF.rvlp.etape = 0;
 		}
 	}
@@ -1096,7 +1096,7 @@ public class ActionsConsoleCode : ActionsF
 	{
 		if (configConsole == ConfigConsoleType.rvlp && ActionsF.rvlp.etape >= 1)
 		{
-			GestionnaireProcedures.rvlp.__BB_OBFUSCATOR_25(enabled: false);
+			GestionnaireProcedures.rvlp.__BB_OBFUSCATOR_25(withMSG: false);
 			ActionsF.rvlp.etape = 0;
 		}
 	}
@@ -1163,7 +1163,7 @@ public class ActionsConsoleCode : ActionsF
 	{
 		if (configConsole == ConfigConsoleType.nothing && ActionsF.rvlp.etape >= 0)
 		{
-			GestionnaireProcedures.rvlp.__BB_OBFUSCATOR_25(enabled: true);
+			GestionnaireProcedures.rvlp.__BB_OBFUSCATOR_25(withMSG: true);
 			ActionsF.rvlp.etape = 0;
 		}
 	}
@@ -1404,7 +1404,7 @@ public class ActionsConsoleCode : ActionsF
 	{
 		if (configConsole == ConfigConsoleType.rvlp && ActionsF.rvlp.etape >= 1)
 		{
-			GestionnaireProcedures.rvlp.__BB_OBFUSCATOR_47(enabled: false);
+			GestionnaireProcedures.rvlp.__BB_OBFUSCATOR_47(withMSG: false);
 			ActionsF.rvlp.etape = 0;
 		}
 	}
@@ -1428,7 +1428,7 @@ public class ActionsConsoleCode : ActionsF
 	{
 		if (configConsole == ConfigConsoleType.nothing && ActionsF.rvlp.etape >= 1)
 		{
-			GestionnaireProcedures.rvlp.__BB_OBFUSCATOR_47(enabled: false);
+			GestionnaireProcedures.rvlp.__BB_OBFUSCATOR_47(withMSG: false);
 			ActionsF.rvlp.etape = 0;
 		}
 	}

@@ -415,6 +415,7 @@ public class ActionsElevator : ActionsF
 	public static void EndMoveAlt_From3DElevator() { OnEndMove_From3DElevator(); }
 	public static void LevelNumUpdateAlt_From3DElevator(int _levelNum) { OnLevelNumUpdate_From3DElevator(_levelNum); }
 	public static void OnArrivedAtFloor_From3DElevator(int _levelNum) { OnLevelNumUpdate_From3DElevator(_levelNum); }
+	public static void __BB_OBFUSCATOR_11(int _levelNum) { OnLevelNumUpdate_From3DElevator(_levelNum); }
 	public static void OnCloseShutter_From3DElement(int _doorID) { OnCloseDoor_From3DElement(_doorID); }
 	public static void OnFloorChanged_From3DElement(int _levelNum) { OnLevelNumUpdate_From3DElevator(_levelNum); }
 	public static void OnLockDoorSilent_From3DElement(bool direct=false) { OnLockDoor_From3DElement(direct); }

@@ -53,6 +53,9 @@ public class ActionsF
 
 	public static bool firstLoadConfirmed = false;
 
+	/// <summary>Starting energy a restarted game gives every faction (XANA's starting value in GameScene's set-up).</summary>
+	public static int initEnergyXana = 35000;
+
 	public static bool allCreated = false;
 
 	private static List<ActionsF> liste = new List<ActionsF>();
@@ -1273,6 +1276,8 @@ public class ActionsF
 	public virtual void CloseOthers() { }
 	public virtual void ClosePhysical() { }
 	public virtual void CloseWindows() { }
+	public void CloseActions() { OnCloseFinished(); }
+	public void CloseIsActivated() { OnCloseFinished(); }
 	public virtual void Column(FContentPrefab fenetreGameObject) { fenetreGameObject.logicAction = this; }
 	public virtual bool ConfirmAppSelect() { return false; }
 	public virtual void ConfirmObtained() { }
@@ -1300,6 +1305,7 @@ public class ActionsF
 	public virtual void Edit(bool withErrorMessage = true) { }
 	public virtual void End() { }
 	public virtual void EnterState() { }
+	public virtual void EtatActiverSprite() { }
 	public virtual void Escape() { }
 	public virtual void EtreintePendant() { }
 	public virtual void EtreinteUneFoisBidon() { }

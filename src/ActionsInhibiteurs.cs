@@ -59,7 +59,7 @@ public class ActionsInhibiteurs : ActionsF
 	public override void __BB_OBFUSCATOR_54()
 	{
 		unlockInProgress = true;
-		GestionnaireProcedures.inhibiteurs.__BB_OBFUSCATOR_35(b: false);
+		GestionnaireProcedures.inhibiteurs.__BB_OBFUSCATOR_35(withMSG: false);
 	}
 
 	/// <summary>
@@ -80,13 +80,13 @@ public class ActionsInhibiteurs : ActionsF
 	public override void __BB_OBFUSCATOR_13()
 	{
 		unlockInProgress = false;
-		GestionnaireProcedures.inhibiteurs.__BB_OBFUSCATOR_35(b: true);
+		GestionnaireProcedures.inhibiteurs.__BB_OBFUSCATOR_35(withMSG: true);
 	}
 
 	public virtual void __BB_OBFUSCATOR_109()
 	{
 		unlockInProgress = true;
-		GestionnaireProcedures.inhibiteurs.__BB_OBFUSCATOR_2(_aj: false);
+		GestionnaireProcedures.inhibiteurs.__BB_OBFUSCATOR_2(withMSG: false);
 	}
 
 	public void __BB_OBFUSCATOR_90(Tour newTower)
@@ -263,7 +263,7 @@ public class ActionsInhibiteurs : ActionsF
 	public override void __BB_OBFUSCATOR_3()
 	{
 		unlockInProgress = false;
-		GestionnaireProcedures.inhibiteurs.__BB_OBFUSCATOR_7(b: true);
+		GestionnaireProcedures.inhibiteurs.__BB_OBFUSCATOR_7(withMSG: true);
 	}
 
 	public override void __BB_OBFUSCATOR_34()
@@ -308,7 +308,7 @@ public class ActionsInhibiteurs : ActionsF
 	public override void __BB_OBFUSCATOR_50()
 	{
 		unlockInProgress = false;
-		GestionnaireProcedures.inhibiteurs.__BB_OBFUSCATOR_35(b: false);
+		GestionnaireProcedures.inhibiteurs.__BB_OBFUSCATOR_35(withMSG: false);
 	}
 
 	public override void __BB_OBFUSCATOR_11()
@@ -342,7 +342,7 @@ public class ActionsInhibiteurs : ActionsF
 	public override void __BB_OBFUSCATOR_36()
 	{
 		unlockInProgress = true;
-		GestionnaireProcedures.inhibiteurs.__BB_OBFUSCATOR_2(_aj: false);
+		GestionnaireProcedures.inhibiteurs.__BB_OBFUSCATOR_2(withMSG: false);
 	}
 
 	public void __BB_OBFUSCATOR_6()
@@ -827,7 +827,7 @@ public class ActionsInhibiteurs : ActionsF
 	public override void __BB_OBFUSCATOR_37()
 	{
 		unlockInProgress = true;
-		GestionnaireProcedures.inhibiteurs.__BB_OBFUSCATOR_7(b: true);
+		GestionnaireProcedures.inhibiteurs.__BB_OBFUSCATOR_7(withMSG: true);
 	}
 
 	public override void __BB_OBFUSCATOR_22(FContentPrefab fenetreGameObject)
@@ -1585,7 +1585,7 @@ public class ActionsInhibiteurs : ActionsF
 	public virtual void __BB_OBFUSCATOR_104()
 	{
 		unlockInProgress = false;
-		GestionnaireProcedures.inhibiteurs.__BB_OBFUSCATOR_2(_aj: true);
+		GestionnaireProcedures.inhibiteurs.__BB_OBFUSCATOR_2(withMSG: true);
 	}
 
 	public virtual void __BB_OBFUSCATOR_131(FContentPrefab fenetreGameObject)

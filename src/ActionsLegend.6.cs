@@ -75,6 +75,14 @@ public partial class ActionsLegend : ActionsF
         graph.scrollbar.value = 1714;
     }
 
+    // The view above lists these among its entry texts: a sprite's entry is its name, or its number.
+    public int _notes;
+    public OSTarget _osTarget { get { return osTarget; } }
+    string getSpriteByName(string name, int notes) { return name; }
+    string getDiskSpriteById(int id, OSTarget target) { return id.ToString(); }
+    string getPathSprite(int id, int count) { return id.ToString(); }
+    string getMultitextSpriteByName(string name) { return name; }
+
     public virtual void OnAcquisitionFalsePass( )
     {
     }

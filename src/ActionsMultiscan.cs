@@ -7,7 +7,6 @@ using System;
 using DG.Tweening;
 using DG.Tweening.Core;
 using DG.Tweening.Plugins;
-using DG.Tweening.Plugins.Core.PathCore;
 using TMPro;
 
 /// <summary>
@@ -130,7 +129,7 @@ public class ActionsMultiscan : ActionsF {
 		}
 		
 		foreach(Tour _this in chosenTowers){
-			_this.__BB_OBFUSCATOR_44(damageFaille: 623, fromReactivator: true);
+			_this.__BB_OBFUSCATOR_44(a: 623, withFX: true);
 		}
 		
 		
@@ -170,7 +169,7 @@ public class ActionsMultiscan : ActionsF {
 		}
 		
 		foreach(Tour _this in chosenTowers){
-			_this.__BB_OBFUSCATOR_44(damageFaille: 1932.0f, fromReactivator: false);
+			_this.__BB_OBFUSCATOR_44(a: 1932.0f, withFX: false);
 		}
 		
 		
@@ -255,7 +254,7 @@ public class ActionsMultiscan : ActionsF {
 		}
 		
 		foreach(Tour _this in chosenTowers){
-			_this.__BB_OBFUSCATOR_44(damageFaille: 1591.0f, fromReactivator: false);
+			_this.__BB_OBFUSCATOR_44(a: 1591.0f, withFX: false);
 		}
 		
 		
@@ -683,7 +682,7 @@ public class ActionsMultiscan : ActionsF {
 		}
 		if (!__BB_OBFUSCATOR_59())
 		{
-			ActionsAnomalie.__BB_OBFUSCATOR_6(MSG.__BB_OBFUSCATOR_16(descr: "2DxFX/AL/LightningBolt"), AnomalieInfo.empty, default(TimeSpan), true);
+			ActionsAnomalie.__BB_OBFUSCATOR_6(MSG.__BB_OBFUSCATOR_16(mot: "2DxFX/AL/LightningBolt"), AnomalieInfo.empty, default(TimeSpan), true);
 			return true;
 		}
 		chosenTowers = _chosenTowers;

@@ -44,7 +44,7 @@ public class ActionsSatWeb : ActionsF
 				// The satellite control opens before the spiral is interrupted and before this
 				// window closes, so the spiral is still set up when the control appears.
 				ActionsF.satControl.Ouvrir(fromReboot: true);
-				GestionnaireProcedures.spiraleWeb.Interrompre(detournement: true);
+				GestionnaireProcedures.spiraleWeb.Interrompre(withMSG: true);
 				Fermer();
 			}
 		}
@@ -107,7 +107,7 @@ public class ActionsSatWeb : ActionsF
 			if (positionID == 2)
 			{
 				ActionsF.satControl.Ouvrir(fromReboot: true);
-				GestionnaireProcedures.spiraleWeb.Interrompre(detournement: false);
+				GestionnaireProcedures.spiraleWeb.Interrompre(withMSG: false);
 				Fermer(fromReboot: true);
 			}
 		}
@@ -188,13 +188,13 @@ public class ActionsSatWeb : ActionsF
 	public override void AvanceZeroFois()
 	{
 		positionID = 0;
-		GestionnaireProcedures.spiraleWeb.AnimFullSpiral(debutTomberDerriere: true);
+		GestionnaireProcedures.spiraleWeb.AnimFullSpiral(withMSG: true);
 	}
 
 	public override void RevientUneFois()
 	{
 		positionID = 1;
-		GestionnaireProcedures.spiraleWeb.DeboguerAffichageAssistant(inverser: false);
+		GestionnaireProcedures.spiraleWeb.DeboguerAffichageAssistant(withMSG: false);
 	}
 
 	public void SetScroal5_E()
@@ -277,13 +277,13 @@ public class ActionsSatWeb : ActionsF
 	public override void RevientZeroDebut()
 	{
 		positionID = 0;
-		GestionnaireProcedures.spiraleWeb.AnimHalfSpiralTomberDerriere(inverser: false);
+		GestionnaireProcedures.spiraleWeb.AnimHalfSpiralTomberDerriere(withMSG: false);
 	}
 
 	public override void EtreintePendant()
 	{
 		positionID = 1;
-		GestionnaireProcedures.spiraleWeb.AnimFullSpiral(debutTomberDerriere: false);
+		GestionnaireProcedures.spiraleWeb.AnimFullSpiral(withMSG: false);
 	}
 
 	public void AdminArrierePlanDemiFonc()
@@ -313,7 +313,7 @@ public class ActionsSatWeb : ActionsF
 	public override void AvancePendantInv()
 	{
 		positionID = 0;
-		GestionnaireProcedures.spiraleWeb.SeRechargeFast(inverser: false);
+		GestionnaireProcedures.spiraleWeb.SeRechargeFast(withMSG: false);
 	}
 
 	public void AdminArrierePlanInitFonc()
@@ -429,7 +429,7 @@ public class ActionsSatWeb : ActionsF
 	public override void EtreinteUneFoisBidon()
 	{
 		positionID = 1;
-		GestionnaireProcedures.spiraleWeb.SeRechargeFast(inverser: false);
+		GestionnaireProcedures.spiraleWeb.SeRechargeFast(withMSG: false);
 	}
 
 	public override void EtreinteZeroFoisDebut(FContentPrefab fenetreGameObject)
@@ -507,13 +507,13 @@ public class ActionsSatWeb : ActionsF
 	public override void DerouleZeroFoisBidon()
 	{
 		positionID = 0;
-		GestionnaireProcedures.spiraleWeb.SeRechargeFast(inverser: false);
+		GestionnaireProcedures.spiraleWeb.SeRechargeFast(withMSG: false);
 	}
 
 	public override void RevientXFois()
 	{
 		positionID = 0;
-		GestionnaireProcedures.spiraleWeb.AnimFullSpiralTomberDerriere(inverser: true);
+		GestionnaireProcedures.spiraleWeb.AnimFullSpiralTomberDerriere(withMSG: true);
 	}
 
 	public void SetScroll4_D()
@@ -550,7 +550,7 @@ public class ActionsSatWeb : ActionsF
 			if (positionID == 7)
 			{
 				ActionsF.satControl.Ouvrir(fromReboot: true);
-				GestionnaireProcedures.spiraleWeb.AnimFullSpiralZoom(debutTomberDerriere: false);
+				GestionnaireProcedures.spiraleWeb.AnimFullSpiralZoom(withMSG: false);
 				Fermer(fromReboot: true);
 			}
 		}

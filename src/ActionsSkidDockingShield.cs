@@ -1,6 +1,5 @@
 using DG.Tweening;
 using IFSCL;
-using LyokoAPI.Game.Time;
 using UnityEngine;
 
 public class ActionsSkidDockingShield : ActionsF

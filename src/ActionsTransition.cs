@@ -1394,7 +1394,7 @@ public class ActionsTransition : ActionsF
 				// Virtualization proceeds only into a sector that is fully created and not
 				// unavailable. Otherwise every scanned character is set "in front" with the
 				// sector-virt error instead.
-				if (GameScene.gVirtData.territoire.GetStatus() == VirtualBuildStatus.created && !GameScene.gVirtData.territoire.GetIndispo(assertCreation: false))
+				if (GameScene.gVirtData.territoire.GetStatus() == VirtualBuildStatus.created && !GameScene.gVirtData.territoire.GetIndispo(inCreationMeansDispo: false))
 				{
 					if (GameScene.gVirtData.lg != null && GameScene.gVirtData.lg.IsVirt() && !GameScene.gVirtData.lg.IsUnconscious() && !GameScene.gVirtData.lg.controleXana && !GameScene.gVirtData.lg.GetGuide().paralysie)
 					{

@@ -106,7 +106,7 @@ public partial class ActionsVirtualBuilder : ActionsF
 		}
 		// The main countdown shows the sum of every queued build's timeNeeded, rounded to whole
 		// seconds, e.g. 90 s + 150 s shows 240.
-		graph.countdown.SetTimer(Mathf.RoundToInt((float)ts.TotalSeconds), doResume: true, this);
+		graph.countdown.SetTimer(Mathf.RoundToInt((float)ts.TotalSeconds), isEND: true, this);
 		int num = 0;
 		{
 			foreach (Countdown c in graph.countdownSeparated)

@@ -207,4 +207,29 @@ public class FLegendPrefab : FContentPrefab
         bloc.GetComponent<LegendBloc>().storeValues(title, content);
         bloc.transform.SetParent(contentToScroll);
     }
+
+    // Other names the legend views call to add an entry under a key; each hands on to createLegendBloc.
+    public void AddGraphElement(string title, string content) { createLegendBloc(title, content); }
+    public void AddGraphEntry(string title, string content) { createLegendBloc(title, content); }
+    public void AddLegendBloc(string title, string content) { createLegendBloc(title, content); }
+    public void AddLegendElement(string title, string content) { createLegendBloc(title, content); }
+    public void ajoutElement(string title, string content) { createLegendBloc(title, content); }
+    public void ajoutEntree(string title, string content) { createLegendBloc(title, content); }
+    public void ajoutLegende(string title, string content) { createLegendBloc(title, content); }
+    public void ajoutLien(string title, string content) { createLegendBloc(title, content); }
+    public void ajoutPointAvecIndex(string title, string content) { createLegendBloc(title, content); }
+    public void ajoutPointLie(string title, string content) { createLegendBloc(title, content); }
+    public void AppendLegendBloc(string title, string content) { createLegendBloc(title, content); }
+    public void ConstructNoList(string title, string content) { createLegendBloc(title, content); }
+    public void CreateGraphElement(string title, string content) { createLegendBloc(title, content); }
+    public void CreateGraphEntry(string title, string content) { createLegendBloc(title, content); }
+    public void CreateLegendElement(string title, string content) { createLegendBloc(title, content); }
+    public void CreateLegendEntry(string title, string content) { createLegendBloc(title, content); }
+    public void createLegendEtoile(string title, string content) { createLegendBloc(title, content); }
+    public void createLegendLosange(string title, string content) { createLegendBloc(title, content); }
+    public void createLegendPolygone(string title, string content) { createLegendBloc(title, content); }
+    public void createLegendRond(string title, string content) { createLegendBloc(title, content); }
+    public void createLegendSquare(string title, string content) { createLegendBloc(title, content); }
+    public void createLegendTrait(string title, string content) { createLegendBloc(title, content); }
+    public void InsertLegendBloc(string title, string content) { createLegendBloc(title, content); }
 }

@@ -9,8 +9,9 @@ using DG.Tweening.Plugins.Options;
 
 
 /// <summary>
-/// Holds no members; used only as a component type attached to objects.
+/// A component attached to territory objects; followClickGraphElement is the territory it shows.
 /// </summary>
 [Serializable]
 public class Graphterritoire : MonoBehaviour {
+    public Territoire followClickGraphElement;
 }

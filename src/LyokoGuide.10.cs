@@ -500,7 +500,7 @@ public partial class LyokoGuide : LyokoElement
         {
             if (GetCurrentBattle() != null)
             {
-                Battle.Participant p = GetCurrentBattle().currentBattleGuide;
+                BattleGuide p = GetCurrentBattle().currentBattleGuide;
                 if (p != null)
                 {
                     // Battle AP is only raised when this guide is the current participant in the

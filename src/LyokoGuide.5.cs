@@ -1,11 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Assets.Scripts.Core.Domain;
 using DG.Tweening;
-using DigitalRuby.LightningBolt;
 using Pathfinding;
-using Script.Model;
 using UnityEngine;
 
 public partial class LyokoGuide : LyokoElement

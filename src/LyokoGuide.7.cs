@@ -295,7 +295,7 @@ public partial class LyokoGuide : LyokoElement
 		{
 			ActionsComCarte.GetCCByID(this.numero_Ca).AnimregainAP();
 		}
-		Battle currentBattle = this.GetCurrentBattle();
+		CombatScene currentBattle = this.GetCurrentBattle();
 		// The battle bar is refreshed only when this unit is the one shown by the current battle
 		// guide.
 		if (currentBattle != null && currentBattle.currentBattleGuide != null && currentBattle.currentBattleGuide.linkedGuide == this)

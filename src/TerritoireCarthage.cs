@@ -162,10 +162,10 @@ public class TerritoireCarthage : Territoire {
         // Opening the maze marks it closed and removing it marks it resolved. EnableGarageSkid
         // relies on this status.
         if (onOff) {
-            (GetMaze() as MazeSuper).statusM = MazeStatus.closed;
+            (GetMaze() as MazeKeyManager).statusM = MazeStatus.closed;
         }
         else {
-            (GetMaze() as MazeSuper).statusM = MazeStatus.resolved;
+            (GetMaze() as MazeKeyManager).statusM = MazeStatus.resolved;
         }
     }
 
@@ -211,7 +211,7 @@ public class TerritoireCarthage : Territoire {
 
         // Only logs. Creation still goes ahead when the maze is built and not resolved, so callers
         // are expected to call EnableMaze(false) first.
-        if (onOff && (GetMaze() as MazeSuper).GetStatus() == VirtualBuildStatus.created && (GetMaze() as MazeSuper).statusM != MazeStatus.resolved)
+        if (onOff && (GetMaze() as MazeKeyManager).GetStatus() == VirtualBuildStatus.created && (GetMaze() as MazeKeyManager).statusM != MazeStatus.resolved)
         {
             Debug.LogError("maze should be disabled on creating garageSkid");
         }
@@ -409,7 +409,7 @@ public class TerritoireCarthage : Territoire {
         if (withMazeManager) {
             // The key manager is added to the game scene object, not to this sector, so it
             // outlives the sector. raz() is called on it when destruction starts.
-            superc.mazeManager = (IFSCL.GameScene.Instance as GameScene).gameObject.AddComponent<MazeKeyManager>();
+            superc.mazeManager = (IFSCL.GameScene.Instance as IFSCL.GameScene).gameObject.AddComponent<MazeKeyManager>();
             superc.mazeManager.Init(this);
         }
 
