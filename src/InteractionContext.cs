@@ -1,24 +1,29 @@
 /// <summary>
-/// The element an InteractiveEvent push tween was started for, and the completion callbacks that
-/// remove it once the tween ends (as InteractiveEvent's other scopes do: up and button false, down true).
+/// Holds the element of one interaction for the callbacks that run when its press tween ends
+/// (the copies of InteractiveEvent.HandleInteraction create one per call). Each callback sends
+/// the elevator box the follow-up that the button's case sends in InteractiveEvent: the up button
+/// sends the player's current level, the down and outside buttons send level 0.
 /// </summary>
 public class InteractionContext
 {
-	public InteractiveElement ie;
+    public InteractiveElement ie;
 
-	public void OnRaiseFinished() { ie.HideAndDestroy(false); }
-	public void OnRaiseDone() { ie.HideAndDestroy(false); }
-	public void OnLiftFinished() { ie.HideAndDestroy(false); }
-	public void OnClimbFinished() { ie.HideAndDestroy(false); }
-	public void OnSettleFinished() { ie.HideAndDestroy(false); }
-	public void OnStopFinished() { ie.HideAndDestroy(false); }
-	public void OnShiftFinished() { ie.HideAndDestroy(false); }
-	public void OnLowerFinished() { ie.HideAndDestroy(true); }
-	public void OnLowerDone() { ie.HideAndDestroy(true); }
-	public void OnDropFinished() { ie.HideAndDestroy(true); }
-	public void OnReturnFinished() { ie.HideAndDestroy(true); }
-	public void OnArriveFinished() { ie.HideAndDestroy(true); }
-	public void OnPressFinished() { ie.HideAndDestroy(false); }
-	public void OnReleaseFinished() { ie.HideAndDestroy(false); }
-	public void OnResetFinished() { ie.HideAndDestroy(false); }
+    private void PushBoxUpDone() { Elevator3D.Instance.PushBoxAction(false, RealPlayerParameters.instance.GetCurrentLevel()); }
+    private void PushBoxDone() { Elevator3D.Instance.PushBoxAction(false, 0); }
+
+    public void OnRaiseFinished() { PushBoxUpDone(); }
+    public void OnRaiseDone() { PushBoxUpDone(); }
+    public void OnLiftFinished() { PushBoxUpDone(); }
+    public void OnClimbFinished() { PushBoxUpDone(); }
+    public void OnSettleFinished() { PushBoxUpDone(); }
+    public void OnStopFinished() { PushBoxUpDone(); }
+    public void OnShiftFinished() { PushBoxUpDone(); }
+    public void OnLowerFinished() { PushBoxDone(); }
+    public void OnLowerDone() { PushBoxDone(); }
+    public void OnDropFinished() { PushBoxDone(); }
+    public void OnReturnFinished() { PushBoxDone(); }
+    public void OnArriveFinished() { PushBoxDone(); }
+    public void OnPressFinished() { PushBoxDone(); }
+    public void OnReleaseFinished() { PushBoxDone(); }
+    public void OnResetFinished() { PushBoxDone(); }
 }
