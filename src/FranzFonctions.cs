@@ -25,7 +25,7 @@ public class FranzFonctions : MonoBehaviour
 			Debug.Log("Force Rotate on Follow");
 			return;
 		}
-		LyokoGuide lyokoGuide = LyokoGuide.Create("_BlendOp", CRDManager.C("georgeVLand"), 1, character_animation: true);
+		LyokoGuide lyokoGuide = LyokoGuide.Create("_BlendOp", CRDManager.C("georgeVLand"), 1, true);
 		currentGuide = lyokoGuide;
 		// The origin is lowered by the level measured at the surface. The jump search below uses
 		// it for distances.
@@ -57,7 +57,7 @@ public class FranzFonctions : MonoBehaviour
 		localPosition.y = currentGuide.GetTerritoire().GetDigitalSeaLevel(false) + 1869f;
 		currentGuide.gameObject.transform.localPosition = localPosition;
 		VarG.aelita.GetGuide().transform.localPosition = currentGuide.gameObject.transform.localPosition;
-		if (!ActionsF.carteVirtuelle.locateMode && ActionsF.carteVirtuelle.IsOpen(wideV: true))
+		if (!ActionsF.carteVirtuelle.locateMode && ActionsF.carteVirtuelle.IsOpen(true))
 		{
 			ActionsF.carteVirtuelle.Centrer(lyokoGuide);
 		}
@@ -264,7 +264,7 @@ public class FranzFonctions : MonoBehaviour
 		localPosition.y = currentGuide.GetTerritoire().GetDigitalSeaLevel(true) + 946f;
 		currentGuide.gameObject.transform.localPosition = localPosition;
 		VarG.aelita.GetGuide().transform.localPosition = currentGuide.gameObject.transform.localPosition;
-		if (!ActionsF.carteVirtuelle.locateMode && ActionsF.carteVirtuelle.IsOpen(wideV: true))
+		if (!ActionsF.carteVirtuelle.locateMode && ActionsF.carteVirtuelle.IsOpen(true))
 		{
 			ActionsF.carteVirtuelle.Centrer(lyokoGuide);
 		}
@@ -339,7 +339,7 @@ public class FranzFonctions : MonoBehaviour
 			Debug.Log(".");
 			return;
 		}
-		LyokoGuide lyokoGuide = LyokoGuide.Create("", CRDManager.C("territoireVmap"), 0, character_animation: true);
+		LyokoGuide lyokoGuide = LyokoGuide.Create("", CRDManager.C("territoireVmap"), 0, true);
 		currentGuide = lyokoGuide;
 		Vector3 originPoint = VarG.aelita.GetGuide().transform.localPosition + Vector3.up * (0f - currentGuide.GetTerritoire().GetDigitalSeaLevel(false));
 		currentGuide.SetupVol(false);
@@ -368,7 +368,7 @@ public class FranzFonctions : MonoBehaviour
 		localPosition.y = currentGuide.GetTerritoire().GetDigitalSeaLevel(true) + 1097f;
 		currentGuide.gameObject.transform.localPosition = localPosition;
 		VarG.aelita.GetGuide().transform.localPosition = currentGuide.gameObject.transform.localPosition;
-		if (!ActionsF.carteVirtuelle.locateMode && ActionsF.carteVirtuelle.IsOpen(wideV: true))
+		if (!ActionsF.carteVirtuelle.locateMode && ActionsF.carteVirtuelle.IsOpen(true))
 		{
 			ActionsF.carteVirtuelle.Centrer(lyokoGuide);
 		}
@@ -682,7 +682,7 @@ public class FranzFonctions : MonoBehaviour
 		localPosition.y = currentGuide.GetTerritoire().GetDigitalSeaLevel(false) + 721f;
 		currentGuide.gameObject.transform.localPosition = localPosition;
 		VarG.aelita.GetGuide().transform.localPosition = currentGuide.gameObject.transform.localPosition;
-		if (!ActionsF.carteVirtuelle.locateMode && ActionsF.carteVirtuelle.IsOpen(wideV: true))
+		if (!ActionsF.carteVirtuelle.locateMode && ActionsF.carteVirtuelle.IsOpen(true))
 		{
 			ActionsF.carteVirtuelle.Centrer(lyokoGuide);
 		}
@@ -742,7 +742,7 @@ public class FranzFonctions : MonoBehaviour
 		}
 		currentGuide.triggerCollider.enabled = false;
 		currentGuide.DisableGlowing();
-		currentGuide.DisableAI(normal: false);
+		currentGuide.DisableAI();
 		Vector3 endValue = currentGuide.closestJump.transform.localPosition + currentGuide.closestJump.transform.forward * 899f;
 		currentGuide.transform.DOLocalMove(endValue, 330f, snapping: true).OnComplete(keyboardInput_Up);
 	}
@@ -835,7 +835,7 @@ public class FranzFonctions : MonoBehaviour
 			Debug.Log("Aelita not found on Hopper DelayedAppear");
 			return;
 		}
-		LyokoGuide lyokoGuide = LyokoGuide.Create("franz", CRDManager.C("aelita"), 0, character_animation: true);
+		LyokoGuide lyokoGuide = LyokoGuide.Create("franz", CRDManager.C("aelita"), 0, true);
 		currentGuide = lyokoGuide;
 		// The search origin is the companion's position lowered by the digital sea level. For
 		// example, with the companion at y 30 and a level of 10, distances are measured from y 20.
@@ -872,7 +872,7 @@ public class FranzFonctions : MonoBehaviour
 		// The companion is moved onto the guide before the two are grouped, so the group starts
 		// from one shared position.
 		VarG.aelita.GetGuide().transform.localPosition = currentGuide.gameObject.transform.localPosition;
-		if (!ActionsF.carteVirtuelle.locateMode && ActionsF.carteVirtuelle.IsOpen(wideV: false))
+		if (!ActionsF.carteVirtuelle.locateMode && ActionsF.carteVirtuelle.IsOpen(false))
 		{
 			ActionsF.carteVirtuelle.Centrer(lyokoGuide);
 		}
@@ -998,7 +998,7 @@ public class FranzFonctions : MonoBehaviour
 		localPosition.y = currentGuide.GetTerritoire().GetDigitalSeaLevel(true) + 1522f;
 		currentGuide.gameObject.transform.localPosition = localPosition;
 		VarG.aelita.GetGuide().transform.localPosition = currentGuide.gameObject.transform.localPosition;
-		if (!ActionsF.carteVirtuelle.locateMode && ActionsF.carteVirtuelle.IsOpen(wideV: false))
+		if (!ActionsF.carteVirtuelle.locateMode && ActionsF.carteVirtuelle.IsOpen(false))
 		{
 			ActionsF.carteVirtuelle.Centrer(lyokoGuide);
 		}
@@ -1026,7 +1026,7 @@ public class FranzFonctions : MonoBehaviour
 			Debug.Log("clone");
 			return;
 		}
-		LyokoGuide lyokoGuide = LyokoGuide.Create("__c", CRDManager.C("z"), 0, character_animation: true);
+		LyokoGuide lyokoGuide = LyokoGuide.Create("__c", CRDManager.C("z"), 0, true);
 		currentGuide = lyokoGuide;
 		Vector3 originPoint = VarG.aelita.GetGuide().transform.localPosition + Vector3.up * (0f - currentGuide.GetTerritoire().GetDigitalSeaLevel(true));
 		currentGuide.SetupVol(false);
@@ -1055,7 +1055,7 @@ public class FranzFonctions : MonoBehaviour
 		localPosition.y = currentGuide.GetTerritoire().GetDigitalSeaLevel(false) + 1035f;
 		currentGuide.gameObject.transform.localPosition = localPosition;
 		VarG.aelita.GetGuide().transform.localPosition = currentGuide.gameObject.transform.localPosition;
-		if (!ActionsF.carteVirtuelle.locateMode && ActionsF.carteVirtuelle.IsOpen(wideV: false))
+		if (!ActionsF.carteVirtuelle.locateMode && ActionsF.carteVirtuelle.IsOpen(false))
 		{
 			ActionsF.carteVirtuelle.Centrer(lyokoGuide);
 		}
@@ -1100,7 +1100,7 @@ public class FranzFonctions : MonoBehaviour
 			Debug.Log("_EdgeSize");
 			return;
 		}
-		LyokoGuide lyokoGuide = LyokoGuide.Create("R/F", CRDManager.C("isNotLG"), 1, character_animation: true);
+		LyokoGuide lyokoGuide = LyokoGuide.Create("R/F", CRDManager.C("isNotLG"), 1, true);
 		currentGuide = lyokoGuide;
 		Vector3 originPoint = VarG.aelita.GetGuide().transform.localPosition + Vector3.up * (0f - currentGuide.GetTerritoire().GetDigitalSeaLevel(true));
 		currentGuide.SetupVol(false);
@@ -1129,7 +1129,7 @@ public class FranzFonctions : MonoBehaviour
 		localPosition.y = currentGuide.GetTerritoire().GetDigitalSeaLevel(true) + 1385f;
 		currentGuide.gameObject.transform.localPosition = localPosition;
 		VarG.aelita.GetGuide().transform.localPosition = currentGuide.gameObject.transform.localPosition;
-		if (!ActionsF.carteVirtuelle.locateMode && ActionsF.carteVirtuelle.IsOpen(wideV: true))
+		if (!ActionsF.carteVirtuelle.locateMode && ActionsF.carteVirtuelle.IsOpen(true))
 		{
 			ActionsF.carteVirtuelle.Centrer(lyokoGuide);
 		}
@@ -1283,7 +1283,7 @@ public class FranzFonctions : MonoBehaviour
 		localPosition.y = currentGuide.GetTerritoire().GetDigitalSeaLevel(true) + 412f;
 		currentGuide.gameObject.transform.localPosition = localPosition;
 		VarG.aelita.GetGuide().transform.localPosition = currentGuide.gameObject.transform.localPosition;
-		if (!ActionsF.carteVirtuelle.locateMode && ActionsF.carteVirtuelle.IsOpen(wideV: true))
+		if (!ActionsF.carteVirtuelle.locateMode && ActionsF.carteVirtuelle.IsOpen(true))
 		{
 			ActionsF.carteVirtuelle.Centrer(lyokoGuide);
 		}
@@ -1397,7 +1397,7 @@ public class FranzFonctions : MonoBehaviour
 		// The trigger is re-enabled here, whereas DelayedGoesUp and keyboardInput_Rise disable it.
 		currentGuide.triggerCollider.enabled = true;
 		currentGuide.DisableGlowing();
-		currentGuide.DisableAI(normal: true);
+		currentGuide.DisableAI();
 		Vector3 endValue = currentGuide.closestJump.transform.localPosition + currentGuide.closestJump.transform.forward * 1471f;
 		currentGuide.transform.DOLocalMove(endValue, 1001f).OnComplete(KeyboardInput_Left_A);
 	}
@@ -1435,7 +1435,7 @@ public class FranzFonctions : MonoBehaviour
 			Debug.Log("banquise_replika");
 			return;
 		}
-		LyokoGuide lyokoGuide = LyokoGuide.Create("_DstBlend", CRDManager.C("_Z"), 0, character_animation: false);
+		LyokoGuide lyokoGuide = LyokoGuide.Create("_DstBlend", CRDManager.C("_Z"), 0, false);
 		currentGuide = lyokoGuide;
 		Vector3 originPoint = VarG.aelita.GetGuide().transform.localPosition + Vector3.up * (0f - currentGuide.GetTerritoire().GetDigitalSeaLevel(true));
 		currentGuide.SetupVol(false);
@@ -1464,7 +1464,7 @@ public class FranzFonctions : MonoBehaviour
 		localPosition.y = currentGuide.GetTerritoire().GetDigitalSeaLevel(false) + 1747f;
 		currentGuide.gameObject.transform.localPosition = localPosition;
 		VarG.aelita.GetGuide().transform.localPosition = currentGuide.gameObject.transform.localPosition;
-		if (!ActionsF.carteVirtuelle.locateMode && ActionsF.carteVirtuelle.IsOpen(wideV: false))
+		if (!ActionsF.carteVirtuelle.locateMode && ActionsF.carteVirtuelle.IsOpen(false))
 		{
 			ActionsF.carteVirtuelle.Centrer(lyokoGuide);
 		}
@@ -1626,7 +1626,7 @@ public class FranzFonctions : MonoBehaviour
 			Debug.Log("_BlendOp");
 			return;
 		}
-		LyokoGuide lyokoGuide = LyokoGuide.Create("Book_Open_Wait", CRDManager.C("_BlendOp"), 1, character_animation: true);
+		LyokoGuide lyokoGuide = LyokoGuide.Create("Book_Open_Wait", CRDManager.C("_BlendOp"), 1, true);
 		currentGuide = lyokoGuide;
 		Vector3 originPoint = VarG.aelita.GetGuide().transform.localPosition + Vector3.up * (0f - currentGuide.GetTerritoire().GetDigitalSeaLevel(false));
 		currentGuide.SetupVol(false);
@@ -1655,7 +1655,7 @@ public class FranzFonctions : MonoBehaviour
 		localPosition.y = currentGuide.GetTerritoire().GetDigitalSeaLevel(false) + 1961f;
 		currentGuide.gameObject.transform.localPosition = localPosition;
 		VarG.aelita.GetGuide().transform.localPosition = currentGuide.gameObject.transform.localPosition;
-		if (!ActionsF.carteVirtuelle.locateMode && ActionsF.carteVirtuelle.IsOpen(wideV: true))
+		if (!ActionsF.carteVirtuelle.locateMode && ActionsF.carteVirtuelle.IsOpen(true))
 		{
 			ActionsF.carteVirtuelle.Centrer(lyokoGuide);
 		}
@@ -1885,4 +1885,9 @@ public class FranzFonctions : MonoBehaviour
 		endValue = currentGuide.closestJump.transform.localPosition + currentGuide.closestJump.transform.forward * 1851f;
 		currentGuide.transform.DOLocalMove(endValue, 1522f, snapping: true).SetSpeedBased().OnComplete(keyboardInput_W);
 	}
+	/// <summary>Pauses the guide's tweens while it is frozen (the mirror of ResumeActivity).</summary>
+	public void ExternCallForBridgeOnOff() { currentGuide.DOPause(); }
+	/// <summary>A guide saved from the digital sea: Franz appears after a delay.</summary>
+	public void SetBridgeHopperToFinal() { CallDelayedAppearance(); }
+	public void WrongPlaceEnd() { CallDelayedAppearance(); }
 }

@@ -81,7 +81,7 @@ public partial class LyokoGuide : LyokoElement
 	/// franz has its tween paused rather than killed, so it can resume later. Other guides lose
 	/// their transform tweens.
 	/// </summary>
-	public void StopMove(bool deleteTarget)
+	public void StopMove(bool deleteTarget = false)
 	{
 		if (deleteTarget && this.AI != null)
 		{
@@ -93,7 +93,7 @@ public partial class LyokoGuide : LyokoElement
 		}
 		else
 		{
-			base.KillTransform();
+			this.KillTransform();
 		}
 		if (this.nestedIN == null)
 		{
@@ -122,7 +122,7 @@ public partial class LyokoGuide : LyokoElement
 		this.DeleteObjectif();
 		this.lgTransition = LgTransitions.nothing;
 		this.SetCarthagePos(CarthagePos.inCoreRoom);
-		base.UpdateCarthageObjective(null);
+		this.UpdateCarthageObjective(null);
 		this.transform.position = VarG.carthageParam.coreDown.transform.position;
 		if (this.HasComCard())
 		{
@@ -134,7 +134,7 @@ public partial class LyokoGuide : LyokoElement
 			this.SetupVol(this.canOriginallyFly);
 			this.AutoSet_EndReachDistance();
 		}
-		base.OnLanding_ReloadOrder();
+		this.OnLanding_ReloadOrder();
 	}
 
 	/// <summary>
@@ -161,7 +161,7 @@ public partial class LyokoGuide : LyokoElement
 		float num = 999999f;
 		if (onlyInProximity)
 		{
-			num = LyokoGuide.WORLDsea_PROXIMITY_MIN;
+			num = this.WORLDsea_PROXIMITY_MIN;
 		}
 		Supercalculateur result = null;
 		Vector3 b = new Vector3(this.transform.position.x, 0f, this.transform.position.z);
@@ -236,7 +236,7 @@ public partial class LyokoGuide : LyokoElement
 		{
 			// Superspeed stops before the lock, so no boosted movement carries into the fight.
 			this.T_Superspeed.Stop();
-			base.DebugLyokoGuide(new object[]
+			this.DebugLyokoGuide(new object[]
 			{
 				base.nom + " engageCombat, [" + this.idUnique + "] inBattle : " + this.inBattle
 			});
@@ -378,7 +378,7 @@ public partial class LyokoGuide : LyokoElement
 		if (this.carthagePos != CarthagePos.inMaze)
 		{
 			this.currentMazeMoveAction = MazeMoveAction.stop;
-			base.KillTransform();
+			this.KillTransform();
 			return;
 		}
 		if (this.currentMazeMoveAction != MazeMoveAction.stop)
@@ -420,7 +420,7 @@ public partial class LyokoGuide : LyokoElement
 				this.mazeTarget.transform.position
 			}));
 			this.currentMazeMoveAction = MazeMoveAction.stop;
-			base.KillTransform();
+			this.KillTransform();
 			this.mazeDirection = Vector3.zero;
 			return;
 		}
@@ -431,7 +431,7 @@ public partial class LyokoGuide : LyokoElement
 			RaycastHit raycastHit;
 			// A back move whose far tile lands on something named "arena" leaves the maze for the
 			// arena instead of stepping onto another tile.
-			if (this.currentMazeMoveAction == MazeMoveAction.back && Physics.Raycast(vector + this.mazeDirection * (float)this.tileDistance, Vector3.down, out raycastHit, (float)LayerMask.GetMask(new string[]
+			if (this.currentMazeMoveAction == MazeMoveAction.back && Physics.Raycast(vector + this.mazeDirection * (float)tileDistance, Vector3.down, out raycastHit, (float)LayerMask.GetMask(new string[]
 			{
 				"terrainSurvol",
 				"cryptoCube",
@@ -445,17 +445,17 @@ public partial class LyokoGuide : LyokoElement
 			// A step is accepted only if, at one third, two thirds and the full tile distance,
 			// nothing blocks the horizontal ray and floor exists within 15 units below. With a
 			// tileDistance of 30, the probes sit at 9.9, 19.8 and 30 units.
-			if (!Physics.Raycast(vector, this.mazeDirection, (float)this.tileDistance * 0.33f) && Physics.Raycast(vector + this.mazeDirection * ((float)this.tileDistance * 0.33f), Vector3.down, 15f, LayerMask.GetMask(new string[]
+			if (!Physics.Raycast(vector, this.mazeDirection, (float)tileDistance * 0.33f) && Physics.Raycast(vector + this.mazeDirection * ((float)tileDistance * 0.33f), Vector3.down, 15f, LayerMask.GetMask(new string[]
 			{
 				"terrainSurvol",
 				"cryptoCube",
 				"territoireVmap"
-			})) && !Physics.Raycast(vector, this.mazeDirection, (float)this.tileDistance * 0.66f) && Physics.Raycast(vector + this.mazeDirection * ((float)this.tileDistance * 0.66f), Vector3.down, 15f, LayerMask.GetMask(new string[]
+			})) && !Physics.Raycast(vector, this.mazeDirection, (float)tileDistance * 0.66f) && Physics.Raycast(vector + this.mazeDirection * ((float)tileDistance * 0.66f), Vector3.down, 15f, LayerMask.GetMask(new string[]
 			{
 				"terrainSurvol",
 				"cryptoCube",
 				"territoireVmap"
-			})) && !Physics.Raycast(vector, this.mazeDirection, (float)this.tileDistance) && Physics.Raycast(vector + this.mazeDirection * (float)this.tileDistance, Vector3.down, 15f, LayerMask.GetMask(new string[]
+			})) && !Physics.Raycast(vector, this.mazeDirection, (float)tileDistance) && Physics.Raycast(vector + this.mazeDirection * (float)tileDistance, Vector3.down, 15f, LayerMask.GetMask(new string[]
 			{
 				"terrainSurvol",
 				"cryptoCube",
@@ -463,24 +463,24 @@ public partial class LyokoGuide : LyokoElement
 			})))
 			{
 				Debug.Log("hitmaz success");
-				Debug.DrawLine(vector + this.mazeDirection * (float)this.tileDistance, vector + this.mazeDirection * (float)this.tileDistance + Vector3.down * 15f, Color.red, 5f);
-				Debug.DrawLine(vector + this.mazeDirection * ((float)this.tileDistance * 0.33f), vector + this.mazeDirection * ((float)this.tileDistance * 0.33f) + Vector3.down * 15f, Color.cyan, 5f);
-				Debug.DrawLine(vector + this.mazeDirection * ((float)this.tileDistance * 0.66f), vector + this.mazeDirection * ((float)this.tileDistance * 0.66f) + Vector3.down * 15f, Color.magenta, 5f);
+				Debug.DrawLine(vector + this.mazeDirection * (float)tileDistance, vector + this.mazeDirection * (float)tileDistance + Vector3.down * 15f, Color.red, 5f);
+				Debug.DrawLine(vector + this.mazeDirection * ((float)tileDistance * 0.33f), vector + this.mazeDirection * ((float)tileDistance * 0.33f) + Vector3.down * 15f, Color.cyan, 5f);
+				Debug.DrawLine(vector + this.mazeDirection * ((float)tileDistance * 0.66f), vector + this.mazeDirection * ((float)tileDistance * 0.66f) + Vector3.down * 15f, Color.magenta, 5f);
 				Debug.Log(string.Concat(new object[]
 				{
 					"newMazeTarget",
 					this.nomTraduit,
 					" pos: ",
 					this.mazeTarget.transform.position,
-					this.mazeDirection * (float)this.tileDistance
+					this.mazeDirection * (float)tileDistance
 				}));
 				// The tween runs at a fixed 3 seconds, not by speed, and its completion calls
 				// OnEnterMazeTileReached again. Each finished step chains the next one until the
 				// action becomes stop or a probe fails.
-				if (this.SetMazeTarget(this.mazeTarget.transform.position + this.mazeDirection * (float)this.tileDistance))
+				if (this.SetMazeTarget(this.mazeTarget.transform.position + this.mazeDirection * (float)tileDistance))
 				{
 					this.EnableRvoController(false);
-					base.KillTransform();
+					this.KillTransform();
 					this.transform.DOMove(this.mazeTarget.GetComponent<LyokoElement>().transform.position, 3f, false).OnComplete(delegate()
 					{
 						this.EndMoveMazeTweenReplacer();
@@ -679,7 +679,7 @@ public partial class LyokoGuide : LyokoElement
 		}
 		this.lgTransition = LgTransitions.podToPod;
 		this.EnableRvoController(false);
-		base.KillTransform();
+		this.KillTransform();
 		this.transform.DOLocalMove(this.objectif.transform.localPosition, 8f, false).SetSpeedBased<Tweener>().OnComplete(new TweenCallback(podTransitContext.OnPodReached));
 	}
 
@@ -724,7 +724,7 @@ public partial class LyokoGuide : LyokoElement
 		{
 			this.AI.SetRideSpeed(RefLyokoLife.GetVehiculeRef(this._currentVehicule.nom).GetBaseSpeed());
 		}
-		else if (this.lgType == LyokoTypes.human)
+		else if (this.lgType == LgTypes.LyokoGuerrier)
 		{
 			if (this.savedOrderType == Order.throwAelita)
 			{
@@ -759,7 +759,7 @@ public partial class LyokoGuide : LyokoElement
 		this.EnableRvoController(false);
 		this.lgTransition = LgTransitions.carthageInterface;
 		this.transform.DOLookAt(VarG.carthageParam.carthageInterface.transform.position, 0f, AxisConstraint.None, null);
-		base.KillTransform();
+		this.KillTransform();
 		Debug.Log("DO MOVE");
 		this.transform.DOMove(VarG.carthageParam.carthageInterface.transform.position, 2f, false).OnComplete(delegate()
 		{
@@ -802,7 +802,7 @@ public partial class LyokoGuide : LyokoElement
 		{
 			this.AI.SetMaxSpeed(RefLyokoLife.Get(this._currentVehicule.nom).GetCurrentSpeedValue());
 		}
-		else if (this.lgType == LyokoTypes.human)
+		else if (this.lgType == LgTypes.LyokoGuerrier)
 		{
 			if (this.savedOrderType == Order.throwAelita)
 			{
@@ -874,14 +874,14 @@ public partial class LyokoGuide : LyokoElement
 		this.EnableRvoController(false);
 		if (this.carthagePos == CarthagePos.inKeyRoom)
 		{
-			base.KillTransform();
+			this.KillTransform();
 			this.transform.DORotate(Vector3.zero, 0.01f, RotateMode.Fast);
 			this.FadeAll(0, 2f);
 			this.transform.DOMove(CarthageBridge.keyRoomBridge.exit.position, 8f, false).SetSpeedBased<Tweener>().OnComplete(new TweenCallback(this.TransitionCarthageRoom_End));
 		}
 		else if (this.carthagePos == CarthagePos.inArena && _destination != LgTransitions.toArena)
 		{
-			base.KillTransform();
+			this.KillTransform();
 			this.transform.DORotate(Vector3.zero, 0.01f, RotateMode.Fast);
 			if (this.carthagePos == CarthagePos.inArena && Vector3.Distance(base.transform.position, CarthageBridge.arenaRoomBridge.exit.position) > 4f)
 			{
@@ -896,21 +896,21 @@ public partial class LyokoGuide : LyokoElement
 		}
 		else if (this.carthagePos == CarthagePos.inTowerRoom && _destination != LgTransitions.toTowerRoom)
 		{
-			base.KillTransform();
+			this.KillTransform();
 			this.transform.DORotate(Vector3.zero, 0.01f, RotateMode.Fast);
 			this.FadeAll(0, 1f);
 			this.transform.DOMove(CarthageBridge.towerRoomBridge.exit.position, 8f, false).SetSpeedBased<Tweener>().OnComplete(new TweenCallback(this.TransitionCarthageRoom_End));
 		}
 		else if (this.carthagePos == CarthagePos.inDomeElevatorRoom)
 		{
-			base.KillTransform();
+			this.KillTransform();
 			this.transform.DORotate(Vector3.zero, 0.01f, RotateMode.Fast);
 			this.FadeAll(0, 1f);
 			this.transform.DOMove(CarthageBridge.elevatorDomeRoomBridge.exit.position, 8f, false).SetSpeedBased<Tweener>().OnComplete(new TweenCallback(this.TransitionCarthageRoom_End));
 		}
 		else if (this.carthagePos == CarthagePos.inGarageElevatorRoom)
 		{
-			base.KillTransform();
+			this.KillTransform();
 			this.transform.DORotate(Vector3.zero, 0.01f, RotateMode.Fast);
 			this.FadeAll(0, 1f);
 			this.transform.DOMove(CarthageBridge.elevatorGarageRoomBridge.exit.position, 8f, false).SetSpeedBased<Tweener>().OnComplete(new TweenCallback(this.TransitionCarthageRoom_End));
