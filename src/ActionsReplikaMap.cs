@@ -137,7 +137,7 @@ public class ActionsReplikaMap : ActionsF
     /// </summary>
     public void OnZoomCompleted() { Debug.Log("rmap onZoomCompleted"); graph.DisplayClamps(); UpdateCurrentTargetInfo(null); }
 
-    public void OnSkidArrivedA(SupercalculateurHub destination) { ReplikaMapHub.__BB_OBFUSCATOR_21(destination).__BB_OBFUSCATOR_72(); ReplikaMap3D.Instance.__BB_OBFUSCATOR_85(direct: false); }
+    public void OnSkidArrivedA(SupercalculateurHub destination) { ReplikaMapHub.__BB_OBFUSCATOR_21(destination).__BB_OBFUSCATOR_72(); ReplikaMap3D.Instance.__BB_OBFUSCATOR_85(tailTarget: false); }
 
     public override void __BB_OBFUSCATOR_44() { ReplikaMap3D.__BB_OBFUSCATOR_31(); }
 
@@ -167,7 +167,7 @@ public class ActionsReplikaMap : ActionsF
             return;
         }
 
-        ReplikaMap3D.Instance.__BB_OBFUSCATOR_85(direct: false);
+        ReplikaMap3D.Instance.__BB_OBFUSCATOR_85(tailTarget: false);
         ReplikaMap3D.Instance.__BB_OBFUSCATOR_68(_crdDestinationRMAP);
     }
     public void ClearRouteUntailedA() { ReplikaMap3D.Instance.__BB_OBFUSCATOR_138(false); Debug.Log("_MainTex2"); }
@@ -333,7 +333,7 @@ public class ActionsReplikaMap : ActionsF
             return;
         }
 
-        ReplikaMap3D.Instance.__BB_OBFUSCATOR_58(direct: false);
+        ReplikaMap3D.Instance.__BB_OBFUSCATOR_58(tailTarget: false);
         ReplikaMap3D.Instance.StartCoroutine(ReplikaMap3D.Instance.CalculRoute(_hubDestination));
     }
 
@@ -487,7 +487,7 @@ public class ActionsReplikaMap : ActionsF
     }
 
 
-    public void OnSkidArrivedB(SupercalculateurHub destination) { ReplikaMapHub.GetRmHub_Object(destination).__BB_OBFUSCATOR_68(); ReplikaMap3D.Instance.__BB_OBFUSCATOR_138(direct: false); }
+    public void OnSkidArrivedB(SupercalculateurHub destination) { ReplikaMapHub.GetRmHub_Object(destination).__BB_OBFUSCATOR_68(); ReplikaMap3D.Instance.__BB_OBFUSCATOR_138(tailTarget: false); }
     public void OnSkidTakingRouteB(SupercalculateurHub origin) { graph.toile.__BB_OBFUSCATOR_4(); ReplikaMapHub.__BB_OBFUSCATOR_53(origin).__BB_OBFUSCATOR_63(); ReplikaMap3D.Instance.__BB_OBFUSCATOR_69(); }
 
 
@@ -632,7 +632,7 @@ public class ActionsReplikaMap : ActionsF
         graph.HideClamps(true);
     }
 
-    public void OnSkidArrivedD(SupercalculateurHub destination) { ReplikaMapHub.__BB_OBFUSCATOR_53(destination).__BB_OBFUSCATOR_61(); ReplikaMap3D.Instance.__BB_OBFUSCATOR_58(direct: false); }
+    public void OnSkidArrivedD(SupercalculateurHub destination) { ReplikaMapHub.__BB_OBFUSCATOR_53(destination).__BB_OBFUSCATOR_61(); ReplikaMap3D.Instance.__BB_OBFUSCATOR_58(tailTarget: false); }
 
     /// <summary>
     /// In the hidden state the window is opened without the intro; in any other state nothing opens
@@ -788,7 +788,7 @@ public class ActionsReplikaMap : ActionsF
     }
 
 
-    public void OnSkidArrivedE(SupercalculateurHub destination) { ReplikaMapHub.__BB_OBFUSCATOR_53(destination).__BB_OBFUSCATOR_22(); ReplikaMap3D.Instance.__BB_OBFUSCATOR_138(direct: false); }
+    public void OnSkidArrivedE(SupercalculateurHub destination) { ReplikaMapHub.__BB_OBFUSCATOR_53(destination).__BB_OBFUSCATOR_22(); ReplikaMap3D.Instance.__BB_OBFUSCATOR_138(tailTarget: false); }
 
     public void OverObjectA(GameObject gb) { ReplikaMap3D.Instance.__BB_OBFUSCATOR_21(gb); UpdateTargetInfoE(gb); }
 
