@@ -530,6 +530,7 @@ public class ActionsReplikaMap : ActionsF
     /// finished route does not stay on the map.
     /// </summary>
     public void OnSkidTakingRouteEnded(SupercalculateurHub destination) { ReplikaMapHub.GetRmHub_Object(destination).OnSkidArrivesToHub(); ReplikaMap3D.Instance.ClearRoute(false); }
+    public void __BB_OBFUSCATOR_70(SupercalculateurHub destination) { OnSkidTakingRouteEnded(destination); }
 
     public void SelectWorldD(Supercalculateur sc) { OnSelectObject(ReplikaMapWorld.__BB_OBFUSCATOR_15(sc)); }
 
