@@ -4,29 +4,32 @@ using UnityEngine;
 [AddComponentMenu("Camera-Control/RtsCamera")]
 public class RtsCamera : MonoBehaviour
 {
-	public GameObject FollowTarget { get; private set; }
+	public Transform FollowTarget { get; private set; }
 	Vector3 offset;
 
 	/// <summary>From now on the camera moves with the target; snap or not, it keeps its current offset.</summary>
-	public void Follow(GameObject target, bool snap)
+	public void Follow(Transform target, bool snap)
 	{
 		FollowTarget = target;
-		if (target != null) offset = transform.position - target.transform.position;
+		if (target != null) offset = transform.position - target.position;
 	}
+
+	public void Follow(GameObject target, bool snap) => Follow(target != null ? target.transform : null, snap);
 
 	public bool IsFollowing => FollowTarget != null;
 	public void EndFollow() => FollowTarget = null;
+	public void StopCentrage() => EndFollow();
 	// The game's copy of the rig names the follow target's getter several ways.
-	public Transform GetFollowTargetA() => FollowTarget != null ? FollowTarget.transform : null;
-	public Transform GetFollowTargetB() => GetFollowTargetA();
-	public Transform GetFollowTargetC() => GetFollowTargetA();
-	public Transform GetFollowTargetD() => GetFollowTargetA();
+	public Transform GetFollowTargetA() => FollowTarget;
+	public Transform GetFollowTargetB() => FollowTarget;
+	public Transform GetFollowTargetC() => FollowTarget;
+	public Transform GetFollowTargetD() => FollowTarget;
 	/// <summary>Switches the rig between its top-down and its 3D view.</summary>
 	public bool view3d { get; private set; }
 	public void switch3d() => view3d = !view3d;
 
 	void LateUpdate()
 	{
-		if (FollowTarget != null) transform.position = FollowTarget.transform.position + offset;
+		if (FollowTarget != null) transform.position = FollowTarget.position + offset;
 	}
 }
