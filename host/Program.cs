@@ -12,7 +12,9 @@ static class Start
 {
 	static readonly Assembly game = Assembly.Load("Program");
 
-	// Scene name -> the game classes at its root, as the code loads and finds them.
+	// Scene name -> its root objects, as the code loads and finds them: "Class" is a root named
+	// after a game class holding it; "Name=Class" a root of that name holding the class (a game
+	// class or an engine one); roots of one name are one object.
 	static readonly (string scene, string[] roots)[] table =
 	{
 		("LauncherScene", new[] { "LauncherScene" }),
@@ -28,7 +30,11 @@ static class Start
 	{
 		string first = args.Length > 0 ? args[0] : "LauncherScene";
 		foreach (var (scene, roots) in table)
-			Engine.Scenes[scene] = roots.Select(Find).Where(t => t != null).ToArray();
+		{
+			var found = roots.Select(r => (name: r.Split('=')[0], type: Find(r.Split('=').Last()))).Where(r => r.type != null).ToArray();
+			Engine.Scenes[scene] = found.Select(r => r.type).ToArray();
+			Engine.RootNames[scene] = found.Select(r => r.name).ToArray();
+		}
 		Engine.Boot(game);
 		SceneManager.LoadScene(first);
 		Engine.RunSeconds(2f);
@@ -46,7 +52,8 @@ static class Start
 
 	static Type Find(string name)
 	{
-		Type t = game.GetType(name) ?? game.GetTypes().FirstOrDefault(x => x.Name == name && typeof(MonoBehaviour).IsAssignableFrom(x));
+		Type t = game.GetType(name) ?? game.GetTypes().FirstOrDefault(x => x.Name == name && typeof(Component).IsAssignableFrom(x))
+			?? typeof(GameObject).Assembly.GetTypes().FirstOrDefault(x => x.Name == name && typeof(Component).IsAssignableFrom(x));
 		if (t == null) Console.WriteLine("host: no class " + name + " in the build");
 		return t;
 	}

@@ -12,6 +12,8 @@ namespace UnityEngine.StandIn
 	{
 		/// <summary>Scene name -> the MonoBehaviour classes at its root (one root GameObject each, named after the class). Build index = insertion order.</summary>
 		public static readonly Dictionary<string, Type[]> Scenes = new Dictionary<string, Type[]>();
+		/// <summary>Scene name -> the names of its root objects, in the order of Scenes (a null or missing name: the class's name). A Transform root is a plain object; consecutive roots of one name are one object holding each class.</summary>
+		public static readonly Dictionary<string, string[]> RootNames = new Dictionary<string, string[]>();
 		/// <summary>Unscaled seconds per frame.</summary>
 		public static float FrameStep = 1f / 60f;
 		/// <summary>How deep blank objects made for null serialized fields get their own fields wired.</summary>
@@ -501,7 +503,17 @@ namespace UnityEngine.StandIn
 			deferred = new List<Component>();
 			try
 			{
-				foreach (var t in Scenes[name]) { var g = new GameObject(t.Name); var c = g.AddComponent(t); roots.Add(g); if (c != null) rootComponents.Add(c); }
+				RootNames.TryGetValue(name, out var names);
+				for (int i = 0; i < Scenes[name].Length; i++)
+				{
+					var t = Scenes[name][i];
+					string n = names != null && i < names.Length && names[i] != null ? names[i] : t.Name;
+					bool same = roots.Count > 0 && roots[roots.Count - 1].name == n;
+					var g = same ? roots[roots.Count - 1] : new GameObject(n);
+					var c = t == typeof(Transform) ? null : g.AddComponent(t);
+					if (!same) roots.Add(g);
+					if (c != null) rootComponents.Add(c);
+				}
 				var wire = deferred; deferred = null;
 				foreach (var c in wire) Wire(c);
 			}
