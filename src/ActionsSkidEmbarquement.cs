@@ -23,6 +23,9 @@ public class ActionsSkidEmbarquement : ActionsF
         graph.OnPodLwTransition();
     }
 
+    /// <summary>A guide reached the vehicle at the given pod: the same as a pod transition.</summary>
+    public void OnGuideDetectedAtHubVehicle(CarthageElement pod) { OnPodLwTransition(); }
+
     public override void OnCloseFinished()
     {
         Embarquement3D.Hide();

@@ -24,6 +24,14 @@ public class CarthageAppearPointElement : CarthageElement
 
 	public AppearPointType type;
 
+	/// <summary>Activated while a monster appears at this point (LyokoGuide.CoroutineAnimApparition), then deactivated again.</summary>
+	public MonsterCarthageAppearPointType appearPointState;
+
+	public void SetCarthageAppearPointState(MonsterCarthageAppearPointType state)
+	{
+		appearPointState = state;
+	}
+
 	public static CarthageElement Get_MonsterGarageAppearPoint()
 	{
 		// The integer overload excludes the upper bound, so every index is valid. An empty array

@@ -131,7 +131,7 @@ public partial class CineEvent : ScriptableObject
                     GameObject.Find(s).GetComponent<Scanographe3D>().ScannerOpen(true, false, ScannerEnergyAction.virt);
                 }
                 else {
-                    GameObject.Find(s).GetComponent<Scanographe3D>().isOpen(false);
+                    GameObject.Find(s).GetComponent<Scanographe3D>().ScannerClose(false);
                 }
 
                 CinematicTrigger.postVoiceEvents = postCineEvents.ToList();

@@ -379,7 +379,7 @@ public partial class CineEvent : ScriptableObject
                     // FindObj is called twice, so the lookup runs again for the disable.
                     if (Displayable.FindObj(valueString) == null)
                     {
-                        Debug.LogError(LanguageManager.Instance.nonTrouve + valueString);
+                        Debug.LogError(MSG.GetWord("notfound") + valueString);
                     }
                     else
                     {

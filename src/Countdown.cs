@@ -178,4 +178,5 @@ public class Countdown : MonoBehaviour
     public void EndDisplay(bool isEND = false, bool forceTo0 = true) { EndAll(isEND, forceTo0); }
     public void EndSeparated(bool isEND = false, bool forceTo0 = true) { EndAll(isEND, forceTo0); }
     public void StopTimer(bool isEND = false, bool forceTo0 = true) { EndAll(isEND, forceTo0); }
+    public void SetCountdown(bool isEND, bool forceTo0) { EndAll(isEND, forceTo0); }
 }

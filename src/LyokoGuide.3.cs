@@ -446,14 +446,15 @@ public partial class LyokoGuide : LyokoElement
             #pragma warning disable CS0618 // Le type ou le membre est obsolète
             rvoController.SetActiveMovement(false);
             #pragma warning restore CS0618 // Le type ou le membre est obsolète
-            VarG.controleUtilisateur.__CALL_Activer_Controle();  // pour enlever le focus de edit
+            ActionsF.KillAllKeyboardFocus();  // pour enlever le focus de edit
         }
+        CarthageAppearPointElement appearPoint = nom != "" ? CarthageAppearPointElement.Get_MonsterAppearPoint() : null;
 
         // The appear point is used only for named non-warriors. An empty name skips all the
         // positioning and effects.
         if (nom != "" && this.lgType != LgTypes.LyokoGuerrier)
         {
-            transform.localPosition = Managers.Instance.carthageAppearPointElement.monsterAppearPawn.transform.localPosition;
+            transform.localPosition = appearPoint.transform.localPosition;
         }
         if (this.nom != "")
         {
@@ -463,7 +464,7 @@ public partial class LyokoGuide : LyokoElement
         triggerCollider.enabled = false;
         if (this.nom != "")
         {
-            rvoController.lastPosition = Managers.Instance.carthageAppearPointElement.monsterAppearPawn.transform.localPosition;
+            rvoController.lastPosition = appearPoint.transform.localPosition;
             Fx_Vmap.create(FxType.transporter, new Vector3(transform.localPosition.x, GetTerritoire().CalculateMaxAltitude(false), transform.localPosition.z), GetTerritoire(), this.gameObject.layer);
         }
         this.rvoController.SetGravity(true);
@@ -472,11 +473,11 @@ public partial class LyokoGuide : LyokoElement
         {
             if (nom != "")
             {
-                Managers.Instance.carthageAppearPointElement.SetCarthageAppearPointState(MonsterCarthageAppearPointType.activated);
+                appearPoint.SetCarthageAppearPointState(MonsterCarthageAppearPointType.activated);
                 // The appear point stays active for the appearance duration and is then switched
                 // off.
                 yield return new WaitForSeconds(Global.MONSTER_APPEARANCE_DURATION);
-                Managers.Instance.carthageAppearPointElement.SetCarthageAppearPointState(MonsterCarthageAppearPointType.deactivated);
+                appearPoint.SetCarthageAppearPointState(MonsterCarthageAppearPointType.deactivated);
             }
         }
         // With directMaze the fade-out is instant.

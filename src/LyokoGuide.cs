@@ -1213,4 +1213,23 @@ public partial class LyokoGuide : LyokoElement
     public void ResumeAI() { EnableAI(); }
     public void OnLanding() { DoTimedFall(); }
     public void OnThrownToSea() { EndThrow(); }
+
+    // Hub, transit and revirtualisation state that Skidbladnir's hub entry and Mater-throne steps read (Skidbladnir.2).
+    public bool isHub { get { return GetClosestHubSea(true) != null; } }
+    public bool hubVariable;
+    public bool GetHubVariable() { return hubVariable; }
+    /// <summary>A transit between two supercomputers; null while the guide is in none.</summary>
+    public class SupercalculateurTransit { public Supercalculateur source; public Supercalculateur destination; }
+    public SupercalculateurTransit transit;
+    public SupercalculateurTransit GetTransition() { return transit; }
+    public HubKey nextHubKey;
+    public HubKey GetNextHubKey() { return nextHubKey; }
+    public void ClearNextHubKey() { nextHubKey = HubKey.none; }
+    public int id_UNIV_xyz { get { return idUnique; } }
+    public Vector3 latestPlayerTransitPos { get { return latestPosition; } }
+    /// <summary>Revirtualises this guide under the universal id idUniv and puts it at worldPos.</summary>
+    public void Revirtualiser(int idUniv, Vector3 worldPos, bool withAI_ClampCorrection) { idUnique = idUniv; DoPopReVirt(); TeleportToPos(worldPos, withAI_ClampCorrection); }
+    /// <summary>The guide as the holder of its map object: texture.vmapObject is VmapObject.</summary>
+    public LyokoGuide texture { get { return this; } }
+    public GameObject vmapObject { get { return VmapObject; } }
 }

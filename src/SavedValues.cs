@@ -114,6 +114,8 @@ public class SavedGameOptions {
     public static LevelableOption sector5ExtrasOnStartup = new LevelableOption(LevelableType.game, "sector5ExtrasOnStartup", 3, 2, true);
 
     public static LevelableOption costumes = new LevelableOption(LevelableType.game, "costumes", 1, 1, true);
+    /// <summary>The gear (costume set) option under the name MenuBase.hasLyoko reads.</summary>
+    public static LevelableOption idGear { get { return costumes; } }
 
     public static LevelableOption franzHopperAlive = new LevelableOption(LevelableType.game, "franzHopperAlive", 1, 1, true);
 

@@ -52,6 +52,20 @@ public enum AppearPointType
     vehicle
 }
 
+/// <summary>State of a Carthage appear point while a monster appears there (LyokoGuide.CoroutineAnimApparition).</summary>
+public enum MonsterCarthageAppearPointType
+{
+    deactivated,
+    activated
+}
+
+/// <summary>The key Skidbladnir reads when it is revirtualised on the Mater throne; none once cleared.</summary>
+public enum HubKey
+{
+    none,
+    hubVehicles
+}
+
 public enum AudioRefType
 {
     music,
@@ -704,7 +718,24 @@ public enum LgTransitions
     takeHubRoute,
     towerDownToLevel0,
     transporter,
-    waitInCorePassage
+    waitInCorePassage,
+    skid2Cant,
+    skid1Cant,
+    skidCant,
+    skidLabVoid,
+    skidChamberDeCalibrage,
+    oufTour,
+    skidSubmerge,
+    skidLovatLandingPlace,
+    skidLiberationArbreDArtificille,
+    skidLiberationBarreDeFranchissement,
+    skidLiberationVaisseauxDiffuseur,
+    skidLiberationMontPrevost,
+    skidLiberationTeleportZero,
+    skidFromWorldSea,
+    skidLiberationUsinePomper,
+    skidLiberationModuleExterieur,
+    skidLiberationDJC
 }
 
 public enum LgTypes

@@ -195,6 +195,10 @@ namespace IFSCL
         public void __BB_OBFUSCATOR_89(bool direct, float delay = 0f) { DoHighlightOn(direct, delay); }
         public void DisplayLookTarget() { DoHighlightOn(false); }
         public void HideAntiAliasing() { DoHighlightOff(false); }
+        /// <summary>The skid is docked in its garage.</summary>
+        public bool isInGarage { get { return VarG.skidbladnir.IsKindaDockedToGarage(); } }
+        /// <summary>The pod the skid's boarding uses.</summary>
+        public CarthageElement GetEmplacementUsed() { return VarG.carthageParam.embarkingPod_skidbladnir; }
         public void UpdateLockDisplay() { UpdateVmapModel_Colors(false); }
     }
 }

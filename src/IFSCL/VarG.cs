@@ -491,5 +491,10 @@ namespace IFSCL
 
         /// <summary>Read by MenuBase.hasLyoko; nothing sets it, so it stays false.</summary>
         public static bool lwActivation;
+
+        /// <summary>The team's own supercomputer (Lyoko's), which Skidbladnir's transits are compared with.</summary>
+        public static Supercalculateur supercalculateur { get { return scLyoko; } }
+        /// <summary>Holds the hub system switch Skidbladnir reads when it enters a hub.</summary>
+        public static SupercalculateurManager supercalculateurManager = new SupercalculateurManager();
     }
 }
