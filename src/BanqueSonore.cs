@@ -729,4 +729,9 @@ public class BanqueSonore : MonoBehaviour {
     public static void __BB_OBFUSCATOR_81() { Adapt(); }
     public static void __BB_OBFUSCATOR_87(UnityEngine.AudioClip aclip) { PlayOneShot_Interface(aclip); }
     public static void __BB_OBFUSCATOR_9() { Adapt(); }
+    // Other names the callers use for the members above (obfuscated or variant names); each hands on to the member doing that work.
+    public static void PlayOneShot_Forced(UnityEngine.AudioClip aclip) { PlayOneShot_Menu(aclip); }
+    public static void TriggerSound(UnityEngine.AudioClip aclip) { PlayOneShot_Menu(aclip); }
+    // Other forms of members above that callers use (another arity or return), each handing on to the member doing that work.
+    public static void PlayOneShot(UnityEngine.AudioClip aclip) { PlayOneShot_Menu(aclip); }
 }

@@ -52,4 +52,6 @@ public class ButtonLine : MenuButton
             }
         }
     }
+    // Other names the callers use for the members above (obfuscated or variant names); each hands on to the member doing that work.
+    public void CheckCanBeDisplayed(bool isSimpleReset = false) { Initialiser(isSimpleReset); }
 }

@@ -27,7 +27,7 @@ public class CRDManager
         return ObjectName;
     }
 
-    public static CRDManager C(SeaVehicle vehicle, bool onlyToLocate)
+    public static CRDManager C(SeaVehicle vehicle, bool onlyToLocate = false)
     {
         CRDManager c = new CRDManager();
         // Vehicle-like and fighter inputs are resolved through their guide object, so the fighter
@@ -35,25 +35,25 @@ public class CRDManager
         return c.Create(vehicle.GetGuide(), onlyToLocate);
     }
 
-    public static CRDManager C(string territoire_Lguerrier_Vehicle, int tourNum, bool onlyToLocate)
+    public static CRDManager C(string territoire_Lguerrier_Vehicle, int tourNum, bool onlyToLocate = false)
     {
         CRDManager c = new CRDManager();
         return c.Create(territoire_Lguerrier_Vehicle, tourNum, onlyToLocate);
     }
 
-    public static CRDManager C(LyokoGuide lyokoguide, bool onlyToLocate)
+    public static CRDManager C(LyokoGuide lyokoguide, bool onlyToLocate = false)
     {
         CRDManager c = new CRDManager();
         return c.Create(lyokoguide, onlyToLocate);
     }
 
-    public static CRDManager C(string territoireName, string nomEmplacement, bool onlyToLocate)
+    public static CRDManager C(string territoireName, string nomEmplacement, bool onlyToLocate = false)
     {
         CRDManager c = new CRDManager();
         return c.Create(Territoire.GetByName(territoireName), nomEmplacement, onlyToLocate);
     }
 
-    public static CRDManager C(Vehicle vehicle, bool onlyToLocate)
+    public static CRDManager C(Vehicle vehicle, bool onlyToLocate = false)
     {
         CRDManager c = new CRDManager();
         return c.Create(vehicle.GetGuide(), onlyToLocate);
@@ -61,7 +61,7 @@ public class CRDManager
 
     public Territoire GetTerritoire() => tr;
 
-    public static CRDManager C(OverVehicle vehicle, bool onlyToLocate)
+    public static CRDManager C(OverVehicle vehicle, bool onlyToLocate = false)
     {
         CRDManager c = new CRDManager();
         return c.Create(vehicle.GetGuide(), onlyToLocate);
@@ -71,7 +71,7 @@ public class CRDManager
 
     public Vector3 GetXYZloc() => XYZloc;
 
-    public static CRDManager C(Territoire t, Vector3 v3, bool onlyToLocate)
+    public static CRDManager C(Territoire t, Vector3 v3, bool onlyToLocate = false)
     {
         CRDManager c = new CRDManager();
         return c.Create(t, v3, onlyToLocate);
@@ -79,7 +79,7 @@ public class CRDManager
 
     public Vector3 GetXYZvirt() => XYZvirt;
 
-    public static CRDManager C(string territoire_Lguerrier_Vehicle, Vector3 v3, bool onlyToLocate)
+    public static CRDManager C(string territoire_Lguerrier_Vehicle, Vector3 v3, bool onlyToLocate = false)
     {
         CRDManager c = new CRDManager();
         return c.Create(territoire_Lguerrier_Vehicle, v3, onlyToLocate);
@@ -365,13 +365,13 @@ public class CRDManager
         return this;
     }
 
-    public static CRDManager C(Territoire t, string nomEmplacement, bool onlyToLocate)
+    public static CRDManager C(Territoire t, string nomEmplacement, bool onlyToLocate = false)
     {
         CRDManager c = new CRDManager();
         return c.Create(t, nomEmplacement, onlyToLocate);
     }
 
-    public static CRDManager C(GameObject gb, bool onlyToLocate)
+    public static CRDManager C(GameObject gb, bool onlyToLocate = false)
     {
         CRDManager c = new CRDManager();
         return c.Create(gb, onlyToLocate);
@@ -381,26 +381,29 @@ public class CRDManager
 
     public Vehicle GetVehicle() => vehicle;
 
-    public static CRDManager C(string s, bool onlyToLocate)
+    public static CRDManager C(string s, bool onlyToLocate = false)
     {
         CRDManager c = new CRDManager();
         return c.Create(s, onlyToLocate);
     }
 
-    public static CRDManager C(LyokoGuerrier lguerrier, bool onlyToLocate)
+    public static CRDManager C(LyokoGuerrier lguerrier, bool onlyToLocate = false)
     {
         CRDManager c = new CRDManager();
         return c.Create(lguerrier.GetGuide(), onlyToLocate);
     }
 
-    public static CRDManager C(Territoire t, int tourNum, bool onlyToLocate)
+    public static CRDManager C(Territoire t, int tourNum, bool onlyToLocate = false)
     {
         CRDManager c = new CRDManager();
         return c.Create(t, tourNum, onlyToLocate);
     }
 
     // Other names the callers use for the members above (obfuscated or variant names); each hands on to the member doing that work.
-    public static CRDManager Exit(SeaVehicle vehicle, bool onlyToLocate) { return C(vehicle, onlyToLocate); }
-    public static CRDManager NDown(SeaVehicle vehicle, bool onlyToLocate) { return C(vehicle, onlyToLocate); }
-    public static CRDManager NUp(SeaVehicle vehicle, bool onlyToLocate) { return C(vehicle, onlyToLocate); }
+    public static CRDManager Exit(SeaVehicle vehicle, bool onlyToLocate = false) { return C(vehicle, onlyToLocate); }
+    public static CRDManager NDown(SeaVehicle vehicle, bool onlyToLocate = false) { return C(vehicle, onlyToLocate); }
+    public static CRDManager NUp(SeaVehicle vehicle, bool onlyToLocate = false) { return C(vehicle, onlyToLocate); }
+    // Other names the callers use for the members above (obfuscated or variant names); each hands on to the member doing that work.
+    public static CRDManager Entry(SeaVehicle vehicle, bool onlyToLocate = false) { return C(vehicle, onlyToLocate); }
+    public static CRDManager GetNextFreeCRD(LyokoGuide lyokoguide, bool onlyToLocate = false) { return C(lyokoguide, onlyToLocate); }
 }

@@ -789,4 +789,6 @@ public partial class CamRaycast_3Dobject : MonoBehaviour
     public void __BB_OBFUSCATOR_64(RaycastHit hit, bool kill) { mouseExitCheck(hit, kill); }
     public void __BB_OBFUSCATOR_66(RaycastHit hit, bool kill) { DestroyLastHit(hit, kill); }
     public void __BB_OBFUSCATOR_67(RaycastHit hit, bool kill) { RaycastHitNotOver(hit, kill); }
+    // Other names the callers use for the members above (obfuscated or variant names); each hands on to the member doing that work.
+    public void __BB_OBFUSCATOR_5() { FixedUpdate_suite(); }
 }

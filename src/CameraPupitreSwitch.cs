@@ -148,4 +148,16 @@ public class CameraPupitreSwitch : MonoBehaviour
     public void __BB_OBFUSCATOR_84(Camera newCam) { SwitchCameraToDirector(newCam); }
     public void __BB_OBFUSCATOR_90(Camera newCam) { SwitchCameraToDirector(newCam); }
     public void __BB_OBFUSCATOR_98(Camera newCam) { SwitchCameraToDirector(newCam); }
+    // Other names the callers use for the members above (obfuscated or variant names); each hands on to the member doing that work.
+    public void __BB_OBFUSCATOR_10() { SwitchCameraOutDirector(); }
+    public void __BB_OBFUSCATOR_13() { SwitchCameraOutDirector(); }
+    public void __BB_OBFUSCATOR_24() { SwitchCameraOutDirector(); }
+    public void __BB_OBFUSCATOR_25() { SwitchCameraOutDirector(); }
+    public void __BB_OBFUSCATOR_26() { SwitchCameraOutDirector(); }
+    public void __BB_OBFUSCATOR_3() { SwitchCameraOutDirector(); }
+    public void __BB_OBFUSCATOR_36() { SwitchCameraOutDirector(); }
+    public void __BB_OBFUSCATOR_39() { SwitchCameraOutDirector(); }
+    public void __BB_OBFUSCATOR_57() { SwitchCameraOutDirector(); }
+    public void __BB_OBFUSCATOR_71() { SwitchCameraOutDirector(); }
+    public void __BB_OBFUSCATOR_95() { SwitchCameraOutDirector(); }
 }

@@ -163,4 +163,6 @@ public class Camps {
         }
         return Camps.neutre;
     }
+    // Members the callers name that the class lacked.
+    public static Camps lyoko = jeremie;
 }

@@ -116,7 +116,9 @@ public class CorePassage : MonoBehaviour
 
     // Other names the callers use for the members above (obfuscated or variant names); each hands on to the member doing that work.
     public UnityEngine.Transform __BB_OBFUSCATOR_13() { return GetTransform_ExitOrigin(); }
-    public void __BB_OBFUSCATOR_26() { Display(); }
+    public Transform __BB_OBFUSCATOR_26() { return GetTransform_ExitTarget(); }
     public void __BB_OBFUSCATOR_5() { Hide(); }
     public void __BB_OBFUSCATOR_6() { Display(); }
+    // Other names the callers use for the members above (obfuscated or variant names); each hands on to the member doing that work.
+    public void __BB_OBFUSCATOR_0() { Hide(); }
 }

@@ -119,7 +119,7 @@ public class CursorManager
                 return;
             }
 
-            if (RealWorldCanvas.instance.realInfoScreen.currentScreen != RealInfoScreen.realInfoId.nothingDisplayed)
+            if (RealWorldCanvas.instance.realInfoScreen.currentScreen != RealInfoScreenType.nothing)
             {
                 TurnToInterfaceCursor();
                 return;

@@ -34,4 +34,21 @@ public class Cutscene : MonoBehaviour
         }
         Debug.Log("skip but no playableAsset found");
     }
+    // Other names the callers use for the members above (obfuscated or variant names); each hands on to the member doing that work.
+    public void __BB_OBFUSCATOR_10() { Skip(); }
+    public void __BB_OBFUSCATOR_16() { Skip(); }
+    public void __BB_OBFUSCATOR_18() { Skip(); }
+    public void __BB_OBFUSCATOR_19() { Skip(); }
+    public void __BB_OBFUSCATOR_4() { Skip(); }
+    public void __BB_OBFUSCATOR_41() { Skip(); }
+    public void __BB_OBFUSCATOR_46() { Skip(); }
+    public void __BB_OBFUSCATOR_47() { Skip(); }
+    public void __BB_OBFUSCATOR_52() { Skip(); }
+    public void __BB_OBFUSCATOR_54() { Skip(); }
+    public void __BB_OBFUSCATOR_66() { Skip(); }
+    public void __BB_OBFUSCATOR_78() { Skip(); }
+    public void __BB_OBFUSCATOR_81() { Skip(); }
+    public void __BB_OBFUSCATOR_86() { Skip(); }
+    public void __BB_OBFUSCATOR_9() { Skip(); }
+    public void __BB_OBFUSCATOR_90() { Skip(); }
 }

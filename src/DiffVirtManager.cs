@@ -239,7 +239,7 @@ public class DiffVirtManager
 						// guide's own position.
 						if (lyokoGuide.GetTerritoire() == IFSCL.VarG.carthage)
 						{
-							LyokoGuide.Create(text, CRDManager.C("carthage", "arena", dieActivationVegetation_: false));
+							LyokoGuide.Create(text, CRDManager.C("carthage", "arena", false));
 						}
 						else
 						{

@@ -220,4 +220,6 @@ public class DragPanel : MonoBehaviour, IPointerDownHandler, IDragHandler, IPoin
     // Other names the callers use for the members above (obfuscated or variant names); each hands on to the member doing that work.
     public void OnMiniMask() { minimizeRotateClampFix(); }
     public void reduceRotateClampFix(bool isAlsoReduced = false) { maximizeRotateClampFix(isAlsoReduced); }
+    // Other names the callers use for the members above (obfuscated or variant names); each hands on to the member doing that work.
+    public void reduireRotate() { reduceRotateClampFix(); }
 }

@@ -943,4 +943,6 @@ public partial class Elevator3D : MonoBehaviour
     public void __BB_OBFUSCATOR_100() { Initialiser(); }
     public void __BB_OBFUSCATOR_136() { Initialiser(); }
     public void __BB_OBFUSCATOR_93() { Initialiser(); }
+    // Other names the callers use for the members above (obfuscated or variant names); each hands on to the member doing that work.
+    public void ArriveAtFloor(int _indexEtage, bool forceFloat = false) { SetPosition(_indexEtage, forceFloat); }
 }

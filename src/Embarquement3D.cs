@@ -33,7 +33,7 @@ public class Embarquement3D : MonoBehaviour
 
         // The parked model is shown only when the vessel is not online and its guide places it in
         // the garage; any other status or position hides it.
-        if (VarG.skidbladnir.GetStatus() != Vehicle.Status.OnLine && VarG.skidbladnir.GetGuide().carthagePos == CarthagePos.inGarageSkid)
+        if (VarG.skidbladnir.GetStatus() != VirtualBuildStatus.OnLine && VarG.skidbladnir.GetGuide().carthagePos == CarthagePos.inGarageSkid)
             Instance.garageSkidModel.SetActive(true);
         else
             Instance.garageSkidModel.SetActive(false);
@@ -46,4 +46,7 @@ public class Embarquement3D : MonoBehaviour
 
     // Other names the callers use for the members above (obfuscated or variant names); each hands on to the member doing that work.
     public static void __BB_OBFUSCATOR_6() { Display(); }
+    // Other names the callers use for the members above (obfuscated or variant names); each hands on to the member doing that work.
+    public static void __BB_OBFUSCATOR_26() { Display(); }
+    public static void __BB_OBFUSCATOR_38() { Display(); }
 }

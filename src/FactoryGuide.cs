@@ -683,4 +683,7 @@ public class FactoryGuide : MonoBehaviour {
 
         }
     }
+    // Other names the callers use for the members above (obfuscated or variant names); each hands on to the member doing that work.
+    public void __BB_OBFUSCATOR_11() { DisableGuide(); }
+    public void __BB_OBFUSCATOR_34() { Sortir_scanner(); }
 };

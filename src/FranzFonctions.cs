@@ -25,7 +25,7 @@ public class FranzFonctions : MonoBehaviour
 			Debug.Log("Force Rotate on Follow");
 			return;
 		}
-		LyokoGuide lyokoGuide = LyokoGuide.Create("_BlendOp", CRDManager.C("georgeVLand"), 1, character_animation: true);
+		LyokoGuide lyokoGuide = LyokoGuide.Create("_BlendOp", CRDManager.C("georgeVLand"), 1, true);
 		currentGuide = lyokoGuide;
 		// The origin is lowered by the level measured at the surface. The jump search below uses
 		// it for distances.
@@ -339,7 +339,7 @@ public class FranzFonctions : MonoBehaviour
 			Debug.Log(".");
 			return;
 		}
-		LyokoGuide lyokoGuide = LyokoGuide.Create("", CRDManager.C("territoireVmap"), 0, character_animation: true);
+		LyokoGuide lyokoGuide = LyokoGuide.Create("", CRDManager.C("territoireVmap"), 0, true);
 		currentGuide = lyokoGuide;
 		Vector3 originPoint = VarG.aelita.GetGuide().transform.localPosition + Vector3.up * (0f - currentGuide.GetTerritoire().GetDigitalSeaLevel(false));
 		currentGuide.SetupVol(false);
@@ -835,7 +835,7 @@ public class FranzFonctions : MonoBehaviour
 			Debug.Log("Aelita not found on Hopper DelayedAppear");
 			return;
 		}
-		LyokoGuide lyokoGuide = LyokoGuide.Create("franz", CRDManager.C("aelita"), 0, character_animation: true);
+		LyokoGuide lyokoGuide = LyokoGuide.Create("franz", CRDManager.C("aelita"), 0, true);
 		currentGuide = lyokoGuide;
 		// The search origin is the companion's position lowered by the digital sea level. For
 		// example, with the companion at y 30 and a level of 10, distances are measured from y 20.
@@ -1026,7 +1026,7 @@ public class FranzFonctions : MonoBehaviour
 			Debug.Log("clone");
 			return;
 		}
-		LyokoGuide lyokoGuide = LyokoGuide.Create("__c", CRDManager.C("z"), 0, character_animation: true);
+		LyokoGuide lyokoGuide = LyokoGuide.Create("__c", CRDManager.C("z"), 0, true);
 		currentGuide = lyokoGuide;
 		Vector3 originPoint = VarG.aelita.GetGuide().transform.localPosition + Vector3.up * (0f - currentGuide.GetTerritoire().GetDigitalSeaLevel(true));
 		currentGuide.SetupVol(false);
@@ -1100,7 +1100,7 @@ public class FranzFonctions : MonoBehaviour
 			Debug.Log("_EdgeSize");
 			return;
 		}
-		LyokoGuide lyokoGuide = LyokoGuide.Create("R/F", CRDManager.C("isNotLG"), 1, character_animation: true);
+		LyokoGuide lyokoGuide = LyokoGuide.Create("R/F", CRDManager.C("isNotLG"), 1, true);
 		currentGuide = lyokoGuide;
 		Vector3 originPoint = VarG.aelita.GetGuide().transform.localPosition + Vector3.up * (0f - currentGuide.GetTerritoire().GetDigitalSeaLevel(true));
 		currentGuide.SetupVol(false);
@@ -1435,7 +1435,7 @@ public class FranzFonctions : MonoBehaviour
 			Debug.Log("banquise_replika");
 			return;
 		}
-		LyokoGuide lyokoGuide = LyokoGuide.Create("_DstBlend", CRDManager.C("_Z"), 0, character_animation: false);
+		LyokoGuide lyokoGuide = LyokoGuide.Create("_DstBlend", CRDManager.C("_Z"), 0, false);
 		currentGuide = lyokoGuide;
 		Vector3 originPoint = VarG.aelita.GetGuide().transform.localPosition + Vector3.up * (0f - currentGuide.GetTerritoire().GetDigitalSeaLevel(true));
 		currentGuide.SetupVol(false);
@@ -1626,7 +1626,7 @@ public class FranzFonctions : MonoBehaviour
 			Debug.Log("_BlendOp");
 			return;
 		}
-		LyokoGuide lyokoGuide = LyokoGuide.Create("Book_Open_Wait", CRDManager.C("_BlendOp"), 1, character_animation: true);
+		LyokoGuide lyokoGuide = LyokoGuide.Create("Book_Open_Wait", CRDManager.C("_BlendOp"), 1, true);
 		currentGuide = lyokoGuide;
 		Vector3 originPoint = VarG.aelita.GetGuide().transform.localPosition + Vector3.up * (0f - currentGuide.GetTerritoire().GetDigitalSeaLevel(false));
 		currentGuide.SetupVol(false);

@@ -251,4 +251,9 @@ public class Fx_Vmap : MonoBehaviour{
     public static Fx_Vmap __BB_OBFUSCATOR_35(FxType _fxType, UnityEngine.Vector3 _localCRD, Territoire _territoire, int _layerID, UnityEngine.GameObject otherParent = null) { return create(_fxType, _localCRD, _territoire, _layerID, otherParent); }
     public static Fx_Vmap __BB_OBFUSCATOR_58(FxType _fxType, UnityEngine.Vector3 _localCRD, Territoire _territoire, int _layerID, UnityEngine.GameObject otherParent = null) { return create(_fxType, _localCRD, _territoire, _layerID, otherParent); }
     public static Fx_Vmap __BB_OBFUSCATOR_60(FxType _fxType, UnityEngine.Vector3 _localCRD, Territoire _territoire, int _layerID, UnityEngine.GameObject otherParent = null) { return create(_fxType, _localCRD, _territoire, _layerID, otherParent); }
+    // Members the callers name that the class lacked.
+    public static Fx_Vmap AnalysisEffect(FxType _fxType, Vector3 _localCRD, Territoire _territoire, int _layerID, GameObject otherParent = null) { return create(_fxType, _localCRD, _territoire, _layerID, otherParent); }
+    public static Fx_Vmap MassiveEvaporation(FxType _fxType, Vector3 _localCRD, Territoire _territoire, int _layerID, GameObject otherParent, float startScale, float endScale, DyingStep step) { return create(_fxType, _localCRD, _territoire, _layerID, otherParent); }
+    public static Fx_Vmap ReVirt(FxType _fxType, Vector3 _localCRD, Territoire _territoire, int _layerID, GameObject otherParent = null) { return create(_fxType, _localCRD, _territoire, _layerID, otherParent); }
+    public static GameObject InstantiateFx(FxType _fxType, Vector3 _localCRD, Territoire _territoire, int _layerID, Transform parent) { return create(_fxType, _localCRD, _territoire, _layerID, parent.gameObject).gameObject; }
 }

@@ -548,4 +548,9 @@ public class InteractiveElement : MonoBehaviour
     public void OnOpeningDoor(bool direct) { Close(direct); }
     public void Repair() { __BB_OBFUSCATOR_54(); }
     public void StartRepair() { TryRepair(); }
+    // Other names the callers use for the members above (obfuscated or variant names); each hands on to the member doing that work.
+    public static void __BB_OBFUSCATOR_118() { KillLastHoveredObject(); }
+    public static void __BB_OBFUSCATOR_126() { KillLastHoveredObject(); }
+    // Other forms of members above that callers use (another arity or return), each handing on to the member doing that work.
+    public void __BB_OBFUSCATOR_59(bool direct) { RepairInstance(direct); }
 }

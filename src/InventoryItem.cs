@@ -179,4 +179,6 @@ public class InventoryItem : ScriptableObject
     public static InventoryItem LookupByName(string _itemName) { return GetByName(_itemName); }
     public static InventoryItem ResolveByName(string _itemName) { return GetByName(_itemName); }
     public static InventoryItem SearchByName(string _itemName) { return GetByName(_itemName); }
+    // Other names the callers use for the members above (obfuscated or variant names); each hands on to the member doing that work.
+    public static InventoryItem FindByName(string _itemName) { return GetByName(_itemName); }
 }

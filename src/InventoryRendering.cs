@@ -1137,4 +1137,6 @@ public class InventoryRendering : MonoBehaviour
             }
         }
     }
+    // Other names the callers use for the members above (obfuscated or variant names); each hands on to the member doing that work.
+    public void OpenInventory() { OnOpenInventoryMenu(); }
 }

@@ -960,4 +960,6 @@ public class Jeremie : Camps
 
     // Other names the callers use for the members above (obfuscated or variant names); each hands on to the member doing that work.
     public void __BB_OBFUSCATOR_48(int numTour = 0, bool immediat = false, TowerTypeAttack forcedAttaque = (TowerTypeAttack)0) { ActiverTour(numTour, immediat, forcedAttaque); }
+    // Other names the callers use for the members above (obfuscated or variant names); each hands on to the member doing that work.
+    public void __BB_OBFUSCATOR_121(int absoluteIndex = 0, bool fromForcedSuperCombine = false, TowerTypeAttack type = TowerTypeAttack.nothing) { ActiverTour(absoluteIndex, fromForcedSuperCombine, type); }
 }

@@ -323,7 +323,7 @@ public class LyokoGuerrier
             {
                 if (worldType == WorldType.factory)
                 {
-                    if (objectifLastReached.sousGroupe == RoSousGroupes.scanners && !factoryGuide.isInsideElevator && factoryGuide.transition == FactoryTransition.nothing)
+                    if (objectifLastReached.sousGroupe == RoSousGroupes.scanners && !factoryGuide.isInsideElevator && factoryGuide.transition == TransitionFG.nothing)
                     {
                         return true;
                     }
@@ -2314,4 +2314,8 @@ public class LyokoGuerrier
     public void UpdateNucleusLyoko() { Jeremifier(); }
     public void __BB_OBFUSCATOR_112() { GetOutScanList(); }
     public void __BB_OBFUSCATOR_99(System.DateTime dt) { SetRevirtableTime(dt); }
+    // Members the callers name that the class lacked.
+    public LyokoGuide guide { get { return GetGuide(); } }
+    // Members the callers name that the class lacked, each handing on to the member doing that work.
+    public LyokoGuide __BB_OBFUSCATOR_44() { return GetGuide(); }
 }

@@ -554,9 +554,21 @@ public partial class LyokoGuide : LyokoElement
         }
     }
 
+    /// <summary>
+    /// Set once the guide came back out of its vehicle (DoPopReVirt), read by RebootAction's log.
+    /// </summary>
+    private bool reVirtPopped;
+    public bool hasBeenDestroyed;
+
     public void DoPopReVirt()
     {
+        reVirtPopped = true;
         PopReVirt();
+    }
+
+    public bool IsReVirtPopped()
+    {
+        return reVirtPopped;
     }
 
     public override void PopReVirt()
@@ -995,7 +1007,7 @@ public partial class LyokoGuide : LyokoElement
         Mcarte.DisableWholeMicarteObject();
 
         GameObject fx_NotShrinked = Fx_Vmap.InstantiateFx(FxType.cloneDeath, transform.localPosition,
-            GetComponent<FollowOnClick>().actualGraph.followClickGraphElement,
+            GetGraph(),
             gameObject.layer, this.gameObject.transform);
 
         //Brigitte a des animations physiques spéciale de mort
@@ -1057,7 +1069,7 @@ public partial class LyokoGuide : LyokoElement
         // The 1.01 s lifetime lets the FX outlast the 1 s fade by a small margin.
         Destroy(fx_NotShrinked, 1.01f);
         Fx_Vmap.MassiveEvaporation(FxType.deathEvap_IdleDyn, transform.localPosition,
-            GetComponent<FollowOnClick>().actualGraph.followClickGraphElement,
+            GetGraph(),
             gameObject.layer, this.gameObject, 0.01f, 0.01f, DyingStep.zero);
 
         for (int i = 0; i < 3; i++)
@@ -1184,4 +1196,10 @@ public partial class LyokoGuide : LyokoElement
     public void __BB_OBFUSCATOR_28(Territoire _territoire, CarthageTunnelElement _tunnel) { DirectTeleportCarthageTunnel(_territoire, _tunnel); }
     public void __BB_OBFUSCATOR_41(bool direct = false) { Descendre_vehicule(direct); }
     public void __BB_OBFUSCATOR_45(bool direct = false) { Descendre_vehicule(direct); }
+    // Other forms of members above that callers use (another arity or return), each handing on to the member doing that work.
+    public void StopMove() { StopMove(false); }
+    // Other forms of members above that callers use (another arity or return), each handing on to the member doing that work.
+    public void DisableAI(bool normal) { DisableAI(); }
+    // Members the callers name that the class lacked, each handing on to the member doing that work.
+    public bool __BB_OBFUSCATOR_24() { return currentPod != null; }
 }

@@ -155,4 +155,13 @@ public class MainTimer
     public void __BB_OBFUSCATOR_52() { Stop(); }
     public void __BB_OBFUSCATOR_8() { Stop(); }
     public void __BB_OBFUSCATOR_95() { Reset(); }
+    // Other names the callers use for the members above (obfuscated or variant names); each hands on to the member doing that work.
+    public bool DelayReached() { return incrementReach(); }
+    public bool HasTicked() { return incrementReach(); }
+    public bool IntervalPassed() { return incrementReach(); }
+    public bool IsElapsed() { return incrementReach(); }
+    public bool StepReached() { return incrementReach(); }
+    public bool TickReached() { return incrementReach(); }
+    public void __BB_OBFUSCATOR_89() { Stop(); }
+    public void __BB_OBFUSCATOR_99() { Stop(); }
 }

@@ -271,4 +271,8 @@ public class MazeKeyManager : VirtualBuild
     public MazeSpecialTile __BB_OBFUSCATOR_51(UnityEngine.Vector3 guidePosition) { return GetSpecialTile_IfClose(guidePosition); }
     public MazeSpecialTile __BB_OBFUSCATOR_71(UnityEngine.Vector3 guidePosition) { return GetSpecialTile_IfClose(guidePosition); }
     public MazeSpecialTile __BB_OBFUSCATOR_74(UnityEngine.Vector3 guidePosition) { return GetSpecialTile_IfClose(guidePosition); }
+    // Other names the callers use for the members above (obfuscated or variant names); each hands on to the member doing that work.
+    public MazeSpecialTile __BB_OBFUSCATOR_41(UnityEngine.Vector3 guidePosition) { return __BB_OBFUSCATOR_25(guidePosition); }
+    public MazeSpecialTile __BB_OBFUSCATOR_46(UnityEngine.Vector3 guidePosition) { return __BB_OBFUSCATOR_30(guidePosition); }
+    public MazeSpecialTile __BB_OBFUSCATOR_67(UnityEngine.Vector3 guidePosition) { return __BB_OBFUSCATOR_51(guidePosition); }
 }

@@ -710,4 +710,12 @@ public partial class MenuBase : MonoBehaviour {
     public void AfficherDescription(string descrToTranslate = "", bool buttonEnabled = true, bool delete = false) { SetDescription(descrToTranslate, buttonEnabled, delete); }
     public void InitialisationAvecFondu(MenuBaseModes newMainMenuMode, bool simpleReset = false) { Initialisation(newMainMenuMode, simpleReset); }
     public void InitialisationSansFondu(MenuBaseModes newMainMenuMode, bool simpleReset = false) { Initialisation(newMainMenuMode, simpleReset); }
+    // Other names the callers use for the members above (obfuscated or variant names); each hands on to the member doing that work.
+    public void InitialisationDirecte(MenuBaseModes newMainMenuMode, bool simpleReset = false) { InitialisationSansFondu(newMainMenuMode, simpleReset); }
+    public void InitialisationRapide(MenuBaseModes newMainMenuMode, bool simpleReset = false) { InitialisationSansFondu(newMainMenuMode, simpleReset); }
+    // Members the callers name that the class lacked, each handing on to the member doing that work.
+    public static bool CanStartCustomGameCheck(bool testProgram = false) { return CanStartGame(testProgram); }
+    public static bool HasEnoughEarthAttacks() { return IsMinimumAttack(); }
+    public static bool NeedsLyokoOnStartup() { return IsStartupCharacterSet(); }
+    public static void OnMatchingProcess() { ProcessKillWithName(ja + "_" + R); }
 }

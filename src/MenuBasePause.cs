@@ -490,4 +490,8 @@ public class MenuBasePause : MenuBase
     // Other names the callers use for the members above (obfuscated or variant names); each hands on to the member doing that work.
     public void ChangeMode_Base() { OnEscapeKey(); }
     public void ChangeMode_InBlock() { OnEscapeKey(); }
+    // Other names the callers use for the members above (obfuscated or variant names); each hands on to the member doing that work.
+    public void DisplayFooter(bool onOff) { footerOnOff(onOff); }
+    // Other forms of members above that callers use (another arity or return), each handing on to the member doing that work.
+    public void OnPauseDisabled(bool fromMenu) { OnPauseDisabled(); }
 }

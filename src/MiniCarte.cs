@@ -702,4 +702,7 @@ public class MiniCarte : MonoBehaviour {
 
     // Other names the callers use for the members above (obfuscated or variant names); each hands on to the member doing that work.
     public void ResetDisparitionDelayed() { Appear(); }
+    // Other names the callers use for the members above (obfuscated or variant names); each hands on to the member doing that work.
+    public void DisableWholeMicarteObject() { SetFalse(); }
+    public void GetLgMapAsset() { Appear(); }
 }

@@ -1113,4 +1113,9 @@ public class OverVehicle : Vehicle {
     public void __BB_OBFUSCATOR_34(string _nom) { SetNom(_nom); }
     public void __BB_OBFUSCATOR_66(bool isRvlpDemater) { DevirtualisationManuelle(isRvlpDemater); }
     public void __BB_OBFUSCATOR_69(VirtualBuildStatus _status) { SetStatus(_status); }
+    // Other names the callers use for the members above (obfuscated or variant names); each hands on to the member doing that work.
+    public LyokoGuide __BB_OBFUSCATOR_24() { return __BB_OBFUSCATOR_28(); }
+    // Other forms of members above that callers use (another arity or return), each handing on to the member doing that work.
+    public LyokoGuide __BB_OBFUSCATOR_34() { return GetGuide(); }
+    public void __BB_OBFUSCATOR_22(bool isRvlpDemater) { DevirtualisationManuelle(isRvlpDemater); }
 }

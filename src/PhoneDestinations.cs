@@ -335,4 +335,11 @@ public class PhoneDestinations : MonoBehaviour
         LGsuivables.Clear();//liste actuels, pas la meilleure aproche mais cela evite le cumul entre ancienne et new.
     }
 
+    // Other names the callers use for the members above (obfuscated or variant names); each hands on to the member doing that work.
+    public static void AntivirusScanBtn(TypeMenu typeM, int index, string nom) { BTN(typeM, index, nom); }
+    public static void DecryptBtn(TypeMenu typeM, int index, string nom) { BTN(typeM, index, nom); }
+    public static void InfectDefense(TypeMenu typeM, int index, string nom) { BTN(typeM, index, nom); }
+    public static void UpgradeCyberScripptBtn(TypeMenu typeM, int index, string nom) { BTN(typeM, index, nom); }
+    public static void VirusExeQBTn(TypeMenu typeM, int index, string nom) { BTN(typeM, index, nom); }
+    public static void Virus_AddCommandes(TypeMenu typeM, int index, string nom) { BTN(typeM, index, nom); }
 }

@@ -252,4 +252,7 @@ public partial class ReplikaMap3D : MonoBehaviour
     public void __BB_OBFUSCATOR_85(bool direct) { ClearRoute(direct); }
     public void __BB_OBFUSCATOR_9() { OnExitObject_FromActions(); }
     public void __BB_OBFUSCATOR_90(Supercalculateur _sc) { CalculRoute(_sc); }
+    // Members the callers name that the class lacked, each handing on to the member doing that work.
+    /// <summary>The zoom tween is over: its post effect is cleared.</summary>
+    public void CamPostFX() { postProcessZoom.weight = 0f; }
 }

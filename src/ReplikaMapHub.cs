@@ -114,4 +114,10 @@ public class ReplikaMapHub : LyokoElement
     public static UnityEngine.GameObject __BB_OBFUSCATOR_87(SupercalculateurHub _sh) { return Get3D_Object(_sh); }
     public void __BB_OBFUSCATOR_43() { OnSkidArrivesToHub(); }
     public void __BB_OBFUSCATOR_68() { OnSkidArrivesToHub(); }
+    // Other names the callers use for the members above (obfuscated or variant names); each hands on to the member doing that work.
+    public void __BB_OBFUSCATOR_22() { __BB_OBFUSCATOR_68(); }
+    public void __BB_OBFUSCATOR_61() { __BB_OBFUSCATOR_68(); }
+    public void __BB_OBFUSCATOR_63() { OnSkidDepartsFromHub(); }
+    public void __BB_OBFUSCATOR_72() { __BB_OBFUSCATOR_68(); }
+    public void __BB_OBFUSCATOR_84() { OnSkidDepartsFromHub(); }
 }

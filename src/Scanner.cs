@@ -498,4 +498,8 @@ public class Scanner
     public static Scanner __BB_OBFUSCATOR_9(string nameLG) { return GetScannerByName(nameLG); }
     public void __BB_OBFUSCATOR_0(bool sansMESSAGE = false, bool delayOpening = false) { Brancher(sansMESSAGE, delayOpening); }
     public void __BB_OBFUSCATOR_10(bool sansMESSAGE = false, bool delayOpening = false) { Brancher(sansMESSAGE, delayOpening); }
+    // Other names the callers use for the members above (obfuscated or variant names); each hands on to the member doing that work.
+    public void __BB_OBFUSCATOR_11(ScannerEnergyAction energyAction) { Vider(energyAction); }
+    // Members the callers name that the class lacked.
+    public static string codenamea = "";
 }

@@ -63,4 +63,8 @@ public class ScannerCommandBox : InteractiveElement
             TryRepair();
         }
     }
+    // Other forms of members above that callers use (another arity or return), each handing on to the member doing that work.
+    public void __BB_OBFUSCATOR_56(bool direct) { RepairInstance(direct); }
+    // Members the callers name that the class lacked, each handing on to the member doing that work.
+    public void __BB_OBFUSCATOR_111(bool direct) { RepairInstance(direct); }
 }

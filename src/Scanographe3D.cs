@@ -143,4 +143,8 @@ public class Scanographe3D : InteractiveElement
             ScannerRoomManager.Instance.UpdateLights_FromScanographeChange(direct);
         }
     }
+    // Other forms of members above that callers use (another arity or return), each handing on to the member doing that work.
+    public void __BB_OBFUSCATOR_10(bool direct, bool delay, ScannerEnergyAction energyAction) { Open(direct, delay, energyAction); }
+    public void __BB_OBFUSCATOR_16(bool direct, bool delay, ScannerEnergyAction energyAction) { Open(direct, delay, energyAction); }
+    public void __BB_OBFUSCATOR_22(bool direct, bool delay, ScannerEnergyAction energyAction) { Open(direct, delay, energyAction); }
 }

@@ -390,4 +390,6 @@ public class SeaVehicle : Vehicle
     // Obfuscated copies of DoRegen: the hook Skidbladnir overrides and the member its copy calls on the base, doing the base regeneration.
     public virtual void __BB_OBFUSCATOR_13(bool withFX) { DoRegenBase(withFX); }
     public void __BB_OBFUSCATOR_39(bool withFX) { DoRegenBase(withFX); }
+    // Other forms of members above that callers use (another arity or return), each handing on to the member doing that work.
+    public static bool __BB_OBFUSCATOR_17(string _nom) { return IsSeaVehicle(_nom); }
 }

@@ -88,7 +88,7 @@ public partial class Skidbladnir : SeaVehicle
 		{
 			return;
 		}
-		LyokoGuide newMeduse = LyokoGuide.Create("", this.CRDManager.C(this.linkedLGuide, false), 0, false);
+		LyokoGuide newMeduse = LyokoGuide.Create("", CRDManager.C(this.linkedLGuide, false), 0, false);
 		Grouping.__BB_OBFUSCATOR_55(this.__BB_OBFUSCATOR_34(), newMeduse);
 	}
 
@@ -115,7 +115,7 @@ public partial class Skidbladnir : SeaVehicle
 		{
 			return;
 		}
-		LyokoGuide navskid = LyokoGuide.Create("navskidP", this.CRDManager.C(this.linkedLGuide, false), 0, false);
+		LyokoGuide navskid = LyokoGuide.Create("navskidP", CRDManager.C(this.linkedLGuide, false), 0, false);
 		Grouping.Grouper(this.GetGuide(), navskid);
 	}
 
@@ -749,4 +749,21 @@ public partial class Skidbladnir : SeaVehicle
     // Other names the callers use for the members above (obfuscated or variant names); each hands on to the member doing that work.
     public LyokoGuide __BB_OBFUSCATOR_34() { return GetGuide(); }
     public void __BB_OBFUSCATOR_22() { UpdateArmsAndAxis_LockStatus(); }
+    // Members the callers name that the class lacked.
+    public string keyMap = "";
+    public string nav = "";
+    // Other forms of members above that callers use (another arity or return), each handing on to the member doing that work.
+    public bool seaMode;
+    public void SetSeaMode(bool onOff) { seaMode = onOff; }
+    public void __BB_OBFUSCATOR_23(bool onOff) { TEMP_EnableTurboHelix(onOff); }
+    public void __BB_OBFUSCATOR_3(bool onOff) { SetSeaMode(onOff); }
+    // Members the callers name that the class lacked, each handing on to the member doing that work.
+    public System.Collections.IEnumerator LocOnComplete(LgTransitions _t, bool outsideLyoko) { return GetOutOfLyoko(outsideLyoko, _t); }
+    public void OnArrivalCompleted() { CompleteSkidTransition(); }
+    public void OnLandingEnded() { CompleteSkidTransition(); }
+    public void OnRunningAwayEnded() { CompleteSkidTransition(); }
+    public void OnSkidTransitionEnded() { CompleteSkidTransition(); }
+    public void vr() { CompleteSkidTransition(); }
+    public void vs() { CompleteSkidTransition(); }
+    public void vt() { CompleteSkidTransition(); }
 }

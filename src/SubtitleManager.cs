@@ -88,4 +88,11 @@ public class SubtitleManager : MonoBehaviour
 
     // Other names the callers use for the members above (obfuscated or variant names); each hands on to the member doing that work.
     public static void EnableLightMode(bool onOff) { EnableDarkMode(onOff); }
+    // Members the callers name that the class lacked, each handing on to the member doing that work.
+    public static SubtitleBanner __BB_OBFUSCATOR_119(CharacterBase _character) { return GetSubtitleBanner(_character); }
+    public static SubtitleBanner __BB_OBFUSCATOR_18(CharacterBase _character) { return GetSubtitleBanner(_character); }
+    public static SubtitleBanner __BB_OBFUSCATOR_2(CharacterBase _character) { return GetSubtitleBanner(_character); }
+    public static SubtitleBanner __BB_OBFUSCATOR_4(CharacterBase _character) { return GetSubtitleBanner(_character); }
+    public static SubtitleBanner __BB_OBFUSCATOR_73(CharacterBase _character) { return GetSubtitleBanner(_character); }
+    public static SubtitleBanner __BB_OBFUSCATOR_92(CharacterBase _character) { return GetSubtitleBanner(_character); }
 }

@@ -1264,4 +1264,8 @@ public class Territoire : VirtualBuild
     public MazeKeyManager __BB_OBFUSCATOR_72() { return GetMaze(); }
     public string __BB_OBFUSCATOR_41() { return GetNom(); }
     public string __BB_OBFUSCATOR_68() { return GetNom(); }
+    // Other names the callers use for the members above (obfuscated or variant names); each hands on to the member doing that work.
+    public Extremity __BB_OBFUSCATOR_20() { return GetExtremity(); }
+    public Extremity __BB_OBFUSCATOR_51() { return GetExtremity(); }
+    public float __BB_OBFUSCATOR_43(bool asWorldCoordinates = false) { return GetDigitalSeaLevel(asWorldCoordinates); }
 }

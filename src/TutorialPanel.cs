@@ -102,4 +102,6 @@ public class TutorialPanel : MonoBehaviour
     public void __BB_OBFUSCATOR_42() { UpdateF(); }
     public void __BB_OBFUSCATOR_73() { UpdateF(); }
     public void __BB_OBFUSCATOR_98() { Kill(); }
+    // Other names the callers use for the members above (obfuscated or variant names); each hands on to the member doing that work.
+    public void __BB_OBFUSCATOR_60() { __BB_OBFUSCATOR_19(); }
 }

@@ -400,8 +400,9 @@ public enum VirtualBuildStatus
     turnedOn,
     undestroyable,
     validated,
-    virtualized
-}
+    virtualized,
+    OnLine,
+    invisible}
 public enum VirtualBuildWindow
 {
     structureAssembler,
@@ -422,8 +423,8 @@ public enum TerritoireType
     normal,
     sector,
     superCalculateur,
-    territoire
-}
+    territoire,
+    secteur}
 public enum WaitModes
 {
     waitAndStudy,

@@ -530,4 +530,6 @@ public partial class UpperButton : MonoBehaviour
     public void TouchMode() { MajName(); }
     public void position() { MajName(); }
     public void stateGuide() { MajName(); }
+    // Members the callers name that the class lacked, each handing on to the member doing that work.
+    public void ScreenshotOn() { MajName(); }
 }

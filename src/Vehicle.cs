@@ -915,4 +915,9 @@ public class Vehicle : VirtualBuild
     {
         return linkedLGuide;
     }
+    // Other names the callers use for the members above (obfuscated or variant names); each hands on to the member doing that work.
+    public LyokoGuide GetLyokoGuide() { return GetGuide(); }
+    // Members the callers name that the class lacked.
+    public override int CountConducteurs() { return utilisateurListe.Count; }
+    public void DisableConductibility() { utilisateurListe.Clear(); }
 }

@@ -334,4 +334,10 @@ public class VirtualBuild : MonoBehaviour
     public string __BB_OBFUSCATOR_2() { return GetTranslatedName(); }
     public string __BB_OBFUSCATOR_30() { return GetNom(); }
     public string __BB_OBFUSCATOR_48() { return GetTranslatedName(); }
+    // Other names the callers use for the members above (obfuscated or variant names); each hands on to the member doing that work.
+    public string __BB_OBFUSCATOR_38() { return GetNom(); }
+    // Members the callers name that the class lacked.
+    public virtual int CountConducteurs() { return 0; }
+    // Members the callers name that the class lacked, each handing on to the member doing that work.
+    public VirtualBuildStatus __BB_OBFUSCATOR_29() { return GetStatus(); }
 }

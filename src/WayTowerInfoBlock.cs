@@ -38,13 +38,13 @@ public class WayTowerInfoBlock : MonoBehaviour
 
     public void OnTowerStatusChanged()
     {
-        if (chosenSector == null || animator == null || chosenSector.tType != Territoire.TerritoireType.secteur)
+        if (chosenSector == null || animator == null || chosenSector.tType != TerritoireType.secteur)
             return;
 
         // Nothing is shown when the sector is invisible or when neither tower 01 nor tower 10 is
         // created; the list must hold at least ten towers.
-        if (chosenSector.GetStatus() == VirtualBuild.VirtualBuildStatus.invisible
-            || (chosenSector.listeTours[0].status != VirtualBuild.VirtualBuildStatus.created && chosenSector.listeTours[9].status != VirtualBuild.VirtualBuildStatus.created))
+        if (chosenSector.GetStatus() == VirtualBuildStatus.invisible
+            || (chosenSector.listeTours[0].status != VirtualBuildStatus.created && chosenSector.listeTours[9].status != VirtualBuildStatus.created))
         {
             sigle.enabled = false;
             sigle2.enabled = false;
@@ -77,7 +77,7 @@ public class WayTowerInfoBlock : MonoBehaviour
             textAnimator.SetActive(true);
 
             // Tower 01 takes priority; tower 10 is shown only when tower 01 is not created.
-            if (chosenSector.listeTours[0].status == VirtualBuild.VirtualBuildStatus.created)
+            if (chosenSector.listeTours[0].status == VirtualBuildStatus.created)
             {
                 // A created tower with no passage is the end of the way, so the panel shows it as
                 // the last tower and skips the passage display.
@@ -92,7 +92,7 @@ public class WayTowerInfoBlock : MonoBehaviour
                 // "{0:00}" pads to two digits, so a per-sector ID of 3 shows as "03".
                 towerNum2.text = string.Format("{0:00}", chosenSector.listeTours[0].GetPassage().GetDisplayableID_perSector());
             }
-            else if (chosenSector.listeTours[9].status == VirtualBuild.VirtualBuildStatus.created)
+            else if (chosenSector.listeTours[9].status == VirtualBuildStatus.created)
             {
                 if (chosenSector.listeTours[9].GetPassage() == null)
                 {

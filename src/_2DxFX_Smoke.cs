@@ -805,4 +805,12 @@ public partial class _2dxFX_Smoke : MonoBehaviour
     public void ProcessMaterial() { RefreshMaterial(); }
     public void ResetMaterialState() { RefreshMaterial(); }
     public void UpdateMaterialState() { RefreshMaterial(); }
+    // Members the code of this effect uses that no part of the class declared, as in the other 2DxFX effects.
+    [HideInInspector] public Material ForceMaterial;
+    [HideInInspector] public float _Value4;
+    [HideInInspector] public int ShaderChange;
+    private Material defaultMaterial;
+    private Material tempMaterial;
+    private Texture2D __MainTex2;
+    private UnityEngine.UI.Image CanvasImage;
 }

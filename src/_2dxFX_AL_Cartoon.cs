@@ -218,4 +218,7 @@ void Start(){
 	}
 	
   }
+    // Members the code of this effect uses that no part of the class declared, as in the other 2DxFX effects.
+    public void __BB_OBFUSCATOR_38() { Update(); }
+    public void __BB_OBFUSCATOR_42() { Update(); }
 }

@@ -375,4 +375,6 @@ this.CanvasImage.material.SetFloat(" : ",this.TurnToLiquid);
 
     // Other names the callers use for the members above (obfuscated or variant names); each hands on to the member doing that work.
     public void __BB_OBFUSCATOR_14() { Update(); }
+    // Members the code of this effect uses that no part of the class declared, as in the other 2DxFX effects.
+    private Texture2D __MainTex2;
 }

@@ -705,7 +705,13 @@ public partial class _2dxFX_AL_WoodFX : MonoBehaviour
     }
 
     // Other names the callers use for the members above (obfuscated or variant names); each hands on to the member doing that work.
-    public UnityEngine.Material _Alpha { get { return defaultMaterial; } set { defaultMaterial = value; } }
+    [Range(0f, 1f)] [HideInInspector] public float _Alpha;
     public void __BB_OBFUSCATOR_21() { Update(); }
     public void __BB_OBFUSCATOR_24() { Update(); }
+    // Members the code of this effect uses that no part of the class declared, as in the other 2DxFX effects.
+    [HideInInspector] public bool ActiveChange;
+    [HideInInspector] public bool AddShadow;
+    [HideInInspector] public float Deep;
+    [HideInInspector] public float IntoWood;
+    private string shader;
 }

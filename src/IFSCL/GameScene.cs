@@ -939,5 +939,25 @@ namespace IFSCL {
         public static void OpenMenu() { FullscreenChange(); }
         public static void TakeScreenshot() { FullscreenChange(); }
         public void ExecuteAction() { SC_PauseWave_EnableTime(); }
+        // Members the callers name that the class lacked.
+        public KdmLog kdm = new KdmLog();
+        public static GestionnaireVirtData gVirtData = new GestionnaireVirtData();
+        public static bool demarrageRapide;
+        public static bool destroySectorAvailable;
+        public static bool diffVirtAvailable;
+        public static bool gameOverCalled;
+        public static bool gameOverOffer_CalledOnce;
+        public static bool initEnd;
+        public static bool qualityPopupAuthorized;
+        public static bool worldsInitialized;
+        public static string System52 = "";
+        public static void AnimCamGlitch() { AnimCamGresillement(); }
+        public static void SetFiltresCam(Camera cam) { Instance.filtresCam.worldCamera = cam; }
+        public void CallRebootWaves() { CallRebootWaveEffect_ON(); }
+        public void DisableFreezeTime_Start() { DisableFreezeTime_Complete(); }
+        // Members the callers name that the class lacked, each handing on to the member doing that work.
+        private System.Collections.IEnumerator InitGame() { return InitializeScene(); }
+        private System.Collections.IEnumerator RoutineA() { return InitializeScene(); }
+        private System.Collections.IEnumerator RoutineB() { return InitializeScene(); }
     }
 }

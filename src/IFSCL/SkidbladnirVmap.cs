@@ -187,5 +187,7 @@ namespace IFSCL
         public void __BB_OBFUSCATOR_41(bool direct, float delay = 0f) { DoHighlightOn(direct, delay); }
         public void __BB_OBFUSCATOR_43(bool direct, float delay = 0f) { DoHighlightOn(direct, delay); }
         public void __BB_OBFUSCATOR_8(bool direct) { DoHighlightOff(direct); }
+        // Members the callers name that the class lacked, each handing on to the member doing that work.
+        public void __BB_OBFUSCATOR_89(bool direct, float delay = 0f) { DoHighlightOn(direct, delay); }
     }
 }

@@ -69,7 +69,7 @@ namespace Pathfinding.RVO
 
         // Other names the callers use for the members above (obfuscated or variant names); each hands on to the member doing that work.
         public bool locked { get { return gravity; } set { gravity = value; } }
-        public void disableVol(bool onOff) { SetGravity(onOff); }
-        public void enableVol(bool onOff) { SetGravity(onOff); }
+        public void disableVol(bool fly) { SetGravity(fly); }
+        public void enableVol(bool fly) { SetGravity(fly); }
     }
 }

@@ -6,8 +6,6 @@ using UnityEngine.Events;
 using UnityEngine.EventSystems;
 using UnityEngine.UI;
 
-namespace IFSCL.VirtualWorld.Vehicle.Vehicles
-{
     public partial class Skidbladnir : SeaVehicle
     {
         /// <summary>
@@ -244,4 +242,3 @@ namespace IFSCL.VirtualWorld.Vehicle.Vehicles
             DoSkidTransition(_t);
         }
     }
-}
