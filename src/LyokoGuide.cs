@@ -554,9 +554,21 @@ public partial class LyokoGuide : LyokoElement
         }
     }
 
+    /// <summary>
+    /// Set once the guide came back out of its vehicle (DoPopReVirt), read by RebootAction's log.
+    /// </summary>
+    private bool reVirtPopped;
+    public bool hasBeenDestroyed;
+
     public void DoPopReVirt()
     {
+        reVirtPopped = true;
         PopReVirt();
+    }
+
+    public bool IsReVirtPopped()
+    {
+        return reVirtPopped;
     }
 
     public override void PopReVirt()
@@ -995,7 +1007,7 @@ public partial class LyokoGuide : LyokoElement
         Mcarte.DisableWholeMicarteObject();
 
         GameObject fx_NotShrinked = Fx_Vmap.InstantiateFx(FxType.cloneDeath, transform.localPosition,
-            GetComponent<FollowOnClick>().actualGraph.followClickGraphElement,
+            GetGraph(),
             gameObject.layer, this.gameObject.transform);
 
         //Brigitte a des animations physiques spéciale de mort
@@ -1057,7 +1069,7 @@ public partial class LyokoGuide : LyokoElement
         // The 1.01 s lifetime lets the FX outlast the 1 s fade by a small margin.
         Destroy(fx_NotShrinked, 1.01f);
         Fx_Vmap.MassiveEvaporation(FxType.deathEvap_IdleDyn, transform.localPosition,
-            GetComponent<FollowOnClick>().actualGraph.followClickGraphElement,
+            GetGraph(),
             gameObject.layer, this.gameObject, 0.01f, 0.01f, DyingStep.zero);
 
         for (int i = 0; i < 3; i++)
