@@ -542,6 +542,12 @@ public class InteractiveElement : MonoBehaviour
     // Other names the callers use for the members above (obfuscated or variant names); each hands on to the member doing that work.
     public void DoRepair() { TryRepair(); }
     public void FixDamage() { TryRepair(); }
+    public void RepairFuse() { TryRepair(); }
+    public void ResetDamage() { TryRepair(); }
+    public void FixCables() { TryRepair(); }
+    public void ReplaceFuse() { TryRepair(); }
+    public void RestorePower() { TryRepair(); }
+    public void ClearDamage() { TryRepair(); }
     public void OnClosingDoor(bool direct) { Close(direct); }
     public void OnOpeningClosingDoor(bool direct) { Close(direct); }
     public void OnOpeningClosingDoor_Direct(bool direct) { Close(direct); }

@@ -1196,11 +1196,9 @@ public partial class LyokoGuide : LyokoElement
     public void __BB_OBFUSCATOR_28(Territoire _territoire, CarthageTunnelElement _tunnel) { DirectTeleportCarthageTunnel(_territoire, _tunnel); }
     public void __BB_OBFUSCATOR_41(bool direct = false) { Descendre_vehicule(direct); }
     public void __BB_OBFUSCATOR_45(bool direct = false) { Descendre_vehicule(direct); }
-    public bool hasBeenDestroyed;
     /// <summary>Holds the guide and the pod of a pod-to-pod transit until the move ends.</summary>
     public class PodTransitContext { public LyokoGuide guide; public CarthageElement _POD; public void OnPodReached() { guide.TransitPodEnd(_POD); } }
     public static LyokoGuide GetByEditorID(int id) { return GetByIndex(id); }
-    public bool IsReVirtPopped() { return elementType == ElementTypes.nothing; }
     public bool IsOnGround() { return IsOnDryGround(); }
     public bool IsOverVflag() { return IsOnDryGround(); }
     public bool DoRaycast() { return IsFlying(); }

@@ -650,10 +650,4 @@ public partial class _2dxFX_AL_WoodFX : MonoBehaviour
     void OnWillRenderObject() { Update(); }
     public void __BB_OBFUSCATOR_21() { Update(); }
     public void __BB_OBFUSCATOR_24() { Update(); }
-    // Members the code of this effect uses that no part of the class declared, as in the other 2DxFX effects.
-    [HideInInspector] public bool ActiveChange;
-    [HideInInspector] public bool AddShadow;
-    [HideInInspector] public float Deep;
-    [HideInInspector] public float IntoWood;
-    private string shader;
 }

@@ -145,6 +145,7 @@ namespace IFSCL {
         public Text System6;
         public GameObject UIHighlight;
         public static GameScene Instance;
+        public KdmLog kdm = new KdmLog();
         public RuntimeAnimatorController factoryGuideController;
         public MenuBasePause menuPause;
         public Camera strategyCam;
