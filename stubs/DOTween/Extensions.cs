@@ -1,4 +1,4 @@
-// Stand-in for DOTween (DG.Tweening): tween settings, controls, sequence building and the shortcut extensions the game calls.
+// Stand-in for DOTween (DG.Tweening): tween settings, controls and the shortcut extensions the game calls.
 using System;
 using DG.Tweening.Core;
 using DG.Tweening.Plugins.Options;
@@ -11,71 +11,20 @@ namespace DG.Tweening
 	public static class TweenSettingsExtensions
 	{
 		static T S<T>(T t, Action<Tween> set) where T : Tween { if (t != null && t.active) set(t); return t; }
-		public static T SetAutoKill<T>(this T t, bool autoKillOnCompletion = true) where T : Tween => S(t, x => x.autoKill = autoKillOnCompletion);
-		public static T SetId<T>(this T t, object objectId) where T : Tween => S(t, x => x.id = objectId);
-		public static T SetTarget<T>(this T t, object target) where T : Tween => S(t, x => x.target = target);
 		public static T SetLoops<T>(this T t, int loops) where T : Tween => S(t, x => x.loops = loops);
 		public static T SetLoops<T>(this T t, int loops, LoopType loopType) where T : Tween => S(t, x => { x.loops = loops; x.loopType = loopType; });
 		public static T SetEase<T>(this T t, Ease ease) where T : Tween => S(t, x => x.ease = ease);
-		public static T SetRecyclable<T>(this T t, bool recyclable = true) where T : Tween => t;   // no pooling here
 		public static T SetUpdate<T>(this T t, bool isIndependentUpdate) where T : Tween => S(t, x => x.unscaled = isIndependentUpdate);
 		public static T SetDelay<T>(this T t, float delay) where T : Tween => S(t, x => x.delay = delay);
-		public static T SetRelative<T>(this T t, bool isRelative = true) where T : Tween => S(t, x => x.relative = isRelative);
 		public static T SetSpeedBased<T>(this T t, bool isSpeedBased = true) where T : Tween => S(t, x => x.speedBased = isSpeedBased);
-		public static T From<T>(this T t, bool isRelative = false) where T : Tweener => S(t, x => { x.isFrom = true; x.relative = isRelative; x.Setup(); });
-		public static T OnStart<T>(this T t, TweenCallback action) where T : Tween => S(t, x => x.onStart = action);
-		public static T OnPlay<T>(this T t, TweenCallback action) where T : Tween => S(t, x => x.onPlay = action);
-		public static T OnUpdate<T>(this T t, TweenCallback action) where T : Tween => S(t, x => x.onUpdate = action);
 		public static T OnComplete<T>(this T t, TweenCallback action) where T : Tween => S(t, x => x.onComplete = action);
-		public static T OnKill<T>(this T t, TweenCallback action) where T : Tween => S(t, x => x.onKill = action);
-		public static T OnStepComplete<T>(this T t, TweenCallback action) where T : Tween => S(t, x => x.onStepComplete = action);
-		public static T OnPause<T>(this T t, TweenCallback action) where T : Tween => S(t, x => x.onPause = action);
-		public static T OnRewind<T>(this T t, TweenCallback action) where T : Tween => S(t, x => x.onRewind = action);
-
-		public static Sequence Append(this Sequence s, Tween t) => S(s, x => s.Add(s.duration, t, null));
-		public static Sequence Join(this Sequence s, Tween t) => S(s, x => s.Add(s.lastAt, t, null));
-		public static Sequence Insert(this Sequence s, float atPosition, Tween t) => S(s, x => s.Add(atPosition, t, null));
-		public static Sequence Prepend(this Sequence s, Tween t) => S(s, x => { s.Shift(t.delay + t.duration * Math.Max(t.loops, 1)); s.Add(0f, t, null); });
-		public static Sequence AppendInterval(this Sequence s, float interval) => S(s, x => { s.lastAt = s.duration; s.duration += interval; });
-		public static Sequence PrependInterval(this Sequence s, float interval) => S(s, x => s.Shift(interval));
-		public static Sequence AppendCallback(this Sequence s, TweenCallback callback) => S(s, x => s.Add(s.duration, null, callback));
-		public static Sequence InsertCallback(this Sequence s, float atPosition, TweenCallback callback) => S(s, x => s.Add(atPosition, null, callback));
 	}
 
-	public static class TweenExtensions
+	internal static class TweenExtensions
 	{
-		static bool Ok(Tween t) => t != null && t.active && t.seq == null;
-		public static void Kill(this Tween t, bool complete = false) { if (!Ok(t)) return; if (complete) t.Complete(); t.DoKill(); }
-		public static void Complete(this Tween t) { if (Ok(t) && t.loops >= 0) t.Render(float.PositiveInfinity); }
-		public static T Play<T>(this T t) where T : Tween
-		{
-			if (Ok(t) && !t.playing && !(t.completed && !t.backwards)) { t.playing = true; if (t.started) Tween.Fire(t.onPlay); }
-			return t;
-		}
-		public static T Pause<T>(this T t) where T : Tween { if (Ok(t) && t.playing) { t.playing = false; Tween.Fire(t.onPause); } return t; }
-		public static void PlayForward(this Tween t) { if (Ok(t)) { t.backwards = false; t.Play(); } }
-		public static void PlayBackwards(this Tween t) { if (Ok(t)) { t.backwards = true; t.Play(); } }
-		public static void TogglePause(this Tween t) { if (Ok(t)) { if (t.playing) t.Pause(); else t.Play(); } }
-		public static void Restart(this Tween t, bool includeDelay = true) { if (Ok(t)) { Back(t, includeDelay); t.playing = true; } }
-		public static void Rewind(this Tween t, bool includeDelay = true) { if (Ok(t)) { Back(t, includeDelay); t.playing = false; Tween.Fire(t.onRewind); } }
-		static void Back(Tween t, bool includeDelay) { t.backwards = false; t.Reset(); t.loop = 0; t.Render(includeDelay ? 0f : t.delay); }
-		public static void Goto(this Tween t, float to, bool andPlay = false) { if (Ok(t)) { t.Render(t.delay + Math.Max(0f, to)); t.playing = andPlay && t.active && !t.completed; } }
-		public static bool IsActive(this Tween t) => t != null && t.active;
-		public static bool IsPlaying(this Tween t) => t != null && t.active && t.playing;
-		public static bool IsComplete(this Tween t) => t != null && t.active && t.completed;
-		public static float Duration(this Tween t, bool includeLoops = true) => t == null || !t.active ? 0f : includeLoops ? t.FullDuration : t.duration;
-		public static float Elapsed(this Tween t, bool includeLoops = true)
-		{
-			if (t == null || !t.active) return 0f;
-			float p = Math.Max(0f, t.time - t.delay);
-			return includeLoops ? p : p - t.loop * t.duration;
-		}
-		public static float ElapsedPercentage(this Tween t, bool includeLoops = true)
-		{
-			float d = t.Duration(includeLoops);
-			return float.IsInfinity(d) ? 0f : d > 0f ? t.Elapsed(includeLoops) / d : t.IsComplete() ? 1f : 0f;
-		}
-		public static CustomYieldInstruction WaitForCompletion(this Tween t) => new WaitUntil(() => t == null || !t.active || t.completed);
+		static bool Ok(Tween t) => t != null && t.active;
+		internal static void Kill(this Tween t, bool complete = false) { if (!Ok(t)) return; if (complete) t.Complete(); t.DoKill(); }
+		internal static void Complete(this Tween t) { if (Ok(t) && t.loops >= 0) t.Render(float.PositiveInfinity); }
 	}
 
 	public static class ShortcutExtensions
@@ -105,11 +54,11 @@ namespace DG.Tweening
 		public static TweenerCore<float, float, FloatOptions> DOScaleZ(this Transform target, float endValue, float duration) => Axis(target, () => target.localScale, v => target.localScale = v, 2, endValue, duration);
 		public static TweenerCore<Vector3, Vector3, VectorOptions> DORotate(this Transform target, Vector3 endValue, float duration, RotateMode mode = RotateMode.Fast) => Rotate(target, false, endValue, duration, mode);
 		public static TweenerCore<Vector3, Vector3, VectorOptions> DOLocalRotate(this Transform target, Vector3 endValue, float duration, RotateMode mode = RotateMode.Fast) => Rotate(target, true, endValue, duration, mode);
-		// Rotations run on Euler angles: Fast takes the shortest way on each axis, FastBeyond360 the whole difference, the Add modes add to the current angles.
+		// Rotations run on Euler angles: Fast takes the shortest way on each axis, FastBeyond360 the whole difference.
 		static TweenerCore<Vector3, Vector3, VectorOptions> Rotate(Transform t, bool local, Vector3 endValue, float duration, RotateMode mode)
 		{
 			var tw = V3(t, () => local ? t.localEulerAngles : t.eulerAngles, e => { if (local) t.localRotation = Quaternion.Euler(e); else t.rotation = Quaternion.Euler(e); }, endValue, duration);
-			if (mode == RotateMode.Fast) tw.endAt = Shortest; else if (mode != RotateMode.FastBeyond360) tw.relative = true;
+			if (mode == RotateMode.Fast) tw.endAt = Shortest;
 			return tw;
 		}
 		static Vector3 Shortest(Vector3 s, Vector3 e) { for (int i = 0; i < 3; i++) e[i] = s[i] + Mathf.DeltaAngle(s[i], e[i]); return e; }
@@ -121,9 +70,6 @@ namespace DG.Tweening
 				Vector3 d = towards - target.position;
 				if (d.sqrMagnitude <= 0f) return s;
 				e = Quaternion.LookRotation(d, up ?? Vector3.up).eulerAngles;
-				if (axisConstraint == AxisConstraint.X) e = new Vector3(e.x, s.y, s.z);
-				else if (axisConstraint == AxisConstraint.Y) e = new Vector3(s.x, e.y, s.z);
-				else if (axisConstraint == AxisConstraint.Z) e = new Vector3(s.x, s.y, e.z);
 				return Shortest(s, e);
 			};
 			return tw;
@@ -143,8 +89,8 @@ namespace DG.Tweening
 		}
 
 		public static int DOKill(this Component target, bool complete = false) => DOTween.Kill(target, complete);
-		public static int DOPlay(this Component target) => DOTween.Play(target);
-		public static int DOPause(this Component target) => DOTween.Pause(target);
+		public static int DOPlay(this Component target) => TweenManager.Each(target, t => t.playing = true);
+		public static int DOPause(this Component target) => TweenManager.Each(target, t => t.playing = false);
 
 		public static TweenerCore<Color, Color, ColorOptions> DOColor(this Material target, Color endValue, float duration) => C(target, () => target.color, c => target.color = c, endValue, duration);
 		public static TweenerCore<Color, Color, ColorOptions> DOColor(this Material target, Color endValue, string property, float duration) => C(target, () => target.GetColor(property), c => target.SetColor(property, c), endValue, duration);

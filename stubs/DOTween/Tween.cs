@@ -1,4 +1,4 @@
-// Stand-in for DOTween (DG.Tweening): tweens and sequences that run on the engine's frames, eases, DOTween's static API.
+// Stand-in for DOTween (DG.Tweening): tweens that run on the engine's frames, eases, DOTween's static API.
 using System;
 using System.Collections.Generic;
 using DG.Tweening.Core;
@@ -8,88 +8,62 @@ using UnityEngine;
 namespace DG.Tweening
 {
 	public delegate void TweenCallback();
-	public delegate void TweenCallback<in T>(T value);
 	public enum Ease { Unset, Linear, InSine, OutSine, InOutSine, InQuad, OutQuad, InOutQuad, InCubic, OutCubic, InOutCubic, InQuart, OutQuart, InOutQuart, InQuint, OutQuint, InOutQuint, InExpo, OutExpo, InOutExpo, InCirc, OutCirc, InOutCirc, InElastic, OutElastic, InOutElastic, InBack, OutBack, InOutBack, InBounce, OutBounce, InOutBounce, Flash, InFlash, OutFlash, InOutFlash, INTERNAL_Zero, INTERNAL_Custom }
-	public enum LoopType { Restart, Yoyo, Incremental }
-	public enum RotateMode { Fast, FastBeyond360, WorldAxisAdd, LocalAxisAdd }
-	public enum AxisConstraint { None = 0, X = 2, Y = 4, Z = 8, W = 16 }
+	public enum LoopType { Restart, Yoyo }
+	public enum RotateMode { Fast, FastBeyond360 }
+	public enum AxisConstraint { None = 0 }
 
 	public struct Color2
 	{
-		public Color ca, cb;
+		internal Color ca, cb;
 		public Color2(Color ca, Color cb) { this.ca = ca; this.cb = cb; }
-		public static Color2 operator +(Color2 a, Color2 b) => new Color2(a.ca + b.ca, a.cb + b.cb);
-		public static Color2 operator -(Color2 a, Color2 b) => new Color2(a.ca - b.ca, a.cb - b.cb);
-		public static Color2 operator *(Color2 a, float f) => new Color2(a.ca * f, a.cb * f);
 	}
 
 	// A tween's time runs from 0 through its delay, then through its loops; Render(time) puts the target where that time says.
 	public abstract class Tween
 	{
-		public float timeScale = 1f;
-		public object id, target;
-		public TweenCallback onStart, onPlay, onUpdate, onComplete, onKill, onStepComplete, onPause, onRewind;
+		internal object target;
+		internal TweenCallback onComplete;
 		internal float delay, duration, time;
-		internal int loops = 1, loop;
-		internal LoopType loopType = DOTween.defaultLoopType;
+		internal int loops = 1;
+		internal LoopType loopType = LoopType.Restart;
 		internal Ease ease;
-		internal bool active = true, playing = true, backwards, started, setUp, completed, unscaled, autoKill = DOTween.defaultAutoKill, speedBased, relative, isFrom, snapping;
-		internal Sequence seq;
+		internal bool active = true, playing = true, setUp, completed, unscaled, speedBased, snapping;
 
 		internal int TotalLoops => loops < 0 ? int.MaxValue : Math.Max(loops, 1);
-		internal float FullDuration => loops < 0 ? float.PositiveInfinity : duration * Math.Max(loops, 1);
 		internal virtual void Setup() { setUp = true; }
-		internal abstract void Apply(int loop, float ratio);
+		internal abstract void Apply(float ratio);
 
 		internal void Render(float t)
 		{
 			time = t;
-			if (t < delay) { if (setUp) { loop = 0; Apply(0, 0f); } completed = false; return; }
+			if (t < delay) return;
 			if (!setUp) Setup();
-			if (!started) { started = true; Fire(onStart); Fire(onPlay); if (!active) return; }
 			float p = t - delay, d = duration;
 			int total = TotalLoops, l; float local; bool done = false;
 			if (d <= 0f) { l = 0; local = 0f; done = loops >= 0; time = delay; }
 			else if (loops >= 0 && p >= d * total) { l = total - 1; local = d; done = true; time = delay + d * total; }
 			else { l = (int)(p / d); local = p - l * d; }
-			for (; loop < l; loop++) { ApplyAt(loop, d); Fire(onStepComplete); if (!active) return; }
-			loop = l;
 			ApplyAt(l, local);
-			Fire(onUpdate);
-			if (!active) return;
-			if (!done) { completed = false; return; }
-			if (completed) return;
+			if (!done || completed) return;
 			completed = true;
-			if (seq == null) playing = false;
-			Fire(onStepComplete);
+			playing = false;
 			Fire(onComplete);
-			if (autoKill && seq == null) DoKill();
+			DoKill();
 		}
 
 		void ApplyAt(int l, float local)
 		{
 			if (loopType == LoopType.Yoyo && (l & 1) == 1) local = duration - local;
-			Apply(l, duration > 0f ? EaseManager.Evaluate(ease, local, duration) : 1f);
+			Apply(duration > 0f ? EaseManager.Evaluate(ease, local, duration) : 1f);
 		}
 
-		internal void Advance(float dt)
-		{
-			if (!backwards) { Render(time + dt); return; }
-			float nt = time - dt;
-			if (nt > delay || !started) { Render(Math.Max(nt, 0f)); return; }
-			Render(delay); playing = false; Fire(onRewind);
-		}
-
-		internal virtual void Reset() { }
 		internal void DoKill()
 		{
 			if (!active) return;
 			active = false; playing = false;
 			TweenManager.tweens.Remove(this);
-			KillChildren();
-			Fire(onKill);
 		}
-		internal virtual void KillChildren() { }
 
 		internal static void Fire(TweenCallback cb)
 		{
@@ -99,41 +73,6 @@ namespace DG.Tweening
 	}
 
 	public abstract class Tweener : Tween { }
-
-	public sealed class Sequence : Tween
-	{
-		internal readonly List<(float at, Tween tween, TweenCallback callback)> items = new List<(float, Tween, TweenCallback)>();
-		internal float lastAt, prev = -1f;
-		int prevLoop;
-		internal Sequence() { ease = Ease.Linear; }
-
-		internal void Add(float at, Tween t, TweenCallback cb)
-		{
-			if (t != null) { TweenManager.tweens.Remove(t); t.seq = this; t.playing = false; }
-			items.Add((at, t, cb));
-			lastAt = at;
-			duration = Math.Max(duration, at + (t == null ? 0f : t.delay + t.duration * Math.Max(t.loops, 1)));
-		}
-		internal void Shift(float by)
-		{
-			for (int i = 0; i < items.Count; i++) items[i] = (items[i].at + by, items[i].tween, items[i].callback);
-			duration += by; lastAt = 0f;
-		}
-		internal override void Reset() { prev = -1f; prevLoop = 0; }
-
-		internal override void Apply(int l, float ratio)
-		{
-			float p = ratio * duration;
-			if (l != prevLoop) { if (loopType != LoopType.Yoyo) prev = -1f; prevLoop = l; }
-			foreach (var (at, t, cb) in items)
-			{
-				if (t == null) { if ((prev < at && at <= p) || (p <= at && at < prev)) Fire(cb); continue; }
-				if (p >= at || t.setUp) t.Render(Mathf.Clamp(p - at, 0f, t.delay + t.duration * Math.Max(t.loops, 1)));
-			}
-			prev = p;
-		}
-		internal override void KillChildren() { foreach (var it in items) it.tween?.DoKill(); }
-	}
 
 	internal static class TweenManager
 	{
@@ -147,39 +86,29 @@ namespace DG.Tweening
 			{
 				if (!t.active || !t.playing) continue;
 				if (t.target is UnityEngine.Object o && o == null) { t.DoKill(); continue; }
-				float dt = (t.unscaled ? Time.unscaledDeltaTime : Time.deltaTime) * t.timeScale * DOTween.timeScale;
-				try { t.Advance(dt); }
+				float dt = t.unscaled ? Time.unscaledDeltaTime : Time.deltaTime;
+				try { t.Render(t.time + dt); }
 				catch (Exception e) { Debug.LogWarning("DOTween: a tween's target or field is missing, tween killed (" + e.GetType().Name + ": " + e.Message + ")"); t.DoKill(); }
 			}
 		}
 
-		internal static bool Match(Tween t, object o) => t.active && o != null && (ReferenceEquals(t.target, o) || Equals(t.id, o));
-		internal static int Each(object targetOrId, Action<Tween> act)
+		internal static bool Match(Tween t, object o) => t.active && o != null && ReferenceEquals(t.target, o);
+		internal static int Each(object target, Action<Tween> act)
 		{
 			int n = 0;
-			foreach (Tween t in tweens.ToArray()) if (Match(t, targetOrId)) { act(t); n++; }
+			foreach (Tween t in tweens.ToArray()) if (Match(t, target)) { act(t); n++; }
 			return n;
 		}
 	}
 
 	public static class DOTween
 	{
-		public static float timeScale = 1f;
-		public static Ease defaultEaseType = Ease.OutQuad;
-		public static LoopType defaultLoopType = LoopType.Restart;
-		public static bool defaultAutoKill = true;
-
 		public static void Init() { }
-		public static Sequence Sequence() => TweenManager.Add(new Sequence());
 		public static TweenerCore<float, float, Plugins.Options.FloatOptions> To(DOGetter<float> getter, DOSetter<float> setter, float endValue, float duration) => Make<float, Plugins.Options.FloatOptions>(getter, setter, endValue, duration, Plug.F, null);
 		public static TweenerCore<Color, Color, Plugins.Options.ColorOptions> To(DOGetter<Color> getter, DOSetter<Color> setter, Color endValue, float duration) => Make<Color, Plugins.Options.ColorOptions>(getter, setter, endValue, duration, Plug.C, null);
 		public static TweenerCore<float, float, Plugins.Options.FloatOptions> To(DOSetter<float> setter, float startValue, float endValue, float duration) => Make<float, Plugins.Options.FloatOptions>(() => startValue, setter, endValue, duration, Plug.F, null);
 		public static int Kill(object targetOrId, bool complete = false) => TweenManager.Each(targetOrId, t => t.Kill(complete));
 		public static int KillAll(bool complete = false) { int n = 0; foreach (Tween t in TweenManager.tweens.ToArray()) { t.Kill(complete); n++; } return n; }
-		public static int Pause(object targetOrId) => TweenManager.Each(targetOrId, t => t.Pause());
-		public static int Play(object targetOrId) => TweenManager.Each(targetOrId, t => t.Play());
-		public static int Complete(object targetOrId, bool withCallbacks = false) => TweenManager.Each(targetOrId, t => t.Complete());
-		public static bool IsTweening(object targetOrId, bool alsoCheckIfIsPlaying = false) => TweenManager.tweens.Exists(t => TweenManager.Match(t, targetOrId) && (!alsoCheckIfIsPlaying || t.playing));
 
 		internal static TweenerCore<T, T, O> Make<T, O>(DOGetter<T> getter, DOSetter<T> setter, T endValue, float duration, Plug<T> plug, object target, bool snapping = false) where O : struct
 			=> TweenManager.Add(new TweenerCore<T, T, O>(getter, setter, endValue, duration, plug) { target = target, snapping = snapping });
@@ -193,7 +122,7 @@ namespace DG.Tweening.Core
 
 	public class TweenerCore<T1, T2, TPlugOptions> : Tweener where TPlugOptions : struct
 	{
-		public T1 startValue, endValue;
+		internal T1 startValue, endValue;
 		internal readonly DOGetter<T1> getter;
 		internal readonly DOSetter<T1> setter;
 		internal readonly Plug<T1> plug;
@@ -202,23 +131,21 @@ namespace DG.Tweening.Core
 
 		internal TweenerCore(DOGetter<T1> getter, DOSetter<T1> setter, T1 endValue, float duration, Plug<T1> plug)
 		{
-			this.getter = getter; this.setter = setter; this.endValue = endValue; this.duration = duration; this.plug = plug; ease = DOTween.defaultEaseType;
+			this.getter = getter; this.setter = setter; this.endValue = endValue; this.duration = duration; this.plug = plug; ease = Ease.OutQuad;
 		}
 
 		internal override void Setup()
 		{
 			if (setUp) return;
 			setUp = true;
-			T1 cur = getter();
-			if (isFrom) { startValue = relative ? plug.add(cur, endValue) : endValue; endValue = cur; setter(startValue); }
-			else { startValue = cur; if (relative) endValue = plug.add(cur, endValue); }
+			startValue = getter();
 			if (endAt != null) endValue = endAt(startValue, endValue);
 			if (speedBased) duration = duration > 0f && plug.dist != null ? plug.dist(startValue, endValue) / duration : 0f;
 		}
 
-		internal override void Apply(int l, float ratio)
+		internal override void Apply(float ratio)
 		{
-			T1 v = curve != null ? plug.add(startValue, curve(ratio)) : plug.lerp(startValue, endValue, loopType == LoopType.Incremental ? ratio + l : ratio);
+			T1 v = curve != null ? plug.add(startValue, curve(ratio)) : plug.lerp(startValue, endValue, ratio);
 			setter(snapping && plug.snap != null ? plug.snap(v) : v);
 		}
 	}
@@ -233,20 +160,20 @@ namespace DG.Tweening.Core
 
 	internal static class Plug
 	{
-		internal static readonly Plug<float> F = new Plug<float> { lerp = Mathf.LerpUnclamped, add = (a, b) => a + b, dist = (a, b) => Math.Abs(b - a), snap = Mathf.Round };
-		internal static readonly Plug<Vector2> V2 = new Plug<Vector2> { lerp = Vector2.LerpUnclamped, add = (a, b) => a + b, dist = (a, b) => (b - a).magnitude, snap = v => new Vector2(Mathf.Round(v.x), Mathf.Round(v.y)) };
+		internal static readonly Plug<float> F = new Plug<float> { lerp = Mathf.LerpUnclamped, dist = (a, b) => Math.Abs(b - a), snap = Mathf.Round };
+		internal static readonly Plug<Vector2> V2 = new Plug<Vector2> { lerp = Vector2.LerpUnclamped, dist = (a, b) => (b - a).magnitude, snap = v => new Vector2(Mathf.Round(v.x), Mathf.Round(v.y)) };
 		internal static readonly Plug<Vector3> V3 = new Plug<Vector3> { lerp = Vector3.LerpUnclamped, add = (a, b) => a + b, dist = (a, b) => (b - a).magnitude, snap = v => new Vector3(Mathf.Round(v.x), Mathf.Round(v.y), Mathf.Round(v.z)) };
-		internal static readonly Plug<Color> C = new Plug<Color> { lerp = Color.LerpUnclamped, add = (a, b) => a + b };
-		internal static readonly Plug<Color2> C2 = new Plug<Color2> { lerp = (a, b, t) => new Color2(Color.LerpUnclamped(a.ca, b.ca, t), Color.LerpUnclamped(a.cb, b.cb, t)), add = (a, b) => a + b };
+		internal static readonly Plug<Color> C = new Plug<Color> { lerp = Color.LerpUnclamped };
+		internal static readonly Plug<Color2> C2 = new Plug<Color2> { lerp = (a, b, t) => new Color2(Color.LerpUnclamped(a.ca, b.ca, t), Color.LerpUnclamped(a.cb, b.cb, t)) };
 	}
 }
 
 namespace DG.Tweening.Core.Easing
 {
-	public static class EaseManager
+	internal static class EaseManager
 	{
 		// Each family's In curve; Out and InOut are its mirrors. Flash eases and the internal ones run linear; values outside the enum (and Unset) run OutQuad, DOTween's default.
-		public static float Evaluate(Ease ease, float time, float duration)
+		internal static float Evaluate(Ease ease, float time, float duration)
 		{
 			float t = duration > 0f ? time / duration : 1f;
 			int e = (int)ease;
