@@ -8,7 +8,7 @@ using UnityEngine;
 using UnityEngine.SceneManagement;
 using UnityEngine.StandIn;
 
-static class Start
+public static class Start
 {
 	static readonly Assembly game = Assembly.Load("Program");
 
@@ -19,24 +19,16 @@ static class Start
 	{
 		("LauncherScene", new[] { "LauncherScene" }),
 		("IntroScene", new[] { "IntroScene", "FiltresSystem", "BanqueSonore" }),
-		("MenuScene", new[] { "MenuBaseMain" }),
+		("MenuScene", new[] { "FiltresSystem", "FiltresSystem=Canvas", "MenuBaseMain" }),
 		("LoadingScene", new string[0]),
-		("GameScene", new[] { "GameScene" }),
-		("ResultsScene", new[] { "Results" }),
+		("GameScene", new[] { "FiltresSystem", "FiltresSystem=Canvas", "BanqueSonore", "GameScene", "EventSystem", "RTCam_IFSCL=Camera", "Stage3D=Transform" }),
+		("ResultsScene", new[] { "FiltresSystem", "FiltresSystem=Canvas", "Results" }),
 		("ReadmeScene", new[] { "ReadmeOverlay", "TutorialManager" }),
 	};
 
 	static int Main(string[] args)
 	{
-		string first = args.Length > 0 ? args[0] : "LauncherScene";
-		foreach (var (scene, roots) in table)
-		{
-			var found = roots.Select(r => (name: r.Split('=')[0], type: Find(r.Split('=').Last()))).Where(r => r.type != null).ToArray();
-			Engine.Scenes[scene] = found.Select(r => r.type).ToArray();
-			Engine.RootNames[scene] = found.Select(r => r.name).ToArray();
-		}
-		Engine.Boot(game);
-		SceneManager.LoadScene(first);
+		Boot(args.Length > 0 ? args[0] : "LauncherScene");
 		Engine.RunSeconds(2f);
 		string line;
 		while (!Engine.QuitRequested && (line = Console.In.ReadLine()) != null)
@@ -50,6 +42,29 @@ static class Start
 		return 0;
 	}
 
+	/// <summary>Fills the scene table, boots the engine and asks for the first scene.</summary>
+	public static void Boot(string first)
+	{
+		Install();
+		foreach (var (scene, roots) in table)
+		{
+			var found = roots.Select(r => (name: r.Split('=')[0], type: Find(r.Split('=').Last()))).Where(r => r.type != null).ToArray();
+			Engine.Scenes[scene] = found.Select(r => r.type).ToArray();
+			Engine.RootNames[scene] = found.Select(r => r.name).ToArray();
+		}
+		Engine.Boot(game);
+		SceneManager.LoadScene(first);
+	}
+
+	// As a player build ships them: the game's StreamingAssets files go into the data folder.
+	static void Install()
+	{
+		string from = System.IO.Path.Combine(AppContext.BaseDirectory, "StreamingAssets");
+		System.IO.Directory.CreateDirectory(Application.streamingAssetsPath);
+		foreach (string f in System.IO.Directory.GetFiles(from))
+			System.IO.File.Copy(f, System.IO.Path.Combine(Application.streamingAssetsPath, System.IO.Path.GetFileName(f)), true);
+	}
+
 	static Type Find(string name)
 	{
 		Type t = game.GetType(name) ?? game.GetTypes().FirstOrDefault(x => x.Name == name && typeof(Component).IsAssignableFrom(x))
@@ -59,7 +74,7 @@ static class Start
 	}
 
 	// The text of every active UI text object, by its path in the scene.
-	static void PrintScreen()
+	public static void PrintScreen()
 	{
 		Console.WriteLine("---- screen ----");
 		foreach (GameObject go in Engine.AllObjects().Where(g => g.activeInHierarchy))
