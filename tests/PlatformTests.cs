@@ -80,6 +80,18 @@ public class PlatformTests
 		UnityEngine.Object.Destroy(go);
 	}
 
+	// Job 41: a SpriteColorFX effect whose shader asset is missing switches itself off and leaves the image's material alone.
+	[Fact]
+	public void ColorShiftWithoutItsShaderDisablesItself()
+	{
+		var go = new GameObject("shift", typeof(Image));
+		var before = go.GetComponent<Image>().material;
+		var fx = go.AddComponent<SpriteColorFX.SpriteColorShiftLinear>();
+		Assert.False(fx.enabled);
+		Assert.Same(before, go.GetComponent<Image>().material);
+		UnityEngine.Object.Destroy(go);
+	}
+
 	// Files: saveGame001/energyStats.ini holds one stamp per energy change and is emptied by the results screen's reset.
 	[Fact]
 	public void EnergyStampsAreWrittenAndClearedInTheSave()
