@@ -95,6 +95,6 @@ public class EndGameStats : MonoBehaviour {
     }
 
     // Other names the callers use for the members above (obfuscated or variant names); each hands on to the member doing that work.
-    public static void ClearStampEnergyConsumption() { PrepareStampEnergyConsumption(); }
+    public static void ClearStampEnergyConsumption() { DoClearEnergyConsumption(); }
     public static void WriteEnergyToSave() { DoStampEnergyConsumption(); }
 }
