@@ -19,10 +19,10 @@ public static class Start
 	{
 		("LauncherScene", new[] { "LauncherScene" }),
 		("IntroScene", new[] { "IntroScene", "FiltresSystem", "BanqueSonore" }),
-		("MenuScene", new[] { "FiltresSystem", "FiltresSystem=Canvas", "MenuBaseMain" }),
+		("MenuScene", new[] { "FiltresSystem", "FiltresSystem=Canvas", "BanqueSonore", "MenuBaseMain" }),
 		("LoadingScene", new string[0]),
 		("GameScene", new[] { "FiltresSystem", "FiltresSystem=Canvas", "BanqueSonore", "GameScene", "EventSystem", "RTCam_IFSCL=Camera", "Stage3D=Transform" }),
-		("ResultsScene", new[] { "FiltresSystem", "FiltresSystem=Canvas", "Results" }),
+		("ResultsScene", new[] { "FiltresSystem", "FiltresSystem=Canvas", "BanqueSonore", "Results" }),
 		("ReadmeScene", new[] { "ReadmeOverlay", "TutorialManager" }),
 	};
 
