@@ -1,0 +1,211 @@
+using System.Collections.Generic;
+using IFSCL;
+using UnityEngine;
+using UnityEngine.UI;
+using Xunit;
+
+// Jobs 19-28: the supercomputer's procedures, each reached through the window action or game class the code calls.
+public class SupercomputerProceduresTests
+{
+	// A prefab's instance as a scene holds it: the engine wires its null serialized fields.
+	static T Wired<T>() where T : Component => Object.Instantiate(new GameObject(typeof(T).Name, typeof(T))).GetComponent<T>();
+
+	// The terminal's output field that MSG writes to; returns it emptied.
+	static Text Terminal()
+	{
+		ActionsF.terminal.graph = Wired<FTerminalPrefab>();
+		ActionsF.terminal.graph.aff.text = "";
+		return ActionsF.terminal.graph.aff;
+	}
+
+	static AudioSource Audio() => new GameObject("audio", typeof(AudioSource)).GetComponent<AudioSource>();
+
+	// Job 19: with no warrior chosen, the DNA repair gauge fills to full over a second.
+	[Fact]
+	public void DnaBarWithNoWarriorChosenFillsToFull()
+	{
+		Game.Load("GameScene");
+		var bar = Wired<DnaCorrectionBar>();
+		bar.jauge.fillAmount = 0f;
+		ActionsF.transition.NomLG_choisi = "";
+		bar.completeCorrectionBarLoad();
+		UnityEngine.StandIn.Engine.RunSeconds(1.2f);
+		Assert.Equal(1f, bar.jauge.fillAmount, 3);
+	}
+
+	// Job 20: a warrior's arrows reload once; a second request or an unvirtualised warrior is refused with a message.
+	[Fact]
+	public void ReloadIsRefusedForUnvirtualisedWarriorAndAfterTheFirstReload()
+	{
+		Game.Load("GameScene");
+		Text aff = Terminal();
+		var lg = LyokoGuerrier.GetByName("odd") ?? new LyokoGuerrier("odd", 1, "O");
+		ActionsF.reloadLw.lg = lg;
+		VarG.virtliste.Clear();
+		ActionsF.reloadLw.Execution();
+		Assert.Contains(MSG.GetWord("pasVirt"), aff.text);
+		VarG.virtliste.Add("odd");
+		lg.hasReloadedOneTime = true;
+		aff.text = "";
+		ActionsF.reloadLw.Execution();
+		Assert.Contains(MSG.GetWord("uneSeuleRechargeFleches"), aff.text);
+		VarG.virtliste.Clear();
+	}
+
+	// Job 21: the builder refuses an unknown build name and leaves its queue as it was.
+	[Fact]
+	public void BuilderRefusesUnknownBuild()
+	{
+		Game.Load("GameScene");
+		Text aff = Terminal();
+		VarG.scLyoko = Wired<Supercalculateur>();
+		VarG.garageSkid = Wired<GarageSkidState>();
+		VarG.carthage = Wired<TerritoireCarthage>();
+		ActionsVirtualBuilder b = ActionsF.virtualBuilder;
+		b.graph = Wired<FVirtualBuilderPrefab>();
+		b.audioSourceFenetre = Audio();
+		VirtualBuild.buildsCalled.Clear();
+		Assert.False(b.TrySubmitValue("nowhere", VirtualBuildValue.structure));
+		Assert.Contains(MSG.GetWord("unknownVirtualBuild"), aff.text);
+		Assert.Empty(VirtualBuild.buildsCalled);
+	}
+
+	// Job 22: an overvehicle already driven, or asked for by an unvirtualised warrior, is not materialised.
+	[Fact]
+	public void OvervehicleRefusedWhenDrivenOrWarriorNotVirtualised()
+	{
+		Game.Load("GameScene");
+		Text aff = Terminal();
+		ActionsOvervehicule ov = ActionsF.overbike;
+		ov.link = new GameObject("overbike", typeof(OverVehicle)).GetComponent<OverVehicle>();
+		ov.nom = "overbike";
+		if (LyokoGuerrier.GetByName("odd") == null) new LyokoGuerrier("odd", 1, "O");
+		VarG.virtliste.Clear();
+		ov.link.utilisateurListe.Add("ulrich");
+		ov.Execution("odd");
+		Assert.Contains(MSG.GetWord("dejaMater"), aff.text);
+		ov.link.utilisateurListe.Clear();
+		aff.text = "";
+		ov.Execution("odd");
+		Assert.Contains(MSG.GetWord("pasMater"), aff.text);
+		Assert.Equal(0u, ov.etat);
+	}
+
+	// Job 23: the skid's subsystems are accepted only in their order; an unknown one is refused.
+	[Fact]
+	public void SkidCommandsMustComeInOrder()
+	{
+		Game.Load("GameScene");
+		var names = new[] { "shield", "engine" };
+		var values = new List<StringValue>();
+		foreach (string n in names)
+		{
+			var sv = ScriptableObject.CreateInstance<StringValue>();
+			sv.name = "nameTranslation_" + n;
+			sv.value = n.ToUpper();
+			values.Add(sv);
+		}
+		StringValue.liste = values.ToArray();
+		Skidbladnir.skidCommandsOrder = new[] { new SkidCommand("shield", ""), new SkidCommand("engine", "") };
+		foreach (SkidCommand c in Skidbladnir.skidCommandsOrder) c.LoadTranslation();
+		var skid = new GameObject("skid", typeof(Skidbladnir)).GetComponent<Skidbladnir>();
+		Assert.Equal(0, skid.TestAddNewCommand("wings"));
+		Assert.Equal(1, skid.TestAddNewCommand("engine"));
+		Assert.Equal(2, skid.TestAddNewCommand("SHIELD"));
+		Assert.Equal(2, skid.TestAddNewCommand("engine"));
+		Assert.True(Skidbladnir.skidCommandsOrder[1].value);
+	}
+
+	// Job 24: a new warrior boards the first navskid that has no driver.
+	[Fact]
+	public void EmptyNavskidIsTheFirstWithoutDriver()
+	{
+		Game.Load("GameScene");
+		Navskid.listeNavskid.Clear();
+		var a = new GameObject("a", typeof(Navskid)).GetComponent<Navskid>();
+		var c = new GameObject("c", typeof(Navskid)).GetComponent<Navskid>();
+		a.LGRef = LyokoGuerrier.GetByName("odd") ?? new LyokoGuerrier("odd", 1, "O");
+		Assert.Same(c, Navskid.GetEmptyNavskid());
+		c.LGRef = a.LGRef;
+		Assert.Null(Navskid.GetEmptyNavskid());
+		Navskid.listeNavskid.Clear();
+	}
+
+	// Job 25: the core's shell takes its password in any case; a wrong code scrolls the history.
+	[Fact]
+	public void CoreShellConnectsOnlyOnThePassword()
+	{
+		Game.Load("GameScene");
+		var shell = new ActionsVirtualShell();
+		shell.graph = Wired<FVirtualShellPrefab>();
+		shell.audioSourceFenetre = Audio();
+		shell.graph.linkedVirtualWorld.core.password = "Scipio";
+		shell.graph.inputField.text = "lyoko";
+		shell.CallEnter();
+		Assert.True(shell.isScrolling);
+		Assert.False(shell.isConnected);
+		shell.graph.inputField.text = "SCIPIO";
+		shell.CallEnter();
+		Assert.True(shell.isConnected);
+	}
+
+	// Job 26: meteors start earlier with difficulty, borrow a minute when seconds run out, and a meteor off target resets at zero.
+	[Fact]
+	public void MeteorCountdownFollowsDifficultyAndResetsOffTarget()
+	{
+		Game.Load("GameScene");
+		int keep = DifficultyManager.level;
+		DifficultyManager.level = 2;
+		Meteore.Initialisation();
+		DifficultyManager.level = keep;
+		Assert.Equal(39 - 3, Meteore.m1.departMinute);
+		ActionsF.satPlanif.selectMeteoreID = -1;
+		Meteore.m2.comptereboursseconde = 0f;
+		Meteore.m2.comptereboursminute = 5f;
+		Meteore.m3.comptereboursseconde = 0f;
+		Meteore.m3.comptereboursminute = 0f;
+		Meteore.UpdateTimersFast();
+		Assert.Equal(60f, Meteore.m2.comptereboursseconde);
+		Assert.Equal(4f, Meteore.m2.comptereboursminute);
+		Assert.Equal(90f, Meteore.m3.comptereboursminute);
+		Assert.False(Meteore.m3.ended);
+	}
+
+	// Job 27: the city map finds an objective by name in any case; an unknown name gives none.
+	[Fact]
+	public void CityMapFindsObjectiveByNameInAnyCase()
+	{
+		Game.Load("GameScene");
+		RealObjectif.listeObj.Clear();
+		var o = new GameObject("factory", typeof(RealObjectif)).GetComponent<RealObjectif>();
+		o.nom = "Factory";
+		if (!RealObjectif.listeObj.Contains(o)) RealObjectif.listeObj.Add(o);
+		Assert.Same(o, CityMapObjects.getDestination("FACTORY"));
+		Assert.Null(CityMapObjects.getDestination("hermitage"));
+		RealObjectif.listeObj.Clear();
+	}
+
+	// Job 28: the CD reader refuses programs before its procedure starts; once started, the same program again deselects to nothing.
+	[Fact]
+	public void CdReaderNeedsItsProcedureAndSwitchesProgramsOff()
+	{
+		Game.Load("GameScene");
+		Text aff = Terminal();
+		ActionsLecteurCD cd = ActionsF.lecteurCD;
+		cd.graph = Wired<FLecteurCDPrefab>();
+		cd.graph.cdText.text = "";
+		cd.programSelected = ProgramsTypes.nothing;
+		GestionnaireProcedures.cdprog.etat = false;
+		cd.SwitchProgram(ProgramsTypes.hopperchannel);
+		Assert.Contains(MSG.GetWord("noinit"), aff.text);
+		Assert.Equal(ProgramsTypes.nothing, cd.programSelected);
+		GestionnaireProcedures.cdprog.etat = true;
+		cd.SwitchProgram(ProgramsTypes.hopperchannel);
+		Assert.Equal(ProgramsTypes.hopperchannel, cd.programSelected);
+		Assert.Equal(1f, cd.graph.cdTournant.speed);
+		cd.SwitchProgram(ProgramsTypes.nothing);
+		Assert.Equal(ProgramsTypes.nothing, cd.programSelected);
+		Assert.Contains("PROGRAM SWITCH: NULL", cd.graph.cdText.text);
+		GestionnaireProcedures.cdprog.etat = false;
+	}
+}
