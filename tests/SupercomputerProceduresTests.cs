@@ -52,7 +52,7 @@ public class SupercomputerProceduresTests
 		VarG.virtliste.Clear();
 	}
 
-	// Job 21: the builder refuses an unknown build name and leaves its queue as it was.
+	// Job 21: the builder refuses an unknown build name and leaves its queue as it was; a queued sector takes its sea level.
 	[Fact]
 	public void BuilderRefusesUnknownBuild()
 	{
@@ -68,6 +68,18 @@ public class SupercomputerProceduresTests
 		Assert.False(b.TrySubmitValue("nowhere", VirtualBuildValue.structure));
 		Assert.Contains(MSG.GetWord("unknownVirtualBuild"), aff.text);
 		Assert.Empty(VirtualBuild.buildsCalled);
+		// A queued sector takes its digital sea depth as typed, stored below zero whatever its sign.
+		var forest = new GameObject("forest", typeof(Territoire)).GetComponent<Territoire>();
+		forest.nom = "forest";
+		VarG.scLyoko.listeTerritoires.Add(forest);
+		VirtualBuild.buildsCalled.Add(forest);
+		Assert.True(b.TrySubmitValue("forest", VirtualBuildValue.seaLevel, "40"));
+		Assert.Equal(-40, forest.submittedSeaLevel);
+		Assert.True(b.TrySubmitValue("forest", VirtualBuildValue.seaLevel, "-25"));
+		Assert.Equal(-25, forest.submittedSeaLevel);
+		Assert.False(b.TrySubmitValue("forest", VirtualBuildValue.seaLevel, "deep"));
+		Assert.Equal(-25, forest.submittedSeaLevel);
+		VirtualBuild.buildsCalled.Clear();
 	}
 
 	// Job 22: an overvehicle already driven, or asked for by an unvirtualised warrior, is not materialised.
