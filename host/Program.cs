@@ -21,7 +21,7 @@ public static class Start
 		("IntroScene", new[] { "IntroScene", "FiltresSystem", "BanqueSonore" }),
 		("MenuScene", new[] { "FiltresSystem", "FiltresSystem=Canvas", "BanqueSonore", "MenuBaseMain" }),
 		("LoadingScene", new string[0]),
-		("GameScene", new[] { "FiltresSystem", "FiltresSystem=Canvas", "BanqueSonore", "GameScene", "EventSystem", "RTCam_IFSCL=Camera", "Stage3D=Transform" }),
+		("GameScene", new[] { "FiltresSystem", "FiltresSystem=Canvas", "BanqueSonore", "LabRoomManager", "GameScene", "EventSystem", "RTCam_IFSCL=Camera", "Stage3D=Transform" }),
 		("ResultsScene", new[] { "FiltresSystem", "FiltresSystem=Canvas", "BanqueSonore", "Results" }),
 		("ReadmeScene", new[] { "ReadmeOverlay", "TutorialManager" }),
 	};
