@@ -29,4 +29,5 @@ public class XmlSettingsOptions : XmlOptions
 	public int tutoOnBoarding_CompletedOnce;
 	public int tutoCamControl_DisplayedOnce;
 	public int tutoWindowSwitch_DisplayedOnce;
+	public int difficultyLevel = 1;
 }
