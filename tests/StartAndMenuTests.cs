@@ -22,6 +22,7 @@ public class StartAndMenuTests
 		Sound();
 		MenuBase.currentMenuMode = MenuBaseModes.nothing;
 		Game.Load("MenuScene");
+		Engine.RunSeconds(1.5f); // the loading screen's fade ends, as a player sees it before clicking
 	}
 
 	static ButtonLine Btn(BtnLineAction action)
@@ -59,6 +60,21 @@ public class StartAndMenuTests
 		Assert.Equal(Screen.resolutions[0].width, Screen.width);
 	}
 
+	// Job 1: loading settings adds the games counted this session to the saved total once, then zeroes the session count.
+	[Fact]
+	public void SettingsLoadFoldsSessionGamesIntoTotalOnce()
+	{
+		Game.Load("LauncherScene");
+		SavedSettingsOptions.totalGamesPlayed = 5;
+		XmlHandler.SauvegarderSettingsOptions();
+		VarG.gamePlayedcount = 2;
+		XmlHandler.ChargerSettingsOptions();
+		Assert.Equal(7, SavedSettingsOptions.totalGamesPlayed);
+		Assert.Equal(0, VarG.gamePlayedcount);
+		XmlHandler.ChargerSettingsOptions();
+		Assert.Equal(5, SavedSettingsOptions.totalGamesPlayed);
+	}
+
 	// Job 2: on a first launch the intro shows the flags; a flag sets and saves the language and shows the disclaimer; the next click goes to the menu.
 	[Fact]
 	public void FlagPicksLanguageThenDisclaimerThenMenu()
@@ -83,6 +99,23 @@ public class StartAndMenuTests
 		Assert.Equal("MenuScene", SceneManager.GetActiveScene().name);
 		SavedSettingsOptions.langageID.SetValue(0);
 		VarG.langage = VarG.langagesListe[0];
+	}
+
+	// Job 2: a returning player gets the click-to-start prompt instead of the flags; a click on the screen shows the disclaimer.
+	[Fact]
+	public void ReturningPlayerClicksStraightToDisclaimer()
+	{
+		LauncherScene.hasBeenLoadedOnce = true;
+		SavedSettingsOptions.firstlaunchFinished.SetValue(1);
+		Game.Load("IntroScene");
+		var intro = IntroScene.Instance;
+		Assert.False(intro.langageSelection.activeSelf);
+		Assert.True(intro.clickToStart.gameObject.activeSelf);
+		Assert.Equal(MSG.GetSentence("clickToStart"), intro.clickToStart.text);
+		intro.clickScreen();
+		Assert.True(intro.disclaimer.activeSelf);
+		Assert.False(intro.clickToStart.gameObject.activeSelf);
+		Assert.Equal(MSG.GetSentence("disclaimer").Replace("$", "\n"), intro.disclaimerTXT.text);
 	}
 
 	// Job 3: the main menu opens on its tiles; the credits tile shows the credits, Back returns to the tiles.
@@ -113,6 +146,7 @@ public class StartAndMenuTests
 		var difficulty = Btn(BtnLineAction.Difficulty);
 		difficulty.OnPointerClick();
 		Assert.Equal(2, SavedSettingsOptions.difficultyLevel.currentValue);
+		Assert.Equal(MSG.GetWord("difficulty") + ": " + MSG.GetWord("hard") + "_", difficulty.texte.text);
 		Btn(BtnLineAction.Back).OnPointerClick();
 		Assert.Equal(MenuBaseModes.main, MenuBase.currentMenuMode);
 		Assert.Contains("<difficultyLevel>2</difficultyLevel>", File.ReadAllText(Settings));
@@ -135,6 +169,28 @@ public class StartAndMenuTests
 		DifficultyManager.level = 1;
 	}
 
+	// Job 4: the display screen's quality row wraps both ways, and Back from it returns to the options, not the main menu.
+	[Fact]
+	public void DisplayQualityWrapsAndBackReturnsToOptions()
+	{
+		Menu();
+		Btn(BtnLineAction.Options).OnPointerClick();
+		Btn(BtnLineAction.Display).OnPointerClick();
+		Assert.Equal(MenuBaseModes.display, MenuBase.currentMenuMode);
+		var quality = Btn(BtnLineAction.IdBased);
+		quality.id = 0;
+		MenuBase.tempQuality = 4;
+		quality.OnPointerClick();
+		Assert.Equal(0, MenuBase.tempQuality);
+		Assert.Equal(MSG.GetWord("quality") + ": " + MSG.GetWord("low_fem") + "_", quality.texte.text);
+		MenuBase.Instance.MenuButtonAction(quality, BtnLineStatus.RightClick);
+		Assert.Equal(4, MenuBase.tempQuality);
+		Btn(BtnLineAction.Back).OnPointerClick();
+		Assert.Equal(MenuBaseModes.options, MenuBase.currentMenuMode);
+		Btn(BtnLineAction.Back).OnPointerClick();
+		Assert.Equal(MenuBaseModes.main, MenuBase.currentMenuMode);
+	}
+
 	// Job 5: a custom game's Start saves the options to gameOptions/params_*.xml and loads the game through the loading screen.
 	[Fact]
 	public void CustomGameStartSavesParamsAndLoadsGame()
@@ -153,6 +209,64 @@ public class StartAndMenuTests
 		Engine.RunSeconds(3f);
 		Assert.Equal("GameScene", SceneManager.GetActiveScene().name);
 		SavedGameOptions.ResetToDefault();
+	}
+
+	// Job 6: quitting a game from the pause menu asks first, then saves the options and warriors to saveGame001 and ends the game.
+	[Fact]
+	public void PauseQuitSavesGameThenEndsIt()
+	{
+		Game.Load("GameScene");
+		// The game scene's real-world canvas, which the cursor and popups read.
+		new GameObject("RealWorldCanvas", typeof(Canvas), typeof(CanvasGroup), typeof(UnityEngine.UI.GraphicRaycaster)).AddComponent<RealWorldCanvas>();
+		GameScene.gameOverCalled = false;
+		SavedGameOptions.sector5ExtrasOnStartup.SetValue(3);
+		string folder = XmlHandler.GetSaveGameFolder();
+		File.Delete(Path.Combine(folder, "gamedata.xml"));
+		string defaults = Path.Combine(XmlHandler.GetSavedGameOptionsFolder(), "params_default.xml");
+		XmlHandler.SauvegarderGameOptions();
+		string before = File.ReadAllText(defaults);
+		Btn(BtnLineAction.Quit).OnPointerClick();
+		var popup = MenuBasePause.PauseInstance.popup;
+		Assert.Equal(TypePopup.quitPConfirm, popup.typePopup);
+		Assert.False(GameScene.gameOverCalled);
+		popup.Confirm();
+		Assert.True(GameScene.gameOverCalled);
+		var saved = XmlGameOptionsManager.Load(Path.Combine(folder, "params_current.xml")).Content[0];
+		Assert.Equal(3, saved.GetIntList()[saved.GetIntValue_NamesList().IndexOf("sector5ExtrasOnStartup")]);
+		string data = File.ReadAllText(Path.Combine(folder, "gamedata.xml"));
+		Assert.StartsWith("[LG]", data);
+		Assert.Contains("\nID/" + (LyokoGuerrierUtilities.liste.Count - 1) + "/", data);
+		SavedGameOptions.ResetToDefault();
+		GameScene.gameOverCalled = false;
+	}
+
+	// Job 7: the results screen shows the game's stats and reason; Menu clears the stats and the energy log and returns to the menu.
+	[Fact]
+	public void ResultsShowStatsThenMenuClearsThem()
+	{
+		Menu();
+		// The results scene's menu camera.
+		var cam = new GameObject("MainCameraMENU", typeof(Camera)) { tag = "MainCamera" };
+		Object.DontDestroyOnLoad(cam);
+		Sound();
+		EndGameStats.nbVirt = 7;
+		EndGameStats.gameOverReason = "why";
+		File.WriteAllText(Path.Combine(XmlHandler.GetSaveGameFolder(), "energyStats.ini"), "00042_x\n");
+		Game.Load("ResultsScene");
+		Engine.RunSeconds(1.5f);
+		var results = Object.FindObjectOfType<Results>();
+		Assert.Contains(MSG.GetWord("virtTotal") + ": 7\n", results.resultats.text);
+		Assert.True(results.gameOverReason.enabled);
+		Assert.EndsWith(": why", results.gameOverReason.text);
+
+		results.btnToMenu();
+		Assert.Equal(0, EndGameStats.nbVirt);
+		Assert.Equal("", EndGameStats.gameOverReason);
+		Assert.Equal("", File.ReadAllText(Path.Combine(XmlHandler.GetSaveGameFolder(), "energyStats.ini")).Trim());
+		Sound();
+		Engine.RunSeconds(3f);
+		Object.Destroy(cam);
+		Assert.Equal("MenuScene", SceneManager.GetActiveScene().name);
 	}
 
 	// Job 8: the quit tile asks for confirmation; confirming runs the transition that quits the program.
