@@ -1,0 +1,290 @@
+using System.IO;
+using IFSCL;
+using UnityEngine;
+using UnityEngine.SceneManagement;
+using UnityEngine.StandIn;
+using Xunit;
+
+// Jobs 1-8: launcher, intro, menus, starting, pausing and saving a game, results, quitting.
+public class StartAndMenuTests
+{
+	// The menu and results scenes' sound bank (their scene data; the start's table has none there).
+	static void Sound()
+	{
+		if (BanqueSonore.Instance) return;
+		var bank = new GameObject("BanqueSonore");
+		bank.AddComponent<BanqueSonore>();
+		Object.DontDestroyOnLoad(bank);
+	}
+
+	static void Menu()
+	{
+		Sound();
+		MenuBase.currentMenuMode = MenuBaseModes.nothing;
+		Game.Load("MenuScene");
+		Engine.RunSeconds(1.5f); // the loading screen's fade ends, as a player sees it before clicking
+	}
+
+	static ButtonLine Btn(BtnLineAction action)
+	{
+		var b = new GameObject(action.ToString()).AddComponent<ButtonLine>();
+		b.enm = action;
+		return b;
+	}
+
+	static string Settings => Path.Combine(XmlHandler.GetSavedSettingsOptionsFolder(), "settings.xml");
+
+	// Job 1: the launcher's resolution, quality and fullscreen choices go to settings.xml, come back from it, and Start opens the intro.
+	[Fact]
+	public void LauncherChoicesRoundTripThroughSettingsAndStartOpensIntro()
+	{
+		Game.Load("LauncherScene");
+		var launcher = Object.FindObjectOfType<LauncherScene>();
+		launcher.SetResolution(0);
+		launcher.SetQuality(3);
+		LauncherScene.fullscreenToggleST.isOn = false;
+		launcher.SwitchFullscreen();
+		Assert.Equal(3, QualitySettings.GetQualityLevel());
+
+		SavedSettingsOptions.wantedResX = 0;
+		SavedSettingsOptions.wantedQualityIndex.SetValue(0);
+		SavedSettingsOptions.fullscreenMode.SetValue(1);
+		XmlHandler.ChargerSettingsOptions();
+		Assert.Equal(Screen.resolutions[0].width, SavedSettingsOptions.wantedResX);
+		Assert.Equal(3, SavedSettingsOptions.wantedQualityIndex.currentValue);
+		Assert.Equal(0, SavedSettingsOptions.fullscreenMode.currentValue);
+
+		launcher.BtnClicStart();
+		Engine.RunSeconds(0.5f);
+		Assert.Equal("IntroScene", SceneManager.GetActiveScene().name);
+		Assert.Equal(Screen.resolutions[0].width, Screen.width);
+	}
+
+	// Job 1: loading settings adds the games counted this session to the saved total once, then zeroes the session count.
+	[Fact]
+	public void SettingsLoadFoldsSessionGamesIntoTotalOnce()
+	{
+		Game.Load("LauncherScene");
+		SavedSettingsOptions.totalGamesPlayed = 5;
+		XmlHandler.SauvegarderSettingsOptions();
+		VarG.gamePlayedcount = 2;
+		XmlHandler.ChargerSettingsOptions();
+		Assert.Equal(7, SavedSettingsOptions.totalGamesPlayed);
+		Assert.Equal(0, VarG.gamePlayedcount);
+		XmlHandler.ChargerSettingsOptions();
+		Assert.Equal(5, SavedSettingsOptions.totalGamesPlayed);
+	}
+
+	// Job 2: on a first launch the intro shows the flags; a flag sets and saves the language and shows the disclaimer; the next click goes to the menu.
+	[Fact]
+	public void FlagPicksLanguageThenDisclaimerThenMenu()
+	{
+		LauncherScene.hasBeenLoadedOnce = true;
+		SavedSettingsOptions.firstlaunchFinished.SetValue(0);
+		Game.Load("IntroScene");
+		var intro = IntroScene.Instance;
+		Assert.True(intro.langageSelection.activeSelf);
+		Assert.False(intro.disclaimer.activeSelf);
+
+		var flag = new GameObject("flag").AddComponent<FlagButton>();
+		flag.SetupFlag(1);
+		flag.OnClick();
+		Assert.Equal(VarG.langagesListe[1], VarG.langage);
+		Assert.False(intro.langageSelection.activeSelf);
+		Assert.True(intro.disclaimer.activeSelf);
+		Assert.Contains("<langageID>1</langageID>", File.ReadAllText(Settings));
+
+		intro.clickButton();
+		Engine.RunSeconds(2f);
+		Assert.Equal("MenuScene", SceneManager.GetActiveScene().name);
+		SavedSettingsOptions.langageID.SetValue(0);
+		VarG.langage = VarG.langagesListe[0];
+	}
+
+	// Job 2: a returning player gets the click-to-start prompt instead of the flags; a click on the screen shows the disclaimer.
+	[Fact]
+	public void ReturningPlayerClicksStraightToDisclaimer()
+	{
+		LauncherScene.hasBeenLoadedOnce = true;
+		SavedSettingsOptions.firstlaunchFinished.SetValue(1);
+		Game.Load("IntroScene");
+		var intro = IntroScene.Instance;
+		Assert.False(intro.langageSelection.activeSelf);
+		Assert.True(intro.clickToStart.gameObject.activeSelf);
+		Assert.Equal(MSG.GetSentence("clickToStart"), intro.clickToStart.text);
+		intro.clickScreen();
+		Assert.True(intro.disclaimer.activeSelf);
+		Assert.False(intro.clickToStart.gameObject.activeSelf);
+		Assert.Equal(MSG.GetSentence("disclaimer").Replace("$", "\n"), intro.disclaimerTXT.text);
+	}
+
+	// Job 3: the main menu opens on its tiles; the credits tile shows the credits, Back returns to the tiles.
+	[Fact]
+	public void MainMenuTilesCreditsAndBack()
+	{
+		Menu();
+		var menu = (MenuBaseMain)MenuBase.Instance;
+		Assert.Equal(MenuBaseModes.main, MenuBase.currentMenuMode);
+		Assert.True(menu.layoutMainTiles.activeSelf);
+		Btn(BtnLineAction.Credits).OnPointerClick();
+		Assert.Equal(MenuBaseModes.credits, MenuBase.currentMenuMode);
+		Assert.True(MenuBaseMain.graphCredits.gameObject.activeSelf);
+		Assert.Equal(MSG.GetWord("credits_createdBy"), MenuBaseMain.graphCredits.createdBy.text);
+		Btn(BtnLineAction.Back).OnPointerClick();
+		Assert.Equal(MenuBaseModes.main, MenuBase.currentMenuMode);
+		Assert.False(MenuBaseMain.graphCredits.gameObject.activeSelf);
+	}
+
+	// Job 4: difficulty is cycled in the options, saved on leaving them and applied to the game's rules; reset asks first, then restores the game options.
+	[Fact]
+	public void OptionsDifficultySavedAppliedAndResetToDefaults()
+	{
+		Menu();
+		SavedSettingsOptions.difficultyLevel.SetValue(1);
+		Btn(BtnLineAction.Options).OnPointerClick();
+		Assert.Equal(MenuBaseModes.options, MenuBase.currentMenuMode);
+		var difficulty = Btn(BtnLineAction.Difficulty);
+		difficulty.OnPointerClick();
+		Assert.Equal(2, SavedSettingsOptions.difficultyLevel.currentValue);
+		Assert.Equal(MSG.GetWord("difficulty") + ": " + MSG.GetWord("hard") + "_", difficulty.texte.text);
+		Btn(BtnLineAction.Back).OnPointerClick();
+		Assert.Equal(MenuBaseModes.main, MenuBase.currentMenuMode);
+		Assert.Contains("<difficultyLevel>2</difficultyLevel>", File.ReadAllText(Settings));
+		SavedSettingsOptions.difficultyLevel.SetValue(0);
+		XmlHandler.ChargerSettingsOptions();
+		Assert.Equal(2, DifficultyManager.level);
+		Assert.Equal(2, DifficultyManager.GetCoutPolymorphage());
+
+		Btn(BtnLineAction.Options).OnPointerClick();
+		SavedGameOptions.lyokoOnStartup.SetValue(0);
+		Btn(BtnLineAction.ResetAll).OnPointerClick();
+		var popup = MenuBase.Instance.popup;
+		Assert.Equal(TypePopup.resetOptionsConfirm, popup.typePopup);
+		Assert.Equal(0, SavedGameOptions.lyokoOnStartup.currentValue);
+		popup.Confirm();
+		Assert.Equal(1, SavedGameOptions.lyokoOnStartup.currentValue);
+		Assert.Contains("<lyokoOnStartup>1</lyokoOnStartup>", File.ReadAllText(Path.Combine(XmlHandler.GetSavedGameOptionsFolder(), "params_default.xml")));
+		Btn(BtnLineAction.Back).OnPointerClick();
+		SavedSettingsOptions.difficultyLevel.SetValue(1);
+		DifficultyManager.level = 1;
+	}
+
+	// Job 4: the display screen's quality row wraps both ways, and Back from it returns to the options, not the main menu.
+	[Fact]
+	public void DisplayQualityWrapsAndBackReturnsToOptions()
+	{
+		Menu();
+		Btn(BtnLineAction.Options).OnPointerClick();
+		Btn(BtnLineAction.Display).OnPointerClick();
+		Assert.Equal(MenuBaseModes.display, MenuBase.currentMenuMode);
+		var quality = Btn(BtnLineAction.IdBased);
+		quality.id = 0;
+		MenuBase.tempQuality = 4;
+		quality.OnPointerClick();
+		Assert.Equal(0, MenuBase.tempQuality);
+		Assert.Equal(MSG.GetWord("quality") + ": " + MSG.GetWord("low_fem") + "_", quality.texte.text);
+		MenuBase.Instance.MenuButtonAction(quality, BtnLineStatus.RightClick);
+		Assert.Equal(4, MenuBase.tempQuality);
+		Btn(BtnLineAction.Back).OnPointerClick();
+		Assert.Equal(MenuBaseModes.options, MenuBase.currentMenuMode);
+		Btn(BtnLineAction.Back).OnPointerClick();
+		Assert.Equal(MenuBaseModes.main, MenuBase.currentMenuMode);
+	}
+
+	// Job 5: a custom game's Start saves the options to gameOptions/params_*.xml and loads the game through the loading screen.
+	[Fact]
+	public void CustomGameStartSavesParamsAndLoadsGame()
+	{
+		Menu();
+		Btn(BtnLineAction.CustomGame).OnPointerClick();
+		Assert.Equal(MenuBaseModes.config_startup, MenuBase.currentMenuMode);
+		SavedGameOptions.sector5ExtrasOnStartup.SetValue(3);
+		Btn(BtnLineAction.Start).OnPointerClick();
+		Assert.Equal("customgame", VarG.gameType_Untranslated);
+		foreach (string f in new[] { "params_default.xml", "params_custom_001.xml" })
+			Assert.Contains("<sector5ExtrasOnStartup>3</sector5ExtrasOnStartup>", File.ReadAllText(Path.Combine(XmlHandler.GetSavedGameOptionsFolder(), f)));
+		SavedGameOptions.sector5ExtrasOnStartup.SetValue(0);
+		XmlHandler.ChargerGameOptions();
+		Assert.Equal(3, SavedGameOptions.sector5ExtrasOnStartup.currentValue);
+		Engine.RunSeconds(3f);
+		Assert.Equal("GameScene", SceneManager.GetActiveScene().name);
+		SavedGameOptions.ResetToDefault();
+	}
+
+	// Job 6: quitting a game from the pause menu asks first, then saves the options and warriors to saveGame001 and ends the game.
+	[Fact]
+	public void PauseQuitSavesGameThenEndsIt()
+	{
+		Game.Load("GameScene");
+		// The game scene's real-world canvas, which the cursor and popups read.
+		new GameObject("RealWorldCanvas", typeof(Canvas), typeof(CanvasGroup), typeof(UnityEngine.UI.GraphicRaycaster)).AddComponent<RealWorldCanvas>();
+		GameScene.gameOverCalled = false;
+		SavedGameOptions.sector5ExtrasOnStartup.SetValue(3);
+		string folder = XmlHandler.GetSaveGameFolder();
+		File.Delete(Path.Combine(folder, "gamedata.xml"));
+		string defaults = Path.Combine(XmlHandler.GetSavedGameOptionsFolder(), "params_default.xml");
+		XmlHandler.SauvegarderGameOptions();
+		string before = File.ReadAllText(defaults);
+		Btn(BtnLineAction.Quit).OnPointerClick();
+		var popup = MenuBasePause.PauseInstance.popup;
+		Assert.Equal(TypePopup.quitPConfirm, popup.typePopup);
+		Assert.False(GameScene.gameOverCalled);
+		popup.Confirm();
+		Assert.True(GameScene.gameOverCalled);
+		var saved = XmlGameOptionsManager.Load(Path.Combine(folder, "params_current.xml")).Content[0];
+		Assert.Equal(3, saved.GetIntList()[saved.GetIntValue_NamesList().IndexOf("sector5ExtrasOnStartup")]);
+		string data = File.ReadAllText(Path.Combine(folder, "gamedata.xml"));
+		Assert.StartsWith("[LG]", data);
+		Assert.Contains("\nID/" + (LyokoGuerrierUtilities.liste.Count - 1) + "/", data);
+		SavedGameOptions.ResetToDefault();
+		GameScene.gameOverCalled = false;
+	}
+
+	// Job 7: the results screen shows the game's stats and reason; Menu clears the stats and the energy log and returns to the menu.
+	[Fact]
+	public void ResultsShowStatsThenMenuClearsThem()
+	{
+		Menu();
+		// The results scene's menu camera.
+		var cam = new GameObject("MainCameraMENU", typeof(Camera)) { tag = "MainCamera" };
+		Object.DontDestroyOnLoad(cam);
+		Sound();
+		EndGameStats.nbVirt = 7;
+		EndGameStats.gameOverReason = "why";
+		File.WriteAllText(Path.Combine(XmlHandler.GetSaveGameFolder(), "energyStats.ini"), "00042_x\n");
+		Game.Load("ResultsScene");
+		Engine.RunSeconds(1.5f);
+		var results = Object.FindObjectOfType<Results>();
+		Assert.Contains(MSG.GetWord("virtTotal") + ": 7\n", results.resultats.text);
+		Assert.True(results.gameOverReason.enabled);
+		Assert.EndsWith(": why", results.gameOverReason.text);
+
+		results.btnToMenu();
+		Assert.Equal(0, EndGameStats.nbVirt);
+		Assert.Equal("", EndGameStats.gameOverReason);
+		Assert.Equal("", File.ReadAllText(Path.Combine(XmlHandler.GetSaveGameFolder(), "energyStats.ini")).Trim());
+		Sound();
+		Engine.RunSeconds(3f);
+		Object.Destroy(cam);
+		Assert.Equal("MenuScene", SceneManager.GetActiveScene().name);
+	}
+
+	// Job 8: the quit tile asks for confirmation; confirming runs the transition that quits the program.
+	[Fact]
+	public void QuitTileConfirmQuitsProgram()
+	{
+		Menu();
+		Btn(BtnLineAction.QuitGame).OnPointerClick();
+		var popup = MenuBase.Instance.popup;
+		Assert.Equal(TypePopup.quitGConfirm, popup.typePopup);
+		Assert.False(Engine.QuitRequested);
+		popup.Confirm();
+		try
+		{
+			Engine.RunSeconds(1.5f);
+			Assert.True(Engine.QuitRequested);
+		}
+		finally { typeof(Engine).GetProperty("QuitRequested").SetValue(null, false); }
+		Assert.Equal(TypePopup.nothing, popup.typePopup);
+	}
+}
