@@ -196,9 +196,11 @@ public class StartAndMenuTests
 	public void CustomGameStartSavesParamsAndLoadsGame()
 	{
 		Menu();
+		SavedGameOptions.ResetToDefault();
 		Btn(BtnLineAction.CustomGame).OnPointerClick();
 		Assert.Equal(MenuBaseModes.config_startup, MenuBase.currentMenuMode);
 		SavedGameOptions.sector5ExtrasOnStartup.SetValue(3);
+		XmlHandler.SauvegarderGameOptions();
 		Btn(BtnLineAction.Start).OnPointerClick();
 		Assert.Equal("customgame", VarG.gameType_Untranslated);
 		foreach (string f in new[] { "params_default.xml", "params_custom_001.xml" })
