@@ -1,0 +1,69 @@
+using UnityEngine;
+using Xunit;
+
+// Jobs 9-18: the supercomputer's desktop, link, scans, maps, return to the past and reboot.
+public class SupercomputerTests
+{
+	static string Shown => ActionsF.terminal.graph.aff.text;
+
+	// Job 9: a window opens, minimises and comes back by command, then closes.
+	[Fact]
+	public void WindowOpensMinimisesAndCloses()
+	{
+		Desktop.Ready();
+		ActionsF help = Desktop.Window(ActionsF.help);
+		help.Execution();
+		UnityEngine.StandIn.Engine.RunSeconds(2f);
+		Assert.True(help.IsOpen(true));
+		ActionsF.terminal.ClavierCMD("help.min");
+		Assert.True(help.IsMinimized());
+		ActionsF.terminal.ClavierCMD("help.max");
+		Assert.False(help.IsMinimized());
+		help.Fermer();
+		Assert.False(help.IsOpen());
+	}
+
+	// Job 11: windows that need the Lyoko link stay shut without it and open with it.
+	[Fact]
+	public void LinkGatesItsWindows()
+	{
+		Desktop.Ready();
+		if (SuperscanTowerField3D.instance == null) new GameObject("superscanTowerField3D", typeof(SuperscanTowerField3D));
+		ActionsF scan = Desktop.Window(ActionsF.superscan);
+		ActionsF.terminal.ClavierCMD("superscan");
+		Assert.False(scan.IsOpen());
+		Assert.Contains(MSG.GetWord("connexionLyokoNeeded"), Shown);
+		ActionsF.connexionLyoko.etatConnexion = true;
+		ActionsF.terminal.ClavierCMD("superscan");
+		Assert.True(scan.IsOpen());
+	}
+
+
+
+	// Job 17: rttp opens the code console set for the return to the past; seconds need it open.
+	[Fact]
+	public void RttpConfiguresConsoleAndSecondsNeedIt()
+	{
+		Desktop.Ready();
+		ActionsConsoleCode cc = (ActionsConsoleCode)Desktop.Window(ActionsF.consoleCode);
+		ActionsF.terminal.ClavierCMD("rttp.30");
+		Assert.Contains(GestionnaireProcedures.rvlp.nom, Shown);
+		cc.configConsole = ConfigConsoleType.nothing;
+		ActionsF.terminal.ClavierCMD("rttp");
+		Assert.True(cc.IsOpen());
+		Assert.Equal(ConfigConsoleType.rvlp, cc.configConsole);
+	}
+
+	// Job 18: a reboot without the energy for it is refused and nothing stops.
+	[Fact]
+	public void RebootWithoutEnergyIsRefused()
+	{
+		Desktop.Ready();
+		Desktop.Window(ActionsF.reboot);
+		if (Camps.jeremie.energyManager == null) Camps.jeremie.Init(0, Camp.JEREMIE, "jeremie", Color.white, Color.white, Color.white, Color.white);
+		ActionsF.reboot.SetReuseTime(System.DateTime.MinValue);
+		ActionsF.reboot.lancer();
+		Assert.False(ActionsF.reboot.IsRunning());
+		Assert.Contains(MSG.GetWord("pasAssezEnergie"), Shown);
+	}
+}
