@@ -32,7 +32,7 @@ public static class Desktop
 	/// <summary>Builds w's window the way CreateAll does, its two prefabs being blank objects.</summary>
 	public static ActionsF Window(ActionsF w)
 	{
-		if (F(w, "fenetre") != null) return w;
+		if ((Fenetre)F(w, "fenetre") != null) return w;
 		Type content = typeof(ActionsF).Assembly.GetType("F" + w.ToString().Remove(0, 7) + "Prefab");
 		var go = new GameObject("FenetreX", typeof(RectTransform), typeof(AudioSource), typeof(EventTrigger), typeof(Fenetre));
 		w.etape = 0;

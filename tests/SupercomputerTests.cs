@@ -6,9 +6,16 @@ public class SupercomputerTests
 {
 	static string Shown => ActionsF.terminal.graph.aff.text;
 
-	// Job 9: a window opens, minimises and comes back by command, then closes.
+	// Jeremie's energy supply, which the game's start sets from the game options.
+	static void NoEnergy()
+	{
+		if (Camps.jeremie.energyManager == null) Camps.jeremie.Init(0, Camp.JEREMIE, "jeremie", Color.white, Color.white, Color.white, Color.white);
+		Camps.jeremie.energyManager.SetValue(0);
+	}
+
+	// Job 9: a window opens, minimises and comes back by command, closes; Tab's FocusNext goes to the console.
 	[Fact]
-	public void WindowOpensMinimisesAndCloses()
+	public void WindowOpensMinimisesClosesAndFocusGoesToConsole()
 	{
 		Desktop.Ready();
 		ActionsF help = Desktop.Window(ActionsF.help);
@@ -21,6 +28,10 @@ public class SupercomputerTests
 		Assert.False(help.IsMinimized());
 		help.Fermer();
 		Assert.False(help.IsOpen());
+		ActionsF.terminal.Execution(false);
+		FenetreFocusManager.SetCurrent(null);
+		FenetreFocusManager.FocusNext();
+		Assert.Same(ActionsF.terminal, FenetreFocusManager.GetCurrent());
 	}
 
 	// Job 11: windows that need the Lyoko link stay shut without it and open with it.
@@ -38,7 +49,24 @@ public class SupercomputerTests
 		Assert.True(scan.IsOpen());
 	}
 
-
+	// Job 11: lyokoconnect opens the link window; starting the link without energy is refused.
+	[Fact]
+	public void LinkWithoutEnergyIsRefused()
+	{
+		Desktop.Ready();
+		NoEnergy();
+		if (GameObject.Find("grillesConnexion3D") == null)
+		{
+			new GameObject("grillesConnexion3D");
+			new GameObject("RTCam_GrilleConnexion", typeof(Camera));
+		}
+		ActionsF link = Desktop.Window(ActionsF.connexionLyoko);
+		ActionsF.terminal.ClavierCMD("lyokoconnect");
+		Assert.True(link.IsOpen());
+		ActionsF.terminal.ClavierCMD("lyokoconnect.on");
+		Assert.False(ActionsF.connexionLyoko.etatConnexion);
+		Assert.Contains(MSG.GetWord("pasAssezEnergie"), Shown);
+	}
 
 	// Job 17: rttp opens the code console set for the return to the past; seconds need it open.
 	[Fact]
@@ -60,7 +88,7 @@ public class SupercomputerTests
 	{
 		Desktop.Ready();
 		Desktop.Window(ActionsF.reboot);
-		if (Camps.jeremie.energyManager == null) Camps.jeremie.Init(0, Camp.JEREMIE, "jeremie", Color.white, Color.white, Color.white, Color.white);
+		NoEnergy();
 		ActionsF.reboot.SetReuseTime(System.DateTime.MinValue);
 		ActionsF.reboot.lancer();
 		Assert.False(ActionsF.reboot.IsRunning());

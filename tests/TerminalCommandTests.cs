@@ -20,6 +20,21 @@ public class TerminalCommandTests
 		Assert.True(w.IsOpen());
 	}
 
+	// Job 10: Enter sends the typed line, stripped and lowercased, and empties the field.
+	[Fact]
+	public void EnterRunsTheTypedLine()
+	{
+		Desktop.Ready();
+		ActionsF.terminal.Execution(false);
+		UnityEngine.StandIn.Engine.RunSeconds(2f);
+		FenetreFocusManager.SetCurrent(ActionsF.terminal);
+		ActionsF w = Desktop.Window(ActionsF.lecteurCD);
+		ActionsF.terminal.graph.commandes.text = " CD ";
+		ActionsF.terminal.CallEnter();
+		Assert.True(w.IsOpen());
+		Assert.Equal("", ActionsF.terminal.graph.commandes.text);
+	}
+
 	// Job 10: a dotted sub-command carries its value to the window (transm.mode.solo / .combine).
 	[Fact]
 	public void DottedSubCommandSetsItsValue()
