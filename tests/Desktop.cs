@@ -7,7 +7,7 @@ using UnityEngine.EventSystems;
 /// not here): a supercomputer desk, and windows built as ActionsF.CreateAll builds them.</summary>
 public static class Desktop
 {
-	/// <summary>GameScene loaded, the console built and its messages cleared, the Lyoko link off.</summary>
+	/// <summary>GameScene loaded, the console built and its messages cleared, the Lyoko link off, time running.</summary>
 	public static void Ready()
 	{
 		Game.Load("GameScene");
@@ -15,11 +15,16 @@ public static class Desktop
 			new GameObject("PupitreSupercalculateur", typeof(PupitreSupercalculateur));
 		if (ColorParameterList.instance == null)
 			ColorParameterList.instance = ScriptableObject.CreateInstance<ColorParameterList>();
+		// Jeremie's energy supply, which the game's start makes from the game options.
+		if (Camps.jeremie.energyManager == null)
+			Camps.jeremie.Init(0, Camp.JEREMIE, "jeremie", Color.white, Color.white, Color.white, Color.white);
 		Window(ActionsF.terminal);
 		if (ActionsF.terminal.graph.energie.GetComponent<UnityEngine.UI.Text>() == null)
 			ActionsF.terminal.graph.energie.AddComponent<UnityEngine.UI.Text>();
 		ActionsF.terminal.graph.aff.text = "";
 		ActionsF.connexionLyoko.etatConnexion = false;
+		IFSCL.VarG.modePause = false;
+		Time.timeScale = 1f; // as the loading screen's click leaves it (GameSpeedControl.ResetSpeed)
 	}
 
 	static object F(ActionsF w, string name, object set = null)

@@ -6,13 +6,6 @@ public class SupercomputerTests
 {
 	static string Shown => ActionsF.terminal.graph.aff.text;
 
-	// Jeremie's energy supply, which the game's start sets from the game options.
-	static void NoEnergy()
-	{
-		if (Camps.jeremie.energyManager == null) Camps.jeremie.Init(0, Camp.JEREMIE, "jeremie", Color.white, Color.white, Color.white, Color.white);
-		Camps.jeremie.energyManager.SetValue(0);
-	}
-
 	// Job 9: a window opens, minimises and comes back by command, closes; Tab's FocusNext goes to the console.
 	[Fact]
 	public void WindowOpensMinimisesClosesAndFocusGoesToConsole()
@@ -54,7 +47,7 @@ public class SupercomputerTests
 	public void LinkWithoutEnergyIsRefused()
 	{
 		Desktop.Ready();
-		NoEnergy();
+		Camps.jeremie.energyManager.SetValue(0);
 		if (GameObject.Find("grillesConnexion3D") == null)
 		{
 			new GameObject("grillesConnexion3D");
@@ -88,7 +81,7 @@ public class SupercomputerTests
 	{
 		Desktop.Ready();
 		Desktop.Window(ActionsF.reboot);
-		NoEnergy();
+		Camps.jeremie.energyManager.SetValue(0);
 		ActionsF.reboot.SetReuseTime(System.DateTime.MinValue);
 		ActionsF.reboot.lancer();
 		Assert.False(ActionsF.reboot.IsRunning());
