@@ -14,15 +14,15 @@ public static class Start
 
 	// Scene name -> its root objects, as the code loads and finds them: "Class" is a root named
 	// after a game class holding it; "Name=Class" a root of that name holding the class (a game
-	// class or an engine one); roots of one name are one object.
+	// class or an engine one); roots of one name are one object; "#Tag" tags it.
 	static readonly (string scene, string[] roots)[] table =
 	{
 		("LauncherScene", new[] { "LauncherScene" }),
 		("IntroScene", new[] { "IntroScene", "FiltresSystem", "BanqueSonore" }),
-		("MenuScene", new[] { "FiltresSystem", "FiltresSystem=Canvas", "BanqueSonore", "MenuBaseMain" }),
+		("MenuScene", new[] { "FiltresSystem", "FiltresSystem=Canvas", "BanqueSonore", "MenuBaseMain", "MainCameraMENU=Camera#MainCamera" }),
 		("LoadingScene", new string[0]),
 		("GameScene", new[] { "FiltresSystem", "FiltresSystem=Canvas", "BanqueSonore", "LabRoomManager", "GameScene", "EventSystem", "RTCam_IFSCL=Camera", "Stage3D=Transform" }),
-		("ResultsScene", new[] { "FiltresSystem", "FiltresSystem=Canvas", "BanqueSonore", "Results" }),
+		("ResultsScene", new[] { "FiltresSystem", "FiltresSystem=Canvas", "BanqueSonore", "Results", "MainCameraMENU=Camera#MainCamera" }),
 		("ReadmeScene", new[] { "ReadmeOverlay", "TutorialManager" }),
 	};
 
@@ -48,7 +48,7 @@ public static class Start
 		Install();
 		foreach (var (scene, roots) in table)
 		{
-			var found = roots.Select(r => (name: r.Split('=')[0], type: Find(r.Split('=').Last()))).Where(r => r.type != null).ToArray();
+			var found = roots.Select(r => (name: r.Split('=')[0] + (r.Contains('=') && r.Contains('#') ? r.Substring(r.IndexOf('#')) : ""), type: Find(r.Split('=').Last().Split('#')[0]))).Where(r => r.type != null).ToArray();
 			Engine.Scenes[scene] = found.Select(r => r.type).ToArray();
 			Engine.RootNames[scene] = found.Select(r => r.name).ToArray();
 		}

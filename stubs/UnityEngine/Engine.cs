@@ -12,7 +12,7 @@ namespace UnityEngine.StandIn
 	{
 		/// <summary>Scene name -> the MonoBehaviour classes at its root (one root GameObject each, named after the class). Build index = insertion order.</summary>
 		public static readonly Dictionary<string, Type[]> Scenes = new Dictionary<string, Type[]>();
-		/// <summary>Scene name -> the names of its root objects, in the order of Scenes (a null or missing name: the class's name). A Transform root is a plain object; consecutive roots of one name are one object holding each class.</summary>
+		/// <summary>Scene name -> the names of its root objects, in the order of Scenes (a null or missing name: the class's name). A Transform root is a plain object; consecutive roots of one name are one object holding each class; "Name#Tag" tags the object.</summary>
 		public static readonly Dictionary<string, string[]> RootNames = new Dictionary<string, string[]>();
 		/// <summary>Unscaled seconds per frame.</summary>
 		public static float FrameStep = 1f / 60f;
@@ -507,10 +507,12 @@ namespace UnityEngine.StandIn
 				for (int i = 0; i < Scenes[name].Length; i++)
 				{
 					var t = Scenes[name][i];
-					string n = names != null && i < names.Length && names[i] != null ? names[i] : t.Name;
+					string n = names != null && i < names.Length && names[i] != null ? names[i] : t.Name, tag = null;
+					if (n.IndexOf('#') is int h && h >= 0) { tag = n.Substring(h + 1); n = n.Substring(0, h); }
 					bool same = roots.Count > 0 && roots[roots.Count - 1].name == n;
 					var g = same ? roots[roots.Count - 1] : new GameObject(n);
 					var c = t == typeof(Transform) ? null : g.AddComponent(t);
+					if (tag != null) g.tag = tag;
 					if (!same) roots.Add(g);
 					if (c != null) rootComponents.Add(c);
 				}
