@@ -1,6 +1,7 @@
 using System;
 using UnityEngine.Playables;
 using UnityEngine.Timeline;
+using Yumi.ClickAndPlay.Scripts.Trigger.VideoTrigger;
 
 namespace UnityEngine.Timeline
 {
