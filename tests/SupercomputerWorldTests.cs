@@ -42,6 +42,18 @@ public class SupercomputerWorldTests
 		Assert.Contains(MSG.GetWord("vmapToSkid"), Shown);
 	}
 
+	// Job 15: no command card opens for a warrior who is not virtualised.
+	[Fact]
+	public void ComCardNeedsAVirtualisedWarrior()
+	{
+		Desktop.Ready();
+		ActionsF.connexionLyoko.etatConnexion = true;
+		IFSCL.VarG.virtliste.Remove("odd");
+		ActionsComCarte.OpenFor("odd");
+		Assert.Equal(999, ActionsComCarte.Identifier("odd"));
+		Assert.DoesNotContain(ActionsComCarte.liste, cc => cc.IsOpen());
+	}
+
 	// Job 16: Jeremie can't deactivate a XANA tower while Aelita is not virtualised, nor a tower that is KO.
 	[Fact]
 	public void DeactivatingATowerFollowsItsState()
