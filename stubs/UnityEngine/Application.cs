@@ -1,4 +1,4 @@
-// Stand-in for UnityEngine (Unity engine core): Application, PlayerPrefs (a file in the data folder), Screen, QualitySettings, SystemInfo, Resources, TextAsset, JsonUtility.
+// Stand-in for UnityEngine (Unity engine core): Application, PlayerPrefs (a file in the data folder), Screen, QualitySettings, SystemInfo, Resources, JsonUtility.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -130,14 +130,6 @@ namespace UnityEngine
 	{
 		public static int systemMemorySize => (int)(GC.GetGCMemoryInfo().TotalAvailableMemoryBytes / (1024 * 1024));
 		public static string operatingSystem => System.Runtime.InteropServices.RuntimeInformation.OSDescription;
-	}
-
-	public class TextAsset : Object
-	{
-		public TextAsset() : this("") { }
-		public TextAsset(string text) { this.text = text; }
-		public string text { get; }
-		public byte[] bytes => System.Text.Encoding.UTF8.GetBytes(text);
 	}
 
 	/// <summary>No assets are packed with the stand-in: every load finds nothing, as Unity answers for a missing path.</summary>

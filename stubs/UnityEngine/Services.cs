@@ -14,7 +14,6 @@ namespace UnityEngine.Networking
 		internal virtual void Receive(byte[] bytes) { data = bytes; isDone = true; }
 		public void Dispose() { }
 	}
-	public sealed class DownloadHandlerBuffer : DownloadHandler { }
 	public sealed class DownloadHandlerTexture : DownloadHandler
 	{
 		public Texture2D texture { get; private set; }
