@@ -14,12 +14,10 @@ namespace UnityEngine
 
 	public static class Application
 	{
-		public delegate void LogCallback(string condition, string stackTrace, LogType type);
 		/// <summary>The one data folder: $UNITY_STANDIN_DATA, or ./unity-data.</summary>
 		internal static string DataRoot => Path.GetFullPath(Environment.GetEnvironmentVariable("UNITY_STANDIN_DATA") is string s && s.Length > 0 ? s : "unity-data");
 		public static string dataPath => Path.Combine(DataRoot, "Data");
 		public static string streamingAssetsPath => Path.Combine(dataPath, "StreamingAssets");
-		public static string persistentDataPath { get { var p = Path.Combine(DataRoot, "persistent"); Directory.CreateDirectory(p); return p; } }
 		public static bool isEditor => false;
 		public static bool isPlaying => true;
 		public static bool isFocused => true;
@@ -34,25 +32,12 @@ namespace UnityEngine
 				return Enum.TryParse(c.EnglishName, out SystemLanguage l) ? l : SystemLanguage.Unknown;
 			}
 		}
-		public static int targetFrameRate { get; set; } = -1;
-		public static bool runInBackground { get; set; }
 		public static void Quit() => Engine.QuitRequested = true;
 		public static void Quit(int exitCode) => Engine.QuitRequested = true;
 		public static void OpenURL(string url) => Console.WriteLine("Application.OpenURL: " + url);
 		static readonly Dictionary<LogType, StackTraceLogType> stackTraceTypes = new Dictionary<LogType, StackTraceLogType>();
 		public static void SetStackTraceLogType(LogType logType, StackTraceLogType stackTraceType) => stackTraceTypes[logType] = stackTraceType;
-		public static event LogCallback logMessageReceived;
-		public static event LogCallback logMessageReceivedThreaded;
 		public static event Action quitting;
-		static bool inLog;
-		internal static void RaiseLog(string condition, string stackTrace, LogType type)
-		{
-			if (inLog) return;
-			inLog = true;
-			try { logMessageReceived?.Invoke(condition, stackTrace, type); logMessageReceivedThreaded?.Invoke(condition, stackTrace, type); }
-			catch (Exception e) { Console.WriteLine("Exception: " + e); }
-			finally { inLog = false; }
-		}
 		internal static void RaiseQuitting() { try { quitting?.Invoke(); } catch (Exception e) { Debug.LogException(e); } }
 	}
 
@@ -77,7 +62,6 @@ namespace UnityEngine
 		public static void SetInt(string key, int value) => Set(key, value);
 		public static void SetFloat(string key, float value) => Set(key, value);
 		public static void SetString(string key, string value) => Set(key, value ?? "");
-		public static int GetInt(string key, int defaultValue = 0) => D.TryGetValue(key, out var v) && v is int i ? i : defaultValue;
 		public static float GetFloat(string key, float defaultValue = 0f) => D.TryGetValue(key, out var v) && v is float f ? f : defaultValue;
 		public static string GetString(string key, string defaultValue = "") => D.TryGetValue(key, out var v) && v is string s ? s : defaultValue;
 		public static bool HasKey(string key) => D.ContainsKey(key);
@@ -122,7 +106,6 @@ namespace UnityEngine
 		public static int GetQualityLevel() => level;
 		public static void SetQualityLevel(int index) => SetQualityLevel(index, true);
 		public static void SetQualityLevel(int index, bool applyExpensiveChanges) => level = Mathf.Clamp(index, 0, names.Length - 1);
-		public static int vSyncCount { get; set; } = 1;
 		public static int asyncUploadTimeSlice { get; set; } = 2;
 	}
 

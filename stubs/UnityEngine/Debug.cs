@@ -27,7 +27,6 @@ namespace UnityEngine
 			string text = message is null ? "Null" : message.ToString();
 			string prefix = logType == LogType.Log ? "" : logType == LogType.Warning ? "Warning: " : logType == LogType.Exception ? "Exception: " : "Error: ";
 			Console.WriteLine(prefix + text);
-			Application.RaiseLog(text, "", logType);
 		}
 	}
 
@@ -42,13 +41,10 @@ namespace UnityEngine
 		public static void LogError(object message, Object context) => unityLogger.Log(LogType.Error, message);
 		public static void LogException(Exception e) => unityLogger.Log(LogType.Exception, e);
 		public static void LogException(Exception e, Object context) => unityLogger.Log(LogType.Exception, e);
-		public static void LogFormat(string format, params object[] args) => Log(string.Format(format, args));
 		public static void LogErrorFormat(string format, params object[] args) => LogError(string.Format(format, args));
-		public static void LogWarningFormat(string format, params object[] args) => LogWarning(string.Format(format, args));
 		public static void DrawLine(Vector3 start, Vector3 end, Color color = default, float duration = 0f, bool depthTest = true) { }
 		public static void DrawRay(Vector3 start, Vector3 dir, Color color = default, float duration = 0f, bool depthTest = true) { }
 		public static void Break() { }
-		public static bool isDebugBuild => false;
 	}
 
 	public static class Time
@@ -64,11 +60,8 @@ namespace UnityEngine
 		public static float realtimeSinceStartup { get; internal set; }
 		public static float timeSinceLevelLoad { get; internal set; }
 		public static int frameCount { get; internal set; }
-		public static float smoothDeltaTime => deltaTime;
 		public static float fixedTime { get; internal set; }
-		public static float fixedUnscaledDeltaTime => fixedDeltaTime;
 		public static bool inFixedTimeStep { get; internal set; }
-		public static float maximumDeltaTime { get; set; } = 0.3333333f;
 		public static int captureFramerate { get; set; }
 		internal static void Advance(float step)
 		{

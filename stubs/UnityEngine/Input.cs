@@ -48,9 +48,7 @@ namespace UnityEngine
 	{
 		public int fingerId { get; set; }
 		public Vector2 position { get; set; }
-		public Vector2 deltaPosition { get; set; }
 		public float deltaTime { get; set; }
-		public int tapCount { get; set; }
 		public TouchPhase phase { get; set; }
 	}
 
@@ -128,11 +126,9 @@ namespace UnityEngine
 		public static bool GetMouseButtonDown(int button) => down.Contains(KeyCode.Mouse0 + button);
 		public static bool GetMouseButtonUp(int button) => up.Contains(KeyCode.Mouse0 + button);
 		public static Vector3 mousePosition { get; internal set; }
-		public static bool anyKey => held.Count > 0 || inputString.Length > 0;
 		public static bool anyKeyDown => down.Count > 0 || inputString.Length > 0;
 		public static Touch[] touches => new Touch[0];
 		public static int touchCount => 0;
-		public static Touch GetTouch(int index) => throw new ArgumentException("Index out of bounds.");
 		public static Vector3 acceleration => Vector3.zero;
 	}
 

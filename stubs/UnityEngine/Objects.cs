@@ -22,7 +22,6 @@ namespace UnityEngine
 			set { if (this is Component c && !ReferenceEquals(c.gameObject, null)) c.gameObject.name_ = value; else name_ = value; }
 		}
 		public HideFlags hideFlags { get; set; }
-		public int GetInstanceID() => instanceId;
 		internal void NewId() => instanceId = --nextId;
 		public static implicit operator bool(Object o) => !ReferenceEquals(o, null) && !o.destroyed;
 		public static bool operator ==(Object a, Object b)
@@ -92,10 +91,6 @@ namespace UnityEngine
 		public void SendMessage(string methodName, object value) => gameObject.SendMessage(methodName, value, SendMessageOptions.RequireReceiver);
 		public void SendMessage(string methodName, SendMessageOptions options) => gameObject.SendMessage(methodName, null, options);
 		public void SendMessage(string methodName, object value, SendMessageOptions options) => gameObject.SendMessage(methodName, value, options);
-		public void BroadcastMessage(string methodName) => gameObject.BroadcastMessage(methodName, null, SendMessageOptions.RequireReceiver);
-		public void BroadcastMessage(string methodName, object parameter) => gameObject.BroadcastMessage(methodName, parameter, SendMessageOptions.RequireReceiver);
-		public void BroadcastMessage(string methodName, SendMessageOptions options) => gameObject.BroadcastMessage(methodName, null, options);
-		public void BroadcastMessage(string methodName, object parameter, SendMessageOptions options) => gameObject.BroadcastMessage(methodName, parameter, options);
 	}
 
 	public class Behaviour : Component
@@ -124,7 +119,6 @@ namespace UnityEngine
 		public void StopCoroutine(IEnumerator routine) => Engine.StopCoroutines(this, c => routine != null && c.root == routine);
 		public void StopCoroutine(Coroutine routine) => Engine.StopCoroutines(this, c => c == routine);
 		public void StopCoroutine(string methodName) => Engine.StopCoroutines(this, c => c.methodName == methodName);
-		public void StopAllCoroutines() => Engine.StopCoroutines(this, c => true);
 		public void Invoke(string methodName, float time) => Engine.AddInvoke(this, methodName, time, -1f);
 		public void InvokeRepeating(string methodName, float time, float repeatRate)
 		{
@@ -133,8 +127,6 @@ namespace UnityEngine
 		}
 		public void CancelInvoke() => Engine.CancelInvokes(this, null);
 		public void CancelInvoke(string methodName) => Engine.CancelInvokes(this, methodName);
-		public bool IsInvoking() => Engine.IsInvoking(this, null);
-		public bool IsInvoking(string methodName) => Engine.IsInvoking(this, methodName);
 		public static void print(object message) => Debug.Log(message);
 	}
 

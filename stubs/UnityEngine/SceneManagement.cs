@@ -19,9 +19,6 @@ namespace UnityEngine.SceneManagement
 		public string path => data == null ? null : data.buildIndex < 0 ? "" : "Assets/Scenes/" + data.name + ".unity";
 		public int buildIndex => data?.buildIndex ?? -1;
 		public bool isLoaded => data != null && data.loaded;
-		public bool IsValid() => data != null;
-		public GameObject[] GetRootGameObjects() => data == null ? new GameObject[0] : Engine.Roots(data).ToArray();
-		public void GetRootGameObjects(List<GameObject> rootGameObjects) { rootGameObjects.Clear(); rootGameObjects.AddRange(GetRootGameObjects()); }
 		public static bool operator ==(Scene a, Scene b) => a.m_Handle == b.m_Handle;
 		public static bool operator !=(Scene a, Scene b) => a.m_Handle != b.m_Handle;
 		public bool Equals(Scene o) => m_Handle == o.m_Handle;

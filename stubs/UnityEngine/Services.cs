@@ -43,7 +43,6 @@ namespace UnityEngine.Networking
 		public Result result { get; private set; }
 		public string error { get; private set; }
 		public long responseCode { get; private set; }
-		public float downloadProgress => isDone ? 1f : 0f;
 		public UnityWebRequestAsyncOperation SendWebRequest()
 		{
 			var op = new UnityWebRequestAsyncOperation { webRequest = this };
@@ -58,7 +57,6 @@ namespace UnityEngine.Networking
 			else { result = Result.ConnectionError; error = "Cannot connect to destination host"; }
 			isDone = true;
 		}
-		public void Abort() { }
 		public void Dispose() { }
 	}
 }
