@@ -20,7 +20,6 @@ namespace UnityEngine
 		public static string streamingAssetsPath => Path.Combine(dataPath, "StreamingAssets");
 		public static bool isEditor => false;
 		public static bool isPlaying => true;
-		public static bool isFocused => true;
 		public static RuntimePlatform platform => RuntimePlatform.LinuxPlayer;
 		public static string version => Engine.Version;
 		public static SystemLanguage systemLanguage
@@ -60,13 +59,10 @@ namespace UnityEngine
 		}
 		static void Set(string key, object v) { D[key] = v; dirty = true; }
 		public static void SetInt(string key, int value) => Set(key, value);
-		public static void SetFloat(string key, float value) => Set(key, value);
 		public static void SetString(string key, string value) => Set(key, value ?? "");
-		public static float GetFloat(string key, float defaultValue = 0f) => D.TryGetValue(key, out var v) && v is float f ? f : defaultValue;
 		public static string GetString(string key, string defaultValue = "") => D.TryGetValue(key, out var v) && v is string s ? s : defaultValue;
 		public static bool HasKey(string key) => D.ContainsKey(key);
 		public static void DeleteKey(string key) { if (D.Remove(key)) dirty = true; }
-		public static void DeleteAll() { D.Clear(); dirty = true; }
 		public static void Save()
 		{
 			var o = D.ToDictionary(kv => kv.Key, kv => kv.Value is int i ? new[] { "int", i.ToString(CultureInfo.InvariantCulture) } : kv.Value is float f ? new[] { "float", f.ToString("R", CultureInfo.InvariantCulture) } : new[] { "string", (string)kv.Value });

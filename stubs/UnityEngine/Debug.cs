@@ -44,7 +44,6 @@ namespace UnityEngine
 		public static void LogErrorFormat(string format, params object[] args) => LogError(string.Format(format, args));
 		public static void DrawLine(Vector3 start, Vector3 end, Color color = default, float duration = 0f, bool depthTest = true) { }
 		public static void DrawRay(Vector3 start, Vector3 dir, Color color = default, float duration = 0f, bool depthTest = true) { }
-		public static void Break() { }
 	}
 
 	public static class Time

@@ -84,14 +84,7 @@ namespace UnityEngine.Profiling
 
 namespace UnityEngine.Assertions
 {
-	public static class Assert
-	{
-		public static void IsTrue(bool condition, string message = null) { if (!condition) throw new AssertionException("Assertion failed. Value was False", message); }
-	}
-	public class AssertionException : Exception
-	{
-		public AssertionException(string message, string userMessage) : base(userMessage == null ? message : message + "\n" + userMessage) { }
-	}
+	public static class Assert { }
 }
 
 namespace UnityEngine.Scripting
