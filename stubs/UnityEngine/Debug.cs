@@ -40,7 +40,6 @@ namespace UnityEngine
 		public static void LogError(object message) => unityLogger.Log(LogType.Error, message);
 		public static void LogError(object message, Object context) => unityLogger.Log(LogType.Error, message);
 		public static void LogException(Exception e) => unityLogger.Log(LogType.Exception, e);
-		public static void LogException(Exception e, Object context) => unityLogger.Log(LogType.Exception, e);
 		public static void LogErrorFormat(string format, params object[] args) => LogError(string.Format(format, args));
 		public static void DrawLine(Vector3 start, Vector3 end, Color color = default, float duration = 0f, bool depthTest = true) { }
 		public static void DrawRay(Vector3 start, Vector3 dir, Color color = default, float duration = 0f, bool depthTest = true) { }

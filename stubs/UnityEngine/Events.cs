@@ -19,7 +19,6 @@ namespace UnityEngine.Events
 	{
 		readonly List<UnityAction> calls = new List<UnityAction>();
 		public void AddListener(UnityAction call) => calls.Add(call);
-		public void RemoveListener(UnityAction call) => calls.Remove(call);
 		public override void RemoveAllListeners() => calls.Clear();
 		public void Invoke() { foreach (var c in calls.ToArray()) c(); }
 	}
@@ -39,7 +38,6 @@ namespace UnityEngine.Events
 	{
 		readonly List<UnityAction<T0, T1>> calls = new List<UnityAction<T0, T1>>();
 		public void AddListener(UnityAction<T0, T1> call) => calls.Add(call);
-		public void RemoveListener(UnityAction<T0, T1> call) => calls.Remove(call);
 		public override void RemoveAllListeners() => calls.Clear();
 		public void Invoke(T0 a, T1 b) { foreach (var c in calls.ToArray()) c(a, b); }
 	}

@@ -40,7 +40,6 @@ namespace UnityEngine.SceneManagement
 		public static Scene GetActiveScene() => new Scene(Engine.active);
 		public static Scene GetSceneAt(int index) => new Scene(Engine.loaded[index]);
 		public static Scene GetSceneByName(string name) => new Scene(Engine.loaded.FirstOrDefault(s => s.name == name || s.name == Engine.ResolveScene(name)));
-		public static Scene GetSceneByBuildIndex(int buildIndex) => new Scene(Engine.loaded.FirstOrDefault(s => s.buildIndex == buildIndex));
 
 		static string NameOf(int buildIndex)
 		{
@@ -58,7 +57,6 @@ namespace UnityEngine.SceneManagement
 		public static AsyncOperation LoadSceneAsync(int sceneBuildIndex, LoadSceneMode mode) { var n = NameOf(sceneBuildIndex); return n == null ? null : Engine.QueueLoad(n, mode); }
 
 		public static AsyncOperation UnloadSceneAsync(string sceneName) => UnloadSceneAsync(GetSceneByName(sceneName));
-		public static AsyncOperation UnloadSceneAsync(int sceneBuildIndex) => UnloadSceneAsync(GetSceneByBuildIndex(sceneBuildIndex));
 		public static AsyncOperation UnloadSceneAsync(Scene scene)
 		{
 			var d = scene.data;
