@@ -82,9 +82,6 @@ namespace UnityEngine
 		public void GetComponentsInChildren<T>(bool includeInactive, List<T> results) => gameObject.GetComponentsInChildren(includeInactive, results);
 		public void GetComponentsInChildren<T>(List<T> results) => gameObject.GetComponentsInChildren(false, results);
 		public T GetComponentInParent<T>() => gameObject.GetComponentInParent<T>();
-		public T GetComponentInParent<T>(bool includeInactive) => gameObject.GetComponentInParent<T>(includeInactive);
-		public T[] GetComponentsInParent<T>(bool includeInactive = false) => gameObject.GetComponentsInParent<T>(includeInactive);
-		public bool TryGetComponent<T>(out T c) => gameObject.TryGetComponent(out c);
 		public void SendMessage(string methodName, SendMessageOptions options) => gameObject.SendMessage(methodName, null, options);
 	}
 
