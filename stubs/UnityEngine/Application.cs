@@ -91,7 +91,6 @@ namespace UnityEngine
 		public static Resolution currentResolution => new Resolution { width = 1920, height = 1080, refreshRate = 60 };
 		public static Resolution[] resolutions => new[] { currentResolution };
 		public static void SetResolution(int width, int height, bool fullscreen) => SetResolution(width, height, fullscreen ? FullScreenMode.FullScreenWindow : FullScreenMode.Windowed);
-		public static void SetResolution(int width, int height, bool fullscreen, int preferredRefreshRate) => SetResolution(width, height, fullscreen);
 		public static void SetResolution(int width, int height, FullScreenMode fullscreenMode) { Screen.width = width; Screen.height = height; fullScreenMode = fullscreenMode; }
 	}
 
@@ -117,8 +116,6 @@ namespace UnityEngine
 		public static Object Load(string path) => null;
 		public static Object Load(string path, Type systemTypeInstance) => null;
 		public static T Load<T>(string path) where T : Object => null;
-		public static Object[] LoadAll(string path) => new Object[0];
-		public static Object[] LoadAll(string path, Type systemTypeInstance) => (Object[])Array.CreateInstance(systemTypeInstance, 0);
 		public static T[] LoadAll<T>(string path) where T : Object => new T[0];
 		public static void UnloadAsset(Object assetToUnload) { }
 		public static AsyncOperation UnloadUnusedAssets() { var op = new AsyncOperation(); op.Complete(); return op; }
@@ -128,6 +125,5 @@ namespace UnityEngine
 	{
 		static readonly JsonSerializerOptions options = new JsonSerializerOptions { IncludeFields = true };
 		public static T FromJson<T>(string json) => JsonSerializer.Deserialize<T>(json, options);
-		public static object FromJson(string json, Type type) => JsonSerializer.Deserialize(json, type, options);
 	}
 }
