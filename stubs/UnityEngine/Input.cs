@@ -117,7 +117,6 @@ namespace UnityEngine
 		public static bool GetKeyUp(KeyCode key) => up.Contains(key);
 		public static bool GetKey(string name) => GetKey(Parse(name));
 		public static bool GetKeyDown(string name) => GetKeyDown(Parse(name));
-		public static bool GetKeyUp(string name) => GetKeyUp(Parse(name));
 		public static bool GetButton(string buttonName) => buttons.TryGetValue(buttonName, out var k) && k.Any(GetKey);
 		public static bool GetButtonDown(string buttonName) => buttons.TryGetValue(buttonName, out var k) && k.Any(GetKeyDown);
 		public static bool GetButtonUp(string buttonName) => buttons.TryGetValue(buttonName, out var k) && k.Any(GetKeyUp);
