@@ -426,7 +426,6 @@ namespace UnityEngine.StandIn
 		// ---- Invoke ----
 		internal static void AddInvoke(MonoBehaviour mb, string name, float time, float rate) => invokes.Add(new InvokeEntry { owner = mb, name = name, time = Time.time + time, rate = rate });
 		internal static void CancelInvokes(MonoBehaviour mb, string name) => invokes.RemoveAll(e => e.owner == (object)mb && (name == null || e.name == name));
-		internal static bool IsInvoking(MonoBehaviour mb, string name) => invokes.Any(e => e.owner == (object)mb && (name == null || e.name == name));
 
 		static void RunInvokes()
 		{
