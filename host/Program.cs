@@ -21,9 +21,20 @@ public static class Start
 		("IntroScene", new[] { "IntroScene", "FiltresSystem", "BanqueSonore" }),
 		("MenuScene", new[] { "FiltresSystem", "FiltresSystem=Canvas", "BanqueSonore", "MenuBaseMain", "MainCameraMENU=Camera#MainCamera" }),
 		("LoadingScene", new string[0]),
-		("GameScene", new[] { "FiltresSystem", "FiltresSystem=Canvas", "BanqueSonore", "LabRoomManager", "GameScene", "EventSystem", "RTCam_IFSCL=Camera", "Stage3D=Transform" }),
+		("GameScene", new[] { "FiltresSystem", "FiltresSystem=Canvas", "BanqueSonore", "LabRoomManager", "GameScene", "EventSystem", "RTCam_IFSCL=Camera", "Stage3D=Transform", "BossChancesCanvas" }),
 		("ResultsScene", new[] { "FiltresSystem", "FiltresSystem=Canvas", "BanqueSonore", "Results", "MainCameraMENU=Camera#MainCamera" }),
 		("ReadmeScene", new[] { "ReadmeOverlay", "TutorialManager" }),
+	};
+
+	// Resources path -> the classes of the asset kept there, as the code loads it: a prefab's root
+	// classes ("Part=Class" puts one on the part of that name), or one ScriptableObject class. Every window is the FenetreX frame, and its content
+	// is the F*Prefab of FContentPrefab/.
+	static readonly (string path, string[] classes)[] assets =
+	{
+		("Autres/FenetreX", new[] { "RectTransform", "AudioSource", "EventTrigger", "Fenetre", "txtf=Text" }),
+		("BDD/ColorParametersList", new[] { "ColorParameterList" }),
+		("BDD/LayerMaskList", new[] { "LayerMaskParameterList" }),
+		("DatabaseDiaries/DiaryFolder", new[] { "DiaryFolder" }),
 	};
 
 	static int Main(string[] args)
@@ -52,6 +63,10 @@ public static class Start
 			Engine.Scenes[scene] = found.Select(r => r.type).ToArray();
 			Engine.RootNames[scene] = found.Select(r => r.name).ToArray();
 		}
+		foreach (var (path, classes) in assets)
+			Engine.Prefabs[path] = classes.Select(c => (part: c.Contains('=') ? c.Split('=')[0] : null, type: Find(c.Split('=').Last()))).Where(c => c.type != null).ToArray();
+		foreach (Type content in game.GetTypes().Where(t => t.IsSubclassOf(game.GetType("FContentPrefab")) && !t.IsAbstract))
+			Engine.Prefabs["FContentPrefab/" + content.Name] = new[] { ((string)null, typeof(RectTransform)), (null, content) };
 		Engine.Boot(game);
 		SceneManager.LoadScene(first);
 	}

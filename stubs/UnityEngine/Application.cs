@@ -113,9 +113,13 @@ namespace UnityEngine
 	/// <summary>No assets are packed with the stand-in: every load finds nothing, as Unity answers for a missing path.</summary>
 	public static class Resources
 	{
-		public static Object Load(string path) => null;
-		public static Object Load(string path, Type systemTypeInstance) => null;
-		public static T Load<T>(string path) where T : Object => null;
+		public static Object Load(string path) => Engine.LoadAsset(path);
+		public static Object Load(string path, Type systemTypeInstance)
+		{
+			Object o = Engine.LoadAsset(path);
+			return o == null || systemTypeInstance.IsInstanceOfType(o) ? o : (o as GameObject)?.GetComponent(systemTypeInstance);
+		}
+		public static T Load<T>(string path) where T : Object => Load(path, typeof(T)) as T;
 		public static T[] LoadAll<T>(string path) where T : Object => new T[0];
 		public static void UnloadAsset(Object assetToUnload) { }
 		public static AsyncOperation UnloadUnusedAssets() { var op = new AsyncOperation(); op.Complete(); return op; }

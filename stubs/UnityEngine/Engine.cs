@@ -14,6 +14,9 @@ namespace UnityEngine.StandIn
 		public static readonly Dictionary<string, Type[]> Scenes = new Dictionary<string, Type[]>();
 		/// <summary>Scene name -> the names of its root objects, in the order of Scenes (a null or missing name: the class's name). A Transform root is a plain object; consecutive roots of one name are one object holding each class; "Name#Tag" tags the object.</summary>
 		public static readonly Dictionary<string, string[]> RootNames = new Dictionary<string, string[]>();
+		/// <summary>Resources path -> the classes of the prefab kept there, each on the root (part null) or on the part of that name that wiring made
+		/// (only classes, as in Scenes); or the one ScriptableObject class of the asset. Resources.Load answers null for any other path.</summary>
+		public static readonly Dictionary<string, (string part, Type type)[]> Prefabs = new Dictionary<string, (string, Type)[]>();
 		/// <summary>Unscaled seconds per frame.</summary>
 		public static float FrameStep = 1f / 60f;
 		/// <summary>How deep blank objects made for null serialized fields get their own fields wired.</summary>
@@ -35,6 +38,8 @@ namespace UnityEngine.StandIn
 		static readonly SceneData placeholder = NewScene("", -1, false);
 		internal static SceneData active = placeholder;
 		internal static readonly SceneData ddol = NewScene("DontDestroyOnLoad", -1, true);
+		static readonly SceneData assets = NewScene("", -1, false);
+		static readonly Dictionary<string, Object> assetCache = new Dictionary<string, Object>();
 		static readonly List<GameObject> objects = new List<GameObject>();
 		static readonly List<MonoBehaviour> behaviours = new List<MonoBehaviour>();
 		static readonly List<ScriptableObject> scriptables = new List<ScriptableObject>();
@@ -540,6 +545,26 @@ namespace UnityEngine.StandIn
 		}
 
 		internal static IEnumerable<GameObject> Roots(SceneData s) => objects.Where(g => !g.destroyed && g.sceneData == s && g.transform.parent_ == null);
+
+		// ---- assets ----
+		/// <summary>The asset at a Resources path, made once from Prefabs: a ScriptableObject, or a prefab in no scene that is never awoken and that Instantiate clones.</summary>
+		internal static Object LoadAsset(string path)
+		{
+			if (path == null || !Prefabs.TryGetValue(path, out var types)) return null;
+			if (assetCache.TryGetValue(path, out var o) && !o.destroyed) return o;
+			if (types.Length == 1 && typeof(ScriptableObject).IsAssignableFrom(types[0].type)) return assetCache[path] = ScriptableObject.CreateInstance(types[0].type);
+			var keep = active;
+			active = assets;
+			suspended++;
+			try
+			{
+				var g = new GameObject(System.IO.Path.GetFileName(path));
+				foreach (var (part, t) in types) (part == null ? g : g.transform.Find(part).gameObject).AddComponent(t);
+				o = g;
+			}
+			finally { suspended--; active = keep; }
+			return assetCache[path] = o;
+		}
 
 		// ---- serialized fields: wiring and cloning ----
 		internal static bool IsGameType(Type t) => t.Assembly != typeof(Object).Assembly;
