@@ -942,6 +942,9 @@ namespace IFSCL {
         public static void TakeScreenshot() { FullscreenChange(); }
         public void ExecuteAction() { SC_PauseWave_EnableTime(); }
 
+        // Opens the superscan one second after its pre-alarm; ActionsSuperscan.ExecuteWithPreAlarm invokes it by name.
+        public void InvokeSuperscanExecution() { ActionsF.superscan.Execution(true); }
+
         // Scene state flags read and set across the game (initEnd: interface started; gameOverCalled: actions suspended).
         public static bool initEnd, gameOverCalled, gameOverOffer_CalledOnce, qualityPopupAuthorized, worldsInitialized, demarrageRapide, diffVirtAvailable, destroySectorAvailable;
         public static string System52;
