@@ -42,7 +42,7 @@ public class Job14Tests
 		}
 		finally
 		{
-			// Shut, as the next test expects the map.
+			// Leave the map shut: the refusal test expects it so.
 			w.Fermer();
 			Territoire.listeAllTerritoires.Remove(forest);
 		}
