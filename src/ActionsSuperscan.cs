@@ -640,7 +640,7 @@ public class ActionsSuperscan : ActionsF
         // Unavailable towers and -1 both clear the view.
         if (a != -1 && !Tour.GetByUnivID(a).GetIndispo())
         {
-            if (Tour.GetByUnivID(a).GetTerritoire().tType == TerritoireType.surface)
+            if (Tour.GetByUnivID(a).GetTerritoire().tType == TerritoireType.normal)
             {
                 IDUniv_tour_aff = a;
             }

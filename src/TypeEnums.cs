@@ -416,11 +416,12 @@ public enum TerritoireType
     EXTERIOR,
     EXT_ROUGE,
     _OffsetName,
-    normal,
-    sector,
     superCalculateur,
-    territoire,
-    secteur
+    // The other names the code gives the surface sectors.
+    normal = surface,
+    sector = surface,
+    territoire = surface,
+    secteur = surface
 }
 public enum WaitModes
 {

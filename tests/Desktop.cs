@@ -10,9 +10,11 @@ public static class Desktop
 		Game.Load("GameScene");
 		if (PupitreSupercalculateur.instance == null)
 			new GameObject("PupitreSupercalculateur", typeof(PupitreSupercalculateur));
-		// Jeremie's energy supply, which the game's start makes from the game options.
-		if (Camps.jeremie.energyManager == null)
-			Camps.jeremie.Init(0, Camp.JEREMIE, "jeremie", Color.white, Color.white, Color.white, Color.white);
+		// The four sides and their energy supplies, which the game's start makes (refunds go through Camps.liste).
+		Camps[] sides = { Camps.xana, Camps.jeremie, Camps.neutre, Camps.franz };
+		string[] names = { "xana", "jeremie", "neutre", "franz" };
+		for (int i = 0; i < sides.Length; i++)
+			if (!Camps.liste.Contains(sides[i])) sides[i].Init(0, (Camp)i, names[i], Color.white, Color.white, Color.white, Color.white);
 		Window(ActionsF.terminal);
 		if (ActionsF.terminal.graph.energie.GetComponent<UnityEngine.UI.Text>() == null)
 			ActionsF.terminal.graph.energie.AddComponent<UnityEngine.UI.Text>();
