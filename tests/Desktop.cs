@@ -8,6 +8,9 @@ public static class Desktop
 	public static void Ready()
 	{
 		Game.Load("GameScene");
+		// Windows whose frame the scene load destroyed start shut, as CreateAll leaves every window.
+		foreach (ActionsF w in (System.Collections.Generic.List<ActionsF>)typeof(ActionsF).GetField("liste", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null))
+			if (w.fGameObject == null) { w.etat = 0u; w.etape = 0; }
 		if (PupitreSupercalculateur.instance == null)
 			new GameObject("PupitreSupercalculateur", typeof(PupitreSupercalculateur));
 		// The four sides and their energy supplies, which the game's start makes (refunds go through Camps.liste).
