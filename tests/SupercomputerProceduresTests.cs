@@ -8,6 +8,8 @@ using Xunit;
 // Jobs 19-28: the supercomputer's procedures, each reached through the window action or game class the code calls.
 public class SupercomputerProceduresTests
 {
+	static string Shown => ActionsF.terminal.graph.aff.text;
+
 	// A prefab's instance as a scene holds it: the engine wires its null serialized fields.
 	static T Wired<T>() where T : Component => Object.Instantiate(new GameObject(typeof(T).Name, typeof(T))).GetComponent<T>();
 
@@ -32,6 +34,41 @@ public class SupercomputerProceduresTests
 		bar.completeCorrectionBarLoad();
 		UnityEngine.StandIn.Engine.RunSeconds(1.2f);
 		Assert.Equal(1f, bar.jauge.fillAmount, 3);
+	}
+
+	// Job 19: the mater code generator, opened for a supercomputer, fills its gauge to 100 %, closes and marks the codes obtained on its first sector.
+	[Fact]
+	public void MaterCodeGeneratorObtainsTheCodes()
+	{
+		Desktop.Ready();
+		ActionsF.connexionLyoko.etatConnexion = true;
+		ActionsMaterCodeGenerator gen = (ActionsMaterCodeGenerator)Desktop.Window(ActionsF.materCodeGenerator);
+		// The supercomputer the builder hands to the generator, with its first sector.
+		Supercalculateur mv = new GameObject("mv").AddComponent<Supercalculateur>();
+		Territoire sector = new GameObject("sector").AddComponent<Territoire>();
+		sector.materCodesObtenus = false; // as Territoire.Initialisation leaves a new sector
+		mv.listeTerritoires.Add(sector);
+		// GameScene.Update's per-frame call of the gauge (the scene's own start doesn't finish headless).
+		System.Action frame = gen.UpdateTimersFast;
+		Engine.OnFrame += frame;
+		try
+		{
+			gen.SetupMv(mv);
+			gen.Execution(true);
+			Engine.RunSeconds(2f);
+			Assert.True(gen.IsOpen(true));
+			Assert.Contains(MSG.GetWord("materCodesGeneration"), Shown);
+			Assert.False(sector.materCodesObtenus);
+			Engine.RunSeconds(8f); // a hundred steps of 0.05 s
+			Assert.Equal(100f, gen.tauxChargement);
+			Assert.Equal("100%", gen.graph.fillText.text);
+			Assert.Equal(3u, gen.etat); // closing
+			DG.Tweening.DOTween.Kill(gen.graph.transform, true); // the close tween (Fenetre.Close), 999 s as written, played to its end: OnCloseFinished
+			Assert.False(gen.IsOpen());
+			Assert.True(sector.materCodesObtenus);
+			Assert.Contains(MSG.GetWord("materCodesObtained"), Shown);
+		}
+		finally { Engine.OnFrame -= frame; }
 	}
 
 	// Job 20: a warrior's arrows reload once; a second request or an unvirtualised warrior is refused with a message.
@@ -235,6 +272,56 @@ public class SupercomputerProceduresTests
 		Assert.False(Meteore.m3.ended);
 	}
 
+	// Job 26: crypto.sat with the crypto smasher and the locked satellite control open cracks the code digit by digit, unlocks the control, fades its password overlay out and gives the energy back.
+	[Fact]
+	public void CryptoSmasherUnlocksTheSatelliteControl()
+	{
+		Desktop.Ready();
+		Meteore.Initialisation();
+		// The crypto smasher's five digit images, as its prefab holds them.
+		var content = ((GameObject)Resources.Load("FContentPrefab/FCryptoSmasherPrefab")).GetComponent<FCryptoSmasherPrefab>();
+		while (content.listeChiffres.Count < 5) content.listeChiffres.Add(new GameObject("chiffre").AddComponent<Image>());
+		ActionsCryptoSmasher crypto = (ActionsCryptoSmasher)Desktop.Window(ActionsF.cryptoSmasher);
+		ActionsSatControl sat = (ActionsSatControl)Desktop.Window(ActionsF.satControl);
+		Desktop.Window(ActionsF.satPlanif);
+		sat.debloquage = false;
+		GestionnaireProcedures.cryptosmasher.Stopper(false);
+		EnergieFournisseur energy = Camps.jeremie.energyManager;
+		energy.SetValue(5000);
+		int left = energy.tauxACTUEL;
+		// GameScene.Update's per-frame call of the smasher's ticks (the scene's own start doesn't finish headless).
+		System.Action frame = crypto.UpdateTimersFast;
+		Engine.OnFrame += frame;
+		try
+		{
+			ActionsF.terminal.ClavierCMD("crypto");
+			ActionsF.terminal.ClavierCMD("satcontrol");
+			Engine.RunSeconds(2f);
+			Assert.True(crypto.IsOpen(true));
+			Assert.True(sat.IsOpen(true));
+			ActionsF.terminal.ClavierCMD("crypto.sat");
+			Assert.True(crypto.T_Crypto.IsRunning());
+			Assert.Equal(left - DepensesEnergy.cryptoSmasher.maintien, energy.tauxACTUEL);
+			Assert.Contains(GestionnaireProcedures.cryptosmasher.nom + " : " + MSG.GetWord("procedure") + " " + MSG.GetWord("init"), Shown);
+			Assert.False(sat.debloquage);
+			Assert.True(sat.graph.passwordEnsemble.gameObject.activeSelf);
+			Engine.RunSeconds(7f); // five digits locked in 51 ticks of a tenth of a second, then the overlay's one-second fade
+			Assert.False(crypto.T_Crypto.IsRunning());
+			Assert.True(sat.debloquage);
+			Assert.False(sat.graph.passwordEnsemble.gameObject.activeSelf); // the password overlay faded out
+			Assert.False(GestionnaireProcedures.cryptosmasher.etat);
+			Assert.Equal(left, energy.tauxACTUEL);
+			Assert.Contains(GestionnaireProcedures.cryptosmasher.nom + " : " + MSG.GetWord("procedure") + " " + MSG.GetWord("terminer"), Shown);
+		}
+		finally
+		{
+			Engine.OnFrame -= frame;
+			sat.debloquage = false;
+			crypto.T_Crypto.Stop();
+			GestionnaireProcedures.cryptosmasher.Stopper(false);
+		}
+	}
+
 	// Job 27: the city map finds an objective by name in any case; an unknown name gives none.
 	[Fact]
 	public void CityMapFindsObjectiveByNameInAnyCase()
@@ -271,5 +358,42 @@ public class SupercomputerProceduresTests
 		Assert.Equal(ProgramsTypes.nothing, cd.programSelected);
 		Assert.Contains("PROGRAM SWITCH: NULL", cd.graph.cdText.text);
 		GestionnaireProcedures.cdprog.etat = false;
+	}
+
+	// Job 28: cd.files opens Jeremie's files; clicking the "anniv" file opens a picture viewer on it, sized for it, whose loader reaches 100%.
+	[Fact]
+	public void JeremiesFileOpensInAPictureViewer()
+	{
+		Desktop.Ready();
+		ActionsPictureViewer.RazALL(); // the viewers of earlier scenes
+		ActionsPictureViewer viewer = (ActionsPictureViewer)Desktop.Window(ActionsF.pictureViewer0);
+		ActionsLecteurCD cd = (ActionsLecteurCD)Desktop.Window(ActionsF.lecteurCD);
+		ActionsFichiersJeremie files = (ActionsFichiersJeremie)Desktop.Window(ActionsF.fichiersJeremie);
+		// The prefabs' content: the viewer's fading groups, the CD reader's background image, the ten file buttons.
+		viewer.graph.fileSprite.gameObject.AddComponent<CanvasGroup>();
+		viewer.graph.photoEnsemble.AddComponent<CanvasGroup>();
+		cd.graph.cdFondAppli.AddComponent<Image>();
+		for (int i = 0; i < 10; i++)
+		{
+			GameObject b = new GameObject("file" + i, typeof(Animator), typeof(Button));
+			new GameObject("label", typeof(Text)).transform.SetParent(b.transform);
+			files.graph.listeFilesButtons.Add(b.GetComponent<Animator>());
+		}
+		files.graph.Initialisation(); // as the window's Initialisation runs it on the prefab's buttons
+		ActionsF.terminal.ClavierCMD("cd");
+		Engine.RunSeconds(1f);
+		ActionsF.terminal.ClavierCMD("cd.files");
+		Assert.Equal(ProgramsTypes.data, cd.programSelected);
+		Engine.RunSeconds(3f);
+		Assert.True(files.IsOpen(true));
+		Button anniv = files.graph.listeFilesButtons[6].GetComponent<Button>();
+		Assert.Equal("ANNIV", anniv.GetComponentInChildren<Text>().text);
+		anniv.onClick.Invoke();
+		Engine.RunSeconds(4f);
+		Assert.True(viewer.IsOpen(true));
+		Assert.Equal("sps_jeremieFiles_friends", viewer.fileName);
+		Assert.Equal(new Vector2(430f, 340f), viewer.graph.GetComponent<RectTransform>().sizeDelta);
+		Assert.Equal("100%", viewer.graph.loaderTxt.text);
+		Assert.Equal(1f, viewer.graph.fileSprite.GetComponent<CanvasGroup>().alpha);
 	}
 }
