@@ -27,8 +27,8 @@ public static class Start
 	};
 
 	// Resources path -> the classes of the asset kept there, as the code loads it: a prefab's root
-	// classes ("Part=Class" puts one on the part of that name), or one ScriptableObject class. Every window is the FenetreX frame, and its content
-	// is the F*Prefab of FContentPrefab/.
+	// classes ("Part=Class" puts one on the part of that name), or one ScriptableObject class.
+	// Every window is the FenetreX frame, and its content is the F*Prefab of FContentPrefab/.
 	static readonly (string path, string[] classes)[] assets =
 	{
 		("Autres/FenetreX", new[] { "RectTransform", "AudioSource", "EventTrigger", "Fenetre", "txtf=Text" }),

@@ -9,6 +9,17 @@ public class SupercomputerTests
 {
 	static string Shown => ActionsF.terminal.graph.aff.text;
 
+	// The link window, with the lab's connection grid and its camera that the window finds in the scene.
+	static ActionsConnexionLyoko LinkWindow()
+	{
+		if (GameObject.Find("grillesConnexion3D") == null)
+		{
+			new GameObject("grillesConnexion3D");
+			new GameObject("RTCam_GrilleConnexion", typeof(Camera));
+		}
+		return (ActionsConnexionLyoko)Desktop.Window(ActionsF.connexionLyoko);
+	}
+
 	// Job 9: a window opens, minimises and comes back by command, closes; Tab's FocusNext goes to the console.
 	[Fact]
 	public void WindowOpensMinimisesClosesAndFocusGoesToConsole()
@@ -51,12 +62,7 @@ public class SupercomputerTests
 	{
 		Desktop.Ready();
 		Camps.jeremie.energyManager.SetValue(0);
-		if (GameObject.Find("grillesConnexion3D") == null)
-		{
-			new GameObject("grillesConnexion3D");
-			new GameObject("RTCam_GrilleConnexion", typeof(Camera));
-		}
-		ActionsF link = Desktop.Window(ActionsF.connexionLyoko);
+		ActionsF link = LinkWindow();
 		ActionsF.terminal.ClavierCMD("lyokoconnect");
 		Assert.True(link.IsOpen());
 		ActionsF.terminal.ClavierCMD("lyokoconnect.on");
@@ -71,12 +77,7 @@ public class SupercomputerTests
 		Desktop.Ready();
 		EnergieFournisseur energy = Camps.jeremie.energyManager;
 		energy.SetValue(5000);
-		if (GameObject.Find("grillesConnexion3D") == null)
-		{
-			new GameObject("grillesConnexion3D");
-			new GameObject("RTCam_GrilleConnexion", typeof(Camera));
-		}
-		ActionsConnexionLyoko link = (ActionsConnexionLyoko)Desktop.Window(ActionsF.connexionLyoko);
+		ActionsConnexionLyoko link = LinkWindow();
 		// The 3D grid's animator and the window's seven squares, as the scene and the prefab hold them.
 		if (link.graph.grille.GetComponent<Animator>() == null) link.graph.grille.AddComponent<Animator>();
 		while (link.graph.carreaux.listeAnimsCarreaux.Count < 7)
@@ -194,12 +195,7 @@ public class SupercomputerTests
 		ActionsLecteurCD cd = (ActionsLecteurCD)Desktop.Window(ActionsF.lecteurCD);
 		// The scene's data: the CD reader's background image, the link window with the lab's grid and camera (the reboot cuts the link).
 		if (cd.graph.cdFondAppli.GetComponent<UnityEngine.UI.Image>() == null) cd.graph.cdFondAppli.AddComponent<UnityEngine.UI.Image>();
-		if (GameObject.Find("grillesConnexion3D") == null)
-		{
-			new GameObject("grillesConnexion3D");
-			new GameObject("RTCam_GrilleConnexion", typeof(Camera));
-		}
-		Desktop.Window(ActionsF.connexionLyoko);
+		LinkWindow();
 		// The main camera's animator, and Lyoko with one sector whose reboot wave the end relaunches.
 		GameScene.Instance.mainCamAnimator = new GameObject("mainCam").AddComponent<Animator>();
 		Supercalculateur was = VarG.scLyoko;

@@ -110,7 +110,7 @@ namespace UnityEngine
 		public static string operatingSystem => System.Runtime.InteropServices.RuntimeInformation.OSDescription;
 	}
 
-	/// <summary>No assets are packed with the stand-in: every load finds nothing, as Unity answers for a missing path.</summary>
+	/// <summary>Loads the assets the start names in Engine.Prefabs; any other path finds nothing, as Unity answers for a missing path. LoadAll finds no art.</summary>
 	public static class Resources
 	{
 		public static Object Load(string path) => Engine.LoadAsset(path);
