@@ -66,11 +66,11 @@ public class ActionsAnomalie : ActionsF
 	}
 
 	/// <summary>
-	/// namef is a word key; it is translated before it is shown.
+	/// namef is a key of the word or the sentence table; it is translated before it is shown.
 	/// </summary>
 	public static void ExecutionMultiple(string namef)
 	{
-		ExecutionMultiple(MSG.GetWord(namef), AnomalieInfo.None, TimeSpan.Zero);
+		ExecutionMultiple(MSG.IDExists(MSG.wordsInstance, namef) ? MSG.GetWord(namef) : MSG.GetSentence(namef), AnomalieInfo.None, TimeSpan.Zero);
 	}
 
 	/// <summary>

@@ -498,6 +498,7 @@ public class ActionsHyperscan : ActionsF
         // The in-progress flag is set only after energy was granted and the ready time was fixed;
         // when the energy check fails, Raz has already left the flag false and the countdown at
         // zero.
+        Camps.jeremie.energyManager.SendTo(energyProfile, DepensesEnergy.hyperscan.maintien, false, false);
         hyperscanInProgress = true;
         T_countdown.Start();
     }

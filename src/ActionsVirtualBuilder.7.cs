@@ -239,6 +239,7 @@ public partial class ActionsVirtualBuilder : ActionsF
 	{
 		return Camps.jeremie.energyManager.HasEnoughEnergy(DepensesEnergy.build.maintien);
 	}
+	public override bool AskForEnergy() { return __BB_OBFUSCATOR_66(); }
 
 	public void ResetBuilder()
 	{

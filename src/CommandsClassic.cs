@@ -41,6 +41,11 @@ public class CommandsClassic : MonoBehaviour
 			case "transp":
 				return Exe(ActionsF.transporteur, c, false) || Win(ActionsF.transporteur, c);
 			case "sensors":
+				if (n == 2 && c[1] == "key")
+				{
+					ActionsF.carthageSensors.OnMazeOpenEvent();
+					return true;
+				}
 				return Win(ActionsF.carthageSensors, c);
 			case "tunnel":
 				if (Win(ActionsF.carthageTunnel, c))

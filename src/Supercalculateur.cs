@@ -79,6 +79,7 @@ public class Supercalculateur : MonoBehaviour
 		// Worlds of a game left by a restart were destroyed with their components.
 		listeSc.RemoveAll(sc => sc == null);
 		listeSc.Add(this);
+		ActionsVirtualShell.SetFromMV(this);
 	}
 
 	/// <summary>

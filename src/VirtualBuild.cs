@@ -204,7 +204,7 @@ public class VirtualBuild : MonoBehaviour
 	{
 		foreach (VirtualBuild buildsCalled in buildsCalled)
 		{
-			if (buildsCalled.windowType == VirtualBuildWindow.lyoko)
+			if (buildsCalled.windowType == VirtualBuildWindow.structureAssembler)
 			{
 				return true;
 			}

@@ -120,6 +120,75 @@ public class SupercomputerProceduresTests
 		VirtualBuild.buildsCalled.Clear();
 	}
 
+	// Job 21: build, build.carthage, its codes, build.simulate, build.compile, build.exe: the countdown runs out, the build is confirmed and Carthage is built, its energy paid.
+	[Fact]
+	public void BuilderBuildsCarthageFromItsCodes()
+	{
+		Desktop.Ready();
+		ActionsF.connexionLyoko.etatConnexion = true;
+		ActionsVirtualBuilder b = (ActionsVirtualBuilder)Desktop.Window(ActionsF.virtualBuilder);
+		ActionsScannerIndiv sim = (ActionsScannerIndiv)Desktop.Window(ActionsF.virtualBuildSimulator);
+		foreach (ActionsF w in new ActionsF[] { ActionsF.assemblerStructure, ActionsF.carteVirtuelle, ActionsF.materCodeGenerator })
+			Desktop.Window(w);
+		// The core's shell, whose prefab links no world (a world is made at run time), with the title bar an earlier opening made.
+		ActionsVirtualShell shell = (ActionsVirtualShell)Desktop.Window(ActionsF.virtualShell0);
+		shell.graph.linkedVirtualWorld = null;
+		shell.upperTitle = new GameObject("title");
+		// Lyoko, set up as VarG.OnGameInit sets it up, and its fifth sector as Territoire.Initialisation leaves it.
+		Supercalculateur was = VarG.scLyoko;
+		Territoire wasCarthage = VarG.carthage;
+		TerritoireCarthage wasParam = VarG.carthageParam;
+		VarG.scLyoko = new GameObject("lyoko").AddComponent<Supercalculateur>();
+		VarG.scLyoko.Initialisation("lyoko", true, "CARTHAGE", "SCIPIO", Continent.europe, true, true);
+		TerritoireCarthage carthage = Wired<TerritoireCarthage>();
+		carthage.SetNom("carthage");
+		carthage.tType = TerritoireType.carthage;
+		carthage.isCoreSector = true;
+		carthage.superc = VarG.scLyoko;
+		VarG.scLyoko.AddTerritoire(carthage);
+		carthage.energyProfile = new EnergieNeeder(DepensesEnergy.territoireMain, 0, "");
+		carthage.energyAllocation = DepensesEnergy.territoireMain.maintien;
+		carthage.GenerateBuildInfo("carthage", VirtualBuildWindow.structureAssembler, 2);
+		VarG.carthage = VarG.carthageParam = carthage;
+		EnergieFournisseur energy = Camps.jeremie.energyManager;
+		energy.SetValue(20000);
+		System.Action frame = () => { b.UpdateTimersFast(); b.UpdateTimers(); };
+		Engine.OnFrame += frame;
+		try
+		{
+			ActionsF.terminal.ClavierCMD("build");
+			Engine.RunSeconds(2f);
+			Assert.True(b.IsOpen(true));
+			ActionsF.terminal.ClavierCMD("build.carthage");
+			ActionsF.terminal.ClavierCMD("carthage.code." + carthage.buildCode);
+			ActionsF.terminal.ClavierCMD("carthage.sealevel.400");
+			ActionsF.terminal.ClavierCMD("carthage.allocate." + carthage.energyAllocation);
+			ActionsF.terminal.ClavierCMD("build.simulate");
+			Engine.RunSeconds(2f);
+			sim.graph.OnCompleteAnim(); // the simulator's loading animation event
+			Assert.True(b.readyToCompile);
+			ActionsF.terminal.ClavierCMD("build.compile");
+			Assert.True(b.T_countdown.IsRunning());
+			VarG.fictionalTime = VarG.fictionalTime.AddHours(2); // the build's two hours go by
+			Engine.RunSeconds(1f);
+			Assert.True(b.waitForFinalConfirm);
+			ActionsF.terminal.ClavierCMD("build.exe");
+			// Carthage is built (its 45 s dissolve is the sector's own), its energy paid; the core's shell opens on it.
+			Assert.Equal(VirtualBuildStatus.inCreation, carthage.GetStatus());
+			Assert.Equal(VirtualBuildStatus.inCreation, VarG.scLyoko.GetStatus());
+			Assert.Equal(20000 - carthage.energyAllocation, energy.tauxACTUEL);
+			Assert.True(shell.IsOpen());
+			Assert.Empty(VirtualBuild.buildsCalled);
+		}
+		finally
+		{
+			Engine.OnFrame -= frame;
+			VarG.scLyoko = was;
+			VarG.carthage = wasCarthage;
+			VarG.carthageParam = wasParam;
+		}
+	}
+
 	// Job 22: an overvehicle already driven, or asked for by an unvirtualised warrior, is not materialised.
 	[Fact]
 	public void OvervehicleRefusedWhenDrivenOrWarriorNotVirtualised()
@@ -250,6 +319,39 @@ public class SupercomputerProceduresTests
 		Assert.True(shell.isConnected);
 	}
 
+	// Job 25: carthage opens the core's shell, the one the supercomputers' set-up links to Lyoko; sensors.key reaches the sensors' key as the arena's opening does.
+	[Fact]
+	public void CarthageOpensTheCoreShellAndSensorsKeyReachesTheSensors()
+	{
+		Desktop.Ready();
+		ActionsF.connexionLyoko.etatConnexion = true;
+		// The core's shell, whose prefab links no world (a world is made at run time), with the title bar an earlier opening made.
+		ActionsVirtualShell shell = (ActionsVirtualShell)Desktop.Window(ActionsF.virtualShell0);
+		shell.graph.linkedVirtualWorld = null;
+		shell.upperTitle = new GameObject("title");
+		ActionsCarthageSensors sensors = (ActionsCarthageSensors)Desktop.Window(ActionsF.carthageSensors);
+		sensors.graph.sensorTexts = new[] { new GameObject("sensor").AddComponent<Text>() };
+		Camps.jeremie.energyManager.SetValue(5000);
+		Supercalculateur was = VarG.scLyoko;
+		VarG.scLyoko = new GameObject("lyoko").AddComponent<Supercalculateur>();
+		try
+		{
+			// Lyoko, set up as VarG.OnGameInit sets it up, and built.
+			VarG.scLyoko.Initialisation("lyoko", true, "CARTHAGE", "SCIPIO", Continent.europe, true, true);
+			VarG.scLyoko.SetStatus(VirtualBuildStatus.created);
+			ActionsF.terminal.ClavierCMD("carthage");
+			Assert.True(shell.IsOpen());
+			Assert.Same(VarG.scLyoko, shell.graph.linkedVirtualWorld);
+			// The maze the sensors follow, opened: the arena's opening turns the sensor texts red.
+			sensors.SetMazeManager(new GameObject("maze").AddComponent<MazeKeyManager>());
+			sensors.mazeManager.statusM = MazeStatus.opened;
+			ActionsF.terminal.ClavierCMD("sensors.key");
+			Assert.Equal(Color.red, sensors.graph.sensorTexts[0].color);
+			Assert.DoesNotContain(MSG.GetWord("commandFalse"), Shown);
+		}
+		finally { VarG.scLyoko = was; }
+	}
+
 	// Job 26: meteors start earlier with difficulty, borrow a minute when seconds run out, and a meteor off target resets at zero.
 	[Fact]
 	public void MeteorCountdownFollowsDifficultyAndResetsOffTarget()
@@ -320,6 +422,36 @@ public class SupercomputerProceduresTests
 			crypto.T_Crypto.Stop();
 			GestionnaireProcedures.cryptosmasher.Stopper(false);
 		}
+	}
+
+	// Job 26: an anomaly card shows its key translated from the table that holds it: skid before the skid exists (a sentence), superscan.inhib with no tower shown (a word).
+	[Fact]
+	public void AnomalyCardTranslatesItsKeyFromEitherTable()
+	{
+		Desktop.Ready();
+		ActionsAnomalie card = (ActionsAnomalie)Desktop.Window(ActionsF.anomalie0);
+		// The skid as VarG.OnGameInit makes it, not materialised, its subsystems' names translated from the game's data.
+		Skidbladnir skid = new GameObject("skid").AddComponent<Skidbladnir>();
+		SkidCommand[] parts = { skid.mainAxis, skid.shields, skid.stabilizers, skid.propulsors, skid.retroBrakes, skid.torpedos, skid.clamps, skid.digitalKey, skid.sonar, skid.turboHelix };
+		StringValue[] keep = StringValue.liste;
+		StringValue.liste = System.Array.ConvertAll(parts, p => { var sv = ScriptableObject.CreateInstance<StringValue>(); sv.name = "nameTranslation_" + p.nom; sv.value = p.nom; return sv; });
+		foreach (SkidCommand p in parts) p.LoadTranslation();
+		Skidbladnir was = VarG.skidbladnir;
+		VarG.skidbladnir = skid;
+		try
+		{
+			ActionsF.terminal.ClavierCMD("skid");
+			Engine.RunSeconds(1f);
+			Assert.True(card.IsOpen());
+			Assert.Equal(MSG.GetSentence("skidNotReady"), card.graph.descriptionTXT.text);
+			card.CloseFromClock();
+			ActionsF.superscan.IDUniv_tour_aff = -1;
+			ActionsF.terminal.ClavierCMD("superscan.inhib");
+			Engine.RunSeconds(1f);
+			Assert.Equal(MSG.GetWord("noTowerSelected"), card.graph.descriptionTXT.text);
+			card.CloseFromClock();
+		}
+		finally { VarG.skidbladnir = was; StringValue.liste = keep; }
 	}
 
 	// Job 27: the city map finds an objective by name in any case; an unknown name gives none.

@@ -84,14 +84,30 @@ public class SupercomputerWorldTests
 		}
 	}
 
-	// Job 13: hyperscan.continent is refused while the hyperscan window is shut.
+	// Job 13: hyperscan.continent is refused while the hyperscan window is shut; with the window open the scan runs on its upkeep, which closing gives back.
 	[Fact]
-	public void HyperscanNeedsItsWindow()
+	public void HyperscanNeedsItsWindowAndBooksItsUpkeep()
 	{
 		Desktop.Ready();
-		Desktop.Window(ActionsF.hyperscan);
+		ActionsHyperscan scan = (ActionsHyperscan)Desktop.Window(ActionsF.hyperscan);
 		ActionsF.terminal.ClavierCMD("hyperscan.europe");
 		Assert.Contains(GestionnaireProcedures.StringPasDispo(), Shown);
+		// The prefab's line that the window clones for its country targets; the scene's 3D globe.
+		if (scan.graph.targetLinePrefab.GetComponent<UnityEngine.UI.Extensions.UILineRenderer>() == null)
+			scan.graph.targetLinePrefab.AddComponent<UnityEngine.UI.Extensions.UILineRenderer>();
+		if (Hyperscan3D.Instance == null)
+			new GameObject("hyperscan3D", typeof(Hyperscan3D)).GetComponent<Hyperscan3D>().animator = new GameObject("globe", typeof(Animator)).GetComponent<Animator>();
+		EnergieFournisseur energy = Camps.jeremie.energyManager;
+		energy.SetValue(5000);
+		ActionsF.connexionLyoko.etatConnexion = true;
+		ActionsF.terminal.ClavierCMD("hyperscan");
+		Engine.RunSeconds(2f);
+		ActionsF.terminal.ClavierCMD("hyperscan.europe");
+		Assert.True(scan.hyperscanInProgress);
+		Assert.Equal(5000 - DepensesEnergy.hyperscan.maintien, energy.tauxACTUEL);
+		scan.Fermer();
+		Assert.Equal(5000, energy.tauxACTUEL);
+		scan.CloseFromClock(); // ends the close at once
 	}
 
 	// Job 13: superscan.xana finds the tower XANA activated: pre-alarm, the window opens, the search ends on that tower.
