@@ -36,7 +36,7 @@ public class ActionsElevator : ActionsF
     public override void OnOpenStarted()
     {
         GestionnaireProcedures.montecharge.Initialiser();
-        // Level numbers are shown negated, so a positionIndex of -3 displays as 3.
+        // Floor indexes (0 to 3) are shown negated, as the levels are typed, so floor 3 displays as -3.
         graph.levelNum.text = ((Elevator3D.Instance.positionIndex) * -1).ToString();
         ElevatorLockMap2D.instance.EnableCam(true);
     }

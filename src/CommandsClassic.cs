@@ -688,7 +688,7 @@ public class CommandsClassic : MonoBehaviour
 				}
 				else
 				{
-					w.StackNewMoveCall(level);
+					w.StackNewMoveCall(-level);
 				}
 				break;
 		}
@@ -839,13 +839,27 @@ public class CommandsClassic : MonoBehaviour
 		{
 			return false;
 		}
+		// The digits are keyed one by one, as the quick-call buttons do.
+		string number = Lw(c[1]) != null ? "0" + Lw(c[1]).telephoneNumInt : c[1];
 		if (!w.IsOpen())
 		{
+			// The window's open start stops the keying and clears the number, so a shut phone is
+			// keyed once it is open.
 			w.Execution();
+			w.graph.StartCoroutine(ComposeOnceOpen(w, number));
+			return true;
 		}
-		// The digits are keyed one by one, as the quick-call buttons do.
-		w.autoComposer(Lw(c[1]) != null ? "0" + Lw(c[1]).telephoneNumInt : c[1]);
+		w.autoComposer(number);
 		return true;
+	}
+
+	private static System.Collections.IEnumerator ComposeOnceOpen(ActionsTelephone w, string number)
+	{
+		while (!w.IsOpen(true))
+		{
+			yield return null;
+		}
+		w.autoComposer(number);
 	}
 
 	private static bool Voicem(string[] c)

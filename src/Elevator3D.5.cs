@@ -85,7 +85,7 @@ public partial class Elevator3D : MonoBehaviour {
                     if (positionFloat == elevatorHeightsY[0])
                     {
                         trapsSetForCat = true;
-                        SetPosition(0);
+                        SetPosition(0, false);
                     }
                     else if (positionFloat >= elevatorHeightsY[1] && positionFloat > elevatorHeightsY[2])
                     {                           
@@ -112,16 +112,16 @@ public partial class Elevator3D : MonoBehaviour {
                             porteCoulissanteLeft.Play("Elevator_redTrapOpen", 2, 0f);
                             porteCoulissanteBack.Play("Elevator_redTrapClose", 2, 0f);
                         }
-                        SetPosition(1);
+                        SetPosition(1, false);
                     }
                     else if (positionFloat <= elevatorHeightsY[2] && positionFloat > elevatorHeightsY[3])
                     {
                         trapsSetForCat = true;
-                        SetPosition(2);
+                        SetPosition(2, false);
                     }
                     else if (positionFloat <= elevatorHeightsY[3] && positionFloat > elevatorHeightsY[4])
                     {
-                        SetPosition(3);
+                        SetPosition(3, false);
                     }
                 }
                 else
@@ -129,7 +129,7 @@ public partial class Elevator3D : MonoBehaviour {
                     if (positionFloat == elevatorHeightsY[0])
                     {
                         trapsSetForCat = true;
-                        SetPosition(0);
+                        SetPosition(0, false);
                     }
                     else if (positionFloat < elevatorHeightsY[0] && positionFloat > elevatorHeightsY[1])
                     {
@@ -156,20 +156,20 @@ public partial class Elevator3D : MonoBehaviour {
                             porteCoulissanteLeft.Play("Elevator_redTrapClose", 2, 0f);
                             porteCoulissanteBack.Play("Elevator_redTrapOpen", 2, 0f);
                         }
-                        SetPosition(1);
+                        SetPosition(1, false);
                     }
                     else if (positionFloat <= elevatorHeightsY[1] && positionFloat > elevatorHeightsY[2])
                     {
                         trapsSetForCat = false;
-                        SetPosition(2);
+                        SetPosition(2, false);
                     }
                     else if (positionFloat <= elevatorHeightsY[2] && positionFloat > elevatorHeightsY[3])
                     {
-                        SetPosition(3);
+                        SetPosition(3, false);
                     }
                     else if (positionFloat <= elevatorHeightsY[3] && positionFloat >= elevatorHeightsY[4])
                     {
-                        SetPosition(3);
+                        SetPosition(3, false);
                     }
                 }
 

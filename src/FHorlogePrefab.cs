@@ -177,16 +177,16 @@ public class FHorlogePrefab : FContentPrefab {
         // The background text always copies the foreground, whichever branch set it.
         alarmTimeTXT_BG.text = alarmTimeTXT.text;
 
-		if (isAlarmRed || !alarmEnabled) {
+		if (!alarmEnabled) {
             alarmTimeAnimator.Play("crbTXT_idle");
             isAlarmRed = false;
         } else {
-            if (isAlarmRed && alarmTime.Minute != GameScene.GetFictionalTime_TotalMinutesOver24()) {
+            if (isAlarmRed && alarmTime.Hour * 60 + alarmTime.Minute != GameScene.GetFictionalTime_TotalMinutesOver24()) {
                 alarmTimeAnimator.Play("crbTXT_idle");
                 isAlarmRed = false;
             }
 
-            if (!isAlarmRed && alarmTime.Minute == GameScene.GetFictionalTime_TotalMinutesOver24()) {
+            if (!isAlarmRed && alarmTime.Hour * 60 + alarmTime.Minute == GameScene.GetFictionalTime_TotalMinutesOver24()) {
                 alarmTimeAnimator.Play("crbTXT_end");
                 isAlarmRed = true;
             }

@@ -55,7 +55,7 @@ public class VoiceSwitcherMixerBehaviour : PlayableBehaviour
                 {
                     if (input.cineVoiceEvent.cType == CineEventType.callVoice || input.cineVoiceEvent.cType == CineEventType.callVoiceReverb)
                     {
-                        m_TrackBinding.text = SubtitleBanner.GetText(input.cineVoiceEvent.valueSound.name, input.cineVoiceEvent.characterBase);
+                        m_TrackBinding.text = SubtitleBanner.GetText(input.cineVoiceEvent.valueSound.name.Substring(0, input.cineVoiceEvent.valueSound.name.Length - 3), input.cineVoiceEvent.characterBase);
                     }
 					if (input.cineVoiceEvent.cType == CineEventType.callSubtitleOnly)
 					{

@@ -36,23 +36,32 @@ public class EarthAndStoryTests
 		MissionObjective.currentGameListe.Clear();
 	}
 
-	// Job 29: clicking the object under the pointer opens it, a second click closes it; a click elsewhere does nothing.
+	// Job 29: the player's click (the Interact button, cursor locked) opens the object under the pointer, a second click closes it; a click elsewhere does nothing.
 	[Fact]
 	public void ClickOnHoveredElementTogglesItOpenAndClosed()
 	{
 		GameWithTerminal();
+		Make<RealPlayerParameters>();
+		RealWorldCanvas.instance = Make<RealWorldCanvas>();
+		FiltresSystem.instance._loadingScreenRoom.SetActive(false);
+		Cursor.lockState = CursorLockMode.Locked;
 		var door = Make<InteractiveElement>();
 		door.gameObject.AddComponent<Animator>();
 		door.hasSwitchAction = true;
 		door.itemRef = null;
 		InteractiveElement.lastHoveredObject = null;
-		door.OnMouseClick();
+		Engine.PressKey(KeyCode.Mouse0);
+		Engine.RunSeconds(0.1f);
 		Assert.False(door.isOpen);
 		InteractiveElement.lastHoveredObject = door.gameObject;
-		door.OnMouseClick();
+		Engine.PressKey(KeyCode.Mouse0);
+		Engine.RunSeconds(0.1f);
 		Assert.True(door.isOpen);
-		door.OnMouseClick();
+		Engine.PressKey(KeyCode.Mouse0);
+		Engine.RunSeconds(0.1f);
 		Assert.False(door.isOpen);
+		Cursor.lockState = CursorLockMode.None;
+		RealWorldCanvas.instance = null;
 	}
 
 	// Job 30: a repair uses up the parts from the inventory and completes the objective tied to it; without the parts nothing is repaired.
@@ -83,6 +92,63 @@ public class EarthAndStoryTests
 		Assert.True(fix.completed);
 	}
 
+	// Job 30: elevator.scanners takes the car, with the player inside, from the lab (where a reset leaves it) down to the scanners, where its door opens on them; elevator.lab brings it back up.
+	[Fact]
+	public void ElevatorCommandMovesTheCarBetweenFloors()
+	{
+		Desktop.Ready();
+		var player = new GameObject("player", typeof(CustomFpsController)).AddComponent<RealPlayerParameters>();
+		// The factory as the scene holds it: a door on each of the four floors, the car's floor heights and the shaft's bottom.
+		var factory = new GameObject("factory");
+		factory.SetActive(false);
+		var stage = factory.AddComponent<RealWorldStage>();
+		var car = stage.elevator3D;
+		for (int i = 0; i < 5; i++)
+		{
+			var height = new GameObject("height" + i).transform;
+			height.localPosition = new Vector3(0f, -10f * i, 0f);
+			car.elevatorHeights.Add(height);
+			if (i == 4) break;
+			var door = new GameObject("doors" + i);
+			door.transform.SetParent(factory.transform);
+			new GameObject("PortesPivot MC", typeof(Animator)).transform.SetParent(door.transform);
+			new GameObject("PortesPivot S", typeof(Animator)).transform.SetParent(door.transform);
+			stage.factoryDoorsList.Add(door.AddComponent<FactoryDoorController>());
+		}
+		// The window's map of the shaft, with its four doors.
+		GameScene.elevator2D = new GameObject("elevator2D");
+		GameScene.elevator2D.SetActive(false);
+		var map = GameScene.elevator2D.AddComponent<ElevatorLockMap2D>();
+		for (int i = 0; i < 4; i++) map.doors2D.Add(Make<Animator>());
+		GameScene.elevator2D.SetActive(true);
+		factory.SetActive(true);
+		GameScene.initEnd = true; // as the scene's set-up leaves it
+		Desktop.Window(ActionsF.elevator);
+		ActionsF.terminal.ClavierCMD("elevator");
+		Assert.True(ActionsF.elevator.IsOpen());
+		Assert.Equal(1, car.positionIndex);
+		player.gameObject.SendMessage("OnTriggerEnter", new GameObject("insideElevatorTrigger", typeof(BoxCollider)).GetComponent<Collider>(), SendMessageOptions.RequireReceiver);
+		ActionsF.terminal.ClavierCMD("elevator.scanners");
+		Engine.RunSeconds(1f);
+		Assert.True(car.isMoving);
+		Engine.RunSeconds(10f);
+		Assert.False(car.isMoving);
+		Assert.Equal(2, car.positionIndex);
+		Assert.Equal(OpenCloseStatus.Opening, car.dc.currentStatus);
+		Assert.Equal(LocationProperty.scanners, player.GetCurrentLocation());
+		car.OnOpenDoorEnded(false); // the animation events at the end of the door's opening, then of its closing
+		Assert.Equal(OpenCloseStatus.Open, car.dc.currentStatus);
+		ActionsF.terminal.ClavierCMD("elevator.lab");
+		Engine.RunSeconds(5f);
+		Assert.Equal(OpenCloseStatus.Closing, car.dc.currentStatus);
+		car.OnCloseDoorEnded(false);
+		Engine.RunSeconds(10f);
+		Assert.False(car.isMoving);
+		Assert.Equal(1, car.positionIndex);
+		Assert.Equal("-1", ActionsF.elevator.graph.levelNum.text);
+		GameScene.initEnd = false;
+	}
+
 	// Job 31: the keypad writes the number with its dashes and the erase key takes the dash back with the digit.
 	[Fact]
 	public void KeypadFormatsTheNumberAndEraseRemovesDigitWithDash()
@@ -98,6 +164,36 @@ public class EarthAndStoryTests
 		Assert.Equal("06-1", phone.graph.txtnumero.text);
 		phone.Telephone_boutonNum(13);
 		Assert.Equal("06-", phone.graph.txtnumero.text);
+	}
+
+	// Job 31: phone.odd keys Odd's number and dials it, whether the phone was shut (the command opens it) or already open.
+	[Fact]
+	public void PhoneCommandDialsTheWarriorShutOrOpen()
+	{
+		Desktop.Ready();
+		var odd = LyokoGuerrier.GetByName("odd") ?? new LyokoGuerrier("odd", 1, "O");
+		WorldType world = odd.worldType;
+		odd.worldType = WorldType.city; // on Earth, where he can take a call
+		var phone = (ActionsTelephone)Desktop.Window(ActionsF.telephone);
+		// The phone's own frame: the parts its window skins with the phone's sprites.
+		var frame = phone.fGameObject.GetComponent<Fenetre>();
+		foreach (var part in new[] { frame.barreh, frame.barreb, frame.cbd, frame.cbg, frame.chg, frame.chd }) part.AddComponent<Image>();
+		for (int key = 0; key < 10; key++) phone.graph.buttonList.Add(new GameObject("key" + key, typeof(Button))); // the keypad's digit keys
+		System.Action dialler = phone.UpdateTimersFast; // GameScene.Update's per-frame call of the dialler
+		Engine.OnFrame += dialler;
+		try
+		{
+			foreach (bool shut in new[] { true, false })
+			{
+				Assert.Equal(shut, !phone.IsOpen());
+				ActionsF.terminal.ClavierCMD("phone.odd");
+				Engine.RunSeconds(3f);
+				Assert.True(phone.IsOpen(true));
+				Assert.Equal(string.Format("{0:00-00-00-00-00}", odd.telephoneNumInt), phone.graph.txtnumero.text);
+				Assert.Same(odd, phone.appelLG);
+			}
+		}
+		finally { Engine.OnFrame -= dialler; odd.worldType = world; }
 	}
 
 	// Job 32: an item is held once unless asked otherwise; removing all copies empties it; unknown names change nothing.
@@ -117,7 +213,7 @@ public class EarthAndStoryTests
 		Assert.Equal("item not found", InventoryManager.GetItemDescrFromID(0));
 	}
 
-	// Job 33: the clock's alarm goes to the next day when its hour has passed, and is held at 23:59 past midnight.
+	// Job 33: the clock's alarm goes to the next day when its hour has passed, and is held at 23:59 past midnight; it turns red at its time and stays red for that minute.
 	[Fact]
 	public void AlarmRollsToNextDayAndIsCappedBeforeMidnight()
 	{
@@ -132,6 +228,14 @@ public class EarthAndStoryTests
 		clock.SetAlarmTime(30, 0);
 		Assert.Equal(new DateTime(2003, 5, 10, 23, 59, 0), clock.graph.alarmTime);
 		Assert.Contains("23:59", ActionsF.terminal.graph.aff.text);
+		clock.SetAlarmTime(12, 30);
+		Func<bool> red = () => clock.graph.alarmTimeAnimator.GetCurrentAnimatorStateInfo(0).IsName("crbTXT_end");
+		foreach (var (minute, isRed) in new[] { (18, false), (30, true), (30, true), (31, false) })
+		{
+			VarG.fictionalTime = new DateTime(2003, 5, 10, 12, minute, 0);
+			Engine.Step();
+			Assert.Equal(isRed, red());
+		}
 		clock.DisableAlarm(false);
 		Assert.False(clock.graph.alarmEnabled);
 	}
@@ -227,12 +331,19 @@ public class EarthAndStoryTests
 		SavedSettingsOptions.subtitles.SetValue(1);
 	}
 
-	// Job 36: the subtitle timeline track writes the line of the clip under the play head into its bound text, and gives the text back when stopped.
+	// Job 36: the subtitle and voice timeline tracks write the line of the clip under the play head into their bound text (a voice clip's name carries its language), and give the text back when stopped.
 	[Fact]
-	public void SubtitleTrackShowsTheCurrentClipsLine()
+	public void SubtitleAndVoiceTracksShowTheCurrentClipsLine()
 	{
 		GameWithTerminal();
 		var timeline = ScriptableObject.CreateInstance<UnityEngine.Timeline.TimelineAsset>();
+		var voiceTrack = timeline.CreateTrack<VoiceSwitcherTrack>("voices");
+		var voice = ScriptableObject.CreateInstance<CineEvent>();
+		voice.cType = CineEventType.callVoice;
+		voice.characterBase = CharacterBase.franz;
+		voice.valueSound = new AudioClip { name = "comeOn_0_EN" };
+		((VoiceSwitcherClip)voiceTrack.CreateClip<VoiceSwitcherClip>().asset).template.cineVoiceEvent = voice;
+		var caption = Make<Text>();
 		var track = timeline.CreateTrack<SubtitleDisplayerTrack>("subtitles");
 		var first = (SubtitleDisplayerClip)track.CreateClip<SubtitleDisplayerClip>().asset;
 		first.template.IdString = "first";
@@ -244,9 +355,11 @@ public class EarthAndStoryTests
 		text.text = "idle";
 		var director = Make<UnityEngine.Playables.PlayableDirector>();
 		director.SetGenericBinding(track, text);
+		director.SetGenericBinding(voiceTrack, caption);
 		director.Play(timeline, UnityEngine.Playables.DirectorWrapMode.Hold);
 		Engine.RunSeconds(1f);
 		Assert.Equal(SubtitleBanner.GetText("first", CharacterBase.odd), text.text);
+		Assert.Equal(MSG.GetSubtitle("franz_comeOn_0"), caption.text);
 		Engine.RunSeconds(5f);
 		Assert.Equal(SubtitleBanner.GetText("second", CharacterBase.yumi), text.text);
 		director.Stop();

@@ -250,7 +250,7 @@ namespace IFSCL
 
 		public static int GetFictionalTime_TotalMinutesOver24()
 		{
-			return VarG.fictionalTime.Hour + VarG.fictionalTime.Minute;
+			return VarG.fictionalTime.Hour * 60 + VarG.fictionalTime.Minute;
 		}
 
 		public static Sprite GetLgFace(LyokoGuerrier _LG)

@@ -61,6 +61,7 @@ namespace UnityEngine
 		{
 			["Submit"] = new[] { KeyCode.Return, KeyCode.KeypadEnter, KeyCode.JoystickButton0 }, ["Cancel"] = new[] { KeyCode.Escape, KeyCode.JoystickButton1 },
 			["Jump"] = new[] { KeyCode.Space }, ["Fire1"] = new[] { KeyCode.LeftControl, KeyCode.Mouse0 }, ["Fire2"] = new[] { KeyCode.LeftAlt, KeyCode.Mouse1 }, ["Fire3"] = new[] { KeyCode.LeftShift, KeyCode.Mouse2 },
+			["Interact"] = new[] { KeyCode.Mouse0 },
 		};
 		static Dictionary<string, KeyCode> names;
 
