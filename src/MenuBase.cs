@@ -233,13 +233,13 @@ public partial class MenuBase : MonoBehaviour {
 
    public static bool HasAttackPref() {
       LevelableOption[] tabo = SavedGameOptions.attackPrefList;
-      // Index 0 of attackPrefList is not checked. Only values above 1 count as a set preference.
-      for(int i = 1; i < tabo.Length; i++) {
-         if(tabo[i].currentValue > 1)
+      // An attack is set at any level above 0 (0 is its none level).
+      for(int i = 0; i < tabo.Length; i++) {
+         if(tabo[i].currentValue > 0)
             return true;
       }
 
-      return true;
+      return false;
    }
 
    public virtual void AdaptCategories(MenuBaseModes newMainMenuMode, bool simpleReset) {
@@ -573,7 +573,6 @@ public partial class MenuBase : MonoBehaviour {
 
    public static bool NoAttackPref() {
       LevelableOption[] tabo = SavedGameOptions.attackPrefList;
-      // This loop, unlike the one in HasAttackPref, starts at index 0.
       for(int i = 0; i < tabo.Length; i++) {
          if(tabo[i].currentValue > 1)
             return false;

@@ -462,7 +462,8 @@ public enum RealInfoScreenType
     crouchInfo,
     offerQuitDemo,
     askCloseFrontierScanner,
-    close
+    // The other name the code gives the closed screen.
+    close = nothing
 }
 public enum WorldType
 {

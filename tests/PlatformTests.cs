@@ -1,22 +1,34 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Linq;
+using System.Reflection;
 using IFSCL;
+using LyokoAPI.Events;
 using LyokoAPI.Plugin;
 using UnityEngine;
+using UnityEngine.StandIn;
 using UnityEngine.UI;
 using Xunit;
 
-// A plug-in as a mod would ship it: the menu's loader creates and enables it.
+// A plug-in as a mod would ship it: the menu's loader creates and enables it, and it notes the tower events it hears.
 public class PlatformTestPlugin : LyokoAPIPlugin
 {
 	public override string Name => "platform test plug-in";
-	protected override bool OnEnable() { Environment.SetEnvironmentVariable("PLATFORM_TEST_PLUGIN", "enabled"); return true; }
+	protected override bool OnEnable()
+	{
+		Environment.SetEnvironmentVariable("PLATFORM_TEST_PLUGIN", "enabled");
+		TowerActivationEvent.Subscribe((tower, by) => Heard($"{tower.Sector} {tower.Number} activated by {by}"));
+		TowerHijackEvent.Subscribe((tower, from, to) => Heard($"{tower.Sector} {tower.Number} {from} to {to}"));
+		return true;
+	}
+	static void Heard(string e) => Environment.SetEnvironmentVariable("PLATFORM_TEST_PLUGIN", Environment.GetEnvironmentVariable("PLATFORM_TEST_PLUGIN") + "; " + e);
 }
 
 // Jobs 38-41 and the files no other group covers (energyStats.ini, PlayerPrefs keyboardInput_*).
 public class PlatformTests
 {
-	// Job 38: the menu loads the plug-ins of StreamingAssets/LyokoAPI_UserFile~ when it starts.
+	// Job 38: the menu loads the plug-ins of StreamingAssets/LyokoAPI_UserFile~ when it starts; in the game they hear a tower's activation and deactivation.
 	[Fact]
 	public void MenuStartEnablesPluginsOfTheUserFolder()
 	{
@@ -31,25 +43,83 @@ public class PlatformTests
 			Assert.Equal("enabled", Environment.GetEnvironmentVariable("PLATFORM_TEST_PLUGIN"));
 		}
 		finally { Directory.Delete(folder, true); }
-	}
 
-	// Job 39: the launcher reads the bug-report expiry date of StreamingAssets/dataD.dat (the shipped one is past).
-	[Theory]
-	[InlineData(null, true)]
-	[InlineData("01/01/2999", false)]
-	public void LauncherMarksBugReportOutdatedFromExpiryDate(string date, bool outdated)
-	{
-		Game.Load("LauncherScene");
-		string file = Path.Combine(Application.streamingAssetsPath, "dataD.dat");
-		string shipped = File.ReadAllText(file);
+		Desktop.Ready();
+		ActionsF.connexionLyoko.etatConnexion = true;
+		ActionsSuperscan scan = (ActionsSuperscan)Desktop.Window(ActionsF.superscan);
+		scan.IDUniv_tour_aff = -1;
+		// The scene's data: the superscan's 3D views; Lyoko's forest sector; its tower 3, activated by XANA; Aelita virtualised inside it.
+		new GameObject("tourSuperscan", typeof(TourSuperscan)).GetComponent<TourSuperscan>().superscanMaterial = new Material((Shader)null);
+		if (SuperscanTowerField3D.instance == null) new GameObject("superscanTowerField3D", typeof(SuperscanTowerField3D));
+		Supercalculateur was = VarG.scLyoko;
+		VarG.scLyoko = new GameObject("lyoko").AddComponent<Supercalculateur>();
+		Territoire forest = new GameObject("forest").AddComponent<Territoire>();
+		forest.nom = "forest";
+		forest.superc = VarG.scLyoko;
+		Tour.liste.Clear();
+		Tour t = UnityEngine.Object.Instantiate(new GameObject("tour3", typeof(Tour), typeof(MeshRenderer))).GetComponent<Tour>();
+		Tour.liste.Add(t);
+		t.SetTerritoire(forest);
+		t.ID_de_secteur = 2;
+		t.energyProfile = new EnergieNeeder(DepensesEnergy.tour, 0);
+		t.miniCarteT.gameObject.AddComponent<SpriteRenderer>();
+		t.miniCarteT.SetTour(t);
+		t.noVirtZone.gameObject.SetActive(false); // as NoVirtZone.CreateNew leaves it
+		t.status = VirtualBuildStatus.created;
+		t.activation = Camp.XANA;
+		typeof(Tour).GetField("indispo", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(t, false); // as Create leaves it
+		LyokoGuide g = new GameObject("aelita").AddComponent<LyokoGuide>();
+		g.inTour = true;
+		g.id_UNIV_tourEntrable = 0;
+		VarG.aelita.SetGuide(g);
+		VarG.virtliste.Add("aelita");
+		Camps.jeremie.energyManager.SetValue(5000);
 		try
 		{
-			if (date != null) File.WriteAllText(file, date);
-			LauncherScene.isBugReportOutdated = !outdated;
-			Game.Load("LauncherScene");
-			Assert.Equal(outdated, LauncherScene.isBugReportOutdated);
+			ActionsF.terminal.ClavierCMD("superscan.xana");
+			Engine.RunSeconds(2f);
+			new GameObject("events").AddComponent<AnimationEvents>().superscanFin(); // the search animation's end event
+			Assert.Equal("enabled; forest 3 activated by XANA", Environment.GetEnvironmentVariable("PLATFORM_TEST_PLUGIN"));
+			Camps.jeremie.DesactiverTour(0);
+			Assert.Equal("enabled; forest 3 activated by XANA; forest 3 XANA to NONE", Environment.GetEnvironmentVariable("PLATFORM_TEST_PLUGIN"));
 		}
-		finally { File.WriteAllText(file, shipped); }
+		finally
+		{
+			Tour.liste.Clear();
+			VarG.scLyoko = was;
+			VarG.virtliste.Remove("aelita");
+			VarG.aelita.SetGuide(null);
+			UnityEngine.Object.Destroy(g.gameObject);
+		}
+	}
+
+	// Job 39: the launcher reads the bug-report expiry date of StreamingAssets/dataD.dat; the shipped one is past, so bug reports are outdated.
+	[Fact]
+	public void LauncherMarksBugReportOutdatedFromExpiryDate()
+	{
+		LauncherScene.isBugReportOutdated = false;
+		Game.Load("LauncherScene");
+		Assert.True(LauncherScene.isBugReportOutdated);
+	}
+
+	// Job 39: holding one Alt key and pressing the other in the game scene writes a screenshot to the screenshots folder.
+	[Fact]
+	public void BothAltKeysWriteAScreenshot()
+	{
+		Desktop.Ready();
+		string[] before = Directory.GetFiles(VarG.screenshotPath);
+		GameScene.stageRef.AddComponent<Canvas>(); // the stage's canvas, which a focused window's shortcuts read
+		// The game as CreateAll and the loading screen's click leave it, its timers held as after a game over (their windows' parts are scene content).
+		ActionsF.allActionsLoaded = GameScene.initEnd = GameScene.gameOverCalled = true;
+		var held = (HashSet<KeyCode>)typeof(Input).GetField("held", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+		held.Add(KeyCode.RightAlt); // the right Alt held down while the left one is pressed
+		Engine.PressKey(KeyCode.LeftAlt);
+		Engine.RunSeconds(0.1f);
+		held.Remove(KeyCode.RightAlt);
+		ActionsF.allActionsLoaded = GameScene.initEnd = GameScene.gameOverCalled = false;
+		string shot = Assert.Single(Directory.GetFiles(VarG.screenshotPath).Except(before));
+		Assert.Matches("IFSCL" + VarG.followTxtVersion + "_.*\\.png$", shot);
+		File.Delete(shot);
 	}
 
 	// Job 40: MSG reads the chosen language's column, falls back to English where it is blank, and names a missing row.

@@ -191,7 +191,7 @@ public class StartAndMenuTests
 		Assert.Equal(MenuBaseModes.main, MenuBase.currentMenuMode);
 	}
 
-	// Job 5: a custom game's Start saves the options to gameOptions/params_*.xml and loads the game through the loading screen.
+	// Job 5: a custom game with no Earth attack is refused with its popup; with one, Start saves the options to gameOptions/params_*.xml and loads the game through the loading screen.
 	[Fact]
 	public void CustomGameStartSavesParamsAndLoadsGame()
 	{
@@ -199,6 +199,13 @@ public class StartAndMenuTests
 		SavedGameOptions.ResetToDefault();
 		Btn(BtnLineAction.CustomGame).OnPointerClick();
 		Assert.Equal(MenuBaseModes.config_startup, MenuBase.currentMenuMode);
+		VarG.gameType_Untranslated = "";
+		foreach (LevelableOption attack in SavedGameOptions.attackPrefList) attack.SetValue(0);
+		Btn(BtnLineAction.Start).OnPointerClick();
+		Assert.Equal(TypePopup.earthAttackMin, MenuBase.Instance.popup.typePopup);
+		Assert.Equal("", VarG.gameType_Untranslated);
+		MenuBase.Instance.popup.Confirm();
+		SavedGameOptions.xanaHumanXanatif.SetValue(1);
 		SavedGameOptions.sector5ExtrasOnStartup.SetValue(3);
 		XmlHandler.SauvegarderGameOptions();
 		Btn(BtnLineAction.Start).OnPointerClick();
@@ -213,14 +220,24 @@ public class StartAndMenuTests
 		SavedGameOptions.ResetToDefault();
 	}
 
-	// Job 6: quitting a game from the pause menu asks first, then saves the options and warriors to saveGame001 and ends the game.
+	// Job 6: Escape pauses a game; quitting from the pause menu asks first, then saves the options and warriors to saveGame001 and ends the game.
 	[Fact]
 	public void PauseQuitSavesGameThenEndsIt()
 	{
 		Game.Load("GameScene");
-		// The game scene's real-world canvas, which the cursor and popups read.
-		new GameObject("RealWorldCanvas", typeof(Canvas), typeof(CanvasGroup), typeof(UnityEngine.UI.GraphicRaycaster)).AddComponent<RealWorldCanvas>();
+		// The game scene's real-world canvas, which the cursor and popups read; its panels start hidden.
+		var canvas = new GameObject("RealWorldCanvas", typeof(Canvas), typeof(CanvasGroup), typeof(UnityEngine.UI.GraphicRaycaster)).AddComponent<RealWorldCanvas>();
+		canvas.realInteractivePanel.gameObject.SetActive(false);
+		canvas.realGainOverlay.gameObject.SetActive(false);
 		GameScene.gameOverCalled = false;
+		Engine.PressKey(KeyCode.Mouse0); // the loading screen's click
+		Engine.RunSeconds(0.1f);
+		ActionsF.allActionsLoaded = GameScene.initEnd = true; // as ActionsF.CreateAll and that click leave them
+		VarG.modePause = false;
+		Engine.PressKey(KeyCode.Escape);
+		Engine.RunSeconds(0.1f);
+		ActionsF.allActionsLoaded = GameScene.initEnd = false;
+		Assert.True(VarG.modePause);
 		SavedGameOptions.sector5ExtrasOnStartup.SetValue(3);
 		string folder = XmlHandler.GetSaveGameFolder();
 		File.Delete(Path.Combine(folder, "gamedata.xml"));
@@ -239,7 +256,8 @@ public class StartAndMenuTests
 		Assert.StartsWith("[LG]", data);
 		Assert.Contains("\nID/" + (LyokoGuerrierUtilities.liste.Count - 1) + "/", data);
 		SavedGameOptions.ResetToDefault();
-		GameScene.gameOverCalled = false;
+		GameScene.gameOverCalled = VarG.modePause = false;
+		Time.timeScale = 1f;
 	}
 
 	// Job 7: the results screen shows the game's stats and reason; Menu clears the stats and the energy log and returns to the menu.

@@ -34,7 +34,7 @@ namespace LyokoAPI.Events
 {
 	public static class Events
 	{
-		/// <summary>Once set, no event is raised any more.</summary>
+		/// <summary>Set once the menu has loaded the plug-ins; events are still raised after it.</summary>
 		public static bool Locked { get; private set; }
 		public static void LockAll() { Locked = true; }
 	}
@@ -45,7 +45,7 @@ namespace LyokoAPI.Events
 		static event OnTowerActivation Handlers;
 		public static void Subscribe(OnTowerActivation handler) { Handlers += handler; }
 		public static void Unsubscribe(OnTowerActivation handler) { Handlers -= handler; }
-		public static void Call(ITower tower, APIActivator activator) { if (!Events.Locked) Handlers?.Invoke(tower, activator); }
+		public static void Call(ITower tower, APIActivator activator) { Handlers?.Invoke(tower, activator); }
 	}
 
 	public static class TowerHijackEvent
@@ -54,7 +54,7 @@ namespace LyokoAPI.Events
 		static event OnTowerHijack Handlers;
 		public static void Subscribe(OnTowerHijack handler) { Handlers += handler; }
 		public static void Unsubscribe(OnTowerHijack handler) { Handlers -= handler; }
-		public static void Call(ITower tower, APIActivator oldActivator, APIActivator newActivator) { if (!Events.Locked) Handlers?.Invoke(tower, oldActivator, newActivator); }
+		public static void Call(ITower tower, APIActivator oldActivator, APIActivator newActivator) { Handlers?.Invoke(tower, oldActivator, newActivator); }
 	}
 }
 

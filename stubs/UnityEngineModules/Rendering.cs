@@ -1,5 +1,6 @@
 // Stand-in for UnityEngine (Unity engine modules): rendering — Camera, Light, renderers, meshes, GL, RenderSettings, UnityEngine.Rendering, XR; nothing is drawn.
 using System;
+using System.Buffers.Binary;
 using System.Collections.Generic;
 
 namespace UnityEngine
@@ -168,7 +169,39 @@ namespace UnityEngine
 	}
 	public static class ScreenCapture
 	{
-		public static void CaptureScreenshot(string filename) { }
+		/// <summary>Writes a blank (black) PNG of the screen's size to filename: nothing is drawn.</summary>
+		public static void CaptureScreenshot(string filename)
+		{
+			var rows = new System.IO.MemoryStream();
+			using (var z = new System.IO.Compression.ZLibStream(rows, System.IO.Compression.CompressionLevel.Optimal, true))
+				for (int y = 0; y < Screen.height; y++) z.Write(new byte[Screen.width + 1]); // filter 0, then the row's grey pixels
+			var head = new byte[13];
+			BinaryPrimitives.WriteInt32BigEndian(head, Screen.width);
+			BinaryPrimitives.WriteInt32BigEndian(head.AsSpan(4), Screen.height);
+			head[8] = 8; // 8-bit greyscale
+			using var file = System.IO.File.Create(filename);
+			file.Write(new byte[] { 137, 80, 78, 71, 13, 10, 26, 10 });
+			Chunk(file, "IHDR", head);
+			Chunk(file, "IDAT", rows.ToArray());
+			Chunk(file, "IEND", new byte[0]);
+		}
+
+		// A PNG chunk: the data's length, the type, the data, then the CRC-32 of type and data.
+		static void Chunk(System.IO.Stream s, string type, byte[] data)
+		{
+			var b = new byte[data.Length + 12];
+			BinaryPrimitives.WriteInt32BigEndian(b, data.Length);
+			for (int i = 0; i < 4; i++) b[4 + i] = (byte)type[i];
+			data.CopyTo(b, 8);
+			uint crc = ~0u;
+			for (int i = 4; i < b.Length - 4; i++)
+			{
+				crc ^= b[i];
+				for (int k = 0; k < 8; k++) crc = (crc >> 1) ^ (0xEDB88320u & (0u - (crc & 1)));
+			}
+			BinaryPrimitives.WriteUInt32BigEndian(b.AsSpan(b.Length - 4), ~crc);
+			s.Write(b);
+		}
 	}
 }
 
