@@ -114,7 +114,7 @@ public class ActionsLecteurCD : ActionsF
 				graph.cdText.text = ".............................................................. PROGRAM SWITCH: NULL...............................................................\n" + graph.cdText.text;
 				// With pt equal to the current program or nothing, the selection always ends as
 				// nothing after this branch, so a second click on the same program deselects it.
-				programSelected = pt;
+				programSelected = ProgramsTypes.nothing;
 				return;
 			}
 			programSelected = pt;

@@ -1857,6 +1857,7 @@ public class ActionsTransition : ActionsF
 
 	public void EndAnimDevirt()
 	{
+		Terminer_devirt();
 		if (autoCloseVirtDevirt)
 		{
 			Fermer(fromReboot: false);

@@ -280,6 +280,7 @@ public partial class LyokoGuide : LyokoElement
 
             Debug.Log(nom + "_DstBlend" + inconscious_OnLanding);
             T_chute.Stop();
+            status = VirtualBuildStatus.created;
 
 
             // An unconscious landing clears the objective and stops movement instead of reloading

@@ -41,6 +41,7 @@ public static class RAZ
             VirtualBuild.RAZ_AllVb_FromRestart();
             LyokoGuide.RazALL();
             OverVehicle.RazALL();
+            ActionsOvervehicule.RazALL();
             SeaVehicle.RazALL();
             Navskid.RAZnavskids();
             ReplikaGuide.RazALL_repGuides();
@@ -50,6 +51,7 @@ public static class RAZ
             SupercalculateurHub.RazByRestart();
             Scanner.RAZ_AllByRestart();
             ScannerObject.RazALL();
+            ActionsCarteScann.RazListe();
             GestionnaireProcedures.RazALL();
             DiffVirtManager.Raz();
             Meteore.RazALL();

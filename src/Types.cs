@@ -754,7 +754,8 @@ public enum LgTypes
     Meduse,
     aide,
     humain,
-    lyokoGuerrier
+    // The other name the code gives a warrior's guide.
+    lyokoGuerrier = LyokoGuerrier
 }
 
 /// <summary>

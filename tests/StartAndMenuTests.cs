@@ -242,6 +242,40 @@ public class StartAndMenuTests
 		GameScene.gameOverCalled = false;
 	}
 
+	// Jobs 5 and 6: quit ends a game and starts the next one in the same run; its restart empties the window registries, so each game's overvehicle windows take their vehicles again and its first four scan cards form the scan pool.
+	[Fact]
+	public void EachNewGameBuildsItsWindowsAgain()
+	{
+		ActionsOvervehicule[] vehicles = { ActionsF.overbike, ActionsF.overboard, ActionsF.overwing };
+		ActionsCarteScann[] cards = { ActionsF.carteScannTrans, ActionsF.carteScannDiffer0, ActionsF.carteScannDiffer1, ActionsF.carteScannDiffer2, ActionsF.carteDevirt0, ActionsF.carteDevirt1, ActionsF.carteDevirt2 };
+		try
+		{
+			for (int game = 0; game < 2; game++)
+			{
+				Desktop.Ready();
+				// The windows' prefabs as the scene holds them: the overvehicle's build animator carries the link to its window; the scan card has two card faces.
+				var vehicle = ((GameObject)Resources.Load("FContentPrefab/FOvervehiculePrefab")).GetComponent<FOvervehiculePrefab>();
+				if (vehicle.overvAnm.GetComponent<CurrentActionLink>() == null) vehicle.overvAnm.gameObject.AddComponent<CurrentActionLink>();
+				var card = ((GameObject)Resources.Load("FContentPrefab/FCarteScannPrefab")).GetComponent<FCarteScannPrefab>();
+				if (card.carteChoixBase.GetComponent<UnityEngine.UI.Image>() == null) { card.carteChoixBase.gameObject.AddComponent<UnityEngine.UI.Image>(); card.carteDechargement.gameObject.AddComponent<UnityEngine.UI.Image>(); }
+				// What the game's start hands to the restart: the transition window's countdown (DiffVirtManager).
+				DiffVirtManager.Initialisation(((GameObject)Object.Instantiate(Resources.Load("FContentPrefab/FTransitionPrefab"))).GetComponent<FTransitionPrefab>());
+				Scanner.liste.Clear(); // the scanners of earlier scenes
+				// The game scene's real-world canvas, which quitting shows the wallpaper on.
+				new GameObject("RealWorldCanvas", typeof(Canvas), typeof(CanvasGroup), typeof(UnityEngine.UI.GraphicRaycaster)).AddComponent<RealWorldCanvas>();
+				ActionsF.terminal.ClavierCMD("quit");
+				Engine.RunSeconds(1f);
+				// The next game's windows, built as ActionsF.CreateAll builds them, in its order.
+				foreach (ActionsOvervehicule w in vehicles) Desktop.Window(w);
+				Assert.Equal(new[] { "overbike", "overboard", "overwing" }, System.Array.ConvertAll(vehicles, w => w.nom));
+				foreach (ActionsCarteScann c in cards) Desktop.Window(c);
+				Assert.Equal(cards[..4], ActionsCarteScann.listeScan);
+				Assert.Equal(cards[4..], ActionsCarteScann.listeDevirt);
+			}
+		}
+		finally { ActionsOvervehicule.RazALL(); ActionsCarteScann.RazListe(); } // leave the registries as a game's start finds them
+	}
+
 	// Job 7: the results screen shows the game's stats and reason; Menu clears the stats and the energy log and returns to the menu.
 	[Fact]
 	public void ResultsShowStatsThenMenuClearsThem()

@@ -354,7 +354,7 @@ public class SupercomputerProceduresTests
 		cd.SwitchProgram(ProgramsTypes.hopperchannel);
 		Assert.Equal(ProgramsTypes.hopperchannel, cd.programSelected);
 		Assert.Equal(1f, cd.graph.cdTournant.speed);
-		cd.SwitchProgram(ProgramsTypes.nothing);
+		cd.SwitchProgram(ProgramsTypes.hopperchannel);
 		Assert.Equal(ProgramsTypes.nothing, cd.programSelected);
 		Assert.Contains("PROGRAM SWITCH: NULL", cd.graph.cdText.text);
 		GestionnaireProcedures.cdprog.etat = false;

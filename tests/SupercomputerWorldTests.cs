@@ -84,6 +84,109 @@ public class SupercomputerWorldTests
 		}
 	}
 
+	// Job 12: odd.devirt then devirt.exe: at the devirtualisation's end (the devirt animation's last event) Odd leaves the devirt list and his scanner and is back on Earth.
+	[Fact]
+	public void DevirtualisationBringsTheWarriorBackToEarth()
+	{
+		Desktop.Ready();
+		ActionsF.connexionLyoko.etatConnexion = true;
+		// The scene's 3D views and cameras that the transition window finds by name.
+		foreach (string n in new[] { "analysisBasic3D", "analysisbugEarthCode3D", "analysisExchange3D", "analysisConfusion3D", "analysisFusion3D", "sectorMiniatureElements", "3D_sectorCarthage", "3D_sectorSkid", "RTCam_LG_virtComplete", "RTCam_LG_virt" })
+			new GameObject(n);
+		new GameObject("3D_sectorSeparated", typeof(MeshFilter), typeof(MeshRenderer));
+		new GameObject("transLG", typeof(Animator)).AddComponent<TransLG>().LGModel.AddComponent<MeshFilter>();
+		if (GameScene.Instance.RTCam_LyokoMap.GetComponent<Camera>() == null) GameScene.Instance.RTCam_LyokoMap.AddComponent<Camera>();
+		// The window's prefab as the scene holds it: its background's animator and bar, the portrait, nine slots, three scan cameras and gauges.
+		var content = ((GameObject)Resources.Load("FContentPrefab/FTransitionPrefab")).GetComponent<FTransitionPrefab>();
+		if (content.virtFond.GetComponent<Animator>() == null)
+		{
+			content.virtFond.gameObject.AddComponent<Animator>();
+			content.virtFond.barretteVerteSector.AddComponent<Image>();
+			content.choiceLG.gameObject.AddComponent<RawImage>();
+			for (int i = 0; i < 3; i++)
+			{
+				content.camListe.Add(new GameObject("cam" + i, typeof(Animator), typeof(Image)));
+				content.scanJaugesListe.Add(new GameObject("jauge" + i).AddComponent<Animator>());
+			}
+		}
+		while (content.transfcases.Count < 9)
+		{
+			TransfCase c = new GameObject("case", typeof(Image)).AddComponent<TransfCase>();
+			c.txtC.gameObject.AddComponent<Text>();
+			c.transform.SetParent(content.transform);
+			content.transfcases.Add(c);
+		}
+		Desktop.Window(ActionsF.transition);
+		// The virtual map and the scene's strategy camera rig, which a guide leaving the map asks whether it follows him.
+		GameScene.Instance.strategyCam.gameObject.AddComponent<RtsCamera>();
+		Desktop.Window(ActionsF.carteVirtuelle);
+		// The scan card's two card faces.
+		var card = ((GameObject)Resources.Load("FContentPrefab/FCarteScannPrefab")).GetComponent<FCarteScannPrefab>();
+		if (card.carteChoixBase.GetComponent<Image>() == null) { card.carteChoixBase.gameObject.AddComponent<Image>(); card.carteDechargement.gameObject.AddComponent<Image>(); }
+		Desktop.Window(ActionsF.carteScannTrans);
+		Desktop.Window(ActionsF.scanners);
+		// The scanner room's pods, their inside spots on Earth, and the window's scanner tiles; the game's start makes its three scanners from them.
+		Scanner.liste.Clear();
+		GameScene.scanographes3D = new List<Scanographe3D>();
+		for (int i = 0; i < 3; i++)
+		{
+			Scanographe3D pod = new GameObject("scanographe" + i).AddComponent<Scanographe3D>();
+			pod.commandBox.gameObject.AddComponent<MeshRenderer>().sharedMaterial = new Material(Shader.Find("Standard"));
+			pod.inside.worldType = WorldType.factory;
+			GameScene.scanographes3D.Add(pod);
+			if (ActionsF.scanners.graph.scannersListe.Count < 3)
+				ActionsF.scanners.graph.scannersListe.Add(new GameObject("scanner" + i).AddComponent<ScannerObject>());
+		}
+		Camps.jeremie.energyManager.SetValue(5000);
+		for (int i = 0; i < 3; i++) new Scanner(i);
+		// The powers that the devirtualisation asks about, as the game's start adds them (VarG.OnGameInit).
+		GameObject powers = new GameObject("Components");
+		VarG.meduseFonction = powers.AddComponent<MeduseFonctions>();
+		VarG.gardienFonction = powers.AddComponent<GardienFonctions>();
+		VarG.franzFonction = powers.AddComponent<FranzFonctions>();
+		LyokoGuerrier.Initialiser();
+		// Odd's figure in the factory and the factory's arrival point, which the scene holds.
+		new GameObject("obj_cathedral_arrivee").AddComponent<RealObjectif>();
+		VarG.odd.factoryGuide = new GameObject("odd_factory", typeof(Pathfinding.AIPathEnhanced), typeof(Pathfinding.RVO.RVOController)).AddComponent<FactoryGuide>();
+		VarG.odd.factoryGuide.lg = VarG.odd;
+		VarG.odd.factoryGuide.nom = "odd";
+		// Odd virtualised in a sector whose materialisation codes are obtained.
+		Territoire forest = new GameObject("forest").AddComponent<Territoire>();
+		forest.materCodesObtenus = true;
+		LyokoGuide g = new GameObject("odd").AddComponent<LyokoGuide>();
+		g.nom = "odd";
+		g.SetTerritoire(forest);
+		g.supersmokedBy = null; // runtime references the prefab leaves empty (the stand-in fills every field)
+		g.nestedIN = null;
+		g._currentVehicule = null;
+		VarG.odd.SetGuide(g);
+		VarG.virtliste.Add("odd");
+		try
+		{
+			ActionsF.terminal.ClavierCMD("link");
+			Engine.RunSeconds(2f);
+			ActionsF.terminal.ClavierCMD("odd.devirt");
+			Assert.Contains("odd", VarG.devirtliste);
+			Assert.Same(Scanner.GetScanner(0), Scanner.GetScannerByName("odd"));
+			ActionsF.terminal.ClavierCMD("devirt.exe");
+			// The devirt animation's last event.
+			GameScene.initEnd = true; // as the scene's set-up leaves it (it doesn't finish headless)
+			new GameObject("events").AddComponent<AnimationEvents>().endAnimDevirt();
+			Assert.DoesNotContain("odd", VarG.devirtliste);
+			Assert.Null(Scanner.GetScannerByName("odd"));
+			Assert.Equal(WorldType.factory, VarG.odd.worldType);
+		}
+		finally
+		{
+			GameScene.initEnd = false;
+			VarG.virtliste.Remove("odd");
+			VarG.devirtliste.Remove("odd");
+			VarG.odd.SetGuide(null);
+			VarG.odd.factoryGuide = null;
+			Object.Destroy(g.gameObject);
+		}
+	}
+
 	// Job 13: hyperscan.continent is refused while the hyperscan window is shut.
 	[Fact]
 	public void HyperscanNeedsItsWindow()
@@ -265,6 +368,153 @@ public class SupercomputerWorldTests
 			VarG.virtliste.Remove("odd");
 			LyokoGuide.liste.Remove(guide);
 			odd.SetGuide(null);
+		}
+	}
+
+	// Job 15: two warriors and two monsters that landed side by side start a battle; a warrior beaten in it is devirtualised back to a scanner.
+	[Fact]
+	public void WarriorsMeetingMonstersFightAndTheBeatenOneIsDevirtualised()
+	{
+		Desktop.Ready();
+		ActionsF.connexionLyoko.etatConnexion = true;
+		// The battle's prefabs that the combat window loads (its scene, arena and camera, and the cards), as the scene holds them: the cards' back, the banners' animators, two card places a side.
+		Engine.Prefabs.TryAdd("Autres/CombatScenePrefab", new[] { ((string)null, typeof(CombatScene)) });
+		Engine.Prefabs.TryAdd("Autres/BattleZonePrefab", new[] { ((string)null, typeof(BattleZone)) });
+		Engine.Prefabs.TryAdd("Autres/PIVOT_CamCombatPrefab", new[] { ((string)null, typeof(PivotCam)) });
+		Engine.Prefabs.TryAdd("Autres/CarteGraph", new[] { ((string)null, typeof(RectTransform)), (null, typeof(Image)), (null, typeof(Animator)), (null, typeof(CarteGraph)) });
+		CombatScene prefab = ((GameObject)Resources.Load("Autres/CombatScenePrefab")).GetComponent<CombatScene>();
+		if (prefab.CartesPosJeremie.Count == 0)
+		{
+			((GameObject)Resources.Load("Autres/CarteGraph")).GetComponent<CarteGraph>().backFace.AddComponent<Image>();
+			foreach (BattleTXT t in new[] { prefab.attackTxt, prefab.generalTxt, prefab.criticTxt }) t.gameObject.AddComponent<Animator>();
+			prefab.JeremiePosBig.gameObject.AddComponent<Image>();
+			prefab.XanaPosBig.gameObject.AddComponent<Image>();
+			foreach (List<Transform> places in new[] { prefab.CartesPosJeremie, prefab.CartesPosXana })
+				for (int i = 0; i < 2; i++) places.Add(new GameObject("place" + i, typeof(Image)).transform);
+		}
+		ActionsCombat combat = (ActionsCombat)Desktop.Window(ActionsF.combat0);
+		// The scene's battle render textures, which its set-up hands to GameScene.
+		GameScene.targetTextureBattleCam = new List<RenderTexture> { new RenderTexture(64, 64, 0) };
+		GameScene.targetTextureBattleCARDSCam = new List<RenderTexture> { new RenderTexture(64, 64, 0) };
+		// The virtual map and the scene's strategy camera rig, which a guide leaving the map asks whether it follows him.
+		GameScene.Instance.strategyCam.gameObject.AddComponent<RtsCamera>();
+		Desktop.Window(ActionsF.carteVirtuelle);
+		// The scanner room's pods and the window's scanner tiles; the game's start makes its three scanners from them.
+		Desktop.Window(ActionsF.scanners);
+		Scanner.liste.Clear();
+		GameScene.scanographes3D = new List<Scanographe3D>();
+		for (int i = 0; i < 3; i++)
+		{
+			Scanographe3D pod = new GameObject("scanographe" + i).AddComponent<Scanographe3D>();
+			pod.commandBox.gameObject.AddComponent<MeshRenderer>().sharedMaterial = new Material(Shader.Find("Standard"));
+			GameScene.scanographes3D.Add(pod);
+			if (ActionsF.scanners.graph.scannersListe.Count < 3)
+				ActionsF.scanners.graph.scannersListe.Add(new GameObject("scanner" + i).AddComponent<ScannerObject>());
+		}
+		Camps.jeremie.energyManager.SetValue(5000);
+		for (int i = 0; i < 3; i++) new Scanner(i);
+		// The transition window's content and its nine slots, which a devirtualisation refreshes.
+		var transition = ((GameObject)Resources.Load("FContentPrefab/FTransitionPrefab")).GetComponent<FTransitionPrefab>();
+		while (transition.transfcases.Count < 9)
+		{
+			TransfCase c = new GameObject("case", typeof(Image)).AddComponent<TransfCase>();
+			c.txtC.gameObject.AddComponent<Text>();
+			c.transform.SetParent(transition.transform);
+			transition.transfcases.Add(c);
+		}
+		ActionsF.transition.graph = Object.Instantiate(transition.gameObject).GetComponent<FTransitionPrefab>();
+		// The command cards that a battle opens for its warriors, their prefab as the scene holds it.
+		var cardContent = ((GameObject)Resources.Load("FContentPrefab/FComCartePrefab")).GetComponent<FComCartePrefab>();
+		if (cardContent.symbole.GetComponent<Animator>() == null)
+		{
+			var menus = new[] { cardContent.menuPrincipal, cardContent.menuSecondaire, cardContent.menuSecondaireD, cardContent.menuCarthage };
+			for (int m = 0; m < menus.Length; m++)
+			{
+				menus[m].typeM = (TypeMenu)m;
+				menus[m].gameObject.AddComponent<CanvasGroup>();
+				menus[m].gameObject.AddComponent<Image>();
+				for (int b = 0; b < 6; b++) new GameObject("btn" + b, typeof(BtnCom)).transform.SetParent(menus[m].transform);
+			}
+			cardContent.symbole.AddComponent<Animator>();
+			cardContent.symbole.AddComponent<Image>();
+		}
+		if (GameScene.CGPrefab.GetComponent<Image>() == null) { GameScene.CGPrefab.gameObject.AddComponent<Image>(); GameScene.CGPrefab.modificateur.gameObject.AddComponent<Image>(); }
+		foreach (ActionsComCarte c in ActionsComCarte.liste) Desktop.Window(c);
+		// The powers that a meeting asks about, as the game's start adds them (VarG.OnGameInit).
+		GameObject powers = new GameObject("Components");
+		VarG.meduseFonction = powers.AddComponent<MeduseFonctions>();
+		VarG.gardienFonction = powers.AddComponent<GardienFonctions>();
+		VarG.franzFonction = powers.AddComponent<FranzFonctions>();
+		LyokoGuerrier.Initialiser();
+		// The fighters' reference data (Resources/DatabaseRef).
+		RefLyokoLife.refListe.Clear();
+		foreach (string n in new[] { "odd", "ulrich", "kankrelat" })
+		{
+			RefLyokoLife r = ScriptableObject.CreateInstance<RefLyokoLife>();
+			r.nom = r.nomTraduit = n;
+			r.attack = r.defense = 1f;
+			RefLyokoLife.refListe.Add(r);
+		}
+		// A built sector; two warriors and two monsters as their creation leaves them: still in creation, falling onto it.
+		Territoire forest = new GameObject("forest").AddComponent<Territoire>();
+		forest.SetStatus(VirtualBuildStatus.created);
+		forest.materCodesObtenus = true;
+		var guides = new List<LyokoGuide>();
+		foreach (string n in new[] { "odd", "ulrich", "kankrelat", "kankrelat" })
+		{
+			GameObject o = new GameObject(n, typeof(Pathfinding.AIPathEnhanced), typeof(Pathfinding.RVO.EnhancedRvoController), typeof(Pathfinding.SimpleSmoothModifier), typeof(Pathfinding.Seeker), typeof(FollowOnClick));
+			new GameObject("blip", typeof(ChuteBlipFX)).transform.SetParent(o.transform);
+			LyokoGuide g = o.AddComponent<LyokoGuide>();
+			g.nom = n;
+			g.SetTerritoire(forest);
+			g.supersmokedBy = null; // runtime references the prefab leaves empty (the stand-in fills every field)
+			g.nestedIN = null;
+			g._currentVehicule = null;
+			bool warrior = LyokoGuerrier.IsLyokoGuerrier(n);
+			g.lgType = warrior ? LgTypes.LyokoGuerrier : LgTypes.Monstre;
+			g.camp = warrior ? Camps.jeremie : Camps.xana;
+			g.PV = 100;
+			g.AP = 8;
+			g.transform.position = new Vector3(guides.Count, 0f, 0f);
+			g.status = VirtualBuildStatus.inCreation;
+			g.T_chute.Start();
+			if (warrior) { LyokoGuerrier.GetByName(n).SetGuide(g); VarG.virtliste.Add(n); }
+			LyokoGuide.liste.Add(g);
+			guides.Add(g);
+		}
+		// GameScene.Update's per-frame check of the guides, on as the scene's set-up leaves it (it doesn't finish headless).
+		System.Action frame = LyokoGuide.VerificationContinuelle;
+		Engine.OnFrame += frame;
+		LyokoGuide.VerifContinuelleON = true;
+		try
+		{
+			foreach (LyokoGuide g in guides) g.SendMessage("LandingAvantTGVend", SendMessageOptions.RequireReceiver); // their landing
+			Engine.RunSeconds(0.2f);
+			Assert.All(guides, g => Assert.True(g.inBattle));
+			CombatScene scene = combat.graph.combatScene;
+			Assert.True(scene.combatEnCours);
+			// The battle banner's animation events: its end deals the cards.
+			scene.generalTxt.gameObject.SendMessage("endAnimAppear", SendMessageOptions.RequireReceiver);
+			scene.generalTxt.gameObject.SendMessage("endAnimDisappear", SendMessageOptions.RequireReceiver);
+			BattleGuide oddCard = scene.AllBattleGuides.Find(b => b.linkedGuide == guides[0]);
+			Assert.NotNull(oddCard);
+			// A monster's attack leaves Odd's card with no health; the end of its name banner's animation ends the attack.
+			oddCard.PV = 0;
+			scene.attackTxt.aff(BattletxtType.attackName, "");
+			scene.attackTxt.gameObject.SendMessage("endAnimAppear", SendMessageOptions.RequireReceiver);
+			Assert.False(guides[0].inBattle);
+			Assert.Contains("odd", VarG.devirtliste);
+			Assert.Equal("odd", Scanner.GetScanner(0).id_int);
+		}
+		finally
+		{
+			Engine.OnFrame -= frame;
+			LyokoGuide.VerifContinuelleON = false;
+			foreach (LyokoGuide g in guides) { LyokoGuide.liste.Remove(g); Object.Destroy(g.gameObject); }
+			foreach (string n in new[] { "odd", "ulrich" }) { VarG.virtliste.Remove(n); LyokoGuerrier.GetByName(n).SetGuide(null); }
+			VarG.devirtliste.Remove("odd");
+			RefLyokoLife.refListe.Clear();
+			foreach (ActionsComCarte c in ActionsComCarte.liste) if (c.nom != "") c.CloseFromClock(); // closes at once (Fermer's close tween lasts minutes here)
 		}
 	}
 
