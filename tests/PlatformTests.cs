@@ -150,15 +150,18 @@ public class PlatformTests
 		UnityEngine.Object.Destroy(go);
 	}
 
-	// Job 41: a SpriteColorFX effect whose shader asset is missing switches itself off and leaves the image's material alone.
+	// Job 41: a SpriteColorFX effect gives its image a material of its own with the shift shader, and gives the default one back when switched off.
 	[Fact]
-	public void ColorShiftWithoutItsShaderDisablesItself()
+	public void ColorShiftGivesItsImageItsOwnMaterialUntilSwitchedOff()
 	{
 		var go = new GameObject("shift", typeof(Image));
 		var before = go.GetComponent<Image>().material;
 		var fx = go.AddComponent<SpriteColorFX.SpriteColorShiftLinear>();
-		Assert.False(fx.enabled);
-		Assert.Same(before, go.GetComponent<Image>().material);
+		Assert.True(fx.enabled);
+		Assert.NotSame(before, go.GetComponent<Image>().material);
+		Assert.Equal("Sprite/SpriteColorShiftLinear", go.GetComponent<Image>().material.name);
+		fx.enabled = false;
+		Assert.Equal("Sprites/Default", go.GetComponent<Image>().material.shader.name);
 		UnityEngine.Object.Destroy(go);
 	}
 

@@ -25,6 +25,9 @@ public class StartAndMenuTests
 		Engine.RunSeconds(1.5f); // the loading screen's fade ends, as a player sees it before clicking
 	}
 
+	// A left click as the button's ButtonAsChild hands it on.
+	static readonly UnityEngine.EventSystems.PointerEventData Left = new UnityEngine.EventSystems.PointerEventData(null);
+
 	static ButtonLine Btn(BtnLineAction action)
 	{
 		var b = new GameObject(action.ToString()).AddComponent<ButtonLine>();
@@ -126,11 +129,11 @@ public class StartAndMenuTests
 		var menu = (MenuBaseMain)MenuBase.Instance;
 		Assert.Equal(MenuBaseModes.main, MenuBase.currentMenuMode);
 		Assert.True(menu.layoutMainTiles.activeSelf);
-		Btn(BtnLineAction.Credits).OnPointerClick();
+		Btn(BtnLineAction.Credits).OnPointerClick(Left);
 		Assert.Equal(MenuBaseModes.credits, MenuBase.currentMenuMode);
 		Assert.True(MenuBaseMain.graphCredits.gameObject.activeSelf);
 		Assert.Equal(MSG.GetWord("credits_createdBy"), MenuBaseMain.graphCredits.createdBy.text);
-		Btn(BtnLineAction.Back).OnPointerClick();
+		Btn(BtnLineAction.Back).OnPointerClick(Left);
 		Assert.Equal(MenuBaseModes.main, MenuBase.currentMenuMode);
 		Assert.False(MenuBaseMain.graphCredits.gameObject.activeSelf);
 	}
@@ -141,13 +144,13 @@ public class StartAndMenuTests
 	{
 		Menu();
 		SavedSettingsOptions.difficultyLevel.SetValue(1);
-		Btn(BtnLineAction.Options).OnPointerClick();
+		Btn(BtnLineAction.Options).OnPointerClick(Left);
 		Assert.Equal(MenuBaseModes.options, MenuBase.currentMenuMode);
 		var difficulty = Btn(BtnLineAction.Difficulty);
-		difficulty.OnPointerClick();
+		difficulty.OnPointerClick(Left);
 		Assert.Equal(2, SavedSettingsOptions.difficultyLevel.currentValue);
 		Assert.Equal(MSG.GetWord("difficulty") + ": " + MSG.GetWord("hard") + "_", difficulty.texte.text);
-		Btn(BtnLineAction.Back).OnPointerClick();
+		Btn(BtnLineAction.Back).OnPointerClick(Left);
 		Assert.Equal(MenuBaseModes.main, MenuBase.currentMenuMode);
 		Assert.Contains("<difficultyLevel>2</difficultyLevel>", File.ReadAllText(Settings));
 		SavedSettingsOptions.difficultyLevel.SetValue(0);
@@ -155,16 +158,16 @@ public class StartAndMenuTests
 		Assert.Equal(2, DifficultyManager.level);
 		Assert.Equal(2, DifficultyManager.GetCoutPolymorphage());
 
-		Btn(BtnLineAction.Options).OnPointerClick();
+		Btn(BtnLineAction.Options).OnPointerClick(Left);
 		SavedGameOptions.lyokoOnStartup.SetValue(0);
-		Btn(BtnLineAction.ResetAll).OnPointerClick();
+		Btn(BtnLineAction.ResetAll).OnPointerClick(Left);
 		var popup = MenuBase.Instance.popup;
 		Assert.Equal(TypePopup.resetOptionsConfirm, popup.typePopup);
 		Assert.Equal(0, SavedGameOptions.lyokoOnStartup.currentValue);
 		popup.Confirm();
 		Assert.Equal(1, SavedGameOptions.lyokoOnStartup.currentValue);
 		Assert.Contains("<lyokoOnStartup>1</lyokoOnStartup>", File.ReadAllText(Path.Combine(XmlHandler.GetSavedGameOptionsFolder(), "params_default.xml")));
-		Btn(BtnLineAction.Back).OnPointerClick();
+		Btn(BtnLineAction.Back).OnPointerClick(Left);
 		SavedSettingsOptions.difficultyLevel.SetValue(1);
 		DifficultyManager.level = 1;
 	}
@@ -174,20 +177,20 @@ public class StartAndMenuTests
 	public void DisplayQualityWrapsAndBackReturnsToOptions()
 	{
 		Menu();
-		Btn(BtnLineAction.Options).OnPointerClick();
-		Btn(BtnLineAction.Display).OnPointerClick();
+		Btn(BtnLineAction.Options).OnPointerClick(Left);
+		Btn(BtnLineAction.Display).OnPointerClick(Left);
 		Assert.Equal(MenuBaseModes.display, MenuBase.currentMenuMode);
 		var quality = Btn(BtnLineAction.IdBased);
 		quality.id = 0;
 		MenuBase.tempQuality = 4;
-		quality.OnPointerClick();
+		quality.OnPointerClick(Left);
 		Assert.Equal(0, MenuBase.tempQuality);
 		Assert.Equal(MSG.GetWord("quality") + ": " + MSG.GetWord("low_fem") + "_", quality.texte.text);
 		MenuBase.Instance.MenuButtonAction(quality, BtnLineStatus.RightClick);
 		Assert.Equal(4, MenuBase.tempQuality);
-		Btn(BtnLineAction.Back).OnPointerClick();
+		Btn(BtnLineAction.Back).OnPointerClick(Left);
 		Assert.Equal(MenuBaseModes.options, MenuBase.currentMenuMode);
-		Btn(BtnLineAction.Back).OnPointerClick();
+		Btn(BtnLineAction.Back).OnPointerClick(Left);
 		Assert.Equal(MenuBaseModes.main, MenuBase.currentMenuMode);
 	}
 
@@ -197,18 +200,18 @@ public class StartAndMenuTests
 	{
 		Menu();
 		SavedGameOptions.ResetToDefault();
-		Btn(BtnLineAction.CustomGame).OnPointerClick();
+		Btn(BtnLineAction.CustomGame).OnPointerClick(Left);
 		Assert.Equal(MenuBaseModes.config_startup, MenuBase.currentMenuMode);
 		VarG.gameType_Untranslated = "";
 		foreach (LevelableOption attack in SavedGameOptions.attackPrefList) attack.SetValue(0);
-		Btn(BtnLineAction.Start).OnPointerClick();
+		Btn(BtnLineAction.Start).OnPointerClick(Left);
 		Assert.Equal(TypePopup.earthAttackMin, MenuBase.Instance.popup.typePopup);
 		Assert.Equal("", VarG.gameType_Untranslated);
 		MenuBase.Instance.popup.Confirm();
 		SavedGameOptions.xanaHumanXanatif.SetValue(1);
 		SavedGameOptions.sector5ExtrasOnStartup.SetValue(3);
 		XmlHandler.SauvegarderGameOptions();
-		Btn(BtnLineAction.Start).OnPointerClick();
+		Btn(BtnLineAction.Start).OnPointerClick(Left);
 		Assert.Equal("customgame", VarG.gameType_Untranslated);
 		foreach (string f in new[] { "params_default.xml", "params_custom_001.xml" })
 			Assert.Contains("<sector5ExtrasOnStartup>3</sector5ExtrasOnStartup>", File.ReadAllText(Path.Combine(XmlHandler.GetSavedGameOptionsFolder(), f)));
@@ -244,7 +247,7 @@ public class StartAndMenuTests
 		string defaults = Path.Combine(XmlHandler.GetSavedGameOptionsFolder(), "params_default.xml");
 		XmlHandler.SauvegarderGameOptions();
 		string before = File.ReadAllText(defaults);
-		Btn(BtnLineAction.Quit).OnPointerClick();
+		Btn(BtnLineAction.Quit).OnPointerClick(Left);
 		var popup = MenuBasePause.PauseInstance.popup;
 		Assert.Equal(TypePopup.quitPConfirm, popup.typePopup);
 		Assert.False(GameScene.gameOverCalled);
@@ -328,7 +331,7 @@ public class StartAndMenuTests
 	public void QuitTileConfirmQuitsProgram()
 	{
 		Menu();
-		Btn(BtnLineAction.QuitGame).OnPointerClick();
+		Btn(BtnLineAction.QuitGame).OnPointerClick(Left);
 		var popup = MenuBase.Instance.popup;
 		Assert.Equal(TypePopup.quitGConfirm, popup.typePopup);
 		Assert.False(Engine.QuitRequested);

@@ -98,7 +98,7 @@ public class SupercomputerWorldTests
 		if (GameScene.Instance.RTCam_LyokoMap.GetComponent<Camera>() == null) GameScene.Instance.RTCam_LyokoMap.AddComponent<Camera>();
 		// The window's prefab as the scene holds it: its background's animator and bar, the portrait, nine slots, three scan cameras and gauges.
 		var content = ((GameObject)Resources.Load("FContentPrefab/FTransitionPrefab")).GetComponent<FTransitionPrefab>();
-		if (content.virtFond.GetComponent<Animator>() == null)
+		if (content.scanJaugesListe.Count == 0)
 		{
 			content.virtFond.gameObject.AddComponent<Animator>();
 			content.virtFond.barretteVerteSector.AddComponent<Image>();
@@ -334,7 +334,7 @@ public class SupercomputerWorldTests
 		ActionsF.connexionLyoko.etatConnexion = true;
 		// The card's prefab as the scene holds it: menus with a canvas group, a filled image and their buttons; the portrait's images.
 		var content = ((GameObject)Resources.Load("FContentPrefab/FComCartePrefab")).GetComponent<FComCartePrefab>();
-		if (content.symbole.GetComponent<Animator>() == null)
+		if (content.menuPrincipal.GetComponentsInChildren<BtnCom>(true).Length == 0)
 		{
 			var menus = new[] { content.menuPrincipal, content.menuSecondaire, content.menuSecondaireD, content.menuCarthage };
 			for (int m = 0; m < menus.Length; m++)
@@ -441,7 +441,7 @@ public class SupercomputerWorldTests
 		ActionsF.transition.graph = Object.Instantiate(transition.gameObject).GetComponent<FTransitionPrefab>();
 		// The command cards that a battle opens for its warriors, their prefab as the scene holds it.
 		var cardContent = ((GameObject)Resources.Load("FContentPrefab/FComCartePrefab")).GetComponent<FComCartePrefab>();
-		if (cardContent.symbole.GetComponent<Animator>() == null)
+		if (cardContent.menuPrincipal.GetComponentsInChildren<BtnCom>(true).Length == 0)
 		{
 			var menus = new[] { cardContent.menuPrincipal, cardContent.menuSecondaire, cardContent.menuSecondaireD, cardContent.menuCarthage };
 			for (int m = 0; m < menus.Length; m++)

@@ -26,7 +26,7 @@ namespace Pathfinding
 		Vector3 endOfPath;
 		RVO.RVOController rvo;
 
-		public virtual void OnEnable() { rvo = GetComponent<RVO.RVOController>(); prevPosition1 = prevPosition2 = transform.position; }
+		public virtual void OnEnable() { rvo = gameObject.Has(typeof(RVO.RVOController)) as RVO.RVOController; prevPosition1 = prevPosition2 = transform.position; }
 		public virtual void OnDisable() { hasPath = reachedEndOfPath = false; if (rvo != null) rvo.velocity = Vector3.zero; }
 
 		/// <summary>The path is the straight line to the current destination.</summary>

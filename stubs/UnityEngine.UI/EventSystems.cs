@@ -108,7 +108,7 @@ namespace UnityEngine.EventSystems
 
 	public abstract class BaseInputModule : UIBehaviour
 	{
-		protected EventSystem eventSystem => GetComponent<EventSystem>();
+		protected EventSystem eventSystem => gameObject.Has(typeof(EventSystem)) as EventSystem;
 		public abstract void Process();
 	}
 

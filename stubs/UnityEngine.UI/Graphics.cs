@@ -17,7 +17,7 @@ namespace UnityEngine.UI
 		public virtual Texture mainTexture => null;
 		public RectTransform rectTransform => transform as RectTransform;
 		public Canvas canvas => GetComponentInParent<Canvas>();
-		public CanvasRenderer canvasRenderer => m_CanvasRenderer ??= GetComponent<CanvasRenderer>() ?? gameObject.AddComponent<CanvasRenderer>();
+		public CanvasRenderer canvasRenderer => m_CanvasRenderer ??= gameObject.Has(typeof(CanvasRenderer)) as CanvasRenderer ?? gameObject.AddComponent<CanvasRenderer>();
 		public virtual void SetAllDirty() { SetLayoutDirty(); SetVerticesDirty(); SetMaterialDirty(); }
 		public virtual void SetLayoutDirty() { }
 		public virtual void SetVerticesDirty() { }
@@ -130,7 +130,7 @@ namespace UnityEngine.UI
 
 	public class GraphicRaycaster : BaseRaycaster
 	{
-		public override Camera eventCamera { get { var c = GetComponent<Canvas>(); return c == null || c.renderMode == RenderMode.ScreenSpaceOverlay ? null : c.worldCamera; } }
+		public override Camera eventCamera { get { var c = gameObject.Has(typeof(Canvas)) as Canvas; return c == null || c.renderMode == RenderMode.ScreenSpaceOverlay ? null : c.worldCamera; } }
 		// Nothing is drawn, so no graphic lies under the pointer.
 		public override void Raycast(PointerEventData eventData, List<RaycastResult> resultAppendList) { }
 	}

@@ -116,11 +116,11 @@ namespace UnityEngine
 		public static Object Load(string path) => Engine.LoadAsset(path);
 		public static Object Load(string path, Type systemTypeInstance)
 		{
-			Object o = Engine.LoadAsset(path);
+			Object o = Engine.LoadAsset(path, systemTypeInstance);
 			return o == null || systemTypeInstance.IsInstanceOfType(o) ? o : (o as GameObject)?.GetComponent(systemTypeInstance);
 		}
 		public static T Load<T>(string path) where T : Object => Load(path, typeof(T)) as T;
-		public static T[] LoadAll<T>(string path) where T : Object => new T[0];
+		public static T[] LoadAll<T>(string path) where T : Object => Engine.LoadSheet<T>(path);
 		public static void UnloadAsset(Object assetToUnload) { }
 		public static AsyncOperation UnloadUnusedAssets() { var op = new AsyncOperation(); op.Complete(); return op; }
 	}

@@ -240,7 +240,7 @@ namespace UnityEngine.StandIn
 		// ---- lifecycle ----
 		internal static void Awaken(MonoBehaviour mb)
 		{
-			if (suspended > 0 || mb.destroyed || !mb.gameObject.activeInHierarchy) return;
+			if (suspended > 0 || mb.destroyed || !mb.gameObject.activeInHierarchy || mb.transform.root.gameObject.sceneData == assets) return;
 			if (!mb.awoken) { mb.awoken = true; Call(mb, "Awake"); }
 			if (mb.enabled_ && !mb.onEnableCalled && !mb.destroyed && mb.gameObject.activeInHierarchy)
 			{
@@ -514,7 +514,7 @@ namespace UnityEngine.StandIn
 					string n = names != null && i < names.Length && names[i] != null ? names[i] : t.Name, tag = null;
 					if (n.IndexOf('#') is int h && h >= 0) { tag = n.Substring(h + 1); n = n.Substring(0, h); }
 					bool same = roots.Count > 0 && roots[roots.Count - 1].name == n;
-					var g = same ? roots[roots.Count - 1] : new GameObject(n);
+					var g = same ? roots[roots.Count - 1] : new GameObject(n) { placeholder = true };
 					var c = t == typeof(Transform) ? null : g.AddComponent(t);
 					if (tag != null) g.tag = tag;
 					if (!same) roots.Add(g);
@@ -547,23 +547,56 @@ namespace UnityEngine.StandIn
 		internal static IEnumerable<GameObject> Roots(SceneData s) => objects.Where(g => !g.destroyed && g.sceneData == s && g.transform.parent_ == null);
 
 		// ---- assets ----
-		/// <summary>The asset at a Resources path, made once from Prefabs: a ScriptableObject, or a prefab in no scene that is never awoken and that Instantiate clones.</summary>
-		internal static Object LoadAsset(string path)
+		/// <summary>Resources path -> the number of sprites of the sheet kept there, for the sheets whose parts the code reads by index.</summary>
+		public static readonly Dictionary<string, int> Sheets = new Dictionary<string, int>();
+
+		/// <summary>The asset at a Resources path, made once from Prefabs: a ScriptableObject, or a prefab in no scene that is never awoken and that Instantiate clones.
+		/// A path that Prefabs doesn't name holds a blank placeholder of the asked type (a prefab when the type is GameObject, a component or none), named after the path's last part.</summary>
+		internal static Object LoadAsset(string path, Type type = null)
 		{
-			if (path == null || !Prefabs.TryGetValue(path, out var types)) return null;
-			if (assetCache.TryGetValue(path, out var o) && !o.destroyed) return o;
-			if (types.Length == 1 && typeof(ScriptableObject).IsAssignableFrom(types[0].type)) return assetCache[path] = ScriptableObject.CreateInstance(types[0].type);
+			if (path == null) return null;
+			bool known = Prefabs.TryGetValue(path, out var types);
+			if (!known) types = type == null || type == typeof(Object) || type == typeof(GameObject) ? new (string, Type)[0] : new[] { ((string)null, type) };
+			string key = known ? path : path + "|" + types.FirstOrDefault().type;
+			if (assetCache.TryGetValue(key, out var o) && !o.destroyed) return o;
+			string file = System.IO.Path.GetFileName(path);
+			if (types.Length == 1 && typeof(ScriptableObject).IsAssignableFrom(types[0].type)) return assetCache[key] = ScriptableObject.CreateInstance(types[0].type);
+			if (types.Length == 1 && !typeof(Component).IsAssignableFrom(types[0].type))
+			{
+				o = BlankAsset(types[0].type);
+				if (o != null) o.name = file;
+				return o == null ? null : assetCache[key] = o;
+			}
 			var keep = active;
 			active = assets;
 			suspended++;
 			try
 			{
-				var g = new GameObject(System.IO.Path.GetFileName(path));
+				var g = new GameObject(file) { placeholder = true };
 				foreach (var (part, t) in types) (part == null ? g : g.transform.Find(part).gameObject).AddComponent(t);
 				o = g;
 			}
 			finally { suspended--; active = keep; }
-			return assetCache[path] = o;
+			return assetCache[key] = o;
+		}
+
+		/// <summary>A blank art or sound asset of that type.</summary>
+		static Object BlankAsset(Type t) => t == typeof(Texture2D) || t == typeof(Texture) ? new Texture2D(0, 0) : t == typeof(Material) ? new Material((Shader)null) : t == typeof(Shader) ? Shader.Find("") : TryCreate(t) as Object;
+
+		/// <summary>LoadAll at a Resources path: a sheet that Sheets names is blank sprites named as Unity names a sliced sheet's parts (file_0, file_1, ...).</summary>
+		internal static T[] LoadSheet<T>(string path) where T : Object
+		{
+			if (path == null || typeof(T) != typeof(Sprite) || !Sheets.TryGetValue(path, out int n)) return new T[0];
+			string file = System.IO.Path.GetFileName(path);
+			return Enumerable.Range(0, n).Select(i => (T)LoadAsset(path + "/" + file + "_" + i, typeof(Sprite))).ToArray();
+		}
+
+		internal static Transform PlaceholderChild(Transform parent, string name)
+		{
+			var g = new GameObject(name) { placeholder = true, sceneData = parent.gameObject.sceneData };
+			if (parent is RectTransform) MakeRectTransform(g);
+			g.transform.SetParent(parent, false);
+			return g.transform;
 		}
 
 		// ---- serialized fields: wiring and cloning ----
@@ -624,7 +657,7 @@ namespace UnityEngine.StandIn
 				return rootComponents.FirstOrDefault(c => !c.destroyed && ft.IsInstanceOfType(c));
 			if (ft == typeof(GameObject) || typeof(Component).IsAssignableFrom(ft))
 			{
-				var g = new GameObject(name);
+				var g = new GameObject(name) { placeholder = true };
 				MakeRectTransform(g);
 				if (ReferenceEquals(host, null)) g.sceneData = ddol; else g.transform.SetParent(host.transform, false);
 				if (ft == typeof(GameObject)) return g;
@@ -687,7 +720,7 @@ namespace UnityEngine.StandIn
 
 		static GameObject CloneTree(GameObject s, Dictionary<Object, Object> map)
 		{
-			var g = new GameObject(s.name_) { tag = s.tag, layer = s.layer, isStatic = s.isStatic, hideFlags = s.hideFlags };
+			var g = new GameObject(s.name_) { tag = s.tag, layer = s.layer, isStatic = s.isStatic, hideFlags = s.hideFlags, placeholder = s.placeholder };
 			g.activeSelf_ = s.activeSelf_;
 			map[s] = g;
 			Transform st = s.transform, t = st is RectTransform ? MakeRectTransform(g) : g.transform;

@@ -13,6 +13,8 @@ namespace UnityEngine
 		internal readonly List<Component> components = new List<Component>();
 		internal bool activeSelf_ = true;
 		internal Engine.SceneData sceneData;
+		/// <summary>Made by the stand-in for content that isn't written (a scene root, a blank serialized reference, a Resources asset, their clones and children): it grows the parts asked of it.</summary>
+		internal bool placeholder;
 		public string tag { get; set; } = "Untagged";
 		public int layer { get; set; }
 		public bool isStatic { get; set; }
@@ -53,17 +55,20 @@ namespace UnityEngine
 			if (t == typeof(RectTransform)) return transform as RectTransform ?? Engine.MakeRectTransform(this);
 			foreach (RequireComponent r in t.GetCustomAttributes(typeof(RequireComponent), true))
 				foreach (var need in new[] { r.m_Type0, r.m_Type1, r.m_Type2 })
-					if (need != null && !need.IsAbstract && GetComponent(need) == null) AddComponent(need);
+					if (need != null && !need.IsAbstract && Has(need) == null) AddComponent(need);
 			var c = AddComponentInternal(t);
 			if (Engine.deferred != null) Engine.deferred.Add(c); else Engine.Wire(c);
 			if (c is MonoBehaviour mb && activeInHierarchy) Engine.Awaken(mb);
 			return c;
 		}
-		public Component GetComponent(Type t) => components.FirstOrDefault(c => t.IsInstanceOfType(c) && !c.destroyed);
+		internal Component Has(Type t) => components.FirstOrDefault(c => t.IsInstanceOfType(c) && !c.destroyed);
+		/// <summary>A placeholder answers a concrete component class that it lacks by adding it.</summary>
+		internal Component Grow(Type t) => placeholder && typeof(Component).IsAssignableFrom(t) && !t.IsAbstract && t != typeof(Transform) ? AddComponent(t) : null;
+		public Component GetComponent(Type t) => Has(t) ?? Grow(t);
 		public T GetComponent<T>() => (T)(object)GetComponent(typeof(T));
 		public T[] GetComponents<T>() => components.Where(c => c is T && !c.destroyed).Cast<T>().ToArray();
 		public Component[] GetComponents(Type t) => components.Where(c => t.IsInstanceOfType(c) && !c.destroyed).ToArray();
-		public T GetComponentInChildren<T>(bool includeInactive = false) => GetComponentsInChildren<T>(includeInactive).FirstOrDefault();
+		public T GetComponentInChildren<T>(bool includeInactive = false) { var found = GetComponentsInChildren<T>(includeInactive); return found.Length > 0 || !includeInactive && !activeInHierarchy ? found.FirstOrDefault() : (T)(object)Grow(typeof(T)); }
 		public T[] GetComponentsInChildren<T>(bool includeInactive = false) { var list = new List<T>(); GetComponentsInChildren(includeInactive, list); return list.ToArray(); }
 		public void GetComponentsInChildren<T>(bool includeInactive, List<T> results)
 		{
@@ -94,7 +99,7 @@ namespace UnityEngine
 				if (name.IndexOf('/') < 0) { if (g.name_ == name) return g; continue; }
 				string path = name.TrimStart('/');
 				if (name.StartsWith("/") && g.transform.parent_ != null) continue;
-				if (g.transform.Find(path.Substring(path.IndexOf('/') + 1)) is Transform t && g.name_ == path.Split('/')[0] && t.gameObject.activeInHierarchy) return t.gameObject;
+				if (g.transform.Find(path.Substring(path.IndexOf('/') + 1), false) is Transform t && g.name_ == path.Split('/')[0] && t.gameObject.activeInHierarchy) return t.gameObject;
 			}
 			return null;
 		}

@@ -65,13 +65,16 @@ namespace UnityEngine
 		public void LookAt(Transform target) => LookAt(target.position, Vector3.up);
 		public void LookAt(Vector3 worldPosition) => LookAt(worldPosition, Vector3.up);
 		public void LookAt(Vector3 worldPosition, Vector3 worldUp) { Vector3 d = worldPosition - position; if (d.sqrMagnitude > 0f) rotation = Quaternion.LookRotation(d, worldUp); }
-		public Transform Find(string path)
+		public Transform Find(string path) => Find(path, gameObject.placeholder);
+		/// <summary>grow: a part that isn't there is added as a placeholder child, as a placeholder stands for a prefab or scene object that holds it.</summary>
+		internal Transform Find(string path, bool grow)
 		{
 			Transform t = this;
 			foreach (string part in path.Split('/'))
 			{
 				Transform next = null;
 				foreach (Transform c in t.children) if (c.gameObject.name == part) { next = c; break; }
+				if (next == null && grow) next = StandIn.Engine.PlaceholderChild(t, part);
 				if (next == null) return null;
 				t = next;
 			}
