@@ -21,7 +21,17 @@ public static class Start
 		("IntroScene", new[] { "IntroScene", "FiltresSystem", "BanqueSonore" }),
 		("MenuScene", new[] { "FiltresSystem", "FiltresSystem=Canvas", "BanqueSonore", "MenuBaseMain", "MainCameraMENU=Camera#MainCamera" }),
 		("LoadingScene", new string[0]),
-		("GameScene", new[] { "FiltresSystem", "FiltresSystem=Canvas", "BanqueSonore", "LabRoomManager", "GameScene", "EventSystem", "RTCam_IFSCL=Camera", "Stage3D=Transform", "BossChancesCanvas" }),
+		("GameScene", new[] { "FiltresSystem", "FiltresSystem=Canvas", "BanqueSonore", "LabRoomManager", "GameScene", "GameScene=OptimizationManager", "EventSystem", "RTCam_IFSCL=Camera", "Stage3D=Transform", "BossChancesCanvas",
+			// the scene's single objects whose static instance its code reads and that nothing else makes
+			"RealPlayerParameters", "RealWorldCanvas", "RealWorldStage", "Agenda", "BubbleThoughtManager", "CableInterior", "CameraPupitreSwitch", "CityMapObjects", "Clonage3D", "Elevator3D", "elevatorLockMap2D=ElevatorLockMap2D", "Embarquement3D",
+			"FactoryAmbianceManager", "GameSpeedControl", "Holo3D_sc=Holo3D", "Holo3D_laptop=Holo3D", "Holo3D_lab=Holo3D", "Holo3D_locator=Holo3D", "Hyperscan3D", "InventoryRendering",
+			"MazeGenerator", "MenuBasePause", "PupitreSupercalculateur", "ReloadLw3D", "ReplikaMap3D", "ScannerRoomManager",
+			"Sensors3D", "ShieldShield3D", "SkidPanelManager", "SuperscanTowerField3D", "TourSuperscan", "TowerInterior3D",
+			// the scene objects that the set-up and the windows' Initialisation find by name
+			"Components=Transform", "FenetresTests=Transform", "lyokoMap=Transform", "brain3D=Transform", "fondDefilants=Transform", "CamLocator_parent=Transform",
+			"grillesConnexion3D=Transform", "RTCam_GrilleConnexion=Camera", "journalVideoFranz3D=VideoFranz3D", "journalVideoJeremie3D=VideoJeremie3D",
+			"analysisBasic3D=Transform", "analysisbugEarthCode3D=Transform", "analysisExchange3D=Transform", "analysisConfusion3D=Transform", "analysisFusion3D=Transform",
+			"sectorMiniatureElements=Transform", "3D_sectorSeparated=Transform", "3D_sectorCarthage=Transform", "3D_sectorSkid=Transform", "transLG=TransLG", "RTCam_LG_virtComplete=Camera", "RTCam_LG_virt=Camera" }),
 		("ResultsScene", new[] { "FiltresSystem", "FiltresSystem=Canvas", "BanqueSonore", "Results", "MainCameraMENU=Camera#MainCamera" }),
 		("ReadmeScene", new[] { "ReadmeOverlay", "TutorialManager" }),
 	};
@@ -34,7 +44,16 @@ public static class Start
 		("Autres/FenetreX", new[] { "RectTransform", "AudioSource", "EventTrigger", "Fenetre", "txtf=Text" }),
 		("BDD/ColorParametersList", new[] { "ColorParameterList" }),
 		("BDD/LayerMaskList", new[] { "LayerMaskParameterList" }),
+		("BDD/cursorParameterList", new[] { "CursorParameterList" }),
 		("DatabaseDiaries/DiaryFolder", new[] { "DiaryFolder" }),
+	};
+
+	// "Class.field" -> how many slots of that list the prefab lays out, where the window's
+	// Initialisation indexes them (the rest of a prefab's lists start empty).
+	static readonly (string field, int count)[] slots =
+	{
+		("FHorlogePrefab.dangerBlock", 1), ("FHorlogePrefab.programWait", 6), ("FConnexionWebPrefab.buttons", 4), ("FConnexionWebPrefab.textButtons", 3),
+		("GameScene.scanographes3D_LOAD", 3),
 	};
 
 	static int Main(string[] args)
@@ -65,6 +84,7 @@ public static class Start
 		}
 		foreach (var (path, classes) in assets)
 			Engine.Prefabs[path] = classes.Select(c => (part: c.Contains('=') ? c.Split('=')[0] : null, type: Find(c.Split('=').Last()))).Where(c => c.type != null).ToArray();
+		foreach (var (field, count) in slots) Engine.Slots[field] = count;
 		foreach (Type content in game.GetTypes().Where(t => t.IsSubclassOf(game.GetType("FContentPrefab")) && !t.IsAbstract))
 			Engine.Prefabs["FContentPrefab/" + content.Name] = new[] { ((string)null, typeof(RectTransform)), (null, content) };
 		Engine.Boot(game);

@@ -52,6 +52,8 @@ public static class RAZ
             Scanner.RAZ_AllByRestart();
             ScannerObject.RazALL();
             ActionsCarteScann.RazListe();
+            ActionsCombat.RazALL();
+            ActionsPictureViewer.RazALL();
             GestionnaireProcedures.RazALL();
             DiffVirtManager.Raz();
             Meteore.RazALL();

@@ -97,12 +97,13 @@ public class EarthAndStoryTests
 	public void ElevatorCommandMovesTheCarBetweenFloors()
 	{
 		Desktop.Ready();
-		var player = new GameObject("player", typeof(CustomFpsController)).AddComponent<RealPlayerParameters>();
-		// The factory as the scene holds it: a door on each of the four floors, the car's floor heights and the shaft's bottom.
-		var factory = new GameObject("factory");
-		factory.SetActive(false);
-		var stage = factory.AddComponent<RealWorldStage>();
+		var player = RealPlayerParameters.instance;
+		// The scene's factory with what its layout holds: a door on each of the four floors, the car's floor heights and the shaft's bottom.
+		var stage = RealWorldStage.instance;
 		var car = stage.elevator3D;
+		Assert.Same(Elevator3D.Instance, car);
+		car.elevatorHeights.Clear();
+		stage.factoryDoorsList.Clear();
 		for (int i = 0; i < 5; i++)
 		{
 			var height = new GameObject("height" + i).transform;
@@ -110,18 +111,17 @@ public class EarthAndStoryTests
 			car.elevatorHeights.Add(height);
 			if (i == 4) break;
 			var door = new GameObject("doors" + i);
-			door.transform.SetParent(factory.transform);
+			door.SetActive(false);
 			new GameObject("PortesPivot MC", typeof(Animator)).transform.SetParent(door.transform);
 			new GameObject("PortesPivot S", typeof(Animator)).transform.SetParent(door.transform);
 			stage.factoryDoorsList.Add(door.AddComponent<FactoryDoorController>());
+			door.SetActive(true);
 		}
 		// The window's map of the shaft, with its four doors.
-		GameScene.elevator2D = new GameObject("elevator2D");
-		GameScene.elevator2D.SetActive(false);
-		var map = GameScene.elevator2D.AddComponent<ElevatorLockMap2D>();
+		var map = ActionsF.elevator.graph3D;
+		map.doors2D.Clear();
 		for (int i = 0; i < 4; i++) map.doors2D.Add(Make<Animator>());
-		GameScene.elevator2D.SetActive(true);
-		factory.SetActive(true);
+		car.Initialiser(); // as the loading screen's click sets the factory up (RealWorldStage.Initialisation)
 		GameScene.initEnd = true; // as the scene's set-up leaves it
 		Desktop.Window(ActionsF.elevator);
 		ActionsF.terminal.ClavierCMD("elevator");

@@ -9,7 +9,7 @@ using UnityEngine.StandIn;
 /// <summary>Boots the game once per test run the way the start does, in a data folder of its own.</summary>
 public static class Game
 {
-	static bool booted;
+	static bool booted, played;
 
 	/// <summary>Loads a scene from the start's table and runs a second of frames.</summary>
 	public static void Load(string scene)
@@ -20,7 +20,16 @@ public static class Game
 			Start.Boot(scene);
 			booted = true;
 		}
-		else SceneManager.LoadScene(scene);
+		else
+		{
+			// The registries that the set-up's CreateAll fills again, reset as the end of the game before resets them (RAZ.ByRestart).
+			if (scene == "GameScene" && played) { ActionsOvervehicule.RazALL(); ActionsCarteScann.RazListe(); ActionsCombat.RazALL(); ActionsPictureViewer.RazALL(); }
+			SceneManager.LoadScene(scene);
+		}
+		played |= scene == "GameScene";
 		Engine.RunSeconds(1f);
+		// The game scene's set-up stops on the data assets that aren't written (DatabaseRef) before its end, which marks the next game as a restart,
+		// and before the skid it made is initialised.
+		if (scene == "GameScene") { IFSCL.VarG.jeuRestart = true; IFSCL.VarG.skidbladnir = null; }
 	}
 }

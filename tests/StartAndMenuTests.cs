@@ -229,7 +229,7 @@ public class StartAndMenuTests
 	{
 		Game.Load("GameScene");
 		// The game scene's real-world canvas, which the cursor and popups read; its panels start hidden.
-		var canvas = new GameObject("RealWorldCanvas", typeof(Canvas), typeof(CanvasGroup), typeof(UnityEngine.UI.GraphicRaycaster)).AddComponent<RealWorldCanvas>();
+		var canvas = RealWorldCanvas.instance;
 		canvas.realInteractivePanel.gameObject.SetActive(false);
 		canvas.realGainOverlay.gameObject.SetActive(false);
 		GameScene.gameOverCalled = false;
@@ -282,10 +282,11 @@ public class StartAndMenuTests
 				// What the game's start hands to the restart: the transition window's countdown (DiffVirtManager).
 				DiffVirtManager.Initialisation(((GameObject)Object.Instantiate(Resources.Load("FContentPrefab/FTransitionPrefab"))).GetComponent<FTransitionPrefab>());
 				Scanner.liste.Clear(); // the scanners of earlier scenes
-				// The game scene's real-world canvas, which quitting shows the wallpaper on.
-				new GameObject("RealWorldCanvas", typeof(Canvas), typeof(CanvasGroup), typeof(UnityEngine.UI.GraphicRaycaster)).AddComponent<RealWorldCanvas>();
 				ActionsF.terminal.ClavierCMD("quit");
 				Engine.RunSeconds(1f);
+				// The next game's set-up has built its windows: its battle windows and picture viewers are registered afresh.
+				Assert.Equal(0, ActionsF.combat0.numero);
+				Assert.Same(ActionsF.pictureViewer0, ActionsPictureViewer.liste[0]);
 				// The next game's windows, built as ActionsF.CreateAll builds them, in its order.
 				foreach (ActionsOvervehicule w in vehicles) Desktop.Window(w);
 				Assert.Equal(new[] { "overbike", "overboard", "overwing" }, System.Array.ConvertAll(vehicles, w => w.nom));

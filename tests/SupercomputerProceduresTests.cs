@@ -220,12 +220,16 @@ public class SupercomputerProceduresTests
 		var prefab = ((GameObject)Resources.Load("FContentPrefab/FOvervehiculePrefab")).GetComponent<FOvervehiculePrefab>();
 		if (prefab.overvAnm.GetComponent<CurrentActionLink>() == null) prefab.overvAnm.gameObject.AddComponent<CurrentActionLink>();
 		ActionsOvervehicule w = (ActionsOvervehicule)Desktop.Window(ActionsF.overbike);
-		// The overbike as VarG.OnGameInit makes it, linked to its window as the game's start does.
-		OverVehicle bike = new GameObject("overbike").AddComponent<OverVehicle>();
-		bike.SetNom("overbike");
-		bike.energyProfile = new EnergieNeeder(DepensesEnergy.overvehicule, 0, "");
+		// The three over vehicles as VarG.OnGameInit makes them, linked to their windows as the game's start does.
 		OverVehicle.listeOverv.Clear();
-		OverVehicle.listeOverv.Add(bike);
+		foreach (string name in new[] { "overwing", "overbike", "overboard" })
+		{
+			OverVehicle vehicle = new GameObject(name).AddComponent<OverVehicle>();
+			vehicle.SetNom(name);
+			vehicle.energyProfile = new EnergieNeeder(DepensesEnergy.overvehicule, 0, "");
+			OverVehicle.listeOverv.Add(vehicle);
+		}
+		OverVehicle bike = OverVehicle.listeOverv[1];
 		ActionsOvervehicule.InitVehicules();
 		// Odd virtualised in a surface sector.
 		Territoire forest = new GameObject("forest").AddComponent<Territoire>();
@@ -380,10 +384,9 @@ public class SupercomputerProceduresTests
 	{
 		Desktop.Ready();
 		Meteore.Initialisation();
-		// The crypto smasher's five digit images, as its prefab holds them.
-		var content = ((GameObject)Resources.Load("FContentPrefab/FCryptoSmasherPrefab")).GetComponent<FCryptoSmasherPrefab>();
-		while (content.listeChiffres.Count < 5) content.listeChiffres.Add(new GameObject("chiffre").AddComponent<Image>());
 		ActionsCryptoSmasher crypto = (ActionsCryptoSmasher)Desktop.Window(ActionsF.cryptoSmasher);
+		// The crypto smasher's five digit images, as its prefab holds them.
+		while (crypto.graph.listeChiffres.Count < 5) crypto.graph.listeChiffres.Add(new GameObject("chiffre").AddComponent<Image>());
 		ActionsSatControl sat = (ActionsSatControl)Desktop.Window(ActionsF.satControl);
 		Desktop.Window(ActionsF.satPlanif);
 		sat.debloquage = false;
@@ -497,7 +500,6 @@ public class SupercomputerProceduresTests
 	public void JeremiesFileOpensInAPictureViewer()
 	{
 		Desktop.Ready();
-		ActionsPictureViewer.RazALL(); // the viewers of earlier scenes
 		ActionsPictureViewer viewer = (ActionsPictureViewer)Desktop.Window(ActionsF.pictureViewer0);
 		ActionsLecteurCD cd = (ActionsLecteurCD)Desktop.Window(ActionsF.lecteurCD);
 		ActionsFichiersJeremie files = (ActionsFichiersJeremie)Desktop.Window(ActionsF.fichiersJeremie);

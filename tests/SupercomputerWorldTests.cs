@@ -11,6 +11,19 @@ public class SupercomputerWorldTests
 {
 	static string Shown => ActionsF.terminal.graph.aff.text;
 
+	/// <summary>A command card's menus as its prefab holds them: six buttons each, which the menu takes in at its Initialisation.</summary>
+	static void CardMenus(ActionsComCarte card)
+	{
+		var menus = new[] { card.graph.menuPrincipal, card.graph.menuSecondaire, card.graph.menuSecondaireD, card.graph.menuCarthage };
+		if (menus[0].GetComponentsInChildren<BtnCom>(true).Length > 0) return;
+		for (int m = 0; m < menus.Length; m++)
+		{
+			menus[m].typeM = (TypeMenu)m;
+			for (int b = 0; b < 6; b++) new GameObject("btn" + b, typeof(BtnCom)).transform.SetParent(menus[m].transform);
+			menus[m].Initialisation(card);
+		}
+	}
+
 	// Job 12: diffvirt.N is refused while the delayed virtualisation is not initialised, and no timer starts.
 	[Fact]
 	public void DiffVirtTimerNeedsTheProcedure()
@@ -90,14 +103,8 @@ public class SupercomputerWorldTests
 	{
 		Desktop.Ready();
 		ActionsF.connexionLyoko.etatConnexion = true;
-		// The scene's 3D views and cameras that the transition window finds by name.
-		foreach (string n in new[] { "analysisBasic3D", "analysisbugEarthCode3D", "analysisExchange3D", "analysisConfusion3D", "analysisFusion3D", "sectorMiniatureElements", "3D_sectorCarthage", "3D_sectorSkid", "RTCam_LG_virtComplete", "RTCam_LG_virt" })
-			new GameObject(n);
-		new GameObject("3D_sectorSeparated", typeof(MeshFilter), typeof(MeshRenderer));
-		new GameObject("transLG", typeof(Animator)).AddComponent<TransLG>().LGModel.AddComponent<MeshFilter>();
-		if (GameScene.Instance.RTCam_LyokoMap.GetComponent<Camera>() == null) GameScene.Instance.RTCam_LyokoMap.AddComponent<Camera>();
-		// The window's prefab as the scene holds it: its background's animator and bar, the portrait, nine slots, three scan cameras and gauges.
-		var content = ((GameObject)Resources.Load("FContentPrefab/FTransitionPrefab")).GetComponent<FTransitionPrefab>();
+		// The window's content as its prefab holds it: its background's animator and bar, the portrait, nine slots, three scan cameras and gauges.
+		var content = ((ActionsTransition)Desktop.Window(ActionsF.transition)).graph;
 		if (content.scanJaugesListe.Count == 0)
 		{
 			content.virtFond.gameObject.AddComponent<Animator>();
@@ -116,7 +123,6 @@ public class SupercomputerWorldTests
 			c.transform.SetParent(content.transform);
 			content.transfcases.Add(c);
 		}
-		Desktop.Window(ActionsF.transition);
 		// The virtual map and the scene's strategy camera rig, which a guide leaving the map asks whether it follows him.
 		GameScene.Instance.strategyCam.gameObject.AddComponent<RtsCamera>();
 		Desktop.Window(ActionsF.carteVirtuelle);
@@ -332,24 +338,10 @@ public class SupercomputerWorldTests
 	{
 		Desktop.Ready();
 		ActionsF.connexionLyoko.etatConnexion = true;
-		// The card's prefab as the scene holds it: menus with a canvas group, a filled image and their buttons; the portrait's images.
-		var content = ((GameObject)Resources.Load("FContentPrefab/FComCartePrefab")).GetComponent<FComCartePrefab>();
-		if (content.menuPrincipal.GetComponentsInChildren<BtnCom>(true).Length == 0)
-		{
-			var menus = new[] { content.menuPrincipal, content.menuSecondaire, content.menuSecondaireD, content.menuCarthage };
-			for (int m = 0; m < menus.Length; m++)
-			{
-				menus[m].typeM = (TypeMenu)m;
-				menus[m].gameObject.AddComponent<CanvasGroup>();
-				menus[m].gameObject.AddComponent<Image>();
-				for (int b = 0; b < 6; b++) new GameObject("btn" + b, typeof(BtnCom)).transform.SetParent(menus[m].transform);
-			}
-			content.symbole.AddComponent<Animator>();
-			content.symbole.AddComponent<Image>();
-		}
+		// The cards' content as their prefab holds it (CardMenus); the portrait's images.
 		CarteGraph portrait = GameScene.CGPrefab;
 		if (portrait.GetComponent<Image>() == null) { portrait.gameObject.AddComponent<Image>(); portrait.modificateur.gameObject.AddComponent<Image>(); }
-		foreach (ActionsComCarte c in ActionsComCarte.liste) Desktop.Window(c);
+		foreach (ActionsComCarte c in ActionsComCarte.liste) CardMenus((ActionsComCarte)Desktop.Window(c));
 		// Odd virtualised (his guide on the map), ready to repair his DNA and waiting for a partner.
 		LyokoGuerrier odd = VarG.odd;
 		LyokoGuide guide = new GameObject("odd").AddComponent<LyokoGuide>();
@@ -409,6 +401,7 @@ public class SupercomputerWorldTests
 				for (int i = 0; i < 2; i++) places.Add(new GameObject("place" + i, typeof(Image)).transform);
 		}
 		ActionsCombat combat = (ActionsCombat)Desktop.Window(ActionsF.combat0);
+		combat.graph.Initialisation(combat, combat.numero); // as the window's Initialisation builds its battle from those prefabs
 		// The scene's battle render textures, which its set-up hands to GameScene.
 		GameScene.targetTextureBattleCam = new List<RenderTexture> { new RenderTexture(64, 64, 0) };
 		GameScene.targetTextureBattleCARDSCam = new List<RenderTexture> { new RenderTexture(64, 64, 0) };
@@ -439,23 +432,9 @@ public class SupercomputerWorldTests
 			transition.transfcases.Add(c);
 		}
 		ActionsF.transition.graph = Object.Instantiate(transition.gameObject).GetComponent<FTransitionPrefab>();
-		// The command cards that a battle opens for its warriors, their prefab as the scene holds it.
-		var cardContent = ((GameObject)Resources.Load("FContentPrefab/FComCartePrefab")).GetComponent<FComCartePrefab>();
-		if (cardContent.menuPrincipal.GetComponentsInChildren<BtnCom>(true).Length == 0)
-		{
-			var menus = new[] { cardContent.menuPrincipal, cardContent.menuSecondaire, cardContent.menuSecondaireD, cardContent.menuCarthage };
-			for (int m = 0; m < menus.Length; m++)
-			{
-				menus[m].typeM = (TypeMenu)m;
-				menus[m].gameObject.AddComponent<CanvasGroup>();
-				menus[m].gameObject.AddComponent<Image>();
-				for (int b = 0; b < 6; b++) new GameObject("btn" + b, typeof(BtnCom)).transform.SetParent(menus[m].transform);
-			}
-			cardContent.symbole.AddComponent<Animator>();
-			cardContent.symbole.AddComponent<Image>();
-		}
+		// The command cards that a battle opens for its warriors, their content as their prefab holds it.
 		if (GameScene.CGPrefab.GetComponent<Image>() == null) { GameScene.CGPrefab.gameObject.AddComponent<Image>(); GameScene.CGPrefab.modificateur.gameObject.AddComponent<Image>(); }
-		foreach (ActionsComCarte c in ActionsComCarte.liste) Desktop.Window(c);
+		foreach (ActionsComCarte c in ActionsComCarte.liste) CardMenus((ActionsComCarte)Desktop.Window(c));
 		// The powers that a meeting asks about, as the game's start adds them (VarG.OnGameInit).
 		GameObject powers = new GameObject("Components");
 		VarG.meduseFonction = powers.AddComponent<MeduseFonctions>();

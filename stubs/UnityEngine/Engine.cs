@@ -17,6 +17,8 @@ namespace UnityEngine.StandIn
 		/// <summary>Resources path -> the classes of the prefab kept there, each on the root (part null) or on the part of that name that wiring made
 		/// (only classes, as in Scenes); or the one ScriptableObject class of the asset. Resources.Load answers null for any other path.</summary>
 		public static readonly Dictionary<string, (string part, Type type)[]> Prefabs = new Dictionary<string, (string, Type)[]>();
+		/// <summary>"Class.field" -> how many blank elements wiring puts in that list or array field (the slots that a prefab lays out and its code indexes); other lists start empty.</summary>
+		public static readonly Dictionary<string, int> Slots = new Dictionary<string, int>();
 		/// <summary>Unscaled seconds per frame.</summary>
 		public static float FrameStep = 1f / 60f;
 		/// <summary>How deep blank objects made for null serialized fields get their own fields wired.</summary>
@@ -100,17 +102,18 @@ namespace UnityEngine.StandIn
 			{
 				Time.fixedTime += fdt;
 				Time.inFixedTimeStep = true;
-				try { ForEachActive("FixedUpdate"); RunCoroutines(3); } finally { Time.inFixedTimeStep = false; }
+				try { ForEachActive(1); RunCoroutines(3); } finally { Time.inFixedTimeStep = false; }
 			}
-			ForEachActive("Update");
+			ForEachActive(0);
 			RunInvokes();
 			RunCoroutines(0);
 			if (OnFrame != null) foreach (Action a in OnFrame.GetInvocationList()) Guard(a, "OnFrame");
-			ForEachActive("LateUpdate");
+			ForEachActive(2);
 			RunCoroutines(2);
 			RunDestroys();
 			objects.RemoveAll(o => o.destroyed);
 			behaviours.RemoveAll(o => o.destroyed);
+			running.RemoveAll(o => o.destroyed);
 			scriptables.RemoveAll(o => o.destroyed);
 			coroutines.RemoveAll(c => c.done);
 			rootComponents.RemoveAll(c => c.destroyed);
@@ -285,18 +288,36 @@ namespace UnityEngine.StandIn
 			{
 				if (mb.started || mb.destroyed || !mb.isActiveAndEnabled) continue;
 				mb.started = true;
+				if (LoopMethods(mb.GetType()).Any(x => x.m != null)) Run(mb);
 				if (Call(mb, "Start") is IEnumerator e) StartCoroutine(mb, e, "Start");
 			}
 		}
 
-		static void ForEachActive(string message)
+		static readonly string[] loopMessages = { "Update", "FixedUpdate", "LateUpdate" };
+		static readonly Dictionary<Type, (MethodInfo m, string site)[]> loopCache = new Dictionary<Type, (MethodInfo, string)[]>();
+
+		/// <summary>The started behaviours that have a loop message, in the order they were made.</summary>
+		static readonly List<MonoBehaviour> running = new List<MonoBehaviour>();
+
+		static (MethodInfo m, string site)[] LoopMethods(Type t)
 		{
-			foreach (var mb in behaviours.ToArray())
-			{
-				if (mb.destroyed || !mb.started || !mb.enabled_ || !mb.gameObject.activeInHierarchy) continue;
-				var m = FindMethod(mb.GetType(), message, 0);
-				if (m != null) Invoke(mb, m, null, mb.GetType().Name + "." + message);
-			}
+			if (!loopCache.TryGetValue(t, out var ms)) loopCache[t] = ms = loopMessages.Select(n => (FindMethod(t, n, 0), t.Name + "." + n)).ToArray();
+			return ms;
+		}
+
+		static void Run(MonoBehaviour mb)
+		{
+			int i = running.BinarySearch(mb, Comparer<MonoBehaviour>.Create((a, b) => b.instanceId.CompareTo(a.instanceId)));
+			running.Insert(i < 0 ? ~i : i, mb);
+		}
+
+		static bool Runs(MonoBehaviour mb, int which) => !mb.destroyed && mb.enabled_ && LoopMethods(mb.GetType())[which].m != null && mb.gameObject.activeInHierarchy;
+
+		/// <summary>Calls loopMessages[which] on each started, enabled and active behaviour that has it; as in Unity, one enabled during the pass waits for the next.</summary>
+		static void ForEachActive(int which)
+		{
+			foreach (var mb in running.Where(b => Runs(b, which)).ToArray())
+				if (Runs(mb, which)) Invoke(mb, LoopMethods(mb.GetType())[which].m, null, LoopMethods(mb.GetType())[which].site);
 		}
 
 		internal static void ScriptableCreated(ScriptableObject o)
@@ -520,6 +541,7 @@ namespace UnityEngine.StandIn
 					if (!same) roots.Add(g);
 					if (c != null) rootComponents.Add(c);
 				}
+				foreach (var g in roots) g.named = !g.components.Any(c => IsGameType(c.GetType()));
 				var wire = deferred; deferred = null;
 				foreach (var c in wire) Wire(c);
 			}
@@ -593,7 +615,7 @@ namespace UnityEngine.StandIn
 
 		internal static Transform PlaceholderChild(Transform parent, string name)
 		{
-			var g = new GameObject(name) { placeholder = true, sceneData = parent.gameObject.sceneData };
+			var g = new GameObject(name) { placeholder = true, named = parent.gameObject.named, sceneData = parent.gameObject.sceneData };
 			if (parent is RectTransform) MakeRectTransform(g);
 			g.transform.SetParent(parent, false);
 			return g.transform;
@@ -636,12 +658,13 @@ namespace UnityEngine.StandIn
 			{
 				foreach (var f in SerializedFields(target.GetType()))
 				{
-					if (f.GetValue(target) != null) continue;
+					Slots.TryGetValue(target.GetType().Name + "." + f.Name, out int slots);
+					if (f.GetValue(target) != null && !(slots > 0 && f.GetValue(target) is ICollection have && have.Count == 0)) continue;
 					Type ft = f.FieldType;
 					object v = null;
 					if (ft == typeof(string)) v = "";
-					else if (ft.IsArray && ft.GetArrayRank() == 1) v = Array.CreateInstance(ft.GetElementType(), 0);
-					else if (ft.IsGenericType && ft.GetGenericTypeDefinition() == typeof(List<>)) v = Activator.CreateInstance(ft);
+					else if (ft.IsArray && ft.GetArrayRank() == 1) { var a = Array.CreateInstance(ft.GetElementType(), slots); for (int i = 0; i < slots; i++) a.SetValue(Blank(ft.GetElementType(), f.Name + i, host), i); v = a; }
+					else if (ft.IsGenericType && ft.GetGenericTypeDefinition() == typeof(List<>)) { var l = (IList)Activator.CreateInstance(ft); for (int i = 0; i < slots; i++) l.Add(Blank(ft.GetGenericArguments()[0], f.Name + i, host)); v = l; }
 					else if (typeof(Object).IsAssignableFrom(ft)) v = Blank(ft, f.Name, host);
 					else if (IsSerializableClass(ft)) { v = TryCreate(ft); if (v != null) Wire(v, host); }
 					if (v != null) f.SetValue(target, v);
@@ -720,7 +743,7 @@ namespace UnityEngine.StandIn
 
 		static GameObject CloneTree(GameObject s, Dictionary<Object, Object> map)
 		{
-			var g = new GameObject(s.name_) { tag = s.tag, layer = s.layer, isStatic = s.isStatic, hideFlags = s.hideFlags, placeholder = s.placeholder };
+			var g = new GameObject(s.name_) { tag = s.tag, layer = s.layer, isStatic = s.isStatic, hideFlags = s.hideFlags, placeholder = s.placeholder, named = s.named };
 			g.activeSelf_ = s.activeSelf_;
 			map[s] = g;
 			Transform st = s.transform, t = st is RectTransform ? MakeRectTransform(g) : g.transform;

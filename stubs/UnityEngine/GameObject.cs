@@ -15,6 +15,8 @@ namespace UnityEngine
 		internal Engine.SceneData sceneData;
 		/// <summary>Made by the stand-in for content that isn't written (a scene root, a blank serialized reference, a Resources asset, their clones and children): it grows the parts asked of it.</summary>
 		internal bool placeholder;
+		/// <summary>A placeholder for a plain scene object that the code finds by name: the game's own classes on it are the game's to add, so it grows only engine and library ones.</summary>
+		internal bool named;
 		public string tag { get; set; } = "Untagged";
 		public int layer { get; set; }
 		public bool isStatic { get; set; }
@@ -63,7 +65,13 @@ namespace UnityEngine
 		}
 		internal Component Has(Type t) => components.FirstOrDefault(c => t.IsInstanceOfType(c) && !c.destroyed);
 		/// <summary>A placeholder answers a concrete component class that it lacks by adding it.</summary>
-		internal Component Grow(Type t) => placeholder && typeof(Component).IsAssignableFrom(t) && !t.IsAbstract && t != typeof(Transform) ? AddComponent(t) : null;
+		internal Component Grow(Type t)
+		{
+			if (!placeholder || !typeof(Component).IsAssignableFrom(t) || t.IsAbstract || t == typeof(Transform) || named && Engine.IsGameType(t)) return null;
+			var c = AddComponent(t);
+			if (c is Renderer r && r.sharedMaterial == null) r.sharedMaterial = new Material((Shader)null) { name = name_ }; // the part's material: blank art
+			return c;
+		}
 		public Component GetComponent(Type t) => Has(t) ?? Grow(t);
 		public T GetComponent<T>() => (T)(object)GetComponent(typeof(T));
 		public T[] GetComponents<T>() => components.Where(c => c is T && !c.destroyed).Cast<T>().ToArray();
