@@ -56,6 +56,13 @@ public static class Start
 		("GameScene.scanographes3D_LOAD", 3),
 	};
 
+	// Resources path -> how many parts of that sliced sprite sheet the code reads by their names
+	// (file_0, file_1, ...); LoadAll<Sprite> answers the other sheets empty.
+	static readonly (string path, int count)[] sheets =
+	{
+		("BitmapContent/Spritesheet/AP_PV_AnimBitmap", 34), ("BitmapContent/Spritesheet/sps_gaugeL", 100), ("BitmapContent/Spritesheet/sps_scanner_green", 100),
+	};
+
 	static int Main(string[] args)
 	{
 		Boot(args.Length > 0 ? args[0] : "LauncherScene");
@@ -85,6 +92,7 @@ public static class Start
 		foreach (var (path, classes) in assets)
 			Engine.Prefabs[path] = classes.Select(c => (part: c.Contains('=') ? c.Split('=')[0] : null, type: Find(c.Split('=').Last()))).Where(c => c.type != null).ToArray();
 		foreach (var (field, count) in slots) Engine.Slots[field] = count;
+		foreach (var (path, count) in sheets) Engine.Sheets[path] = count;
 		foreach (Type content in game.GetTypes().Where(t => t.IsSubclassOf(game.GetType("FContentPrefab")) && !t.IsAbstract))
 			Engine.Prefabs["FContentPrefab/" + content.Name] = new[] { ((string)null, typeof(RectTransform)), (null, content) };
 		Engine.Boot(game);

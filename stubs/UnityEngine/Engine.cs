@@ -15,7 +15,7 @@ namespace UnityEngine.StandIn
 		/// <summary>Scene name -> the names of its root objects, in the order of Scenes (a null or missing name: the class's name). A Transform root is a plain object; consecutive roots of one name are one object holding each class; "Name#Tag" tags the object.</summary>
 		public static readonly Dictionary<string, string[]> RootNames = new Dictionary<string, string[]>();
 		/// <summary>Resources path -> the classes of the prefab kept there, each on the root (part null) or on the part of that name that wiring made
-		/// (only classes, as in Scenes); or the one ScriptableObject class of the asset. Resources.Load answers null for any other path.</summary>
+		/// (only classes, as in Scenes); or the one ScriptableObject class of the asset. Resources.Load answers a blank placeholder for any other path.</summary>
 		public static readonly Dictionary<string, (string part, Type type)[]> Prefabs = new Dictionary<string, (string, Type)[]>();
 		/// <summary>"Class.field" -> how many blank elements wiring puts in that list or array field (the slots that a prefab lays out and its code indexes); other lists start empty.</summary>
 		public static readonly Dictionary<string, int> Slots = new Dictionary<string, int>();
