@@ -317,7 +317,7 @@ namespace UnityEngine.StandIn
 		static void ForEachActive(int which)
 		{
 			foreach (var mb in running.Where(b => Runs(b, which)).ToArray())
-				if (Runs(mb, which)) Invoke(mb, LoopMethods(mb.GetType())[which].m, null, LoopMethods(mb.GetType())[which].site);
+				if (Runs(mb, which)) { var (m, site) = LoopMethods(mb.GetType())[which]; Invoke(mb, m, null, site); }
 		}
 
 		internal static void ScriptableCreated(ScriptableObject o)
@@ -569,7 +569,7 @@ namespace UnityEngine.StandIn
 		internal static IEnumerable<GameObject> Roots(SceneData s) => objects.Where(g => !g.destroyed && g.sceneData == s && g.transform.parent_ == null);
 
 		// ---- assets ----
-		/// <summary>Resources path -> the number of sprites of the sheet kept there, for the sheets whose parts the code reads by index.</summary>
+		/// <summary>Resources path -> the number of sprites of the sheet kept there, for the sheets whose parts the code reads by their slice names.</summary>
 		public static readonly Dictionary<string, int> Sheets = new Dictionary<string, int>();
 
 		/// <summary>The asset at a Resources path, made once from Prefabs: a ScriptableObject, or a prefab in no scene that is never awoken and that Instantiate clones.
