@@ -39,14 +39,19 @@ public class ActionsAnomalie : ActionsF
 	}
 
 	/// <summary>
-	/// Opens the first closed card with texte shown as it is. For AnomalieInfo.TimeLeft the time
-	/// left is added after the text. withMsg also writes the text in the terminal.
+	/// Opens the first closed card with texte shown, translated when it is a key of the word table.
+	/// For AnomalieInfo.TimeLeft the time left is added after the text. withMsg also writes the text
+	/// in the terminal.
 	/// </summary>
 	public static void ExecutionMultiple(string texte, AnomalieInfo info, TimeSpan timeToOverheat = default(TimeSpan), bool withMsg = false)
 	{
 		if (!activation)
 		{
 			return;
+		}
+		if (Enum.IsDefined(typeof(Google2u.Words.rowIds), texte))
+		{
+			texte = MSG.GetWord(texte);
 		}
 		if (withMsg)
 		{

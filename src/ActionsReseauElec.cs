@@ -121,6 +121,7 @@ public class ActionsReseauElec : ActionsF
         Debug.LogWarning("///////////////////////////////activerCharge////////////////////");
         T_decharge.Stop();
         T_charge.Start();
+        Execution(false);
     }
 
     public void updateM()

@@ -487,6 +487,7 @@ public partial class ActionsVirtualBuilder : ActionsF
         }
 
         // The countdown timer starts after the assemblers have been triggered.
+        Camps.jeremie.energyManager.SendTo(energyProfile, DepensesEnergy.build.maintien, false, false);
         T_countdown.Start();
 
         graph.animator.Play("virtualBuilder_Started");

@@ -75,6 +75,7 @@ public static class RAZ
             CineCondition.Raz_FromRestart();
             MissionGoal.Raz_FromRestart();
             MissionObjective.Raz_FromRestart();
+            RealObjectif.RazALL_objectives();
             InventoryManager.RAZ();
             ButtonItem.RAZ();
             SfxAmbiance.Raz_FromRestart();

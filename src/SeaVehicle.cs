@@ -157,7 +157,7 @@ public class SeaVehicle : Vehicle
 
     public bool IsDocked()
     {
-        return dockedType != SeaVehicleDockType.OnWater;
+        return dockedType != SeaVehicleDockType.OnWater && dockedType != SeaVehicleDockType.none;
     }
 
 

@@ -22,8 +22,8 @@ public static class Game
 		}
 		else
 		{
-			// The registries that the set-up's CreateAll fills again, reset as the end of the game before resets them (RAZ.ByRestart).
-			if (scene == "GameScene" && played) { ActionsOvervehicule.RazALL(); ActionsCarteScann.RazListe(); ActionsCombat.RazALL(); ActionsPictureViewer.RazALL(); }
+			// The registries that the set-up's CreateAll and the scene's objectives fill again, reset as the end of the game before resets them (RAZ.ByRestart).
+			if (scene == "GameScene" && played) { ActionsOvervehicule.RazALL(); ActionsCarteScann.RazListe(); ActionsCombat.RazALL(); ActionsPictureViewer.RazALL(); RealObjectif.RazALL_objectives(); }
 			SceneManager.LoadScene(scene);
 		}
 		played |= scene == "GameScene";
