@@ -282,8 +282,11 @@ public class StartAndMenuTests
 				// What the game's start hands to the restart: the transition window's countdown (DiffVirtManager).
 				DiffVirtManager.Initialisation(((GameObject)Object.Instantiate(Resources.Load("FContentPrefab/FTransitionPrefab"))).GetComponent<FTransitionPrefab>());
 				Scanner.liste.Clear(); // the scanners of earlier scenes
+				RealObjectif spot = new GameObject("lastGameSpot").AddComponent<RealObjectif>();
+				if (!RealObjectif.listeObj.Contains(spot)) RealObjectif.listeObj.Add(spot);
 				ActionsF.terminal.ClavierCMD("quit");
 				Engine.RunSeconds(1f);
+				Assert.DoesNotContain(spot, RealObjectif.listeObj); // the restart emptied the last game's objectives
 				// The next game's set-up has built its windows: its battle windows and picture viewers are registered afresh.
 				Assert.Equal(0, ActionsF.combat0.numero);
 				Assert.Same(ActionsF.pictureViewer0, ActionsPictureViewer.liste[0]);

@@ -169,6 +169,7 @@ public class SupercomputerProceduresTests
 			Assert.True(b.readyToCompile);
 			ActionsF.terminal.ClavierCMD("build.compile");
 			Assert.True(b.T_countdown.IsRunning());
+			Assert.Equal(20000 - DepensesEnergy.build.maintien, energy.tauxACTUEL); // the build's upkeep, handed back at its end
 			VarG.fictionalTime = VarG.fictionalTime.AddHours(2); // the build's two hours go by
 			Engine.RunSeconds(1f);
 			Assert.True(b.waitForFinalConfirm);
@@ -290,6 +291,48 @@ public class SupercomputerProceduresTests
 		Assert.True(Skidbladnir.skidCommandsOrder[1].value);
 	}
 
+	// Job 23: skid.undock takes the skid out of its garage: the transfer (skid.energyze) is refused until skid.dock docks it again, which opens it.
+	[Fact]
+	public void UndockedSkidRefusesTheTransferUntilDockedAgain()
+	{
+		Desktop.Ready();
+		ActionsF.connexionLyoko.etatConnexion = true;
+		ActionsAnomalie card = (ActionsAnomalie)Desktop.Window(ActionsF.anomalie0);
+		foreach (ActionsF w in new ActionsF[] { ActionsF.skidControl, ActionsF.skidEmbarquement }) Desktop.Window(w);
+		// The skid materialised with its map object, docked in Carthage's garage as its materialisation leaves it.
+		Skidbladnir was = VarG.skidbladnir;
+		TerritoireCarthage wasParam = VarG.carthageParam;
+		Skidbladnir skid = VarG.skidbladnir = new GameObject("skid").AddComponent<Skidbladnir>();
+		VarG.carthageParam = Wired<TerritoireCarthage>();
+		typeof(TerritoireCarthage).GetField("garageSkidAnimator", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+			.SetValue(VarG.carthageParam, new GameObject("garageSkid3d", typeof(Animator)).GetComponent<Animator>()); // as Carthage's Initialisation finds it
+		GameObject o = new GameObject("skidbladnir", typeof(Pathfinding.AIPathEnhanced));
+		new GameObject("blip", typeof(ChuteBlipFX)).transform.SetParent(o.transform);
+		LyokoGuide g = o.AddComponent<LyokoGuide>();
+		g.VmapObject = Object.Instantiate(new GameObject("skidVmap", typeof(Animator), typeof(SkidbladnirVmap)));
+		skid.FinishMater(g);
+		try
+		{
+			ActionsF.terminal.ClavierCMD("skid.undock");
+			Assert.False(skid.IsDocked());
+			ActionsF.terminal.ClavierCMD("skid.energyze");
+			Engine.RunSeconds(1f);
+			Assert.False(ActionsF.skidEmbarquement.IsOpen());
+			Assert.Equal(MSG.GetWord("skidNeedsToBeDocked"), card.graph.descriptionTXT.text);
+			card.CloseFromClock();
+			ActionsF.terminal.ClavierCMD("skid.dock");
+			Engine.RunSeconds(1f);
+			Assert.True(skid.IsKindaDockedToGarage());
+			Assert.True(ActionsF.skidEmbarquement.IsOpen());
+		}
+		finally
+		{
+			ActionsF.skidEmbarquement.CloseFromClock();
+			VarG.skidbladnir = was;
+			VarG.carthageParam = wasParam;
+		}
+	}
+
 	// Job 24: a new warrior boards the first navskid that has no driver.
 	[Fact]
 	public void EmptyNavskidIsTheFirstWithoutDriver()
@@ -376,6 +419,48 @@ public class SupercomputerProceduresTests
 		Assert.Equal(4f, Meteore.m2.comptereboursminute);
 		Assert.Equal(90f, Meteore.m3.comptereboursminute);
 		Assert.False(Meteore.m3.ended);
+	}
+
+	// Job 26: a power plant overload opens the power network window, whose load rises while the attack lasts; once the tower is deactivated the load drains and the window closes.
+	[Fact]
+	public void PowerPlantOverloadOpensTheNetworkWindowUntilDrained()
+	{
+		Desktop.Ready();
+		ActionsReseauElec net = (ActionsReseauElec)Desktop.Window(ActionsF.reseauElectrique);
+		// A tower of XANA's in a sector, as the scene holds it.
+		Tour t = Object.Instantiate(new GameObject("tour", typeof(Tour), typeof(MeshRenderer))).GetComponent<Tour>();
+		t.ID_universel = Tour.liste.Count;
+		Tour.liste.Add(t);
+		t.SetTerritoire(new GameObject("forest", typeof(Territoire)).GetComponent<Territoire>());
+		t.energyProfile = new EnergieNeeder(DepensesEnergy.tour, t.ID_universel);
+		t.miniCarteT.gameObject.AddComponent<SpriteRenderer>();
+		t.miniCarteT.SetTour(t);
+		t.status = VirtualBuildStatus.created;
+		t.activation = Camp.XANA;
+		// GameScene.Update's per-frame call of the network (the scene's own start doesn't finish headless).
+		System.Action frame = net.UpdateTimersFast;
+		Engine.OnFrame += frame;
+		try
+		{
+			t.CreateReinforceAtk(Camps.xana, TowerTypeAttack.PowerPlantOverload);
+			Engine.RunSeconds(1f);
+			Assert.True(net.IsOpen(true));
+			Engine.RunSeconds(30f);
+			Assert.True(net.decompte >= 2f);
+			Assert.Equal(string.Format("{0:00}", net.decompte), net.graph.chargeTXT.text);
+			t.Desactiver();
+			Engine.RunSeconds(11f); // the charge's next tick finds the attack over and starts draining
+			Assert.Equal(0f, net.decompte);
+			DG.Tweening.DOTween.Kill(net.graph.transform, true); // the close tween (Fenetre.Close), 999 s as written, played to its end
+			Assert.False(net.IsOpen());
+		}
+		finally
+		{
+			Engine.OnFrame -= frame;
+			net.Raz_FromRestart();
+			Tour.liste.Remove(t);
+			Object.Destroy(t.gameObject);
+		}
 	}
 
 	// Job 26: crypto.sat with the crypto smasher and the locked satellite control open cracks the code digit by digit, unlocks the control, fades its password overlay out and gives the energy back.

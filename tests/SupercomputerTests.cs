@@ -231,6 +231,14 @@ public class SupercomputerTests
 			DOTween.Kill(reboot.graph.transform, true); // the window's close tween, 999 s as written, played to its end
 			Assert.False(reboot.IsRunning());
 			Assert.True(forest.rebootWave.activeSelf);
+			// A second reboot within the 48 h is refused with a card: the words table's text and the time left.
+			ActionsF.terminal.ClavierCMD("cd.reboot");
+			Engine.RunSeconds(1f);
+			Assert.False(reboot.IsRunning());
+			ActionsAnomalie card = ActionsAnomalie.liste.Find(c => c.IsOpen() && c.info == AnomalieInfo.TimeLeft);
+			Assert.Equal(MSG.GetWord("programNotCompiledBefore") + " " + card.timeToOverheat, card.graph.descriptionTXT.text);
+			Assert.True(card.timeToOverheat > System.TimeSpan.FromHours(47));
+			card.CloseFromClock();
 		}
 		finally
 		{
