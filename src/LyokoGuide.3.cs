@@ -480,8 +480,14 @@ public partial class LyokoGuide : LyokoElement
                 appearPoint.SetCarthageAppearPointState(MonsterCarthageAppearPointType.deactivated);
             }
         }
-        // With directMaze the fade-out is instant.
+        // With directMaze the fade-out is instant. The appearance ends here: the transition is over,
+        // and a guide that doesn't fall is created (a falling one is, on landing: DoTimedFall).
         FadeAll(0, directMaze ? 0 : .8f);
+        this.lgTransition = LgTransitions.nothing;
+        if (!T_chute.IsRunning())
+        {
+            this.status = VirtualBuildStatus.created;
+        }
         yield break;
     }
 

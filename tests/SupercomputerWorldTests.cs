@@ -24,6 +24,30 @@ public class SupercomputerWorldTests
 		}
 	}
 
+	/// <summary>The link window, its content as its prefab holds it: its background's animator and bar, the portrait, nine slots, three scan cameras and gauges.</summary>
+	static void LinkWindow()
+	{
+		var content = ((ActionsTransition)Desktop.Window(ActionsF.transition)).graph;
+		if (content.scanJaugesListe.Count == 0)
+		{
+			content.virtFond.gameObject.AddComponent<Animator>();
+			content.virtFond.barretteVerteSector.AddComponent<Image>();
+			content.choiceLG.gameObject.AddComponent<RawImage>();
+			for (int i = 0; i < 3; i++)
+			{
+				content.camListe.Add(new GameObject("cam" + i, typeof(Animator), typeof(Image)));
+				content.scanJaugesListe.Add(new GameObject("jauge" + i).AddComponent<Animator>());
+			}
+		}
+		while (content.transfcases.Count < 9)
+		{
+			TransfCase c = new GameObject("case", typeof(Image)).AddComponent<TransfCase>();
+			c.txtC.gameObject.AddComponent<Text>();
+			c.transform.SetParent(content.transform);
+			content.transfcases.Add(c);
+		}
+	}
+
 	// Job 12: diffvirt.N is refused while the delayed virtualisation is not initialised, and no timer starts.
 	[Fact]
 	public void DiffVirtTimerNeedsTheProcedure()
@@ -103,26 +127,7 @@ public class SupercomputerWorldTests
 	{
 		Desktop.Ready();
 		ActionsF.connexionLyoko.etatConnexion = true;
-		// The window's content as its prefab holds it: its background's animator and bar, the portrait, nine slots, three scan cameras and gauges.
-		var content = ((ActionsTransition)Desktop.Window(ActionsF.transition)).graph;
-		if (content.scanJaugesListe.Count == 0)
-		{
-			content.virtFond.gameObject.AddComponent<Animator>();
-			content.virtFond.barretteVerteSector.AddComponent<Image>();
-			content.choiceLG.gameObject.AddComponent<RawImage>();
-			for (int i = 0; i < 3; i++)
-			{
-				content.camListe.Add(new GameObject("cam" + i, typeof(Animator), typeof(Image)));
-				content.scanJaugesListe.Add(new GameObject("jauge" + i).AddComponent<Animator>());
-			}
-		}
-		while (content.transfcases.Count < 9)
-		{
-			TransfCase c = new GameObject("case", typeof(Image)).AddComponent<TransfCase>();
-			c.txtC.gameObject.AddComponent<Text>();
-			c.transform.SetParent(content.transform);
-			content.transfcases.Add(c);
-		}
+		LinkWindow();
 		// The virtual map and the scene's strategy camera rig, which a guide leaving the map asks whether it follows him.
 		GameScene.Instance.strategyCam.gameObject.AddComponent<RtsCamera>();
 		Desktop.Window(ActionsF.carteVirtuelle);
@@ -379,7 +384,7 @@ public class SupercomputerWorldTests
 		}
 	}
 
-	// Job 15: two warriors and two monsters that landed side by side start a battle; a warrior beaten in it is devirtualised back to a scanner.
+	// Job 15: two warriors virtualised by virt.exe and two monsters created in their sector meet: the flying one is created at its appearance's end, the others on landing, and a battle starts; a warrior beaten in it is devirtualised back to a scanner.
 	[Fact]
 	public void WarriorsMeetingMonstersFightAndTheBeatenOneIsDevirtualised()
 	{
@@ -422,16 +427,8 @@ public class SupercomputerWorldTests
 		}
 		Camps.jeremie.energyManager.SetValue(5000);
 		for (int i = 0; i < 3; i++) new Scanner(i);
-		// The transition window's content and its nine slots, which a devirtualisation refreshes.
-		var transition = ((GameObject)Resources.Load("FContentPrefab/FTransitionPrefab")).GetComponent<FTransitionPrefab>();
-		while (transition.transfcases.Count < 9)
-		{
-			TransfCase c = new GameObject("case", typeof(Image)).AddComponent<TransfCase>();
-			c.txtC.gameObject.AddComponent<Text>();
-			c.transform.SetParent(transition.transform);
-			transition.transfcases.Add(c);
-		}
-		ActionsF.transition.graph = Object.Instantiate(transition.gameObject).GetComponent<FTransitionPrefab>();
+		// The link window, which a virtualisation and a devirtualisation refresh.
+		LinkWindow();
 		// The command cards that a battle opens for its warriors, their content as their prefab holds it.
 		if (GameScene.CGPrefab.GetComponent<Image>() == null) { GameScene.CGPrefab.gameObject.AddComponent<Image>(); GameScene.CGPrefab.modificateur.gameObject.AddComponent<Image>(); }
 		foreach (ActionsComCarte c in ActionsComCarte.liste) CardMenus((ActionsComCarte)Desktop.Window(c));
@@ -441,50 +438,59 @@ public class SupercomputerWorldTests
 		VarG.gardienFonction = powers.AddComponent<GardienFonctions>();
 		VarG.franzFonction = powers.AddComponent<FranzFonctions>();
 		LyokoGuerrier.Initialiser();
-		// The fighters' reference data (Resources/DatabaseRef).
+		// The fighters' reference data (Resources/DatabaseRef): the frelion flies.
 		RefLyokoLife.refListe.Clear();
-		foreach (string n in new[] { "odd", "ulrich", "kankrelat" })
+		foreach (string n in new[] { "odd", "ulrich", "kankrelat", "frelion" })
 		{
 			RefLyokoLife r = ScriptableObject.CreateInstance<RefLyokoLife>();
 			r.nom = r.nomTraduit = n;
 			r.attack = r.defense = 1f;
+			r.canFly = n == "frelion";
 			RefLyokoLife.refListe.Add(r);
 		}
-		// A built sector; two warriors and two monsters as their creation leaves them: still in creation, falling onto it.
+		// A built sector, its sea far below; Carthage, whose maze a creation asks about; a monster appear point.
 		Territoire forest = new GameObject("forest").AddComponent<Territoire>();
+		forest.SetNom("forest");
 		forest.SetStatus(VirtualBuildStatus.created);
+		forest.indispo = false; // as its creation leaves it
 		forest.materCodesObtenus = true;
-		var guides = new List<LyokoGuide>();
-		foreach (string n in new[] { "odd", "ulrich", "kankrelat", "kankrelat" })
+		forest.seaPlane.transform.localPosition = Vector3.down * 1000f;
+		Territoire.listeAllTerritoires.Add(forest);
+		Territoire wasCarthage = VarG.carthage;
+		VarG.carthage = new GameObject("carthage").AddComponent<TerritoireCarthage>();
+		CarthageAppearPointElement appearPoint = new GameObject("appearPoint").AddComponent<CarthageAppearPointElement>();
+		// The guide prefab as it holds them: its fall blip, a child of its own, and no nested guide, vehicle or smoker (the stand-in gave it blank ones).
+		LyokoGuide guidePrefab = ((GameObject)Resources.Load("Autres/LyokoGuidePrefab")).GetComponent<LyokoGuide>();
+		if (guidePrefab.GetComponentsInChildren<ChuteBlipFX>(true).Length == 0) new GameObject("blip", typeof(Animator), typeof(ChuteBlipFX)).transform.SetParent(guidePrefab.transform);
+		foreach (LyokoGuide b in new[] { guidePrefab.nestedIN, guidePrefab._currentVehicule, guidePrefab.supersmokedBy }) if (b) Object.DestroyImmediate(b.gameObject);
+		// Odd and Ulrich in the scanners as a scan leaves them, and their figures in the factory.
+		foreach (LyokoGuerrier w in new[] { VarG.odd, VarG.ulrich })
 		{
-			GameObject o = new GameObject(n, typeof(Pathfinding.AIPathEnhanced), typeof(Pathfinding.RVO.EnhancedRvoController), typeof(Pathfinding.SimpleSmoothModifier), typeof(Pathfinding.Seeker), typeof(FollowOnClick));
-			new GameObject("blip", typeof(ChuteBlipFX)).transform.SetParent(o.transform);
-			LyokoGuide g = o.AddComponent<LyokoGuide>();
-			g.nom = n;
-			g.SetTerritoire(forest);
-			g.supersmokedBy = null; // runtime references the prefab leaves empty (the stand-in fills every field)
-			g.nestedIN = null;
-			g._currentVehicule = null;
-			bool warrior = LyokoGuerrier.IsLyokoGuerrier(n);
-			g.lgType = warrior ? LgTypes.LyokoGuerrier : LgTypes.Monstre;
-			g.camp = warrior ? Camps.jeremie : Camps.xana;
-			g.PV = 100;
-			g.AP = 8;
-			g.transform.position = new Vector3(guides.Count, 0f, 0f);
-			g.status = VirtualBuildStatus.inCreation;
-			g.T_chute.Start();
-			if (warrior) { LyokoGuerrier.GetByName(n).SetGuide(g); VarG.virtliste.Add(n); }
-			LyokoGuide.liste.Add(g);
-			guides.Add(g);
+			w.SetInScanAsDebug();
+			w.factoryGuide = new GameObject(w.nom + "_factory", typeof(Pathfinding.AIPathEnhanced), typeof(Pathfinding.RVO.RVOController)).AddComponent<FactoryGuide>();
+			w.factoryGuide.lg = w;
+			w.factoryGuide.nom = w.nom;
 		}
+		var guides = new List<LyokoGuide>();
 		// GameScene.Update's per-frame check of the guides, on as the scene's set-up leaves it (it doesn't finish headless).
 		System.Action frame = LyokoGuide.VerificationContinuelle;
 		Engine.OnFrame += frame;
 		LyokoGuide.VerifContinuelleON = true;
 		try
 		{
-			foreach (LyokoGuide g in guides) g.SendMessage("LandingAvantTGVend", SendMessageOptions.RequireReceiver); // their landing
-			Engine.RunSeconds(0.2f);
+			ActionsF.terminal.ClavierCMD("link");
+			Engine.RunSeconds(2f);
+			ActionsF.terminal.ClavierCMD("virt.forest.0.0");
+			ActionsF.terminal.ClavierCMD("virt.exe");
+			GameScene.initEnd = true; // as the scene's set-up leaves it (it doesn't finish headless)
+			new GameObject("events").AddComponent<AnimationEvents>().endAnimVirt(); // the virt animation's last event
+			GameScene.initEnd = false;
+			guides.AddRange(new[] { VarG.odd.GetGuide(), VarG.ulrich.GetGuide() });
+			foreach (string n in new[] { "kankrelat", "frelion" }) guides.Add(LyokoGuide.Create(n, CRDManager.C(forest, Vector3.zero)));
+			// The walkers land side by side while they appear (their landing's event); the frelion never falls.
+			foreach (LyokoGuide g in guides.GetRange(0, 3)) g.SendMessage("LandingAvantTGVend", SendMessageOptions.RequireReceiver);
+			Engine.RunSeconds(Global.MONSTER_APPEARANCE_DURATION + 0.2f);
+			Assert.Equal(VirtualBuildStatus.created, guides[3].status);
 			Assert.All(guides, g => Assert.True(g.inBattle));
 			CombatScene scene = combat.graph.combatScene;
 			Assert.True(scene.combatEnCours);
@@ -505,8 +511,13 @@ public class SupercomputerWorldTests
 		{
 			Engine.OnFrame -= frame;
 			LyokoGuide.VerifContinuelleON = false;
-			foreach (LyokoGuide g in guides) { LyokoGuide.liste.Remove(g); Object.Destroy(g.gameObject); }
-			foreach (string n in new[] { "odd", "ulrich" }) { VarG.virtliste.Remove(n); LyokoGuerrier.GetByName(n).SetGuide(null); }
+			GameScene.initEnd = false;
+			foreach (LyokoGuide g in guides) if (g) Object.Destroy(g.gameObject);
+			LyokoGuide.RazALL();
+			foreach (LyokoGuerrier w in new[] { VarG.odd, VarG.ulrich }) { VarG.scannliste.Remove(w.nom); VarG.virtliste.Remove(w.nom); w.SetGuide(null); w.factoryGuide = null; }
+			Territoire.listeAllTerritoires.Remove(forest);
+			VarG.carthage = wasCarthage;
+			CarthageAppearPointElement.monsterAppearPoints.Remove(appearPoint);
 			VarG.devirtliste.Remove("odd");
 			RefLyokoLife.refListe.Clear();
 			foreach (ActionsComCarte c in ActionsComCarte.liste) if (c.nom != "") c.CloseFromClock(); // closes at once (Fermer's close tween lasts minutes here)
