@@ -24,8 +24,8 @@ public class SupercomputerWorldTests
 		}
 	}
 
-	/// <summary>The link window, its content as its prefab holds it: its background's animator and bar, the portrait, nine slots, three scan cameras and gauges.</summary>
-	static void LinkWindow()
+	/// <summary>The transition window (virtualisation and transfer), its content as its prefab holds it: its background's animator and bar, the portrait, nine slots, three scan cameras and gauges.</summary>
+	static void TransitionWindow()
 	{
 		var content = ((ActionsTransition)Desktop.Window(ActionsF.transition)).graph;
 		if (content.scanJaugesListe.Count == 0)
@@ -127,7 +127,7 @@ public class SupercomputerWorldTests
 	{
 		Desktop.Ready();
 		ActionsF.connexionLyoko.etatConnexion = true;
-		LinkWindow();
+		TransitionWindow();
 		// The virtual map and the scene's strategy camera rig, which a guide leaving the map asks whether it follows him.
 		GameScene.Instance.strategyCam.gameObject.AddComponent<RtsCamera>();
 		Desktop.Window(ActionsF.carteVirtuelle);
@@ -427,8 +427,8 @@ public class SupercomputerWorldTests
 		}
 		Camps.jeremie.energyManager.SetValue(5000);
 		for (int i = 0; i < 3; i++) new Scanner(i);
-		// The link window, which a virtualisation and a devirtualisation refresh.
-		LinkWindow();
+		// The transition window, which a virtualisation and a devirtualisation refresh.
+		TransitionWindow();
 		// The command cards that a battle opens for its warriors, their content as their prefab holds it.
 		if (GameScene.CGPrefab.GetComponent<Image>() == null) { GameScene.CGPrefab.gameObject.AddComponent<Image>(); GameScene.CGPrefab.modificateur.gameObject.AddComponent<Image>(); }
 		foreach (ActionsComCarte c in ActionsComCarte.liste) CardMenus((ActionsComCarte)Desktop.Window(c));
