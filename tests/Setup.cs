@@ -22,6 +22,8 @@ public static class Game
 		}
 		else
 		{
+			// A game the menu started (not through here) was played too.
+			played |= SceneManager.GetActiveScene().name == "GameScene";
 			// The registries that the set-up's CreateAll and the scene's objectives fill again, reset as the end of the game before resets them (RAZ.ByRestart).
 			if (scene == "GameScene" && played) { ActionsOvervehicule.RazALL(); ActionsCarteScann.RazListe(); ActionsCombat.RazALL(); ActionsPictureViewer.RazALL(); RealObjectif.RazALL_objectives(); }
 			SceneManager.LoadScene(scene);

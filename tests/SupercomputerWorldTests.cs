@@ -402,8 +402,14 @@ public class SupercomputerWorldTests
 			foreach (BattleTXT t in new[] { prefab.attackTxt, prefab.generalTxt, prefab.criticTxt }) t.gameObject.AddComponent<Animator>();
 			prefab.JeremiePosBig.gameObject.AddComponent<Image>();
 			prefab.XanaPosBig.gameObject.AddComponent<Image>();
+			// The places are the prefab's own children: objects of this test's scene would be gone in the next game, and its battle windows would not build.
 			foreach (List<Transform> places in new[] { prefab.CartesPosJeremie, prefab.CartesPosXana })
-				for (int i = 0; i < 2; i++) places.Add(new GameObject("place" + i, typeof(Image)).transform);
+				for (int i = 0; i < 2; i++)
+				{
+					Transform place = new GameObject("place" + i, typeof(Image)).transform;
+					place.SetParent(prefab.transform);
+					places.Add(place);
+				}
 		}
 		ActionsCombat combat = (ActionsCombat)Desktop.Window(ActionsF.combat0);
 		combat.graph.Initialisation(combat, combat.numero); // as the window's Initialisation builds its battle from those prefabs
