@@ -282,8 +282,7 @@ public class StartAndMenuTests
 				// What the game's start hands to the restart: the transition window's countdown (DiffVirtManager).
 				DiffVirtManager.Initialisation(((GameObject)Object.Instantiate(Resources.Load("FContentPrefab/FTransitionPrefab"))).GetComponent<FTransitionPrefab>());
 				Scanner.liste.Clear(); // the scanners of earlier scenes
-				RealObjectif spot = new GameObject("lastGameSpot").AddComponent<RealObjectif>();
-				if (!RealObjectif.listeObj.Contains(spot)) RealObjectif.listeObj.Add(spot);
+				RealObjectif spot = new GameObject("lastGameSpot").AddComponent<RealObjectif>(); // its Awake registers it
 				ActionsF.terminal.ClavierCMD("quit");
 				Engine.RunSeconds(1f);
 				Assert.DoesNotContain(spot, RealObjectif.listeObj); // the restart emptied the last game's objectives
