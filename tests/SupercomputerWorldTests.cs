@@ -478,6 +478,9 @@ public class SupercomputerWorldTests
 			w.factoryGuide.nom = w.nom;
 		}
 		var guides = new List<LyokoGuide>();
+		// The game option by which a virtualisation may fuse a warrior's DNA at random, off: a fused Odd, beaten, would go to the frontier and not to a scanner.
+		int dnaFusion = SavedGameOptions.dnaFusion.currentValue;
+		SavedGameOptions.dnaFusion.currentValue = 0;
 		// GameScene.Update's per-frame check of the guides, on as the scene's set-up leaves it (it doesn't finish headless).
 		System.Action frame = LyokoGuide.VerificationContinuelle;
 		Engine.OnFrame += frame;
@@ -516,10 +519,10 @@ public class SupercomputerWorldTests
 		finally
 		{
 			Engine.OnFrame -= frame;
-			LyokoGuide.VerifContinuelleON = false;
+			SavedGameOptions.dnaFusion.currentValue = dnaFusion;
 			GameScene.initEnd = false;
 			foreach (LyokoGuide g in guides) if (g) Object.Destroy(g.gameObject);
-			LyokoGuide.RazALL();
+			LyokoGuide.RazALL(); // also turns the per-frame check off
 			foreach (LyokoGuerrier w in new[] { VarG.odd, VarG.ulrich }) { VarG.scannliste.Remove(w.nom); VarG.virtliste.Remove(w.nom); w.SetGuide(null); w.factoryGuide = null; }
 			Territoire.listeAllTerritoires.Remove(forest);
 			VarG.carthage = wasCarthage;
