@@ -24,8 +24,9 @@ public static class RAZ
     }
 
     /// <summary>
-    /// razLyoko empties the virtual world (towers, sectors, units, vehicles, energy); razEarth
-    /// empties the real world and story registries (objects, cutscenes, missions, inventory).
+    /// razLyoko puts the warriors back as a new game has them and empties the virtual world (towers,
+    /// sectors, units, vehicles, shells, energy); razEarth empties the real world and story
+    /// registries (objects, cutscenes, missions, inventory).
     /// fromRvlp keeps the tower list, whose towers a return to the past only resets.
     /// </summary>
     public static void ByRestart(bool razLyoko = true, bool razEarth = true, bool fromRvlp = false)
@@ -37,6 +38,8 @@ public static class RAZ
         {
             AttaqueTour.RazFromRestartRvlp();
             Tour.RazALLTours(fromRvlp);
+            LyokoGuerrierUtilities.Raz_FromRestart();
+            IFSCL.VarG.fusionDnaTriggered = false;
             Territoire.RazALL();
             VirtualBuild.RAZ_AllVb_FromRestart();
             LyokoGuide.RazALL();
@@ -54,6 +57,7 @@ public static class RAZ
             ActionsCarteScann.RazListe();
             ActionsCombat.RazALL();
             ActionsPictureViewer.RazALL();
+            ActionsVirtualShell.RazALL(fromRvlp);
             GestionnaireProcedures.RazALL();
             DiffVirtManager.Raz();
             Meteore.RazALL();
@@ -71,6 +75,8 @@ public static class RAZ
             PortraitPhoneLoc.Raz_FromRestart();
             VoixAppel.RazALL();
             CinematicTrigger.RAZ_All();
+            Displayable.RAZ_All();
+            ReadmeCategoryBtn.RAZ_FromRestart();
             CineCharacterPuppet.RAZ_FromRestart();
             CineCondition.Raz_FromRestart();
             MissionGoal.Raz_FromRestart();

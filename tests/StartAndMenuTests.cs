@@ -269,6 +269,7 @@ public class StartAndMenuTests
 	{
 		ActionsOvervehicule[] vehicles = { ActionsF.overbike, ActionsF.overboard, ActionsF.overwing };
 		ActionsCarteScann[] cards = { ActionsF.carteScannTrans, ActionsF.carteScannDiffer0, ActionsF.carteScannDiffer1, ActionsF.carteScannDiffer2, ActionsF.carteDevirt0, ActionsF.carteDevirt1, ActionsF.carteDevirt2 };
+		int dnaFusion = SavedGameOptions.dnaFusion.currentValue;
 		try
 		{
 			for (int game = 0; game < 2; game++)
@@ -283,9 +284,27 @@ public class StartAndMenuTests
 				DiffVirtManager.Initialisation(((GameObject)Object.Instantiate(Resources.Load("FContentPrefab/FTransitionPrefab"))).GetComponent<FTransitionPrefab>());
 				Scanner.liste.Clear(); // the scanners of earlier scenes
 				RealObjectif spot = new GameObject("lastGameSpot").AddComponent<RealObjectif>(); // its Awake registers it
+				// What else a game leaves behind: Odd's DNA fused by the fusion option, Odd under XANA's control with his memory spent, a cutscene's panel, the Lyoko shell connected.
+				LyokoGuerrier odd = LyokoGuerrier.GetByName("odd");
+				SavedGameOptions.dnaFusion.currentValue = 5; // the fusion always happens
+				ActionsTransition.CheckDnaManip("odd", "");
+				Assert.Equal(DnaModes.fusion, odd.Dna_getState());
+				odd.controleXana = true;
+				odd.memoire = 100;
+				GameObject panel = new GameObject("lastGamePanel").AddComponent<Displayable>().gameObject;
+				ActionsVirtualShell shell = (ActionsVirtualShell)Desktop.Window(ActionsF.virtualShell0);
+				shell.isConnected = true;
+				Engine.Step(); // the panel's Start registers it
 				ActionsF.terminal.ClavierCMD("quit");
 				Engine.RunSeconds(1f);
 				Assert.DoesNotContain(spot, RealObjectif.listeObj); // the restart emptied the last game's objectives
+				// The next game starts from a new game's state.
+				Assert.Equal(DnaModes.nothing, odd.Dna_getState());
+				Assert.False(odd.controleXana);
+				Assert.Equal(5000, odd.memoire);
+				Assert.False(VarG.fusionDnaTriggered);
+				Assert.DoesNotContain(panel, Displayable.displayables);
+				Assert.False(shell.isConnected);
 				// The next game's set-up has built its windows: its battle windows and picture viewers are registered afresh.
 				Assert.Equal(0, ActionsF.combat0.numero);
 				Assert.Same(ActionsF.pictureViewer0, ActionsPictureViewer.liste[0]);
@@ -297,7 +316,7 @@ public class StartAndMenuTests
 				Assert.Equal(cards[4..], ActionsCarteScann.listeDevirt);
 			}
 		}
-		finally { ActionsOvervehicule.RazALL(); ActionsCarteScann.RazListe(); } // leave the registries as a game's start finds them
+		finally { ActionsOvervehicule.RazALL(); ActionsCarteScann.RazListe(); SavedGameOptions.dnaFusion.currentValue = dnaFusion; } // leave the registries and the option as a game's start finds them
 	}
 
 	// Job 7: the results screen shows the game's stats and reason; Menu clears the stats and the energy log and returns to the menu.
