@@ -175,6 +175,7 @@ public class ActionsCarthageTunnel : ActionsF
     {
         // The four sector passages are opened directly, outside the countdown, and then the window
         // is closed.
+        CloseTunnel(false, true);
         OpenAllTunneOnDestruction();
         Fermer(false);
     }
