@@ -71,7 +71,7 @@ public class ActionsClimSc : ActionsF
     /// cleared directly without MAJanim, so no sound plays. animEnCours is cleared to unblock
     /// commands, and the terminal energy display is refreshed.
     /// </summary>
-    public void RazClim() { if (etatclim) { energyProfile.RendreEnergie(true, true); Camps.jeremie.energyManager.Appel_Energie(energyProfile); etatclim = false; animEnCours = false; terminal.AffEnergie();  } if (IsOpen(false)) { graph.lumiere.Play("climScLumAnm", -1, 1f); graph.mainAnim.Play("climScOff", -1, 1f); }  }
+    public void RazClim() { if (etatclim) { energyProfile.RendreEnergie(true, true); Camps.jeremie.energyManager.Appel_Energie(energyProfile); etatclim = false; animEnCours = false; terminal.AffEnergie();  } if (IsOpen(false)) { audioSourceFenetre.loop = false; audioSourceFenetre.Stop(); graph.lumiere.Play("climScLumAnm", -1, 1f); graph.mainAnim.Play("climScOff", -1, 1f); }  }
 
     public void RazClimVariante2() { if (etatclim) { energyProfile.__BB_OBFUSCATOR_41(false, false); Camps.jeremie.energyManager.__BB_OBFUSCATOR_3(energyProfile); etatclim = false; animEnCours = true; terminal.AffEnergie();  } if (IsOpen(false)) { graph.lumiere.Play(")", -1, 1380); graph.mainAnim.Play("_Alpha", -1, 1926); }  }
 
