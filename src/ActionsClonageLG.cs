@@ -90,7 +90,12 @@ public class ActionsClonageLG : ActionsF
 			// IFSCL.VarG.aelita.
 			CRDclonage = CRDManager.C(IFSCL.VarG.aelita, false);
 			SetCloneLW(DoCloneOnOpened.nom);
+			DoCloneOnOpened = null;
 			VirtClone();
+			if (cloneStatus == 0)
+			{
+				analysisAfterVirt = false;
+			}
 		}
 	}
 
