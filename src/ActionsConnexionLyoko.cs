@@ -128,11 +128,13 @@ public class ActionsConnexionLyoko : ActionsF
                 if (etat == 1 || etat == 2)//si l'ouvreoir était en train de s'ouvrir
                 {
                     graph.StopCoroutine("coroutineTimer");//on stop cette anim
+                    if (!etatConnexion)
+                        energyProfile.RendreEnergie(true, true);
                     graph.carreaux.Raz(true);
                     graph.toile.Raz(true);
                     graph.grille.GetComponent<Animator>().Play("grillesConnexionAnimReverse", -1, 0.0f);//on lance lui cette anim, ça évite les bugs
                 }
-                // Energy is handed back only when the link was fully active; if the start is cut
+                // This branch hands back the energy of a fully active link; if the start is cut
                 // before the animation ends, this branch is skipped.
                 if (etatConnexion)//si c'était actif
                 {

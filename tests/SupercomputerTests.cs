@@ -70,7 +70,7 @@ public class SupercomputerTests
 		Assert.Contains(MSG.GetWord("pasAssezEnergie"), Shown);
 	}
 
-	// Job 11: lyokoconnect.on with enough energy books the link's upkeep at once, and the link is established once the seven squares are filled.
+	// Job 11: lyokoconnect.on with enough energy books the link's upkeep at once, and the link is established once the seven squares are filled; stopped while they fill, the link gives its upkeep back.
 	[Fact]
 	public void LinkIsEstablishedWithEnergy()
 	{
@@ -85,6 +85,9 @@ public class SupercomputerTests
 		try
 		{
 			ActionsF.terminal.ClavierCMD("lyokoconnect");
+			ActionsF.terminal.ClavierCMD("lyokoconnect.on");
+			ActionsF.terminal.ClavierCMD("lyokoconnect.off");
+			Assert.Equal(5000, energy.tauxACTUEL);
 			ActionsF.terminal.ClavierCMD("lyokoconnect.on");
 			Assert.Contains(MSG.GetWord("connexionLyoko") + " " + MSG.GetWord("activ"), Shown);
 			Assert.Equal(5000 - DepensesEnergy.connexionLyoko.maintien, energy.tauxACTUEL);
