@@ -151,6 +151,7 @@ public class ActionsCryptoSmasher : ActionsF
         if (!GestionnaireProcedures.cryptosmasher.etat)
         {
             GestionnaireProcedures.cryptosmasher.Msg_pas_init();
+            return;
         }
         // A typed code equal to currentCode finishes the calculation at once, skipping the
         // remaining digit animation.
