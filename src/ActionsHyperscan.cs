@@ -868,7 +868,7 @@ public class ActionsHyperscan : ActionsF
         {
             if (c != Continent.none)
             {
-                if (c.ToString() == _continent || c.ToString() == MSG.GetContinent(c.ToString()))
+                if (c.ToString() == _continent || MSG.GetContinent(c.ToString()) == _continent)
                 {
                     return c;
                 }
