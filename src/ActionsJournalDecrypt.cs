@@ -146,7 +146,7 @@ public class ActionsJournalDecrypt : ActionsF
 		}
 		else
 		{
-			if (Tour.ReturnActiveTowers(Camp.HOPPER) == null)
+			if (Tour.ReturnActiveTowers(Camp.HOPPER) == null || Tour.ReturnActiveTowers(Camp.HOPPER).Count == 0)
 			{
 				return false;
 			}

@@ -580,6 +580,28 @@ public class SupercomputerProceduresTests
 		GestionnaireProcedures.cdprog.etat = false;
 	}
 
+	// Job 28: the diary decryption asked from a tower that is not JEREMIE's, while no HOPPER tower is active, is refused.
+	[Fact]
+	public void DiaryDecryptFromAnotherTowerWithoutHopperTowerIsRefused()
+	{
+		Game.Load("GameScene");
+		Terminal();
+		ActionsJournalDecrypt jd = ActionsF.journalDecrypt;
+		jd.graph = Wired<FJournalDecryptPrefab>();
+		jd.decryptEnded = false;
+		Tour held = new GameObject("tour1").AddComponent<Tour>();
+		Tour other = new GameObject("tour2").AddComponent<Tour>();
+		held.activation = Camp.JEREMIE;
+		other.activation = Camp.NEUTRE;
+		Tour.liste.Add(held);
+		Tour.liste.Add(other);
+		try
+		{
+			Assert.False(jd.TryOpen(other));
+		}
+		finally { Tour.liste.Remove(held); Tour.liste.Remove(other); }
+	}
+
 	// Job 28: cd.files opens Jeremie's files; clicking the "anniv" file opens a picture viewer on it, sized for it, whose loader reaches 100%.
 	[Fact]
 	public void JeremiesFileOpensInAPictureViewer()
