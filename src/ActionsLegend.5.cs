@@ -459,6 +459,10 @@ public partial class ActionsLegend : ActionsF {
         ListExtenstions.AddMany(listeEnsemble, new List<string>[]{mcGreen, mcYellow, null, null, null, mcRed, mcOrange, mcPurple, mcBlue, mcWhite});
         foreach (List<string> list in listeEnsemble)
         {
+            if (list == null)
+            {
+                continue;
+            }
             foreach (string mot in list)
             {
                 // Reading list[1] needs a non-null group with at least two entries.
