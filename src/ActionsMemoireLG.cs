@@ -342,11 +342,11 @@ public class ActionsMemoireLG : ActionsF
         {
             this.SetModeM(MemoireWindowMode.xanafied);
         }
-        else if (VarG.meduseFonction.LGunderControl == this.LwSelected)
+        else if (VarG.meduseFonction.LGunderControl == this.LwSelected && VarG.meduseFonction.modePouvoir == MedusePower.Xanatifier)
         {
             this.SetModeM(MemoireWindowMode.xanafying);
         }
-        else if (this.modeMemoire == 0 && VarG.meduseFonction.LGunderControl == this.LwSelected)
+        else if (VarG.meduseFonction.LGunderControl == this.LwSelected)
         {
             this.SetModeM(MemoireWindowMode.stealMemory);
         }
