@@ -271,7 +271,7 @@ public class ActionsNavskidControl : ActionsF {
 		{
 			if (i != this && i.IsOpen(false))
 			{
-				a = true;
+				a = false;
 				break;
 			}
 		}
