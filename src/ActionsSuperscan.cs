@@ -271,6 +271,7 @@ public class ActionsSuperscan : ActionsF
             throw new System.Exception("DisplayTowerCamp issue, camp=NEUTRE");
         }
         TourSuperscan.instance.Raz();
+        int idTour = -1;
         if (Tour.IsThereActive(_camp)) //si y'a une tour cette zone on la choppe
         {
             // IsThereActive and an empty active list should agree; this throws rather than index
@@ -285,7 +286,7 @@ public class ActionsSuperscan : ActionsF
             // virtual access is hidden.
             if (IsTowerDetectable(Tour.ReturnActiveTowers(_camp)[0].GetTerritoire())) //gestion accès virtuel
             {
-                IDUniv_tour_aff = Tour.ReturnActiveTowers(_camp)[0].ID_universel;
+                idTour = Tour.ReturnActiveTowers(_camp)[0].ID_universel;
             }
             else
             {
@@ -293,15 +294,15 @@ public class ActionsSuperscan : ActionsF
                 {
                     ActionsAnomalie.ExecutionMultiple("tourSuperscan_noConnect_Carthage");
                 }
-                IDUniv_tour_aff = -1;
+                idTour = -1;
             }
 
         }
         else
         {
-            IDUniv_tour_aff = -1; //sinon on reset l'id affichée
+            idTour = -1; //sinon on reset l'id affichée
         }
-        DisplayTower(IDUniv_tour_aff);
+        DisplayTower(idTour);
     }
 
     public void CallAnimPriseControleOFF()
