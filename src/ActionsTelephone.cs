@@ -1192,9 +1192,9 @@ public class ActionsTelephone : ActionsF
                 {
                     audioSourceFenetre.PlayOneShot(BanqueSonore.Instance.sonPhoneBip6);
                     int text_length = graph.txtnumero.text.Length;
-                    // These lengths end just after a dash, or one character past one, so two
-                    // characters are removed. For example, "06-" becomes "0".
-                    if (text_length == 3 || text_length == 4 || text_length == 6 || text_length == 7 || text_length == 9 || text_length == 11 || text_length == 12)
+                    // These lengths end just after a dash, so two characters are removed. For
+                    // example, "06-" becomes "0".
+                    if (text_length == 3 || text_length == 6 || text_length == 9 || text_length == 12)
                     {
                         graph.txtnumero.text = graph.txtnumero.text.Substring(0, graph.txtnumero.text.Length - 2);
                     }
