@@ -477,8 +477,8 @@ public partial class ActionsVirtualBuilder : ActionsF
             return;
         }
 
-        // Never set to true in this method, so the materCodeGenerator block below does not run
-        // from here.
+        // Set to true when carthage is in the batch, so the materCodeGenerator block below runs
+        // only then.
         bool momentumMatters = false;
 
         if (VirtualBuild.NeedLyokoWindow())
@@ -496,7 +496,7 @@ public partial class ActionsVirtualBuilder : ActionsF
                     t.SetDigitalSeaLevel (t.submittedSeaLevel);
                     if (t == VarG.carthage) 
                     { 
-                        momentumMatters = false; 
+                        momentumMatters = true; 
                     }
 
                     tmpvb.GetComponent<Territoire>().ActivationNextExecution (false , false);
@@ -702,9 +702,8 @@ public partial class ActionsVirtualBuilder : ActionsF
     /// </summary>
     public void Cancel() 
     { 
-        // Only a queue with more than one build is saved and removed. A single queued build is
-        // left untouched.
-        if (VirtualBuild.buildsCalled.Count >1)
+        // Any non-empty queue is saved and removed.
+        if (VirtualBuild.buildsCalled.Count >0)
         {
             VirtualBuild.buildsCalled_Save.Clear ();
             // Build_Remove runs while iterating buildsCalled. If it removes the entry from that
