@@ -33,9 +33,8 @@ public partial class ActionsVirtualBuilder : ActionsF
     
     public bool TrySubmitValue(string _buildName, VirtualBuildValue vbv = VirtualBuildValue.structure, string _value = "", string _value2 = "")
     {
-        // This popup does not stop the submission; the method carries on and may still accept the
-        // value.
-        if (OverVehicle.IsOverV(_buildName)) { RealWorldCanvas.instance.CallIndispoPopup(); }
+        // This popup stops the submission; the value is refused.
+        if (OverVehicle.IsOverV(_buildName)) { RealWorldCanvas.instance.CallIndispoPopup(); return false; }
 
         // Any submission, including one refused below, clears readiness, so a build must pass the
         // scanner again before it can compile.
