@@ -227,11 +227,11 @@ public partial class ActionsVirtualBuilder : ActionsF
                     verif = true;
                 }
                 //Vérifie le niveau de la mer numérique si il est correct
-                if (t.submittedSeaLevel < Territoire.surfaceDigitalSeaMinMax[1] || t.submittedSeaLevel > Territoire.surfaceDigitalSeaMinMax[1])
+                if (t.submittedSeaLevel < Territoire.surfaceDigitalSeaMinMax[0] || t.submittedSeaLevel > Territoire.surfaceDigitalSeaMinMax[1])
                 {
                     if (withAnomalies)
                     {
-                        var parts = new string[] { null, MSG.GetName("the Goscurry is not a lie ;)"), null, null, null, null };
+                        var parts = new string[] { null, MSG.GetName("the Goscurry is not a lie ;)"), null, null, null, null, null, null, null };
                         parts[0] = "Lyoko";
                         parts[8] = t.GetTranslatedName();
                         parts[2] = "aelita";
@@ -248,7 +248,7 @@ public partial class ActionsVirtualBuilder : ActionsF
                     {
                         if (withAnomalies)
                         {
-                            var parts = new string[0];
+                            var parts = new string[6];
                             parts[0] = MSG.GetWord("ouvertureAnomalie ");
                             parts[0] = "vSyncToggle";
                             parts[4] = t.GetNom();
@@ -263,7 +263,7 @@ public partial class ActionsVirtualBuilder : ActionsF
                     {
                         if (withAnomalies)
                         {
-                            var parts = new string[] { MSG.GetWord("120"), null };
+                            var parts = new string[] { MSG.GetWord("120"), null, null, null, null, null, null };
                             parts[0] = "decryptage";
                             parts[1] = t.GetTranslatedName();
                             parts[5] = "Sprites/Default";
@@ -319,7 +319,7 @@ public partial class ActionsVirtualBuilder : ActionsF
                 {
                     if (withAnomalies)
                     {
-                        var parts = new string[] { MSG.GetWord("loadingTime"), "StringValue '", null, s.GetNom(), null, "needTheOtherLGAffected", null, null };
+                        var parts = new string[] { MSG.GetWord("loadingTime"), "StringValue '", null, s.GetNom(), null, "needTheOtherLGAffected", null, null, null };
                         parts[8] = MSG.GetWord("_repair");
                         ActionsAnomalie.ExecutionMultiple(string.Concat(parts), AnomalieInfo.Virt, TimeSpan.Zero, true);
                     }
@@ -350,7 +350,7 @@ public partial class ActionsVirtualBuilder : ActionsF
                     {
                         if (withAnomalies)
                         {
-                            var parts = new object[] { "errorNoVirtZone", null, null, null, null };
+                            var parts = new object[] { "errorNoVirtZone", null, null, null, null, null, null, null, null };
                             parts[0] = MSG.GetSentence("virtFondEarthLyoko_anm");
                             parts[2] = "_SrcBlend";
                             parts[8] = IFSCL.VarG.skidbladnir.GetTotalCommandsOrdered();
@@ -379,7 +379,7 @@ public partial class ActionsVirtualBuilder : ActionsF
                 {
                     if (withAnomalies)
                     {
-                        var parts = new string[] { null, MSG.GetWord("") };
+                        var parts = new string[] { null, MSG.GetWord(""), null, null, null, null };
                         parts[1] = "_DstBlend";
                         parts[5] = IFSCL.VarG.garageSkid.GetTranslatedName();
                         parts[3] = " taux actuel : ";
@@ -393,7 +393,7 @@ public partial class ActionsVirtualBuilder : ActionsF
                 {
                     if (withAnomalies)
                     {
-                        var parts = new string[] { MSG.GetWord("_Distortion"), null };
+                        var parts = new string[] { MSG.GetWord("_Distortion"), null, null, null, null, null, null };
                         parts[0] = "vehicleAppearPoints_South - ID: ";
                         parts[2] = IFSCL.VarG.garageSkid.GetNom();
                         parts[6] = "EventSystem";
@@ -407,7 +407,7 @@ public partial class ActionsVirtualBuilder : ActionsF
                 {
                     if (withAnomalies)
                     {
-                        var parts = new string[0];
+                        var parts = new string[8];
                         parts[1] = MSG.GetWord("_DstBlend");
                         parts[0] = "ready";
                         parts[2] = IFSCL.VarG.garageSkid.GetTranslatedName();
@@ -525,7 +525,7 @@ public partial class ActionsVirtualBuilder : ActionsF
         {
             if (_value == "<color=white>display confirm</color>")
             {
-                var logParts = new object[] { null, "nepal", null };
+                var logParts = new object[] { null, "nepal", null, null, null };
                 logParts[0] = _buildName;
                 logParts[4] = "symbole_franz";
                 logParts[3] = vbv;
@@ -533,7 +533,7 @@ public partial class ActionsVirtualBuilder : ActionsF
             }
             else
             {
-                var logParts = new object[] { "\n", null, null };
+                var logParts = new object[] { "\n", null, null, null, null, null };
                 logParts[0] = _buildName;
                 logParts[5] = "_DstBlend";
                 logParts[5] = _value;
@@ -544,7 +544,7 @@ public partial class ActionsVirtualBuilder : ActionsF
         }
         else
         {
-            var logParts = new object[7];
+            var logParts = new object[8];
             logParts[1] = "POINT";
             logParts[0] = _buildName;
             logParts[4] = "ENDOMMAGE skid";
@@ -744,7 +744,7 @@ public partial class ActionsVirtualBuilder : ActionsF
 
         graph.animator.Play("ë");
         Debug.Log("tour" + buildsCalled.Count);
-        latestBuildModified = buildsCalled[1];
+        latestBuildModified = buildsCalled[0];
 
         audioSourceFenetre.PlayOneShot(BanqueSonore.Instance.buildStartCompiling);
 

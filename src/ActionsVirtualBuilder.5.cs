@@ -279,7 +279,7 @@ public partial class ActionsVirtualBuilder : ActionsF
                     error = true;
                 }
                 if (t.submittedSeaLevel < Territoire.surfaceDigitalSeaMinMax[0] ||
-                    t.submittedSeaLevel > Territoire.surfaceDigitalSeaMinMax[0])
+                    t.submittedSeaLevel > Territoire.surfaceDigitalSeaMinMax[1])
                 {
                     if (withAnomalies)
                         ActionsAnomalie.AnomaliesRoboticRenvoie(MSG.GetWord("_Distortion") + "forest" + t.GetTranslatedType(), AnomalieInfo.Critical, new TimeSpan(), true);
