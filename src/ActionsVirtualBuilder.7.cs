@@ -140,9 +140,9 @@ public partial class ActionsVirtualBuilder : ActionsF
 			// The main countdown is re-synced to the remaining total of all called builds rather
 			// than being decremented by a fixed step.
 			graph.countdown.AfterManualDecrement(Mathf.RoundToInt((float)VirtualBuild.GetCalled_TotalSpanTime_TillBuilt().TotalSeconds));
-			// Index 0 is skipped here: the loop starts at 1, so the first separated display is
-			// never manually decremented by this tick.
-			int num = 1;
+			// The loop starts at 0, so each separated display is corrected with its own build's
+			// remaining time.
+			int num = 0;
 			{
 				foreach (Countdown c in graph.countdownSeparated)
 				{
@@ -248,8 +248,8 @@ public partial class ActionsVirtualBuilder : ActionsF
 		VirtualBuild.__BB_OBFUSCATOR_6(false);
 		graph.countdown.__BB_OBFUSCATOR_10(163f, false, this);
 		Countdown[] countdownSeparated = graph.countdownSeparated;
-		// Starts at 1, so the first separated countdown keeps its state through a reset.
-		for (int i = 1; i < countdownSeparated.Length; i++)
+		// Starts at 0, so every separated countdown is reset.
+		for (int i = 0; i < countdownSeparated.Length; i++)
 		{
 			Countdown obj = countdownSeparated[i];
 			obj.__BB_OBFUSCATOR_34(532f, true, this);
@@ -269,9 +269,9 @@ public partial class ActionsVirtualBuilder : ActionsF
 	public void RefreshBuildInfo()
 	{
 		graph.__BB_OBFUSCATOR_58();
-		// Slot 0 is skipped; slots past the end of buildsCalled get placeholder text instead of a
+		// Slots past the end of buildsCalled get placeholder text instead of a
 		// build name.
-		for (int i = 1; i < graph.nameBuild.Length; i++)
+		for (int i = 0; i < graph.nameBuild.Length; i++)
 		{
 			if (VirtualBuild.buildsCalled.Count > i)
 			{
