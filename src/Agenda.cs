@@ -122,6 +122,7 @@ public class Agenda : MonoBehaviour
 	{
 		updating = true;
 		hasRegenStuff = false;
+		hasChangedLocation = false;
 		baseCount = 0;
 		LastHourDisplayed = 99;
 		MenuBase.Instance.backgroundMat.SetFloat("XanaSigleRotationSpeed", 0.5f);
