@@ -45,11 +45,11 @@ public class Animated_MatUV : MonoBehaviour
 	{
 		if (!VarG.modePause)
 		{
-			// The offset grows by the full rate once per frame, not scaled by frame time.
-			uvOffset += uvAnimationRate;
+			// The offset grows by the rate per second, scaled by frame time.
+			uvOffset += uvAnimationRate * Time.deltaTime;
 
 			// Only growth past 10 on either axis wraps back to zero. With a rate of (0, 1), that
-			// happens on the eleventh frame.
+			// happens after about ten seconds.
 			if (uvOffset.x > 10f || uvOffset.y > 10f)
 			{
 				uvOffset = Vector2.zero;
