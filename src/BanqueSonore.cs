@@ -519,6 +519,8 @@ public class BanqueSonore : MonoBehaviour {
     // Volumes
     static float volumeFenetreBeforePauseMute;
     static float volumeFenetreBeforeWaitMute;
+    static bool fenetresPauseMuted;
+    static bool fenetresWaitMuted;
 
     public static bool StartCalled = false;
 
@@ -529,6 +531,9 @@ public class BanqueSonore : MonoBehaviour {
         Instance = this;
         // This is reset here so the flag only turns true once this instance reaches Start.
         StartCalled = false;
+        // A scene starts with neither window mute held, even when the last one was left paused.
+        fenetresPauseMuted = false;
+        fenetresWaitMuted = false;
     }
 
     void Start()
@@ -580,9 +585,8 @@ public class BanqueSonore : MonoBehaviour {
     public static void Adapt()
     {
         // Music is applied 10 points below its saved value, so a saved 40 is applied as 30, about
-        // -21 dB. A saved value of 10 or less gives 0 or below, and squaring then maps it to the
-        // same gain as its positive counterpart. Exactly 10 falls to -80.
-        Instance.mainAudioMixer.SetFloat("VolumeMusique", LinearToDecibel(SavedSettingsOptions.musicVolume.currentValue - 10));
+        // -21 dB. A saved value of 10 or less is held at 0, which falls to -80.
+        Instance.mainAudioMixer.SetFloat("VolumeMusique", LinearToDecibel(Mathf.Max(0, SavedSettingsOptions.musicVolume.currentValue - 10)));
         Instance.mainAudioMixer.SetFloat("VolumeSfx", LinearToDecibel(SavedSettingsOptions.sfxVolume.currentValue));
         Instance.mainAudioMixer.SetFloat("VolumeVoix", LinearToDecibel(SavedSettingsOptions.voiceVolume.currentValue));
     }
@@ -634,29 +638,53 @@ public class BanqueSonore : MonoBehaviour {
             // The current level is captured before fading to -80 so that unpausing can restore it.
             // Calling this twice with true without a false in between overwrites the saved level
             // with the muted value.
-            Instance.mainAudioMixer.GetFloat("VolumeFenetres", out volumeFenetreBeforePauseMute);
+            if (fenetresWaitMuted)
+            {
+                volumeFenetreBeforePauseMute = volumeFenetreBeforeWaitMute;
+            }
+            else
+            {
+                Instance.mainAudioMixer.GetFloat("VolumeFenetres", out volumeFenetreBeforePauseMute);
+            }
+            fenetresPauseMuted = true;
             // The 0.1 s tween goes down to the mixer floor of -80 dB rather than muting a source,
             // so the saved level can be faded back in.
             Instance.mainAudioMixer.DOSetFloat("VolumeFenetres", -80f, 0.1f);
         } else { 
             // This restores whatever was captured last. If it runs before any true call, the
             // static field still holds its default of 0, which means 0 dB.
-            Instance.mainAudioMixer.DOSetFloat("VolumeFenetres", volumeFenetreBeforePauseMute, 0.1f);
+            fenetresPauseMuted = false;
+            if (!fenetresWaitMuted)
+            {
+                Instance.mainAudioMixer.DOSetFloat("VolumeFenetres", volumeFenetreBeforePauseMute, 0.1f);
+            }
         }
     }
     public static void MuteFenetresViaWaitMode(bool onOff)
     {
         // This uses its own saved level, separate from the pause mute. If both modes overlap, the
-        // second mute captures -80 (or a mid-fade value), and unmuting it in that order can leave
-        // the channel silent.
+        // second mute takes the first one's saved level, and the channel is restored only once
+        // both are released.
         if (onOff == true)
         {
-            Instance.mainAudioMixer.GetFloat("VolumeFenetres", out volumeFenetreBeforeWaitMute);
+            if (fenetresPauseMuted)
+            {
+                volumeFenetreBeforeWaitMute = volumeFenetreBeforePauseMute;
+            }
+            else
+            {
+                Instance.mainAudioMixer.GetFloat("VolumeFenetres", out volumeFenetreBeforeWaitMute);
+            }
+            fenetresWaitMuted = true;
             Instance.mainAudioMixer.DOSetFloat("VolumeFenetres", -80f, 0.1f);
         }
         else
         {
-            Instance.mainAudioMixer.DOSetFloat("VolumeFenetres", volumeFenetreBeforeWaitMute, 0.1f);
+            fenetresWaitMuted = false;
+            if (!fenetresPauseMuted)
+            {
+                Instance.mainAudioMixer.DOSetFloat("VolumeFenetres", volumeFenetreBeforeWaitMute, 0.1f);
+            }
         }
     }
     public static void PlayMusic(AudioRef audioRef, bool fade)
