@@ -126,7 +126,7 @@ public class BattleZone : LyokoElement {
 				ret = GetTerritoire().transform.InverseTransformPoint(hit.point);
 				removedLocations.Add(new Vector2(offset.x, offset.z));
 
-				continue;
+				break;
 			}
 
 			Debug.DrawLine(transform.position + offset + Vector3.up * 5, Vector3.down * 10, Color.grey, 7);
