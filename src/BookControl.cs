@@ -247,9 +247,14 @@ public class BookControl : MonoBehaviour
     {
         Set_Book_Open(false, direct);
         // The spare page renderers are hidden and pageIndex reset to 1, so the next open starts at
-        // the first spread; the inside textures are left unchanged.
+        // the first spread; the inside and spare page textures are reset to match.
         HidePage();
         pageIndex = 1;
+        SetBaseTextures();
+        Set_TurnBackPage_BackMAT(0);
+        Set_TurnBackPage_FrontMAT(0);
+        Set_TurnFrontPage_FrontMAT(1);
+        Set_TurnFrontPage_BackMAT(2);
     }
     public virtual void Open_Book(bool direct = false)
     {
@@ -326,19 +331,22 @@ public class BookControl : MonoBehaviour
         return pageIndex;
     }
     /// <summary>
-    /// Both sides of the back-turning page show pageIndex and both sides of the front-turning page
-    /// show pageIndex + 1.
+    /// The spare and inside pages are set to the resting spread, with pageIndex as the right page
+    /// and pageIndex - 1 as the left page.
     /// </summary>
     public void ForcePageIndex(int index)
     {
         Debug.Log("ForcePageIndex " + index);
         pageIndex = index;
 
-        Set_TurnBackPage_BackMAT(pageIndex);
-        Set_TurnBackPage_FrontMAT(pageIndex);
+        Set_TurnBackPage_BackMAT(pageIndex - 1);
+        Set_TurnBackPage_FrontMAT(pageIndex - 2);
 
-        Set_TurnFrontPage_FrontMAT(pageIndex + 1);
+        Set_TurnFrontPage_FrontMAT(pageIndex);
         Set_TurnFrontPage_BackMAT(pageIndex + 1);
+
+        bookInSideFrontPage.mainTexture = Book.GetPage(pageIndex - 1);
+        bookInSideBackPage.mainTexture = Book.GetPage(pageIndex);
     }
     void Set_TurnPage()
     {
