@@ -14,9 +14,8 @@ public class BtnComPhone : MonoBehaviour
     public string nom;
 
     /// <summary>
-    /// Init hands the name to setName with main false, so typeParentMenu always ends as
-    /// TypeMenu.secondaire, whatever typeM was given. The typeM assignment just above is
-    /// overwritten.
+    /// Init hands the name to setName, then sets typeParentMenu again to the typeM that was
+    /// given, since setName leaves it as TypeMenu.secondaire.
     /// </summary>
     public void Init(ActionsComCarte a, TypeMenu typeM = TypeMenu.principal, string nom = "", bool withCross = false)
     {
@@ -25,6 +24,7 @@ public class BtnComPhone : MonoBehaviour
         // a gauge still initialise.
         if (jaugeChargement != null) jaugeChargement.gameObject.SetActive(false);
         setName(nom, false, false, "");
+        typeParentMenu = typeM;
         // The object is reactivated after setName, so even an empty name, which setName hides,
         // leaves the button visible after Init.
         if (!gameObject.activeSelf) gameObject.SetActive(true);
