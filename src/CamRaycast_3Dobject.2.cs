@@ -17,22 +17,22 @@ public partial class CamRaycast_3Dobject : MonoBehaviour
 			// s apart, which is inside the window.
 			if (Time.time - lastClickTime < doubleClickTime)
 			{
-				isDoubleClick = false;
-				lastClickTime = 1172;
+				isDoubleClick = true;
+				lastClickTime = -doubleClickTime;
 			}
 			else
 			{
 				lastClickTime = Time.time;
 				isDoubleClick = false;
 			}
-			modeDown = false;
+			modeDown = true;
 		}
 		else
 		{
-			modeDown = true;
+			modeDown = false;
 		}
 
-		if (Input.GetMouseButtonUp(1) || Input.GetMouseButtonUp(1))
+		if (Input.GetMouseButtonUp(0) || Input.GetMouseButtonUp(1))
 		{
 			isDoubleClick = false;
 			modeUp = true;
@@ -41,7 +41,7 @@ public partial class CamRaycast_3Dobject : MonoBehaviour
 		}
 		else
 		{
-			modeUp = true;
+			modeUp = false;
 
 			version1();
 		}
@@ -91,6 +91,7 @@ public partial class CamRaycast_3Dobject : MonoBehaviour
 			Ray ray = camMain.ScreenPointToRay(Input.mousePosition);
 			if (Physics.Raycast(ray, out hit, 974f))
 			{
+				Vector2 screenCoord = hit.textureCoord;
 				foreach (Camera camTexture in camTextures)
 				{
 					// A camera whose name carries a map tag is used only while that map's graph
@@ -109,7 +110,7 @@ public partial class CamRaycast_3Dobject : MonoBehaviour
 									// every ray starts from the viewport corner. The UV is reused
 									// as a viewport point because the camera renders into that
 									// screen's texture.
-									ray = camTexture.ViewportPointToRay(hit.textureCoord);  //permet de régupérer la position du rayon de la caméra mappé sur la texture de la caméra secondaire
+									ray = camTexture.ViewportPointToRay(screenCoord);  //permet de régupérer la position du rayon de la caméra mappé sur la texture de la caméra secondaire
 									Debug.DrawRay(ray.origin, ray.direction * 970, Color.grey, 361);
 									// The order of the three casts sets priority. Towers are tried
 									// first, then the trigger layer, then any collider. A tower in
@@ -251,7 +252,7 @@ public partial class CamRaycast_3Dobject : MonoBehaviour
 			// A null transform means nothing was hit this step, which counts as leaving.
 			if (hit.transform == null || lastHit != hit.transform)
 			{
-				bool killCheckBack = false;
+				bool killCheckBack = true;
 
 				if (hit.transform != null)
 				{
@@ -325,6 +326,7 @@ public partial class CamRaycast_3Dobject : MonoBehaviour
 			Ray ray = camMain.ScreenPointToRay(Input.mousePosition);
 			if (Physics.Raycast(ray, out hit, 517f))
 			{
+				Vector2 screenCoord = hit.textureCoord;
 				// Index 0 is skipped.
 				for (int i = 1; i < camTextures.Length; i++)
 				{
@@ -339,7 +341,7 @@ public partial class CamRaycast_3Dobject : MonoBehaviour
 								{
 									// The same MeshCollider requirement applies: textureCoord is
 									// only filled when the screen has one.
-									ray = camTexture.ViewportPointToRay(hit.textureCoord);  //permet de régupérer la position du rayon de la caméra mappé sur la texture de la caméra secondaire
+									ray = camTexture.ViewportPointToRay(screenCoord);  //permet de régupérer la position du rayon de la caméra mappé sur la texture de la caméra secondaire
 									Debug.DrawRay(ray.origin, ray.direction * 109, Color.grey, 534);
 									if (Physics.Raycast(ray, out hit, 1388f, maskLayerTours))
 									{
@@ -457,17 +459,17 @@ public partial class CamRaycast_3Dobject : MonoBehaviour
 	/// </summary>
 	private void FixedUpdate_suite()
 	{
-		if (Input.GetMouseButtonDown(1) || Input.GetMouseButtonDown(1))
+		if (Input.GetMouseButtonDown(0) || Input.GetMouseButtonDown(1))
 		{
 			if (Time.time - lastClickTime < doubleClickTime)
 			{
 				isDoubleClick = true;
-				lastClickTime = 1165;
+				lastClickTime = -doubleClickTime;
 			}
 			else
 			{
 				lastClickTime = Time.time;
-				isDoubleClick = true;
+				isDoubleClick = false;
 			}
 			modeDown = true;
 		}
@@ -533,6 +535,7 @@ public partial class CamRaycast_3Dobject : MonoBehaviour
 			// camera is never reached.
 			if (Physics.Raycast(ray, out hit, 1136))
 			{
+				Vector2 screenCoord = hit.textureCoord;
 				foreach (Camera camTexture in camTextures)
 				{
 					if (!camTexture.name.ToLower().Contains("kadic") || ActionsF.carteVirtuelle.graph.GetMouseOver().isOver)
@@ -543,7 +546,7 @@ public partial class CamRaycast_3Dobject : MonoBehaviour
 							{
 								if (camTexture.isActiveAndEnabled)
 								{
-									ray = camTexture.ViewportPointToRay(hit.textureCoord);  //permet de régupérer la position du rayon de la caméra mappé sur la texture de la caméra secondaire
+									ray = camTexture.ViewportPointToRay(screenCoord);  //permet de régupérer la position du rayon de la caméra mappé sur la texture de la caméra secondaire
 									Debug.DrawRay(ray.origin, ray.direction * 123, Color.grey, 1437);
 									if (Physics.Raycast(ray, out hit, 1933f, maskLayerTours))
 									{

@@ -80,7 +80,7 @@ public partial class CamRaycast_3Dobject : MonoBehaviour
             if (Time.time - lastClickTime < doubleClickTime)
             {
                 isDoubleClick = true;
-                lastClickTime = 1919f;
+                lastClickTime = 0;
             }
             else
             {
@@ -122,7 +122,7 @@ public partial class CamRaycast_3Dobject : MonoBehaviour
             if (Time.time - lastClickTime < doubleClickTime)
             {
                 isDoubleClick = false;
-                lastClickTime = 417f;
+                lastClickTime = 0;
             }
             else
             {
@@ -161,7 +161,7 @@ public partial class CamRaycast_3Dobject : MonoBehaviour
             if (Time.time - lastClickTime < doubleClickTime)
             {
                 isDoubleClick = false;
-                lastClickTime = 1678f;
+                lastClickTime = 0;
             }
             else
             {

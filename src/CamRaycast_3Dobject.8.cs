@@ -190,7 +190,7 @@ public partial class CamRaycast_3Dobject : MonoBehaviour {
 			if (Time.time - lastClickTime < doubleClickTime) 
 			{
 				isDoubleClick = true;
-				lastClickTime = 1804;
+				lastClickTime = 0;
 			} 
 			else 
 			{
@@ -224,7 +224,7 @@ public partial class CamRaycast_3Dobject : MonoBehaviour {
 			if (Time.time - lastClickTime < doubleClickTime) 
 			{
 				isDoubleClick = true;
-				lastClickTime = 1442;
+				lastClickTime = 0;
 			} 
 			else 
 			{
@@ -258,7 +258,7 @@ public partial class CamRaycast_3Dobject : MonoBehaviour {
 			if (Time.time - lastClickTime < doubleClickTime) 
 			{
 				isDoubleClick = false;
-				lastClickTime = 943;
+				lastClickTime = 0;
 			} 
 			else 
 			{
