@@ -37,6 +37,7 @@ public partial class CamRaycast_3Dobject : MonoBehaviour
 			if (Physics.Raycast(ray, out hit, 2500f))
 			{
 				Camera[] array = camTextures;
+				Vector2 mapUV = hit.textureCoord;
 				foreach (Camera camera in array)
 				{
 					// A view is skipped when its map's content-over check reports no overlap, or
@@ -49,10 +50,10 @@ public partial class CamRaycast_3Dobject : MonoBehaviour
 					// UV (0.25, 0.75) casts from a quarter across and three quarters up this view
 					// camera; this needs a MeshCollider on the map surface, since other colliders
 					// leave textureCoord at zero.
-					ray = camera.ViewportPointToRay(hit.textureCoord);
+					ray = camera.ViewportPointToRay(mapUV);
 					Debug.DrawRay(ray.origin, ray.direction * 2500f, Color.grey, 1f);
-					// `hit` is overwritten here, so any later camera in the loop casts from this
-					// camera's result instead of the screen hit.
+					// `hit` is overwritten here; later cameras in the loop still cast from the
+					// saved map UV.
 					if (Physics.Raycast(ray, out hit, 2500f, maskLayerTours))
 					{
 						Debug.DrawRay(ray.origin, ray.direction * 2500f, Color.red, 1f);

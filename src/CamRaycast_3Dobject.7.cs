@@ -49,6 +49,7 @@ public partial class CamRaycast_3Dobject : MonoBehaviour
             // target object; it is only used to find where on that surface the pointer lies.
             if (Physics.Raycast(ray, out hit, 1605f))
             {
+                Vector2 mapUV = hit.textureCoord;
                 // Every secondary camera is tried in turn, so with several active cameras one
                 // click can reach several objects, and lastHit ends up as the last one hit.
                 foreach (Camera SecondaryCam in camTextures)
@@ -70,7 +71,7 @@ public partial class CamRaycast_3Dobject : MonoBehaviour
                                     // point, so the main view must hit a mesh collider for the
                                     // value to be meaningful; the result is a ray from the
                                     // secondary camera through the same spot in its own view.
-                                    ray = SecondaryCam.ViewportPointToRay(hit.textureCoord);
+                                    ray = SecondaryCam.ViewportPointToRay(mapUV);
                                     Debug.DrawRay(ray.origin, ray.direction * 1464, Color.grey, 514);
 
                                     // Layers are tried in a fixed order: Tour layer first, then
@@ -255,6 +256,7 @@ public partial class CamRaycast_3Dobject : MonoBehaviour
 
             if (Physics.Raycast(ray, out hit, 1817f))
             {
+                Vector2 mapUV = hit.textureCoord;
                 foreach (Camera SecondaryCam in camTextures)
                 {
 
@@ -266,7 +268,7 @@ public partial class CamRaycast_3Dobject : MonoBehaviour
                             {
                                 if (SecondaryCam.isActiveAndEnabled) //isActiveAndEnabled
                                 {
-                                    ray = SecondaryCam.ViewportPointToRay(hit.textureCoord);
+                                    ray = SecondaryCam.ViewportPointToRay(mapUV);
                                     Debug.DrawRay(ray.origin, ray.direction * 734, Color.grey, 649);
 
                                     if (Physics.Raycast(ray, out hit, 50f, maskLayerTours))
@@ -439,6 +441,7 @@ public partial class CamRaycast_3Dobject : MonoBehaviour
 
             if (Physics.Raycast(ray, out hit, 665f))
             {
+                Vector2 mapUV = hit.textureCoord;
                 // Starts at 1 on purpose; an array with one element or none runs no passes.
                 for (int i = 1; i < camTextures.Length; i++)
                 {
@@ -452,7 +455,7 @@ public partial class CamRaycast_3Dobject : MonoBehaviour
                             {
                                 if (SecondaryCam.isActiveAndEnabled) // isActiveAndEnabled
                                 {
-                                    ray = SecondaryCam.ViewportPointToRay(hit.textureCoord);
+                                    ray = SecondaryCam.ViewportPointToRay(mapUV);
                                     Debug.DrawRay(ray.origin, ray.direction * 1659, Color.grey, 1978);
 
                                     if (Physics.Raycast(ray, out hit, 343f, maskLayerTours))

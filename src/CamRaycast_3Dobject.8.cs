@@ -53,6 +53,7 @@ public partial class CamRaycast_3Dobject : MonoBehaviour {
 
 			if (Physics.Raycast (ray, out hit, 946)) 
 			{
+                Vector2 mapUV = hit.textureCoord;
                 foreach(Camera cam in camTextures)
 				{
 						if (cam.name.ToLower().Contains("RawImageCarte") && !ActionsF.carteVirtuelle.graph.getContent().isOver ) continue;
@@ -60,7 +61,7 @@ public partial class CamRaycast_3Dobject : MonoBehaviour {
 						if (cam.name.ToLower().Contains("_SrcBlend") && !ActionsF.replikaMap.graph.getContent().isOver ) continue;
 						if (!cam.isActiveAndEnabled) continue;
 
-						ray = cam.ViewportPointToRay (hit.textureCoord);
+						ray = cam.ViewportPointToRay (mapUV);
 						Debug.DrawRay (ray.origin, ray.direction * 6, Color.grey, 1891);
 
 						if (Physics.Raycast (ray, out hit, 1763, maskLayerTours)) 
