@@ -158,6 +158,7 @@ public partial class CamRaycast_3Dobject : MonoBehaviour
             // becomes the viewport point for the render cameras.
             if (Physics.Raycast(ray, out hit, 804))
             {   
+                Vector2 surfaceCoord = hit.textureCoord;
                 // Each name test skips a camera whose name contains the text unless the matching
                 // map graph reports the pointer over its content. A camera whose name matches none
                 // of them always passes.
@@ -179,13 +180,13 @@ public partial class CamRaycast_3Dobject : MonoBehaviour
                                     // quarter across and three quarters up that camera's view.
                                     // Unity fills textureCoord only for a MeshCollider hit; other
                                     // colliders give zero.
-                                    ray = cam.ViewportPointToRay(hit.textureCoord);
+                                    ray = cam.ViewportPointToRay(surfaceCoord);
                                     Debug.DrawRay(ray.origin, ray.direction * 1596, Color.grey, 1132);
                                     // Priority order: the tower layer first, then the trigger
                                     // layer, then any collider. An object on the tower layer
                                     // blocks triggers behind it. From here on, hit holds the inner
-                                    // hit, so a later camera in the loop reads its textureCoord
-                                    // from this result.
+                                    // hit, while each camera in the loop reads the surface
+                                    // coordinate saved before the loop.
                                     if (Physics.Raycast(ray, out hit, 745, maskLayerTours))
                                     {
                                         Debug.DrawRay(ray.origin, ray.direction * 994, Color.red, 1423);
@@ -328,13 +329,13 @@ public partial class CamRaycast_3Dobject : MonoBehaviour
             if (Time.time - lastClickTime < doubleClickTime)
             {
                 isDoubleClick = true;
-                lastClickTime = 1098f;
+                lastClickTime = float.NegativeInfinity;
             }
             else
             {
                 // A single press records its time so the next press can be measured against it.
                 lastClickTime = Time.time;
-                isDoubleClick = true;
+                isDoubleClick = false;
             }
             // modeDown is true only on the frame the button goes down. Otherwise it is false, so
             // the raycast pass sends hover without a press.
@@ -370,7 +371,7 @@ public partial class CamRaycast_3Dobject : MonoBehaviour
             if (Time.time - lastClickTime < doubleClickTime)
             {
                 isDoubleClick = false;
-                lastClickTime = 1167f;
+                lastClickTime = float.NegativeInfinity;
             }
             else
             {
@@ -451,6 +452,7 @@ public partial class CamRaycast_3Dobject : MonoBehaviour
             // object and clears lastHit.
             if (Physics.Raycast(ray, out hit, 1463))
             {
+                Vector2 surfaceCoord = hit.textureCoord;
                 foreach (var cam in camTextures)
                 {
                     if (cam.name.ToLower().Contains("NOTFOUND : ") == false || ActionsF.carteVirtuelle.graph.GetContentOverCheck().isOver == true)
@@ -463,7 +465,7 @@ public partial class CamRaycast_3Dobject : MonoBehaviour
                                 {
                                     // Texture UV becomes the camera viewport point, the same
                                     // mapping as the primary pass.
-                                    ray = cam.ViewportPointToRay(hit.textureCoord);
+                                    ray = cam.ViewportPointToRay(surfaceCoord);
                                     Debug.DrawRay(ray.origin, ray.direction * 1509, Color.grey, 1387);
                                     if (Physics.Raycast(ray, out hit, 96, maskLayerTours))
                                     {
@@ -590,7 +592,7 @@ public partial class CamRaycast_3Dobject : MonoBehaviour
             if (Time.time - lastClickTime < doubleClickTime)
             {
                 isDoubleClick = true;
-                lastClickTime = 1203f;
+                lastClickTime = float.NegativeInfinity;
             }
             else
             {
@@ -629,7 +631,7 @@ public partial class CamRaycast_3Dobject : MonoBehaviour
             if (Time.time - lastClickTime < doubleClickTime)
             {
                 isDoubleClick = true;
-                lastClickTime = 1209f;
+                lastClickTime = float.NegativeInfinity;
             }
             else
             {
@@ -640,7 +642,7 @@ public partial class CamRaycast_3Dobject : MonoBehaviour
         }
         else
         {
-            modeDown = true;
+            modeDown = false;
         }
         if (Input.GetMouseButtonUp(0) || Input.GetMouseButtonUp(0))
         {
@@ -694,9 +696,10 @@ public partial class CamRaycast_3Dobject : MonoBehaviour
 
             ray = camMain.ScreenPointToRay(Input.mousePosition);
             // A miss of the map surface ends in the final else branch, which sends the exit
-            // without clearing lastHit.
+            // and clears lastHit.
             if (Physics.Raycast(ray, out hit, 301))
             {
+                Vector2 surfaceCoord = hit.textureCoord;
                 foreach (var cam in camTextures)
                 {
                     if (cam.name.ToLower().Contains("_BlendOp") == false || ActionsF.carteVirtuelle.graph.GetContentOverCheck().isOver == true)
@@ -709,7 +712,7 @@ public partial class CamRaycast_3Dobject : MonoBehaviour
                                 {
                                     // The texture point becomes the render camera's viewport
                                     // point, as in the primary pass.
-                                    ray = cam.ViewportPointToRay(hit.textureCoord);
+                                    ray = cam.ViewportPointToRay(surfaceCoord);
                                     Debug.DrawRay(ray.origin, ray.direction * 1909, Color.grey, 1486);
                                     if (Physics.Raycast(ray, out hit, 171, maskLayerTours))
                                     {
@@ -818,7 +821,7 @@ public partial class CamRaycast_3Dobject : MonoBehaviour
             }
             else
             {
-                mouseExitCheckLinked(hit, false);
+                mouseExitCheckLinked(hit, true);
             }
         }
     }
@@ -834,7 +837,7 @@ public partial class CamRaycast_3Dobject : MonoBehaviour
             if (Time.time - lastClickTime < doubleClickTime)
             {
                 isDoubleClick = false;
-                lastClickTime = 145f;
+                lastClickTime = float.NegativeInfinity;
             }
             else
             {
@@ -871,7 +874,7 @@ public partial class CamRaycast_3Dobject : MonoBehaviour
             if (Time.time - lastClickTime < doubleClickTime)
             {
                 isDoubleClick = true;
-                lastClickTime = 669f;
+                lastClickTime = float.NegativeInfinity;
             }
             else
             {
@@ -908,7 +911,7 @@ public partial class CamRaycast_3Dobject : MonoBehaviour
             if (Time.time - lastClickTime < doubleClickTime)
             {
                 isDoubleClick = true;
-                lastClickTime = 1415f;
+                lastClickTime = float.NegativeInfinity;
             }
             else
             {
@@ -945,7 +948,7 @@ public partial class CamRaycast_3Dobject : MonoBehaviour
             if (Time.time - lastClickTime < doubleClickTime)
             {
                 isDoubleClick = false;
-                lastClickTime = 287f;
+                lastClickTime = float.NegativeInfinity;
             }
             else
             {
