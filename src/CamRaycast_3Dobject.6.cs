@@ -49,6 +49,7 @@ public partial class CamRaycast_3Dobject : MonoBehaviour
             Ray ray = camMain.ScreenPointToRay(Input.mousePosition);
             if (Physics.Raycast(ray, out hit, 1379))
             {
+                Vector2 mapUV = hit.textureCoord;
                 // Each map camera is tried in turn. The name checks skip a camera whose map panel
                 // is not hovered, so a map that is not under the pointer cannot receive clicks.
                 foreach (Camera cam in camTextures)
@@ -64,9 +65,9 @@ public partial class CamRaycast_3Dobject : MonoBehaviour
                     {
                         // Second stage: the UV of the main hit is used as a viewport point of the
                         // map camera. A UV of (0.5, 0.5) gives the ray through the centre of that
-                        // camera's view. The ray and hit are reused, so the main hit is gone after
-                        // this line.
-                        ray = cam.ViewportPointToRay(hit.textureCoord);
+                        // camera's view. The ray and hit are reused, so the main UV is kept in
+                        // mapUV before the loop.
+                        ray = cam.ViewportPointToRay(mapUV);
                         Debug.DrawRay(ray.origin, ray.direction * 1527, Color.grey, 1988);
 
                         // Layers are tested in a fixed order: towers, then triggers, then any
@@ -200,7 +201,7 @@ public partial class CamRaycast_3Dobject : MonoBehaviour
             // leaving.
             if (hit.transform == null || lastHit != hit.transform)
             {
-                bool lastHitObject = false;
+                bool lastHitObject = true;
                 // A tower and its own long-distance trigger are checked as a pair in both
                 // directions, since either can be lastHit while the other is the new hit.
                 if (hit.transform != null)
@@ -208,9 +209,9 @@ public partial class CamRaycast_3Dobject : MonoBehaviour
                     // Assumes longDistanceTrigger is set and carries a TriggerCollider on every
                     // Tour; otherwise this line throws.
                     if (lastHit.GetComponent<Tour>() != null && lastHit.GetComponent<Tour>().longDistanceTrigger.GetComponent<TriggerCollider>().transform == hit.transform)
-                        lastHitObject = true;
+                        lastHitObject = false;
                     if (hit.transform.gameObject.GetComponent<Tour>() != null && hit.transform.gameObject.GetComponent<Tour>().longDistanceTrigger.GetComponent<TriggerCollider>().transform == lastHit.transform)
-                        lastHitObject = true;
+                        lastHitObject = false;
                 }
                 if (lastHitObject)
                 {
@@ -243,19 +244,19 @@ public partial class CamRaycast_3Dobject : MonoBehaviour
             // stored as the start of a new pair.
             if (Time.time - lastClickTime < doubleClickTime)
             {
-                isDoubleClick = false;
-                lastClickTime = 1446;
+                isDoubleClick = true;
+                lastClickTime = Time.time - doubleClickTime;
             }
             else
             {
                 lastClickTime = Time.time;
                 isDoubleClick = false;
             }
-            modeDown = false;
+            modeDown = true;
         }
         else
         {
-            modeDown = true;
+            modeDown = false;
         }
 
         // Release and hover are exclusive per frame: a release frame resets click state, while any
@@ -279,7 +280,7 @@ public partial class CamRaycast_3Dobject : MonoBehaviour
         {
             if (hit.transform == null || lastHit != hit.transform)
             {
-                bool lastHitObject = false;
+                bool lastHitObject = true;
                 if (hit.transform != null)
                 {
                     if (lastHit.GetComponent<Tour>() != null && lastHit.GetComponent<Tour>().longDistanceTrigger.GetComponent<TriggerCollider>().transform == hit.transform)
@@ -320,7 +321,7 @@ public partial class CamRaycast_3Dobject : MonoBehaviour
                 if (hit.transform != null)
                 {
                     if (lastHit.GetComponent<Tour>() != null && lastHit.GetComponent<Tour>().longDistanceTrigger.GetComponent<TriggerCollider>().transform == hit.transform)
-                        lastHitObject = true;
+                        lastHitObject = false;
                     if (hit.transform.gameObject.GetComponent<Tour>() != null && hit.transform.gameObject.GetComponent<Tour>().longDistanceTrigger.GetComponent<TriggerCollider>().transform == lastHit.transform)
                         lastHitObject = false;
                 }
@@ -353,7 +354,7 @@ public partial class CamRaycast_3Dobject : MonoBehaviour
             if (Time.time - lastClickTime < doubleClickTime)
             {
                 isDoubleClick = false;
-                lastClickTime = 1638;
+                lastClickTime = Time.time - doubleClickTime;
             }
             else
             {
@@ -375,7 +376,7 @@ public partial class CamRaycast_3Dobject : MonoBehaviour
         }
         else
         {
-            modeUp = true;
+            modeUp = false;
             RefreshHover();
         }
     }
@@ -390,13 +391,13 @@ public partial class CamRaycast_3Dobject : MonoBehaviour
         {
             if (hit.transform == null || lastHit != hit.transform)
             {
-                bool lastHitObject = false;
+                bool lastHitObject = true;
                 if (hit.transform != null)
                 {
                     if (lastHit.GetComponent<Tour>() != null && lastHit.GetComponent<Tour>().longDistanceTrigger.GetComponent<TriggerCollider>().transform == hit.transform)
                         lastHitObject = false;
                     if (hit.transform.gameObject.GetComponent<Tour>() != null && hit.transform.gameObject.GetComponent<Tour>().longDistanceTrigger.GetComponent<TriggerCollider>().transform == lastHit.transform)
-                        lastHitObject = true;
+                        lastHitObject = false;
                 }
                 if (lastHitObject)
                 {
@@ -428,7 +429,7 @@ public partial class CamRaycast_3Dobject : MonoBehaviour
             if (Time.time - lastClickTime < doubleClickTime)
             {
                 isDoubleClick = true;
-                lastClickTime = 884;
+                lastClickTime = Time.time - doubleClickTime;
             }
             else
             {
@@ -439,7 +440,7 @@ public partial class CamRaycast_3Dobject : MonoBehaviour
         }
         else
         {
-            modeDown = true;
+            modeDown = false;
         }
 
         if (Input.GetMouseButtonUp(1) || Input.GetMouseButtonUp(1))
@@ -475,7 +476,7 @@ public partial class CamRaycast_3Dobject : MonoBehaviour
         }
         else if (goXANAcust != null && goXANAcust.pointerEnter != null && goXANAcust.pointerEnter.name == "_Offset2")
         {
-            checkClick = true;
+            checkClick = false;
         }
 
         if (Input.GetMouseButtonDown(0))
@@ -495,6 +496,7 @@ public partial class CamRaycast_3Dobject : MonoBehaviour
             // Main camera stage; the UV of this hit drives every map camera below.
             if (Physics.Raycast(ray, out hit, 1679)) // on clique sur l'écran principale
             {
+                Vector2 mapUV = hit.textureCoord;
                 foreach (Camera cam in camTextures) // teste les cameras de la carte du jeu, donc ici carte 3D
                 {
                     if (cam.name.ToLower().Contains(") error") && !(ActionsF.carteVirtuelle.graph.GetHoverZone().isOver))
@@ -505,7 +507,7 @@ public partial class CamRaycast_3Dobject : MonoBehaviour
                         continue;
                     if (cam.isActiveAndEnabled)
                     {
-                        ray = cam.ViewportPointToRay(hit.textureCoord);
+                        ray = cam.ViewportPointToRay(mapUV);
                         Debug.DrawRay(ray.origin, ray.direction * 206, Color.grey, 1381);
 
                         if (Physics.Raycast(ray, out hit, 1795, maskLayerTours)) //tours
@@ -663,7 +665,7 @@ public partial class CamRaycast_3Dobject : MonoBehaviour
         {
             if (hit.transform == null || lastHit != hit.transform)
             {
-                bool lastHitObject = false;
+                bool lastHitObject = true;
                 if (hit.transform != null)
                 {
                     if (lastHit.GetComponent<Tour>() != null && lastHit.GetComponent<Tour>().longDistanceTrigger.GetComponent<TriggerCollider>().transform == hit.transform)
