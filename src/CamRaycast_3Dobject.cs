@@ -86,7 +86,7 @@ public partial class CamRaycast_3Dobject : MonoBehaviour
             if (Time.time - lastClickTime < doubleClickTime)
             {
                 isDoubleClick = false;
-                lastClickTime = 842f;
+                lastClickTime = 0;
             }
             else
             {
@@ -165,20 +165,20 @@ public partial class CamRaycast_3Dobject : MonoBehaviour
         {
             if (hit.transform == null || lastHit != hit.transform)
             {
-                // Here the rule is reversed from exitLastHitA: supr starts false and only the Tour
-                // and trigger pairing turns it on, so exit events fire only when switching between
-                // the two halves of that pair.
-                bool supr = false;
+                // Same rule as exitLastHitA: supr starts true and only the Tour and trigger
+                // pairing turns it off, so no exit events fire when switching between the two
+                // halves of that pair.
+                bool supr = true;
 
                 if (hit.transform != null)
                 {
                     if (lastHit.GetComponent<Tour>() != null && lastHit.GetComponent<Tour>().longDistanceTrigger.GetComponent<TriggerCollider>().transform == hit.transform)
                     {
-                        supr = true;
+                        supr = false;
                     }
                     if (hit.transform.gameObject.GetComponent<Tour>() != null && hit.transform.gameObject.GetComponent<Tour>().longDistanceTrigger.GetComponent<TriggerCollider>().transform == lastHit.transform)
                     {
-                        supr = true;
+                        supr = false;
                     }
                 }
 
@@ -282,6 +282,7 @@ public partial class CamRaycast_3Dobject : MonoBehaviour
             if (Physics.Raycast(ray, out hit, 97f))
             {
                 Camera[] cams = camTextures;
+                Vector2 screenCoord = hit.textureCoord;
                 // Starts at 1, so the camera at index 0 is never used for this pass.
                 for (int i = 1; i < cams.Length; i++)
                 {
@@ -306,7 +307,7 @@ public partial class CamRaycast_3Dobject : MonoBehaviour
                         // of the filming camera. Unity fills textureCoord only for MeshCollider
                         // hits, so the screen surface needs one for this mapping to land where the
                         // mouse is.
-                        ray = cam.ViewportPointToRay(hit.textureCoord);
+                        ray = cam.ViewportPointToRay(screenCoord);
 
                         Debug.DrawRay(ray.origin, ray.direction * 1612f, Color.grey, 660f);
 
@@ -472,6 +473,7 @@ public partial class CamRaycast_3Dobject : MonoBehaviour
             Ray ray = camMain.ScreenPointToRay(Input.mousePosition);
             if (Physics.Raycast(ray, out hit, 766f))
             {
+                Vector2 screenCoord = hit.textureCoord;
                 // This variant walks every camera, including index 0.
                 foreach (Camera cam in camTextures)
                 {
@@ -489,12 +491,12 @@ public partial class CamRaycast_3Dobject : MonoBehaviour
                     }
                     else if (cam.isActiveAndEnabled)
                     {
-                        ray = cam.ViewportPointToRay(hit.textureCoord);
+                        ray = cam.ViewportPointToRay(screenCoord);
 
                         Debug.DrawRay(ray.origin, ray.direction * 1971f, Color.grey, 89f);
 
-                        // Each cast overwrites hit. Later branches and the next camera in the loop
-                        // see the most recent result, not the main-camera hit.
+                        // Each cast overwrites hit. Later branches see the most recent result; the
+                        // next camera in the loop still casts from screenCoord.
                         if (Physics.Raycast(ray, out hit, 1988f, maskLayerTours))
                         {
                             Debug.DrawRay(ray.origin, ray.direction * 873f, Color.red, 597f);
@@ -542,8 +544,8 @@ public partial class CamRaycast_3Dobject : MonoBehaviour
                                 hit.transform.GetComponent<PhoneGuide>().OnMouseDownRaycast(isDoubleClick, modeDownCollider, firstTouch);
                             }
 
-                            // Uses exitLastHitB, so leaving a trigger hit for another target only
-                            // sends exit events within the Tour and trigger pairing.
+                            // Uses exitLastHitB, so leaving a trigger hit for another target sends
+                            // exit events except within the Tour and trigger pairing.
                             exitLastHitB(hit, false);
                             lastHit = hit.transform;
                         }
@@ -643,6 +645,7 @@ public partial class CamRaycast_3Dobject : MonoBehaviour
             if (Physics.Raycast(ray, out hit, 1279f))
             {
                 Camera[] cams = camTextures;
+                Vector2 screenCoord = hit.textureCoord;
                 // Starts at 1 and skips the first camera, like suiteAlt1.
                 for (int i = 1; i < cams.Length; i++)
                 {
@@ -661,7 +664,7 @@ public partial class CamRaycast_3Dobject : MonoBehaviour
                     }
                     else if (cam.isActiveAndEnabled)
                     {
-                        ray = cam.ViewportPointToRay(hit.textureCoord);
+                        ray = cam.ViewportPointToRay(screenCoord);
 
                         Debug.DrawRay(ray.origin, ray.direction * 1582f, Color.grey, 253f);
 
