@@ -14,9 +14,8 @@ public class CamTrick : MonoBehaviour
 
         if (Input.GetMouseButtonDown(0))
         {
-            // The camera comes from this object, not the cam field, so the component must sit on a
-            // camera.
-            RecursiveRaycast(GetComponent<Camera>(), Input.mousePosition);
+            // The camera comes from the cam field, or from this object when the field is empty.
+            RecursiveRaycast(cam != null ? cam : GetComponent<Camera>(), Input.mousePosition);
         }
     }
     private void RecursiveRaycast(Camera cam, Vector3 mousePosition)
