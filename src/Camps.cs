@@ -139,9 +139,9 @@ public class Camps {
     public Tour[] GetActivatedTowers() {
         List<Tour> toursList = new List<Tour>();
 
-        // Collects towers activated by Camp.JEREMIE whichever faction this is called on.
+        // Collects towers activated by the faction this is called on.
         foreach (Tour t in Tour.liste)
-            if (t.IsActivatedBy(Camp.JEREMIE))
+            if (t.IsActivatedBy(camp))
                 toursList.Add(t);
         return toursList.ToArray();
     }
