@@ -186,8 +186,8 @@ public class CarthageAscenseur : LyokoElement
 
         yield return new WaitForSeconds(1.5f);
 
-        // The loop runs only while status is moving and ends as soon as the lift reports a stop.
-        while (status == ElevatorStatus.isMoving)
+        // The loop runs only while the lift stands at a stop and ends as soon as it starts moving.
+        while (status != ElevatorStatus.isMoving)
         {
             if (RAZ.restarting || VarG.modePause || GameScene.gameOverCalled)
             {
@@ -233,7 +233,7 @@ public class CarthageAscenseur : LyokoElement
             if (lg_S2_PlsWaitHere)
             {
                 MoveToInvertPosition();
-                StopCoroutine(ShouldTheElevatorMove());
+                yield break;
             }
             else
             {
