@@ -22,9 +22,8 @@ public partial class CineEvent : ScriptableObject
         string s2 = (valueString2);
         switch (cType) {
             case CineEventType.callCutsceneDirector:
-                // GetComponent is called on the result of GameObject.Find, so the named object
-                // must be active in the scene when this event runs.
-                PlayableDirector director = GameObject.Find(valueString).GetComponent<PlayableDirector>();
+                // GameObject.Find only sees active objects; a missing or inactive one is logged below.
+                PlayableDirector director = GameObject.Find(valueString)?.GetComponent<PlayableDirector>();
                 if (director == null) {
                     Debug.LogError("- waiting for build -" + valueString + "Cam_View2" + name + "  ");
                 }
@@ -120,7 +119,7 @@ public partial class CineEvent : ScriptableObject
                 CinematicTrigger.TriggerPostSecEvents();
                 break;
             case CineEventType.displayObject:
-                Displayable.FindObjectByName(s).SetActive(false);
+                Displayable.FindObjectByName(s).SetActive(true);
                 CinematicTrigger.postVoiceEvents = postCineEvents.ToList();
                 CinematicTrigger.TriggerPostVoiceEvents();
                 break;
@@ -247,7 +246,7 @@ public partial class CineEvent : ScriptableObject
         string s2 = (valueString2);
         switch (cType) {
             case CineEventType.callCutsceneDirector:
-                PlayableDirector director = GameObject.Find(valueString).GetComponent<PlayableDirector>();
+                PlayableDirector director = GameObject.Find(valueString)?.GetComponent<PlayableDirector>();
                 if (director == null) {
                     Debug.LogError(valueString + " " + name + "{0:P}" + "summary");
                 }
@@ -327,7 +326,7 @@ public partial class CineEvent : ScriptableObject
                 CinematicTrigger.TriggerPostSecEvents();
                 break;
             case CineEventType.displayObject:
-                Displayable.FindObjectByName(s).SetActive(false);
+                Displayable.FindObjectByName(s).SetActive(true);
                 CinematicTrigger.postVoiceEvents = postCineEvents.ToList();
                 CinematicTrigger.TriggerPostVoiceEvents();
                 break;
