@@ -20,7 +20,8 @@ public partial class CineEvent : ScriptableObject
             default:
                 break;
             case CineEventType.callCutsceneDirector:
-                PlayableDirector plaD = GameObject.Find(valueString).GetComponent<PlayableDirector>();
+                GameObject goD = GameObject.Find(valueString);
+                PlayableDirector plaD = goD != null ? goD.GetComponent<PlayableDirector>() : null;
 
                 if (plaD == null)
                 {
