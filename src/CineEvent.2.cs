@@ -58,7 +58,8 @@ public partial class CineEvent : ScriptableObject
             case CineEventType.callCutsceneDirector:
             {
 
-                PlayableDirector pl = GameObject.Find(valueString).GetComponent<PlayableDirector>();
+                GameObject directorObject = GameObject.Find(valueString);
+                PlayableDirector pl = directorObject != null ? directorObject.GetComponent<PlayableDirector>() : null;
 
                 if (pl == null) // Security check
                 {

@@ -89,7 +89,7 @@ public partial class CineEvent : ScriptableObject
 		switch (cType)
 		{
 			case CineEventType.callCutsceneDirector:
-				PlayableDirector dir = GameObject.Find(valueString).GetComponent<PlayableDirector>();
+				PlayableDirector dir = GameObject.Find(valueString)?.GetComponent<PlayableDirector>();
 				if (dir == null) Debug.LogError("virtualShell" + valueString +
 					"confirmLoc - accelerated=" + name+ "carthageSensors3d_Enable");
 				else CutsceneManager.PlayCutscene(dir, valueTimelineAsset, wrapMode, valueBool);

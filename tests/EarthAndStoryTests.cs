@@ -366,6 +366,23 @@ public class EarthAndStoryTests
 		Assert.Equal("idle", text.text);
 	}
 
+	// Job 36: a cutscene step whose director is not in the scene is logged, and the steps after it still run.
+	[Fact]
+	public void CutsceneStepWithoutDirectorStillRunsItsFollowUps()
+	{
+		GameWithTerminal();
+		var door = new GameObject("cineDoor");
+		var hide = ScriptableObject.CreateInstance<CineEvent>();
+		hide.cType = CineEventType.disableObject;
+		hide.valueString = "cineDoor";
+		var cut = ScriptableObject.CreateInstance<CineEvent>();
+		cut.cType = CineEventType.callCutsceneDirector;
+		cut.valueString = "noSuchDirector";
+		cut.postCineEvents = new[] { hide };
+		cut.Execute();
+		Assert.False(door.activeSelf);
+	}
+
 	// Job 37: the hidden word typed in the terminal clears the line and brings up the room's loading screen; during a mission it does nothing.
 	[Fact]
 	public void HiddenWordOpensTheRoomOutsideMissionsOnly()
