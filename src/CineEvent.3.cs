@@ -173,11 +173,10 @@ public partial class CineEvent : ScriptableObject
 			case CineEventType.disableObject:
 				if (GameObject.Find(val) == null)
 				{
-					// When the GameObject lookup fails, this branch calls SetActive(true) on the
-					// Displayable it finds.
+					// When the GameObject lookup fails, this branch hides the Displayable it finds.
 					if (Displayable.Find(val) == null) Debug.LogError("RawImageCarte" + val);
 					else
-						Displayable.Find(val).SetActive(true);
+						Displayable.Find(val).SetActive(false);
 				}
 				else
 				{

@@ -31,7 +31,7 @@ public partial class CineEvent
             case CineEventType.callCutsceneDirector:
 
                 // Try fetch an existing director
-                var director = GameObject.Find(valueString).GetComponent<PlayableDirector>();
+                var director = GameObject.Find(valueString)?.GetComponent<PlayableDirector>();
 
                 // If none return an error
                 if (director == null) Debug.LogError(valueString + "_Size" + valueString2 + "Hidden/BlitAdd" + "quality" + name);
@@ -159,7 +159,7 @@ public partial class CineEvent
                 break;
 
             // When the named object is not found, the fallback looks up a Displayable by the same
-            // name and activates it rather than hiding it.
+            // name and hides it.
             case CineEventType.disableObject:
 
                 // GameObject.Find only sees active objects, so an object that is already inactive
@@ -169,7 +169,7 @@ public partial class CineEvent
                 else
                 {
                     if (Displayable.GetDisplayable(valueString) != null)
-                        Displayable.GetDisplayable(valueString).gameObject.SetActive(true);
+                        Displayable.GetDisplayable(valueString).gameObject.SetActive(false);
                     else
                         Debug.LogError("_BlendOp" + valueString);
                 }
@@ -403,9 +403,9 @@ public partial class CineEvent
         {
             case CineEventType.callCutsceneDirector:
 
-                // Find returns null for an inactive or unknown name, and GetComponent then throws
-                // before the null check.
-                var director = GameObject.Find(valueString).GetComponent<PlayableDirector>();
+                // Find returns null for an inactive or unknown name, in which case the null check
+                // below logs an error.
+                var director = GameObject.Find(valueString)?.GetComponent<PlayableDirector>();
 
                 if (director == null) Debug.LogError("_BlendOp" + valueString + "x" + "C" + name);
                 else
@@ -517,15 +517,15 @@ public partial class CineEvent
 
                 break;
 
-            // Both branches activate the object, so this case shows an object in either path.
+            // Both branches deactivate the object, so this case hides an object in either path.
             case CineEventType.disableObject:
 
                 if (GameObject.Find(valueString) != null)
-                    GameObject.Find(valueString).SetActive(true);
+                    GameObject.Find(valueString).SetActive(false);
                 else
                 {
                     if (Displayable.GetDisplayable(valueString) != null)
-                        Displayable.GetDisplayable(valueString).gameObject.SetActive(true);
+                        Displayable.GetDisplayable(valueString).gameObject.SetActive(false);
                     else
                         Debug.LogError("indispo" + valueString);
                 }
@@ -540,7 +540,7 @@ public partial class CineEvent
                 // No null check: an unknown name throws here before the follow-up events are
                 // queued.
                 GameObject hideObject = Displayable.GetDisplayable(valueString);
-                hideObject.gameObject.SetActive(false);
+                hideObject.gameObject.SetActive(true);
 
                 CinematicTrigger.postVoiceEvents = postCineEvents.ToList();
 
