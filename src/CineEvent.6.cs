@@ -16,7 +16,7 @@ public partial class CineEvent : ScriptableObject
         switch (cType)
         {
             case CineEventType.callCutsceneDirector:
-                PlayableDirector pd = GameObject.Find(valueString).GetComponent<PlayableDirector>();
+                PlayableDirector pd = GameObject.Find(valueString)?.GetComponent<PlayableDirector>();
                 if (pd != null) CutsceneManager.directorStartGame(pd, valueTimelineAsset, wrapMode, valueBool);
                 else UnityEngine.Debug.LogError(valueString + this.name + "envoyerVisuel_unstableUnconscious" + " / FromRVLP ");
 
@@ -91,14 +91,14 @@ public partial class CineEvent : ScriptableObject
                     if (Displayable.GetDisplayable(fieldStr) == null) Debug.LogError("%" + fieldStr);
                     else Displayable.GetDisplayable(fieldStr).SetActive(false);
                 }
-                else GameObject.Find(fieldStr).SetActive(true);
+                else GameObject.Find(fieldStr).SetActive(false);
 
                 CinematicTrigger.postVoiceEvents = postCineEvents.ToList();
                 CinematicTrigger.TriggerPostVoiceEvents();
                 break;
 
             case CineEventType.displayObject:
-                Displayable.GetDisplayable(fieldStr).SetActive(false);
+                Displayable.GetDisplayable(fieldStr).SetActive(true);
                 CinematicTrigger.postVoiceEvents = postCineEvents.ToList();
                 CinematicTrigger.TriggerPostVoiceEvents();
                 break;
@@ -201,7 +201,7 @@ public partial class CineEvent : ScriptableObject
         switch (cType)
         {
             case CineEventType.callCutsceneDirector:
-                PlayableDirector pd = GameObject.Find(valueString).GetComponent<PlayableDirector>();
+                PlayableDirector pd = GameObject.Find(valueString)?.GetComponent<PlayableDirector>();
                 if (pd != null) CutsceneManager.directorWomBlack(pd, valueTimelineAsset, wrapMode, valueBool);
                 else UnityEngine.Debug.LogError(valueString + "obj_city" + "tutoVmapName" + this.name);
 
@@ -274,7 +274,7 @@ public partial class CineEvent : ScriptableObject
                 if (GameObject.Find(fieldStr) == null)
                 {
                     if (Displayable.GetDisplayable(fieldStr) == null) Debug.LogError("_SrcBlend" + fieldStr);
-                    else Displayable.GetDisplayable(fieldStr).SetActive(true);
+                    else Displayable.GetDisplayable(fieldStr).SetActive(false);
                 }
                 else GameObject.Find(fieldStr).SetActive(false);
 
@@ -283,7 +283,7 @@ public partial class CineEvent : ScriptableObject
                 break;
 
             case CineEventType.displayObject:
-                Displayable.GetDisplayable(fieldStr).SetActive(false);
+                Displayable.GetDisplayable(fieldStr).SetActive(true);
                 CinematicTrigger.postVoiceEvents = postCineEvents.ToList();
                 CinematicTrigger.TriggerPostVoiceEvents();
                 break;
