@@ -27,10 +27,11 @@ public partial class CineEvent : ScriptableObject
             case CineEventType.callCutsceneDirector:
                 PlayableDirector temp;
 
-                // GameObject.Find returns null when no active object has that name, so the
-                // GetComponent call would throw before the null check below is reached. The check
-                // only catches an object found without a PlayableDirector.
-                temp = GameObject.Find(valueString).GetComponent<PlayableDirector>();
+                // GameObject.Find returns null when no active object has that name; temp is then
+                // left null so the check below logs it, as it does for an object found without a
+                // PlayableDirector.
+                GameObject directorObject = GameObject.Find(valueString);
+                temp = directorObject == null ? null : directorObject.GetComponent<PlayableDirector>();
 
                 if (temp == null)
                 {
@@ -138,9 +139,9 @@ public partial class CineEvent : ScriptableObject
                     }
                     else
                     {
-                        // This branch calls SetActive(true) while the found-object branch calls
-                        // SetActive(false), so the Displayable path produces the opposite state.
-                        Displayable.FindPresentationObject(vS).SetActive(true);
+                        // This branch calls SetActive(false), as the found-object branch does, so
+                        // both paths produce the same state.
+                        Displayable.FindPresentationObject(vS).SetActive(false);
                     }
                 }
                 else
@@ -156,7 +157,7 @@ public partial class CineEvent : ScriptableObject
             case CineEventType.displayObject:
                 // No null check here, so an unknown name throws and the follow-up events are never
                 // assigned.
-                Displayable.LookupDisplayObject(vS).SetActive(false);
+                Displayable.LookupDisplayObject(vS).SetActive(true);
 
                 CinematicTrigger.postVoiceEvents = postCineEvents.ToList();
 
@@ -343,9 +344,9 @@ public partial class CineEvent : ScriptableObject
             case CineEventType.callCutsceneDirector:
                 PlayableDirector temp;
 
-                // As in PlayEvent, a missing object throws on GetComponent; only a missing
-                // PlayableDirector reaches the log.
-                temp = GameObject.Find(valueString).GetComponent<PlayableDirector>();
+                // As in PlayEvent, a missing object and a missing PlayableDirector both reach the
+                // log.
+                temp = GameObject.Find(valueString)?.GetComponent<PlayableDirector>();
 
                 if (temp == null)
                 {
@@ -433,8 +434,8 @@ public partial class CineEvent : ScriptableObject
                 break;
             case CineEventType.disableObject:
 
-                // Same lookup order as in PlayEvent, but here both the found-object and
-                // Displayable branches set the object active.
+                // Same lookup order as in PlayEvent; both the found-object and Displayable
+                // branches set the object inactive.
                 if (GameObject.Find(vS) == null)
                 {
                     if (Displayable.FindPresentationObject(vS) == null)
@@ -443,12 +444,12 @@ public partial class CineEvent : ScriptableObject
                     }
                     else
                     {
-                        Displayable.GetPresentationObject(vS).SetActive(true);
+                        Displayable.GetPresentationObject(vS).SetActive(false);
                     }
                 }
                 else
                 {
-                    GameObject.Find(vS).SetActive(true);
+                    GameObject.Find(vS).SetActive(false);
                 }
 
 
@@ -457,7 +458,7 @@ public partial class CineEvent : ScriptableObject
                 CinematicTrigger.TriggerPostVoiceEvents();
                 break;
             case CineEventType.displayObject:
-                Displayable.GetDisplayObject(vS).SetActive(false);
+                Displayable.GetDisplayObject(vS).SetActive(true);
 
                 CinematicTrigger.postVoiceEvents = postCineEvents.ToList();
 
