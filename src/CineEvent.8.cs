@@ -20,10 +20,9 @@ public partial class CineEvent : ScriptableObject
         switch (cType)
         {
             case CineEventType.callCutsceneDirector:
-                // GameObject.Find returns null when no active object has this name, so
-                // GetComponent would throw here before the null check below is reached. That check
-                // only catches an object that exists but has no PlayableDirector.
-                var director = GameObject.Find(valueString).GetComponent<PlayableDirector>();
+                // GameObject.Find returns null when no active object has this name; the null check
+                // below then logs it, as it does for an object that has no PlayableDirector.
+                var director = GameObject.Find(valueString)?.GetComponent<PlayableDirector>();
                 if(director == null)
                     Debug.LogError("skidbladnir" + valueString + "_DstBlend" + this.name);
                 else
@@ -108,7 +107,7 @@ public partial class CineEvent : ScriptableObject
                         Displayable.Get(tmpValueString).SetActive(false);
                 }
                 else
-                    GameObject.Find(tmpValueString).SetActive(true);
+                    GameObject.Find(tmpValueString).SetActive(false);
                 CinematicTrigger.postVoiceEvents = postCineEvents.ToList();
                 CinematicTrigger.TriggerPostVoiceEvents();
                 break;
@@ -240,9 +239,9 @@ public partial class CineEvent : ScriptableObject
         switch (cType)
         {
             case CineEventType.callCutsceneDirector:
-                // The same lookup rule as in LaunchDemo applies: a missing object throws here, and
-                // only a missing PlayableDirector is logged.
-                var director = GameObject.Find(valueString).GetComponent<PlayableDirector>();
+                // The same lookup rule as in LaunchDemo applies: a missing object and a missing
+                // PlayableDirector are both logged.
+                var director = GameObject.Find(valueString)?.GetComponent<PlayableDirector>();
                 if(director == null)
                     Debug.LogError("_SrcBlend" + valueString + base.name + "liechtenstein");
                 else
@@ -308,14 +307,14 @@ public partial class CineEvent : ScriptableObject
                 CinematicTrigger.TriggerPostVoiceEvents();
                 break;
             case CineEventType.disableObject:
-                // The visibility values are the reverse of LaunchDemo's: a named object that is
-                // found is deactivated, and the Displayable fallback is activated.
+                // A named object that is found is deactivated, and otherwise the Displayable
+                // fallback is deactivated.
                 if(GameObject.Find(tmpValueString) == null)
                 {
                     if(Displayable.Get(tmpValueString) == null)
                         Debug.LogError("_SrcBlend" + tmpValueString);
                     else
-                        Displayable.Get(tmpValueString).SetActive(true);
+                        Displayable.Get(tmpValueString).SetActive(false);
                 }
                 else
                     GameObject.Find(tmpValueString).SetActive(false);
@@ -323,9 +322,9 @@ public partial class CineEvent : ScriptableObject
                 CinematicTrigger.ExecuteNextVoiceCinematicEvent();
                 break;
             case CineEventType.displayObject:
-                // This sets the Displayable inactive despite the case name, and it throws when the
+                // This sets the Displayable active, and it throws when the
                 // name is unknown.
-                Displayable.Get(tmpValueString).SetActive(false);
+                Displayable.Get(tmpValueString).SetActive(true);
                 CinematicTrigger.postVoiceEvents = postCineEvents.ToList();
                 CinematicTrigger.ExecuteNextVoiceCinematicEvent();
                 break;
@@ -347,9 +346,9 @@ public partial class CineEvent : ScriptableObject
                 CinematicTrigger.TriggerPostVoiceEvents();
                 break;
             case CineEventType.movePuppetTo:
-                // The guard here is IsADemo, not HasPuppet. A non-demo character therefore logs an
+                // A character without a puppet logs an
                 // error and the chain stops.
-                if(CineCharacterPuppet.IsADemo(characterBase))
+                if(CineCharacterPuppet.HasPuppet(characterBase))
                 {
                     if(GameObject.Find(tmpValueString2) != null)
                         CineCharacterPuppet.GetPuppet(characterBase).PlayTimelineTo(GameObject.Find(tmpValueString2).transform.position, postCineEvents);
