@@ -31,9 +31,9 @@ public partial class CineEvent : ScriptableObject
             case "callCutsceneDirector":
                 {
                     // GameObject.Find only sees active objects. The null check covers an object
-                    // that is found but has no PlayableDirector; it cannot catch a missing object,
-                    // because GetComponent is called on the result of Find first.
-                    PlayableDirector director = GameObject.Find(this.valueString).GetComponent<PlayableDirector>();
+                    // that is missing or inactive, and one that is found but has no PlayableDirector.
+                    GameObject directorObject = GameObject.Find(this.valueString);
+                    PlayableDirector director = directorObject == null ? null : directorObject.GetComponent<PlayableDirector>();
                     if (director == null)
                     {
                         Debug.LogError("<color=green>RAZ_dernièreEtape</color>" + this.valueString + "_DissolveDistance" + this.name + "actionInterfaceCalled without tower ID registered");
@@ -297,7 +297,7 @@ public partial class CineEvent : ScriptableObject
         {
             case "callCutsceneDirector":
                 {
-                    PlayableDirector director = GameObject.Find(this.valueString).GetComponent<PlayableDirector>();
+                    PlayableDirector director = GameObject.Find(this.valueString)?.GetComponent<PlayableDirector>();
                     if (director == null)
                     {
                         Debug.LogError("TryFollow " + this.valueString + " (" + this.name + "termine effacement");
