@@ -81,9 +81,11 @@ public class CityObject : MonoBehaviour
 			this.mat.DOKill(false);
 			if (onOff)
 			{
-				// floorPlan is used without a null check here, so SetFloor must have run before
-				// red mode is toggled.
-				this.floorPlan.GetComponent<SpriteRenderer>().color = CityMapObjects.Instance.IssueHoverColor;
+				// floorPlan is only tinted when SetFloor has assigned one.
+				if (this.floorPlan)
+				{
+					this.floorPlan.GetComponent<SpriteRenderer>().color = CityMapObjects.Instance.IssueHoverColor;
+				}
 				if (this.mouseOver)
 				{
 					this.mat.DOColor(CityMapObjects.Instance.IssueHoverColor, "_TintColor", 0.1f);
@@ -103,7 +105,10 @@ public class CityObject : MonoBehaviour
 			}
 			else
 			{
-				this.floorPlan.GetComponent<SpriteRenderer>().color = CityMapObjects.Instance.BaseHoverColor;
+				if (this.floorPlan)
+				{
+					this.floorPlan.GetComponent<SpriteRenderer>().color = CityMapObjects.Instance.BaseHoverColor;
+				}
 				if (this.mouseOver)
 				{
 					this.mat.DOColor(CityMapObjects.Instance.BaseHoverColor, "_TintColor", 0.1f);
