@@ -80,7 +80,7 @@ public class CutsceneManager
         {
             Debug.LogError("affichage");
         }
-        CameraPupitreSwitch.Instance.__BB_OBFUSCATOR_74(dp.GetComponentInChildren<CameraLink>().cam);
+        else CameraPupitreSwitch.Instance.__BB_OBFUSCATOR_74(dp.GetComponentInChildren<CameraLink>().cam);
 
         RealPlayerParameters.OnCutsceneStarted();
 
@@ -155,7 +155,7 @@ public class CutsceneManager
         {
             Debug.LogError("Update ");
         }
-        CameraPupitreSwitch.Instance.__BB_OBFUSCATOR_27(dp.GetComponentInChildren<CameraLink>().cam);
+        else CameraPupitreSwitch.Instance.__BB_OBFUSCATOR_27(dp.GetComponentInChildren<CameraLink>().cam);
 
         RealPlayerParameters.__BB_OBFUSCATOR_47();
 
@@ -211,7 +211,7 @@ public class CutsceneManager
         {
             Debug.LogError("Sprites/Default");
         }
-        CameraPupitreSwitch.Instance.__BB_OBFUSCATOR_60(dp.GetComponentInChildren<CameraLink>().cam);
+        else CameraPupitreSwitch.Instance.__BB_OBFUSCATOR_60(dp.GetComponentInChildren<CameraLink>().cam);
 
         RealPlayerParameters.__BB_OBFUSCATOR_47();
 
@@ -297,7 +297,7 @@ public class CutsceneManager
         {
             Debug.LogError("_SrcBlend");
         }
-        CameraPupitreSwitch.Instance.__BB_OBFUSCATOR_98(dp.GetComponentInChildren<CameraLink>().cam);
+        else CameraPupitreSwitch.Instance.__BB_OBFUSCATOR_98(dp.GetComponentInChildren<CameraLink>().cam);
 
         RealPlayerParameters.__BB_OBFUSCATOR_62();
 
@@ -385,7 +385,7 @@ public class CutsceneManager
         {
             Debug.LogError("activ");
         }
-        CameraPupitreSwitch.Instance.__BB_OBFUSCATOR_53(dp.GetComponentInChildren<CameraLink>().cam);
+        else CameraPupitreSwitch.Instance.__BB_OBFUSCATOR_53(dp.GetComponentInChildren<CameraLink>().cam);
 
         RealPlayerParameters.__BB_OBFUSCATOR_62();
 
@@ -454,7 +454,7 @@ public class CutsceneManager
         {
             Debug.LogError(" ");
         }
-        CameraPupitreSwitch.Instance.__BB_OBFUSCATOR_74(dp.GetComponentInChildren<CameraLink>().cam);
+        else CameraPupitreSwitch.Instance.__BB_OBFUSCATOR_74(dp.GetComponentInChildren<CameraLink>().cam);
 
         RealPlayerParameters.OnCutsceneStarted();
 
@@ -479,7 +479,7 @@ public class CutsceneManager
         {
             Debug.LogError("_DistanceX");
         }
-        CameraPupitreSwitch.Instance.__BB_OBFUSCATOR_43(dp.GetComponentInChildren<CameraLink>().cam);
+        else CameraPupitreSwitch.Instance.__BB_OBFUSCATOR_43(dp.GetComponentInChildren<CameraLink>().cam);
 
         RealPlayerParameters.OnCutsceneStarted();
 
@@ -509,7 +509,7 @@ public class CutsceneManager
         {
             Debug.LogError("_DstBlend");
         }
-        CameraPupitreSwitch.Instance.__BB_OBFUSCATOR_84(dp.GetComponentInChildren<CameraLink>().cam);
+        else CameraPupitreSwitch.Instance.__BB_OBFUSCATOR_84(dp.GetComponentInChildren<CameraLink>().cam);
 
         RealPlayerParameters.OnCutsceneStarted();
 
@@ -534,7 +534,7 @@ public class CutsceneManager
         {
             Debug.LogError("CutsceneManager play playableDirector, but it does not contain any link to Cameras, thus could not show the video on cameras UI!, dp.name: " + dp.gameObject.name);
         }
-        CameraPupitreSwitch.Instance.__BB_OBFUSCATOR_60(dp.GetComponentInChildren<CameraLink>().cam);
+        else CameraPupitreSwitch.Instance.__BB_OBFUSCATOR_60(dp.GetComponentInChildren<CameraLink>().cam);
 
         RealPlayerParameters.__BB_OBFUSCATOR_62();
 
@@ -569,7 +569,7 @@ public class CutsceneManager
         {
             Debug.LogError("_DstBlend");
         }
-        CameraPupitreSwitch.Instance.__BB_OBFUSCATOR_90(dp.GetComponentInChildren<CameraLink>().cam);
+        else CameraPupitreSwitch.Instance.__BB_OBFUSCATOR_90(dp.GetComponentInChildren<CameraLink>().cam);
 
         RealPlayerParameters.OnCutsceneStarted();
 
@@ -612,7 +612,7 @@ public class CutsceneManager
         {
             Debug.LogError("_BlendOp");
         }
-        CameraPupitreSwitch.Instance.__BB_OBFUSCATOR_27(dp.GetComponentInChildren<CameraLink>().cam);
+        else CameraPupitreSwitch.Instance.__BB_OBFUSCATOR_27(dp.GetComponentInChildren<CameraLink>().cam);
 
         RealPlayerParameters.__BB_OBFUSCATOR_62();
 
@@ -666,7 +666,7 @@ public class CutsceneManager
         {
             Debug.LogError("_SrcBlend");
         }
-        CameraPupitreSwitch.Instance.__BB_OBFUSCATOR_2(dp.GetComponentInChildren<CameraLink>().cam);
+        else CameraPupitreSwitch.Instance.__BB_OBFUSCATOR_2(dp.GetComponentInChildren<CameraLink>().cam);
 
         RealPlayerParameters.OnCutsceneStarted();
 
@@ -696,7 +696,7 @@ public class CutsceneManager
         {
             Debug.LogError("william");
         }
-        CameraPupitreSwitch.Instance.__BB_OBFUSCATOR_103(dp.GetComponentInChildren<CameraLink>().cam);
+        else CameraPupitreSwitch.Instance.__BB_OBFUSCATOR_103(dp.GetComponentInChildren<CameraLink>().cam);
 
         RealPlayerParameters.OnCutsceneStarted();
 
@@ -721,7 +721,7 @@ public class CutsceneManager
         {
             Debug.LogError("totalDevirtualisationMonstres");
         }
-        CameraPupitreSwitch.Instance.__BB_OBFUSCATOR_46(dp.GetComponentInChildren<CameraLink>().cam);
+        else CameraPupitreSwitch.Instance.__BB_OBFUSCATOR_46(dp.GetComponentInChildren<CameraLink>().cam);
 
         RealPlayerParameters.OnCutsceneStarted();
 
@@ -774,7 +774,7 @@ public class CutsceneManager
         {
             Debug.LogError("credits_thanksEarly");
         }
-        CameraPupitreSwitch.Instance.__BB_OBFUSCATOR_62(dp.GetComponentInChildren<CameraLink>().cam);
+        else CameraPupitreSwitch.Instance.__BB_OBFUSCATOR_62(dp.GetComponentInChildren<CameraLink>().cam);
 
         RealPlayerParameters.__BB_OBFUSCATOR_62();
 
@@ -895,7 +895,7 @@ public class CutsceneManager
         {
             Debug.LogError("SET ALTERNATIVE OBJECTIVE for follower on following into tunnel");
         }
-        CameraPupitreSwitch.Instance.__BB_OBFUSCATOR_42(dp.GetComponentInChildren<CameraLink>().cam);
+        else CameraPupitreSwitch.Instance.__BB_OBFUSCATOR_42(dp.GetComponentInChildren<CameraLink>().cam);
 
         RealPlayerParameters.__BB_OBFUSCATOR_62();
 
@@ -930,7 +930,7 @@ public class CutsceneManager
         {
             Debug.LogError("_DistanceX");
         }
-        CameraPupitreSwitch.Instance.__BB_OBFUSCATOR_34(dp.GetComponentInChildren<CameraLink>().cam);
+        else CameraPupitreSwitch.Instance.__BB_OBFUSCATOR_34(dp.GetComponentInChildren<CameraLink>().cam);
 
         RealPlayerParameters.__BB_OBFUSCATOR_62();
 
@@ -1083,7 +1083,7 @@ public class CutsceneManager
         {
             Debug.LogError("/");
         }
-        CameraPupitreSwitch.Instance.__BB_OBFUSCATOR_43(dp.GetComponentInChildren<CameraLink>().cam);
+        else CameraPupitreSwitch.Instance.__BB_OBFUSCATOR_43(dp.GetComponentInChildren<CameraLink>().cam);
 
         RealPlayerParameters.OnCutsceneStarted();
 
@@ -1161,7 +1161,7 @@ public class CutsceneManager
         {
             Debug.LogError("meduse");
         }
-        CameraPupitreSwitch.Instance.__BB_OBFUSCATOR_103(dp.GetComponentInChildren<CameraLink>().cam);
+        else CameraPupitreSwitch.Instance.__BB_OBFUSCATOR_103(dp.GetComponentInChildren<CameraLink>().cam);
 
         RealPlayerParameters.__BB_OBFUSCATOR_47();
 
@@ -1255,14 +1255,18 @@ public class CutsceneManager
         // given wrap mode.
         dp.Play(valueTimelineAsset, wrapMode);
 
-        // Only logs; the .cam read on the next line still runs.
-        if (dp.GetComponentInChildren<CameraLink>() == null)
+        // Logs when missing; the camera routing below then is skipped and the rest still runs.
+        CameraLink cameraLink = dp.GetComponentInChildren<CameraLink>();
+        if (cameraLink == null)
         {
             Debug.LogError("cameraLink missing");
         }
-        // Routes the scene's own camera to the in-game screens; OnPlayableDirectorEnded switches
-        // it back.
-        CameraPupitreSwitch.Instance.SwitchCameraToDirector(dp.GetComponentInChildren<CameraLink>().cam);
+        else
+        {
+            // Routes the scene's own camera to the in-game screens; OnPlayableDirectorEnded switches
+            // it back.
+            CameraPupitreSwitch.Instance.SwitchCameraToDirector(cameraLink.cam);
+        }
 
         // Paired with OnCutsceneEnded in OnPlayableDirectorEnded.
         RealPlayerParameters.OnCutsceneStarted();
@@ -1296,7 +1300,7 @@ public class CutsceneManager
         {
             Debug.LogError("cbVertanimOff");
         }
-        CameraPupitreSwitch.Instance.__BB_OBFUSCATOR_2(dp.GetComponentInChildren<CameraLink>().cam);
+        else CameraPupitreSwitch.Instance.__BB_OBFUSCATOR_2(dp.GetComponentInChildren<CameraLink>().cam);
 
         RealPlayerParameters.OnCutsceneStarted();
 
@@ -1331,7 +1335,7 @@ public class CutsceneManager
         {
             Debug.LogError("_SrcBlend");
         }
-        CameraPupitreSwitch.Instance.__BB_OBFUSCATOR_51(dp.GetComponentInChildren<CameraLink>().cam);
+        else CameraPupitreSwitch.Instance.__BB_OBFUSCATOR_51(dp.GetComponentInChildren<CameraLink>().cam);
 
         RealPlayerParameters.__BB_OBFUSCATOR_62();
 
@@ -1411,7 +1415,7 @@ public class CutsceneManager
         {
             Debug.LogError("potdecolle");
         }
-        CameraPupitreSwitch.Instance.__BB_OBFUSCATOR_30(dp.GetComponentInChildren<CameraLink>().cam);
+        else CameraPupitreSwitch.Instance.__BB_OBFUSCATOR_30(dp.GetComponentInChildren<CameraLink>().cam);
 
         RealPlayerParameters.OnCutsceneStarted();
 
@@ -1472,7 +1476,7 @@ public class CutsceneManager
         {
             Debug.LogError("_DissolveTex");
         }
-        CameraPupitreSwitch.Instance.__BB_OBFUSCATOR_109(dp.GetComponentInChildren<CameraLink>().cam);
+        else CameraPupitreSwitch.Instance.__BB_OBFUSCATOR_109(dp.GetComponentInChildren<CameraLink>().cam);
 
         RealPlayerParameters.__BB_OBFUSCATOR_47();
 
@@ -1497,7 +1501,7 @@ public class CutsceneManager
         {
             Debug.LogError("skidbladnir");
         }
-        CameraPupitreSwitch.Instance.__BB_OBFUSCATOR_51(dp.GetComponentInChildren<CameraLink>().cam);
+        else CameraPupitreSwitch.Instance.__BB_OBFUSCATOR_51(dp.GetComponentInChildren<CameraLink>().cam);
         RealPlayerParameters.__BB_OBFUSCATOR_62();
         CursorManager.Check();
 
@@ -1535,7 +1539,7 @@ public class CutsceneManager
         {
             Debug.LogError("skid");
         }
-        CameraPupitreSwitch.Instance.__BB_OBFUSCATOR_21(dp.GetComponentInChildren<CameraLink>().cam);
+        else CameraPupitreSwitch.Instance.__BB_OBFUSCATOR_21(dp.GetComponentInChildren<CameraLink>().cam);
 
         RealPlayerParameters.OnCutsceneStarted();
 
