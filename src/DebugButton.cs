@@ -12,7 +12,8 @@ public class DebugButton : MonoBehaviour
     /// </summary>
     public DebugButton(string nom, int numAction)
     {
-        nomTXT.GetComponent<Text>().text = nom;
+        if (nomTXT != null)
+            nomTXT.GetComponent<Text>().text = nom;
         actionID = numAction;
     }
 
