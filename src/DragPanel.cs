@@ -132,6 +132,9 @@ public class DragPanel : MonoBehaviour, IPointerDownHandler, IDragHandler, IPoin
         if (data.button == PointerEventData.InputButton.Left)
         {
             f.HighlightBorder(false);
+            wantedMode = CursorLockMode.None;
+            SetCursorState();
+            f.stopDragging();
         }
     }
 
