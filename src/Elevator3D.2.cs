@@ -9,6 +9,7 @@ public partial class Elevator3D : MonoBehaviour
     public List<int> calledLevels = new List<int>();
     public List<Transform> elevatorHeights = new List<Transform>();
     List<float> elevatorHeightsY = new List<float>();
+    Coroutine loopTestRoutine;
 
     /// <summary>
     /// Brings the cabin back to a known state on restart. Pending invokes are cancelled and the
@@ -18,7 +19,9 @@ public partial class Elevator3D : MonoBehaviour
     public void RazFromRestartRvlp()
     {
         audioSource.Stop();
-        StopCoroutine(LoopTest());
+        if (loopTestRoutine != null)
+            StopCoroutine(loopTestRoutine);
+        loopTestRoutine = null;
         StopCoroutine(PlaySoundWithDelay());
         CancelInvoke("RemoveAntiGo_Delayed");
         CancelInvoke("WaitLeaveEnd");
@@ -142,7 +145,7 @@ public partial class Elevator3D : MonoBehaviour
             RealWorldStage.instance.playerCamera.transform.DOShakePosition(1, 0.3f, 6, 80, false, true);
         if (isMoving)
             Invoke("LightFlicker", UnityEngine.Random.Range(1.5f, 4));
-        StartCoroutine(LoopTest());
+        loopTestRoutine = StartCoroutine(LoopTest());
         ActionsF.elevator.StartMove_From3DElevator();
     }
 
@@ -386,14 +389,14 @@ public partial class Elevator3D : MonoBehaviour
     }
 
     /// <summary>
-    /// destinationIndex and its world height are always set together, so UpdateElevator and
+    /// destinationIndex and its local height are always set together, so UpdateElevator and
     /// IsGoingDown read the same target.
     /// </summary>
     void SetDestinationLevel(int _indexEtage)
     {
         if (Elevator3D.dbgMSG) Debug.Log(" présents" + _indexEtage);
         destinationIndex = _indexEtage;
-        destinationFloat = GetElevatorHeightDestFromIndex(destinationIndex, true);
+        destinationFloat = GetElevatorHeightDestFromIndex(destinationIndex, false);
     }
     public void CallDigipad_Undelayed(int levelChoosed)
     {
@@ -526,8 +529,8 @@ public partial class Elevator3D : MonoBehaviour
         if (positionIndex == _indexEtage)
         {
             // Already at the chosen level with doors open, the doors close unless a guide inside
-            // the cabin is in END_DOORCLOSED_ELEV. CloseDoors sits inside the guide loop, so it
-            // runs once for each guide checked before such a match.
+            // the cabin is in END_DOORCLOSED_ELEV. CloseDoors runs once, after every guide has
+            // been checked.
             if (closeIf_OpenAndAlreadyThere && dc.currentStatus == OpenCloseStatus.Open)
             {
                 foreach (FactoryGuide f in FactoryGuide.liste)
@@ -536,9 +539,9 @@ public partial class Elevator3D : MonoBehaviour
                     {
                         return;
                     }
-                    CloseDoors(false);
-                    if (Elevator3D.dbgMSG) Debug.Log("_Offsets");
                 }
+                CloseDoors(false);
+                if (Elevator3D.dbgMSG) Debug.Log("_Offsets");
             }
             else
             {
