@@ -29,11 +29,11 @@ public partial class Elevator3D : MonoBehaviour
 					{
 						return;
 					}
-					this.TryCloseDoor(true);
-					if (Elevator3D.dbgMSG)
-					{
-						Debug.Log(" || parent = ");
-					}
+				}
+				this.TryCloseDoor(true);
+				if (Elevator3D.dbgMSG)
+				{
+					Debug.Log(" || parent = ");
 				}
 			}
 			else
@@ -119,11 +119,11 @@ public partial class Elevator3D : MonoBehaviour
 					{
 						return;
 					}
-					this.TryCloseDoor(false);
-					if (Elevator3D.dbgMSG)
-					{
-						Debug.Log("tryCloseDoor");
-					}
+				}
+				this.TryCloseDoor(false);
+				if (Elevator3D.dbgMSG)
+				{
+					Debug.Log("tryCloseDoor");
 				}
 			}
 			else
@@ -630,7 +630,7 @@ public partial class Elevator3D : MonoBehaviour
 		{
 			if (this.positionFloat == num)
 			{
-				flag = true;
+				flag = false;
 				break;
 			}
 		}
