@@ -218,7 +218,7 @@ public partial class Elevator3D : MonoBehaviour
 
         /// <summary>
         /// Same tick step as the one above, but with its own increments and snap thresholds. It
-        /// leaves state 1, which its own entry check does not accept.
+        /// leaves state 0, which its own entry check accepts.
         /// </summary>
         private bool StepCabinB()
         {
@@ -368,8 +368,8 @@ public partial class Elevator3D : MonoBehaviour
                 }
             }
             xd = new WaitForFixedUpdate();
-            // State 1 is what the next call checks for.
-            xc = 1;
+            // State 0 is what the next call checks for.
+            xc = 0;
             return true;
         }
 
@@ -558,11 +558,10 @@ public partial class Elevator3D : MonoBehaviour
                     xf = elevator3D.positionIndex;
                 }
             }
-            // Yields one physics tick. Returning false, however, tells Unity the coroutine has
-            // ended, so this wait is not honoured.
+            // Yields one physics tick before the next step runs.
             xd = new WaitForFixedUpdate();
             xc = 1;
-            return false;
+            return true;
         }
 
         private void ResetState()
@@ -658,11 +657,11 @@ public partial class Elevator3D : MonoBehaviour
                     }
                     else if (elevator3D.positionFloat >= elevator3D.elevatorHeightsY[0] && elevator3D.positionFloat > elevator3D.elevatorHeightsY[2])
                     {
-                        // The flag is left set after this sequence, so it repeats on each tick the
-                        // cabin spends in this band.
+                        // The flag is cleared when this sequence starts, so it runs once when the
+                        // cabin enters this band.
                         if (elevator3D.trapsSetForCat)
                         {
-                            elevator3D.trapsSetForCat = true;
+                            elevator3D.trapsSetForCat = false;
                             if (Elevator3D.dbgMSG)
                             {
                                 Debug.Log("BitmapContent/Spritesheet/sps_telephoneFaces");
@@ -696,11 +695,11 @@ public partial class Elevator3D : MonoBehaviour
                 }
                 else if (elevator3D.positionFloat < elevator3D.elevatorHeightsY[0] && elevator3D.positionFloat > elevator3D.elevatorHeightsY[1])
                 {
-                    // This sequence runs only when the flag is clear. The flag is not set
-                    // afterwards, so it repeats on each tick spent in this band.
+                    // This sequence runs only when the flag is clear. The flag is set
+                    // afterwards, so it runs once on entry to this band.
                     if (!elevator3D.trapsSetForCat)
                     {
-                        elevator3D.trapsSetForCat = false;
+                        elevator3D.trapsSetForCat = true;
                         if (Elevator3D.dbgMSG)
                         {
                             Debug.Log("_DstBlend");
@@ -830,11 +829,11 @@ public partial class Elevator3D : MonoBehaviour
                     }
                     else if (elevator3D.positionFloat >= elevator3D.elevatorHeightsY[1] && elevator3D.positionFloat > elevator3D.elevatorHeightsY[7])
                     {
-                        // With the flag already set, the door, shutter and sound sequence replays
-                        // on each tick the cabin spends in this band.
+                        // With the flag set, the door, shutter and sound sequence plays once and
+                        // clears the flag, so later ticks in this band skip it.
                         if (elevator3D.trapsSetForCat)
                         {
-                            elevator3D.trapsSetForCat = true;
+                            elevator3D.trapsSetForCat = false;
                             if (Elevator3D.dbgMSG)
                             {
                                 Debug.Log("_MainTex2");
@@ -908,11 +907,11 @@ public partial class Elevator3D : MonoBehaviour
                     xf = elevator3D.positionIndex;
                 }
             }
-            // The wait object is stored before returning false, so Current still reports it after
-            // the iterator ends.
+            // The wait object is stored before returning true, so Current reports it for the
+            // next physics tick.
             xd = new WaitForFixedUpdate();
-            xc = 1;
-            return false;
+            xc = 0;
+            return true;
         }
 
         private void CleanupState()
