@@ -123,7 +123,7 @@ public partial class Elevator3D : MonoBehaviour
 		if (_password == lockingPassword)
 		{
 			OpenShutterDoor();
-			return false;
+			return true;
 		}
 		return false;
 	}

@@ -271,7 +271,7 @@ public partial class Elevator3D : MonoBehaviour
         if (_password == lockingPassword)
         {
             boxTry1();
-            return false;
+            return true;
         }
         else
         {
@@ -377,7 +377,7 @@ public partial class Elevator3D : MonoBehaviour
         tunnel.SetActive(false);
         foreach (DoorEvent d in shutterDoors)
         {
-            d.GetComponentInChildren<MeshRenderer>(false).enabled = true;
+            d.GetComponentInChildren<MeshRenderer>(false).enabled = false;
         }
     }
 
@@ -499,9 +499,9 @@ public partial class Elevator3D : MonoBehaviour
         if (dbgMSG)
             Debug.Log("OnBeforeSceneLoadRuntimeMethod - Flags" + positionIndex + "_Z" + forbidDoorOpening);
         CloseShutters();
-        // isMoving is set to true on arrival and stays true until something else clears it, and
-        // while it is true PlayDispute and the unlock both bail out.
-        isMoving = true;
+        // isMoving is cleared on arrival, so PlayDispute and the unlock no longer bail out
+        // once the cabin has stopped.
+        isMoving = false;
         positionIndex = destinationIndex;
         // The door controller is swapped for the one at the new floor index. The factoryDoorsList
         // of RealWorldStage has to hold an entry for every index in elevatorHeights.
@@ -823,17 +823,16 @@ public partial class Elevator3D : MonoBehaviour
         {
             if (closeIf_OpenAndAlreadyThere && dc.currentStatus == OpenCloseStatus.Open)
             {
-                // The check is made for each guide in turn. The close request can therefore be
-                // sent once per guide until a guide that is mid transition and inside the elevator
-                // ends the loop.
+                // The check is made for each guide in turn. The close request is sent once, only
+                // when no guide is mid transition and inside the elevator.
                 foreach (FactoryGuide fg in FactoryGuide.liste)
                 {
                     if (fg.transition == TransitionFG.BTS_Start && fg.isInsideElevator)
                         return;
-                    CallCloseSlidingDoor(false);
-                    if (dbgMSG)
-                        Debug.Log(" : ");
                 }
+                CallCloseSlidingDoor(false);
+                if (dbgMSG)
+                    Debug.Log(" : ");
             }
             else
             {
