@@ -64,10 +64,7 @@ public class EndGameStats : MonoBehaviour {
                                          IFSCL.VarG.fictionalTime.ToUniversalTime());
 
         var file = new StreamWriter(Path.Combine(XmlHandler.GetSaveGameFolder(), "energyStats.ini"), true);
-        foreach (var item in energyConsumptionTimeStamps)
-        {
-            file.WriteLine(item);
-        }
+        file.WriteLine(energyConsumptionTimeStamps[energyConsumptionTimeStamps.Count - 1]);
         file.Close();
     }
 

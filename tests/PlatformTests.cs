@@ -165,7 +165,7 @@ public class PlatformTests
 		UnityEngine.Object.Destroy(go);
 	}
 
-	// Files: saveGame001/energyStats.ini holds one stamp per energy change and is emptied by the results screen's reset.
+	// Files: saveGame001/energyStats.ini holds one stamp per energy change, each written once, and is emptied by the results screen's reset.
 	[Fact]
 	public void EnergyStampsAreWrittenAndClearedInTheSave()
 	{
@@ -180,6 +180,9 @@ public class PlatformTests
 		EndGameStats.DoStampEnergyConsumption();
 		Assert.False(EndGameStats.isEnergyFileDirty);
 		Assert.Equal(new[] { "", "00042_" + VarG.fictionalTime.ToUniversalTime() }, File.ReadAllLines(file));
+		Camps.jeremie.energyManager.tauxACTUEL = 41;
+		EndGameStats.DoStampEnergyConsumption();
+		Assert.Equal(new[] { "", "00042_" + VarG.fictionalTime.ToUniversalTime(), "00041_" + VarG.fictionalTime.ToUniversalTime() }, File.ReadAllLines(file));
 		EndGameStats.Raz();
 		Assert.Equal(new[] { "" }, File.ReadAllLines(file));
 	}
