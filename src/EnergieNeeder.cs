@@ -77,6 +77,7 @@ public class EnergieNeeder
     public void RendreEnergie(bool pourCampMineurs = true, bool pourCampMajeur = true)
     {
         Debug.Log("rendreEnergie//////" + getName());
+        Camp campDominantInitial = GetCampDominant();
         for (int i = 0; i < Camps.liste.Count; i++)
         {
             int tauxEnCours = 0;
@@ -114,7 +115,7 @@ public class EnergieNeeder
 
                 if (pourCampMajeur)
                 {
-                    if ((int)GetCampDominant() == i)
+                    if ((int)campDominantInitial == i)
                     {
                         Camps.GetByName((Camp)i).energyManager.GetBack(tauxEnCours, getName());
                         listeTAUX[i] = 0;
