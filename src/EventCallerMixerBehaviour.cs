@@ -21,6 +21,7 @@ public class EventCallerMixerBehaviour : PlayableBehaviour
         float greater = 0;
         float greaterWeight = 0;
         int totalWeight = 0;
+        EventCallerBehaviour strongest = null;
 
         // Muting leaves latest unchanged.
         if (track.muted)
@@ -41,19 +42,7 @@ public class EventCallerMixerBehaviour : PlayableBehaviour
             // and with equal weights the earlier input keeps priority.
             if (inputWeight > greaterWeight)
             {
-                // Fires only when the dominant event changes, so an event runs once per stretch in
-                // which it stays strongest.
-                if (latest != input.cineEvent)
-                {
-                    latest = input.cineEvent;
-
-                    // In edit mode latest still updates, but nothing executes.
-                    if (Application.isPlaying)
-                    {
-                        input.cineEvent.Execute();
-                    }                
-                }
-
+                strongest = input;
                 greaterWeight = inputWeight;
             }
             else
@@ -67,6 +56,19 @@ public class EventCallerMixerBehaviour : PlayableBehaviour
             
             if (!Mathf.Approximately (inputWeight, 0f))
                 totalWeight++;
+        }
+
+        // Fires only when the dominant event changes, so an event runs once per stretch in
+        // which it stays strongest.
+        if (strongest != null && latest != strongest.cineEvent)
+        {
+            latest = strongest.cineEvent;
+
+            // In edit mode latest still updates, but nothing executes.
+            if (Application.isPlaying)
+            {
+                strongest.cineEvent.Execute();
+            }
         }
     }
 

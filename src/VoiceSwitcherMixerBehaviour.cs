@@ -34,6 +34,7 @@ public class VoiceSwitcherMixerBehaviour : PlayableBehaviour
         float currentInputsWeight = 0;
         float largestWeight = 0;
         int joker = 0;
+        VoiceSwitcherBehaviour strongest = null;
 
         // setting muted doesn't triggers ProccesFrame.
         if (track.muted)
@@ -49,22 +50,7 @@ public class VoiceSwitcherMixerBehaviour : PlayableBehaviour
 
             if (inputWeight > largestWeight)
             {
-                // The event fires only on the frame its clip first becomes the heaviest input, not
-                // on every frame it stays dominant.
-                if (latest != input.cineVoiceEvent)
-                {
-                    if (input.cineVoiceEvent.cType == CineEventType.callVoice || input.cineVoiceEvent.cType == CineEventType.callVoiceReverb)
-                    {
-                        m_TrackBinding.text = SubtitleBanner.GetText(input.cineVoiceEvent.valueSound.name.Substring(0, input.cineVoiceEvent.valueSound.name.Length - 3), input.cineVoiceEvent.characterBase);
-                    }
-					if (input.cineVoiceEvent.cType == CineEventType.callSubtitleOnly)
-					{
-                        m_TrackBinding.text = SubtitleBanner.GetText(input.cineVoiceEvent.valueString, input.cineVoiceEvent.characterBase);
-					}
-                    latest = input.cineVoiceEvent;
-                    if (Application.isPlaying)
-                        input.cineVoiceEvent.Execute();
-                }
+                strongest = input;
                 largestWeight = inputWeight;
             }
             else
@@ -76,6 +62,23 @@ public class VoiceSwitcherMixerBehaviour : PlayableBehaviour
 
             if (!Mathf.Approximately(inputWeight, 0f))
                 joker++;
+        }
+
+        // The event fires only on the frame its clip first becomes the heaviest input, not
+        // on every frame it stays dominant.
+        if (strongest != null && latest != strongest.cineVoiceEvent)
+        {
+            if (strongest.cineVoiceEvent.cType == CineEventType.callVoice || strongest.cineVoiceEvent.cType == CineEventType.callVoiceReverb)
+            {
+                m_TrackBinding.text = SubtitleBanner.GetText(strongest.cineVoiceEvent.valueSound.name.Substring(0, strongest.cineVoiceEvent.valueSound.name.Length - 3), strongest.cineVoiceEvent.characterBase);
+            }
+            if (strongest.cineVoiceEvent.cType == CineEventType.callSubtitleOnly)
+            {
+                m_TrackBinding.text = SubtitleBanner.GetText(strongest.cineVoiceEvent.valueString, strongest.cineVoiceEvent.characterBase);
+            }
+            latest = strongest.cineVoiceEvent;
+            if (Application.isPlaying)
+                strongest.cineVoiceEvent.Execute();
         }
 
         // With exactly one non-zero input, that clip's text is kept. Otherwise, the original text
