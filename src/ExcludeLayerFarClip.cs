@@ -5,7 +5,9 @@ public class ExcludeLayerFarClip : MonoBehaviour
 	public void Start()
 	{
 		// An unknown layer name gives -1 from NameToLayer, so this indexing throws.
-		base.GetComponent<Camera>().layerCullDistances[LayerMask.NameToLayer(this.layerMask)] = this.newCameraDistance;
+		float[] distances = base.GetComponent<Camera>().layerCullDistances;
+		distances[LayerMask.NameToLayer(this.layerMask)] = this.newCameraDistance;
+		base.GetComponent<Camera>().layerCullDistances = distances;
 	}
 
 	public void Update()
