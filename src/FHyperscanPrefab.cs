@@ -89,8 +89,8 @@ public class FHyperscanPrefab : FContentPrefab
             targetCountryEffects[index].gameObject.SetActive(true);
             linesCountryEffect[index].gameObject.SetActive(true);
 
-            crossLine_H.localPosition.Set(crossLine_H.localPosition.x, targetOriginPivot.localPosition.y, crossLine_H.localPosition.z);
-            crossLine_V.localPosition.Set(targetOriginPivot.localPosition.x, crossLine_V.localPosition.y, crossLine_V.localPosition.z);
+            crossLine_H.localPosition = new Vector3(crossLine_H.localPosition.x, targetOriginPivot.localPosition.y, crossLine_H.localPosition.z);
+            crossLine_V.localPosition = new Vector3(targetOriginPivot.localPosition.x, crossLine_V.localPosition.y, crossLine_V.localPosition.z);
 
             foreach (var line in linesCountryEffect)
             {
