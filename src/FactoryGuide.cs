@@ -572,7 +572,7 @@ public class FactoryGuide : MonoBehaviour {
         // The tweens are killed after every guide has been disabled.
         for (int i = 0; i < liste.Count; i++)
         {
-            DOTween.Kill(liste[i]);
+            DOTween.Kill(liste[i].transform);
         }
     }
     public static void RazALL()
