@@ -127,8 +127,8 @@ public partial class Fenetre: MonoBehaviour
                 this.actionLink.OnCloseStarted();
             }
             this.actionLink.CloseIsActivated();
-            this.content.Activer();
-            base.gameObject.SetActive(true);
+            this.content.Desactiver();
+            base.gameObject.SetActive(false);
             this.surbrillance.SetActive(false);
             this.ReplacerFenetresMinimized();
             if (this.nf == "Hospital")
@@ -136,9 +136,9 @@ public partial class Fenetre: MonoBehaviour
                 this.deactivateFollowMAJ = false;
             }
             this.minimized = false;
-            // The window ends in state 1 and not minimized, even though it is called Close. It
-            // stays active and its highlight is off.
-            this.actionLink.etat = 1u;
+            // The window ends in state 0 and not minimized. It is deactivated and its highlight
+            // is off.
+            this.actionLink.etat = 0u;
         }
     }
 
