@@ -266,7 +266,7 @@ public partial class Fenetre : MonoBehaviour
         {
             MSG.AffPopup("bertram", MSGcolor.grey);
         }
-        else if ((!(actionLink is ActionsCarteScann) || isCST) && manual)
+        else if (actionLink is ActionsCarteScann && isCST && manual)
         {
             MSG.Aff("_2dxFX_FrozenTXT", MSGcolor.blue);
         }
