@@ -409,10 +409,10 @@ public partial class Fenetre : MonoBehaviour
 
             }
 
-            // A closed window is flagged as minimised and set to state 1, the state
-            // FenetreOpenTrigger accepts without a connection.
+            // A closed window is flagged as minimised and set to state 0, so it is not
+            // closed twice and reopening needs the connection again.
             minimized = true;
-            actionLink.etat = 1;
+            actionLink.etat = 0;
         }
     }
 
