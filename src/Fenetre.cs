@@ -647,7 +647,7 @@ public partial class Fenetre : MonoBehaviour
             }
             else audioSourceFenetre.PlayOneShot(BanqueSonore.Instance.sonFenetreMaximiser);
 
-            minimized = true;
+            minimized = false;
             if (!isCST)
             {
                 UpdateLowBar(true);
