@@ -863,6 +863,7 @@ public class FranzFonctions : MonoBehaviour
 		if (currentGuide.closestJump == null)
 		{
 			Debug.LogWarning("no jump point found");
+			return;
 		}
 		// Example: a jump point at (100, 0, 50) facing +z gives (100, 0, 55). y is then replaced
 		// by the sea level + 1, so only x and z come from the jump point.
