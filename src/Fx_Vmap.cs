@@ -199,7 +199,7 @@ public class Fx_Vmap : MonoBehaviour{
 
 	public void SetColor(Color32 _color)
 	{
-		gameObject.GetComponent<MeshRenderer>().material.SetColor("Tint Color", _color);
+		gameObject.GetComponent<MeshRenderer>().material.SetColor("_TintColor", _color);
 	}
 
 
