@@ -1303,7 +1303,7 @@ namespace Google2u
             Rows.Add(new WordsRow("useTunnel", "get in (tunnel)", "entrer (tunnel)", "entrar al túnel", "wejdź (tunel)", "entrar no túnel", "entra nel tunnel "));
             Rows.Add(new WordsRow("stopInterface", "shutdown interface", "arrêter interface", "detener interfaz", "wyłącz interfejs", "desligar interface", "disattivazione dell'interfaccia"));
             Rows.Add(new WordsRow("activerClef", "activate key", "activer clef", "activar llave", "aktywuj klucz", "ativar chave", "attivazione della chiave"));
-            Rows.Add(new WordsRow("extremeTerritoire", "sector's end", "limite", "límite del sector", "kraniec sektora", "limite do setor", "accesso a scansione bloccato"));
+            Rows.Add(new WordsRow("extremeTerritoire", "sector's end", "limite", "límite del sector", "kraniec sektora", "limite do setor", "limite del settore"));
             Rows.Add(new WordsRow("coreIsUnderAttack", "the core is under attack", "le coeur est attaqué", "el núcleo está siendo atacado", "rdzeń jest atakowany", "o núcleo está sob ataque", "il cuore è sotto attacco"));
             Rows.Add(new WordsRow("skidIsUnderAttack", "the skidbladnir is under attack", "le skidbladnir est attaqué", "el Skidbladnir está siendo atacado", "skidbladnir jest atakowany", "O Skidbladnir está sob ataque", "la skidbladnir è sotto attacco"));
             Rows.Add(new WordsRow("coreContainsMonsters", "monsters detected in core room", "monstres détectés dans la salle du coeur", "monstruos detectados en la sala del núcleo", "wykryto potwory w komorze rdzenia", "monstros detectados no coração de Lyoko", "rilevati mostri nella stanza del cuore"));
