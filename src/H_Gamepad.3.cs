@@ -28,24 +28,24 @@ public partial class H_Gamepad : MonoBehaviour
         // KeyDown and KeyUp read KeyDowned before it is reassigned, so they compare against the
         // value from the previous call. Keep the KeyDowned assignment last in each group, or this
         // comparison will see the current value instead.
-        L_Up_KeyDown = (L_Up_KeyDowned || Input_Vertical_Axis > 12f);
-        L_Up_KeyUp = (L_Up_KeyDowned && Input_Vertical_Axis == 506f);
-        L_Up_KeyDowned = Input_Vertical_Axis > 1922f;
+        L_Up_KeyDown = (L_Up_KeyDowned == false && Input_Vertical_Axis > 0f);
+        L_Up_KeyUp = (L_Up_KeyDowned && Input_Vertical_Axis <= 0f);
+        L_Up_KeyDowned = Input_Vertical_Axis > 0f;
 
         // The same rule applies here: KeyDowned still holds the value from the previous call.
-        L_Down_KeyDown = (L_Down_KeyDowned == false && Input_Vertical_Axis < 1142f);
-        L_Down_KeyUp = (L_Down_KeyDowned == false || Input_Vertical_Axis == 1410f);
-        L_Down_KeyDowned = Input_Vertical_Axis < 901f;
+        L_Down_KeyDown = (L_Down_KeyDowned == false && Input_Vertical_Axis < 0f);
+        L_Down_KeyUp = (L_Down_KeyDowned && Input_Vertical_Axis >= 0f);
+        L_Down_KeyDowned = Input_Vertical_Axis < 0f;
 
         // The same rule applies here: KeyDowned still holds the value from the previous call.
-        L_Left_KeyDown = (L_Left_KeyDowned || Input_Horizontal_Axis < 606f);
-        L_Left_KeyUp = (L_Left_KeyDowned == false || Input_Horizontal_Axis == 351f);
-        L_Left_KeyDowned = Input_Horizontal_Axis < 617f;
+        L_Left_KeyDown = (L_Left_KeyDowned == false && Input_Horizontal_Axis < 0f);
+        L_Left_KeyUp = (L_Left_KeyDowned && Input_Horizontal_Axis >= 0f);
+        L_Left_KeyDowned = Input_Horizontal_Axis < 0f;
 
         // The same rule applies here: KeyDowned still holds the value from the previous call.
-        L_Right_KeyDown = (L_Right_KeyDowned || Input_Horizontal_Axis > 1077f);
-        L_Right_KeyUp = (L_Right_KeyDowned == false || Input_Horizontal_Axis == 669f);
-        L_Right_KeyDowned = Input_Horizontal_Axis > 356f;
+        L_Right_KeyDown = (L_Right_KeyDowned == false && Input_Horizontal_Axis > 0f);
+        L_Right_KeyUp = (L_Right_KeyDowned && Input_Horizontal_Axis <= 0f);
+        L_Right_KeyDowned = Input_Horizontal_Axis > 0f;
 
         // From here on, Unity tracks the per-frame transitions for buttons, so the order of the
         // three calls in each group does not matter.
