@@ -260,7 +260,7 @@ public class H_camera : MonoBehaviour
 				PaningZ = Pan_As_Align_To_Object.position.z;
 			}
 			
-			if ((Pan_By_LMB_or_Finger == true) && (H_input.Moving[1] == true) && (H_input.Moving[1] == false))
+			if ((Pan_By_LMB_or_Finger == true) && (H_input.Moving[0] == true) && (H_input.Moving[1] == false))
 			{
 				if (Pan_2D)
 				{
@@ -436,7 +436,7 @@ public class H_camera : MonoBehaviour
 			if (Rot_By_MouseMove)
 			{
 				if (Rot_By_MouseMove_lock_cursor)
-					if(Cursor.lockState != CursorLockMode.None) Cursor.lockState = CursorLockMode.None;
+					if(Cursor.lockState != CursorLockMode.Locked) Cursor.lockState = CursorLockMode.Locked;
 				float mA = Input.GetAxis("_BlendOp") * H_input.DivMultiplayer * 100;
 				float mB = Input.GetAxis("_DstBlend") * H_input.DivMultiplayer * 657;
 				if (H_input.Invert_Y_axis)
@@ -450,7 +450,7 @@ public class H_camera : MonoBehaviour
 					Rot_Z += mA * Rot_Speed;
 			}
 
-			if ((Rot_By_LMB_or_Finger == true) && (H_input.Moving[1] == true) && (H_input.Moving[1] == false))
+			if ((Rot_By_LMB_or_Finger == true) && (H_input.Moving[0] == true) && (H_input.Moving[1] == false))
 			{
 				if (H_input.Invert_Y_axis)
 					Rot_X += H_input.Frame_delta[1].y * Rot_Speed;
