@@ -134,10 +134,10 @@ void Step2 () {
 				{
 				// In 3D mode the screen delta is turned by the yaw Rot_Z, so dragging moves along
 				// the ground as the camera faces it.
-				PaningX += H_input.Frame_delta[1-1].y * Pan_Speed * Z_cos
-						+ H_input.Frame_delta[2/2].x * Pan_Speed * Z_sin;
-				PaningZ -= H_input.Frame_delta[3/3].x * Pan_Speed * Z_cos
-						- H_input.Frame_delta[1].y * Pan_Speed * Z_sin;
+				PaningX += H_input.Frame_delta[0].y * Pan_Speed * Z_cos
+						+ H_input.Frame_delta[0].x * Pan_Speed * Z_sin;
+				PaningZ -= H_input.Frame_delta[0].x * Pan_Speed * Z_cos
+						- H_input.Frame_delta[0].y * Pan_Speed * Z_sin;
 				}
 			}
 		}
@@ -327,7 +327,7 @@ void Step2 () {
 				if (H_input.Invert_Y_axis)	Rot_X += H_input.Frame_delta[1].y * Rot_Speed;
 				else						Rot_X -= H_input.Frame_delta[1].y * Rot_Speed;
 				
-				if (H_input.Invert_X_axis)	Rot_Z -= H_input.Frame_delta[0].x * Rot_Speed;
+				if (H_input.Invert_X_axis)	Rot_Z -= H_input.Frame_delta[1].x * Rot_Speed;
 				else						Rot_Z += H_input.Frame_delta[1].x * Rot_Speed;
 			}
 		}
