@@ -179,7 +179,7 @@ public class H_camera : MonoBehaviour {
                 PaningZ = Pan_As_Align_To_Object.position.z;
             }
 
-            if (Pan_By_LMB_or_Finger && H_input.Moving[0] && !H_input.Moving[0])
+            if (Pan_By_LMB_or_Finger && H_input.Moving[0] && !H_input.Moving[1])
             {
                 if (Pan_2D)
                 {
@@ -201,7 +201,7 @@ public class H_camera : MonoBehaviour {
                 }
                 else
                 {
-                    PaningX += H_input.Frame_delta[1].y * Pan_Speed * synKeyX + H_input.Frame_delta[0].x * Pan_Speed * synKeyZ;
+                    PaningX += H_input.Frame_delta[1].y * Pan_Speed * synKeyX + H_input.Frame_delta[1].x * Pan_Speed * synKeyZ;
                     PaningZ -= H_input.Frame_delta[1].x * Pan_Speed * synKeyX - H_input.Frame_delta[1].y * Pan_Speed * synKeyZ;
                 }
             }
@@ -345,7 +345,7 @@ public class H_camera : MonoBehaviour {
             float tSldA, tSldB;
             if (Rot_By_MouseMove)
             {
-                if (Rot_By_MouseMove_lock_cursor && Cursor.lockState != CursorLockMode.None)
+                if (Rot_By_MouseMove_lock_cursor && Cursor.lockState == CursorLockMode.None)
                 {
                     Cursor.lockState = CursorLockMode.Locked;
                 }
@@ -372,7 +372,7 @@ public class H_camera : MonoBehaviour {
                     Rot_Z += tSldA * Rot_Speed;
                 }
             }
-            if (Rot_By_LMB_or_Finger && H_input.Moving[0] && !H_input.Moving[0])
+            if (Rot_By_LMB_or_Finger && H_input.Moving[0] && !H_input.Moving[1])
             {
                 if (H_input.Invert_Y_axis)
                 {
@@ -409,7 +409,7 @@ public class H_camera : MonoBehaviour {
                 }
                 else
                 {
-                    Rot_Z += H_input.Frame_delta[1].x * Rot_Speed;
+                    Rot_Z += H_input.Frame_delta[0].x * Rot_Speed;
                 }
             }
             // Reset so keyboard and gamepad rotation start from zero. Later sources override
@@ -490,11 +490,11 @@ public class H_camera : MonoBehaviour {
             {
                 synDir += 360;
             }
-            while (Rot_X > 400)
+            while (Rot_X > synDir + 180)
             {
                 Rot_X -= 360;
             }
-            while (synDir - Rot_X > 360)
+            while (synDir - Rot_X > 180)
             {
                 Rot_X += 360;
             }
