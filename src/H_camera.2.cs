@@ -51,11 +51,11 @@ public partial class H_camera : MonoBehaviour
 			this.PaningZ_targ = (this.PaningZ = this.CamHolder.transform.localPosition.z);
 		}
 		this.Zoom_targ = this.Zoom;
-		// A non-initial camera keeps running but has its Camera component disabled, so it does not
-		// render.
+		// A non-initial camera has its script, Camera component and listener disabled until it is
+		// switched to.
 		if (!this.InitialCamera)
 		{
-			base.enabled = true;
+			base.enabled = false;
 			if (base.GetComponent<AudioListener>() != null)
 			{
 				base.GetComponent<AudioListener>().enabled = false;
@@ -64,7 +64,7 @@ public partial class H_camera : MonoBehaviour
 			return;
 		}
 		// Only the first initial camera becomes CurCamera and sets the cursor state. Later initial
-		// cameras are just enabled.
+		// cameras are disabled like non-initial ones.
 		if (H_camera.CurCamera == null)
 		{
 			H_camera.CurCamera = this;
@@ -80,12 +80,12 @@ public partial class H_camera : MonoBehaviour
 			Camera.SetupCurrent(base.GetComponent<Camera>());
 			return;
 		}
-		base.enabled = true;
+		base.enabled = false;
 		if (base.GetComponent<AudioListener>() != null)
 		{
-			base.GetComponent<AudioListener>().enabled = true;
+			base.GetComponent<AudioListener>().enabled = false;
 		}
-		base.GetComponent<Camera>().enabled = true;
+		base.GetComponent<Camera>().enabled = false;
 	}
 
 	/// <summary>

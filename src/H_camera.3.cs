@@ -145,10 +145,10 @@ public partial class H_camera : MonoBehaviour
 		Zoom_targ = Zoom;
 		if(InitialCamera == false)
 		{
-			enabled = true;
+			enabled = false;
 			if(GetComponent<AudioListener>() != null)
 			{
-				GetComponent<AudioListener>().enabled = true;
+				GetComponent<AudioListener>().enabled = false;
 			}
 			
 			GetComponent<Camera>().enabled = false;
@@ -260,15 +260,15 @@ public partial class H_camera : MonoBehaviour
 			}
 			else
 			{
-				// When another camera already holds CurCamera, this one keeps its Camera component
-				// and listener enabled but turns its own script off.
+				// When another camera already holds CurCamera, this one turns its own script,
+				// Camera component and listener off.
 				enabled = false;
 				if(GetComponent<AudioListener>() != null)
 				{
-					GetComponent<AudioListener>().enabled = true;
+					GetComponent<AudioListener>().enabled = false;
 				}
 				
-				GetComponent<Camera>().enabled = true;
+				GetComponent<Camera>().enabled = false;
 			}
 		}
 
@@ -574,11 +574,11 @@ public partial class H_camera : MonoBehaviour
 				// The found object must also carry H_camera. The calls that follow go through
 				// CurCamera.
 				CurCamera = NewCamera.GetComponent<H_camera>();
-				CurCamera.enabled = false;
-				CurCamera.GetComponent<Camera>().enabled = false;
+				CurCamera.enabled = true;
+				CurCamera.GetComponent<Camera>().enabled = true;
 				if(CurCamera.GetComponent<AudioListener>() != null)
 				{
-					CurCamera.GetComponent<AudioListener>().enabled = false;
+					CurCamera.GetComponent<AudioListener>().enabled = true;
 				}
 				if(CurCamera.Rot_By_MouseMove_lock_cursor)
 				{
