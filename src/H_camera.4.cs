@@ -221,7 +221,7 @@ public partial class H_camera : MonoBehaviour
                 }
             }
 
-            if (Pan_By_LMB_or_Finger && H_input.Moving[1] && !H_input.Moving[1])
+            if (Pan_By_LMB_or_Finger && H_input.Moving[1] && !H_input.Moving[0])
             {
                 if (Pan_2D)
                 {
@@ -432,7 +432,7 @@ public partial class H_camera : MonoBehaviour
 
 
 
-            if (Rot_By_LMB_or_Finger  && H_input.Moving[0] && !H_input.Moving[0])
+            if (Rot_By_LMB_or_Finger  && H_input.Moving[1] && !H_input.Moving[0])
             {
                 if (H_input.Invert_Y_axis)
                 {
