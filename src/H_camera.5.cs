@@ -183,7 +183,7 @@ public class H_camera : MonoBehaviour
 				PaningY = Pan_As_Align_To_Object.position.y;
 				PaningZ = Pan_As_Align_To_Object.position.z;
 			}
-			if (Pan_By_LMB_or_Finger && H_input.Moving[0] && !H_input.Moving[0])
+			if (Pan_By_LMB_or_Finger && H_input.Moving[0] && !H_input.Moving[1])
 			{
 				if (Pan_2D)
 				{
@@ -206,7 +206,7 @@ public class H_camera : MonoBehaviour
 				else
 				{
 					PaningX += H_input.Frame_delta[1].y * Pan_Speed * num8 + H_input.Frame_delta[1].x * Pan_Speed * num9;
-					PaningZ -= H_input.Frame_delta[0].x * Pan_Speed * num8 - H_input.Frame_delta[0].y * Pan_Speed * num9;
+					PaningZ -= H_input.Frame_delta[1].x * Pan_Speed * num8 - H_input.Frame_delta[1].y * Pan_Speed * num9;
 				}
 			}
 			if (Pan_By_Keyboard)
@@ -375,7 +375,7 @@ public class H_camera : MonoBehaviour
 					Rot_Z += num14 * Rot_Speed;
 				}
 			}
-			if (Rot_By_LMB_or_Finger && H_input.Moving[1] && !H_input.Moving[1])
+			if (Rot_By_LMB_or_Finger && H_input.Moving[0] && !H_input.Moving[1])
 			{
 				if (H_input.Invert_Y_axis)
 				{
@@ -398,7 +398,7 @@ public class H_camera : MonoBehaviour
 			{
 				if (H_input.Invert_Y_axis)
 				{
-					Rot_X += H_input.Frame_delta[0].y * Rot_Speed;
+					Rot_X += H_input.Frame_delta[1].y * Rot_Speed;
 				}
 				else
 				{
@@ -406,7 +406,7 @@ public class H_camera : MonoBehaviour
 				}
 				if (H_input.Invert_X_axis)
 				{
-					Rot_Z -= H_input.Frame_delta[0].x * Rot_Speed;
+					Rot_Z -= H_input.Frame_delta[1].x * Rot_Speed;
 				}
 				else
 				{
@@ -522,7 +522,7 @@ public class H_camera : MonoBehaviour
 			{
 			}
 			// Same wrapping for yaw around its own centre.
-			while (Rot_Z > 360f)
+			while (Rot_Z > 180f)
 			{
 				Rot_Z -= 360f;
 			}
