@@ -187,6 +187,16 @@ public class H_input : MonoBehaviour
 				}
 				Moving[i] = false;
 				Downed[i] = false;
+			} else
+			if (Downed[i])
+			{
+				delta[i] = start[i] - coord[i];
+				Frame_delta[i] = coord[i] - prevframe[i];
+				prevframe[i] = coord[i];
+				if (delta[i] != Vector2.zero)
+				{
+					Moving[i] = true;
+				}
 			}
 		}
 
