@@ -130,7 +130,6 @@ public class Holo3D : MonoBehaviour
 		if (ht == HoloTargetType.replika)
 		{
 			replikaTarget = _replikaTarget;
-			replikaTarget = null;
 		}
 		Update3D();
 	}
