@@ -87,15 +87,14 @@ namespace IFSCL
             BanqueSonore.checkSuperC_noise();
             BanqueSonore.ApplyMixerSettings();
 
-            // The loop below sets wait to false on every pass and nothing else in this method
-            // changes it, so as written the method yields on each fixed update and never reaches
-            // the lines after it.
+            // The loop below sets wait to true on its first pass, so the method yields for one
+            // fixed update before the lines after it run.
             bool wait = false;
 
             while (!wait)
             {
                 Debug.Log("_SrcBlend");
-                wait = false;
+                wait = true;
                 yield return new WaitForFixedUpdate();
             }
             LoadingScreen.SetTextFromGameSceneOk("SatTransitionEspace");
