@@ -371,12 +371,12 @@ namespace IFSCL
             ActionsF.energieTransm.maxE = 35;
             ActionsF.climSc.SetOn(on_value: true);
             VarG.carthage.materCodesObtenus = SavedGameOptions.matercodeCarthage.toBool();
-            // Carthage setup depends on sector5ExtrasOnStartup. A value of 1 or more takes the
-            // first branch, so the else branch only ever sees values below 1, and its == 1 test is
-            // never true there. A value of 3 additionally materialises the Skidbladnir.
+            // Carthage setup depends on sector5ExtrasOnStartup. A value above 1 takes the
+            // first branch, so the else branch sees values of 1 or less, and its == 1 test
+            // enables the maze. A value of 3 additionally materialises the Skidbladnir.
             if (SavedGameOptions.lyokoOnStartup.toBool())
             {
-                if (SavedGameOptions.sector5ExtrasOnStartup.currentValue >= 1)
+                if (SavedGameOptions.sector5ExtrasOnStartup.currentValue > 1)
                 {
                     VarG.carthageParam.EnableMaze(shouldEnable: false);
                     VarG.carthageParam.EnableGarageSkid(shouldEnableGarage: true, isRandomSkid: false);
