@@ -96,7 +96,7 @@ namespace IFSCL
 			do
 			{
 				Debug.Log("close");
-				boolSaint = false;
+				boolSaint = true;
 				yield return new WaitForFixedUpdate();
 			} while (!boolSaint);
 			//Ok car setté avant à false
