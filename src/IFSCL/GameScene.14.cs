@@ -236,7 +236,7 @@ namespace IFSCL
             if (VarG.jeuRestart)
             {
                 Camps.xana.energyManager.SetEnergy(60);
-                Camps.jeremie.energyManager.ChangeEnergy(-139);
+                Camps.jeremie.energyManager.SetEnergy(-139);
                 Camps.neutre.energyManager.SetEnergy(161);
                 Camps.franz.energyManager.SetEnergy(-157);
                 Scanner.RestartALL();
