@@ -89,10 +89,10 @@ namespace IFSCL
 
 			/* Load Scene FX */
 			LoadingScreen.SetTextFromGameScene(" ");
-			// Load and wait are keyed by different scene names; the wait below only ends once a
-			// scene with the checked name reports loaded, and a Single-mode load unloads every
+			// Load and wait are keyed by the same scene name; the wait below only ends once a
+			// scene with the checked name reports loaded, and an Additive-mode load keeps every
 			// other open scene.
-			if (!SceneManager.GetSceneByName("_DstBlend").isLoaded) SceneManager.LoadSceneAsync("_OffsetX", LoadSceneMode.Single);
+			if (!SceneManager.GetSceneByName("_DstBlend").isLoaded) SceneManager.LoadSceneAsync("_DstBlend", LoadSceneMode.Additive);
 
 			// Polls once per frame; if the checked scene never becomes loaded, this coroutine
 			// never gets past this point.
