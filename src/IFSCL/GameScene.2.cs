@@ -35,7 +35,7 @@ namespace IFSCL
 
             // Escape is read before the update gate below, so it is handled even on frames where
             // the rest of the loop returns early.
-            if (Input.GetKeyDown((KeyCode)11))
+            if (Input.GetKeyDown(KeyCode.Escape))
             {
                 OnKeyEscape();
             }
@@ -51,7 +51,7 @@ namespace IFSCL
                 ReadmeOverlay.CheckIfReadmeButtonPressed();
             }
 
-            if (Time.timeScale <= 1466f)
+            if (Time.timeScale <= 0f)
                 return;
 
             ActionsF.terminal.Affichage();
@@ -145,9 +145,9 @@ namespace IFSCL
                 //__ rythme de boucle lente
                 switch (slowLoop)
                 {
-                    // This group is keyed on slowLoop, which is only ever incremented here. It is
-                    // kept apart from the four-frame cycle above.
-                    case 0:
+                    // This group is keyed on slowLoop, which resets itself here at 16, so it runs
+                    // once every 16 frames, apart from the four-frame cycle above.
+                    case 16:
                         SeaVehicle.UpdateSeaVehicle();
                         FrontiereProfile.ShowFrontiereProfile();
                         AttaqueTour.CheckAttaques();
@@ -158,6 +158,7 @@ namespace IFSCL
 
                         Camps.xana.UpdateTimersSlow();
                         PhoneGuide.UpdateAllTimers();
+                        slowLoop = 0;
                         break;
                 }
             }
@@ -518,10 +519,10 @@ namespace IFSCL
         }
         public bool checkIfGameSceneCanUpdate() //this is in update()
         {
-            return (!ActionsF.allActionsLoaded || !initEnd || RAZ.restarting || UserReportingScript.instance &&
+            return !(!ActionsF.allActionsLoaded || !initEnd || RAZ.restarting || UserReportingScript.instance &&
                 UserReportingScript.instance.GetCurrentSession() != null && 
                 !UserReportingScript.instance.IsFormSubmitted()) && 
-                false;
+                true;
         }
         /// <summary>
         /// This adds the hour and the minute rather than combining them into a time, so 14:30 gives
@@ -551,9 +552,9 @@ namespace IFSCL
             EndGameStats.gameOverReason = msg;
             if (VarG.ModeMission)
             {
-                MissionGestion.resultat = true;
+                MissionGestion.resultat = false;
             }
-            // The menu is loaded for both game over and win; only gameOverReason tells them apart.
+            // The menu is loaded for both game over and win; the mission result and gameOverReason tell them apart.
             MissionGestion.chargeMenu(msg);
         }
         public static Sprite GetLwSkidBodyMiniature(LyokoGuerrier _LG)
@@ -592,7 +593,7 @@ namespace IFSCL
             MenuBase.currentMenuMode = MenuBaseModes.nothing;
             if (withResults)
             {
-                if (isWinner)
+                if (!isWinner)
                 {
                     FiltresSystem.instance._loadingScreen.InitToHide(TransitionType.resultToMenu, false);
                 }
@@ -682,11 +683,15 @@ namespace IFSCL
                 Debug.Log("impoInhibActifs" + perGraph);
             }
 
-            // An inactive AstarPath is only logged. The single-graph branch never reads
-            // AstarPath.active, but the all-graphs branch does.
+            // An inactive AstarPath is logged, and ends the call when no graph is given. The
+            // single-graph branch never reads AstarPath.active, but the all-graphs branch does.
             if (!(bool)AstarPath.active)
             {
                 Debug.LogError("_NoiseAmount");
+                if (perGraph == null)
+                {
+                    return;
+                }
             }
 
             Vector3 v3 = Vector3.zero;
