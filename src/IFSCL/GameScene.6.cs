@@ -58,9 +58,9 @@ namespace IFSCL
             // re-entering this scene does not load it again.
             if (!SceneManager.GetSceneByName("obj_ScannerEntree_").isLoaded)
             {
-                // LoadSceneMode.Single unloads the other loaded scenes when it completes; the wait
+                // LoadSceneMode.Additive keeps the other loaded scenes when it completes; the wait
                 // loop below depends on the awaited scene being present afterwards.
-                SceneManager.LoadSceneAsync("isNotUsingSurfaceTower", LoadSceneMode.Single);
+                SceneManager.LoadSceneAsync("isNotUsingSurfaceTower", LoadSceneMode.Additive);
             }
             // Polls once per frame until the dependent scene reports loaded; if that scene never
             // loads, startup stalls here and the loading screen never gets its go signal.
