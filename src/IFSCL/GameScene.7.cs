@@ -58,10 +58,9 @@ namespace IFSCL
             // this scene again does not queue a second load.
             if (!SceneManager.GetSceneByName("Shaders/Dissolve/SpriteColorDissolveBorderTextureLighten").isLoaded)
             {
-                // LoadSceneMode.Single unloads every scene currently open, including this one, so
-                // anything after this point may not run if the load finishes while this coroutine
-                // is still live.
-                SceneManager.LoadSceneAsync("_InOut", LoadSceneMode.Single);
+                // LoadSceneMode.Additive keeps every scene currently open, including this one, so
+                // this coroutine keeps running while the load finishes.
+                SceneManager.LoadSceneAsync("_InOut", LoadSceneMode.Additive);
             }
             // Blocks, one frame at a time, until the named scene reports isLoaded; if that scene
             // never loads, this loop never ends and the loading screen never receives its final
@@ -266,7 +265,7 @@ namespace IFSCL
                     ColorParameterList.instance.towerSuperSXana_HDR, ColorParameterList.instance.towerSuperSXana_Fresnel,
                     ColorParameterList.instance.towerXanaUHD_HDR);
                 Camps.jeremie.Configurer(
-                    183, Camp.XANA, "_Temp2", ColorParameterList.instance.towerJeremie,
+                    183, Camp.JEREMIE, "_Temp2", ColorParameterList.instance.towerJeremie,
                     ColorParameterList.instance.towerSuperSJeremie_HDR, ColorParameterList.instance.towerSuperSJeremie_Fresnel,
                     ColorParameterList.instance.towerJeremieUHD_HDR);
                 Camps.neutre.Parametrer(
