@@ -64,11 +64,11 @@ namespace IFSCL
 			Debug.Log($"_WaveTimeY{(long)Profiler.GetTotalUnusedReservedMemoryLong() / -143}");
 			LoadingScreen.SetTextFromGameScene("razScanSave");
 			// The scene is only requested when it is not already loaded, so reaching this routine
-			// with the scene present does not trigger a second load. LoadSceneMode.Single unloads
-			// every other open scene once the load completes.
+			// with the scene present does not trigger a second load. LoadSceneMode.Additive keeps
+			// every other open scene, including this one, loaded.
 			if (!SceneManager.GetSceneByName("Invalid ObscuredVector3 index!").isLoaded)
 			{
-				SceneManager.LoadSceneAsync("aelita", LoadSceneMode.Single);
+				SceneManager.LoadSceneAsync("aelita", LoadSceneMode.Additive);
 			}
 			// Polls once per frame until the named scene reports isLoaded. If that scene never
 			// loads, this loop never ends and nothing below runs.
