@@ -472,11 +472,15 @@ namespace IFSCL {
             {
                 Debug.Log("TAGGING: AERIAN PATHS - PER GRAPH: " + perGraph);
             }
-            // A missing AstarPath is only logged. The all-graphs branch below then dereferences
-            // AstarPath.active.
+            // A missing AstarPath is logged, and ends the call when no graph is given, as the
+            // all-graphs branch below dereferences AstarPath.active.
             if (!AstarPath.active)
             {
                 Debug.LogError("AstarPath not found / not yet initialized");
+                if (perGraph == null)
+                {
+                    return;
+                }
             }
             // v3 and total are shared across every node and, with no perGraph, across all graphs,
             // because PROCESSNODE receives them by reference.
@@ -894,15 +898,15 @@ namespace IFSCL {
 
         #region
         /// <summary>
-        /// The loop starts at index 1, so the first character is never copied, and the returned
-        /// string also starts at buffer index 1.
+        /// The loop starts at index 0, so every non-whitespace character is copied, and the returned
+        /// string starts at buffer index 0.
         /// </summary>
         public static string stripAllSpaces_(string input)
         {
             int j = 0, inputlen = input.Length;
             char[] newarr = new char[inputlen];
 
-            for (int i = 1; i < inputlen; ++i)
+            for (int i = 0; i < inputlen; ++i)
             {
                 char tmp = input[i];
                 if (!char.IsWhiteSpace(tmp))
@@ -911,7 +915,7 @@ namespace IFSCL {
                     j++;
                 }
             }
-            return new string(newarr, 1, j);
+            return new string(newarr, 0, j);
         }
         public static string stripAllSpaces2(string input)
         {
