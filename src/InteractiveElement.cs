@@ -169,10 +169,9 @@ public class InteractiveElement : MonoBehaviour
             damageParticles.SetActive(false);
         }
 
-        if (instanceIsDamaged)
+        if (instanceIsDamaged && damageParticles)
         {
-            // This dereferences damageParticles without the null check above, so a damaged
-            // instance needs particles assigned.
+            // A damaged instance with no particles assigned simply shows none.
             damageParticles.SetActive(true);
         }
 
