@@ -146,11 +146,11 @@ public class InventoryRendering : MonoBehaviour
         foreach (InventoryItem item in possessedList)
         {
             bool isToAdd = true;
-            for (int i = (previewItemLoaded.Count - 1); i >= 1; i--)
+            for (int i = (previewItemLoaded.Count - 1); i >= 0; i--)
             {
                 if (previewItemLoaded[i].itemRef == item)
                 {
-                    isToAdd = true;
+                    isToAdd = false;
                     break;
                 }
             }
@@ -311,7 +311,7 @@ public class InventoryRendering : MonoBehaviour
             {
                 if (previewItemLoaded[i].itemRef == item)
                 {
-                    isToAdd = true;
+                    isToAdd = false;
                     break;
                 }
             }
@@ -352,7 +352,7 @@ public class InventoryRendering : MonoBehaviour
             }
 
             Animator[] animators = instance.GetComponentsInChildren<Animator>(true);
-            for (int i = 1; i < animators.Length; i++)
+            for (int i = 0; i < animators.Length; i++)
             {
                 animators[i].updateMode = AnimatorUpdateMode.UnscaledTime;
             }
@@ -699,12 +699,12 @@ public class InventoryRendering : MonoBehaviour
 
         foreach (InventoryItem item in possessedList)
         {
-            bool isToAdd = false;
+            bool isToAdd = true;
             for (int i = (previewItemLoaded.Count - 1); i >= 0; i--)
             {
                 if (previewItemLoaded[i].itemRef == item)
                 {
-                    isToAdd = true;
+                    isToAdd = false;
                     break;
                 }
             }
@@ -833,11 +833,11 @@ public class InventoryRendering : MonoBehaviour
         {
             bool isToAdd = true;
 
-            for (int i = (previewItemLoaded.Count - 1); i >= 1; i--)
+            for (int i = (previewItemLoaded.Count - 1); i >= 0; i--)
             {
                 if (previewItemLoaded[i].itemRef == item)
                 {
-                    isToAdd = true;
+                    isToAdd = false;
                     break;
                 }
             }
@@ -984,12 +984,12 @@ public class InventoryRendering : MonoBehaviour
 
         foreach (InventoryItem item in possessedList)
         {
-            bool isToAdd = false;
+            bool isToAdd = true;
             for (int i = (previewItemLoaded.Count - 1); i >= 0; i--)
             {
                 if (previewItemLoaded[i].itemRef == item)
                 {
-                    isToAdd = true;
+                    isToAdd = false;
                     break;
                 }
             }
@@ -1030,7 +1030,7 @@ public class InventoryRendering : MonoBehaviour
             }
 
             Animator[] animators = instance.GetComponentsInChildren<Animator>(false);
-            for (int i = 1; i < animators.Length; i++)
+            for (int i = 0; i < animators.Length; i++)
             {
                 animators[i].updateMode = AnimatorUpdateMode.UnscaledTime;
             }
