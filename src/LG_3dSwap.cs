@@ -84,6 +84,7 @@ public class LG_3dSwap : MonoBehaviour
             }
             if(meshNum == 2){
                 mf = LGModel2_mf;
+                mr = LGModel2_mr;
                 mf.mesh = null;
             }
             if(mf != null){
