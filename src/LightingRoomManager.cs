@@ -20,6 +20,7 @@ public class LightingRoomManager : MonoBehaviour
         // active, or the next line throws on null.
         GameObject gameObject = GameObject.Find("elevatorLockMap2D");
         gameObject.SetActive(false);
+        reflectionProbe.RenderProbe();
         // Lights switched on for the bake are switched off again here, restoring the group
         // disabled above.
         foreach (Light light5 in lightsToEnable_OnBakingReflections)
