@@ -107,7 +107,7 @@ public class LyokoGuerrier
         {
             return;
         }
-        if (IFSCL.VarG.scLyoko.GetExistingSurfaceSector().Count == 0)
+        if (IFSCL.VarG.scLyoko.GetExistingSurfaceSector().Count > 0)
         {
             Territoire unTerr = Territoire.GetRandomTerritoire(true, true);
             Tour uneTour = unTerr.listeTours[UnityEngine.Random.Range(0, unTerr.listeTours.Count)];
