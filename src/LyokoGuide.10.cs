@@ -472,7 +472,7 @@ public partial class LyokoGuide : LyokoElement
     }
     public void DropSupersmokedOverSea(LyokoGuide _lg)
     {
-        rvoController.lastPosition = transform.localPosition;
+        _lg.rvoController.lastPosition = _lg.transform.localPosition;
         _lg.lgTransition = LgTransitions.nothing;
         Degrouper(_lg);
         _lg.EnableRvoController(true);
