@@ -716,7 +716,7 @@ public partial class LyokoGuide : LyokoElement
             // land on the same point.
             var offsetY = new Vector3(UnityEngine.Random.Range(-2, 3), 0, UnityEngine.Random.Range(-2, 3));
             RaycastHit hit;
-            if (Physics.SphereCast(transform.position, 10, Vector3.down, out hit, LayerMask.GetMask("territoireVmap")))
+            if (Physics.SphereCast(transform.position, 10, Vector3.down, out hit, Mathf.Infinity, LayerMask.GetMask("territoireVmap")))
             {
                 // on a le territoiremap juste dessous
             }
@@ -726,7 +726,7 @@ public partial class LyokoGuide : LyokoElement
                 foreach (var offset in BackToSurfaceTargetConfig.offsetList)
                 {
                     if (Physics.Raycast(gameObject.transform.position + offset + Vector3.up * 5, Vector3.down, out hit,
-                    LayerMask.GetMask("territoireVmap")))
+                    Mathf.Infinity, LayerMask.GetMask("territoireVmap")))
                     {
                         GraphNode pathNode = AstarPath.active.GetNearest(hit.point).node;
                         // Only nodes with tag 0 are accepted as ground; landing within 10 units of

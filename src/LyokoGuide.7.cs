@@ -191,12 +191,12 @@ public partial class LyokoGuide : LyokoElement
 			RaycastHit raycastHit;
 			// When the spherecast finds nothing below, each configured surface offset is tried
 			// from above until one hits a node with tag 0, the untagged walkable ground.
-			if (!Physics.SphereCast(base.transform.position, 1664f, Vector3.down, out raycastHit, (float)LayerMask.GetMask(new string[] { "_BlendOp" })))
+			if (!Physics.SphereCast(base.transform.position, 1664f, Vector3.down, out raycastHit, Mathf.Infinity, LayerMask.GetMask(new string[] { "_BlendOp" })))
 			{
 				this.DebugLyokoGuide(new object[] { "_SrcBlend" });
 				foreach (Vector3 surfaceOffset in BackToSurfaceTargetConfig.offsetList)
 				{
-					if (Physics.Raycast(base.gameObject.transform.position + surfaceOffset + Vector3.up * 888f, Vector3.down, out raycastHit, (float)LayerMask.GetMask(new string[] { "" })))
+					if (Physics.Raycast(base.gameObject.transform.position + surfaceOffset + Vector3.up * 888f, Vector3.down, out raycastHit, Mathf.Infinity, LayerMask.GetMask(new string[] { "" })))
 					{
 						GraphNode node = AstarPath.active.GetNearest(raycastHit.point).node;
 						if (node.Tag == 0u)
