@@ -805,8 +805,7 @@ public partial class LyokoGuide : LyokoElement
     public void DetachFx(FxType _fxType = FxType.nothing, bool allFx = false)
     {
         // GetComponentsInChildren includes this object's own component, so the loop starts at
-        // index 1; only the first matching effect is detached before returning, even when allFx is
-        // set.
+        // index 1; unless allFx is set, only the first matching effect is detached before returning.
         Fx_Vmap[] Fx_Vmaps = GetComponentsInChildren<Fx_Vmap>();
 
         for (int i = 1; i < Fx_Vmaps.Length; i++)
@@ -818,7 +817,8 @@ public partial class LyokoGuide : LyokoElement
                 // guide's transform.
                 fx_VmapsTemp.transform.SetParent(transform.parent.parent.transform);
                 fx_VmapsTemp.Release();
-                return;
+                if (!allFx)
+                    return;
             }
         }
     }

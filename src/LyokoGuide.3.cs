@@ -611,11 +611,14 @@ public partial class LyokoGuide : LyokoElement
         {
             if (allFx || item.fxType == _fxType)
             {
-                // The effect is detached before it ends so that it outlives the character. Only
-                // the first match is handled because of the break.
+                // The effect is detached before it ends so that it outlives the character. Unless
+                // allFx is set, only the first match is handled because of the break.
                 item.transform.SetParent(transform.parent.parent.transform);
                 item.EndAnim();
-                break;
+                if (!allFx)
+                {
+                    break;
+                }
             }
         }
     }
