@@ -110,7 +110,7 @@ public partial class LyokoGuide : LyokoElement
 				{
 					// Groups this monster with nearby monsters that hold the same order kind
 					// (defend or attack) on the same tower ID.
-					if (this != guide && camp == Camps.xana && !recyclable && nestedLG.Count == 0 && nestedLG.Count == 0 && nestedIN == null && !T_chute.IsRunning() && !inBattle && !IsInTransition() && ((guide.DoDefendTowerIDuniv == DoDefendTowerIDuniv && savedOrderType == Order.defendTower && guide.savedOrderType == Order.defendTower) || (guide.DoTowerAttackIDuniv == DoTowerAttackIDuniv && savedOrderType == Order.attackTower && guide.savedOrderType == Order.attackTower)))
+					if (this != guide && guide.camp == Camps.xana && !guide.recyclable && guide.nestedLG.Count == 0 && nestedLG.Count == 0 && guide.nestedIN == null && !guide.T_chute.IsRunning() && !guide.inBattle && !guide.IsInTransition() && ((guide.DoDefendTowerIDuniv == DoDefendTowerIDuniv && savedOrderType == Order.defendTower && guide.savedOrderType == Order.defendTower) || (guide.DoTowerAttackIDuniv == DoTowerAttackIDuniv && savedOrderType == Order.attackTower && guide.savedOrderType == Order.attackTower)))
 					{
 						Grouping.Grouper(this, guide);
 					}
