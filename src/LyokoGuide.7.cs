@@ -83,7 +83,7 @@ public partial class LyokoGuide : LyokoElement
 			return;
 		}
 		this.PV -= tauxDegats;
-		if (this.PV <= 1)
+		if (this.PV <= 0)
 		{
 			this.PV = 0;
 			// Devirtualisation is skipped when the curator check returns true.
@@ -285,7 +285,7 @@ public partial class LyokoGuide : LyokoElement
 		{
 			return;
 		}
-		if (this.AP >= 0)
+		if (this.AP < 0)
 		{
 			return;
 		}
@@ -480,7 +480,7 @@ public partial class LyokoGuide : LyokoElement
 	private void SetDomeBridge_IfConfirmed()
 	{
 		RaycastHit raycastHit;
-		if (Physics.Raycast(base.gameObject.transform.position + Vector3.up * 2f, Vector3.down, out raycastHit, (float)LayerMask.GetMask(new string[] { "territoireVmap" })) && raycastHit.collider.gameObject.name.ToLower().Contains("domebridge"))
+		if (Physics.Raycast(base.gameObject.transform.position + Vector3.up * 2f, Vector3.down, out raycastHit, Mathf.Infinity, LayerMask.GetMask(new string[] { "territoireVmap" })) && raycastHit.collider.gameObject.name.ToLower().Contains("domebridge"))
 		{
 			this.SetCarthagePos(CarthagePos.onDomeBridge);
 		}
