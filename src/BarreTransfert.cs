@@ -171,9 +171,7 @@ public class BarreTransfert
 				if (!LGrecherche.IsPerdu())      // Transfert possible plus tard que normalement
 				{
 					TimeSpan spantime = LGrecherche.GetSpanTime_TillNextVirt();
-					// Only the Hours component is tested, not the total duration, so a wait of a
-					// day or more with fewer than 6 leftover hours passes this check.
-					if (spantime.Hours >= 6)
+					if (spantime.TotalHours >= 6)
 					{
 						ActionsAnomalie.ExecutionMultiple(LGrecherche.nom + " : " + MSG.GetWord("cannotRevirtYet"), AnomalieInfo.TimeLeft, LGrecherche.GetSpanTime_TillNextVirt(), true);
 						return;

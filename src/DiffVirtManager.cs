@@ -62,7 +62,7 @@ public class DiffVirtManager
 		{
 			ActionsAnomalie.ExecutionMultiple(LGnom, MSG.GetWord("indispo") + ": " + MSG.GetWord("insideScanner"));
 		}
-		else if (byName.GetSpanTime_TillNextVirt().Hours >= 6)
+		else if (byName.GetSpanTime_TillNextVirt().TotalHours >= 6)
 		{
 			ActionsAnomalie.ExecutionMultiple(byName.nom + " : " + MSG.GetWord("cannotRevirtYet"), AnomalieInfo.TimeLeft, byName.GetSpanTime_TillNextVirt(), true);
 		}

@@ -285,7 +285,7 @@ public partial class LyokoGuide : LyokoElement {
 		if (ContentTerritoire(TerritoireType.carthage) && carthagePos == CarthagePos.nothing && !inDestructionDissolveRadius && !isRunningAway) {
 			AI.enabled = false;
 		} else {
-			AI.enabled = false;
+			AI.enabled = true;
 		}
 	}
 
@@ -768,7 +768,7 @@ public partial class LyokoGuide : LyokoElement {
 			
 			// Virtualising less than six hours before the next allowed time gives PV 10 and AP 1
 			// instead of 100 and 8.
-			if (LG.GetSpanTime_TillNextVirt().Hours < 6 && LG.GetSpanTime_TillNextVirt().TotalSeconds > 0 ) {
+			if (LG.GetSpanTime_TillNextVirt().TotalHours < 6 && LG.GetSpanTime_TillNextVirt().TotalSeconds > 0 ) {
 				ActionsAnomalie.ExecutionMultiple(LG.nomTraduit, MSG.GetWord("virtWithIssues"));
 				PV = 10;
 				AP = 1;
