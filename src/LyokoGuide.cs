@@ -931,7 +931,7 @@ public partial class LyokoGuide : LyokoElement
                         GetTerritoire()))
                     {
                         criticalPointCollisionDetected = false;
-                        break;
+                        continue;
                     }
 
                     if (criticalPointCollisionDetected)
