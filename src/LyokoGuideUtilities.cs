@@ -164,7 +164,7 @@ public class LyokoGuideUtilities
             {
                 if (thisLGuide.nestedIN || thisLGuide.nestedLG.Count > 0)
                 {
-                    if (thisLGuide.nestedIN == item || thisLGuide.nestedIN == item.nestedIN)
+                    if (thisLGuide.nestedIN == item || (thisLGuide.nestedIN && thisLGuide.nestedIN == item.nestedIN))
                         continue;
 
                     bool groupAlreadyIn = false;
@@ -267,7 +267,7 @@ public class LyokoGuideUtilities
             {
                 if (thisLGuide.nestedIN || thisLGuide.nestedLG.Count > 0)
                 {
-                    if (thisLGuide.nestedIN == LG || thisLGuide.nestedIN == LG.nestedIN)
+                    if (thisLGuide.nestedIN == LG || (thisLGuide.nestedIN && thisLGuide.nestedIN == LG.nestedIN))
                         continue;
 
                     bool groupAlreadyIn = false;
@@ -521,7 +521,7 @@ public class LyokoGuideUtilities
             {
                 if (thisLGuide.nestedIN || thisLGuide.nestedLG.Count > 0)
                 {
-                    if (thisLGuide.nestedIN == item || thisLGuide.nestedIN == item.nestedIN)
+                    if (thisLGuide.nestedIN == item || (thisLGuide.nestedIN && thisLGuide.nestedIN == item.nestedIN))
                         continue;
 
                     bool groupAlreadyIn = false;
