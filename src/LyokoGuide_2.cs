@@ -40,9 +40,9 @@ public partial class LyokoGuide : LyokoElement
                 lgTransition = LgTransitions.nothing;
         }
 
-        // The territory is either dissolving or has status 0. Units outside the dissolve radius,
-        // or all units when the status is 0, lose their ground.
-        if (GetTerritoire().GetStatus() == VirtualBuildStatus.inDestruction || GetTerritoire().GetStatus() == 0)
+        // The territory is dissolving or has status 0, or this unit lost its ground to a dissolve.
+        // Units outside the dissolve radius, or all units when the status is 0, lose their ground.
+        if (GetTerritoire().GetStatus() == VirtualBuildStatus.inDestruction || GetTerritoire().GetStatus() == 0 || inDestructionDissolveRadius)
         {
             // During destruction the dissolve spreads from destructionCreation_LocalOrigin. For
             // example, with dissolveDistance 20, a unit 25 units from the origin is already in the
