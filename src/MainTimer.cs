@@ -116,7 +116,7 @@ public class MainTimer
         bool result = !this.Paused && !this.Stopped && this.Running && this.speed != 999f;
         if (result)
         {
-            count += Time.deltaTime * Time.timeScale;
+            count += Time.deltaTime;
             // Any remainder past speed is dropped on reaching it, so with speed 2 and count 2.03
             // the next cycle starts from 0, not 0.03.
             if (count >= speed)

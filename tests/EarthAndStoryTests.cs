@@ -444,7 +444,7 @@ public class EarthAndStoryTests
 		Assert.Contains("watch the tv", ActionsF.terminal.graph.aff.text);
 	}
 
-	// Job 33, game speed: the speed control sets the engine's time scale and keeps its slider in step.
+	// Job 33, game speed: the speed control sets the engine's time scale and keeps its slider in step; a game timer counts the scaled time once.
 	[Fact]
 	public void SpeedFromCodeMovesTimeScaleAndSliderAndResetRestoresThem()
 	{
@@ -455,6 +455,16 @@ public class EarthAndStoryTests
 		GameSpeedControl.AdjustSpeedFromCode(2f);
 		Assert.Equal(2f, Time.timeScale);
 		Assert.Equal(2f, slider.value);
+		var timer = new MainTimer(1f);
+		timer.Start();
+		bool reached = false;
+		Action frame = () => reached |= timer.incrementReach();
+		Engine.OnFrame += frame;
+		Engine.RunSeconds(0.4f); // 0.8 s of game time
+		Assert.False(reached);
+		Engine.RunSeconds(0.2f);
+		Engine.OnFrame -= frame;
+		Assert.True(reached);
 		GameSpeedControl.ResetSpeed();
 		Assert.Equal(1f, Time.timeScale);
 		Assert.Equal(1f, slider.value);
