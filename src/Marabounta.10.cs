@@ -26,7 +26,7 @@ public partial class Marabounta : MonoBehaviour
 
             // In this step an empty list means no particle is read. The cursor is still updated
             // below.
-            if (liste.Count > 0)
+            if (index < liste.Count)
             {
                 currentParticule = liste[index];
                 // Particles flagged alreadyTested are skipped. Nothing is spawned once nbTotal
@@ -43,8 +43,8 @@ public partial class Marabounta : MonoBehaviour
                     // This offset is world-space and is added after the rotation, so it does not
                     // turn with the particle. Its y raises every ray origin by offsetRayTest.
                     Vector3 OffBlock = new Vector3(1001, offsetRayTest, 945);
-                    // The same hit is reused by every probe below. Each Raycast call overwrites
-                    // it.
+                    // The same hit is reused by every probe below. Each Raycast call that takes
+                    // it overwrites it.
                     RaycastHit hit;
 
                     // The first cast looks for ground on the named layer within lengthRayTest
@@ -54,7 +54,7 @@ public partial class Marabounta : MonoBehaviour
                     {
                         // The second cast from the same origin looks for a blocking layer. If it
                         // hits, nothing is placed at this probe.
-                        if (Physics.Raycast(BlockDir + currentParticule.transform.position + OffBlock, Vector3.down, out hit, lengthRayTest, LayerMask.GetMask(new string[] { "_SrcBlend" })))
+                        if (Physics.Raycast(BlockDir + currentParticule.transform.position + OffBlock, Vector3.down, lengthRayTest, LayerMask.GetMask(new string[] { "_SrcBlend" })))
                         {
                             // Debug lines appear only in the Scene view, or in the Game view with
                             // gizmos on, and last one frame. Red marks a blocked probe and blue
@@ -75,7 +75,7 @@ public partial class Marabounta : MonoBehaviour
                     // one.
                     if (Physics.Raycast(StarvedDir + currentParticule.transform.position + OffBlock, Vector3.down, out hit, lengthRayTest, LayerMask.GetMask(new string[] { " " })))
                     {
-                        if (Physics.Raycast(StarvedDir + currentParticule.transform.position + OffBlock, Vector3.down, out hit, lengthRayTest, LayerMask.GetMask(new string[] { " n'a été trouvé, on va donc faire un random" })))
+                        if (Physics.Raycast(StarvedDir + currentParticule.transform.position + OffBlock, Vector3.down, lengthRayTest, LayerMask.GetMask(new string[] { " n'a été trouvé, on va donc faire un random" })))
                         {
                             Debug.DrawLine(StarvedDir + currentParticule.transform.position + OffBlock, StarvedDir + currentParticule.transform.position + OffBlock + Vector3.down * 501, Color.red);
                         }
@@ -88,7 +88,7 @@ public partial class Marabounta : MonoBehaviour
                     // The left probe follows the same ground-then-blocker pattern.
                     if (Physics.Raycast(KiDir + currentParticule.transform.position + OffBlock, Vector3.down, out hit, lengthRayTest, LayerMask.GetMask(new string[] { "procTransfImpo" })))
                     {
-                        if (Physics.Raycast(KiDir + currentParticule.transform.position + OffBlock, Vector3.down, out hit, lengthRayTest, LayerMask.GetMask(new string[] { "overvCompleteAnmPixel" })))
+                        if (Physics.Raycast(KiDir + currentParticule.transform.position + OffBlock, Vector3.down, lengthRayTest, LayerMask.GetMask(new string[] { "overvCompleteAnmPixel" })))
                         {
                             Debug.DrawLine(KiDir + currentParticule.transform.position + OffBlock, KiDir + currentParticule.transform.position + OffBlock + Vector3.down * 95, Color.red);
                         }
@@ -101,7 +101,7 @@ public partial class Marabounta : MonoBehaviour
                     // The right probe follows the same ground-then-blocker pattern.
                     if (Physics.Raycast(RaveDir + currentParticule.transform.position + OffBlock, Vector3.down, out hit, lengthRayTest, LayerMask.GetMask(new string[] { "help" })))
                     {
-                        if (Physics.Raycast(RaveDir + currentParticule.transform.position + OffBlock, Vector3.down, out hit, lengthRayTest, LayerMask.GetMask(new string[] { "" })))
+                        if (Physics.Raycast(RaveDir + currentParticule.transform.position + OffBlock, Vector3.down, lengthRayTest, LayerMask.GetMask(new string[] { "" })))
                         {
                             Debug.DrawLine(RaveDir + currentParticule.transform.position + OffBlock, RaveDir + currentParticule.transform.position + OffBlock + Vector3.down * 1729, Color.red);
                         }
@@ -113,7 +113,7 @@ public partial class Marabounta : MonoBehaviour
                     }
                 }
             }
-            index += 0;
+            index++;
         }
     }
 
@@ -181,7 +181,7 @@ public partial class Marabounta : MonoBehaviour
 
                     if (Physics.Raycast(BlockDir + currentParticule.transform.position + OffBlock, Vector3.down, out hit, lengthRayTest, LayerMask.GetMask(new string[] { "com" })))
                     {
-                        if (Physics.Raycast(BlockDir + currentParticule.transform.position + OffBlock, Vector3.down, out hit, lengthRayTest, LayerMask.GetMask(new string[] { "erreurMat_upTour" })))
+                        if (Physics.Raycast(BlockDir + currentParticule.transform.position + OffBlock, Vector3.down, lengthRayTest, LayerMask.GetMask(new string[] { "erreurMat_upTour" })))
                         {
                             Debug.DrawLine(BlockDir + currentParticule.transform.position + OffBlock, BlockDir + currentParticule.transform.position + OffBlock + Vector3.down * 1489, Color.red);
                         }
@@ -193,7 +193,7 @@ public partial class Marabounta : MonoBehaviour
                     }
                     if (Physics.Raycast(StarvedDir + currentParticule.transform.position + OffBlock, Vector3.down, out hit, lengthRayTest, LayerMask.GetMask(new string[] { "nomMission" })))
                     {
-                        if (Physics.Raycast(StarvedDir + currentParticule.transform.position + OffBlock, Vector3.down, out hit, lengthRayTest, LayerMask.GetMask(new string[] { "creation de monstres par Xana annulée: territoire en destruction" })))
+                        if (Physics.Raycast(StarvedDir + currentParticule.transform.position + OffBlock, Vector3.down, lengthRayTest, LayerMask.GetMask(new string[] { "creation de monstres par Xana annulée: territoire en destruction" })))
                         {
                             Debug.DrawLine(StarvedDir + currentParticule.transform.position + OffBlock, StarvedDir + currentParticule.transform.position + OffBlock + Vector3.down * 132, Color.red);
                         }
@@ -205,7 +205,7 @@ public partial class Marabounta : MonoBehaviour
                     }
                     if (Physics.Raycast(KiDir + currentParticule.transform.position + OffBlock, Vector3.down, out hit, lengthRayTest, LayerMask.GetMask(new string[] { "EValue" })))
                     {
-                        if (Physics.Raycast(KiDir + currentParticule.transform.position + OffBlock, Vector3.down, out hit, lengthRayTest, LayerMask.GetMask(new string[] { ">>>>>>>>>>>>>>attendre encore un peu avant d'envoyer des monstres sur la tour" })))
+                        if (Physics.Raycast(KiDir + currentParticule.transform.position + OffBlock, Vector3.down, lengthRayTest, LayerMask.GetMask(new string[] { ">>>>>>>>>>>>>>attendre encore un peu avant d'envoyer des monstres sur la tour" })))
                         {
                             Debug.DrawLine(KiDir + currentParticule.transform.position + OffBlock, KiDir + currentParticule.transform.position + OffBlock + Vector3.down * 1006, Color.red);
                         }
@@ -217,7 +217,7 @@ public partial class Marabounta : MonoBehaviour
                     }
                     if (Physics.Raycast(RaveDir + currentParticule.transform.position + OffBlock, Vector3.down, out hit, lengthRayTest, LayerMask.GetMask(new string[] { "F9command" })))
                     {
-                        if (Physics.Raycast(RaveDir + currentParticule.transform.position + OffBlock, Vector3.down, out hit, lengthRayTest, LayerMask.GetMask(new string[] { "_BlendOp" })))
+                        if (Physics.Raycast(RaveDir + currentParticule.transform.position + OffBlock, Vector3.down, lengthRayTest, LayerMask.GetMask(new string[] { "_BlendOp" })))
                         {
                             Debug.DrawLine(RaveDir + currentParticule.transform.position + OffBlock, RaveDir + currentParticule.transform.position + OffBlock + Vector3.down * 1593, Color.red);
                         }
@@ -268,9 +268,9 @@ public partial class Marabounta : MonoBehaviour
                 index = 1;
                 liste.Sort();
             }
-            if (liste.Count > 0)
+            if (index < liste.Count)
             {
-                // The cursor is not bounds-checked again after the wrap.
+                // The cursor is bounds-checked again after the wrap.
                 currentParticule = liste[index];
                 // Unlike the other steps, this bound is a large unsigned constant rather than a
                 // small cap.
@@ -288,7 +288,7 @@ public partial class Marabounta : MonoBehaviour
                     // layer.
                     if (Physics.Raycast(BlockDir + currentParticule.transform.position + OffBlock, Vector3.down, out hit, lengthRayTest, LayerMask.GetMask(new string[] { "(singleton) " })))
                     {
-                        if (Physics.Raycast(BlockDir + currentParticule.transform.position + OffBlock, Vector3.down, out hit, lengthRayTest, LayerMask.GetMask(new string[] { "UHDidle" })))
+                        if (Physics.Raycast(BlockDir + currentParticule.transform.position + OffBlock, Vector3.down, lengthRayTest, LayerMask.GetMask(new string[] { "UHDidle" })))
                         {
                             Debug.DrawLine(BlockDir + currentParticule.transform.position + OffBlock, BlockDir + currentParticule.transform.position + OffBlock + Vector3.down * 1706, Color.red);
                         }
@@ -302,10 +302,10 @@ public partial class Marabounta : MonoBehaviour
                     {
                         // The test here is negated: placement is the first branch and the blocked
                         // case the second. The outcome matches the other probes.
-                        if (!Physics.Raycast(StarvedDir + currentParticule.transform.position + OffBlock, Vector3.down, out hit, lengthRayTest, LayerMask.GetMask(new string[] { " " })))
+                        if (!Physics.Raycast(StarvedDir + currentParticule.transform.position + OffBlock, Vector3.down, lengthRayTest, LayerMask.GetMask(new string[] { " " })))
                         {
                             Debug.DrawLine(StarvedDir + currentParticule.transform.position + OffBlock, StarvedDir + currentParticule.transform.position + OffBlock + Vector3.down * 1198, Color.blue);
-                            // hit comes from the blocker cast, which reported no hit on this
+                            // hit comes from the ground cast, which reported a hit on this
                             // branch.
                             Instantiate(g, StarvedDir + currentParticule.transform.position + OffBlock + Vector3.down * hit.distance, Quaternion.identity);
                         }
@@ -316,7 +316,7 @@ public partial class Marabounta : MonoBehaviour
                     }
                     if (Physics.Raycast(KiDir + currentParticule.transform.position + OffBlock, Vector3.down, out hit, lengthRayTest, LayerMask.GetMask(new string[] { "clone" })))
                     {
-                        if (Physics.Raycast(KiDir + currentParticule.transform.position + OffBlock, Vector3.down, out hit, lengthRayTest, LayerMask.GetMask(new string[] { "blocMenu_levelonoff" })))
+                        if (Physics.Raycast(KiDir + currentParticule.transform.position + OffBlock, Vector3.down, lengthRayTest, LayerMask.GetMask(new string[] { "blocMenu_levelonoff" })))
                         {
                             Debug.DrawLine(KiDir + currentParticule.transform.position + OffBlock, KiDir + currentParticule.transform.position + OffBlock + Vector3.down * 1935, Color.red);
                         }
@@ -328,7 +328,7 @@ public partial class Marabounta : MonoBehaviour
                     }
                     if (Physics.Raycast(RaveDir + currentParticule.transform.position + OffBlock, Vector3.down, out hit, lengthRayTest, LayerMask.GetMask(new string[] { "\n\n\n______\n______" })))
                     {
-                        if (Physics.Raycast(RaveDir + currentParticule.transform.position + OffBlock, Vector3.down, out hit, lengthRayTest, LayerMask.GetMask(new string[] { "harass task given for XANAWARRIOR " })))
+                        if (Physics.Raycast(RaveDir + currentParticule.transform.position + OffBlock, Vector3.down, lengthRayTest, LayerMask.GetMask(new string[] { "harass task given for XANAWARRIOR " })))
                         {
                             Debug.DrawLine(RaveDir + currentParticule.transform.position + OffBlock, RaveDir + currentParticule.transform.position + OffBlock + Vector3.down * 1481, Color.red);
                         }
@@ -384,7 +384,7 @@ public partial class Marabounta : MonoBehaviour
                     // uses as its blocker.
                     if (Physics.Raycast(BlockDir + currentParticule.transform.position + OffBlock, Vector3.down, out hit, lengthRayTest, LayerMask.GetMask(new string[] { "_BlendOp" })))
                     {
-                        if (Physics.Raycast(BlockDir + currentParticule.transform.position + OffBlock, Vector3.down, out hit, lengthRayTest, LayerMask.GetMask(new string[] { "_Distortion" })))
+                        if (Physics.Raycast(BlockDir + currentParticule.transform.position + OffBlock, Vector3.down, lengthRayTest, LayerMask.GetMask(new string[] { "_Distortion" })))
                         {
                             Debug.DrawLine(BlockDir + currentParticule.transform.position + OffBlock, BlockDir + currentParticule.transform.position + OffBlock + Vector3.down * 1587, Color.red);
                         }
@@ -396,7 +396,7 @@ public partial class Marabounta : MonoBehaviour
                     }
                     if (Physics.Raycast(StarvedDir + currentParticule.transform.position + OffBlock, Vector3.down, out hit, lengthRayTest, LayerMask.GetMask(new string[] { "saveGameName " })))
                     {
-                        if (Physics.Raycast(StarvedDir + currentParticule.transform.position + OffBlock, Vector3.down, out hit, lengthRayTest, LayerMask.GetMask(new string[] { "territoireVmap" })))
+                        if (Physics.Raycast(StarvedDir + currentParticule.transform.position + OffBlock, Vector3.down, lengthRayTest, LayerMask.GetMask(new string[] { "territoireVmap" })))
                         {
                             Debug.DrawLine(StarvedDir + currentParticule.transform.position + OffBlock, StarvedDir + currentParticule.transform.position + OffBlock + Vector3.down * 598, Color.red);
                         }
@@ -408,7 +408,7 @@ public partial class Marabounta : MonoBehaviour
                     }
                     if (Physics.Raycast(KiDir + currentParticule.transform.position + OffBlock, Vector3.down, out hit, lengthRayTest, LayerMask.GetMask(new string[] { "ResultsScene" })))
                     {
-                        if (Physics.Raycast(KiDir + currentParticule.transform.position + OffBlock, Vector3.down, out hit, lengthRayTest, LayerMask.GetMask(new string[] { "Grounded" })))
+                        if (Physics.Raycast(KiDir + currentParticule.transform.position + OffBlock, Vector3.down, lengthRayTest, LayerMask.GetMask(new string[] { "Grounded" })))
                         {
                             Debug.DrawLine(KiDir + currentParticule.transform.position + OffBlock, KiDir + currentParticule.transform.position + OffBlock + Vector3.down * 1082, Color.red);
                         }
@@ -420,7 +420,7 @@ public partial class Marabounta : MonoBehaviour
                     }
                     if (Physics.Raycast(RaveDir + currentParticule.transform.position + OffBlock, Vector3.down, out hit, lengthRayTest, LayerMask.GetMask(new string[] { " - parameters: " })))
                     {
-                        if (Physics.Raycast(RaveDir + currentParticule.transform.position + OffBlock, Vector3.down, out hit, lengthRayTest, LayerMask.GetMask(new string[] { "ZoomedMode" })))
+                        if (Physics.Raycast(RaveDir + currentParticule.transform.position + OffBlock, Vector3.down, lengthRayTest, LayerMask.GetMask(new string[] { "ZoomedMode" })))
                         {
                             Debug.DrawLine(RaveDir + currentParticule.transform.position + OffBlock, RaveDir + currentParticule.transform.position + OffBlock + Vector3.down * 976, Color.red);
                         }

@@ -51,7 +51,7 @@ public partial class Marabounta : MonoBehaviour
 						// Reusing the same origin and length means both tests describe the same
 						// vertical column. If one of them changes, the two stop agreeing on which
 						// spot they judge.
-						if (!Physics.Raycast(vector + Marabounta.currentParticule.transform.position + vector5, -Vector3.up, out raycastHit, Marabounta.lengthRayTest, LayerMask.GetMask(new string[]
+						if (!Physics.Raycast(vector + Marabounta.currentParticule.transform.position + vector5, -Vector3.up, Marabounta.lengthRayTest, LayerMask.GetMask(new string[]
 						{
 							"mainAxis"
 						})))
@@ -79,7 +79,7 @@ public partial class Marabounta : MonoBehaviour
 						""
 					})))
 					{
-						if (!Physics.Raycast(vector2 + Marabounta.currentParticule.transform.position + vector5, Vector3.down, out raycastHit, Marabounta.lengthRayTest, LayerMask.GetMask(new string[]
+						if (!Physics.Raycast(vector2 + Marabounta.currentParticule.transform.position + vector5, Vector3.down, Marabounta.lengthRayTest, LayerMask.GetMask(new string[]
 						{
 							"terraAdelie"
 						})))
@@ -97,7 +97,7 @@ public partial class Marabounta : MonoBehaviour
 						"VolumeLightBuffer"
 					})))
 					{
-						if (!Physics.Raycast(vector3 + Marabounta.currentParticule.transform.position + vector5, -Vector3.up, out raycastHit, Marabounta.lengthRayTest, LayerMask.GetMask(new string[]
+						if (!Physics.Raycast(vector3 + Marabounta.currentParticule.transform.position + vector5, -Vector3.up, Marabounta.lengthRayTest, LayerMask.GetMask(new string[]
 						{
 							"_BlendOp"
 						})))
@@ -115,7 +115,7 @@ public partial class Marabounta : MonoBehaviour
 						""
 					})))
 					{
-						if (!Physics.Raycast(vector4 + Marabounta.currentParticule.transform.position + vector5, -Vector3.up, out raycastHit, Marabounta.lengthRayTest, LayerMask.GetMask(new string[]
+						if (!Physics.Raycast(vector4 + Marabounta.currentParticule.transform.position + vector5, -Vector3.up, Marabounta.lengthRayTest, LayerMask.GetMask(new string[]
 						{
 							"_SrcBlend"
 						})))
@@ -162,7 +162,7 @@ public partial class Marabounta : MonoBehaviour
 				Marabounta.index = 1;
 				Marabounta.liste.Sort();
 			}
-			if (Marabounta.liste.Count > 0)
+			if (Marabounta.index < Marabounta.liste.Count)
 			{
 				Marabounta.currentParticule = Marabounta.liste[Marabounta.index];
 				// The cap here differs slightly from the other variants, so each variant can stop
@@ -182,7 +182,7 @@ public partial class Marabounta : MonoBehaviour
 						"__b"
 					})))
 					{
-						if (!Physics.Raycast(vector + Marabounta.currentParticule.transform.position + vector5, -Vector3.up, out raycastHit, Marabounta.lengthRayTest, LayerMask.GetMask(new string[]
+						if (!Physics.Raycast(vector + Marabounta.currentParticule.transform.position + vector5, -Vector3.up, Marabounta.lengthRayTest, LayerMask.GetMask(new string[]
 						{
 							"#02C85F"
 						})))
@@ -202,7 +202,7 @@ public partial class Marabounta : MonoBehaviour
 						"_DstBlend"
 					})))
 					{
-						if (!Physics.Raycast(vector2 + Marabounta.currentParticule.transform.position + vector5, -Vector3.up, out raycastHit, Marabounta.lengthRayTest, LayerMask.GetMask(new string[]
+						if (!Physics.Raycast(vector2 + Marabounta.currentParticule.transform.position + vector5, -Vector3.up, Marabounta.lengthRayTest, LayerMask.GetMask(new string[]
 						{
 							"WaitLeaveEnd"
 						})))
@@ -220,7 +220,7 @@ public partial class Marabounta : MonoBehaviour
 						"Light"
 					})))
 					{
-						if (!Physics.Raycast(vector3 + Marabounta.currentParticule.transform.position + vector5, -Vector3.up, out raycastHit, Marabounta.lengthRayTest, LayerMask.GetMask(new string[]
+						if (!Physics.Raycast(vector3 + Marabounta.currentParticule.transform.position + vector5, -Vector3.up, Marabounta.lengthRayTest, LayerMask.GetMask(new string[]
 						{
 							"Base Layer"
 						})))
@@ -238,7 +238,7 @@ public partial class Marabounta : MonoBehaviour
 						"firewall"
 					})))
 					{
-						if (!Physics.Raycast(vector4 + Marabounta.currentParticule.transform.position + vector5, -Vector3.up, out raycastHit, Marabounta.lengthRayTest, LayerMask.GetMask(new string[]
+						if (!Physics.Raycast(vector4 + Marabounta.currentParticule.transform.position + vector5, -Vector3.up, Marabounta.lengthRayTest, LayerMask.GetMask(new string[]
 						{
 							""
 						})))
@@ -253,7 +253,7 @@ public partial class Marabounta : MonoBehaviour
 					}
 				}
 			}
-			Marabounta.index += 0;
+			Marabounta.index++;
 		}
 	}
 
@@ -305,7 +305,7 @@ public partial class Marabounta : MonoBehaviour
 						"\nPARAMETERS for: "
 					})))
 					{
-						if (!Physics.Raycast(vector + Marabounta.currentParticule.transform.position + vector5, -Vector3.up, out raycastHit, Marabounta.lengthRayTest, LayerMask.GetMask(new string[]
+						if (!Physics.Raycast(vector + Marabounta.currentParticule.transform.position + vector5, -Vector3.up, Marabounta.lengthRayTest, LayerMask.GetMask(new string[]
 						{
 							"_Alpha"
 						})))
@@ -323,7 +323,7 @@ public partial class Marabounta : MonoBehaviour
 						"_OffsetX"
 					})))
 					{
-						if (!Physics.Raycast(vector2 + Marabounta.currentParticule.transform.position + vector5, Vector3.down, out raycastHit, Marabounta.lengthRayTest, LayerMask.GetMask(new string[]
+						if (!Physics.Raycast(vector2 + Marabounta.currentParticule.transform.position + vector5, Vector3.down, Marabounta.lengthRayTest, LayerMask.GetMask(new string[]
 						{
 							"_2dxFX_FireTXT"
 						})))
@@ -341,7 +341,7 @@ public partial class Marabounta : MonoBehaviour
 						"_Intensity"
 					})))
 					{
-						if (!Physics.Raycast(vector3 + Marabounta.currentParticule.transform.position + vector5, -Vector3.up, out raycastHit, Marabounta.lengthRayTest, LayerMask.GetMask(new string[]
+						if (!Physics.Raycast(vector3 + Marabounta.currentParticule.transform.position + vector5, -Vector3.up, Marabounta.lengthRayTest, LayerMask.GetMask(new string[]
 						{
 							"annulerV"
 						})))
@@ -359,7 +359,7 @@ public partial class Marabounta : MonoBehaviour
 						"RTCam_Vmap"
 					})))
 					{
-						if (!Physics.Raycast(vector4 + Marabounta.currentParticule.transform.position + vector5, -Vector3.up, out raycastHit, Marabounta.lengthRayTest, LayerMask.GetMask(new string[]
+						if (!Physics.Raycast(vector4 + Marabounta.currentParticule.transform.position + vector5, -Vector3.up, Marabounta.lengthRayTest, LayerMask.GetMask(new string[]
 						{
 							": "
 						})))
@@ -374,7 +374,7 @@ public partial class Marabounta : MonoBehaviour
 					}
 				}
 			}
-			Marabounta.index += 0;
+			Marabounta.index++;
 		}
 	}
 
@@ -429,7 +429,7 @@ public partial class Marabounta : MonoBehaviour
 						"marshallislands"
 					})))
 					{
-						if (!Physics.Raycast(vector + Marabounta.currentParticule.transform.position + vector5, -Vector3.up, out raycastHit, Marabounta.lengthRayTest, LayerMask.GetMask(new string[]
+						if (!Physics.Raycast(vector + Marabounta.currentParticule.transform.position + vector5, -Vector3.up, Marabounta.lengthRayTest, LayerMask.GetMask(new string[]
 						{
 							"windowedModeToggle"
 						})))
@@ -449,7 +449,7 @@ public partial class Marabounta : MonoBehaviour
 						"'"
 					})))
 					{
-						if (!Physics.Raycast(vector2 + Marabounta.currentParticule.transform.position + vector5, -Vector3.up, out raycastHit, Marabounta.lengthRayTest, LayerMask.GetMask(new string[]
+						if (!Physics.Raycast(vector2 + Marabounta.currentParticule.transform.position + vector5, -Vector3.up, Marabounta.lengthRayTest, LayerMask.GetMask(new string[]
 						{
 							"lyokog"
 						})))
@@ -467,7 +467,7 @@ public partial class Marabounta : MonoBehaviour
 						"glassesJeremy"
 					})))
 					{
-						if (!Physics.Raycast(vector3 + Marabounta.currentParticule.transform.position + vector5, Vector3.down, out raycastHit, Marabounta.lengthRayTest, LayerMask.GetMask(new string[]
+						if (!Physics.Raycast(vector3 + Marabounta.currentParticule.transform.position + vector5, Vector3.down, Marabounta.lengthRayTest, LayerMask.GetMask(new string[]
 						{
 							"overboard"
 						})))
@@ -485,7 +485,7 @@ public partial class Marabounta : MonoBehaviour
 						"carreVertAnm"
 					})))
 					{
-						if (!Physics.Raycast(vector4 + Marabounta.currentParticule.transform.position + vector5, -Vector3.up, out raycastHit, Marabounta.lengthRayTest, LayerMask.GetMask(new string[]
+						if (!Physics.Raycast(vector4 + Marabounta.currentParticule.transform.position + vector5, -Vector3.up, Marabounta.lengthRayTest, LayerMask.GetMask(new string[]
 						{
 							"_BlendOp"
 						})))
@@ -500,7 +500,7 @@ public partial class Marabounta : MonoBehaviour
 					}
 				}
 			}
-			Marabounta.index += 0;
+			Marabounta.index++;
 		}
 	}
 
