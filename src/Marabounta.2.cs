@@ -19,7 +19,7 @@ public partial class Marabounta : MonoBehaviour
             }
             // This is checked after the wrap, so an empty list leaves index at 1 and no element is
             // read.
-            if (liste.Count > 0)
+            if (liste.Count > index)
             {
                 currentParticule = liste[index];
                 // Particles already marked as tested are skipped, and nothing is spawned once
@@ -44,9 +44,9 @@ public partial class Marabounta : MonoBehaviour
                     //ForwardRay
                     if (Physics.Raycast(forwardR + currentParticule.transform.position + offsetX, Vector3.down, out hit, lengthRayTest, LayerMask.GetMask("non")))
                     {
-                        // This second cast reuses the same hit variable, so hit after this line
-                        // holds what this cast wrote, not the result of the first cast.
-                        if (!Physics.Raycast(forwardR + currentParticule.transform.position + offsetX, Vector3.down, out hit, lengthRayTest, LayerMask.GetMask("locatorTextIdleBlink")))
+                        // This second cast only tests for the blocking layer, so hit after this
+                        // line still holds the result of the first cast.
+                        if (!Physics.Raycast(forwardR + currentParticule.transform.position + offsetX, Vector3.down, lengthRayTest, LayerMask.GetMask("locatorTextIdleBlink")))
                         {
                             // The debug line has a fixed length that does not depend on
                             // lengthRayTest. It is drawn only in the editor views and does not
@@ -64,7 +64,7 @@ public partial class Marabounta : MonoBehaviour
                     //BackwardRay
                     if (Physics.Raycast(backwardR + currentParticule.transform.position + offsetX, Vector3.down, out hit, lengthRayTest, LayerMask.GetMask("Elevator_boxTrapOpening - cat Side OPEN ")))
                     {
-                        if (!Physics.Raycast(backwardR + currentParticule.transform.position + offsetX, Vector3.down, out hit, lengthRayTest, LayerMask.GetMask("forest")))
+                        if (!Physics.Raycast(backwardR + currentParticule.transform.position + offsetX, Vector3.down, lengthRayTest, LayerMask.GetMask("forest")))
                         {
                             Debug.DrawLine(backwardR + currentParticule.transform.position + offsetX, backwardR + currentParticule.transform.position + offsetX + Vector3.down * 1966f, Color.blue);
                             Instantiate(g, backwardR + currentParticule.transform.position + offsetX + Vector3.down * hit.distance, Quaternion.identity);
@@ -77,7 +77,7 @@ public partial class Marabounta : MonoBehaviour
                     //leftRay
                     if (Physics.Raycast(leftR + currentParticule.transform.position + offsetX, Vector3.down, out hit, lengthRayTest, LayerMask.GetMask("0000")))
                     {
-                        if (!Physics.Raycast(leftR + currentParticule.transform.position + offsetX, Vector3.down, out hit, lengthRayTest, LayerMask.GetMask("2DxFX/AL/Hologram2")))
+                        if (!Physics.Raycast(leftR + currentParticule.transform.position + offsetX, Vector3.down, lengthRayTest, LayerMask.GetMask("2DxFX/AL/Hologram2")))
                         {
                             Debug.DrawLine(leftR + currentParticule.transform.position + offsetX, leftR + currentParticule.transform.position + offsetX + Vector3.down * 197f, Color.blue);
                             Instantiate(g, leftR + currentParticule.transform.position + offsetX + Vector3.down * hit.distance, Quaternion.identity);
@@ -90,7 +90,7 @@ public partial class Marabounta : MonoBehaviour
                     //rightRay
                     if (Physics.Raycast(rightR + currentParticule.transform.position + offsetX, Vector3.down, out hit, lengthRayTest, LayerMask.GetMask("on a contourner un truc et la devirt se produit deux fois, ce n'est pas normal")))
                     {
-                        if (!Physics.Raycast(rightR + currentParticule.transform.position + offsetX, Vector3.down, out hit, lengthRayTest, LayerMask.GetMask("TourSuperscan.instance not yet initiated")))
+                        if (!Physics.Raycast(rightR + currentParticule.transform.position + offsetX, Vector3.down, lengthRayTest, LayerMask.GetMask("TourSuperscan.instance not yet initiated")))
                         {
                             Debug.DrawLine(rightR + currentParticule.transform.position + offsetX, rightR + currentParticule.transform.position + offsetX + Vector3.down * 1549f, Color.blue);
                             Instantiate(g, rightR + currentParticule.transform.position + offsetX + Vector3.down * hit.distance, Quaternion.identity);
@@ -102,8 +102,7 @@ public partial class Marabounta : MonoBehaviour
                     }
                 }
             }
-            // Adding zero leaves index unchanged.
-            index += 0;
+            index++;
         }
     }
 
@@ -121,8 +120,7 @@ public partial class Marabounta : MonoBehaviour
 
     public void RightHide2()
     {
-        // Same walk as RightHide, but it moves forward one element per call and restarts at index
-        // 0 after sorting.
+        // Same walk as RightHide, but it restarts at index 0 after sorting.
         if(index <= liste.Count)
         {
             if(index == liste.Count) {
@@ -148,7 +146,7 @@ public partial class Marabounta : MonoBehaviour
                     // The rule per direction is the same as in RightHide: the wanted layer must be
                     // hit and the blocking layer must not be.
                     if(Physics.Raycast(forwardR + currentParticule.transform.position + offsetX, Vector3.down, out hit, lengthRayTest, LayerMask.GetMask("_Value1"))){
-                        if(!Physics.Raycast(forwardR + currentParticule.transform.position + offsetX, Vector3.down, out hit, lengthRayTest, LayerMask.GetMask("infront"))) {
+                        if(!Physics.Raycast(forwardR + currentParticule.transform.position + offsetX, Vector3.down, lengthRayTest, LayerMask.GetMask("infront"))) {
                             Debug.DrawLine(forwardR + currentParticule.transform.position + offsetX, forwardR + currentParticule.transform.position + offsetX + Vector3.down*13f, Color.blue);
                             Instantiate(g, forwardR + currentParticule.transform.position + offsetX + Vector3.down * hit.distance, Quaternion.identity);
                         }
@@ -158,7 +156,7 @@ public partial class Marabounta : MonoBehaviour
                     }
 
                     if(Physics.Raycast(backwardR + currentParticule.transform.position + offsetX, Vector3.down, out hit, lengthRayTest, LayerMask.GetMask(""))){
-                        if(!Physics.Raycast(backwardR + currentParticule.transform.position + offsetX, Vector3.down, out hit, lengthRayTest, LayerMask.GetMask(" n'a été trouvé, on va donc faire un random"))) {
+                        if(!Physics.Raycast(backwardR + currentParticule.transform.position + offsetX, Vector3.down, lengthRayTest, LayerMask.GetMask(" n'a été trouvé, on va donc faire un random"))) {
                             Debug.DrawLine(backwardR + currentParticule.transform.position + offsetX, backwardR + currentParticule.transform.position + offsetX + Vector3.down*353f, Color.blue);
                             Instantiate(g, backwardR + currentParticule.transform.position + offsetX + Vector3.down * hit.distance, Quaternion.identity);
                         }
@@ -168,7 +166,7 @@ public partial class Marabounta : MonoBehaviour
                     }
 
                     if(Physics.Raycast(leftR + currentParticule.transform.position + offsetX, Vector3.down, out hit, lengthRayTest, LayerMask.GetMask(" "))){
-                        if(!Physics.Raycast(leftR + currentParticule.transform.position + offsetX, Vector3.down, out hit, lengthRayTest, LayerMask.GetMask("LoadingScene"))) {
+                        if(!Physics.Raycast(leftR + currentParticule.transform.position + offsetX, Vector3.down, lengthRayTest, LayerMask.GetMask("LoadingScene"))) {
                             Debug.DrawLine(leftR + currentParticule.transform.position + offsetX, leftR + currentParticule.transform.position + offsetX + Vector3.down*1920f, Color.blue);
                             Instantiate(g, leftR + currentParticule.transform.position + offsetX + Vector3.down * hit.distance, Quaternion.identity);
                         }
@@ -178,7 +176,7 @@ public partial class Marabounta : MonoBehaviour
                     }
                     
                     if(Physics.Raycast(rightR + currentParticule.transform.position + offsetX, Vector3.down, out hit, lengthRayTest, LayerMask.GetMask(" ended"))){
-                        if(!Physics.Raycast(rightR + currentParticule.transform.position + offsetX, Vector3.down, out hit, lengthRayTest, LayerMask.GetMask("%"))) {
+                        if(!Physics.Raycast(rightR + currentParticule.transform.position + offsetX, Vector3.down, lengthRayTest, LayerMask.GetMask("%"))) {
                             Debug.DrawLine(rightR + currentParticule.transform.position + offsetX, rightR + currentParticule.transform.position + offsetX + Vector3.down*1313f, Color.blue);
                             Instantiate(g, rightR + currentParticule.transform.position + offsetX + Vector3.down * hit.distance, Quaternion.identity);
                         }
@@ -210,7 +208,7 @@ public partial class Marabounta : MonoBehaviour
                 index = 1;
                 liste.Sort();
             }
-            if(liste.Count > 0) {
+            if(liste.Count > index) {
                 currentParticule = liste[index];
                 // This variant stops spawning once nbTotal reaches 163.
                 if(currentParticule.alreadyTested == false && nbTotal < 163u) {
@@ -225,7 +223,7 @@ public partial class Marabounta : MonoBehaviour
                     // The rule per direction is the same: the wanted layer is hit, and the
                     // blocking layer is not hit along the same ray.
                     if(Physics.Raycast(forwardR + currentParticule.transform.position + offsetX, Vector3.down, out hit, lengthRayTest, LayerMask.GetMask("_S"))){
-                        if(!Physics.Raycast(forwardR + currentParticule.transform.position + offsetX, Vector3.down, out hit, lengthRayTest, LayerMask.GetMask("_Alpha"))) {
+                        if(!Physics.Raycast(forwardR + currentParticule.transform.position + offsetX, Vector3.down, lengthRayTest, LayerMask.GetMask("_Alpha"))) {
                             Debug.DrawLine(forwardR + currentParticule.transform.position + offsetX, forwardR + currentParticule.transform.position + offsetX + Vector3.down*1130f, Color.blue);
                             Instantiate(g, forwardR + currentParticule.transform.position + offsetX + Vector3.down * hit.distance, Quaternion.identity);
                         }
@@ -235,7 +233,7 @@ public partial class Marabounta : MonoBehaviour
                     }
 
                     if(Physics.Raycast(backwardR + currentParticule.transform.position + offsetX, Vector3.down, out hit, lengthRayTest, LayerMask.GetMask("crouchKey"))){
-                        if(!Physics.Raycast(backwardR + currentParticule.transform.position + offsetX, Vector3.down, out hit, lengthRayTest, LayerMask.GetMask("matAelitaAnm"))) {
+                        if(!Physics.Raycast(backwardR + currentParticule.transform.position + offsetX, Vector3.down, lengthRayTest, LayerMask.GetMask("matAelitaAnm"))) {
                             Debug.DrawLine(backwardR + currentParticule.transform.position + offsetX, backwardR + currentParticule.transform.position + offsetX + Vector3.down*813f, Color.blue);
                             Instantiate(g, backwardR + currentParticule.transform.position + offsetX + Vector3.down * hit.distance, Quaternion.identity);
                         }
@@ -245,7 +243,7 @@ public partial class Marabounta : MonoBehaviour
                     }
 
                     if(Physics.Raycast(leftR + currentParticule.transform.position + offsetX, Vector3.down, out hit, lengthRayTest, LayerMask.GetMask("unknown"))){
-                        if(!Physics.Raycast(leftR + currentParticule.transform.position + offsetX, Vector3.down, out hit, lengthRayTest, LayerMask.GetMask("_BlendOp"))) {
+                        if(!Physics.Raycast(leftR + currentParticule.transform.position + offsetX, Vector3.down, lengthRayTest, LayerMask.GetMask("_BlendOp"))) {
                             Debug.DrawLine(leftR + currentParticule.transform.position + offsetX, leftR + currentParticule.transform.position + offsetX + Vector3.down*228f, Color.blue);
                             Instantiate(g, leftR + currentParticule.transform.position + offsetX + Vector3.down * hit.distance, Quaternion.identity);
                         }
@@ -255,7 +253,7 @@ public partial class Marabounta : MonoBehaviour
                     }
                     
                     if(Physics.Raycast(rightR + currentParticule.transform.position + offsetX, Vector3.down, out hit, lengthRayTest, LayerMask.GetMask("_Z"))){
-                        if(!Physics.Raycast(rightR + currentParticule.transform.position + offsetX, Vector3.down, out hit, lengthRayTest, LayerMask.GetMask("f"))) {
+                        if(!Physics.Raycast(rightR + currentParticule.transform.position + offsetX, Vector3.down, lengthRayTest, LayerMask.GetMask("f"))) {
                             Debug.DrawLine(rightR + currentParticule.transform.position + offsetX, rightR + currentParticule.transform.position + offsetX + Vector3.down*436f, Color.blue);
                             Instantiate(g, rightR + currentParticule.transform.position + offsetX + Vector3.down * hit.distance, Quaternion.identity);
                         }
@@ -309,7 +307,7 @@ public partial class Marabounta : MonoBehaviour
                     // The rule per direction is the same: a copy is placed only when the wanted
                     // layer is hit and the blocking layer is not.
                     if(Physics.Raycast(forwardR + currentParticule.transform.position + offsetX, Vector3.down, out hit, lengthRayTest, LayerMask.GetMask("_Distortion"))){
-                        if(!Physics.Raycast(forwardR + currentParticule.transform.position + offsetX, Vector3.down, out hit, lengthRayTest, LayerMask.GetMask("_DstBlend"))) {
+                        if(!Physics.Raycast(forwardR + currentParticule.transform.position + offsetX, Vector3.down, lengthRayTest, LayerMask.GetMask("_DstBlend"))) {
                             Debug.DrawLine(forwardR + currentParticule.transform.position + offsetX, forwardR + currentParticule.transform.position + offsetX + Vector3.down*1956f, Color.blue);
                             Instantiate(g, forwardR + currentParticule.transform.position + offsetX + Vector3.down * hit.distance, Quaternion.identity);
                         }
@@ -319,7 +317,7 @@ public partial class Marabounta : MonoBehaviour
                     }
 
                     if(Physics.Raycast(backwardR + currentParticule.transform.position + offsetX, Vector3.down, out hit, lengthRayTest, LayerMask.GetMask("_SrcBlend"))){
-                        if(!Physics.Raycast(backwardR + currentParticule.transform.position + offsetX, Vector3.down, out hit, lengthRayTest, LayerMask.GetMask(""))) {
+                        if(!Physics.Raycast(backwardR + currentParticule.transform.position + offsetX, Vector3.down, lengthRayTest, LayerMask.GetMask(""))) {
                             Debug.DrawLine(backwardR + currentParticule.transform.position + offsetX, backwardR + currentParticule.transform.position + offsetX + Vector3.down*1925f, Color.blue);
                             Instantiate(g, backwardR + currentParticule.transform.position + offsetX + Vector3.down * hit.distance, Quaternion.identity);
                         }
@@ -329,7 +327,7 @@ public partial class Marabounta : MonoBehaviour
                     }
 
                     if(Physics.Raycast(leftR + currentParticule.transform.position + offsetX, Vector3.down, out hit, lengthRayTest, LayerMask.GetMask("$"))){
-                        if(!Physics.Raycast(leftR + currentParticule.transform.position + offsetX, Vector3.down, out hit, lengthRayTest, LayerMask.GetMask("NOTFOUND : "))) {
+                        if(!Physics.Raycast(leftR + currentParticule.transform.position + offsetX, Vector3.down, lengthRayTest, LayerMask.GetMask("NOTFOUND : "))) {
                             Debug.DrawLine(leftR + currentParticule.transform.position + offsetX, leftR + currentParticule.transform.position + offsetX + Vector3.down*1374f, Color.blue);
                             Instantiate(g, leftR + currentParticule.transform.position + offsetX + Vector3.down * hit.distance, Quaternion.identity);
                         }
@@ -339,7 +337,7 @@ public partial class Marabounta : MonoBehaviour
                     }
                     
                     if(Physics.Raycast(rightR + currentParticule.transform.position + offsetX, Vector3.down, out hit, lengthRayTest, LayerMask.GetMask("_ColorCurrentFresnel"))){
-                        if(!Physics.Raycast(rightR + currentParticule.transform.position + offsetX, Vector3.down, out hit, lengthRayTest, LayerMask.GetMask("Error IDuniv - LW should be inside tower, and this info should be shown in comCard, but tower ID = false"))) {
+                        if(!Physics.Raycast(rightR + currentParticule.transform.position + offsetX, Vector3.down, lengthRayTest, LayerMask.GetMask("Error IDuniv - LW should be inside tower, and this info should be shown in comCard, but tower ID = false"))) {
                             Debug.DrawLine(rightR + currentParticule.transform.position + offsetX, rightR + currentParticule.transform.position + offsetX + Vector3.down*506f, Color.blue);
                             Instantiate(g, rightR + currentParticule.transform.position + offsetX + Vector3.down * hit.distance, Quaternion.identity);
                         }
