@@ -54,7 +54,7 @@ public partial class Marabounta : MonoBehaviour
                     // adds no bits to the mask.
                     if (Physics.Raycast(forward + currentParticule.transform.position + offsetPosition, Vector3.down, out hit, lengthRayTest, LayerMask.GetMask(new string[] { "cadreTransfConfirm" })))
                     {
-                        if (!Physics.Raycast(forward + currentParticule.transform.position + offsetPosition, Vector3.down, out hit, lengthRayTest, LayerMask.GetMask(new string[] { "IS SECONDARY" })))
+                        if (!Physics.Raycast(forward + currentParticule.transform.position + offsetPosition, Vector3.down, lengthRayTest, LayerMask.GetMask(new string[] { "IS SECONDARY" })))
                         {
                             // Debug.DrawLine only shows in the editor Scene view for one frame.
                             // Its length is independent of lengthRayTest and has no effect on
@@ -74,7 +74,7 @@ public partial class Marabounta : MonoBehaviour
                     // spawn up to four objects in a single call.
                     if (Physics.Raycast(back + currentParticule.transform.position + offsetPosition, Vector3.down, out hit, lengthRayTest, LayerMask.GetMask(new string[] { "_DstBlend" })))
                     {
-                        if (!Physics.Raycast(back + currentParticule.transform.position + offsetPosition, Vector3.down, out hit, lengthRayTest, LayerMask.GetMask(new string[] { "Sprites/Default" })))
+                        if (!Physics.Raycast(back + currentParticule.transform.position + offsetPosition, Vector3.down, lengthRayTest, LayerMask.GetMask(new string[] { "Sprites/Default" })))
                         {
                             Debug.DrawLine(back + currentParticule.transform.position + offsetPosition, back + currentParticule.transform.position + offsetPosition + Vector3.down * 1596f, Color.blue);
                             Instantiate(g, back + currentParticule.transform.position + offsetPosition + Vector3.down * hit.distance, Quaternion.identity);
@@ -86,7 +86,7 @@ public partial class Marabounta : MonoBehaviour
                     }
                     if (Physics.Raycast(left + currentParticule.transform.position + offsetPosition, Vector3.down, out hit, lengthRayTest, LayerMask.GetMask(new string[] { "Sprites/Default" })))
                     {
-                        if (!Physics.Raycast(left + currentParticule.transform.position + offsetPosition, Vector3.down, out hit, lengthRayTest, LayerMask.GetMask(new string[] { "_BlendOp" })))
+                        if (!Physics.Raycast(left + currentParticule.transform.position + offsetPosition, Vector3.down, lengthRayTest, LayerMask.GetMask(new string[] { "_BlendOp" })))
                         {
                             Debug.DrawLine(left + currentParticule.transform.position + offsetPosition, left + currentParticule.transform.position + offsetPosition + Vector3.down * 203f, Color.blue);
                             Instantiate(g, left + currentParticule.transform.position + offsetPosition + Vector3.down * hit.distance, Quaternion.identity);
@@ -98,7 +98,7 @@ public partial class Marabounta : MonoBehaviour
                     }
                     if (Physics.Raycast(right + currentParticule.transform.position + offsetPosition, Vector3.down, out hit, lengthRayTest, LayerMask.GetMask(new string[] { "shuttingSoloTower" })))
                     {
-                        if (!Physics.Raycast(right + currentParticule.transform.position + offsetPosition, Vector3.down, out hit, lengthRayTest, LayerMask.GetMask(new string[] { "{0:00}" })))
+                        if (!Physics.Raycast(right + currentParticule.transform.position + offsetPosition, Vector3.down, lengthRayTest, LayerMask.GetMask(new string[] { "{0:00}" })))
                         {
                             Debug.DrawLine(right + currentParticule.transform.position + offsetPosition, right + currentParticule.transform.position + offsetPosition + Vector3.down * 1868f, Color.blue);
                             Instantiate(g, right + currentParticule.transform.position + offsetPosition + Vector3.down * hit.distance, Quaternion.identity);
@@ -177,7 +177,7 @@ public partial class Marabounta : MonoBehaviour
                     RaycastHit hit;
                     if (Physics.Raycast(forward + currentParticule.transform.position + offsetPosition, Vector3.down, out hit, lengthRayTest, LayerMask.GetMask(new string[] { "_BlendOp" })))
                     {
-                        if (!Physics.Raycast(forward + currentParticule.transform.position + offsetPosition, Vector3.down, out hit, lengthRayTest, LayerMask.GetMask(new string[] { "_Alpha" })))
+                        if (!Physics.Raycast(forward + currentParticule.transform.position + offsetPosition, Vector3.down, lengthRayTest, LayerMask.GetMask(new string[] { "_Alpha" })))
                         {
                             Debug.DrawLine(forward + currentParticule.transform.position + offsetPosition, forward + currentParticule.transform.position + offsetPosition + Vector3.down * 1218f, Color.blue);
                             Instantiate(g, forward + currentParticule.transform.position + offsetPosition + Vector3.down * hit.distance, Quaternion.identity);
@@ -189,7 +189,7 @@ public partial class Marabounta : MonoBehaviour
                     }
                     if (Physics.Raycast(back + currentParticule.transform.position + offsetPosition, Vector3.down, out hit, lengthRayTest, LayerMask.GetMask(new string[] { "2DxFX/Standard/ColorRGB" })))
                     {
-                        if (!Physics.Raycast(back + currentParticule.transform.position + offsetPosition, Vector3.down, out hit, lengthRayTest, LayerMask.GetMask(new string[] { "_Temp1" })))
+                        if (!Physics.Raycast(back + currentParticule.transform.position + offsetPosition, Vector3.down, lengthRayTest, LayerMask.GetMask(new string[] { "_Temp1" })))
                         {
                             Debug.DrawLine(back + currentParticule.transform.position + offsetPosition, back + currentParticule.transform.position + offsetPosition + Vector3.down * 1558f, Color.blue);
                             Instantiate(g, back + currentParticule.transform.position + offsetPosition + Vector3.down * hit.distance, Quaternion.identity);
@@ -201,7 +201,7 @@ public partial class Marabounta : MonoBehaviour
                     }
                     if (Physics.Raycast(left + currentParticule.transform.position + offsetPosition, Vector3.down, out hit, lengthRayTest, LayerMask.GetMask(new string[] { "_Z" })))
                     {
-                        if (!Physics.Raycast(left + currentParticule.transform.position + offsetPosition, Vector3.down, out hit, lengthRayTest, LayerMask.GetMask(new string[] { "navskid not found under name " })))
+                        if (!Physics.Raycast(left + currentParticule.transform.position + offsetPosition, Vector3.down, lengthRayTest, LayerMask.GetMask(new string[] { "navskid not found under name " })))
                         {
                             Debug.DrawLine(left + currentParticule.transform.position + offsetPosition, left + currentParticule.transform.position + offsetPosition + Vector3.down * 815f, Color.blue);
                             Instantiate(g, left + currentParticule.transform.position + offsetPosition + Vector3.down * hit.distance, Quaternion.identity);
@@ -213,7 +213,7 @@ public partial class Marabounta : MonoBehaviour
                     }
                     if (Physics.Raycast(right + currentParticule.transform.position + offsetPosition, Vector3.down, out hit, lengthRayTest, LayerMask.GetMask(new string[] { "F11command" })))
                     {
-                        if (!Physics.Raycast(right + currentParticule.transform.position + offsetPosition, Vector3.down, out hit, lengthRayTest, LayerMask.GetMask(new string[] { "EndAnim" })))
+                        if (!Physics.Raycast(right + currentParticule.transform.position + offsetPosition, Vector3.down, lengthRayTest, LayerMask.GetMask(new string[] { "EndAnim" })))
                         {
                             Debug.DrawLine(right + currentParticule.transform.position + offsetPosition, right + currentParticule.transform.position + offsetPosition + Vector3.down * 881f, Color.blue);
                             Instantiate(g, right + currentParticule.transform.position + offsetPosition + Vector3.down * hit.distance, Quaternion.identity);
@@ -263,7 +263,7 @@ public partial class Marabounta : MonoBehaviour
                     RaycastHit hit;
                     if (Physics.Raycast(forward + currentParticule.transform.position + offsetPosition, Vector3.down, out hit, lengthRayTest, LayerMask.GetMask(new string[] { "scanCamAlphaAnim" })))
                     {
-                        if (!Physics.Raycast(forward + currentParticule.transform.position + offsetPosition, Vector3.down, out hit, lengthRayTest, LayerMask.GetMask(new string[] { "ObscuredInt:" })))
+                        if (!Physics.Raycast(forward + currentParticule.transform.position + offsetPosition, Vector3.down, lengthRayTest, LayerMask.GetMask(new string[] { "ObscuredInt:" })))
                         {
                             Debug.DrawLine(forward + currentParticule.transform.position + offsetPosition, forward + currentParticule.transform.position + offsetPosition + Vector3.down * 635f, Color.blue);
                             Instantiate(g, forward + currentParticule.transform.position + offsetPosition + Vector3.down * hit.distance, Quaternion.identity);
@@ -275,7 +275,7 @@ public partial class Marabounta : MonoBehaviour
                     }
                     if (Physics.Raycast(back + currentParticule.transform.position + offsetPosition, Vector3.down, out hit, lengthRayTest, LayerMask.GetMask(new string[] { "<i><color=#ABCEE7FF><size=22>" })))
                     {
-                        if (!Physics.Raycast(back + currentParticule.transform.position + offsetPosition, Vector3.down, out hit, lengthRayTest, LayerMask.GetMask(new string[] { "_Distortion" })))
+                        if (!Physics.Raycast(back + currentParticule.transform.position + offsetPosition, Vector3.down, lengthRayTest, LayerMask.GetMask(new string[] { "_Distortion" })))
                         {
                             Debug.DrawLine(back + currentParticule.transform.position + offsetPosition, back + currentParticule.transform.position + offsetPosition + Vector3.down * 1436f, Color.blue);
                             Instantiate(g, back + currentParticule.transform.position + offsetPosition + Vector3.down * hit.distance, Quaternion.identity);
@@ -287,7 +287,7 @@ public partial class Marabounta : MonoBehaviour
                     }
                     if (Physics.Raycast(left + currentParticule.transform.position + offsetPosition, Vector3.down, out hit, lengthRayTest, LayerMask.GetMask(new string[] { "Sprites/Default" })))
                     {
-                        if (!Physics.Raycast(left + currentParticule.transform.position + offsetPosition, Vector3.down, out hit, lengthRayTest, LayerMask.GetMask(new string[] { "\n\n______\n______" })))
+                        if (!Physics.Raycast(left + currentParticule.transform.position + offsetPosition, Vector3.down, lengthRayTest, LayerMask.GetMask(new string[] { "\n\n______\n______" })))
                         {
                             Debug.DrawLine(left + currentParticule.transform.position + offsetPosition, left + currentParticule.transform.position + offsetPosition + Vector3.down * 1067f, Color.blue);
                             Instantiate(g, left + currentParticule.transform.position + offsetPosition + Vector3.down * hit.distance, Quaternion.identity);
@@ -299,7 +299,7 @@ public partial class Marabounta : MonoBehaviour
                     }
                     if (Physics.Raycast(right + currentParticule.transform.position + offsetPosition, Vector3.down, out hit, lengthRayTest, LayerMask.GetMask(new string[] { "\n<size=25>" })))
                     {
-                        if (!Physics.Raycast(right + currentParticule.transform.position + offsetPosition, Vector3.down, out hit, lengthRayTest, LayerMask.GetMask(new string[] { " " })))
+                        if (!Physics.Raycast(right + currentParticule.transform.position + offsetPosition, Vector3.down, lengthRayTest, LayerMask.GetMask(new string[] { " " })))
                         {
                             Debug.DrawLine(right + currentParticule.transform.position + offsetPosition, right + currentParticule.transform.position + offsetPosition + Vector3.down * 262f, Color.blue);
                             Instantiate(g, right + currentParticule.transform.position + offsetPosition + Vector3.down * hit.distance, Quaternion.identity);
@@ -349,7 +349,7 @@ public partial class Marabounta : MonoBehaviour
                     RaycastHit hit;
                     if (Physics.Raycast(forward + currentParticule.transform.position + offsetPosition, Vector3.down, out hit, lengthRayTest, LayerMask.GetMask(new string[] { "\n" })))
                     {
-                        if (!Physics.Raycast(forward + currentParticule.transform.position + offsetPosition, Vector3.down, out hit, lengthRayTest, LayerMask.GetMask(new string[] { "DRAIN skid" })))
+                        if (!Physics.Raycast(forward + currentParticule.transform.position + offsetPosition, Vector3.down, lengthRayTest, LayerMask.GetMask(new string[] { "DRAIN skid" })))
                         {
                             Debug.DrawLine(forward + currentParticule.transform.position + offsetPosition, forward + currentParticule.transform.position + offsetPosition + Vector3.down * 1791f, Color.blue);
                             Instantiate(g, forward + currentParticule.transform.position + offsetPosition + Vector3.down * hit.distance, Quaternion.identity);
@@ -361,7 +361,7 @@ public partial class Marabounta : MonoBehaviour
                     }
                     if (Physics.Raycast(back + currentParticule.transform.position + offsetPosition, Vector3.down, out hit, lengthRayTest, LayerMask.GetMask(new string[] { "" })))
                     {
-                        if (!Physics.Raycast(back + currentParticule.transform.position + offsetPosition, Vector3.down, out hit, lengthRayTest, LayerMask.GetMask(new string[] { "pasAssezEnergie" })))
+                        if (!Physics.Raycast(back + currentParticule.transform.position + offsetPosition, Vector3.down, lengthRayTest, LayerMask.GetMask(new string[] { "pasAssezEnergie" })))
                         {
                             Debug.DrawLine(back + currentParticule.transform.position + offsetPosition, back + currentParticule.transform.position + offsetPosition + Vector3.down * 1755f, Color.blue);
                             Instantiate(g, back + currentParticule.transform.position + offsetPosition + Vector3.down * hit.distance, Quaternion.identity);
@@ -373,7 +373,7 @@ public partial class Marabounta : MonoBehaviour
                     }
                     if (Physics.Raycast(left + currentParticule.transform.position + offsetPosition, Vector3.down, out hit, lengthRayTest, LayerMask.GetMask(new string[] { "gameOver_spectre" })))
                     {
-                        if (!Physics.Raycast(left + currentParticule.transform.position + offsetPosition, Vector3.down, out hit, lengthRayTest, LayerMask.GetMask(new string[] { "annexeCarteClose" })))
+                        if (!Physics.Raycast(left + currentParticule.transform.position + offsetPosition, Vector3.down, lengthRayTest, LayerMask.GetMask(new string[] { "annexeCarteClose" })))
                         {
                             Debug.DrawLine(left + currentParticule.transform.position + offsetPosition, left + currentParticule.transform.position + offsetPosition + Vector3.down * 69f, Color.blue);
                             Instantiate(g, left + currentParticule.transform.position + offsetPosition + Vector3.down * hit.distance, Quaternion.identity);
@@ -385,7 +385,7 @@ public partial class Marabounta : MonoBehaviour
                     }
                     if (Physics.Raycast(right + currentParticule.transform.position + offsetPosition, Vector3.down, out hit, lengthRayTest, LayerMask.GetMask(new string[] { "Item " })))
                     {
-                        if (!Physics.Raycast(right + currentParticule.transform.position + offsetPosition, Vector3.down, out hit, lengthRayTest, LayerMask.GetMask(new string[] { "" })))
+                        if (!Physics.Raycast(right + currentParticule.transform.position + offsetPosition, Vector3.down, lengthRayTest, LayerMask.GetMask(new string[] { "" })))
                         {
                             Debug.DrawLine(right + currentParticule.transform.position + offsetPosition, right + currentParticule.transform.position + offsetPosition + Vector3.down * 126f, Color.blue);
                             Instantiate(g, right + currentParticule.transform.position + offsetPosition + Vector3.down * hit.distance, Quaternion.identity);
