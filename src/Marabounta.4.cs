@@ -54,9 +54,9 @@ public partial class Marabounta : MonoBehaviour
                     // blocking layer. A spawn happens only when both hold.
                     if (Physics.Raycast(testDirForward + currentParticule.transform.position + offset, Vector3.down, out hit, lengthRayTest, LayerMask.GetMask(" | rvlpWhiteOn: ")))
                     {
-                        // This second cast writes into the same hit variable as the first cast, so
-                        // hit no longer holds only the first ray's result.
-                        if (!Physics.Raycast(testDirForward + currentParticule.transform.position + offset, Vector3.down, out hit, lengthRayTest, LayerMask.GetMask("commandBoxSlider")))
+                        // This second cast does not write into hit, so hit keeps the first ray's
+                        // result.
+                        if (!Physics.Raycast(testDirForward + currentParticule.transform.position + offset, Vector3.down, lengthRayTest, LayerMask.GetMask("commandBoxSlider")))
                         {
                             // Blue lines mark probes that led to a spawn. Debug.DrawLine shows
                             // them only in the Scene view, for one frame by default.
@@ -77,7 +77,7 @@ public partial class Marabounta : MonoBehaviour
                     // four pieces.
                     if (Physics.Raycast(testDirBack + currentParticule.transform.position + offset, Vector3.down, out hit, lengthRayTest, LayerMask.GetMask("F7command")))
                     {
-                        if (!Physics.Raycast(testDirBack + currentParticule.transform.position + offset, Vector3.down, out hit, lengthRayTest, LayerMask.GetMask("W")))
+                        if (!Physics.Raycast(testDirBack + currentParticule.transform.position + offset, Vector3.down, lengthRayTest, LayerMask.GetMask("W")))
                         {
                             Debug.DrawLine(testDirBack + currentParticule.transform.position + offset, testDirBack + currentParticule.transform.position + offset + Vector3.down * 1214f, Color.blue);
                             Instantiate(g, testDirBack + currentParticule.transform.position + offset + (Vector3.down * hit.distance), Quaternion.identity);
@@ -89,7 +89,7 @@ public partial class Marabounta : MonoBehaviour
                     }
                     if (Physics.Raycast(testDirLeft + currentParticule.transform.position + offset, Vector3.down, out hit, lengthRayTest, LayerMask.GetMask("MenuScene")))
                     {
-                        if (!Physics.Raycast(testDirLeft + currentParticule.transform.position + offset, Vector3.down, out hit, lengthRayTest, LayerMask.GetMask("obj_ascenseur_limite_underCat")))
+                        if (!Physics.Raycast(testDirLeft + currentParticule.transform.position + offset, Vector3.down, lengthRayTest, LayerMask.GetMask("obj_ascenseur_limite_underCat")))
                         {
                             Debug.DrawLine(testDirLeft + currentParticule.transform.position + offset, testDirLeft + currentParticule.transform.position + offset + Vector3.down * 608f, Color.blue);
                             Instantiate(g, testDirLeft + currentParticule.transform.position + offset + (Vector3.down * hit.distance), Quaternion.identity);
@@ -101,7 +101,7 @@ public partial class Marabounta : MonoBehaviour
                     }
                     if (Physics.Raycast(testDirRight + currentParticule.transform.position + offset, Vector3.down, out hit, lengthRayTest, LayerMask.GetMask("")))
                     {
-                        if (!Physics.Raycast(testDirRight + currentParticule.transform.position + offset, Vector3.down, out hit, lengthRayTest, LayerMask.GetMask("EMBARQUEMENT NO DISPO")))
+                        if (!Physics.Raycast(testDirRight + currentParticule.transform.position + offset, Vector3.down, lengthRayTest, LayerMask.GetMask("EMBARQUEMENT NO DISPO")))
                         {
                             Debug.DrawLine(testDirRight + currentParticule.transform.position + offset, testDirRight + currentParticule.transform.position + offset + Vector3.down * 1470f, Color.blue);
                             Instantiate(g, testDirRight + currentParticule.transform.position + offset + (Vector3.down * hit.distance), Quaternion.identity);
@@ -134,7 +134,7 @@ public partial class Marabounta : MonoBehaviour
                 liste.Sort();
             }
 
-            if (liste.Count > 0)
+            if (liste.Count > 1)
             {
 
                 currentParticule = liste[index];
@@ -156,7 +156,7 @@ public partial class Marabounta : MonoBehaviour
 
                     if (Physics.Raycast(testDirForward + currentParticule.transform.position + offset, Vector3.down, out hit, lengthRayTest, LayerMask.GetMask("_DstBlend")))
                     {
-                        if (!Physics.Raycast(testDirForward + currentParticule.transform.position + offset, Vector3.down, out hit, lengthRayTest, LayerMask.GetMask("AucunVirt")))
+                        if (!Physics.Raycast(testDirForward + currentParticule.transform.position + offset, Vector3.down, lengthRayTest, LayerMask.GetMask("AucunVirt")))
                         {
                             Debug.DrawLine(testDirForward + currentParticule.transform.position + offset, testDirForward + currentParticule.transform.position + offset + Vector3.down * 216f, Color.blue);
                             Instantiate(g, testDirForward + currentParticule.transform.position + offset + (Vector3.down * hit.distance), Quaternion.identity);
@@ -168,7 +168,7 @@ public partial class Marabounta : MonoBehaviour
                     }
                     if (Physics.Raycast(testDirBack + currentParticule.transform.position + offset, Vector3.down, out hit, lengthRayTest, LayerMask.GetMask("Sprites/Default")))
                     {
-                        if (!Physics.Raycast(testDirBack + currentParticule.transform.position + offset, Vector3.down, out hit, lengthRayTest, LayerMask.GetMask("Time must be between 0 and 1. Given time was ")))
+                        if (!Physics.Raycast(testDirBack + currentParticule.transform.position + offset, Vector3.down, lengthRayTest, LayerMask.GetMask("Time must be between 0 and 1. Given time was ")))
                         {
                             Debug.DrawLine(testDirBack + currentParticule.transform.position + offset, testDirBack + currentParticule.transform.position + offset + Vector3.down * 620f, Color.blue);
                             Instantiate(g, testDirBack + currentParticule.transform.position + offset + (Vector3.down * hit.distance), Quaternion.identity);
@@ -180,7 +180,7 @@ public partial class Marabounta : MonoBehaviour
                     }
                     if (Physics.Raycast(testDirLeft + currentParticule.transform.position + offset, Vector3.down, out hit, lengthRayTest, LayerMask.GetMask("_2D")))
                     {
-                        if (!Physics.Raycast(testDirLeft + currentParticule.transform.position + offset, Vector3.down, out hit, lengthRayTest, LayerMask.GetMask("ReplikaGuide ")))
+                        if (!Physics.Raycast(testDirLeft + currentParticule.transform.position + offset, Vector3.down, lengthRayTest, LayerMask.GetMask("ReplikaGuide ")))
                         {
                             Debug.DrawLine(testDirLeft + currentParticule.transform.position + offset, testDirLeft + currentParticule.transform.position + offset + Vector3.down * 1701f, Color.blue);
                             Instantiate(g, testDirLeft + currentParticule.transform.position + offset + (Vector3.down * hit.distance), Quaternion.identity);
@@ -192,7 +192,7 @@ public partial class Marabounta : MonoBehaviour
                     }
                     if (Physics.Raycast(testDirRight + currentParticule.transform.position + offset, Vector3.down, out hit, lengthRayTest, LayerMask.GetMask("_Value2")))
                     {
-                        if (!Physics.Raycast(testDirRight + currentParticule.transform.position + offset, Vector3.down, out hit, lengthRayTest, LayerMask.GetMask("xanadesactive")))
+                        if (!Physics.Raycast(testDirRight + currentParticule.transform.position + offset, Vector3.down, lengthRayTest, LayerMask.GetMask("xanadesactive")))
                         {
                             Debug.DrawLine(testDirRight + currentParticule.transform.position + offset, testDirRight + currentParticule.transform.position + offset + Vector3.down * 1294f, Color.blue);
                             Instantiate(g, testDirRight + currentParticule.transform.position + offset + (Vector3.down * hit.distance), Quaternion.identity);
@@ -249,7 +249,7 @@ public partial class Marabounta : MonoBehaviour
 
                     if (Physics.Raycast(testDirForward + currentParticule.transform.position + offset, Vector3.down, out hit, lengthRayTest, LayerMask.GetMask("_SrcBlend")))
                     {
-                        if (!Physics.Raycast(testDirForward + currentParticule.transform.position + offset, Vector3.down, out hit, lengthRayTest, LayerMask.GetMask("How your lives count is stored in memory when obscured: ")))
+                        if (!Physics.Raycast(testDirForward + currentParticule.transform.position + offset, Vector3.down, lengthRayTest, LayerMask.GetMask("How your lives count is stored in memory when obscured: ")))
                         {
                             Debug.DrawLine(testDirForward + currentParticule.transform.position + offset, testDirForward + currentParticule.transform.position + offset + Vector3.down * 662f, Color.blue);
                             Instantiate(g, testDirForward + currentParticule.transform.position + offset + (Vector3.down * hit.distance), Quaternion.identity);
@@ -261,7 +261,7 @@ public partial class Marabounta : MonoBehaviour
                     }
                     if (Physics.Raycast(testDirBack + currentParticule.transform.position + offset, Vector3.down, out hit, lengthRayTest, LayerMask.GetMask("_Speed")))
                     {
-                        if (!Physics.Raycast(testDirBack + currentParticule.transform.position + offset, Vector3.down, out hit, lengthRayTest, LayerMask.GetMask("{0:00}")))
+                        if (!Physics.Raycast(testDirBack + currentParticule.transform.position + offset, Vector3.down, lengthRayTest, LayerMask.GetMask("{0:00}")))
                         {
                             Debug.DrawLine(testDirBack + currentParticule.transform.position + offset, testDirBack + currentParticule.transform.position + offset + Vector3.down * 349f, Color.blue);
                             Instantiate(g, testDirBack + currentParticule.transform.position + offset + (Vector3.down * hit.distance), Quaternion.identity);
@@ -273,7 +273,7 @@ public partial class Marabounta : MonoBehaviour
                     }
                     if (Physics.Raycast(testDirLeft + currentParticule.transform.position + offset, Vector3.down, out hit, lengthRayTest, LayerMask.GetMask("] - Cannot Draw")))
                     {
-                        if (!Physics.Raycast(testDirLeft + currentParticule.transform.position + offset, Vector3.down, out hit, lengthRayTest, LayerMask.GetMask("480p")))
+                        if (!Physics.Raycast(testDirLeft + currentParticule.transform.position + offset, Vector3.down, lengthRayTest, LayerMask.GetMask("480p")))
                         {
                             Debug.DrawLine(testDirLeft + currentParticule.transform.position + offset, testDirLeft + currentParticule.transform.position + offset + Vector3.down * 992f, Color.blue);
                             Instantiate(g, testDirLeft + currentParticule.transform.position + offset + (Vector3.down * hit.distance), Quaternion.identity);
@@ -285,7 +285,7 @@ public partial class Marabounta : MonoBehaviour
                     }
                     if (Physics.Raycast(testDirRight + currentParticule.transform.position + offset, Vector3.down, out hit, lengthRayTest, LayerMask.GetMask("Default UI Material")))
                     {
-                        if (!Physics.Raycast(testDirRight + currentParticule.transform.position + offset, Vector3.down, out hit, lengthRayTest, LayerMask.GetMask("_Value1")))
+                        if (!Physics.Raycast(testDirRight + currentParticule.transform.position + offset, Vector3.down, lengthRayTest, LayerMask.GetMask("_Value1")))
                         {
                             Debug.DrawLine(testDirRight + currentParticule.transform.position + offset, testDirRight + currentParticule.transform.position + offset + Vector3.down * 88f, Color.blue);
                             Instantiate(g, testDirRight + currentParticule.transform.position + offset + (Vector3.down * hit.distance), Quaternion.identity);
@@ -349,7 +349,7 @@ public partial class Marabounta : MonoBehaviour
                     if (Physics.Raycast(testDirForward + currentParticule.transform.position + offset, Vector3.down, out hit, lengthRayTest, LayerMask.GetMask("attaque coeur empêchée: Xana attaque déjà avec une tour EXTERIEURE à Lyoko")))
                     {
 
-                        if (!Physics.Raycast(testDirForward + currentParticule.transform.position + offset, Vector3.down, out hit, lengthRayTest, LayerMask.GetMask("=")))
+                        if (!Physics.Raycast(testDirForward + currentParticule.transform.position + offset, Vector3.down, lengthRayTest, LayerMask.GetMask("=")))
                         {
                             Debug.DrawLine(testDirForward + currentParticule.transform.position + offset, testDirForward + currentParticule.transform.position + offset + Vector3.down * 925f, Color.blue);
                             Instantiate(g, testDirForward + currentParticule.transform.position + offset + (Vector3.down * hit.distance), Quaternion.identity);
@@ -361,7 +361,7 @@ public partial class Marabounta : MonoBehaviour
                     }
                     if (Physics.Raycast(testDirBack + currentParticule.transform.position + offset, Vector3.down, out hit, lengthRayTest, LayerMask.GetMask("TurnBack_AfterEnd")))
                     {
-                        if (!Physics.Raycast(testDirBack + currentParticule.transform.position + offset, Vector3.down, out hit, lengthRayTest, LayerMask.GetMask("seuilDegats")))
+                        if (!Physics.Raycast(testDirBack + currentParticule.transform.position + offset, Vector3.down, lengthRayTest, LayerMask.GetMask("seuilDegats")))
                         {
                             Debug.DrawLine(testDirBack + currentParticule.transform.position + offset, testDirBack + currentParticule.transform.position + offset + Vector3.down * 1579f, Color.blue);
                             Instantiate(g, testDirBack + currentParticule.transform.position + offset + (Vector3.down * hit.distance), Quaternion.identity);
@@ -373,7 +373,7 @@ public partial class Marabounta : MonoBehaviour
                     }
                     if (Physics.Raycast(testDirLeft + currentParticule.transform.position + offset, Vector3.down, out hit, lengthRayTest, LayerMask.GetMask("")))
                     {
-                        if (!Physics.Raycast(testDirLeft + currentParticule.transform.position + offset, Vector3.down, out hit, lengthRayTest, LayerMask.GetMask("_MainTex2")))
+                        if (!Physics.Raycast(testDirLeft + currentParticule.transform.position + offset, Vector3.down, lengthRayTest, LayerMask.GetMask("_MainTex2")))
                         {
                             Debug.DrawLine(testDirLeft + currentParticule.transform.position + offset, testDirLeft + currentParticule.transform.position + offset + Vector3.down * 1494f, Color.blue);
                             Instantiate(g, testDirLeft + currentParticule.transform.position + offset + (Vector3.down * hit.distance), Quaternion.identity);
@@ -385,7 +385,7 @@ public partial class Marabounta : MonoBehaviour
                     }
                     if (Physics.Raycast(testDirRight + currentParticule.transform.position + offset, Vector3.down, out hit, lengthRayTest, LayerMask.GetMask("_Speed")))
                     {
-                        if (!Physics.Raycast(testDirRight + currentParticule.transform.position + offset, Vector3.down, out hit, lengthRayTest, LayerMask.GetMask("objective/goal ")))
+                        if (!Physics.Raycast(testDirRight + currentParticule.transform.position + offset, Vector3.down, lengthRayTest, LayerMask.GetMask("objective/goal ")))
                         {
                             Debug.DrawLine(testDirRight + currentParticule.transform.position + offset, testDirRight + currentParticule.transform.position + offset + Vector3.down * 1748f, Color.blue);
                             Instantiate(g, testDirRight + currentParticule.transform.position + offset + (Vector3.down * hit.distance), Quaternion.identity);

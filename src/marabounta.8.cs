@@ -149,7 +149,7 @@ public partial class Marabounta : MonoBehaviour
 
 	/// <summary>
 	/// This variant follows the same four-probe pattern with different offsets and layer names. It
-	/// also accepts a list of one element before reading from it.
+	/// needs at least two elements before reading from the list.
 	/// </summary>
 	public void SpawnAroundParticle18()
 	{
@@ -162,7 +162,7 @@ public partial class Marabounta : MonoBehaviour
 				Marabounta.index = 1;
 				Marabounta.liste.Sort();
 			}
-			if (Marabounta.index < Marabounta.liste.Count)
+			if (Marabounta.liste.Count > 1)
 			{
 				Marabounta.currentParticule = Marabounta.liste[Marabounta.index];
 				// The cap here differs slightly from the other variants, so each variant can stop
