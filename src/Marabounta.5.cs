@@ -37,13 +37,14 @@ public partial class Marabounta : MonoBehaviour
                     // piece.
                     Vector3 offsetHeight = new Vector3(0, offsetRayTest, 0);
                     RaycastHit hit;
+                    RaycastHit hitOccupe;
                     // A new piece is placed only where a downward ray hits the territoireVmap
                     // layer and a second ray from the same point hits nothing on the marabounta
-                    // layer. Both rays reuse the same hit variable, so the second cast overwrites
-                    // the first.
+                    // layer. The second ray writes into its own hit variable, so the ground hit
+                    // is kept.
                     if (Physics.Raycast(sensDevant + currentParticule.transform.position + offsetHeight, Vector3.down, out hit, lengthRayTest, LayerMask.GetMask("territoireVmap")))
                     {
-                        if (!Physics.Raycast(sensDevant + currentParticule.transform.position + offsetHeight, Vector3.down, out hit, lengthRayTest, LayerMask.GetMask("marabounta")))
+                        if (!Physics.Raycast(sensDevant + currentParticule.transform.position + offsetHeight, Vector3.down, out hitOccupe, lengthRayTest, LayerMask.GetMask("marabounta")))
                         {
                             // The blue line marks a spot that was filled and the red one a spot
                             // already taken. They show only in the Scene view.
@@ -60,7 +61,7 @@ public partial class Marabounta : MonoBehaviour
                     }
                     if (Physics.Raycast(sensArriere + currentParticule.transform.position + offsetHeight, Vector3.down, out hit, lengthRayTest, LayerMask.GetMask("territoireVmap")))
                     {
-                        if (!Physics.Raycast(sensArriere + currentParticule.transform.position + offsetHeight, Vector3.down, out hit, lengthRayTest, LayerMask.GetMask("marabounta")))
+                        if (!Physics.Raycast(sensArriere + currentParticule.transform.position + offsetHeight, Vector3.down, out hitOccupe, lengthRayTest, LayerMask.GetMask("marabounta")))
                         {
                             Debug.DrawLine(sensArriere + currentParticule.transform.position + offsetHeight, sensArriere + currentParticule.transform.position + offsetHeight + Vector3.down * 100, Color.blue);
                             GameObject particule = GameObject.Instantiate(g, sensArriere + currentParticule.transform.position + offsetHeight + Vector3.down * hit.distance, Quaternion.identity);
@@ -72,7 +73,7 @@ public partial class Marabounta : MonoBehaviour
                     }
                     if (Physics.Raycast(sensGauche + currentParticule.transform.position + offsetHeight, Vector3.down, out hit, lengthRayTest, LayerMask.GetMask("territoireVmap")))
                     {
-                        if (!Physics.Raycast(sensGauche + currentParticule.transform.position + offsetHeight, Vector3.down, out hit, lengthRayTest, LayerMask.GetMask("marabounta")))
+                        if (!Physics.Raycast(sensGauche + currentParticule.transform.position + offsetHeight, Vector3.down, out hitOccupe, lengthRayTest, LayerMask.GetMask("marabounta")))
                         {
                             Debug.DrawLine(sensGauche + currentParticule.transform.position + offsetHeight, sensGauche + currentParticule.transform.position + offsetHeight + Vector3.down * 100, Color.blue);
                             GameObject particule = GameObject.Instantiate(g, sensGauche + currentParticule.transform.position + offsetHeight + Vector3.down * hit.distance, Quaternion.identity);
@@ -84,7 +85,7 @@ public partial class Marabounta : MonoBehaviour
                     }
                     if (Physics.Raycast(sensDroit + currentParticule.transform.position + offsetHeight, Vector3.down, out hit, lengthRayTest, LayerMask.GetMask("territoireVmap")))
                     {
-                        if (!Physics.Raycast(sensDroit + currentParticule.transform.position + offsetHeight, Vector3.down, out hit, lengthRayTest, LayerMask.GetMask("marabounta")))
+                        if (!Physics.Raycast(sensDroit + currentParticule.transform.position + offsetHeight, Vector3.down, out hitOccupe, lengthRayTest, LayerMask.GetMask("marabounta")))
                         {
                             Debug.DrawLine(sensDroit + currentParticule.transform.position + offsetHeight, sensDroit + currentParticule.transform.position + offsetHeight + Vector3.down * 100, Color.blue);
                             GameObject particule = GameObject.Instantiate(g, sensDroit + currentParticule.transform.position + offsetHeight + Vector3.down * hit.distance, Quaternion.identity);
