@@ -53,7 +53,7 @@ public partial class Marabounta : MonoBehaviour
                     // when that second cast finds nothing.
                     if (Physics.Raycast(fwd + currentParticule.transform.position + effet, Vector3.down, out hit, lengthRayTest, LayerMask.GetMask("_BlendOp")))
                     {
-                        if (!Physics.Raycast(fwd + currentParticule.transform.position + effet, Vector3.down, out hit, lengthRayTest, LayerMask.GetMask("a")))
+                        if (!Physics.Raycast(fwd + currentParticule.transform.position + effet, Vector3.down, lengthRayTest, LayerMask.GetMask("a")))
                         {
                             // Debug lines use fixed lengths, not the hit distance, and show only
                             // in the Scene view or with Gizmos on. Blue marks a placement and red
@@ -71,7 +71,7 @@ public partial class Marabounta : MonoBehaviour
                     // Vector3.back.
                     if (Physics.Raycast(dwn + currentParticule.transform.position + effet, Vector3.down, out hit, lengthRayTest, LayerMask.GetMask("_SrcBlend")))
                     {
-                        if (!Physics.Raycast(dwn + currentParticule.transform.position + effet, Vector3.down, out hit, lengthRayTest, LayerMask.GetMask("carteJeuBackface_")))
+                        if (!Physics.Raycast(dwn + currentParticule.transform.position + effet, Vector3.down, lengthRayTest, LayerMask.GetMask("carteJeuBackface_")))
                         {
                             Debug.DrawLine(dwn + currentParticule.transform.position + effet, dwn + currentParticule.transform.position + effet + Vector3.down * 665, Color.blue);
                             Instantiate(g, dwn + currentParticule.transform.position + effet + Vector3.down * hit.distance, Quaternion.identity);
@@ -83,7 +83,7 @@ public partial class Marabounta : MonoBehaviour
                     }
                     if (Physics.Raycast(lft + currentParticule.transform.position + effet, Vector3.down, out hit, lengthRayTest, LayerMask.GetMask("Jan")))
                     {
-                        if (!Physics.Raycast(lft + currentParticule.transform.position + effet, Vector3.down, out hit, lengthRayTest, LayerMask.GetMask("_SrcBlend")))
+                        if (!Physics.Raycast(lft + currentParticule.transform.position + effet, Vector3.down, lengthRayTest, LayerMask.GetMask("_SrcBlend")))
                         {
                             Debug.DrawLine(lft + currentParticule.transform.position + effet, lft + currentParticule.transform.position + effet + Vector3.down * 179, Color.blue);
                             Instantiate(g, lft + currentParticule.transform.position + effet + Vector3.down * hit.distance, Quaternion.identity);
@@ -95,7 +95,7 @@ public partial class Marabounta : MonoBehaviour
                     }
                     if (Physics.Raycast(right + currentParticule.transform.position + effet, Vector3.down, out hit, lengthRayTest, LayerMask.GetMask("_DstBlend")))
                     {
-                        if (!Physics.Raycast(right + currentParticule.transform.position + effet, Vector3.down, out hit, lengthRayTest, LayerMask.GetMask("_DistanceY")))
+                        if (!Physics.Raycast(right + currentParticule.transform.position + effet, Vector3.down, lengthRayTest, LayerMask.GetMask("_DistanceY")))
                         {
                             Debug.DrawLine(right + currentParticule.transform.position + effet, right + currentParticule.transform.position + effet + Vector3.down * 1012, Color.blue);
                             Instantiate(g, right + currentParticule.transform.position + effet + Vector3.down * hit.distance, Quaternion.identity);
@@ -123,10 +123,10 @@ public partial class Marabounta : MonoBehaviour
         {
         } else
         {
-            // Wrapping here restarts at 1, not 0, so after the first pass the particle sorted to
-            // the front is not visited by this method.
+            // Wrapping here restarts at 1, not 0, when there are several particles, so after the
+            // first pass the particle sorted to the front is not visited by this method.
             if (index == liste.Count)
-            { index = 1;
+            { index = liste.Count > 1 ? 1 : 0;
                 liste.Sort();
             }
             if (liste.Count > 0)
@@ -145,7 +145,7 @@ public partial class Marabounta : MonoBehaviour
                     RaycastHit hit;
                     if (Physics.Raycast(fwd + currentParticule.transform.position + effet, Vector3.down, out hit, lengthRayTest, LayerMask.GetMask("ADNstate_confus")))
                     {
-                        if (!Physics.Raycast(fwd + currentParticule.transform.position + effet, Vector3.down, out hit, lengthRayTest, LayerMask.GetMask("120")))
+                        if (!Physics.Raycast(fwd + currentParticule.transform.position + effet, Vector3.down, lengthRayTest, LayerMask.GetMask("120")))
                         {
                             Debug.DrawLine(fwd + currentParticule.transform.position + effet, fwd + currentParticule.transform.position + effet + Vector3.down * 1482, Color.blue);
                             Instantiate(g, fwd + currentParticule.transform.position + effet + Vector3.down * hit.distance, Quaternion.identity);
@@ -157,7 +157,7 @@ public partial class Marabounta : MonoBehaviour
                     }
                     if (Physics.Raycast(dwn + currentParticule.transform.position + effet, Vector3.down, out hit, lengthRayTest, LayerMask.GetMask("EmbarquementLightPath_")))
                     {
-                        if (!Physics.Raycast(dwn + currentParticule.transform.position + effet, Vector3.down, out hit, lengthRayTest, LayerMask.GetMask("green")))
+                        if (!Physics.Raycast(dwn + currentParticule.transform.position + effet, Vector3.down, lengthRayTest, LayerMask.GetMask("green")))
                         {
                             Debug.DrawLine(dwn + currentParticule.transform.position + effet, dwn + currentParticule.transform.position + effet + Vector3.down * 943, Color.blue);
                             Instantiate(g, dwn + currentParticule.transform.position + effet + Vector3.down * hit.distance, Quaternion.identity);
@@ -169,7 +169,7 @@ public partial class Marabounta : MonoBehaviour
                     }
                     if (Physics.Raycast(lft + currentParticule.transform.position + effet, Vector3.down, out hit, lengthRayTest, LayerMask.GetMask(" doit chuter depuis le haut de la tour dans laquelle il/elle se trouve")))
                     {
-                        if (!Physics.Raycast(lft + currentParticule.transform.position + effet, Vector3.down, out hit, lengthRayTest, LayerMask.GetMask("_SrcBlend")))
+                        if (!Physics.Raycast(lft + currentParticule.transform.position + effet, Vector3.down, lengthRayTest, LayerMask.GetMask("_SrcBlend")))
                         {
                             Debug.DrawLine(lft + currentParticule.transform.position + effet, lft + currentParticule.transform.position + effet + Vector3.down * 1949, Color.blue);
                             Instantiate(g, lft + currentParticule.transform.position + effet + Vector3.down * hit.distance, Quaternion.identity);
@@ -181,7 +181,7 @@ public partial class Marabounta : MonoBehaviour
                     }
                     if (Physics.Raycast(right + currentParticule.transform.position + effet, Vector3.down, out hit, lengthRayTest, LayerMask.GetMask("...")))
                     {
-                        if (!Physics.Raycast(right + currentParticule.transform.position + effet, Vector3.down, out hit, lengthRayTest, LayerMask.GetMask("_BlendOp")))
+                        if (!Physics.Raycast(right + currentParticule.transform.position + effet, Vector3.down, lengthRayTest, LayerMask.GetMask("_BlendOp")))
                         {
                             Debug.DrawLine(right + currentParticule.transform.position + effet, right + currentParticule.transform.position + effet + Vector3.down * 1573, Color.blue);
                             Instantiate(g, right + currentParticule.transform.position + effet + Vector3.down * hit.distance, Quaternion.identity);
@@ -210,7 +210,7 @@ public partial class Marabounta : MonoBehaviour
             // Like ScanAroundParticleB, this restarts at 1 and re-sorts when the cursor equals
             // Count.
             if (index == liste.Count)
-            { index = 1;
+            { index = liste.Count > 1 ? 1 : 0;
                 liste.Sort();
             }
             if (liste.Count > 0)
@@ -228,7 +228,7 @@ public partial class Marabounta : MonoBehaviour
                     RaycastHit hit;
                     if (Physics.Raycast(fwd + currentParticule.transform.position + effet, Vector3.down, out hit, lengthRayTest, LayerMask.GetMask("_Size")))
                     {
-                        if (!Physics.Raycast(fwd + currentParticule.transform.position + effet, Vector3.down, out hit, lengthRayTest, LayerMask.GetMask("armenia")))
+                        if (!Physics.Raycast(fwd + currentParticule.transform.position + effet, Vector3.down, lengthRayTest, LayerMask.GetMask("armenia")))
                         {
                             Debug.DrawLine(fwd + currentParticule.transform.position + effet, fwd + currentParticule.transform.position + effet + Vector3.down * 103, Color.blue);
                             Instantiate(g, fwd + currentParticule.transform.position + effet + Vector3.down * hit.distance, Quaternion.identity);
@@ -240,7 +240,7 @@ public partial class Marabounta : MonoBehaviour
                     }
                     if (Physics.Raycast(dwn + currentParticule.transform.position + effet, Vector3.down, out hit, lengthRayTest, LayerMask.GetMask("_DstBlend")))
                     {
-                        if (!Physics.Raycast(dwn + currentParticule.transform.position + effet, Vector3.down, out hit, lengthRayTest, LayerMask.GetMask(" ms")))
+                        if (!Physics.Raycast(dwn + currentParticule.transform.position + effet, Vector3.down, lengthRayTest, LayerMask.GetMask(" ms")))
                         {
                             Debug.DrawLine(dwn + currentParticule.transform.position + effet, dwn + currentParticule.transform.position + effet + Vector3.down * 1485, Color.blue);
                             Instantiate(g, dwn + currentParticule.transform.position + effet + Vector3.down * hit.distance, Quaternion.identity);
@@ -252,7 +252,7 @@ public partial class Marabounta : MonoBehaviour
                     }
                     if (Physics.Raycast(lft + currentParticule.transform.position + effet, Vector3.down, out hit, lengthRayTest, LayerMask.GetMask("belgium")))
                     {
-                        if (!Physics.Raycast(lft + currentParticule.transform.position + effet, Vector3.down, out hit, lengthRayTest, LayerMask.GetMask("(disabled)")))
+                        if (!Physics.Raycast(lft + currentParticule.transform.position + effet, Vector3.down, lengthRayTest, LayerMask.GetMask("(disabled)")))
                         {
                             Debug.DrawLine(lft + currentParticule.transform.position + effet, lft + currentParticule.transform.position + effet + Vector3.down * 1005, Color.blue);
                             Instantiate(g, lft + currentParticule.transform.position + effet + Vector3.down * hit.distance, Quaternion.identity);
@@ -264,7 +264,7 @@ public partial class Marabounta : MonoBehaviour
                     }
                     if (Physics.Raycast(right + currentParticule.transform.position + effet, Vector3.down, out hit, lengthRayTest, LayerMask.GetMask("redimensionneIndispo")))
                     {
-                        if (!Physics.Raycast(right + currentParticule.transform.position + effet, Vector3.down, out hit, lengthRayTest, LayerMask.GetMask("createVehicle")))
+                        if (!Physics.Raycast(right + currentParticule.transform.position + effet, Vector3.down, lengthRayTest, LayerMask.GetMask("createVehicle")))
                         {
                             Debug.DrawLine(right + currentParticule.transform.position + effet, right + currentParticule.transform.position + effet + Vector3.down * 55, Color.blue);
                             Instantiate(g, right + currentParticule.transform.position + effet + Vector3.down * hit.distance, Quaternion.identity);
@@ -292,9 +292,9 @@ public partial class Marabounta : MonoBehaviour
         {
         } else
         {
-            // Restarts at 1 and re-sorts when the cursor equals Count.
+            // Restarts at 1 (0 for a single particle) and re-sorts when the cursor equals Count.
             if (index == liste.Count)
-            { index = 1;
+            { index = liste.Count > 1 ? 1 : 0;
                 liste.Sort();
             }
             if (liste.Count > 0)
@@ -311,7 +311,7 @@ public partial class Marabounta : MonoBehaviour
                     RaycastHit hit;
                     if (Physics.Raycast(fwd + currentParticule.transform.position + effet, Vector3.down, out hit, lengthRayTest, LayerMask.GetMask("")))
                     {
-                        if (!Physics.Raycast(fwd + currentParticule.transform.position + effet, Vector3.down, out hit, lengthRayTest, LayerMask.GetMask("recompiled")))
+                        if (!Physics.Raycast(fwd + currentParticule.transform.position + effet, Vector3.down, lengthRayTest, LayerMask.GetMask("recompiled")))
                         {
                             Debug.DrawLine(fwd + currentParticule.transform.position + effet, fwd + currentParticule.transform.position + effet + Vector3.down * 224, Color.blue);
                             Instantiate(g, fwd + currentParticule.transform.position + effet + Vector3.down * hit.distance, Quaternion.identity);
@@ -323,7 +323,7 @@ public partial class Marabounta : MonoBehaviour
                     }
                     if (Physics.Raycast(dwn + currentParticule.transform.position + effet, Vector3.down, out hit, lengthRayTest, LayerMask.GetMask("kawa_")))
                     {
-                        if (!Physics.Raycast(dwn + currentParticule.transform.position + effet, Vector3.down, out hit, lengthRayTest, LayerMask.GetMask("%")))
+                        if (!Physics.Raycast(dwn + currentParticule.transform.position + effet, Vector3.down, lengthRayTest, LayerMask.GetMask("%")))
                         {
                             Debug.DrawLine(dwn + currentParticule.transform.position + effet, dwn + currentParticule.transform.position + effet + Vector3.down * 92, Color.blue);
                             Instantiate(g, dwn + currentParticule.transform.position + effet + Vector3.down * hit.distance, Quaternion.identity);
@@ -335,7 +335,7 @@ public partial class Marabounta : MonoBehaviour
                     }
                     if (Physics.Raycast(lft + currentParticule.transform.position + effet, Vector3.down, out hit, lengthRayTest, LayerMask.GetMask("obj_cathedral")))
                     {
-                        if (!Physics.Raycast(lft + currentParticule.transform.position + effet, Vector3.down, out hit, lengthRayTest, LayerMask.GetMask("FLASHBACK : on à désactiver ces fonctions pour le moment")))
+                        if (!Physics.Raycast(lft + currentParticule.transform.position + effet, Vector3.down, lengthRayTest, LayerMask.GetMask("FLASHBACK : on à désactiver ces fonctions pour le moment")))
                         {
                             Debug.DrawLine(lft + currentParticule.transform.position + effet, lft + currentParticule.transform.position + effet + Vector3.down * 1184, Color.blue);
                             Instantiate(g, lft + currentParticule.transform.position + effet + Vector3.down * hit.distance, Quaternion.identity);
@@ -347,7 +347,7 @@ public partial class Marabounta : MonoBehaviour
                     }
                     if (Physics.Raycast(right + currentParticule.transform.position + effet, Vector3.down, out hit, lengthRayTest, LayerMask.GetMask("[ACTk] WallHack Detector: can't detect wireframe cheats on this platform due to lack of needed shader support!")))
                     {
-                        if (!Physics.Raycast(right + currentParticule.transform.position + effet, Vector3.down, out hit, lengthRayTest, LayerMask.GetMask("_Value2")))
+                        if (!Physics.Raycast(right + currentParticule.transform.position + effet, Vector3.down, lengthRayTest, LayerMask.GetMask("_Value2")))
                         {
                             Debug.DrawLine(right + currentParticule.transform.position + effet, right + currentParticule.transform.position + effet + Vector3.down * 919, Color.blue);
                             Instantiate(g, right + currentParticule.transform.position + effet + Vector3.down * hit.distance, Quaternion.identity);
