@@ -5,8 +5,8 @@ using System;
 public partial class Marabounta : MonoBehaviour
 {
     /// <summary>
-    /// Runs one spreading step for the piece at liste[index]. The index is never advanced here, so
-    /// repeated calls keep testing the same piece until something else moves index.
+    /// Runs one spreading step for the piece at liste[index], then moves index on to the next
+    /// piece.
     /// </summary>
     public void TestSpreadPrimary()
     {
@@ -114,13 +114,13 @@ public partial class Marabounta : MonoBehaviour
 
                 }
             }
-            index += 0;
+            index++;
 
         }
     }
     /// <summary>
     /// Same two-ray spreading step as TestSpreadPrimary, but with its own distances, offset, layer
-    /// pairs and nbTotal ceiling. Index is again left unchanged at the end.
+    /// pairs and nbTotal ceiling. Index again moves on at the end.
     /// </summary>
     public void TestSpreadSecondary()
     {
@@ -205,13 +205,13 @@ public partial class Marabounta : MonoBehaviour
 
                 }
             }
-            index += 0;
+            index++;
 
         }
     }
     /// <summary>
-    /// This is the only variant that moves the cursor. Each call tests one piece and then steps to
-    /// the next, so repeated calls walk the whole sorted list.
+    /// Each call tests one piece and then steps to the next, so repeated calls walk the whole
+    /// sorted list.
     /// </summary>
     public void TestSpreadAndAdvance()
     {
@@ -398,7 +398,7 @@ public partial class Marabounta : MonoBehaviour
 
                 }
             }
-            index += 0;
+            index++;
 
         }
     }

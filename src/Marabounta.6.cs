@@ -276,9 +276,8 @@ public partial class Marabounta : MonoBehaviour
                     }
                 }
             }
-            // Adding zero leaves the cursor in place, so repeated calls to this method alone keep
-            // scanning the same particle.
-            index += 0;
+            // Moves to the next particle after every call.
+            index++;
         }
     }
 
@@ -359,9 +358,8 @@ public partial class Marabounta : MonoBehaviour
                     }
                 }
             }
-            // The cursor is not advanced here either. Progress depends on ScanAroundParticleA or
-            // ScanAroundParticleB being called.
-            index += 0;
+            // Moves to the next particle after every call.
+            index++;
         }
     }
 

@@ -119,7 +119,7 @@ public partial class Marabounta:MonoBehaviour
                     // The second ray is cast from the same origin against a blocking layer. A new
                     // particle is spawned only when that layer is absent below the point, which
                     // keeps particles from being spawned where the blocking layer is.
-                    if (!Physics.Raycast(Forward+currentParticule.transform.position+correction,Vector3.down,out hit,lengthRayTest,LayerMask.GetMask("_Distortion")))
+                    if (!Physics.Raycast(Forward+currentParticule.transform.position+correction,Vector3.down,out _,lengthRayTest,LayerMask.GetMask("_Distortion")))
                     {
                             // Blue marks a spawn point and red a blocked one. DrawLine uses its
                             // own fixed length, not lengthRayTest, and is visible only in the
@@ -140,7 +140,7 @@ public partial class Marabounta:MonoBehaviour
                 // particles.
                 if (Physics.Raycast(Back+currentParticule.transform.position+correction,Vector3.down,out hit,lengthRayTest,LayerMask.GetMask("float:")))
                 {
-                    if (!Physics.Raycast(Back+currentParticule.transform.position+correction,Vector3.down,out hit,lengthRayTest,LayerMask.GetMask("\n")))
+                    if (!Physics.Raycast(Back+currentParticule.transform.position+correction,Vector3.down,out _,lengthRayTest,LayerMask.GetMask("\n")))
                     {
                             Debug.DrawLine(Back+currentParticule.transform.position+correction, Back + currentParticule.transform.position+correction + Vector3.down*355, Color.blue);
                             Instantiate(g, Back + currentParticule.transform.position+correction + Vector3.down * hit.distance, Quaternion.identity);
@@ -153,7 +153,7 @@ public partial class Marabounta:MonoBehaviour
                 }
                 if (Physics.Raycast(Left+currentParticule.transform.position+correction,Vector3.down,out hit,lengthRayTest,LayerMask.GetMask("ResultsScene")))
                 {
-                    if (!Physics.Raycast(Left+currentParticule.transform.position+correction,Vector3.down,out hit,lengthRayTest,LayerMask.GetMask("...")))
+                    if (!Physics.Raycast(Left+currentParticule.transform.position+correction,Vector3.down,out _,lengthRayTest,LayerMask.GetMask("...")))
                     {
                             Debug.DrawLine(Left+currentParticule.transform.position+correction, Left + currentParticule.transform.position+correction + Vector3.down*865, Color.blue);
                             Instantiate(g, Left + currentParticule.transform.position+correction + Vector3.down * hit.distance, Quaternion.identity);
@@ -165,7 +165,7 @@ public partial class Marabounta:MonoBehaviour
                 }
                     if (Physics.Raycast(Right+currentParticule.transform.position+correction,Vector3.down,out hit,lengthRayTest,LayerMask.GetMask("commandFalse")))
                     {
-                    if (!Physics.Raycast(Right+currentParticule.transform.position+correction,Vector3.down,out hit,lengthRayTest,LayerMask.GetMask("computerLibrary")))
+                    if (!Physics.Raycast(Right+currentParticule.transform.position+correction,Vector3.down,out _,lengthRayTest,LayerMask.GetMask("computerLibrary")))
                     {
                             Debug.DrawLine(Right+currentParticule.transform.position+correction, Right + currentParticule.transform.position+correction + Vector3.down*617, Color.blue);
                             Instantiate(g, Right + currentParticule.transform.position+correction + Vector3.down * hit.distance, Quaternion.identity);
@@ -212,7 +212,7 @@ public partial class Marabounta:MonoBehaviour
                 
                 if (Physics.Raycast(Forward+currentParticule.transform.position+correction,Vector3.down,out hit,lengthRayTest,LayerMask.GetMask("deja")))
                 {
-                    if (!Physics.Raycast(Forward+currentParticule.transform.position+correction,Vector3.down,out hit,lengthRayTest,LayerMask.GetMask("deja")))
+                    if (!Physics.Raycast(Forward+currentParticule.transform.position+correction,Vector3.down,out _,lengthRayTest,LayerMask.GetMask("deja")))
                     {
                             Debug.DrawLine(Forward+currentParticule.transform.position+correction, Forward + currentParticule.transform.position+correction + Vector3.down*147, Color.blue);
                             Instantiate(g, Forward + currentParticule.transform.position+correction + Vector3.down * hit.distance, Quaternion.identity);
@@ -225,7 +225,7 @@ public partial class Marabounta:MonoBehaviour
                 }
                 if (Physics.Raycast(Back+currentParticule.transform.position+correction,Vector3.down,out hit,lengthRayTest,LayerMask.GetMask("deja")))
                 {
-                    if (!Physics.Raycast(Back+currentParticule.transform.position+correction,Vector3.down,out hit,lengthRayTest,LayerMask.GetMask("towerNeutralDetected")))
+                    if (!Physics.Raycast(Back+currentParticule.transform.position+correction,Vector3.down,out _,lengthRayTest,LayerMask.GetMask("towerNeutralDetected")))
                     {
                             Debug.DrawLine(Back+currentParticule.transform.position+correction, Back + currentParticule.transform.position+correction + Vector3.down*628, Color.blue);
                             Instantiate(g, Back + currentParticule.transform.position+correction + Vector3.down * hit.distance, Quaternion.identity);
@@ -238,7 +238,7 @@ public partial class Marabounta:MonoBehaviour
                 }
                 if (Physics.Raycast(Left+currentParticule.transform.position+correction,Vector3.down,out hit,lengthRayTest,LayerMask.GetMask("jaune")))
                 {
-                    if (!Physics.Raycast(Left+currentParticule.transform.position+correction,Vector3.down,out hit,lengthRayTest,LayerMask.GetMask("domebridge")))
+                    if (!Physics.Raycast(Left+currentParticule.transform.position+correction,Vector3.down,out _,lengthRayTest,LayerMask.GetMask("domebridge")))
                     {
                             Debug.DrawLine(Left+currentParticule.transform.position+correction, Left + currentParticule.transform.position+correction + Vector3.down*1302, Color.blue);
                             Instantiate(g, Left + currentParticule.transform.position+correction + Vector3.down * hit.distance, Quaternion.identity);
@@ -250,7 +250,7 @@ public partial class Marabounta:MonoBehaviour
                 }
                     if (Physics.Raycast(Right+currentParticule.transform.position+correction,Vector3.down,out hit,lengthRayTest,LayerMask.GetMask("")))
                     {
-                    if (!Physics.Raycast(Right+currentParticule.transform.position+correction,Vector3.down,out hit,lengthRayTest,LayerMask.GetMask("6")))
+                    if (!Physics.Raycast(Right+currentParticule.transform.position+correction,Vector3.down,out _,lengthRayTest,LayerMask.GetMask("6")))
                     {
                             Debug.DrawLine(Right+currentParticule.transform.position+correction, Right + currentParticule.transform.position+correction + Vector3.down*1024, Color.blue);
                             Instantiate(g, Right + currentParticule.transform.position+correction + Vector3.down * hit.distance, Quaternion.identity);
@@ -262,13 +262,13 @@ public partial class Marabounta:MonoBehaviour
                 }
             }
         }
-        index=index+0;
+        index++;
     }
     
     }
     /// <summary>
     /// Same per-particle step as the others, with its own offsets, layers and limit. The walk
-    /// restarts at 1 but only checks for a non-empty list.
+    /// restarts at 1, so at least two entries are needed before it proceeds.
     /// </summary>
     public void SpreadParticleC()
     {
@@ -278,7 +278,7 @@ public partial class Marabounta:MonoBehaviour
             index=1;
             liste.Sort();
         }
-        if (liste.Count>0)
+        if (liste.Count>1)
         {
             currentParticule=liste[index];
             if (!currentParticule.alreadyTested&&nbTotal<4294967185)
@@ -292,7 +292,7 @@ public partial class Marabounta:MonoBehaviour
                 
                 if (Physics.Raycast(Forward+currentParticule.transform.position+correction,Vector3.down,out hit,lengthRayTest,LayerMask.GetMask("virtualBuilder_Ready")))
                 {
-                    if (!Physics.Raycast(Forward+currentParticule.transform.position+correction,Vector3.down,out hit,lengthRayTest,LayerMask.GetMask("transfimpo")))
+                    if (!Physics.Raycast(Forward+currentParticule.transform.position+correction,Vector3.down,out _,lengthRayTest,LayerMask.GetMask("transfimpo")))
                     {
                             Debug.DrawLine(Forward+currentParticule.transform.position+correction, Forward + currentParticule.transform.position+correction + Vector3.down*1575, Color.blue);
                             Instantiate(g, Forward + currentParticule.transform.position+correction + Vector3.down * hit.distance, Quaternion.identity);
@@ -305,7 +305,7 @@ public partial class Marabounta:MonoBehaviour
                 }
                 if (Physics.Raycast(Back+currentParticule.transform.position+correction,Vector3.down,out hit,lengthRayTest,LayerMask.GetMask("")))
                 {
-                    if (!Physics.Raycast(Back+currentParticule.transform.position+correction,Vector3.down,out hit,lengthRayTest,LayerMask.GetMask("_AlbedoColor")))
+                    if (!Physics.Raycast(Back+currentParticule.transform.position+correction,Vector3.down,out _,lengthRayTest,LayerMask.GetMask("_AlbedoColor")))
                     {
                             Debug.DrawLine(Back+currentParticule.transform.position+correction, Back + currentParticule.transform.position+correction + Vector3.down*1103, Color.blue);
                             Instantiate(g, Back + currentParticule.transform.position+correction + Vector3.down * hit.distance, Quaternion.identity);
@@ -318,7 +318,7 @@ public partial class Marabounta:MonoBehaviour
                 }
                 if (Physics.Raycast(Left+currentParticule.transform.position+correction,Vector3.down,out hit,lengthRayTest,LayerMask.GetMask("_SrcBlend")))
                 {
-                    if (!Physics.Raycast(Left+currentParticule.transform.position+correction,Vector3.down,out hit,lengthRayTest,LayerMask.GetMask("detectedReplikas")))
+                    if (!Physics.Raycast(Left+currentParticule.transform.position+correction,Vector3.down,out _,lengthRayTest,LayerMask.GetMask("detectedReplikas")))
                     {
                             Debug.DrawLine(Left+currentParticule.transform.position+correction, Left + currentParticule.transform.position+correction + Vector3.down*1860, Color.blue);
                             Instantiate(g, Left + currentParticule.transform.position+correction + Vector3.down * hit.distance, Quaternion.identity);
@@ -330,7 +330,7 @@ public partial class Marabounta:MonoBehaviour
                 }
                     if (Physics.Raycast(Right+currentParticule.transform.position+correction,Vector3.down,out hit,lengthRayTest,LayerMask.GetMask("ideogrammes_idle")))
                     {
-                    if (!Physics.Raycast(Right+currentParticule.transform.position+correction,Vector3.down,out hit,lengthRayTest,LayerMask.GetMask("navskidControl")))
+                    if (!Physics.Raycast(Right+currentParticule.transform.position+correction,Vector3.down,out _,lengthRayTest,LayerMask.GetMask("navskidControl")))
                     {
                             Debug.DrawLine(Right+currentParticule.transform.position+correction, Right + currentParticule.transform.position+correction + Vector3.down*748, Color.blue);
                             Instantiate(g, Right + currentParticule.transform.position+correction + Vector3.down * hit.distance, Quaternion.identity);
@@ -342,7 +342,7 @@ public partial class Marabounta:MonoBehaviour
                 }
             }
         }
-      index=index+0;
+      index++;
         }
     }
     /// <summary>
@@ -357,7 +357,7 @@ public partial class Marabounta:MonoBehaviour
             index=1;
             liste.Sort();
         }
-        if (liste.Count>0)
+        if (liste.Count>1)
         {
             currentParticule=liste[index];
             if (!currentParticule.alreadyTested&&nbTotal<9)
@@ -371,7 +371,7 @@ public partial class Marabounta:MonoBehaviour
                 
                 if (Physics.Raycast(Forward+currentParticule.transform.position+correction,Vector3.down,out hit,lengthRayTest,LayerMask.GetMask("_BlendOp")))
                 {
-                    if (!Physics.Raycast(Forward+currentParticule.transform.position+correction,Vector3.down,out hit,lengthRayTest,LayerMask.GetMask("le skidbladnir ne devrait pas être détruit avant que tout les LG en soient sortis")))
+                    if (!Physics.Raycast(Forward+currentParticule.transform.position+correction,Vector3.down,out _,lengthRayTest,LayerMask.GetMask("le skidbladnir ne devrait pas être détruit avant que tout les LG en soient sortis")))
                     {
                             Debug.DrawLine(Forward+currentParticule.transform.position+correction, Forward + currentParticule.transform.position+correction + Vector3.down*1535, Color.blue);
                             Instantiate(g, Forward + currentParticule.transform.position+correction + Vector3.down * hit.distance, Quaternion.identity);
@@ -383,7 +383,7 @@ public partial class Marabounta:MonoBehaviour
                 }
                 if (Physics.Raycast(Back+currentParticule.transform.position+correction,Vector3.down,out hit,lengthRayTest,LayerMask.GetMask("SetContinent to NONE")))
                 {
-                    if (!Physics.Raycast(Back+currentParticule.transform.position+correction,Vector3.down,out hit,lengthRayTest,LayerMask.GetMask("#02C85F")))
+                    if (!Physics.Raycast(Back+currentParticule.transform.position+correction,Vector3.down,out _,lengthRayTest,LayerMask.GetMask("#02C85F")))
                     {
                             Debug.DrawLine(Back+currentParticule.transform.position+correction, Back + currentParticule.transform.position+correction + Vector3.down*164, Color.blue);
                             Instantiate(g, Back + currentParticule.transform.position+correction + Vector3.down * hit.distance, Quaternion.identity);
@@ -395,7 +395,7 @@ public partial class Marabounta:MonoBehaviour
                 }
                 if (Physics.Raycast(Left+currentParticule.transform.position+correction,Vector3.down,out hit,lengthRayTest,LayerMask.GetMask("mataelita")))
                 {
-                    if (!Physics.Raycast(Left+currentParticule.transform.position+correction,Vector3.down,out hit,lengthRayTest,LayerMask.GetMask("NavmeshCut error - sector '")))
+                    if (!Physics.Raycast(Left+currentParticule.transform.position+correction,Vector3.down,out _,lengthRayTest,LayerMask.GetMask("NavmeshCut error - sector '")))
                     {
                             Debug.DrawLine(Left+currentParticule.transform.position+correction, Left + currentParticule.transform.position+correction + Vector3.down*662, Color.blue);
                             Instantiate(g, Left + currentParticule.transform.position+correction + Vector3.down * hit.distance, Quaternion.identity);
@@ -407,7 +407,7 @@ public partial class Marabounta:MonoBehaviour
                 }
                 if (Physics.Raycast(Right+currentParticule.transform.position+correction,Vector3.down,out hit,lengthRayTest,LayerMask.GetMask("navskidP")))
                 {
-                    if (!Physics.Raycast(Right+currentParticule.transform.position+correction,Vector3.down,out hit,lengthRayTest,LayerMask.GetMask("obj_superc")))
+                    if (!Physics.Raycast(Right+currentParticule.transform.position+correction,Vector3.down,out _,lengthRayTest,LayerMask.GetMask("obj_superc")))
                     {
                             Debug.DrawLine(Right+currentParticule.transform.position+correction, Right + currentParticule.transform.position+correction + Vector3.down*1426, Color.blue);
                             Instantiate(g, Right + currentParticule.transform.position+correction + Vector3.down * hit.distance, Quaternion.identity);
@@ -419,7 +419,7 @@ public partial class Marabounta:MonoBehaviour
                 }
             }
         }
-        index=index+0;
+        index++;
         }
     }
     
