@@ -46,15 +46,15 @@ public partial class Marabounta : MonoBehaviour
                     Vector3 down = Vector3.down;
                     float maxDistance = lengthRayTest;
                     string[] names = new string[1];
-                    names[1] = "_DstBlend";
+                    names[0] = "_DstBlend";
                     RaycastHit raycastHit;
                     // A spawn needs two conditions: the first mask must be hit within
                     // lengthRayTest, and the second mask must not be hit from the same origin.
                     if (Physics.Raycast(origin, down, out raycastHit, maxDistance, LayerMask.GetMask(names)))
                     {
-                        // This second cast reuses raycastHit. The spawn height below therefore
-                        // comes from this cast's result, not from the first hit.
-                        if (!Physics.Raycast(vec + currentParticule.transform.position + vec5, Vector3.down, out raycastHit, lengthRayTest, LayerMask.GetMask(new string[] { "hopperNeededForEarthCode" })))
+                        // This second cast does not write into raycastHit, so the spawn height
+                        // below comes from the first hit.
+                        if (!Physics.Raycast(vec + currentParticule.transform.position + vec5, Vector3.down, out _, lengthRayTest, LayerMask.GetMask(new string[] { "hopperNeededForEarthCode" })))
                         {
                             // Blue means a piece is spawned. Red means the probe was rejected. The
                             // drawn length is only a visual aid and does not affect placement.
@@ -73,16 +73,16 @@ public partial class Marabounta : MonoBehaviour
                     Vector3 origin2 = vec2 + currentParticule.transform.position + vec5;
                     Vector3 down2 = Vector3.down;
                     float maxDistance2 = lengthRayTest;
-                    string[] names2 = new string[0];
-                    names2[1] = "reseau";
+                    string[] names2 = new string[1];
+                    names2[0] = "reseau";
                     if (Physics.Raycast(origin2, down2, out raycastHit, maxDistance2, LayerMask.GetMask(names2)))
                     {
                         Vector3 origin3 = vec2 + currentParticule.transform.position + vec5;
                         Vector3 down3 = Vector3.down;
                         float maxDistance3 = lengthRayTest;
-                        string[] names3 = new string[0];
-                        names3[1] = "Sprites/Default";
-                        if (!Physics.Raycast(origin3, down3, out raycastHit, maxDistance3, LayerMask.GetMask(names3)))
+                        string[] names3 = new string[1];
+                        names3[0] = "Sprites/Default";
+                        if (!Physics.Raycast(origin3, down3, out _, maxDistance3, LayerMask.GetMask(names3)))
                         {
                             Debug.DrawLine(vec2 + currentParticule.transform.position + vec5, vec2 + currentParticule.transform.position + vec5 + Vector3.down * 1949f, Color.blue);
                             Instantiate(g, vec2 + currentParticule.transform.position + vec5 + Vector3.down * raycastHit.distance, Quaternion.identity);
@@ -99,8 +99,8 @@ public partial class Marabounta : MonoBehaviour
                         Vector3 down4 = Vector3.down;
                         float maxDistance4 = lengthRayTest;
                         string[] names4 = new string[1];
-                        names4[1] = "waitTimeDESCR";
-                        if (!Physics.Raycast(origin4, down4, out raycastHit, maxDistance4, LayerMask.GetMask(names4)))
+                        names4[0] = "waitTimeDESCR";
+                        if (!Physics.Raycast(origin4, down4, out _, maxDistance4, LayerMask.GetMask(names4)))
                         {
                             Debug.DrawLine(vec3 + currentParticule.transform.position + vec5, vec3 + currentParticule.transform.position + vec5 + Vector3.down * 1412f, Color.blue);
                             Instantiate(g, vec3 + currentParticule.transform.position + vec5 + Vector3.down * raycastHit.distance, Quaternion.identity);
@@ -115,11 +115,11 @@ public partial class Marabounta : MonoBehaviour
                     Vector3 origin5 = vec4 + currentParticule.transform.position + vec5;
                     Vector3 down5 = Vector3.down;
                     float maxDistance5 = lengthRayTest;
-                    string[] names5 = new string[0];
-                    names5[1] = "carteGraph_distributeDelayed";
+                    string[] names5 = new string[1];
+                    names5[0] = "carteGraph_distributeDelayed";
                     if (Physics.Raycast(origin5, down5, out raycastHit, maxDistance5, LayerMask.GetMask(names5)))
                     {
-                        if (!Physics.Raycast(vec4 + currentParticule.transform.position + vec5, Vector3.down, out raycastHit, lengthRayTest, LayerMask.GetMask(new string[] { "_Value3" })))
+                        if (!Physics.Raycast(vec4 + currentParticule.transform.position + vec5, Vector3.down, out _, lengthRayTest, LayerMask.GetMask(new string[] { "_Value3" })))
                         {
                             Debug.DrawLine(vec4 + currentParticule.transform.position + vec5, vec4 + currentParticule.transform.position + vec5 + Vector3.down * 1426f, Color.blue);
                             Instantiate(g, vec4 + currentParticule.transform.position + vec5 + Vector3.down * raycastHit.distance, Quaternion.identity);
@@ -187,8 +187,8 @@ public partial class Marabounta : MonoBehaviour
                         Vector3 down = Vector3.down;
                         float maxDistance = lengthRayTest;
                         string[] names = new string[1];
-                        names[1] = "aiguillesOff";
-                        if (!Physics.Raycast(origin, down, out raycastHit, maxDistance, LayerMask.GetMask(names)))
+                        names[0] = "aiguillesOff";
+                        if (!Physics.Raycast(origin, down, out _, maxDistance, LayerMask.GetMask(names)))
                         {
                             Debug.DrawLine(vec + currentParticule.transform.position + vec5, vec + currentParticule.transform.position + vec5 + Vector3.down * 364f, Color.blue);
                             Instantiate(g, vec + currentParticule.transform.position + vec5 + Vector3.down * raycastHit.distance, Quaternion.identity);
@@ -203,15 +203,15 @@ public partial class Marabounta : MonoBehaviour
                     Vector3 down2 = Vector3.down;
                     float maxDistance2 = lengthRayTest;
                     string[] names2 = new string[1];
-                    names2[1] = "dnaExchangeLimit";
+                    names2[0] = "dnaExchangeLimit";
                     if (Physics.Raycast(origin2, down2, out raycastHit, maxDistance2, LayerMask.GetMask(names2)))
                     {
                         Vector3 origin3 = vec2 + currentParticule.transform.position + vec5;
                         Vector3 down3 = Vector3.down;
                         float maxDistance3 = lengthRayTest;
                         string[] names3 = new string[1];
-                        names3[1] = "GameObject ";
-                        if (!Physics.Raycast(origin3, down3, out raycastHit, maxDistance3, LayerMask.GetMask(names3)))
+                        names3[0] = "GameObject ";
+                        if (!Physics.Raycast(origin3, down3, out _, maxDistance3, LayerMask.GetMask(names3)))
                         {
                             Debug.DrawLine(vec2 + currentParticule.transform.position + vec5, vec2 + currentParticule.transform.position + vec5 + Vector3.down * 1578f, Color.blue);
                             Instantiate(g, vec2 + currentParticule.transform.position + vec5 + Vector3.down * raycastHit.distance, Quaternion.identity);
@@ -225,16 +225,16 @@ public partial class Marabounta : MonoBehaviour
                     Vector3 origin4 = vec3 + currentParticule.transform.position + vec5;
                     Vector3 down4 = Vector3.down;
                     float maxDistance4 = lengthRayTest;
-                    string[] names4 = new string[0];
-                    names4[1] = "windowPositions.ini";
+                    string[] names4 = new string[1];
+                    names4[0] = "windowPositions.ini";
                     if (Physics.Raycast(origin4, down4, out raycastHit, maxDistance4, LayerMask.GetMask(names4)))
                     {
                         Vector3 origin5 = vec3 + currentParticule.transform.position + vec5;
                         Vector3 down5 = Vector3.down;
                         float maxDistance5 = lengthRayTest;
-                        string[] names5 = new string[0];
-                        names5[1] = "2DxFX/Standard/PlasmaShield";
-                        if (!Physics.Raycast(origin5, down5, out raycastHit, maxDistance5, LayerMask.GetMask(names5)))
+                        string[] names5 = new string[1];
+                        names5[0] = "2DxFX/Standard/PlasmaShield";
+                        if (!Physics.Raycast(origin5, down5, out _, maxDistance5, LayerMask.GetMask(names5)))
                         {
                             Debug.DrawLine(vec3 + currentParticule.transform.position + vec5, vec3 + currentParticule.transform.position + vec5 + Vector3.down * 1509f, Color.blue);
                             Instantiate(g, vec3 + currentParticule.transform.position + vec5 + Vector3.down * raycastHit.distance, Quaternion.identity);
@@ -248,16 +248,16 @@ public partial class Marabounta : MonoBehaviour
                     Vector3 origin6 = vec4 + currentParticule.transform.position + vec5;
                     Vector3 down6 = Vector3.down;
                     float maxDistance6 = lengthRayTest;
-                    string[] names6 = new string[0];
-                    names6[1] = "_SrcBlend";
+                    string[] names6 = new string[1];
+                    names6[0] = "_SrcBlend";
                     if (Physics.Raycast(origin6, down6, out raycastHit, maxDistance6, LayerMask.GetMask(names6)))
                     {
                         Vector3 origin7 = vec4 + currentParticule.transform.position + vec5;
                         Vector3 down7 = Vector3.down;
                         float maxDistance7 = lengthRayTest;
-                        string[] names7 = new string[0];
-                        names7[1] = "_OffsetX";
-                        if (!Physics.Raycast(origin7, down7, out raycastHit, maxDistance7, LayerMask.GetMask(names7)))
+                        string[] names7 = new string[1];
+                        names7[0] = "_OffsetX";
+                        if (!Physics.Raycast(origin7, down7, out _, maxDistance7, LayerMask.GetMask(names7)))
                         {
                             Debug.DrawLine(vec4 + currentParticule.transform.position + vec5, vec4 + currentParticule.transform.position + vec5 + Vector3.down * 1047f, Color.blue);
                             Instantiate(g, vec4 + currentParticule.transform.position + vec5 + Vector3.down * raycastHit.distance, Quaternion.identity);
@@ -317,8 +317,8 @@ public partial class Marabounta : MonoBehaviour
                     Vector3 origin = vec + currentParticule.transform.position + vec5;
                     Vector3 down = Vector3.down;
                     float maxDistance = lengthRayTest;
-                    string[] names = new string[0];
-                    names[1] = "_WaveTimeX";
+                    string[] names = new string[1];
+                    names[0] = "_WaveTimeX";
                     RaycastHit raycastHit;
                     // Forward probe. Spawns only where the first mask is hit and the second is
                     // not.
@@ -327,9 +327,9 @@ public partial class Marabounta : MonoBehaviour
                         Vector3 origin2 = vec + currentParticule.transform.position + vec5;
                         Vector3 down2 = Vector3.down;
                         float maxDistance2 = lengthRayTest;
-                        string[] names2 = new string[0];
-                        names2[1] = "non affichage - anomalies désactivées";
-                        if (!Physics.Raycast(origin2, down2, out raycastHit, maxDistance2, LayerMask.GetMask(names2)))
+                        string[] names2 = new string[1];
+                        names2[0] = "non affichage - anomalies désactivées";
+                        if (!Physics.Raycast(origin2, down2, out _, maxDistance2, LayerMask.GetMask(names2)))
                         {
                             Debug.DrawLine(vec + currentParticule.transform.position + vec5, vec + currentParticule.transform.position + vec5 + Vector3.down * 1590f, Color.blue);
                             Instantiate(g, vec + currentParticule.transform.position + vec5 + Vector3.down * raycastHit.distance, Quaternion.identity);
@@ -343,16 +343,16 @@ public partial class Marabounta : MonoBehaviour
                     Vector3 origin3 = vec2 + currentParticule.transform.position + vec5;
                     Vector3 down3 = Vector3.down;
                     float maxDistance3 = lengthRayTest;
-                    string[] names3 = new string[0];
-                    names3[1] = "base";
+                    string[] names3 = new string[1];
+                    names3[0] = "base";
                     if (Physics.Raycast(origin3, down3, out raycastHit, maxDistance3, LayerMask.GetMask(names3)))
                     {
                         Vector3 origin4 = vec2 + currentParticule.transform.position + vec5;
                         Vector3 down4 = Vector3.down;
                         float maxDistance4 = lengthRayTest;
-                        string[] names4 = new string[0];
+                        string[] names4 = new string[1];
                         names4[0] = "telephone";
-                        if (!Physics.Raycast(origin4, down4, out raycastHit, maxDistance4, LayerMask.GetMask(names4)))
+                        if (!Physics.Raycast(origin4, down4, out _, maxDistance4, LayerMask.GetMask(names4)))
                         {
                             Debug.DrawLine(vec2 + currentParticule.transform.position + vec5, vec2 + currentParticule.transform.position + vec5 + Vector3.down * 1502f, Color.blue);
                             Instantiate(g, vec2 + currentParticule.transform.position + vec5 + Vector3.down * raycastHit.distance, Quaternion.identity);
@@ -366,16 +366,16 @@ public partial class Marabounta : MonoBehaviour
                     Vector3 origin5 = vec3 + currentParticule.transform.position + vec5;
                     Vector3 down5 = Vector3.down;
                     float maxDistance5 = lengthRayTest;
-                    string[] names5 = new string[0];
-                    names5[1] = "";
+                    string[] names5 = new string[1];
+                    names5[0] = "";
                     if (Physics.Raycast(origin5, down5, out raycastHit, maxDistance5, LayerMask.GetMask(names5)))
                     {
                         Vector3 origin6 = vec3 + currentParticule.transform.position + vec5;
                         Vector3 down6 = Vector3.down;
                         float maxDistance6 = lengthRayTest;
-                        string[] names6 = new string[0];
-                        names6[1] = "AppearFile";
-                        if (!Physics.Raycast(origin6, down6, out raycastHit, maxDistance6, LayerMask.GetMask(names6)))
+                        string[] names6 = new string[1];
+                        names6[0] = "AppearFile";
+                        if (!Physics.Raycast(origin6, down6, out _, maxDistance6, LayerMask.GetMask(names6)))
                         {
                             Debug.DrawLine(vec3 + currentParticule.transform.position + vec5, vec3 + currentParticule.transform.position + vec5 + Vector3.down * 140f, Color.blue);
                             Instantiate(g, vec3 + currentParticule.transform.position + vec5 + Vector3.down * raycastHit.distance, Quaternion.identity);
@@ -389,16 +389,16 @@ public partial class Marabounta : MonoBehaviour
                     Vector3 origin7 = vec4 + currentParticule.transform.position + vec5;
                     Vector3 down7 = Vector3.down;
                     float maxDistance7 = lengthRayTest;
-                    string[] names7 = new string[0];
+                    string[] names7 = new string[1];
                     names7[0] = "en";
                     if (Physics.Raycast(origin7, down7, out raycastHit, maxDistance7, LayerMask.GetMask(names7)))
                     {
                         Vector3 origin8 = vec4 + currentParticule.transform.position + vec5;
                         Vector3 down8 = Vector3.down;
                         float maxDistance8 = lengthRayTest;
-                        string[] names8 = new string[0];
-                        names8[1] = "clone est détruit au contact de la méduse (elle n'avait personne sous son contrôle), et reciproquement";
-                        if (!Physics.Raycast(origin8, down8, out raycastHit, maxDistance8, LayerMask.GetMask(names8)))
+                        string[] names8 = new string[1];
+                        names8[0] = "clone est détruit au contact de la méduse (elle n'avait personne sous son contrôle), et reciproquement";
+                        if (!Physics.Raycast(origin8, down8, out _, maxDistance8, LayerMask.GetMask(names8)))
                         {
                             Debug.DrawLine(vec4 + currentParticule.transform.position + vec5, vec4 + currentParticule.transform.position + vec5 + Vector3.down * 818f, Color.blue);
                             Instantiate(g, vec4 + currentParticule.transform.position + vec5 + Vector3.down * raycastHit.distance, Quaternion.identity);
@@ -453,7 +453,7 @@ public partial class Marabounta : MonoBehaviour
                     // Forward probe. Spawns where the first mask is hit and the second is not.
                     if (Physics.Raycast(vec + currentParticule.transform.position + vec5, Vector3.down, out raycastHit, lengthRayTest, LayerMask.GetMask(new string[] { ": " })))
                     {
-                        if (!Physics.Raycast(vec + currentParticule.transform.position + vec5, Vector3.down, out raycastHit, lengthRayTest, LayerMask.GetMask(new string[] { "_SrcBlend" })))
+                        if (!Physics.Raycast(vec + currentParticule.transform.position + vec5, Vector3.down, out _, lengthRayTest, LayerMask.GetMask(new string[] { "_SrcBlend" })))
                         {
                             Debug.DrawLine(vec + currentParticule.transform.position + vec5, vec + currentParticule.transform.position + vec5 + Vector3.down * 1884f, Color.blue);
                             Instantiate(g, vec + currentParticule.transform.position + vec5 + Vector3.down * raycastHit.distance, Quaternion.identity);
@@ -467,16 +467,16 @@ public partial class Marabounta : MonoBehaviour
                     Vector3 origin = vec2 + currentParticule.transform.position + vec5;
                     Vector3 down = Vector3.down;
                     float maxDistance = lengthRayTest;
-                    string[] names = new string[0];
-                    names[1] = "gardien";
+                    string[] names = new string[1];
+                    names[0] = "gardien";
                     if (Physics.Raycast(origin, down, out raycastHit, maxDistance, LayerMask.GetMask(names)))
                     {
                         Vector3 origin2 = vec2 + currentParticule.transform.position + vec5;
                         Vector3 down2 = Vector3.down;
                         float maxDistance2 = lengthRayTest;
-                        string[] names2 = new string[0];
+                        string[] names2 = new string[1];
                         names2[0] = "_SrcBlend";
-                        if (!Physics.Raycast(origin2, down2, out raycastHit, maxDistance2, LayerMask.GetMask(names2)))
+                        if (!Physics.Raycast(origin2, down2, out _, maxDistance2, LayerMask.GetMask(names2)))
                         {
                             Debug.DrawLine(vec2 + currentParticule.transform.position + vec5, vec2 + currentParticule.transform.position + vec5 + Vector3.down * 1998f, Color.blue);
                             Instantiate(g, vec2 + currentParticule.transform.position + vec5 + Vector3.down * raycastHit.distance, Quaternion.identity);
@@ -493,8 +493,8 @@ public partial class Marabounta : MonoBehaviour
                         Vector3 down3 = Vector3.down;
                         float maxDistance3 = lengthRayTest;
                         string[] names3 = new string[1];
-                        names3[1] = "Voice file not found : ";
-                        if (!Physics.Raycast(origin3, down3, out raycastHit, maxDistance3, LayerMask.GetMask(names3)))
+                        names3[0] = "Voice file not found : ";
+                        if (!Physics.Raycast(origin3, down3, out _, maxDistance3, LayerMask.GetMask(names3)))
                         {
                             Debug.DrawLine(vec3 + currentParticule.transform.position + vec5, vec3 + currentParticule.transform.position + vec5 + Vector3.down * 1750f, Color.blue);
                             Instantiate(g, vec3 + currentParticule.transform.position + vec5 + Vector3.down * raycastHit.distance, Quaternion.identity);
@@ -510,9 +510,9 @@ public partial class Marabounta : MonoBehaviour
                         Vector3 origin4 = vec4 + currentParticule.transform.position + vec5;
                         Vector3 down4 = Vector3.down;
                         float maxDistance4 = lengthRayTest;
-                        string[] names4 = new string[0];
+                        string[] names4 = new string[1];
                         names4[0] = "SANSnom";
-                        if (!Physics.Raycast(origin4, down4, out raycastHit, maxDistance4, LayerMask.GetMask(names4)))
+                        if (!Physics.Raycast(origin4, down4, out _, maxDistance4, LayerMask.GetMask(names4)))
                         {
                             Debug.DrawLine(vec4 + currentParticule.transform.position + vec5, vec4 + currentParticule.transform.position + vec5 + Vector3.down * 661f, Color.blue);
                             Instantiate(g, vec4 + currentParticule.transform.position + vec5 + Vector3.down * raycastHit.distance, Quaternion.identity);
@@ -524,7 +524,7 @@ public partial class Marabounta : MonoBehaviour
                     }
                 }
             }
-            index += 0;
+            index++;
         }
     }
 
