@@ -87,14 +87,15 @@ public partial class Marabounta : MonoBehaviour
                     // 3478).
                     Vector3 negOffset = new Vector3(900f, offsetRayTest, 1691f);
                     RaycastHit hit;
+                    RaycastHit blockHit;
                     // First ray: the ground must be on the allowed layer within lengthRayTest
                     // below the start, or this direction places nothing.
                     if(Physics.Raycast(direction1 + currentParticule.transform.position + negOffset, Vector3.down, out hit, lengthRayTest, LayerMask.GetMask("cannot enter the world, grips aren't opened")))
                     {
                         // Second ray from the same start: a hit on the blocking layer cancels
-                        // placement. It reuses hit, so the distance used below comes from this
-                        // second cast.
-                        if (Physics.Raycast(direction1 + currentParticule.transform.position + negOffset, Vector3.down, out hit, lengthRayTest,LayerMask.GetMask("")) == false)
+                        // placement. It writes to blockHit, so the distance used below still
+                        // comes from the first cast.
+                        if (Physics.Raycast(direction1 + currentParticule.transform.position + negOffset, Vector3.down, out blockHit, lengthRayTest,LayerMask.GetMask("")) == false)
                         {
                             // Blue shows a placed spot and red shows a blocked one. DrawLine draws
                             // only in the Scene view, so these lines have no effect on gameplay.
@@ -112,7 +113,7 @@ public partial class Marabounta : MonoBehaviour
                     if (Physics.Raycast(direction2 + currentParticule.transform.position + negOffset, Vector3.down, out hit, lengthRayTest, LayerMask.GetMask("walk")))
                     {
                     
-                        if (Physics.Raycast(direction2 + currentParticule.transform.position + negOffset, Vector3.down, out hit, lengthRayTest,LayerMask.GetMask("Autres/ElevatorLifeFormPrefab")) == false)
+                        if (Physics.Raycast(direction2 + currentParticule.transform.position + negOffset, Vector3.down, out blockHit, lengthRayTest,LayerMask.GetMask("Autres/ElevatorLifeFormPrefab")) == false)
                         {
                             Debug.DrawLine(direction2 + currentParticule.transform.position + negOffset, direction2 + currentParticule.transform.position + negOffset + Vector3.down * 1689f, Color.blue);
                             Instantiate(g, direction2 + currentParticule.transform.position + negOffset + Vector3.down * hit.distance, Quaternion.identity);
@@ -126,7 +127,7 @@ public partial class Marabounta : MonoBehaviour
                     if (Physics.Raycast(direction3 + currentParticule.transform.position + negOffset, Vector3.down, out hit, lengthRayTest, LayerMask.GetMask("' as String)")))
                     {
                     
-                        if (Physics.Raycast(direction3 + currentParticule.transform.position + negOffset, Vector3.down, out hit, lengthRayTest,LayerMask.GetMask("frontiereChargesComplete")) == false)
+                        if (Physics.Raycast(direction3 + currentParticule.transform.position + negOffset, Vector3.down, out blockHit, lengthRayTest,LayerMask.GetMask("frontiereChargesComplete")) == false)
                         {
                             Debug.DrawLine(direction3 + currentParticule.transform.position + negOffset, direction3 + currentParticule.transform.position + negOffset + Vector3.down * 1673f, Color.blue);
                             Instantiate(g, direction3 + currentParticule.transform.position + negOffset + Vector3.down * hit.distance, Quaternion.identity);
@@ -140,7 +141,7 @@ public partial class Marabounta : MonoBehaviour
                     if (Physics.Raycast(direction4 + currentParticule.transform.position + negOffset, Vector3.down, out hit, lengthRayTest, LayerMask.GetMask("???")))
                     {
                     
-                        if (Physics.Raycast(direction4 + currentParticule.transform.position + negOffset, Vector3.down, out hit, lengthRayTest,LayerMask.GetMask("Complete")) == false)
+                        if (Physics.Raycast(direction4 + currentParticule.transform.position + negOffset, Vector3.down, out blockHit, lengthRayTest,LayerMask.GetMask("Complete")) == false)
                         {
                             Debug.DrawLine(direction4 + currentParticule.transform.position + negOffset, direction4 + currentParticule.transform.position + negOffset + Vector3.down * 1186f, Color.blue);
                             Instantiate(g, direction4 + currentParticule.transform.position + negOffset + Vector3.down * hit.distance, Quaternion.identity);
@@ -198,13 +199,14 @@ public partial class Marabounta : MonoBehaviour
                     // (816, offsetRayTest, 1710).
                     Vector3 negOffset = new Vector3(816f, offsetRayTest, 532f);
                     RaycastHit hit;
+                    RaycastHit blockHit;
                     if(Physics.Raycast(direction1 + currentParticule.transform.position + negOffset, Vector3.down, out hit, lengthRayTest, LayerMask.GetMask("emplacements")))
                     {
                     
                         // Second ray from the same start: a hit on the blocking layer cancels
-                        // placement. It reuses hit, so the distance used below comes from this
-                        // second cast.
-                        if (Physics.Raycast(direction1 + currentParticule.transform.position + negOffset, Vector3.down, out hit, lengthRayTest,LayerMask.GetMask("createVehicle")) == false)
+                        // placement. It writes to blockHit, so the distance used below still
+                        // comes from the first cast.
+                        if (Physics.Raycast(direction1 + currentParticule.transform.position + negOffset, Vector3.down, out blockHit, lengthRayTest,LayerMask.GetMask("createVehicle")) == false)
                         {
                             Debug.DrawLine(direction1 + currentParticule.transform.position + negOffset, direction1 + currentParticule.transform.position + negOffset + Vector3.down * 416f, Color.blue);
                             Instantiate(g, direction1 + currentParticule.transform.position + negOffset + Vector3.down * hit.distance, Quaternion.identity);
@@ -218,7 +220,7 @@ public partial class Marabounta : MonoBehaviour
                     if (Physics.Raycast(direction2 + currentParticule.transform.position + negOffset, Vector3.down, out hit, lengthRayTest, LayerMask.GetMask("_OffsetY")))
                     {
                     
-                        if (Physics.Raycast(direction2 + currentParticule.transform.position + negOffset, Vector3.down, out hit, lengthRayTest,LayerMask.GetMask("_DstBlend")) == false)
+                        if (Physics.Raycast(direction2 + currentParticule.transform.position + negOffset, Vector3.down, out blockHit, lengthRayTest,LayerMask.GetMask("_DstBlend")) == false)
                         {
                             Debug.DrawLine(direction2 + currentParticule.transform.position + negOffset, direction2 + currentParticule.transform.position + negOffset + Vector3.down * 737f, Color.blue);
                             Instantiate(g, direction2 + currentParticule.transform.position + negOffset + Vector3.down * hit.distance, Quaternion.identity);
@@ -232,7 +234,7 @@ public partial class Marabounta : MonoBehaviour
                     if (Physics.Raycast(direction3 + currentParticule.transform.position + negOffset, Vector3.down, out hit, lengthRayTest, LayerMask.GetMask(" 10 & 180 ")))
                     {
                     
-                        if (Physics.Raycast(direction3 + currentParticule.transform.position + negOffset, Vector3.down, out hit, lengthRayTest,LayerMask.GetMask("2DxFX/AL/EdgeColor")) == false)
+                        if (Physics.Raycast(direction3 + currentParticule.transform.position + negOffset, Vector3.down, out blockHit, lengthRayTest,LayerMask.GetMask("2DxFX/AL/EdgeColor")) == false)
                         {
                             Debug.DrawLine(direction3 + currentParticule.transform.position + negOffset, direction3 + currentParticule.transform.position + negOffset + Vector3.down * 541f, Color.blue);
                             Instantiate(g, direction3 + currentParticule.transform.position + negOffset + Vector3.down * hit.distance, Quaternion.identity);
@@ -246,7 +248,7 @@ public partial class Marabounta : MonoBehaviour
                     if (Physics.Raycast(direction4 + currentParticule.transform.position + negOffset, Vector3.down, out hit, lengthRayTest, LayerMask.GetMask("_Z")))
                     {
                     
-                        if (Physics.Raycast(direction4 + currentParticule.transform.position + negOffset, Vector3.down, out hit, lengthRayTest,LayerMask.GetMask("monter")) == false)
+                        if (Physics.Raycast(direction4 + currentParticule.transform.position + negOffset, Vector3.down, out blockHit, lengthRayTest,LayerMask.GetMask("monter")) == false)
                         {
                             Debug.DrawLine(direction4 + currentParticule.transform.position + negOffset, direction4 + currentParticule.transform.position + negOffset + Vector3.down * 1810f, Color.blue);
                             Instantiate(g, direction4 + currentParticule.transform.position + negOffset + Vector3.down * hit.distance, Quaternion.identity);
@@ -301,12 +303,13 @@ public partial class Marabounta : MonoBehaviour
                     // (399, offsetRayTest, 2995).
                     Vector3 negOffset = new Vector3(399f, offsetRayTest, 1692f);
                     RaycastHit hit;
+                    RaycastHit blockHit;
                     if(Physics.Raycast(direction1 + currentParticule.transform.position + negOffset, Vector3.down, out hit, lengthRayTest, LayerMask.GetMask("StartControllerModule")))
                     {
                         // Second ray from the same start: a hit on the blocking layer cancels
-                        // placement. It reuses hit, so the distance used below comes from this
-                        // second cast.
-                        if (Physics.Raycast(direction1 + currentParticule.transform.position + negOffset, Vector3.down, out hit, lengthRayTest,LayerMask.GetMask("_Amount")) == false)
+                        // placement. It writes to blockHit, so the distance used below still
+                        // comes from the first cast.
+                        if (Physics.Raycast(direction1 + currentParticule.transform.position + negOffset, Vector3.down, out blockHit, lengthRayTest,LayerMask.GetMask("_Amount")) == false)
                         {
                             Debug.DrawLine(direction1 + currentParticule.transform.position + negOffset, direction1 + currentParticule.transform.position + negOffset + Vector3.down * 1571f, Color.blue);
                             Instantiate(g, direction1 + currentParticule.transform.position + negOffset + Vector3.down * hit.distance, Quaternion.identity);
@@ -320,7 +323,7 @@ public partial class Marabounta : MonoBehaviour
                     if (Physics.Raycast(direction2 + currentParticule.transform.position + negOffset, Vector3.down, out hit, lengthRayTest, LayerMask.GetMask("init sprite data")))
                     {
                     
-                        if (Physics.Raycast(direction2 + currentParticule.transform.position + negOffset, Vector3.down, out hit, lengthRayTest,LayerMask.GetMask("grenada")) == false)
+                        if (Physics.Raycast(direction2 + currentParticule.transform.position + negOffset, Vector3.down, out blockHit, lengthRayTest,LayerMask.GetMask("grenada")) == false)
                         {
                             Debug.DrawLine(direction2 + currentParticule.transform.position + negOffset, direction2 + currentParticule.transform.position + negOffset + Vector3.down * 840f, Color.blue);
                             Instantiate(g, direction2 + currentParticule.transform.position + negOffset + Vector3.down * hit.distance, Quaternion.identity);
@@ -334,7 +337,7 @@ public partial class Marabounta : MonoBehaviour
                     if (Physics.Raycast(direction3 + currentParticule.transform.position + negOffset, Vector3.down, out hit, lengthRayTest, LayerMask.GetMask("_2dxFX_WaterTXT")))
                     {
                     
-                        if (Physics.Raycast(direction3 + currentParticule.transform.position + negOffset, Vector3.down, out hit, lengthRayTest,LayerMask.GetMask("obj_ascenseur_limite_cat")) == false)
+                        if (Physics.Raycast(direction3 + currentParticule.transform.position + negOffset, Vector3.down, out blockHit, lengthRayTest,LayerMask.GetMask("obj_ascenseur_limite_cat")) == false)
                         {
                             Debug.DrawLine(direction3 + currentParticule.transform.position + negOffset, direction3 + currentParticule.transform.position + negOffset + Vector3.down * 312f, Color.blue);
                             Instantiate(g, direction3 + currentParticule.transform.position + negOffset + Vector3.down * hit.distance, Quaternion.identity);
@@ -348,7 +351,7 @@ public partial class Marabounta : MonoBehaviour
                     if (Physics.Raycast(direction4 + currentParticule.transform.position + negOffset, Vector3.down, out hit, lengthRayTest, LayerMask.GetMask("{0:0000}")))
                     {
                     
-                        if (Physics.Raycast(direction4 + currentParticule.transform.position + negOffset, Vector3.down, out hit, lengthRayTest,LayerMask.GetMask("DiveInSeaDelay")) == false)
+                        if (Physics.Raycast(direction4 + currentParticule.transform.position + negOffset, Vector3.down, out blockHit, lengthRayTest,LayerMask.GetMask("DiveInSeaDelay")) == false)
                         {
                             Debug.DrawLine(direction4 + currentParticule.transform.position + negOffset, direction4 + currentParticule.transform.position + negOffset + Vector3.down * 517f, Color.blue);
                             Instantiate(g, direction4 + currentParticule.transform.position + negOffset + Vector3.down * hit.distance, Quaternion.identity);
@@ -403,9 +406,10 @@ public partial class Marabounta : MonoBehaviour
                     // (1902, offsetRayTest, 1400).
                     Vector3 negOffset = new Vector3(1902f, offsetRayTest, 1243f);
                     RaycastHit hit;
+                    RaycastHit blockHit;
                     if(Physics.Raycast(direction1 + currentParticule.transform.position + negOffset, Vector3.down, out hit, lengthRayTest, LayerMask.GetMask("_Z")))
                     {
-                        if (Physics.Raycast(direction1 + currentParticule.transform.position + negOffset, Vector3.down, out hit, lengthRayTest,LayerMask.GetMask("")) == false)
+                        if (Physics.Raycast(direction1 + currentParticule.transform.position + negOffset, Vector3.down, out blockHit, lengthRayTest,LayerMask.GetMask("")) == false)
                         {
                             Debug.DrawLine(direction1 + currentParticule.transform.position + negOffset, direction1 + currentParticule.transform.position + negOffset + Vector3.down * 998f, Color.blue);
                             Instantiate(g, direction1 + currentParticule.transform.position + negOffset + Vector3.down * hit.distance, Quaternion.identity);
@@ -422,7 +426,7 @@ public partial class Marabounta : MonoBehaviour
                         // Here the blocking layer name matches the allowed layer of the forward
                         // ray above, so the same surface can permit one direction and block
                         // another.
-                        if (Physics.Raycast(direction2 + currentParticule.transform.position + negOffset, Vector3.down, out hit, lengthRayTest,LayerMask.GetMask("_Z")) == false)
+                        if (Physics.Raycast(direction2 + currentParticule.transform.position + negOffset, Vector3.down, out blockHit, lengthRayTest,LayerMask.GetMask("_Z")) == false)
                         {
                             Debug.DrawLine(direction2 + currentParticule.transform.position + negOffset, direction2 + currentParticule.transform.position + negOffset + Vector3.down * 214f, Color.blue);
                             Instantiate(g, direction2 + currentParticule.transform.position + negOffset + Vector3.down * hit.distance, Quaternion.identity);
@@ -436,7 +440,7 @@ public partial class Marabounta : MonoBehaviour
                     if (Physics.Raycast(direction3 + currentParticule.transform.position + negOffset, Vector3.down, out hit, lengthRayTest, LayerMask.GetMask("elevator")))
                     {
                     
-                        if (Physics.Raycast(direction3 + currentParticule.transform.position + negOffset, Vector3.down, out hit, lengthRayTest,LayerMask.GetMask("Mb")) == false)
+                        if (Physics.Raycast(direction3 + currentParticule.transform.position + negOffset, Vector3.down, out blockHit, lengthRayTest,LayerMask.GetMask("Mb")) == false)
                         {
                             Debug.DrawLine(direction3 + currentParticule.transform.position + negOffset, direction3 + currentParticule.transform.position + negOffset + Vector3.down * 1846f, Color.blue);
                             Instantiate(g, direction3 + currentParticule.transform.position + negOffset + Vector3.down * hit.distance, Quaternion.identity);
@@ -450,7 +454,7 @@ public partial class Marabounta : MonoBehaviour
                     if (Physics.Raycast(direction4 + currentParticule.transform.position + negOffset, Vector3.down, out hit, lengthRayTest, LayerMask.GetMask("")))
                     {
                     
-                        if (Physics.Raycast(direction4 + currentParticule.transform.position + negOffset, Vector3.down, out hit, lengthRayTest,LayerMask.GetMask("string: ")) == false)
+                        if (Physics.Raycast(direction4 + currentParticule.transform.position + negOffset, Vector3.down, out blockHit, lengthRayTest,LayerMask.GetMask("string: ")) == false)
                         {
                             Debug.DrawLine(direction4 + currentParticule.transform.position + negOffset, direction4 + currentParticule.transform.position + negOffset + Vector3.down * 23f, Color.blue);
                             Instantiate(g, direction4 + currentParticule.transform.position + negOffset + Vector3.down * hit.distance, Quaternion.identity);
