@@ -59,10 +59,11 @@ public class MazeSpecialTile : MonoBehaviour
 		base.StopCoroutine("AutoMove");
 		base.transform.DOKill(false);
 		Debug.Log("CallAction for SpecialTile");
+		bool monstersAlreadyCalled = this.isMonsterCalled;
 		this.isMonsterCalled = true;
 		// Spawn height is fixed at -1.5 whatever the tile's own height.
 		Vector3 spawnPos = new Vector3(base.transform.localPosition.x, -1.5f, base.transform.localPosition.z);
-		if (this.isKey && this.isMonsterCalled)
+		if (this.isKey && monstersAlreadyCalled)
 		{
 			bool noMonsterLeft = true;
 			foreach (LyokoGuide guide in LyokoGuide.liste)
@@ -79,8 +80,8 @@ public class MazeSpecialTile : MonoBehaviour
 		}
 		else
 		{
-			// Reached only for non-key tiles, since isMonsterCalled was set just above and so a
-			// key tile always takes the branch before.
+			// Reached for non-key tiles, and for the key tile on its first call, when its
+			// monsters have not been called yet.
 			Camps.xana.CreateMonsters_ForMaze(this.isKey, spawnPos);
 		}
 		if (!this.isKey)
