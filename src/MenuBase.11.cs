@@ -212,12 +212,14 @@ public partial class MenuBase : MonoBehaviour
 				newMainMenuMode
 			}));
 		}
-        if (newMainMenuMode == MenuBaseModes.audio)
+        if (newMainMenuMode == MenuBaseModes.audio && MenuBase.Instance.audioLayout != null)
         {
             MenuBase.Instance.audioLayout.gameObject.SetActive(true);
         }
-        // audioLayout is used before the null checks below, so it must exist here.
-        MenuBase.Instance.audioLayout.gameObject.SetActive(newMainMenuMode == MenuBaseModes.audio);
+        if (MenuBase.Instance.audioLayout != null)
+        {
+            MenuBase.Instance.audioLayout.gameObject.SetActive(newMainMenuMode == MenuBaseModes.audio);
+        }
         if (!(MenuBase.Instance != null) || !(MenuBase.Instance.layout != null))
         {
             return;

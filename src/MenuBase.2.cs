@@ -46,9 +46,9 @@ public partial class MenuBase : MonoBehaviour
 		if (!simpleReset)
 		{
 			a = 0;
-			// In mapping mode each visible line takes the action at the same index in optionLines;
+			// In options mode each visible line takes the action at the same index in optionLines;
 			// lines past the end of that array fall back to IdBased.
-			if (newMainMenuMode == MenuBaseModes.mapping)
+			if (newMainMenuMode == MenuBaseModes.options)
 			{
 				foreach (ButtonLine d in layoutLines.GetComponentsInChildren<ButtonLine>(false))
 				{
@@ -65,14 +65,14 @@ public partial class MenuBase : MonoBehaviour
 			}
 			else
 			{
-				// In every other mode each visible line becomes a Mapping line and gets its
+				// In every other mode each visible line becomes an IdBased line and gets its
 				// position as its id, so ids run 0, 1, 2 and so on in hierarchy order.
 				b = layoutLines.GetComponentsInChildren<ButtonLine>(false);
 				c = 0;
 				for (; c < b.Length; c++)
 				{
 					ButtonLine h = b[c];
-					h.enm = BtnLineAction.Mapping;
+					h.enm = BtnLineAction.IdBased;
 					h.id = a;
 					a++;
 				}
@@ -252,13 +252,16 @@ public partial class MenuBase : MonoBehaviour
 			a[5] = newMainMenuMode;
 			Debug.Log((object)string.Concat(a));
 		}
-		if (newMainMenuMode == (MenuBaseModes)37)
+		if (newMainMenuMode == (MenuBaseModes)37 && Instance.audioLayout != null)
 		{
 			Instance.audioLayout.gameObject.SetActive(false);
 		}
 		// This overrides the line above, so the audio panel is shown only for the mode with value
 		// -106.
-		Instance.audioLayout.gameObject.SetActive(newMainMenuMode == (MenuBaseModes)(-106));
+		if (Instance.audioLayout != null)
+		{
+			Instance.audioLayout.gameObject.SetActive(newMainMenuMode == (MenuBaseModes)(-106));
+		}
 		if (Instance != null && Instance.layout != null)
 		{
 			Instance.layoutRectTransform.DOAnchorPosX(239f, 604f, false).SetUpdate(false);

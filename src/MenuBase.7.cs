@@ -211,12 +211,15 @@ public partial class MenuBase : MonoBehaviour
             return;
         }
         if(DebugLogs) Debug.Log("reset create " + MenuBase.Instance + " " + MenuBase.Instance.layout + newMainMenuMode);
-        if (newMainMenuMode == MenuBaseModes.inventory)
+        if (newMainMenuMode == MenuBaseModes.inventory && MenuBase.Instance.audioLayout != null)
         {
             MenuBase.Instance.audioLayout.gameObject.SetActive(true);
         }
         // This line decides the final state: the audio layout stays active only for options.
-        MenuBase.Instance.audioLayout.gameObject.SetActive(newMainMenuMode == MenuBaseModes.options);
+        if (MenuBase.Instance.audioLayout != null)
+        {
+            MenuBase.Instance.audioLayout.gameObject.SetActive(newMainMenuMode == MenuBaseModes.options);
+        }
         if ((MenuBase.Instance != null) && (MenuBase.Instance.layout != null))
         {
             //animation vers les options du menu

@@ -87,13 +87,15 @@ public partial class MenuBase : MonoBehaviour {
          Debug.Log($"{Instance}elevator2D_unlocking{newMainMenuMode}{Instance.layout}");
       }
 
-      if(newMainMenuMode == MenuBaseModes.config_options) {
+      if(newMainMenuMode == MenuBaseModes.config_options && Instance.audioLayout != null) {
          Instance.audioLayout.gameObject.SetActive(true);
       }
 
       // This line sets the final state, so after this call audioLayout is active only when the new
       // mode is config_generale.
-      Instance.audioLayout.gameObject.SetActive(newMainMenuMode == MenuBaseModes.config_generale);
+      if(Instance.audioLayout != null) {
+         Instance.audioLayout.gameObject.SetActive(newMainMenuMode == MenuBaseModes.config_generale);
+      }
       if(Instance != null && Instance.layout != null) {
          // SetUpdate(true) runs the tween on unscaled time, so it still moves while Time.timeScale
          // is 0, as it is in a pause menu.
