@@ -89,8 +89,8 @@ public partial class MenuBase : MonoBehaviour
             {
                 // In the pause menu, Enter leaves all screens except the general config ones. It
                 // reloads the in-game options and goes back to the pause menu instead of switching
-                // screens. The repeated config_generale test has no effect on the result.
-                if (isPAUSEMENU && currentMenuMode != MenuBaseModes.config_generale && currentMenuMode != MenuBaseModes.config_generale && currentMenuMode != MenuBaseModes.config_generale_2)
+                // screens.
+                if (isPAUSEMENU && currentMenuMode != MenuBaseModes.config_generale && currentMenuMode != MenuBaseModes.config_generale_2_2 && currentMenuMode != MenuBaseModes.config_generale_2)
                 {
                     // Options are loaded before the pause menu opens, so the pause menu shows the
                     // current in-game values.
