@@ -77,7 +77,8 @@ public partial class MenuBase : MonoBehaviour
 
         #region ALL BACK(RETOUR) BUTTONS
         // The Back button is handled here for every screen except main. A click either closes the
-        // pause menu or clears nextMenu. Any other event only updates the button's display.
+        // pause menu or returns to the main screen. Any other event only updates the button's
+        // display.
         if (currentMenuMode != MenuBaseModes.main && bl.enm == BtnLineAction.Back)
             if (blAction == BtnLineStatus.Click)
             {
@@ -92,15 +93,14 @@ public partial class MenuBase : MonoBehaviour
                 }
                 else
                 {
-                    // Every case sets nothing, including the default. This overrides whatever
-                    // bl.NextMenu returned, so the ChangeMenu call at the end is skipped.
+                    // Every screen returns to the main screen.
                     switch (currentMenuMode)
                     {
                         case MenuBaseModes.campagne:
                         case MenuBaseModes.main:
-                        case MenuBaseModes.credits: nextMenu = MenuBaseModes.nothing; break;
+                        case MenuBaseModes.credits: nextMenu = MenuBaseModes.main; break;
 
-                        default: nextMenu = MenuBaseModes.nothing; break;
+                        default: nextMenu = MenuBaseModes.main; break;
                     }
                 }
             }
