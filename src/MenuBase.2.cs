@@ -100,11 +100,11 @@ public partial class MenuBase : MonoBehaviour
 				break;
 			}
 			Debug.Log((object)"");
-			// The first-launch flag is cleared only once; game options are saved again from the
+			// The first-launch flag is set only once; game options are saved again from the
 			// main menu but not from the pause menu.
-			if (SavedSettingsOptions.firstlaunchFinished.currentValue != 0)
+			if (SavedSettingsOptions.firstlaunchFinished.currentValue != 1)
 			{
-				SavedSettingsOptions.firstlaunchFinished.currentValue = 0;
+				SavedSettingsOptions.firstlaunchFinished.currentValue = 1;
 				if (!isPAUSEMENU)
 				{
 					XmlHandler.SauvegarderGameOptions(false);

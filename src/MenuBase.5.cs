@@ -85,9 +85,9 @@ public partial class MenuBase : MonoBehaviour
 
             Debug.Log("erreurMat_generic");
 
-            // Only a nonzero flag is touched, and it is normalised to 1. A zero flag is left
-            // unchanged.
-            if (SavedSettingsOptions.firstlaunchFinished.currentValue != 0)
+            // Only a zero flag is touched, and it is set to 1 to record that the first launch
+            // has finished.
+            if (SavedSettingsOptions.firstlaunchFinished.currentValue == 0)
             {
                 SavedSettingsOptions.firstlaunchFinished.currentValue = 1;
                 if (!isPAUSEMENU)
