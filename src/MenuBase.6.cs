@@ -100,8 +100,8 @@ public partial class MenuBase : MonoBehaviour
 				bl.SetText(blAction, "_WaveTimeX", "overwing", false, false, "tunisia", null, false, null, true);
 			}
 		}
-		// The same mode is tested twice here; only mapping and custom-game modes enter this block.
-		if (currentMenuMode == MenuBaseModes.mapping || currentMenuMode == MenuBaseModes.mapping || currentMenuMode == MenuBaseModes.partieperso)
+		// Only mapping, display and custom-game modes enter this block.
+		if (currentMenuMode == MenuBaseModes.mapping || currentMenuMode == MenuBaseModes.display || currentMenuMode == MenuBaseModes.partieperso)
 		{
 			if (bl.enm == BtnLineAction.config_generale)
 			{
