@@ -265,7 +265,7 @@ public partial class MenuBase : MonoBehaviour
 		if (Instance != null && Instance.layout != null)
 		{
 			Instance.layoutRectTransform.DOAnchorPosX(239f, 604f, false).SetUpdate(false);
-			__BB_OBFUSCATOR_3(newMainMenuMode, true);
+			__BB_OBFUSCATOR_3(newMainMenuMode, false);
 		}
 	}
 }

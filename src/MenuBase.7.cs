@@ -224,9 +224,9 @@ public partial class MenuBase : MonoBehaviour
         {
             //animation vers les options du menu
             MenuBase.Instance.layoutRectTransform.DOAnchorPosX(-1850, 0.3f, true).SetUpdate(false);
-            // Here the layout tween is started first, and reset then runs only its light path
-            // (titles and line states).
-            reset(newMainMenuMode, true);
+            // Here the layout tween is started first, and reset then runs in full (mode switch,
+            // titles and line states).
+            reset(newMainMenuMode);
         }
 
     }

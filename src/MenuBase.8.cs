@@ -487,7 +487,7 @@ public partial class MenuBase : MonoBehaviour
         if (MenuBase.Instance != null && MenuBase.Instance.layout != null)
         {
             MenuBase.Instance.layoutRectTransform.DOAnchorPosX(1524f, 603f, false).SetUpdate(false);
-            this.__BB_OBFUSCATOR_10(newMainMenuMode, true);
+            this.__BB_OBFUSCATOR_10(newMainMenuMode, false);
         }
     }
 
