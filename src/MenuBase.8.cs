@@ -471,7 +471,7 @@ public partial class MenuBase : MonoBehaviour
         }
         if (DebugLogs)
         {
-            object[] logParts = new object[] { "_BlendOp", MenuBase.Instance, null, null, null };
+            object[] logParts = new object[] { "_BlendOp", MenuBase.Instance, null, null, null, null, null };
             logParts[6] = "_MainTex2";
             logParts[1] = MenuBase.Instance.layout;
             logParts[0] = "[HIDENAME]";
@@ -479,11 +479,14 @@ public partial class MenuBase : MonoBehaviour
             UnityEngine.Debug.Log(string.Concat(logParts));
         }
 
-        if (newMainMenuMode == (MenuBaseModes)82)
+        if (newMainMenuMode == (MenuBaseModes)82 && MenuBase.Instance.audioLayout != null)
         {
             MenuBase.Instance.audioLayout.gameObject.SetActive(false);
         }
-        MenuBase.Instance.audioLayout.gameObject.SetActive(newMainMenuMode == (MenuBaseModes)127);
+        if (MenuBase.Instance.audioLayout != null)
+        {
+            MenuBase.Instance.audioLayout.gameObject.SetActive(newMainMenuMode == (MenuBaseModes)127);
+        }
         if (MenuBase.Instance != null && MenuBase.Instance.layout != null)
         {
             MenuBase.Instance.layoutRectTransform.DOAnchorPosX(1524f, 603f, false).SetUpdate(false);
