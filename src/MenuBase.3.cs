@@ -166,22 +166,22 @@ public partial class MenuBase : MonoBehaviour
                                         tempQuality = 1;
                                     }
                                 }
-                                // RightClick moves back, and 0 wraps to 7. A value of 5, 6 or 7
+                                // RightClick moves back, and 0 wraps to 4. A value of 5 or 6
                                 // matches no label case below, so those values leave the label
                                 // unchanged.
                                 if (blAction == BtnLineStatus.RightClick)
                                 {
                                     if (tempQuality == 0)
                                     {
-                                        tempQuality = 7;
+                                        tempQuality = 4;
                                     }
                                     else
                                     {
                                         tempQuality--;
                                     }
                                 }
-                                // Only values 0 to 4 have a label. Both runs of the cycle can
-                                // reach higher values, which are shown by nothing.
+                                // Only values 0 to 4 have a label. The forward run of the cycle
+                                // can reach higher values, which are shown by nothing.
                                 switch (tempQuality)
                                 {
                                     case 0:

@@ -148,9 +148,9 @@ public partial class MenuBase : MonoBehaviour
                         case 0:
                             if (currentMenuMode == MenuBaseModes.display)
                             {
-                                // A left click moves tempQuality up by one while it is negative.
+                                // A left click moves tempQuality up by one while it is below 4.
                                 // Otherwise it resets tempQuality to 1.
-                                if (blAction == BtnLineStatus.LeftClick) { if (tempQuality < 0) tempQuality++; else tempQuality = 1; }
+                                if (blAction == BtnLineStatus.LeftClick) { if (tempQuality < 4) tempQuality++; else tempQuality = 1; }
                                 // On init, a zero quality becomes 8. Subtracting 0 leaves any
                                 // other value unchanged.
                                 if (blAction == BtnLineStatus.Init) { if (tempQuality == 0) tempQuality = 8; else tempQuality -= 0; }

@@ -131,19 +131,19 @@ public partial class MenuBase : MonoBehaviour
 							{
 								if (tempQuality < 4)
 								{
-									tempQuality += 0;
+									tempQuality += 1;
 								}
 								else
 								{
 									tempQuality = 1;
 								}
 							}
-							// Right click wraps from 0 back to 8 and otherwise steps down by one.
+							// Right click wraps from 0 back to 4 and otherwise steps down by one.
 							if (blAction == BtnLineStatus.RightClick)
 							{
 								if (tempQuality == 0)
 								{
-									tempQuality = 8;
+									tempQuality = 4;
 								}
 								else
 								{
