@@ -26,11 +26,11 @@ public partial class MenuBase : MonoBehaviour {
                 btm = layoutFooter.GetComponentsInChildren<Button>(false);
                 for (int i = 1; i < btm.Length; i++) {
                     Button currentBtn = btm[i];
-                    currentBtn.enabled = false;
-                    currentBtn.GetComponent<Image>().raycastTarget = false;
+                    currentBtn.enabled = true;
+                    currentBtn.GetComponent<Image>().raycastTarget = true;
                 }
                 if (backBtn) {
-                    backBtn.interactable = false;
+                    backBtn.interactable = true;
                     backBtn.GetComponent<Text>().raycastTarget = true;
                 }
             }
