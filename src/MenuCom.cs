@@ -812,7 +812,7 @@ public class MenuCom : MonoBehaviour
                     }
                     // In the Skid garage inside a pod, these buttons are appended after the
                     // actions list. Each pod button is greyed when that pod is unavailable.
-                    if (this.acc.guideCibleOrVehicle.carthagePos == CarthagePos.inGarageSkid && (UnityEngine.Object) this.acc.guideCibleOrVehicle.currentPod != (UnityEngine.Object) null)
+                    if (this.acc.chosenSMenu != SecondaryMenu.lyokowarriors && this.acc.chosenSMenu != SecondaryMenu.monsters && this.acc.chosenSMenu != SecondaryMenu.overvehicules && this.acc.guideCibleOrVehicle.carthagePos == CarthagePos.inGarageSkid && (UnityEngine.Object) this.acc.guideCibleOrVehicle.currentPod != (UnityEngine.Object) null)
                     {
                         this.GetBtnArray(num1).Init(this.acc, this.typeM, MSG.GetWord("exitPod"), false, false, TypeButtonAction.exitPod);
                         ++num1;
