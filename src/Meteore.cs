@@ -58,7 +58,7 @@ public class Meteore
                 if (me.comptereboursseconde <= 0)
                 {
                     me.comptereboursseconde = 0;
-                    if (me.comptereboursminute == 0)
+                    if (me.comptereboursminute <= 0)
                     {
                         me.EndCountdown();
                     }
