@@ -382,7 +382,7 @@ public class MiniCarte : MonoBehaviour {
             RevertToOriginalPos(speedCardTranslate + 0.2f);
         }
 
-        if (line != null && line.enabled) {
+        if (line != null && line.enabled && (bool)linkedPoint) {
             // A nested card that is not dynamically placed draws its line from the host card, so
             // the links converge there; an Overv host is excluded and keeps the card's own
             // position.
