@@ -45,9 +45,10 @@ public class NavMeshManager : MonoBehaviour {
         if (Vector3.Distance(destination, target.position) > agent.stoppingDistance) {
             destination = target.position;
             agent.destination = destination;
-            GetPath();
-        } else {
+        } else if (!agent.pathPending && agent.remainingDistance <= agent.stoppingDistance) {
             OnReaching();
         }
+        if (!agent.pathPending)
+            GetPath();
     }
 }

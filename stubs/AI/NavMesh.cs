@@ -13,6 +13,8 @@ namespace UnityEngine.AI
 		public float speed { get; set; } = 3.5f;
 		public float stoppingDistance { get; set; }
 		public Vector3 destination { get => hasTarget ? target : transform.position; set => SetDestination(value); }
+		public bool pathPending => false;
+		public float remainingDistance => hasTarget ? Vector3.Distance(transform.position, target) : 0f;
 		public NavMeshPath path => new NavMeshPath { corners = moving ? new[] { transform.position, target } : new Vector3[0] };
 
 		public bool SetDestination(Vector3 d)
