@@ -132,7 +132,7 @@ public partial class OptimizationManager : MonoBehaviour
                 SetHighI();
                 break;
             case 3:
-                SetUltraF();
+                SetUltraI();
                 break;
             case 4:
                 SetMaxI();
