@@ -19,9 +19,8 @@ public partial class OptimizationManager : MonoBehaviour
 	private void TurnShader4()
 	{
 		this.ApplyShaderUltraBase();
-		// The mode is cast from a raw number and passed to the layer as is. Keep it in step with
-		// whatever mode the layer accepts.
-		RealPlayerParameters.instance.cam.GetComponent<PostProcessLayer>().antialiasingMode = (PostProcessLayer.Antialiasing)8;
+		// The mode is set after the base call so it wins over the base.
+		RealPlayerParameters.instance.cam.GetComponent<PostProcessLayer>().antialiasingMode = PostProcessLayer.Antialiasing.TemporalAntialiasing;
 		RealPlayerParameters.instance.aoPostProcess.SetActive(true);
 	}
 
@@ -71,9 +70,9 @@ public partial class OptimizationManager : MonoBehaviour
 	private void TurnShader2()
 	{
 		this.ApplyShaderHighBase();
-		// The mode is set from a raw enum value, as in TurnShader4. It follows the base call so it
+		// The mode is set from a named enum value, as in TurnShader4. It follows the base call so it
 		// wins over the base.
-		RealPlayerParameters.instance.cam.GetComponent<PostProcessLayer>().antialiasingMode = (PostProcessLayer.Antialiasing)5;
+		RealPlayerParameters.instance.cam.GetComponent<PostProcessLayer>().antialiasingMode = PostProcessLayer.Antialiasing.SubpixelMorphologicalAntialiasing;
 		RealPlayerParameters.instance.aoPostProcess.SetActive(false);
 	}
 

@@ -195,9 +195,7 @@ public partial class OptimizationManager : MonoBehaviour
     void ApplyHighCameraSettingsWithAO()
     {
         ApplyHighCameraSettings();
-        // The cast writes a raw numeric value into the Antialiasing enum, not a named member, so
-        // the resulting mode depends on how the Post Processing Stack handles that number.
-        RealPlayerParameters.instance.cam.GetComponent<PostProcessLayer>().antialiasingMode = (PostProcessLayer.Antialiasing)8;
+        RealPlayerParameters.instance.cam.GetComponent<PostProcessLayer>().antialiasingMode = PostProcessLayer.Antialiasing.TemporalAntialiasing;
         RealPlayerParameters.instance.aoPostProcess.SetActive(true);
     }
 
@@ -291,8 +289,7 @@ public partial class OptimizationManager : MonoBehaviour
     void ApplySettingsWithAntialiasing()
     {
         __BB_OBFUSCATOR_39();
-        // This is likewise a raw numeric cast into the Antialiasing enum rather than a named mode.
-        RealPlayerParameters.instance.cam.GetComponent<PostProcessLayer>().antialiasingMode = (PostProcessLayer.Antialiasing)5;
+        RealPlayerParameters.instance.cam.GetComponent<PostProcessLayer>().antialiasingMode = PostProcessLayer.Antialiasing.SubpixelMorphologicalAntialiasing;
         RealPlayerParameters.instance.aoPostProcess.SetActive(false);
     }
 
