@@ -147,7 +147,7 @@ public partial class OptimizationManager : MonoBehaviour
 	{
 		TurnEnhanced();
 		
-		RealPlayerParameters.instance.cam.GetComponent<PostProcessLayer>().antialiasingMode = (PostProcessLayer.Antialiasing)7;
+		RealPlayerParameters.instance.cam.GetComponent<PostProcessLayer>().antialiasingMode = PostProcessLayer.Antialiasing.TemporalAntialiasing;
 		
 		RealPlayerParameters.instance.aoPostProcess.SetActive(true);
 	}
@@ -167,7 +167,7 @@ public partial class OptimizationManager : MonoBehaviour
 	{
 		TurnEnhanced();
 		
-		RealPlayerParameters.instance.cam.GetComponent<PostProcessLayer>().antialiasingMode = (PostProcessLayer.Antialiasing)5;
+		RealPlayerParameters.instance.cam.GetComponent<PostProcessLayer>().antialiasingMode = PostProcessLayer.Antialiasing.SubpixelMorphologicalAntialiasing;
 		
 		RealPlayerParameters.instance.aoPostProcess.SetActive(true);
 	}
