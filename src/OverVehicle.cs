@@ -678,7 +678,7 @@ public class OverVehicle : Vehicle {
       }
     }
 
-    return true;
+    return false;
   }
 
   public static bool IsCodeNameFree(string nomOV)
@@ -692,7 +692,7 @@ public class OverVehicle : Vehicle {
       }
     }
 
-    return false;
+    return true;
   }
 
   public static bool IsNameFree(string nomOV)
@@ -720,7 +720,7 @@ public class OverVehicle : Vehicle {
       }
     }
 
-    return false;
+    return true;
   }
 
   public static bool IsNameFreeAlt(string nomOV)
@@ -733,7 +733,7 @@ public class OverVehicle : Vehicle {
       }
     }
 
-    return false;
+    return true;
   }
 
   /// <summary>
@@ -994,7 +994,7 @@ public class OverVehicle : Vehicle {
   /// </summary>
   public void CancelCreation()
   {
-    if (this.GetStatus() != VirtualBuildStatus.inCreation)
+    if (this.GetStatus() != VirtualBuildStatus.notCreated)
     {
       Debug.Log("_SrcBlend");
 
