@@ -61,7 +61,9 @@ namespace Pathfinding {
 		{
 			base.Awake();
 			// Adds a setter only when the object has none and none is assigned.
-			if (GetComponent<AIDestinationSetter>() == null && AI_Setter == null)
+			if (AI_Setter == null)
+				AI_Setter = GetComponent<AIDestinationSetter>();
+			if (AI_Setter == null)
 				AI_Setter = gameObject.AddComponent<AIDestinationSetter>();
 		}
 
