@@ -156,7 +156,7 @@ public class PhoneDestinations : MonoBehaviour
 
         for (int i = 0; i < bcpList.Length; i++)
         {
-            if (i >= 4)
+            if (main && i >= 4)
             {
                 // Slots 4 and up list teammates: slot i shows LGsuivables[i-4], so with 2
                 // followable teammates slots 4 and 5 are filled and slots 6+ are blanked; the
