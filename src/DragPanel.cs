@@ -132,9 +132,8 @@ public class DragPanel : MonoBehaviour, IPointerDownHandler, IDragHandler, IPoin
         if (data.button == PointerEventData.InputButton.Left)
         {
             f.HighlightBorder(false);
-            wantedMode = CursorLockMode.None;
-            SetCursorState();
-            f.stopDragging();
+            // A plain click gets no OnDrop, so the drag's end is run here too.
+            OnDrop(data);
         }
     }
 
