@@ -322,8 +322,7 @@ public partial class CineEvent : ScriptableObject
                 CinematicTrigger.ExecuteNextVoiceCinematicEvent();
                 break;
             case CineEventType.displayObject:
-                // This sets the Displayable active, and it throws when the
-                // name is unknown.
+                // This sets the Displayable active, and it throws when the name is unknown.
                 Displayable.Get(tmpValueString).SetActive(true);
                 CinematicTrigger.postVoiceEvents = postCineEvents.ToList();
                 CinematicTrigger.ExecuteNextVoiceCinematicEvent();
@@ -346,8 +345,7 @@ public partial class CineEvent : ScriptableObject
                 CinematicTrigger.TriggerPostVoiceEvents();
                 break;
             case CineEventType.movePuppetTo:
-                // A character without a puppet logs an
-                // error and the chain stops.
+                // A character without a puppet logs an error and the chain stops.
                 if(CineCharacterPuppet.HasPuppet(characterBase))
                 {
                     if(GameObject.Find(tmpValueString2) != null)
