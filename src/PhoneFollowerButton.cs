@@ -33,11 +33,17 @@ public class PhoneFollowerButton : MonoBehaviour {
 	/// </summary>
 	public void OnClick(){
 		Debug.Log("DO FOLLOW");
-		// The stop button and an already-selected portrait both end the follow, but they clear the
-		// caller's realFollow, not currentPortrait's.
+		// The stop button and an already-selected portrait both end the follow; the stop button
+		// clears the caller's realFollow, a selected portrait clears currentPortrait's.
 		if (stopButton || selected)
 		{
-			ActionsF.telephone.appelLG.realFollow = null;
+			if (stopButton)
+				ActionsF.telephone.appelLG.realFollow = null;
+			else
+			{
+				currentPortrait.realFollow = null;
+				maj();
+			}
 			ActionsF.telephone.audioSourceFenetre.PlayOneShot(BanqueSonore.Instance.sonPhoneStopFollow);
 		}
 		else
@@ -372,13 +378,13 @@ public class PhoneFollowerButton : MonoBehaviour {
 		{
 			if (currentPortrait.realFollow == ActionsF.telephone.appelLG)
 			{
-				selected = false;
+				selected = true;
 				additive.gameObject.SetActive(true);
 			}
 			else
 			{
-				selected = true;
-				additive.gameObject.SetActive(true);
+				selected = false;
+				additive.gameObject.SetActive(false);
 			}
 		}
 
@@ -388,9 +394,9 @@ public class PhoneFollowerButton : MonoBehaviour {
 			if (pic.color != ColorParameterList.instance.portraitPhoneOrange)
 				pic.color = ColorParameterList.instance.portraitPhoneOrange;
 			if (btn.enabled)
-				btn.enabled = true;
+				btn.enabled = false;
 			if (!pic.enabled)
-				pic.enabled = false;
+				pic.enabled = true;
 		}
 		else if (currentPortrait.worldType == WorldType.factory
 		         || currentPortrait.worldType == WorldType.city
@@ -428,7 +434,7 @@ public class PhoneFollowerButton : MonoBehaviour {
 			else
 			{
 				selected = false;
-				additive.gameObject.SetActive(true);
+				additive.gameObject.SetActive(false);
 			}
 		}
 
@@ -438,9 +444,9 @@ public class PhoneFollowerButton : MonoBehaviour {
 			if (pic.color != ColorParameterList.instance.portraitPhoneOrange)
 				pic.color = ColorParameterList.instance.portraitPhoneOrange;
 			if (btn.enabled)
-				btn.enabled = true;
+				btn.enabled = false;
 			if (!pic.enabled)
-				pic.enabled = false;
+				pic.enabled = true;
 		}
 		else if (currentPortrait.worldType == WorldType.city
 		         || currentPortrait.worldType == WorldType.lyoko
@@ -460,9 +466,9 @@ public class PhoneFollowerButton : MonoBehaviour {
 			if (pic.color != Color.white)
 				pic.color = Color.white;
 			if (!btn.enabled)
-				btn.enabled = false;
+				btn.enabled = true;
 			if (!pic.enabled)
-				pic.enabled = false;
+				pic.enabled = true;
 		}
 	}
 
@@ -476,8 +482,8 @@ public class PhoneFollowerButton : MonoBehaviour {
 			}
 			else
 			{
-				selected = true;
-				additive.gameObject.SetActive(true);
+				selected = false;
+				additive.gameObject.SetActive(false);
 			}
 		}
 
@@ -520,13 +526,13 @@ public class PhoneFollowerButton : MonoBehaviour {
 		{
 			if (currentPortrait.realFollow == ActionsF.telephone.appelLG)
 			{
-				selected = false;
+				selected = true;
 				additive.gameObject.SetActive(true);
 			}
 			else
 			{
 				selected = false;
-				additive.gameObject.SetActive(true);
+				additive.gameObject.SetActive(false);
 			}
 		}
 
@@ -569,13 +575,13 @@ public class PhoneFollowerButton : MonoBehaviour {
 		{
 			if (currentPortrait.realFollow == ActionsF.telephone.appelLG)
 			{
-				selected = false;
+				selected = true;
 				additive.gameObject.SetActive(true);
 			}
 			else
 			{
 				selected = false;
-				additive.gameObject.SetActive(true);
+				additive.gameObject.SetActive(false);
 			}
 		}
 
@@ -618,7 +624,7 @@ public class PhoneFollowerButton : MonoBehaviour {
 		{
 			if (currentPortrait.realFollow == ActionsF.telephone.appelLG)
 			{
-				selected = false;
+				selected = true;
 				additive.gameObject.SetActive(true);
 			}
 			else
