@@ -69,9 +69,9 @@ public class PhoneLiberation : MonoBehaviour
 					if (flag && ActionsF.telephone.readyTofree)
 					{
 						ActionsF.telephone.appelLG.liberationProgress += Time.deltaTime / 10f;
-						// A beep plays whenever the counter is below 5 and the counter then resets
-						// to 0, so it never climbs past 0 and the beep fires every frame.
-						if (this.multiNext < 5U)
+						// A beep plays once the counter reaches 5 and the counter then resets
+						// to 0, so the beep fires every few frames.
+						if (this.multiNext >= 5U)
 						{
 							ActionsF.telephone.audioSourceFenetre.PlayOneShot(BanqueSonore.Instance.sonPhoneLiberateBlip);
 							this.multiNext = 0U;
