@@ -99,7 +99,7 @@ public class Popup : MonoBehaviour
         if (buttonConfirm) { buttonConfirm.SetActive(true); }
         if (icon) { icon.enabled = true; }
 
-        isAnimating = true;
+        if (!activated) { isAnimating = true; }
         bool cancel = true;
 
         typePopup = newTypePopup;
@@ -246,6 +246,10 @@ public class Popup : MonoBehaviour
             gameObject.SetActive(true);
             animator.Play("popup_appear");
             activated = true;
+        }
+        else if (!isAnimating)
+        {
+            OnOpenComplete();
         }
 
         CursorManager.Check();
