@@ -42,7 +42,7 @@ public class Pupitre : MonoBehaviour
             // Boot text and loader start hidden while the background is forced visible.
             bootTxt.SetActive(false);
             // Takes the first Text found on the object or its children; stays null if none exists.
-            bootTxt_txt = bootTxt.GetComponentInChildren<UnityEngine.UI.Text>();
+            bootTxt_txt = bootTxt.GetComponentInChildren<UnityEngine.UI.Text>(true);
 
         }
         if (chargeur)

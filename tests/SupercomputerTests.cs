@@ -20,11 +20,12 @@ public class SupercomputerTests
 		return (ActionsConnexionLyoko)Desktop.Window(ActionsF.connexionLyoko);
 	}
 
-	// Job 9: a window opens, minimises and comes back by command, closes; Tab's FocusNext goes to the console.
+	// Job 9: the desk's boot text is written; a window opens, minimises and comes back by command, closes; Tab's FocusNext goes to the console.
 	[Fact]
 	public void WindowOpensMinimisesClosesAndFocusGoesToConsole()
 	{
 		Desktop.Ready();
+		Assert.Contains(" LYOKO OS...", PupitreSupercalculateur.instance.bootTxt_txt.text);
 		ActionsF help = Desktop.Window(ActionsF.help);
 		help.Execution();
 		UnityEngine.StandIn.Engine.RunSeconds(2f);
