@@ -31,7 +31,7 @@ public class RawLocator : MonoBehaviour
 
     public void changeLogo(Territoire t)
     {
-        logo.GetComponent<SpriteRenderer>().sprite = SpriteSheet.GetByName(GameScene.superscanLocalisateur_sp, t.GetNom(), true);
+        logo.GetComponent<Image>().sprite = SpriteSheet.GetByName(GameScene.superscanLocalisateur_sp, t.GetNom(), true);
     }
 
 
