@@ -70,7 +70,7 @@ public class RealObjectivePanel : MonoBehaviour
     public void OnDisappearAnimEnd()
     {
         this.appeared = false;
-        this.gameObject.SetActive(true);
+        this.gameObject.SetActive(false);
     }
 
     public void OnComplete(bool andDisplay = true)
