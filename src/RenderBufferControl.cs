@@ -52,7 +52,8 @@ public class RenderBufferControl : BaseObject
 
     private void OnRenderImage(RenderTexture source, RenderTexture dest)
     {
-        // Only hands the frame to the material; nothing is blitted to dest here.
-        mat.mainTexture = source;
+        // Copies the frame to dest and hands the persistent target texture to the material.
+        Graphics.Blit(source, dest);
+        mat.mainTexture = _rTex;
     }
 }

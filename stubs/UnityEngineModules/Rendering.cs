@@ -167,6 +167,11 @@ namespace UnityEngine
 		// The OpenGL convention, which the GPU matrix equals.
 		public static Matrix4x4 GetGPUProjectionMatrix(Matrix4x4 proj, bool renderIntoTexture) => proj;
 	}
+	public static class Graphics
+	{
+		// Textures hold no pixels here, so there is nothing to copy.
+		public static void Blit(Texture source, RenderTexture dest) { }
+	}
 	public static class ScreenCapture
 	{
 		/// <summary>Writes a blank (black) PNG of the screen's size to filename: nothing is drawn.</summary>
