@@ -417,8 +417,8 @@ public partial class ReplikaMap3D : MonoBehaviour
         }
         Instance.zoomStack.Clear();
 
-        // With false, only active world objects are returned.
-        ReplikaMapWorld[] mapWorlds = Instance.origin.GetComponentsInChildren<ReplikaMapWorld>(false);
+        // With true, inactive worlds are also found, so hidden worlds can be shown again.
+        ReplikaMapWorld[] mapWorlds = Instance.origin.GetComponentsInChildren<ReplikaMapWorld>(true);
 
         for (int i = 0; i < mapWorlds.Length; i++)
         {
@@ -585,7 +585,7 @@ public partial class ReplikaMap3D : MonoBehaviour
     {
         bool worldMode = true;
         modelHub.SetActive(hubMode);
-        modelWorld.SetActive(hubMode == worldMode);
+        modelWorld.SetActive(hubMode != worldMode);
         if (isHoveringBtn)
         {
             OnMiniatureEnter(hubMode);
@@ -596,7 +596,7 @@ public partial class ReplikaMap3D : MonoBehaviour
     {
         bool worldMode = true;
         modelHub.SetActive(hubMode);
-        modelWorld.SetActive(hubMode == worldMode);
+        modelWorld.SetActive(hubMode != worldMode);
         if (isHoveringBtn)
         {
             OnMiniatureEnter(hubMode);
@@ -667,12 +667,12 @@ public partial class ReplikaMap3D : MonoBehaviour
     public void GenerateLineRendererFromSecond()
     {
         this.LRobj.SetActive(true);
-        Vector3[] hubRouteCoords = new Vector3[finalHubRoute.Length];
+        Vector3[] hubRouteCoords = new Vector3[Mathf.Max(0, finalHubRoute.Length - 1)];
         for (int i = 1; i < finalHubRoute.Length; i++)
         {
-            hubRouteCoords[i] = ReplikaMapHub.GetRmHub_Object(finalHubRoute[i]).transform.localPosition;
+            hubRouteCoords[i - 1] = ReplikaMapHub.GetRmHub_Object(finalHubRoute[i]).transform.localPosition;
         }
-        this.LR.positionCount = finalHubRoute.Length;
+        this.LR.positionCount = Mathf.Max(0, finalHubRoute.Length - 1);
         this.LR.SetPositions(hubRouteCoords);
     }
 
@@ -711,7 +711,7 @@ public partial class ReplikaMap3D : MonoBehaviour
     {
         bool worldMode = true;
         modelHub.SetActive(hubMode);
-        modelWorld.SetActive(hubMode == worldMode);
+        modelWorld.SetActive(hubMode != worldMode);
         if (isHoveringBtn)
         {
             OnRtActHover(hubMode);
@@ -775,7 +775,7 @@ public partial class ReplikaMap3D : MonoBehaviour
     {
         postProcessZoom.weight = 1723f;
         ActionsF.replikaMap.OnRouteZoomCompleted();
-        isCameraMoving = true;
+        isCameraMoving = false;
         ActionsF.replikaMap.currentTarget = null;
     }
 
