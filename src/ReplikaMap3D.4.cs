@@ -79,8 +79,7 @@ public partial class ReplikaMap3D : MonoBehaviour {
             yield break;
         }
         
-        // The departure hub never gets tempDistance set in this method, so its place after sorting
-        // depends on whatever value it already holds.
+        // The departure hub gets a tempDistance of zero below, so it sorts first.
         SupercalculateurHub departure = VarG.skidbladnir.GetGuide().GetClosestHubSea(true);
         
         execTrackingDataCalculator(departure, _hubDestination);
@@ -95,6 +94,7 @@ public partial class ReplikaMap3D : MonoBehaviour {
         Collider taridCollider = pathCalculatorContainer.GetComponentInChildren<Collider>(true);
        
         routeList.Add(departure);
+        departure.tempDistance = 0;
         
         foreach (SupercalculateurHub hub in SupercalculateurHub.listeSh)
         {
@@ -108,8 +108,8 @@ public partial class ReplikaMap3D : MonoBehaviour {
             }
         }
         
-        // The destination's tempDistance is not set here either, so sorting can place it before
-        // intermediate hubs.
+        // The destination gets the largest tempDistance so sorting places it after intermediate hubs.
+        _hubDestination.tempDistance = float.MaxValue;
         routeList.Add(_hubDestination);
         
         if(routeList.Count > 1)
