@@ -37,6 +37,7 @@ public partial class ReplikaMap3D : MonoBehaviour
         Collider routeContainerCollider = pathCalculatorContainer.GetComponentInChildren<Collider>(true); //necessity: THE CONTAINER MUST BE CREATED. BUT WE ARE IN COROUTINE DURING THAT
 
         shList.Add(nearestSh); //necessary to get the nearest sh next to the skidbladnir
+        nearestSh.tempDistance = 0f;
 
         foreach (SupercalculateurHub sh in SupercalculateurHub.listeSh)
         {
@@ -45,9 +46,9 @@ public partial class ReplikaMap3D : MonoBehaviour
             if (sh == nearestSh) continue;
             if (sh == _hubDestination) continue;
 
-            // Collider bounds are an axis-aligned box, so a hub outside a rotated container's
-            // shape can still pass this test.
-            if (routeContainerCollider.bounds.Contains(ReplikaMapHub.Get3D_Object(sh).transform.position)) //just verif it's positioned in the route container.
+            // The test uses the collider's own shape, so a rotated container is taken into account.
+            Vector3 hubPosition = ReplikaMapHub.Get3D_Object(sh).transform.position;
+            if (routeContainerCollider.ClosestPoint(hubPosition) == hubPosition) //just verif it's positioned in the route container.
             {
                 shList.Add(sh);
                 sh.tempDistance = Vector3.Distance(nearestSh.coordinatesRmap, sh.coordinatesRmap);
@@ -55,6 +56,7 @@ public partial class ReplikaMap3D : MonoBehaviour
         }
 
         shList.Add(_hubDestination); //necessary to get the destinated sh 
+        _hubDestination.tempDistance = float.MaxValue;
 
         if (shList.Count > 0)
         {

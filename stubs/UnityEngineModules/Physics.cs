@@ -9,6 +9,13 @@ namespace UnityEngine
 		public Bounds bounds => WorldBox(LocalCenter, LocalSize);
 		internal virtual Vector3 LocalCenter => Vector3.zero;
 		internal virtual Vector3 LocalSize => Vector3.zero;
+		// The point itself when inside, else the nearest point of the local box (for a sphere or capsule, the box around it).
+		public Vector3 ClosestPoint(Vector3 position)
+		{
+			Vector3 p = transform.InverseTransformPoint(position), c = LocalCenter, e = LocalSize * 0.5f;
+			Vector3 q = new Vector3(Mathf.Clamp(p.x, c.x - e.x, c.x + e.x), Mathf.Clamp(p.y, c.y - e.y, c.y + e.y), Mathf.Clamp(p.z, c.z - e.z, c.z + e.z));
+			return q == p ? position : transform.TransformPoint(q);
+		}
 		Bounds WorldBox(Vector3 c, Vector3 size)
 		{
 			Vector3 e = size * 0.5f, min = new Vector3(float.MaxValue, float.MaxValue, float.MaxValue), max = -min;
