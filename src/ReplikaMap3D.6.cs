@@ -35,6 +35,7 @@ public partial class ReplikaMap3D : MonoBehaviour
         Collider partialCollider =
             pathCalculatorContainer.GetComponentInChildren<Collider>(true);
 
+        beginHub.tempDistance = 0f;
         subDomaineList.Add(beginHub);
         foreach (SupercalculateurHub sh in SupercalculateurHub.listeSh)
         {
@@ -50,12 +51,12 @@ public partial class ReplikaMap3D : MonoBehaviour
                 }
             }
         }
+        _hubDestination.tempDistance = float.MaxValue;
         subDomaineList.Add(_hubDestination);
 
 
         // The route is ordered by distance from beginHub, not by links between hubs. beginHub and
-        // the destination never get tempDistance set here, so their place in the order rests on
-        // whatever value they already hold.
+        // the destination get the lowest and highest tempDistance here, so they stay first and last.
         if (subDomaineList.Count > 1)
         {
             subDomaineList = subDomaineList.OrderBy(s => s.tempDistance).ToList();
