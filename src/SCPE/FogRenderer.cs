@@ -79,7 +79,7 @@ namespace SCPE {
             // 50 give z = -0.025 and w = 1.25, so fog is 0 at distance 10 and 1 at 50.
             fogParams.w = linear ? endDistance * diffClamped : 0f;
 
-            var far = settings.gradientUseFarClipPlane.value == true ? settings.gradientDistance.value : context.camera.farClipPlane;
+            var far = settings.gradientUseFarClipPlane.value == true ? context.camera.farClipPlane : settings.gradientDistance.value;
 
             sheet.properties.SetFloat("_FarClippingPlane", far); // farClipPlane
             sheet.properties.SetVector("_SceneFogParams", fogParams);
