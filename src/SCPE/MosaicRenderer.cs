@@ -61,10 +61,10 @@ namespace SCPE
                 size = settings.size / 10f;
             }
 
-            // x holds the size. y is screenWidth * 2 / screenHeight, worked out in integer
-            // arithmetic first, then multiplied by size / sqrt(3). Example: at 1920x1080, 3840 /
-            // 1080 = 3, so with size 2 the value of y is 3 * 2 / 1.732 ≈ 3.46. z and w are 0.
-            var param = new Vector4(size, context.screenWidth * 2 / context.screenHeight * size / Mathf.Sqrt(3), 0f, 0f);
+            // x holds the size. y is screenWidth * 2 / screenHeight, worked out in float
+            // arithmetic, then multiplied by size / sqrt(3). Example: at 1920x1080, 3840 /
+            // 1080 ≈ 3.56, so with size 2 the value of y is 3.56 * 2 / 1.732 ≈ 4.11. z and w are 0.
+            var param = new Vector4(size, context.screenWidth * 2f / context.screenHeight * size / Mathf.Sqrt(3), 0f, 0f);
             // The shader reads these values through a property named _Params, so this name and the
             // one in the shader must match.
             sheet.properties.SetVector("_Params", param);
@@ -178,7 +178,7 @@ namespace SCPE
                 size = settings.size.value / 1166f;
             }
 
-            // Same arithmetic as in Render: the width-times-constant divided by height part is
+            // Unlike Render, the width-times-constant divided by height part here is
             // integer math, done before it is multiplied by the float size.
             var param = new Vector4(size, context.screenWidth * 6 / context.screenHeight * size / Mathf.Sqrt(855), 737, 1449);
             sheet.properties.SetVector("r", param);
