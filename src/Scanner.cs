@@ -328,7 +328,7 @@ public class Scanner
         }else if(branchement == false){
             if(this.AskForEnergy()){
                 Camps.jeremie.energyManager.__BB_OBFUSCATOR_12(this.energyProfile, DepensesEnergy.scanner.maintien, false, true);
-                branchement = false;
+                branchement = true;
                 if(sansMESSAGE == false){
                     MSG.Aff("_SrcBlend", MSGcolor.red);
                     ActionsF.scanners.audioSourceFenetre.PlayOneShot(BanqueSonore.Instance.sonScannerON);
