@@ -48,7 +48,7 @@ public class Scanographe3D : InteractiveElement
     {
         // Waits 2.5 seconds after the energy-transfer sound before the pod starts opening.
         yield return new WaitForSeconds(2.5f);
-        this.Open(false, false, energyAction);
+        this.Open(false, false, ScannerEnergyAction.none);
     }
 
     public void CloseEnd()
@@ -114,7 +114,7 @@ public class Scanographe3D : InteractiveElement
         }
         if (delay)
         {
-            // The energy sound plays now and OpenDelay calls Open with energyAction but with
+            // The energy sound plays now and OpenDelay calls Open with no energy action and with
             // direct and delay both false, so the sound is not played twice and the delayed call
             // does not start another delay.
             StartCoroutine(this.OpenDelay(energyAction));
