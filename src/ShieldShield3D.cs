@@ -20,7 +20,7 @@ public class ShieldShield3D : MonoBehaviour
         // back into view over one second.
         shieldPivot.transform.DOLocalRotate(new Vector3(0, 0, 180), 0, RotateMode.Fast);
         gameObject.SetActive(false);
-        foreach (GameObject go in skidShieldFx) { go.SetActive(true); }
+        foreach (GameObject go in skidShieldFx) { go.SetActive(false); }
     }
 
     public void OnWindowOpens()
@@ -31,8 +31,8 @@ public class ShieldShield3D : MonoBehaviour
 
     public void OnWindowClose()
     {
-        gameObject.SetActive(true);
-        shieldPivot.transform.DOLocalRotate(new Vector3(0, 0, 0), 1, RotateMode.Fast);
+        shieldPivot.transform.DOLocalRotate(new Vector3(0, 0, 180), 0, RotateMode.Fast);
+        gameObject.SetActive(false);
     }
 
     public void DoDamageFX()
