@@ -119,6 +119,10 @@ public class SkidModelManager : MonoBehaviour
 		for (int i = 0; i < array.Length; i++)
 		{
 			GameObject ns = array[i];
+			if (ns == null)
+			{
+				continue;
+			}
 			// The "_vmap" suffix is stripped so a model child maps to the same Navskid as its
 			// plain-named counterpart; Navskid is looked up by that base name.
 			Navskid nss = Navskid.GetNavskidByName(ns.name.Replace("_vmap", ""));
