@@ -529,9 +529,9 @@ public partial class Skidbladnir : SeaVehicle
                     break;
             }
             linkedLGuide.UpdateVmapObject(false);
-            // Set for every transition that reaches this point, including when the target is zero
+            // Cleared for every transition that reaches this point, including when the target is zero
             // and no tween starts.
-            isAtTowerLevel = true;
+            isAtTowerLevel = false;
             // Cases not listed, and any case whose branch leaves the target unset, end here
             // without a tween.
             if (target == Vector3.zero)
