@@ -615,7 +615,7 @@ public partial class Skidbladnir : SeaVehicle
         }
 
         //3
-        for (int _j = 1; _j < c_3.Length; _j++)
+        for (int _j = 0; _j < c_3.Length; _j++)
         {
             var cmd = c_3[_j];
             if (cmd == null)
@@ -684,8 +684,8 @@ public partial class Skidbladnir : SeaVehicle
         T_countdown.SetDefaut();
 
         WaitsFinalization = false;
-        // Finalizing with the book clears all three finalization flags and resets the countdown.
-        IsFinalized = false;
+        // Finalizing with the book marks the vehicle finalized, clears the two pending flags and resets the countdown.
+        IsFinalized = true;
         ToFinalize = false;
         linkedLGuide.UpdateVmapObject(false);
         if (linkedLGuide.VmapObject)
