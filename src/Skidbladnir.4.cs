@@ -339,7 +339,7 @@ public partial class Skidbladnir : SeaVehicle
 
     public bool IsConsideredDocked()
     {
-        return !IsDocked() || dockedType == SeaVehicleDockType.skidClamp;
+        return IsDocked() && dockedType != SeaVehicleDockType.skidClamp;
     }
 
     public override void ResetSubmits()
