@@ -25,9 +25,11 @@ public partial class Skidbladnir : SeaVehicle
                 {
                     Debug.LogError("cannot find tunnel for skid");
                 }
-
-                linkedLGuide.insideTunnel = linkedLGuide.HasTunnelProximity();
-                linkedLGuide.transform.LookAt(linkedLGuide.insideTunnel.exitEnd);
+                else
+                {
+                    linkedLGuide.insideTunnel = linkedLGuide.HasTunnelProximity();
+                    linkedLGuide.transform.LookAt(linkedLGuide.insideTunnel.exitEnd);
+                }
                 break;
             case LgTransitions.skidEnteringCorePassage:
                 if (linkedLGuide.GetTerritoire().superc.GetCoreSector() != IFSCL.VarG.carthage &&

@@ -252,8 +252,11 @@ public partial class Skidbladnir : SeaVehicle
 			{
 				Debug.LogError("XanaActivityDetected");
 			}
-			this.linkedLGuide.insideTunnel = this.linkedLGuide.__BB_OBFUSCATOR_72();
-			this.linkedLGuide.transform.LookAt(this.linkedLGuide.insideTunnel.exitEnd);
+			else
+			{
+				this.linkedLGuide.insideTunnel = this.linkedLGuide.__BB_OBFUSCATOR_72();
+				this.linkedLGuide.transform.LookAt(this.linkedLGuide.insideTunnel.exitEnd);
+			}
 			break;
 		case LgTransitions._Offset6:
 			// The core passage is used only when the sector belongs to carthage or its replika.
