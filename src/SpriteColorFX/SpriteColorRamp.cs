@@ -51,7 +51,7 @@ namespace SpriteColorFX {
 		}
 
 		private void OnDisable() {
-			if (spriteRenderer != null && spriteRenderer.material != null && string.CompareOrdinal(spriteRenderer.material.name, "Sprites/Default") == 0) {
+			if (spriteRenderer != null && spriteRenderer.material != null && string.CompareOrdinal(spriteRenderer.material.name, "Sprite/SpriteColorRamp") == 0) {
 				spriteRenderer.material = new Material(Shader.Find("Sprites/Default"));
 			}
 		}
