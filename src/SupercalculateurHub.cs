@@ -43,11 +43,11 @@ public class SupercalculateurHub
 
     public Vector3 GetExitTargetNormalized()
     {
-        // Height is fixed at the network's flying height, and x and z come from different
-        // transforms.
+        // Height is fixed at the network's flying height, and x and z both come from the exit
+        // target.
         return new Vector3(vmapObject.exitTarget.position.x,
             IFSCL.VarG.reseau.transform.position.y + IFSCL.VarG.reseau.skidFlyingHeight,
-            vmapObject.exitOrigin.position.z);
+            vmapObject.exitTarget.position.z);
     }
 
     public Transform GetTransform_EnterTarget()
