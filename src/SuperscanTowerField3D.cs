@@ -57,6 +57,7 @@ public class SuperscanTowerField3D : MonoBehaviour
 			// Clearing the flag first gives the animator a false-then-onOff sequence within one
 			// call.
 			instance.animator.SetBool("ZoomedMode", false);
+			instance.animator.Update(0f);
 			instance.animator.SetBool("ZoomedMode", onOff);
 		}
 		else
