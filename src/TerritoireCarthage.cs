@@ -484,9 +484,10 @@ public class TerritoireCarthage : Territoire {
                 if (lg.IsVirt() && lg.GetGuide().currentPod == embarkingPod_skidbladnir)
                 {
 
-                    return embarkingPod_skidbladnir;
+                    return null;
                 }
             }
+            return embarkingPod_skidbladnir;
         }
 
 
@@ -500,7 +501,7 @@ public class TerritoireCarthage : Territoire {
         {
             if (IFSCL.VarG.garageSkid.GetStatus() == VirtualBuildStatus.created || IFSCL.VarG.garageSkid.GetStatus() == VirtualBuildStatus.inDestruction)
             {
-                garageSkidAnimator.SetBool("engage", false);
+                garageSkidAnimator.SetBool("engage", true);
             }
         }
         else
