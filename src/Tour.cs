@@ -647,7 +647,7 @@ public class Tour : LyokoElement
 			{
 				// The KO branch runs once: regenFromKo blocks repeats until the tower has been
 				// refilled.
-				if (!isRegenerating && !regenFromKo)
+				if (!regenFromKo)
 				{
 					Desactiver(Camp.NEUTRE);
 					regenFromKo = true;

@@ -554,22 +554,54 @@ public class SupercomputerWorldTests
 		finally { Tour.liste.Remove(t); }
 	}
 
-	// Job 16: with Aelita virtualised inside a XANA tower, Jeremie's deactivation takes the tower from XANA and leaves it neutral.
-	[Fact]
-	public void AelitaInsideDeactivatesAXanaTower()
+	/// <summary>The scene's tower, owned by XANA: in a sector, with its energy profile and its minimap marker.</summary>
+	static Tour XanaTower()
 	{
-		Desktop.Ready();
-		// The scene's tower: in a sector, with its energy profile and its minimap marker.
 		Tour t = Object.Instantiate(new GameObject("tour", typeof(Tour), typeof(MeshRenderer))).GetComponent<Tour>();
-		int id = t.ID_universel = Tour.liste.Count;
+		t.ID_universel = Tour.liste.Count;
 		Tour.liste.Add(t);
 		t.SetTerritoire(new GameObject("forest", typeof(Territoire)).GetComponent<Territoire>());
-		t.energyProfile = new EnergieNeeder(DepensesEnergy.tour, id);
+		t.energyProfile = new EnergieNeeder(DepensesEnergy.tour, t.ID_universel);
 		t.miniCarteT.gameObject.AddComponent<SpriteRenderer>();
 		t.miniCarteT.SetTour(t);
 		t.noVirtZone.gameObject.SetActive(false); // as NoVirtZone.CreateNew leaves it
 		t.status = VirtualBuildStatus.created;
 		t.activation = Camp.XANA;
+		return t;
+	}
+
+	// Job 16: a tower hit down to zero goes neutral and regenerates; taken again and hit down to zero while it still regenerates, it goes neutral again.
+	[Fact]
+	public void ATowerHitToZeroGoesNeutralEvenWhileItRegenerates()
+	{
+		Desktop.Ready();
+		Tour t = XanaTower();
+		try
+		{
+			t.Damage(999f);
+			Assert.Equal(Camp.NEUTRE, t.activation);
+			Assert.True(t.isRegenerating);
+			t.hp = 10f; // partly refilled
+			t.Damage(1f);
+			Assert.True(t.isRegenerating);
+			t.activation = Camp.XANA;
+			t.Damage(999f);
+			Assert.Equal(Camp.NEUTRE, t.activation);
+		}
+		finally
+		{
+			Tour.liste.Remove(t);
+			Object.Destroy(t.gameObject);
+		}
+	}
+
+	// Job 16: with Aelita virtualised inside a XANA tower, Jeremie's deactivation takes the tower from XANA and leaves it neutral.
+	[Fact]
+	public void AelitaInsideDeactivatesAXanaTower()
+	{
+		Desktop.Ready();
+		Tour t = XanaTower();
+		int id = t.ID_universel;
 		// Aelita virtualised and standing in that tower.
 		LyokoGuide g = new GameObject("aelita").AddComponent<LyokoGuide>();
 		g.inTour = true;
