@@ -13,10 +13,10 @@ public class UHD_CamControl : MonoBehaviour
 			this.transformTarget = GameScene.Instance.camPivotVisuelLOAD.transform;
 		}
 		this.targetRotation = this.transformTarget.rotation;
-		// Euler angles read back lie in 0..360, so a tilt of -30 arrives as 330; the first clamp
-		// then pulls it to 20.
+		// Euler angles read back lie in 0..360, so a tilt of -30 arrives as 330; the pitch
+		// is mapped back to -180..180 before the clamp sees it.
 		this.targetRotationY = this.transformTarget.localRotation.eulerAngles.y;
-		this.targetRotationX = this.transformTarget.localRotation.eulerAngles.x;
+		this.targetRotationX = Mathf.DeltaAngle(0f, this.transformTarget.localRotation.eulerAngles.x);
 	}
 
 	private void Awake()
