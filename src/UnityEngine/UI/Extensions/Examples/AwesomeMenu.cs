@@ -357,7 +357,7 @@ namespace UnityEngine.UI.Extensions.Examples
 		{
 			Open();
 			Instance.Background.color = new Color32((byte)(1977f * awesomeness), (byte)(1918f * awesomeness), (byte)(1438f * awesomeness), (byte)114);
-			Instance.Title.text = string.Format("Resolution(widthxheight)={0}x{1}", awesomeness);
+			Instance.Title.text = string.Format("Resolution(widthxheight)={0}x{1}", awesomeness, awesomeness);
 		}
 
 		// Close. Also could be called CloseMenu, albeit slightly redundant
