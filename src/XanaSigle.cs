@@ -4,11 +4,14 @@ using DG.Tweening;
 
 /// <summary>
 /// Shows or hides the emblem, either instantly or with a scale-and-fade tween; both calls return
-/// without effect when the object is already in the requested active state.
+/// without effect when the object is already in the requested active state, except that showing
+/// stops a hide still running.
 /// </summary>
 public class XanaSigle : MonoBehaviour
 {
     public Image image;
+
+    private Tween hideTween;
 
     void Start()
     {
@@ -41,7 +44,7 @@ public class XanaSigle : MonoBehaviour
                 image.DOFade(0f, 0.5f);
                 // End deactivates the object only after the shrink finishes, so the fade-out stays
                 // visible until then.
-                gameObject.transform.DOScale(0.75f, 0.5f).OnComplete(End);
+                hideTween = gameObject.transform.DOScale(0.75f, 0.5f).OnComplete(End);
             }
         }
     }
@@ -49,7 +52,13 @@ public class XanaSigle : MonoBehaviour
     public void Afficher(bool direct = false)
     {
         Debug.Log("affichage");
-        if (!gameObject.activeSelf)
+        bool masquageEnCours = hideTween != null && hideTween.IsActive();
+        if (masquageEnCours)
+        {
+            hideTween.Kill();
+            image.DOKill();
+        }
+        if (!gameObject.activeSelf || masquageEnCours)
         {
             gameObject.SetActive(true);
             if (direct)

@@ -20,10 +20,11 @@ namespace DG.Tweening
 		public static T OnComplete<T>(this T t, TweenCallback action) where T : Tween => S(t, x => x.onComplete = action);
 	}
 
-	internal static class TweenExtensions
+	public static class TweenExtensions
 	{
 		static bool Ok(Tween t) => t != null && t.active;
-		internal static void Kill(this Tween t, bool complete = false) { if (!Ok(t)) return; if (complete) t.Complete(); t.DoKill(); }
+		public static bool IsActive(this Tween t) => Ok(t);
+		public static void Kill(this Tween t, bool complete = false) { if (!Ok(t)) return; if (complete) t.Complete(); t.DoKill(); }
 		internal static void Complete(this Tween t) { if (Ok(t) && t.loops >= 0) t.Render(float.PositiveInfinity); }
 	}
 
