@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using System.IO;
+using System.Security;
 using IFSCL;
 using UnityEngine;
 
@@ -85,11 +86,11 @@ public class XmlHandler
 				xmlText = "<fCommandsList>" + scommands + "</fCommandsList>" + xmlText;
 			}
 			else
-				xmlText = "<" + i.nom + ">" + i.currentValue.ToString() + "</" + i.nom + ">" + xmlText;
+				xmlText = "<" + i.nom + ">" + SecurityElement.Escape(i.currentValue.ToString()) + "</" + i.nom + ">" + xmlText;
         }
 			
-		// Values are concatenated without escaping, so a value holding "<" or "&" makes this text
-		// malformed XML.
+		// Text option values are escaped before being concatenated, so characters such as "<" or
+		// "&" keep this text well-formed XML.
 		XmlGameOptionsManager xmlManager = XmlGameOptionsManager.LoadFromText("<Contenu><Content><XmlGameOptions>" + xmlText + "</XmlGameOptions></Content></Contenu>");
 
 		if (!Directory.Exists(VarG.xmlPath))

@@ -194,7 +194,7 @@ public class StartAndMenuTests
 		Assert.Equal(MenuBaseModes.main, MenuBase.currentMenuMode);
 	}
 
-	// Job 5: a custom game with no Earth attack is refused with its popup; with one, Start saves the options to gameOptions/params_*.xml and loads the game through the loading screen.
+	// Job 5: a custom game with no Earth attack is refused with its popup; with one, Start saves the options (its typed name too) to gameOptions/params_*.xml and loads the game through the loading screen.
 	[Fact]
 	public void CustomGameStartSavesParamsAndLoadsGame()
 	{
@@ -210,14 +210,17 @@ public class StartAndMenuTests
 		MenuBase.Instance.popup.Confirm();
 		SavedGameOptions.xanaHumanXanatif.SetValue(1);
 		SavedGameOptions.sector5ExtrasOnStartup.SetValue(3);
+		SavedGameOptions.NAME_en.currentValue = "Odd & Ulrich <3"; // the custom mode's name, as typed
 		XmlHandler.SauvegarderGameOptions();
 		Btn(BtnLineAction.Start).OnPointerClick(Left);
 		Assert.Equal("customgame", VarG.gameType_Untranslated);
 		foreach (string f in new[] { "params_default.xml", "params_custom_001.xml" })
 			Assert.Contains("<sector5ExtrasOnStartup>3</sector5ExtrasOnStartup>", File.ReadAllText(Path.Combine(XmlHandler.GetSavedGameOptionsFolder(), f)));
 		SavedGameOptions.sector5ExtrasOnStartup.SetValue(0);
+		SavedGameOptions.NAME_en.currentValue = "";
 		XmlHandler.ChargerGameOptions();
 		Assert.Equal(3, SavedGameOptions.sector5ExtrasOnStartup.currentValue);
+		Assert.Equal("Odd & Ulrich <3", SavedGameOptions.NAME_en.currentValue);
 		Engine.RunSeconds(3f);
 		Assert.Equal("GameScene", SceneManager.GetActiveScene().name);
 		SavedGameOptions.ResetToDefault();
