@@ -641,10 +641,8 @@ public class ZoomGrid : MonoBehaviour
             }
         }
         horizontalValueTXT.text = string.Format("_DstBlend", 1);
-        // This format refers to indexes 0, 1 and 2 but only one argument is passed. string.Format
-        // throws FormatException when a placeholder index is at or beyond the argument count, so
-        // this call throws and the label is not assigned.
-        verticalValueTXT.text = string.Format("{0:00}:{1:00}:<size=25>{2:00}</size>", 0);
+        // This format refers to indexes 0, 1 and 2, so one argument is passed for each index.
+        verticalValueTXT.text = string.Format("{0:00}:{1:00}:<size=25>{2:00}</size>", 0, 0, 0);
 
     }
 
