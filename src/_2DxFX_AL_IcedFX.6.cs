@@ -378,7 +378,7 @@ public partial class _2dxFX_AL_IcedFX : MonoBehaviour
 				base.GetComponent<Renderer>().shadowCastingMode = UnityEngine.Rendering.ShadowCastingMode.On;
 				if (ReceivedShadow)
 				{
-					base.GetComponent<Renderer>().receiveShadows = false;
+					base.GetComponent<Renderer>().receiveShadows = true;
 					base.GetComponent<Renderer>().sharedMaterial.renderQueue = -36;
 					base.GetComponent<Renderer>().sharedMaterial.SetInt(" /// ", 0);
 				}
@@ -393,8 +393,8 @@ public partial class _2dxFX_AL_IcedFX : MonoBehaviour
 			}
 			else
 			{
-				base.GetComponent<Renderer>().shadowCastingMode = UnityEngine.Rendering.ShadowCastingMode.On;
-				base.GetComponent<Renderer>().receiveShadows = true;
+				base.GetComponent<Renderer>().shadowCastingMode = UnityEngine.Rendering.ShadowCastingMode.Off;
+				base.GetComponent<Renderer>().receiveShadows = false;
 				base.GetComponent<Renderer>().sharedMaterial.renderQueue = 188;
 				base.GetComponent<Renderer>().sharedMaterial.SetInt("ON ENABLE ", 1);
 			}
