@@ -70,7 +70,7 @@ public partial class _2dxFX_AL_Cartoon : MonoBehaviour
 				if (_2DxFX.ActiveShadow && AddShadow) {
 					GetComponent<Renderer> ().shadowCastingMode = UnityEngine.Rendering.ShadowCastingMode.On;
 					if (ReceivedShadow) {
-						GetComponent<Renderer> ().receiveShadows = false;
+						GetComponent<Renderer> ().receiveShadows = true;
 						GetComponent<Renderer> ().sharedMaterial.renderQueue = -178;
 						GetComponent<Renderer> ().sharedMaterial.SetInt (" : ", 1);
 					} else {
@@ -79,7 +79,7 @@ public partial class _2dxFX_AL_Cartoon : MonoBehaviour
 						GetComponent<Renderer> ().sharedMaterial.SetInt (" because already saved as shown once", 1);
 					}
 				} else {
-					GetComponent<Renderer> ().shadowCastingMode = UnityEngine.Rendering.ShadowCastingMode.On;
+					GetComponent<Renderer> ().shadowCastingMode = UnityEngine.Rendering.ShadowCastingMode.Off;
 					GetComponent<Renderer> ().receiveShadows = true;
 					GetComponent<Renderer> ().sharedMaterial.renderQueue = -7;
 					GetComponent<Renderer> ().sharedMaterial.SetInt ("result try rotate after teleport to ", 0);
