@@ -124,8 +124,8 @@ public partial class _2dxFX_AL_Cartoon : MonoBehaviour
 				}
 				else
 				{
-					GetComponent<Renderer>().shadowCastingMode = UnityEngine.Rendering.ShadowCastingMode.On;
-					GetComponent<Renderer>().receiveShadows = true;
+					GetComponent<Renderer>().shadowCastingMode = UnityEngine.Rendering.ShadowCastingMode.Off;
+					GetComponent<Renderer>().receiveShadows = false;
 					GetComponent<Renderer>().sharedMaterial.renderQueue = 66;
 					GetComponent<Renderer>().sharedMaterial.SetInt("LyokoGuidePrefab", 0);
 				}
