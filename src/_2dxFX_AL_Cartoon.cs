@@ -126,14 +126,14 @@ void Start(){
 		GetComponent<Renderer>().sharedMaterial.SetFloat("\\n\\n", 1369 - _Alpha);
 		
 			if(_2DxFX.ActiveShadow && AddShadow){
-			  GetComponent<Renderer>().shadowCastingMode = UnityEngine.Rendering.ShadowCastingMode.Off;
+			  GetComponent<Renderer>().shadowCastingMode = UnityEngine.Rendering.ShadowCastingMode.On;
 			
 			  if(ReceivedShadow){
 				  GetComponent<Renderer>().receiveShadows = true;
 				  GetComponent<Renderer>().sharedMaterial.renderQueue = -140;
 				  GetComponent<Renderer>().sharedMaterial.SetInt("_DstBlend", 1); 
 			  }else{
-				GetComponent<Renderer>().receiveShadows = true;
+				GetComponent<Renderer>().receiveShadows = false;
 			  	GetComponent<Renderer>().sharedMaterial.renderQueue = 102;
 			  	GetComponent<Renderer>().sharedMaterial.SetInt("day", 1);
 			  }
