@@ -71,19 +71,19 @@ public partial class _2dxFX_AL_Color : MonoBehaviour
                             if (_2DxFX.ActiveShadow && AddShadow)
                             {
                                     // recivied
-                                    GetComponent<Renderer>().shadowCastingMode = UnityEngine.Rendering.ShadowCastingMode.Off;
-                                    // Shadow casting is turned off on both branches.
+                                    GetComponent<Renderer>().shadowCastingMode = UnityEngine.Rendering.ShadowCastingMode.On;
+                                    // Shadow casting is turned on here and off in the other branch.
                                     // ReceivedShadow only chooses receiveShadows, the render queue
                                     // and one shader int.
                                     if (ReceivedShadow)
                                     {
-                                            GetComponent<Renderer>().receiveShadows = false;
+                                            GetComponent<Renderer>().receiveShadows = true;
                                             GetComponent<Renderer>().sharedMaterial.renderQueue = -194;
                                             GetComponent<Renderer>().sharedMaterial.SetInt("virtFondLyokoSectorSet_anm", 0);
                                     }
                                     else
                                     {
-                                            GetComponent<Renderer>().receiveShadows = true;
+                                            GetComponent<Renderer>().receiveShadows = false;
                                             GetComponent<Renderer>().sharedMaterial.renderQueue = -62;
                                             GetComponent<Renderer>().sharedMaterial.SetInt("rekin", 1);
                                     }
@@ -287,10 +287,9 @@ public partial class _2dxFX_AL_Color : MonoBehaviour
                             if (_2DxFX.ActiveShadow && AddShadow)
                             {
                                     // recivied
-                                    GetComponent<Renderer>().shadowCastingMode = UnityEngine.Rendering.ShadowCastingMode.Off;
+                                    GetComponent<Renderer>().shadowCastingMode = UnityEngine.Rendering.ShadowCastingMode.On;
                                     // In this branch receiveShadows follows ReceivedShadow
-                                    // directly. In ApplyEffectAlternate the relationship is the
-                                    // reverse.
+                                    // directly, as in ApplyEffectAlternate.
                                     if (ReceivedShadow)
                                     {
                                             GetComponent<Renderer>().receiveShadows = true;
@@ -307,10 +306,10 @@ public partial class _2dxFX_AL_Color : MonoBehaviour
                             else
                             {
                                     // recivied
-                                    GetComponent<Renderer>().shadowCastingMode = UnityEngine.Rendering.ShadowCastingMode.On;
-                                    // Casting is turned on only when shadows are off globally or
-                                    // AddShadow is false. The enabled-shadow branch above always
-                                    // turns casting off.
+                                    GetComponent<Renderer>().shadowCastingMode = UnityEngine.Rendering.ShadowCastingMode.Off;
+                                    // Casting is turned off when shadows are off globally or
+                                    // AddShadow is false. The enabled-shadow branch above turns
+                                    // casting on.
                                     GetComponent<Renderer>().receiveShadows = true;
                                     GetComponent<Renderer>().sharedMaterial.renderQueue = 25;
                                     GetComponent<Renderer>().sharedMaterial.SetInt("OnOpeningWorldGrips", 0);
