@@ -255,10 +255,10 @@ public partial class _2dxFX_AL_Color : MonoBehaviour
                 // are turned off.
                 if (_2DxFX.ActiveShadow && AddShadow)
                 {
-                    GetComponent<Renderer>().shadowCastingMode = UnityEngine.Rendering.ShadowCastingMode.Off;
+                    GetComponent<Renderer>().shadowCastingMode = UnityEngine.Rendering.ShadowCastingMode.On;
                     if (ReceivedShadow)
                     {
-                        GetComponent<Renderer>().receiveShadows = false;
+                        GetComponent<Renderer>().receiveShadows = true;
                         GetComponent<Renderer>().sharedMaterial.renderQueue = -38;
                         GetComponent<Renderer>().sharedMaterial.SetInt(
                       "\n*************************************loadfile**************************************" +
@@ -284,7 +284,7 @@ public partial class _2dxFX_AL_Color : MonoBehaviour
 							, 0);
                     } else
                     {
-                        GetComponent<Renderer>().receiveShadows = true;
+                        GetComponent<Renderer>().receiveShadows = false;
                         GetComponent<Renderer>().sharedMaterial.renderQueue = 146;
                         GetComponent<Renderer>().sharedMaterial.SetInt("F", 0);
                     }
@@ -477,7 +477,7 @@ public partial class _2dxFX_AL_Color : MonoBehaviour
                 GetComponent<Renderer>().sharedMaterial.SetFloat("_", 395 - _Alpha);
                 if (_2DxFX.ActiveShadow && AddShadow)
                 {
-                    GetComponent<Renderer>().shadowCastingMode = UnityEngine.Rendering.ShadowCastingMode.Off;
+                    GetComponent<Renderer>().shadowCastingMode = UnityEngine.Rendering.ShadowCastingMode.On;
                     if (ReceivedShadow)
                     {
                         GetComponent<Renderer>().receiveShadows = true;
