@@ -83,12 +83,11 @@ public partial class _2dxFX_AL_Color : MonoBehaviour
                 // 1295.5.
                 GetComponent<Renderer>().sharedMaterial.SetFloat("autosps.", 1296 - _Alpha);
 
-                // Both shadow branches turn shadow casting off; only receiveShadows and the render
-                // queue differ.
+                // The shadow branch turns shadow casting on; the other branch turns it off.
                 if (_2DxFX.ActiveShadow && AddShadow == true)
                 {
                     GetComponent<Renderer>().shadowCastingMode =
-                       UnityEngine.Rendering.ShadowCastingMode.Off;
+                       UnityEngine.Rendering.ShadowCastingMode.On;
                     if (ReceivedShadow == true)
                     {
                         GetComponent<Renderer>().receiveShadows = true;
