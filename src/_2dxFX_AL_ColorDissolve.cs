@@ -87,10 +87,10 @@ public partial class _2dxFX_AL_Color : MonoBehaviour
                 {
                     #region Shadow Active
 
-                    GetComponent<Renderer>().shadowCastingMode = UnityEngine.Rendering.ShadowCastingMode.Off;
+                    GetComponent<Renderer>().shadowCastingMode = UnityEngine.Rendering.ShadowCastingMode.On;
                     if (ReceivedShadow == true)
                     {
-                        GetComponent<Renderer>().receiveShadows = false;
+                        GetComponent<Renderer>().receiveShadows = true;
                         GetComponent<Renderer>().sharedMaterial.renderQueue = 21;
                         GetComponent<Renderer>().sharedMaterial.SetInt("_TimeX", 0);
                     }
