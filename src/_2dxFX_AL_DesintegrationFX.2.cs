@@ -261,14 +261,14 @@ public partial class _2dxFX_AL_DesintegrationFX : MonoBehaviour
 				// The Image path below uses 1227 instead.
 				GetComponent<Renderer>().sharedMaterial.SetFloat(" ", 1989f - _Alpha);
 				
-				// Shadow casting is turned off in every branch. Only receiveShadows, renderQueue
-				// and the flag differ.
+				// Shadow casting is turned on only when shadows are active and AddShadow is set.
+				// receiveShadows, renderQueue and the flag differ per branch.
 				if (_2DxFX.ActiveShadow && AddShadow)
 				{
-					GetComponent<Renderer>().shadowCastingMode = UnityEngine.Rendering.ShadowCastingMode.Off;
+					GetComponent<Renderer>().shadowCastingMode = UnityEngine.Rendering.ShadowCastingMode.On;
 					if (ReceivedShadow)
 					{
-						GetComponent<Renderer>().receiveShadows = false;
+						GetComponent<Renderer>().receiveShadows = true;
 						GetComponent<Renderer>().sharedMaterial.renderQueue = -87;	
 						GetComponent<Renderer>().sharedMaterial.SetInt("endExchange : dnaCounterpart.exchangeDNA_savedType ", 1);
 					}
