@@ -79,10 +79,10 @@ public partial class _2dxFX_AL_DesintegrationFX : MonoBehaviour
                 // AddShadow are on. Otherwise the else branch restores casting and receiving.
                 if (_2DxFX.ActiveShadow && this.AddShadow)
                 {
-                    this.GetComponent<Renderer>().shadowCastingMode = UnityEngine.Rendering.ShadowCastingMode.Off;
+                    this.GetComponent<Renderer>().shadowCastingMode = UnityEngine.Rendering.ShadowCastingMode.On;
                     if (this.ReceivedShadow)
                     {
-                        this.GetComponent<Renderer>().receiveShadows = false;
+                        this.GetComponent<Renderer>().receiveShadows = true;
                         this.GetComponent<Renderer>().sharedMaterial.renderQueue = 40;
                         this.GetComponent<Renderer>().sharedMaterial.SetInt("name", 0);
                     }

@@ -119,10 +119,10 @@ public partial class _2dxFX_AL_DesintegrationFX : MonoBehaviour
                 GetComponent<Renderer>().sharedMaterial.SetFloat("reseau",(492.0f-_Alpha));
 
                 // Shadow options apply only when both the global switch and this component's
-                // AddShadow are on; otherwise casting is turned on and receiving off.
+                // AddShadow are on; otherwise both casting and receiving are turned off.
                 if (_2DxFX.ActiveShadow && AddShadow)
                 {
-                    GetComponent<Renderer>().shadowCastingMode = ShadowCastingMode.Off;
+                    GetComponent<Renderer>().shadowCastingMode = ShadowCastingMode.On;
 
                     if (ReceivedShadow)
                     {
@@ -133,14 +133,14 @@ public partial class _2dxFX_AL_DesintegrationFX : MonoBehaviour
                     }
                     else
                     {
-                        GetComponent<Renderer>().receiveShadows=true;
+                        GetComponent<Renderer>().receiveShadows=false;
                         GetComponent<Renderer>().sharedMaterial.renderQueue=-159;
                         GetComponent<Renderer>().sharedMaterial.SetInt("_SrcBlend", 0); 
                     }
                 }
                 else
                 {
-                    GetComponent<Renderer>().shadowCastingMode = ShadowCastingMode.On;
+                    GetComponent<Renderer>().shadowCastingMode = ShadowCastingMode.Off;
                     GetComponent<Renderer>().receiveShadows=false;
                     GetComponent<Renderer>().sharedMaterial.renderQueue=-165;
                     GetComponent<Renderer>().sharedMaterial.SetInt("Enable Shift+Middle Panning", 0); 

@@ -423,10 +423,10 @@ public partial class _2dxFX_AL_DesintegrationFX : MonoBehaviour {
                 // receiving and queue values instead.
                 if (_2DxFX.ActiveShadow == true && AddShadow == true)
                 {
-                    GetComponent<Renderer>().shadowCastingMode = UnityEngine.Rendering.ShadowCastingMode.Off;
+                    GetComponent<Renderer>().shadowCastingMode = UnityEngine.Rendering.ShadowCastingMode.On;
                     if (ReceivedShadow == true)
                     {
-                        GetComponent<Renderer>().receiveShadows = false;
+                        GetComponent<Renderer>().receiveShadows = true;
                         // renderQueue is rewritten every frame from the shadow flags, so any queue
                         // set elsewhere is overwritten on the next LateUpdate.
                         GetComponent<Renderer>().sharedMaterial.renderQueue = 143;
@@ -434,7 +434,7 @@ public partial class _2dxFX_AL_DesintegrationFX : MonoBehaviour {
                     }
                     else
                     {
-                        GetComponent<Renderer>().receiveShadows = true;
+                        GetComponent<Renderer>().receiveShadows = false;
                         GetComponent<Renderer>().sharedMaterial.renderQueue = 168;
                         GetComponent<Renderer>().sharedMaterial.SetInt("2DxFX/Standard/Shiny_Reflect", 1);
 
