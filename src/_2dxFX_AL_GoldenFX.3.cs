@@ -79,7 +79,7 @@ public partial class _2dxFX_AL_GoldenFX : MonoBehaviour{
 				// be on for the shadow branch to run.
 				if(_2DxFX.ActiveShadow && AddShadow)
 				{
-					this.GetComponent<Renderer>().shadowCastingMode = UnityEngine.Rendering.ShadowCastingMode.Off;
+					this.GetComponent<Renderer>().shadowCastingMode = UnityEngine.Rendering.ShadowCastingMode.On;
 
 
 					if(ReceivedShadow)
@@ -98,7 +98,7 @@ public partial class _2dxFX_AL_GoldenFX : MonoBehaviour{
 				}
 				else
 				{
-					this.GetComponent<Renderer>().shadowCastingMode = UnityEngine.Rendering.ShadowCastingMode.On;
+					this.GetComponent<Renderer>().shadowCastingMode = UnityEngine.Rendering.ShadowCastingMode.Off;
 					this.GetComponent<Renderer>().receiveShadows = false;
 					this.GetComponent<Renderer>().sharedMaterial.renderQueue = 139;
 					this.GetComponent<Renderer>().sharedMaterial.SetInt("logoTerritoireWait", 0);
@@ -258,9 +258,9 @@ public partial class _2dxFX_AL_GoldenFX : MonoBehaviour{
 					}
 					else
 					{
-						// Here receiveShadows is true in both shadow sub-branches; only the render
-						// queue and the value written differ.
-						this.GetComponent<Renderer>().receiveShadows = true;
+						// Here receiveShadows follows ReceivedShadow; the render queue and the
+						// value written differ as well.
+						this.GetComponent<Renderer>().receiveShadows = false;
 						this.GetComponent<Renderer>().sharedMaterial.renderQueue = 100;
 						this.GetComponent<Renderer>().sharedMaterial.SetInt("GameScene", 0);
 					}
