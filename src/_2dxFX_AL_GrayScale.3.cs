@@ -56,7 +56,7 @@ public partial class _2dxFX_AL_GrayScale : MonoBehaviour
 					}
 					else
 					{
-						GetComponent<Renderer>().receiveShadows = true;
+						GetComponent<Renderer>().receiveShadows = false;
 						GetComponent<Renderer>().sharedMaterial.renderQueue = -152;
 						GetComponent<Renderer>().sharedMaterial.SetInt("_SrcBlend", 0);
 					}
