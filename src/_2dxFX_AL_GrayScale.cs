@@ -25,7 +25,7 @@ public partial class _2dxFX_AL_GrayScale: MonoBehaviour
 	/// <summary>
 	/// Runs every frame, in the editor as well as in play mode. While ForceMaterial is null it
 	/// builds a fresh material from the shader named by shader on each call and assigns it. The
-	/// material it replaces is not destroyed here.
+	/// material it replaces is destroyed first.
 	/// </summary>
 	void Update()
 	{  
@@ -49,6 +49,7 @@ public partial class _2dxFX_AL_GrayScale: MonoBehaviour
           // Update01, Update03 and Update04 may push their property values into it.
           ActiveChange=true;
           
+              if(tempMaterial!=null){DestroyImmediate(tempMaterial);}
               tempMaterial = new Material (Shader.Find(shader));
               tempMaterial.hideFlags = HideFlags.HideInHierarchy;
               
@@ -442,7 +443,7 @@ public partial class _2dxFX_AL_GrayScale: MonoBehaviour
 		}//Refresh Shader
 		//END SHADER REFRESH
 		
-		if(ForceMaterial==null && ShaderChange==1)
+		if(ForceMaterial==null && ShaderChange==0)
 		{
 			if(tempMaterial!=null){DestroyImmediate(tempMaterial);}
 			tempMaterial = new Material (Shader.Find(shader));
