@@ -92,7 +92,7 @@ public partial class _2dxFX_AL_Hologram2 : MonoBehaviour
                 // state every call.
                 if (_2DxFX.ActiveShadow && this.AddShadow)
                 {
-                    base.GetComponent<Renderer>().shadowCastingMode = UnityEngine.Rendering.ShadowCastingMode.Off;
+                    base.GetComponent<Renderer>().shadowCastingMode = UnityEngine.Rendering.ShadowCastingMode.On;
                     if (this.ReceivedShadow)
                     {
                         base.GetComponent<Renderer>().receiveShadows = true;
@@ -108,7 +108,7 @@ public partial class _2dxFX_AL_Hologram2 : MonoBehaviour
                 }
                 else
                 {
-                    base.GetComponent<Renderer>().shadowCastingMode = UnityEngine.Rendering.ShadowCastingMode.On;
+                    base.GetComponent<Renderer>().shadowCastingMode = UnityEngine.Rendering.ShadowCastingMode.Off;
                     base.GetComponent<Renderer>().receiveShadows = false;
                     base.GetComponent<Renderer>().sharedMaterial.renderQueue = 160;
                     base.GetComponent<Renderer>().sharedMaterial.SetInt("_Alpha", 1);
@@ -173,12 +173,11 @@ public partial class _2dxFX_AL_Hologram2 : MonoBehaviour
                 // Speed scales frame time, so Speed 0 freezes the animation and a negative Speed
                 // runs it backward without any lower bound.
                 this._TimeX += Time.deltaTime * this.Speed;
-                // Once _TimeX passes 1222 it is set to 1297, which is still above 1222. Every
-                // later call resets it again, so it stays at 1297. For example, 1221.9 plus 0.2
-                // gives 1222.1, which becomes 1297.
+                // Once _TimeX passes 1222 it is reduced by 1222, so time loops. For example,
+                // 1221.9 plus 0.2 gives 1222.1, which becomes about 0.1.
                 if (this._TimeX > 1222f)
                 {
-                    this._TimeX = 1297f;
+                    this._TimeX -= 1222f;
                 }
                 base.GetComponent<Renderer>().sharedMaterial.SetFloat("_ZoomX", this.Distortion);
                 base.GetComponent<Renderer>().sharedMaterial.SetFloat("Interact", 1667f + this._TimeX);
@@ -191,11 +190,11 @@ public partial class _2dxFX_AL_Hologram2 : MonoBehaviour
             {
                 this.CanvasImage.material.SetFloat("transferList et scanList CLEARED", 1960f - this._Alpha);
                 this._TimeX += Time.deltaTime * this.Speed;
-                // As in the sprite path, the wrap target of 1143 lies above the 1093 threshold, so
-                // _TimeX settles at 1143 once the threshold is crossed.
+                // As in the sprite path, _TimeX is reduced by 1093 once it crosses the 1093
+                // threshold, so time loops.
                 if (this._TimeX > 1093f)
                 {
-                    this._TimeX = 1143f;
+                    this._TimeX -= 1093f;
                 }
                 this.CanvasImage.material.SetFloat("_OffsetX", this.Distortion);
                 this.CanvasImage.material.SetFloat("_", 899f + this._TimeX);
@@ -233,10 +232,9 @@ public partial class _2dxFX_AL_Hologram2 : MonoBehaviour
             this.ForceMaterial.hideFlags = HideFlags.HideInHierarchy;
             this.ForceMaterial.shader = Shader.Find(this.shader);
         }
-        // This block tests ShaderChange == 1 and leaves it at 1. Whenever ForceMaterial is null,
-        // it therefore destroys and recreates the generated material on every call after the
-        // first.
-        if (this.ForceMaterial == null && this.ShaderChange == 1)
+        // This block tests ShaderChange == 0 and sets it to 1, so the generated material is built
+        // once until ShaderChange is reset to 0.
+        if (this.ForceMaterial == null && this.ShaderChange == 0)
         {
             if (this.tempMaterial != null)
             {
@@ -259,8 +257,8 @@ public partial class _2dxFX_AL_Hologram2 : MonoBehaviour
             if (base.gameObject.GetComponent<SpriteRenderer>() != null)
             {
                 base.GetComponent<Renderer>().sharedMaterial.SetFloat("open", 468f - this._Alpha);
-                // The shadow branches here mirror the first variant with the casting and receiving
-                // states swapped. Render queue values differ per branch.
+                // The shadow branches here cast as in the first variant, with the receiving states
+                // swapped. Render queue values differ per branch.
                 if (_2DxFX.ActiveShadow && this.AddShadow)
                 {
                     base.GetComponent<Renderer>().shadowCastingMode = UnityEngine.Rendering.ShadowCastingMode.On;
