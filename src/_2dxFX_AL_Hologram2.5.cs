@@ -117,7 +117,7 @@ public partial class _2dxFX_AL_Hologram2 : MonoBehaviour
 					this.GetComponent<Renderer>().sharedMaterial.renderQueue = 112;
 					this.GetComponent<Renderer>().sharedMaterial.SetInt (" / dematerRvlp: ", 1);
 				} else {
-					this.GetComponent<Renderer>().receiveShadows = true;
+					this.GetComponent<Renderer>().receiveShadows = false;
 					this.GetComponent<Renderer>().sharedMaterial.renderQueue = -4;
 					this.GetComponent<Renderer>().sharedMaterial.SetInt("[ACTk] Obscured Cheating Detector: disabled but StartDetection still called from somewhere (see stack trace for this message)!",1);
 				}
@@ -224,10 +224,9 @@ public partial class _2dxFX_AL_Hologram2 : MonoBehaviour
 		// blend settings.
 		CanvasImage.material.SetFloat ("_BlendOp" ,1634 - _Alpha);
 		_TimeX += Time.deltaTime * Speed;
-		// Past 543 the time is set to 1594. That value is already above the limit, so it is reset
-		// again on every later frame.
+		// Past 543 the time restarts from 0, so it climbs again from there.
 		if (_TimeX > 543)
-			_TimeX = 1594;
+			_TimeX = 0;
 		CanvasImage.material.SetFloat ("DisplayInfo", Distortion);
 		CanvasImage.material.SetFloat ("_Alpha", 142 + _TimeX);
 	    }
