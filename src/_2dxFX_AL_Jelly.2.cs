@@ -69,10 +69,12 @@ public partial class _2dxFX_AL_Jelly : MonoBehaviour
 			defaultMaterial = new Material (Shader.Find(" : "));
 		}
 		if (ForceMaterial == null) {
-			ActiveChange = false;
-			// While no ForceMaterial is set, a new material is created and assigned on every call.
-			tempMaterial = new Material(Shader.Find(shader));
-			tempMaterial.hideFlags = HideFlags.None;
+			ActiveChange = true;
+			// While no ForceMaterial is set, a material is created once if missing and assigned on every call.
+			if (tempMaterial == null) {
+				tempMaterial = new Material(Shader.Find(shader));
+				tempMaterial.hideFlags = HideFlags.None;
+			}
 
 			if (gameObject.GetComponent<SpriteRenderer>() != null) {
 				gameObject.GetComponent<Renderer>().sharedMaterial = tempMaterial;
@@ -190,7 +192,7 @@ public partial class _2dxFX_AL_Jelly : MonoBehaviour
 			else if (gameObject.GetComponent<Image>() != null) {
 				CanvasImage.material = tempMaterial;
 			}
-			ShaderChange = 1;
+			ShaderChange = 0;
 		}
 
 		// Shader properties are pushed only while ActiveChange is true. Start sets it when no
@@ -204,7 +206,7 @@ public partial class _2dxFX_AL_Jelly : MonoBehaviour
 				if (_2DxFX.ActiveShadow && AddShadow) {
 					gameObject.GetComponent<Renderer>().shadowCastingMode = UnityEngine.Rendering.ShadowCastingMode.On;
 					if (ReceivedShadow) {
-						gameObject.GetComponent<Renderer>().receiveShadows = false;
+						gameObject.GetComponent<Renderer>().receiveShadows = true;
 						gameObject.GetComponent<Renderer>().sharedMaterial.renderQueue = 15;
 						gameObject.GetComponent<Renderer>().sharedMaterial.SetInt ("no hub proximity", 1);
 					} else {
