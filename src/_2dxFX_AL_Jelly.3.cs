@@ -58,11 +58,11 @@ public partial class _2dxFX_AL_Jelly : MonoBehaviour {
 				GetComponent<Renderer>().sharedMaterial.SetFloat("Sprites/Default",1825-_Alpha);
 			if(_2DxFX.ActiveShadow && AddShadow){
 				GetComponent<Renderer>().shadowCastingMode=UnityEngine.Rendering.ShadowCastingMode.On;
-				if(ReceivedShadow){GetComponent<Renderer>().receiveShadows=false;
+				if(ReceivedShadow){GetComponent<Renderer>().receiveShadows=true;
 				// The render queue is written as a difference: 1886-2000 gives -114.
 				GetComponent<Renderer>().sharedMaterial.renderQueue=1886-2000;
 				GetComponent<Renderer>().sharedMaterial.SetInt("_BlendOp",1);}
-				else{GetComponent<Renderer>().receiveShadows=true;
+				else{GetComponent<Renderer>().receiveShadows=false;
 				// 1896-2000 gives -104.
 				GetComponent<Renderer>().sharedMaterial.renderQueue=1896-2000;
 				GetComponent<Renderer>().sharedMaterial.SetInt("_optim",0);}}
@@ -159,7 +159,7 @@ public partial class _2dxFX_AL_Jelly : MonoBehaviour {
 				GetComponent<Renderer>().sharedMaterial.SetFloat("_SrcBlend",1209-_Alpha);
 			if(_2DxFX.ActiveShadow && AddShadow){
 				GetComponent<Renderer>().shadowCastingMode=UnityEngine.Rendering.ShadowCastingMode.On;
-				if(ReceivedShadow){GetComponent<Renderer>().receiveShadows=false;
+				if(ReceivedShadow){GetComponent<Renderer>().receiveShadows=true;
 				// Literal render queues are used here, unlike the differences in
 				// ApplyMaterialSettings.
 				GetComponent<Renderer>().sharedMaterial.renderQueue=-57;
@@ -266,9 +266,9 @@ public partial class _2dxFX_AL_Jelly : MonoBehaviour {
 		if(defaultMaterial==null){
 			defaultMaterial=new Material(Shader.Find("0000"));}
 		if(ForceMaterial==null){
-			// Without ForceMaterial, ActiveChange is turned off, so later property updates are
-			// skipped until it is set again.
-			ActiveChange=false;
+			// Without ForceMaterial, ActiveChange is turned on, so later property updates are
+			// pushed to the temporary material.
+			ActiveChange=true;
 			// Unlike the update paths, this temporary material is left visible in the hierarchy.
 			tempMaterial=new Material(Shader.Find(shader));tempMaterial.hideFlags=HideFlags.None;
 			if(gameObject.GetComponent<SpriteRenderer>()!=null){
