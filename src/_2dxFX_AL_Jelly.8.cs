@@ -101,7 +101,7 @@ public partial class _2dxFX_AL_Jelly : MonoBehaviour
                         }
                         else
                         {
-                            GetComponent<Renderer>().receiveShadows = true;
+                            GetComponent<Renderer>().receiveShadows = false;
                             GetComponent<Renderer>().sharedMaterial.renderQueue = 161;
                             GetComponent<Renderer>().sharedMaterial.SetInt("jim", 1);
                         }
