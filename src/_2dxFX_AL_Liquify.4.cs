@@ -303,7 +303,7 @@ GetComponent<Renderer> ().receiveShadows = true;
 GetComponent<Renderer> ().sharedMaterial.renderQueue = -139;
 GetComponent<Renderer> ().sharedMaterial.SetInt("_Speed", 0);
 } else {
-GetComponent<Renderer> ().receiveShadows = true;
+GetComponent<Renderer> ().receiveShadows = false;
 GetComponent<Renderer> ().sharedMaterial.renderQueue = -96;
 GetComponent<Renderer> ().sharedMaterial.SetInt("FactoryGuide ", 0);
 }
