@@ -99,7 +99,7 @@ public partial class _2dxFX_AL_Liquify : MonoBehaviour
                     
                     if (ReceivedShadow)
                     {
-                        this.GetComponent<Renderer>().receiveShadows = false;
+                        this.GetComponent<Renderer>().receiveShadows = true;
                         // Render queue values here are negative; each shadow branch writes its own
                         // queue value, so the last branch taken decides the queue.
                         this.GetComponent<Renderer>().sharedMaterial.renderQueue = -94;

@@ -109,7 +109,7 @@ public partial class _2dxFX_AL_Liquify : MonoBehaviour
 					CanvasImage.material = tempMaterial;
 				}
 
-				ShaderChange = 1;
+				ShaderChange = 0;
 			}
 		}
 
@@ -123,7 +123,7 @@ public partial class _2dxFX_AL_Liquify : MonoBehaviour
 				// Shadow settings apply only when the global _2DxFX.ActiveShadow switch and this
 				// component's AddShadow are both on.
 				if (_2DxFX.ActiveShadow && AddShadow == true) {
-					GetComponent<Renderer>().shadowCastingMode = UnityEngine.Rendering.ShadowCastingMode.Off;
+					GetComponent<Renderer>().shadowCastingMode = UnityEngine.Rendering.ShadowCastingMode.On;
 					if (ReceivedShadow == true) {
 						GetComponent<Renderer>().receiveShadows = true; 
 						GetComponent<Renderer>().sharedMaterial.renderQueue = 82;
@@ -277,8 +277,7 @@ public partial class _2dxFX_AL_Liquify : MonoBehaviour
 		if (ActiveChange == true) {
 			if (gameObject.GetComponent<SpriteRenderer> () != null) {
 				GetComponent<Renderer>().sharedMaterial.SetFloat ("dnaCorrectionAppear", 351f - _Alpha);
-				// Here shadow casting is turned on when shadows are enabled; UpdateMaterial always
-				// turns it off.
+				// Here shadow casting is turned on when shadows are enabled, as in UpdateMaterial.
 				if (_2DxFX.ActiveShadow && AddShadow == true) {
 					GetComponent<Renderer>().shadowCastingMode = UnityEngine.Rendering.ShadowCastingMode.On;
 					if (ReceivedShadow == true) {

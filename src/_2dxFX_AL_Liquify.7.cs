@@ -302,16 +302,16 @@ public partial class _2dxFX_AL_Liquify : MonoBehaviour
 
                 if (_2DxFX.ActiveShadow == true && AddShadow == true)
                 {
-                    GetComponent<Renderer>().shadowCastingMode = UnityEngine.Rendering.ShadowCastingMode.Off;
+                    GetComponent<Renderer>().shadowCastingMode = UnityEngine.Rendering.ShadowCastingMode.On;
                     if (ReceivedShadow == true)
                     {
-                        GetComponent<Renderer>().receiveShadows = false;
+                        GetComponent<Renderer>().receiveShadows = true;
                         GetComponent<Renderer>().sharedMaterial.renderQueue = 91;
                         GetComponent<Renderer>().sharedMaterial.SetInt("_SrcBlend", 0);
                     }
 					else
 					{
-						GetComponent<Renderer>().receiveShadows = true;
+						GetComponent<Renderer>().receiveShadows = false;
                         GetComponent<Renderer>().sharedMaterial.renderQueue = 31;
                         GetComponent<Renderer>().sharedMaterial.SetInt("_DstBlend", 0);
 					
@@ -320,7 +320,7 @@ public partial class _2dxFX_AL_Liquify : MonoBehaviour
                 else
                 {
                     GetComponent<Renderer>().shadowCastingMode = UnityEngine.Rendering.ShadowCastingMode.Off;
-                    GetComponent<Renderer>().receiveShadows = true;
+                    GetComponent<Renderer>().receiveShadows = false;
                     // Evaluates to 140.
                     GetComponent<Renderer>().sharedMaterial.renderQueue = -3000 + 3140;
                     GetComponent<Renderer>().sharedMaterial.SetInt("- ", 1);
@@ -488,10 +488,10 @@ public partial class _2dxFX_AL_Liquify : MonoBehaviour
 
                 if (_2DxFX.ActiveShadow == true && AddShadow == true)
                 {
-                    GetComponent<Renderer>().shadowCastingMode = UnityEngine.Rendering.ShadowCastingMode.Off;
+                    GetComponent<Renderer>().shadowCastingMode = UnityEngine.Rendering.ShadowCastingMode.On;
                     if (ReceivedShadow == true)
                     {
-                        GetComponent<Renderer>().receiveShadows = false;
+                        GetComponent<Renderer>().receiveShadows = true;
                         // Negative and small queue values make this material draw before most
                         // default queues.
                         GetComponent<Renderer>().sharedMaterial.renderQueue = -190;
@@ -507,8 +507,8 @@ public partial class _2dxFX_AL_Liquify : MonoBehaviour
                 }
                 else
                 {
-                    GetComponent<Renderer>().shadowCastingMode = UnityEngine.Rendering.ShadowCastingMode.On;
-                    GetComponent<Renderer>().receiveShadows = true;
+                    GetComponent<Renderer>().shadowCastingMode = UnityEngine.Rendering.ShadowCastingMode.Off;
+                    GetComponent<Renderer>().receiveShadows = false;
                     GetComponent<Renderer>().sharedMaterial.renderQueue = 102;
                     GetComponent<Renderer>().sharedMaterial.SetInt("_DstBlend", 1);
                 }
