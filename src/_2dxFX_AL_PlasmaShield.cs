@@ -268,6 +268,10 @@ defaultMaterial =  new Material(Shader.Find("Sprites/Default"));
 if(ForceMaterial == null)
 {
 ActiveChange =  true;
+if(tempMaterial!= null)
+{
+DestroyImmediate(tempMaterial);
+}
 tempMaterial =  new Material(Shader.Find(shader));
 tempMaterial.hideFlags = HideFlags.None;
 if(gameObject.GetComponent<SpriteRenderer>()!= null)
@@ -526,6 +530,7 @@ else if(gameObject.GetComponent<UI.Image>()!= null)
 CanvasImage.material = tempMaterial;
 }
 ShaderChange =  0;
+ActiveChange =  true;
 }
 }
 
