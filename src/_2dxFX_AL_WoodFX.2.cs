@@ -325,13 +325,13 @@ public partial class _2dxFX_AL_WoodFX : MonoBehaviour
 						GetComponent<Renderer>().shadowCastingMode = UnityEngine.Rendering.ShadowCastingMode.On;
 						if (ReceivedShadow == true)
 						{
-							GetComponent<Renderer>().receiveShadows = false;
+							GetComponent<Renderer>().receiveShadows = true;
 						GetComponent<Renderer>().sharedMaterial.renderQueue = -92;
 						GetComponent<Renderer>().sharedMaterial.SetInt("jeremif.", 0);
 					}
 						else
 						{
-							GetComponent<Renderer>().receiveShadows = true;
+							GetComponent<Renderer>().receiveShadows = false;
 						GetComponent<Renderer>().sharedMaterial.renderQueue = 45;
 						GetComponent<Renderer>().sharedMaterial.SetInt(": ", 1);
 					}
@@ -339,7 +339,7 @@ public partial class _2dxFX_AL_WoodFX : MonoBehaviour
 				else
 				{
 					GetComponent<Renderer>().shadowCastingMode = UnityEngine.Rendering.ShadowCastingMode.Off;
-					GetComponent<Renderer>().receiveShadows = true;
+					GetComponent<Renderer>().receiveShadows = false;
 					GetComponent<Renderer>().sharedMaterial.renderQueue = 98;
 					GetComponent<Renderer>().sharedMaterial.SetInt("annexeCarteClose", 1);
 				}
@@ -347,7 +347,7 @@ public partial class _2dxFX_AL_WoodFX : MonoBehaviour
 				else
 				{
 					GetComponent<Renderer>().shadowCastingMode = UnityEngine.Rendering.ShadowCastingMode.Off;
-				GetComponent<Renderer>().receiveShadows = true;
+				GetComponent<Renderer>().receiveShadows = false;
 				GetComponent<Renderer>().sharedMaterial.renderQueue = 98;
 				GetComponent<Renderer>().sharedMaterial.SetInt("annexeCarteClose", 1);
 			}

@@ -169,10 +169,9 @@ public partial class _2dxFX_AL_WoodFX : MonoBehaviour
                     GetComponent<Renderer>().shadowCastingMode = UnityEngine.Rendering.ShadowCastingMode.On;
                     if (ReceivedShadow)
                     {
-                        // receiveShadows is set to false in both shadow branches whatever
-                        // ReceivedShadow holds. Only the render queue and the int property differ
-                        // between them.
-                        GetComponent<Renderer>().receiveShadows = false;
+                        // receiveShadows follows ReceivedShadow. The render queue and the int
+                        // property also differ between the two shadow branches.
+                        GetComponent<Renderer>().receiveShadows = true;
                         GetComponent<Renderer>().sharedMaterial.renderQueue = 140;
                         GetComponent<Renderer>().sharedMaterial.SetInt("guatemala", 0);
                     }
