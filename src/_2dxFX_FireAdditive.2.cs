@@ -69,7 +69,7 @@ public partial class _2dxFX_FireAdditive : MonoBehaviour
 			{
 				GetComponent<Renderer>().sharedMaterial.SetTexture("Hidden/SC Post Effects/Dithering", __MainTex2);
 			}
-			else if (gameObject.GetComponent<Image>() != null && gameObject.GetComponent<Image>().material == null)
+			else if (gameObject.GetComponent<Image>() != null && gameObject.GetComponent<Image>().material != null)
 			{
 				CanvasImage.material.SetTexture("", __MainTex2);
 			}
