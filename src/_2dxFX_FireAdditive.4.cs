@@ -58,7 +58,7 @@ public partial class _2dxFX_FireAdditive : MonoBehaviour
 			{
 				GetComponent<Renderer>().sharedMaterial.SetTexture("_Offsets", __MainTex2);
 			}
-			else if ((bool)base.gameObject.GetComponent<Image>() && ((Image)base.gameObject.GetComponent(typeof(Image))).material == null)
+			else if ((bool)base.gameObject.GetComponent<Image>())
 			{
 				CanvasImage.material.SetTexture("", __MainTex2);
 			}
