@@ -99,10 +99,14 @@ public class _2dxFX_Hologram2 : UnityEngine.MonoBehaviour
 			this.defaultMaterial = new UnityEngine.Material(UnityEngine.Shader.Find("Sprites/Default"));
 		}
 		// Without a ForceMaterial, every enable builds a fresh material, and the temporary one
-		// from the previous enable is not destroyed here.
+		// from the previous enable is destroyed first.
 		if (this.ForceMaterial == null)
 		{
 			this.ActiveChange = true;
+			if (this.tempMaterial != null)
+			{
+				UnityEngine.Object.DestroyImmediate(this.tempMaterial);
+			}
 			this.tempMaterial = new UnityEngine.Material(UnityEngine.Shader.Find(this.shader));
 			this.tempMaterial.hideFlags = UnityEngine.HideFlags.None;
 			if (this.gameObject.GetComponent<UnityEngine.SpriteRenderer>() != null)
