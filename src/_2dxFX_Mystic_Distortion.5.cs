@@ -146,14 +146,14 @@ public partial class _2dxFX_Mystic_Distortion : MonoBehaviour
 				_WaveTimeY += AutoPlaySpeedY * speed;
 			}
 			// Once the clock passes its threshold it is set to a fixed value, so it cannot grow
-			// without bound. X is set to 1448 after passing 1299.
+			// without bound. X is set to 0 after passing 1299.
 			if (_WaveTimeX > 1299)
 			{
-				_WaveTimeX = 1448f;
+				_WaveTimeX = 0f;
 			}
 			if (_WaveTimeY > 410)
 			{
-				_WaveTimeY = 1622f;
+				_WaveTimeY = 0f;
 			}
 
 		}
@@ -275,14 +275,14 @@ public partial class _2dxFX_Mystic_Distortion : MonoBehaviour
 			{
 				_WaveTimeY += AutoPlaySpeedY * speed;
 			}
-			// X is set to 497 after passing 66. Y is set to 1526 after passing 822.
+			// X is set to 0 after passing 66. Y is set to 0 after passing 822.
 			if (_WaveTimeX > 66)
 			{
-				_WaveTimeX = 497f;
+				_WaveTimeX = 0f;
 			}
 			if (_WaveTimeY > 822)
 			{
-				_WaveTimeY = 1526f;
+				_WaveTimeY = 0f;
 			}
 		}
 	}
@@ -432,14 +432,14 @@ public partial class _2dxFX_Mystic_Distortion : MonoBehaviour
 			{
 				_WaveTimeY += AutoPlaySpeedY * speed;
 			}
-			// X is set to 1616 after passing 635. Y is set to 527 after passing 23.
+			// X is set to 0 after passing 635. Y is set to 0 after passing 23.
 			if (_WaveTimeX > 635)
 			{
-				_WaveTimeX = 1616f;
+				_WaveTimeX = 0f;
 			}
 			if (_WaveTimeY > 23)
 			{
-				_WaveTimeY = 527f;
+				_WaveTimeY = 0f;
 			}
 		}
 	}
