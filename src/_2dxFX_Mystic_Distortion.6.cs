@@ -273,7 +273,7 @@ public partial class _2dxFX_Mystic_Distortion : MonoBehaviour
 
 			if (_WaveTimeY > 914f)
 			{
-				_WaveTimeY = 1700f;
+				_WaveTimeY = 0f;
 			}
 		}
 	}
