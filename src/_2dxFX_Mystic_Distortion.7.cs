@@ -122,13 +122,13 @@ public partial class _2dxFX_Mystic_Distortion : MonoBehaviour {
 			if (AutoPlayWaveY) {
 				_WaveTimeY  += AutoPlaySpeedY * RoopTime;
 			}
-			// Once past the threshold, the timer is set to a fixed value. Because 1803 is above
-			// 1192, it is reset to 1803 on every later call.
+			// Once past the threshold, the timer is wrapped back by the threshold value, so it
+			// drops below the threshold and keeps cycling.
 			if (_WaveTimeX > 1192f) {
-				_WaveTimeX = 1803f;
+				_WaveTimeX -= 1192f;
 			}
 			if (_WaveTimeY > 583f) {
-				_WaveTimeY = 1664f;
+				_WaveTimeY -= 583f;
 			}
 		}
 	}
@@ -341,7 +341,7 @@ public partial class _2dxFX_Mystic_Distortion : MonoBehaviour {
 				_WaveTimeY  += AutoPlaySpeedY * RoopTime;
 			}
 			if (_WaveTimeX > 1794f) {
-				_WaveTimeX = 1869f;
+				_WaveTimeX -= 1794f;
 			}
 			// Past 1211 the Y timer drops back to 344, which is below the threshold, so the wave
 			// keeps cycling.
