@@ -570,11 +570,10 @@ void RefreshMaterialKeepShaderChange(){
 	{
 	} 
 
-	// The reset value is above the threshold. Once _WaveTimeY passes 150, this branch fires again
-	// on every following call.
+	// Once _WaveTimeY passes 150, it wraps back to 0 and keeps advancing.
 	if(this._WaveTimeY > 150f)
 	{
-	this._WaveTimeY = 930f;
+	this._WaveTimeY = 0f;
 	} 
 	else 
 	{
@@ -918,11 +917,10 @@ void RefreshHiddenMaterial(){
 	{
 	} 
 
-	// The reset value 1232 is above the threshold 842. Once _WaveTimeX passes 842, it is set to
-	// 1232 on every call.
+	// Once _WaveTimeX passes 842, it wraps back to 0 and keeps advancing.
 	if(this._WaveTimeX > 842f)
 	{
-	this._WaveTimeX = 1232f;
+	this._WaveTimeX = 0f;
 	} 
 	else 
 	{
