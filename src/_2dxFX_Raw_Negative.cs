@@ -105,6 +105,7 @@ void Update()
 
 		
 		ShaderChange = 0;										// The interior IF statement is reset
+		ActiveChange = true;
 	}
 
 	if (ActiveChange == true)									// Call the material
