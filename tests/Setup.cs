@@ -22,8 +22,8 @@ public static class Game
 		}
 		else
 		{
-			// A game the menu started (not through here) was played too.
-			played |= SceneManager.GetActiveScene().name == "GameScene";
+			// A game the menu started (not through here) was played too, and its set-up stopped where the one below does.
+			if (SceneManager.GetActiveScene().name == "GameScene") { played = true; IFSCL.VarG.jeuRestart = true; IFSCL.VarG.skidbladnir = null; }
 			// The registries that the set-up's CreateAll and the scene's objectives fill again, reset as the end of the game before resets them (RAZ.ByRestart).
 			if (scene == "GameScene" && played) { ActionsOvervehicule.RazALL(); ActionsCarteScann.RazListe(); ActionsCombat.RazALL(); ActionsPictureViewer.RazALL(); RealObjectif.RazALL_objectives(); }
 			SceneManager.LoadScene(scene);

@@ -250,6 +250,8 @@ public class StartAndMenuTests
 		string defaults = Path.Combine(XmlHandler.GetSavedGameOptionsFolder(), "params_default.xml");
 		XmlHandler.SauvegarderGameOptions();
 		string before = File.ReadAllText(defaults);
+		// What the game's start hands to the restart that ends it: the transition window's countdown (DiffVirtManager).
+		DiffVirtManager.Initialisation(((GameObject)Object.Instantiate(Resources.Load("FContentPrefab/FTransitionPrefab"))).GetComponent<FTransitionPrefab>());
 		Btn(BtnLineAction.Quit).OnPointerClick(Left);
 		var popup = MenuBasePause.PauseInstance.popup;
 		Assert.Equal(TypePopup.quitPConfirm, popup.typePopup);
@@ -261,6 +263,7 @@ public class StartAndMenuTests
 		string data = File.ReadAllText(Path.Combine(folder, "gamedata.xml"));
 		Assert.StartsWith("[LG]", data);
 		Assert.Contains("\nID/" + (LyokoGuerrierUtilities.liste.Count - 1) + "/", data);
+		Engine.RunSeconds(1f); // the end transition runs its course: the restart, then the results scene
 		SavedGameOptions.ResetToDefault();
 		GameScene.gameOverCalled = VarG.modePause = false;
 		Time.timeScale = 1f;
