@@ -44,7 +44,7 @@ public class Scanographe3D : InteractiveElement
         this.Close(true);
     }
 
-    private IEnumerator OpenDelay(ScannerEnergyAction energyAction)
+    private IEnumerator OpenDelay()
     {
         // Waits 2.5 seconds after the energy-transfer sound before the pod starts opening.
         yield return new WaitForSeconds(2.5f);
@@ -117,7 +117,7 @@ public class Scanographe3D : InteractiveElement
             // The energy sound plays now and OpenDelay calls Open with no energy action and with
             // direct and delay both false, so the sound is not played twice and the delayed call
             // does not start another delay.
-            StartCoroutine(this.OpenDelay(energyAction));
+            StartCoroutine(this.OpenDelay());
             return;
         }
         if (!this.name.ToLower().Contains("frontiere"))
