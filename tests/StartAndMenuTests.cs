@@ -194,6 +194,9 @@ public class StartAndMenuTests
 		Assert.Equal(MenuBaseModes.main, MenuBase.currentMenuMode);
 	}
 
+	/// <summary>What the game's start hands to the restart that ends it: the transition window's countdown (DiffVirtManager).</summary>
+	static void RestartsCountdown() => DiffVirtManager.Initialisation(((GameObject)Object.Instantiate(Resources.Load("FContentPrefab/FTransitionPrefab"))).GetComponent<FTransitionPrefab>());
+
 	// Job 5: a custom game with no Earth attack is refused with its popup; with one, Start saves the options (its typed name too) to gameOptions/params_*.xml and loads the game through the loading screen.
 	[Fact]
 	public void CustomGameStartSavesParamsAndLoadsGame()
@@ -250,8 +253,7 @@ public class StartAndMenuTests
 		string defaults = Path.Combine(XmlHandler.GetSavedGameOptionsFolder(), "params_default.xml");
 		XmlHandler.SauvegarderGameOptions();
 		string before = File.ReadAllText(defaults);
-		// What the game's start hands to the restart that ends it: the transition window's countdown (DiffVirtManager).
-		DiffVirtManager.Initialisation(((GameObject)Object.Instantiate(Resources.Load("FContentPrefab/FTransitionPrefab"))).GetComponent<FTransitionPrefab>());
+		RestartsCountdown();
 		Btn(BtnLineAction.Quit).OnPointerClick(Left);
 		var popup = MenuBasePause.PauseInstance.popup;
 		Assert.Equal(TypePopup.quitPConfirm, popup.typePopup);
@@ -286,8 +288,7 @@ public class StartAndMenuTests
 				if (vehicle.overvAnm.GetComponent<CurrentActionLink>() == null) vehicle.overvAnm.gameObject.AddComponent<CurrentActionLink>();
 				var card = ((GameObject)Resources.Load("FContentPrefab/FCarteScannPrefab")).GetComponent<FCarteScannPrefab>();
 				if (card.carteChoixBase.GetComponent<UnityEngine.UI.Image>() == null) { card.carteChoixBase.gameObject.AddComponent<UnityEngine.UI.Image>(); card.carteDechargement.gameObject.AddComponent<UnityEngine.UI.Image>(); }
-				// What the game's start hands to the restart: the transition window's countdown (DiffVirtManager).
-				DiffVirtManager.Initialisation(((GameObject)Object.Instantiate(Resources.Load("FContentPrefab/FTransitionPrefab"))).GetComponent<FTransitionPrefab>());
+				RestartsCountdown();
 				Scanner.liste.Clear(); // the scanners of earlier scenes
 				RealObjectif spot = new GameObject("lastGameSpot").AddComponent<RealObjectif>(); // its Awake registers it
 				// What else a game leaves behind: Odd's DNA fused by the fusion option, Odd under XANA's control with his memory spent, a cutscene's panel, the Lyoko shell connected.
