@@ -608,26 +608,26 @@ public class MSG : MonoBehaviour
     public static string Get(string mot) { return GetName(mot); }
     public static string GetNameAlt(string mot) { return GetName(mot); }
     public static string __BB_OBFUSCATOR_16(string mot) { return GetSentence(mot); }
-    public static void AffDirect(string msg = "", MSGcolor msc = (MSGcolor)0) { Aff(msg, msc); }
-    public static void Display(string msg = "", MSGcolor msc = (MSGcolor)0) { AffDejaOuvert(msg, msc); }
+    public static void AffDirect(string msg = "", MSGcolor msc = MSGcolor.blue) { Aff(msg, msc); }
+    public static void Display(string msg = "", MSGcolor msc = MSGcolor.blue) { AffDejaOuvert(msg, msc); }
     public static void ErrorFancy(string msg = "") { AffErrorIcon(msg); }
-    public static void Show(string msg = "", MSGcolor msc = (MSGcolor)0) { Aff(msg, msc); }
-    public static void __BB_OBFUSCATOR_10(string msg = "", MSGcolor msc = (MSGcolor)0) { Aff(msg, msc); }
-    public static void __BB_OBFUSCATOR_12(string msg = "", MSGcolor msc = (MSGcolor)0) { AffDejaOuvert(msg, msc); }
-    public static void __BB_OBFUSCATOR_13(string sentence = "", MSGcolor msc = (MSGcolor)0) { AffSentence(sentence, msc); }
-    public static void __BB_OBFUSCATOR_9(string msg = "", MSGcolor msc = (MSGcolor)0) { AffMultiple(msg, msc); }
-    public static void execute(string msg = "", MSGcolor msc = (MSGcolor)0) { AffDejaOuvert(msg, msc); }
+    public static void Show(string msg = "", MSGcolor msc = MSGcolor.blue) { Aff(msg, msc); }
+    public static void __BB_OBFUSCATOR_10(string msg = "", MSGcolor msc = MSGcolor.blue) { Aff(msg, msc); }
+    public static void __BB_OBFUSCATOR_12(string msg = "", MSGcolor msc = MSGcolor.blue) { AffDejaOuvert(msg, msc); }
+    public static void __BB_OBFUSCATOR_13(string sentence = "", MSGcolor msc = MSGcolor.blue) { AffSentence(sentence, msc); }
+    public static void __BB_OBFUSCATOR_9(string msg = "", MSGcolor msc = MSGcolor.blue) { AffMultiple(msg, msc); }
+    public static void execute(string msg = "", MSGcolor msc = MSGcolor.blue) { AffDejaOuvert(msg, msc); }
     public static string GetText(string mot) { return GetWord(mot); }
     public static string GetPhrase(string mot) { return GetWord(mot); }
     public static string GetTranslation(string mot) { return GetSentence(mot); }
     public static string __BB_OBFUSCATOR_18(string mot) { return GetSentence(mot); }
-    public static void Affich(string msg = "", MSGcolor msc = (MSGcolor)0) { Aff(msg, msc); }
-    public static void AffSimple(string msg = "", MSGcolor msc = (MSGcolor)0) { Aff(msg, msc); }
-    public static void AffSingle(string msg = "", MSGcolor msc = (MSGcolor)0) { Aff(msg, msc); }
-    public static void AffWord(string msg = "", MSGcolor msc = (MSGcolor)0) { Aff(msg, msc); }
-    public static void AffTexte(string msg = "", MSGcolor msc = (MSGcolor)0) { Aff(msg, msc); }
-    public static void AffPopup(string msg = "", MSGcolor msc = (MSGcolor)0) { Aff(msg, msc); }
-    public static void AffColored(string msg = "", MSGcolor msc = (MSGcolor)0) { AffMultiple(msg, msc); }
-    public static void AffInfo(string msg = "", MSGcolor msc = (MSGcolor)0) { AffMultiple(msg, msc); }
-    public static void AffErreur(string msg = "", MSGcolor msc = (MSGcolor)0) { AffMultiple(msg, msc); }
+    public static void Affich(string msg = "", MSGcolor msc = MSGcolor.blue) { Aff(msg, msc); }
+    public static void AffSimple(string msg = "", MSGcolor msc = MSGcolor.blue) { Aff(msg, msc); }
+    public static void AffSingle(string msg = "", MSGcolor msc = MSGcolor.blue) { Aff(msg, msc); }
+    public static void AffWord(string msg = "", MSGcolor msc = MSGcolor.blue) { Aff(msg, msc); }
+    public static void AffTexte(string msg = "", MSGcolor msc = MSGcolor.blue) { Aff(msg, msc); }
+    public static void AffPopup(string msg = "", MSGcolor msc = MSGcolor.blue) { Aff(msg, msc); }
+    public static void AffColored(string msg = "", MSGcolor msc = MSGcolor.blue) { AffMultiple(msg, msc); }
+    public static void AffInfo(string msg = "", MSGcolor msc = MSGcolor.blue) { AffMultiple(msg, msc); }
+    public static void AffErreur(string msg = "", MSGcolor msc = MSGcolor.blue) { AffMultiple(msg, msc); }
 }
