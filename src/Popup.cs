@@ -426,32 +426,32 @@ public class Popup : MonoBehaviour
     public void CancelPopup() { Cancel(); }
     public void Close() { Hide(); }
     public void CloseTheConfirmPopup() { Hide(); }
-    public void DisplayConfirm(TypePopup newTypePopup = (TypePopup)0, string overrideText = "") { Display(newTypePopup, overrideText); }
-    public void DisplayDescript(TypePopup newTypePopup = (TypePopup)0, string overrideText = "") { Display(newTypePopup, overrideText); }
-    public void DisplayError(TypePopup newTypePopup = (TypePopup)0, string overrideText = "") { Display(newTypePopup, overrideText); }
-    public void DisplayInGame(TypePopup newTypePopup = (TypePopup)0, string overrideText = "") { Display(newTypePopup, overrideText); }
-    public void DisplayInfo(TypePopup newTypePopup = (TypePopup)0, string overrideText = "") { Display(newTypePopup, overrideText); }
-    public void DisplayMessage(TypePopup newTypePopup = (TypePopup)0, string overrideText = "") { Display(newTypePopup, overrideText); }
-    public void DisplayOffer(TypePopup newTypePopup = (TypePopup)0, string overrideText = "") { Display(newTypePopup, overrideText); }
+    public void DisplayConfirm(TypePopup newTypePopup = TypePopup.nothing, string overrideText = "") { Display(newTypePopup, overrideText); }
+    public void DisplayDescript(TypePopup newTypePopup = TypePopup.nothing, string overrideText = "") { Display(newTypePopup, overrideText); }
+    public void DisplayError(TypePopup newTypePopup = TypePopup.nothing, string overrideText = "") { Display(newTypePopup, overrideText); }
+    public void DisplayInGame(TypePopup newTypePopup = TypePopup.nothing, string overrideText = "") { Display(newTypePopup, overrideText); }
+    public void DisplayInfo(TypePopup newTypePopup = TypePopup.nothing, string overrideText = "") { Display(newTypePopup, overrideText); }
+    public void DisplayMessage(TypePopup newTypePopup = TypePopup.nothing, string overrideText = "") { Display(newTypePopup, overrideText); }
+    public void DisplayOffer(TypePopup newTypePopup = TypePopup.nothing, string overrideText = "") { Display(newTypePopup, overrideText); }
     public void HideDescript() { Hide(); }
-    public void __BB_OBFUSCATOR_27(TypePopup newTypePopup = (TypePopup)0, string overrideText = "") { Display(newTypePopup, overrideText); }
-    public void __BB_OBFUSCATOR_54(TypePopup newTypePopup = (TypePopup)0, string overrideText = "") { Display(newTypePopup, overrideText); }
-    public void __BB_OBFUSCATOR_65(TypePopup newTypePopup = (TypePopup)0, string overrideText = "") { Display(newTypePopup, overrideText); }
-    public void __BB_OBFUSCATOR_82(TypePopup newTypePopup = (TypePopup)0, string overrideText = "") { Display(newTypePopup, overrideText); }
-    public void CallPopup(TypePopup newTypePopup = (TypePopup)0, string overrideText = "") { Display(newTypePopup, overrideText); }
-    public void ChangePopUpUI(TypePopup newTypePopup = (TypePopup)0, string overrideText = "") { Display(newTypePopup, overrideText); }
-    public void DisplayWarning(TypePopup newTypePopup = (TypePopup)0, string overrideText = "") { Display(newTypePopup, overrideText); }
-    public void Open(TypePopup newTypePopup = (TypePopup)0, string overrideText = "") { Display(newTypePopup, overrideText); }
-    public void OpenPopup(TypePopup newTypePopup = (TypePopup)0, string overrideText = "") { Display(newTypePopup, overrideText); }
-    public void SetPopup_Field(TypePopup newTypePopup = (TypePopup)0, string overrideText = "") { Display(newTypePopup, overrideText); }
-    public void Show(TypePopup newTypePopup = (TypePopup)0, string overrideText = "") { Display(newTypePopup, overrideText); }
-    public void ShowMessage(TypePopup newTypePopup = (TypePopup)0, string overrideText = "") { Display(newTypePopup, overrideText); }
-    public void ShowPopup(TypePopup newTypePopup = (TypePopup)0, string overrideText = "") { Display(newTypePopup, overrideText); }
-    public void ShowPopupAlt(TypePopup newTypePopup = (TypePopup)0, string overrideText = "") { Display(newTypePopup, overrideText); }
-    public void ShowQuestion(TypePopup newTypePopup = (TypePopup)0, string overrideText = "") { Display(newTypePopup, overrideText); }
-    public void ToldExec(TypePopup newTypePopup = (TypePopup)0, string overrideText = "") { Display(newTypePopup, overrideText); }
-    public void popup(TypePopup newTypePopup = (TypePopup)0, string overrideText = "") { Display(newTypePopup, overrideText); }
-    public void popupOpen(TypePopup newTypePopup = (TypePopup)0, string overrideText = "") { Display(newTypePopup, overrideText); }
-    public void popupReset(TypePopup newTypePopup = (TypePopup)0, string overrideText = "") { Display(newTypePopup, overrideText); }
-    public void popupShow(TypePopup newTypePopup = (TypePopup)0, string overrideText = "") { Display(newTypePopup, overrideText); }
+    public void __BB_OBFUSCATOR_27(TypePopup newTypePopup = TypePopup.nothing, string overrideText = "") { Display(newTypePopup, overrideText); }
+    public void __BB_OBFUSCATOR_54(TypePopup newTypePopup = TypePopup.nothing, string overrideText = "") { Display(newTypePopup, overrideText); }
+    public void __BB_OBFUSCATOR_65(TypePopup newTypePopup = TypePopup.nothing, string overrideText = "") { Display(newTypePopup, overrideText); }
+    public void __BB_OBFUSCATOR_82(TypePopup newTypePopup = TypePopup.nothing, string overrideText = "") { Display(newTypePopup, overrideText); }
+    public void CallPopup(TypePopup newTypePopup = TypePopup.nothing, string overrideText = "") { Display(newTypePopup, overrideText); }
+    public void ChangePopUpUI(TypePopup newTypePopup = TypePopup.nothing, string overrideText = "") { Display(newTypePopup, overrideText); }
+    public void DisplayWarning(TypePopup newTypePopup = TypePopup.nothing, string overrideText = "") { Display(newTypePopup, overrideText); }
+    public void Open(TypePopup newTypePopup = TypePopup.nothing, string overrideText = "") { Display(newTypePopup, overrideText); }
+    public void OpenPopup(TypePopup newTypePopup = TypePopup.nothing, string overrideText = "") { Display(newTypePopup, overrideText); }
+    public void SetPopup_Field(TypePopup newTypePopup = TypePopup.nothing, string overrideText = "") { Display(newTypePopup, overrideText); }
+    public void Show(TypePopup newTypePopup = TypePopup.nothing, string overrideText = "") { Display(newTypePopup, overrideText); }
+    public void ShowMessage(TypePopup newTypePopup = TypePopup.nothing, string overrideText = "") { Display(newTypePopup, overrideText); }
+    public void ShowPopup(TypePopup newTypePopup = TypePopup.nothing, string overrideText = "") { Display(newTypePopup, overrideText); }
+    public void ShowPopupAlt(TypePopup newTypePopup = TypePopup.nothing, string overrideText = "") { Display(newTypePopup, overrideText); }
+    public void ShowQuestion(TypePopup newTypePopup = TypePopup.nothing, string overrideText = "") { Display(newTypePopup, overrideText); }
+    public void ToldExec(TypePopup newTypePopup = TypePopup.nothing, string overrideText = "") { Display(newTypePopup, overrideText); }
+    public void popup(TypePopup newTypePopup = TypePopup.nothing, string overrideText = "") { Display(newTypePopup, overrideText); }
+    public void popupOpen(TypePopup newTypePopup = TypePopup.nothing, string overrideText = "") { Display(newTypePopup, overrideText); }
+    public void popupReset(TypePopup newTypePopup = TypePopup.nothing, string overrideText = "") { Display(newTypePopup, overrideText); }
+    public void popupShow(TypePopup newTypePopup = TypePopup.nothing, string overrideText = "") { Display(newTypePopup, overrideText); }
 }
