@@ -34,7 +34,7 @@ public class RealObjectif : MonoBehaviour
 	/// World value with no named WorldType member. Methods comparing against it return their
 	/// fallback unless worldType was set to this raw value.
 	/// </summary>
-	private const WorldType undefinedWorld = (WorldType)8;
+	private const WorldType undefinedWorld = WorldType.carthage;
 	
 	
 	
