@@ -116,7 +116,7 @@ public partial class MenuBase : MonoBehaviour
 			currentMenuMode = newMainMenuMode;
 			if (isPAUSEMENU)
 			{
-				if (currentMenuMode == (MenuBaseModes)34)
+				if (currentMenuMode == MenuBaseModes.config_keys)
 				{
 					InventoryRendering.instance.__BB_OBFUSCATOR_17();
 				}
@@ -252,7 +252,7 @@ public partial class MenuBase : MonoBehaviour
 			a[5] = newMainMenuMode;
 			Debug.Log((object)string.Concat(a));
 		}
-		if (newMainMenuMode == (MenuBaseModes)37 && Instance.audioLayout != null)
+		if (newMainMenuMode == MenuBaseModes.config_pause && Instance.audioLayout != null)
 		{
 			Instance.audioLayout.gameObject.SetActive(false);
 		}
