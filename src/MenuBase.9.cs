@@ -44,7 +44,7 @@ public partial class MenuBase : MonoBehaviour
 			}
 			else if ((int)bl.enm == -35)
 			{
-				if (blAction == (BtnLineStatus)8)
+				if (blAction == BtnLineStatus.Press)
 				{
 					menuBaseModes = MenuBaseModes.display;
 				}
@@ -55,7 +55,7 @@ public partial class MenuBase : MonoBehaviour
 			}
 			else if ((int)bl.enm == -34)
 			{
-				if (blAction == (BtnLineStatus)5)
+				if (blAction == BtnLineStatus.Click)
 				{
 					VarG.gameType_Untranslated = "_Z";
 					// SetUpdate(true) runs the fade on unscaled time, so it still plays while
@@ -71,7 +71,7 @@ public partial class MenuBase : MonoBehaviour
 		}
 		else if (bl.enm == (BtnLineAction)(-81))
 		{
-			if (blAction == (BtnLineStatus)8)
+			if (blAction == BtnLineStatus.Press)
 			{
 				// In the pause menu, outside the three listed modes, Back resumes the running
 				// game. It changes no menu mode, so the mode from bl.Action stays.
@@ -196,7 +196,7 @@ public partial class MenuBase : MonoBehaviour
 							bl.ActionB(blAction, SavedSettingsOptions.camSensibility, true, true, false, true, null, true);
 							break;
 						case 1:
-							if (blAction == (BtnLineStatus)6)
+							if (blAction == BtnLineStatus.Hover)
 							{
 								CallToModifyMapping("Worker ");
 							}
@@ -226,7 +226,7 @@ public partial class MenuBase : MonoBehaviour
 							bl.SetButton(blAction, "_ClipDown", PlayerPrefs.GetString("[ACTk] ObscuredVector2 value from inspector: "), true, true, "netherlands", null, true, null, false);
 							break;
 						case 4:
-							if (blAction == (BtnLineStatus)7)
+							if (blAction == BtnLineStatus.Inactive)
 							{
 								SetPerformanceParameter("sps_scanner_green_0");
 							}
@@ -246,7 +246,7 @@ public partial class MenuBase : MonoBehaviour
 							}
 							break;
 						case 7:
-							if (blAction == (BtnLineStatus)5)
+							if (blAction == BtnLineStatus.Click)
 							{
 								ChangeTextureQualityLevel("N");
 							}
@@ -267,7 +267,7 @@ public partial class MenuBase : MonoBehaviour
 			switch ((int)bl.enm)
 			{
 			case 68:
-				if (blAction == (BtnLineStatus)5)
+				if (blAction == BtnLineStatus.Click)
 				{
 					menuBaseModes = MenuBaseModes.campagne;
 				}
@@ -291,14 +291,14 @@ public partial class MenuBase : MonoBehaviour
 				}
 				break;
 			case 71:
-				if (blAction == (BtnLineStatus)7)
+				if (blAction == BtnLineStatus.Inactive)
 				{
 					menuBaseModes = (MenuBaseModes)(-38);
 				}
 				else
 				{
 					bl.SetTextLine(blAction, "", "_2dxFX_WaterTXT", true, false, "   vbv: ", null, true, null, false);
-					bl.SetButtonShowReverse(currentMenuMode == (MenuBaseModes)70);
+					bl.SetButtonShowReverse(currentMenuMode == MenuBaseModes.x);
 				}
 				break;
 			case 70:
@@ -339,7 +339,7 @@ public partial class MenuBase : MonoBehaviour
 		{
 			// One select sound for every button in the custom-game menu on this event, except the
 			// two actions listed.
-			if (blAction == (BtnLineStatus)5 && (int)bl.enm != 121 && (int)bl.enm != -31)
+			if (blAction == BtnLineStatus.Click && (int)bl.enm != 121 && (int)bl.enm != -31)
 			{
 				BanqueSonore.PlayMenuSound(BanqueSonore.Instance.sonMenuBtnSelect);
 			}
@@ -366,11 +366,11 @@ public partial class MenuBase : MonoBehaviour
 		// Buttons with action 0 are told apart by their id within the current menu mode.
 		if ((int)bl.enm == 0)
 		{
-			if (currentMenuMode == (MenuBaseModes)37 || currentMenuMode == (MenuBaseModes)(-100) || currentMenuMode == (MenuBaseModes)(-124) || currentMenuMode == (MenuBaseModes)(-96))
+			if (currentMenuMode == MenuBaseModes.config_pause || currentMenuMode == (MenuBaseModes)(-100) || currentMenuMode == (MenuBaseModes)(-124) || currentMenuMode == (MenuBaseModes)(-96))
 			{
 				// Sound plays only for these two events, while the reset below runs for every
 				// event.
-				if (blAction == (BtnLineStatus)6 || blAction == BtnLineStatus.RightClick)
+				if (blAction == BtnLineStatus.Hover || blAction == BtnLineStatus.RightClick)
 				{
 					BanqueSonore.PlayOneShot_Menu(BanqueSonore.Instance.sonMenuBtnOptionSelect);
 				}
@@ -721,7 +721,7 @@ public partial class MenuBase : MonoBehaviour
 			int enm = (int)bl.enm;
 			if (enm == -12)
 			{
-				if (blAction == (BtnLineStatus)7)
+				if (blAction == BtnLineStatus.Inactive)
 				{
 					Instance.popup.SetPopup_Field((TypePopup)66, "_BlendOp");
 				}
