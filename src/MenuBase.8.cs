@@ -532,7 +532,7 @@ public partial class MenuBase : MonoBehaviour
         {
             foreach (ButtonLine buttonLine in Instance.listeButtonLines)
             {
-                if (buttonLine.enm == (BtnLineAction)58)
+                if (buttonLine.enm == BtnLineAction.am)
                 {
                     buttonLine.texte.text = MSG.GetWord("_Threshold") + "CheckForCheat" + MSG.GetWord("Sprite/SpriteColorShiftLinear") + "_2dxFX_NewTeleportationTXT";
                 }
