@@ -71,9 +71,9 @@ public class BtnCom : MonoBehaviour
 				acc.AffInfoVisual("backUpVehicleDESCR");
 				break;
 			case TypeButtonAction.monterTour:
-			case (TypeButtonAction)8:
-			case (TypeButtonAction)9:
-			case (TypeButtonAction)10:
+			case TypeButtonAction.repairDNA:
+			case TypeButtonAction.repairEarthCode:
+			case TypeButtonAction.exchangeDNA:
 				// These entries show their hint only while greyed.
 				if (greyed)
 					acc.AffInfoVisual("letVehicleOutside");
@@ -96,9 +96,9 @@ public class BtnCom : MonoBehaviour
 				acc.HideInfo();
 				break;
 			case TypeButtonAction.monterTour:
-			case (TypeButtonAction)8:
-			case (TypeButtonAction)9:
-			case (TypeButtonAction)10:
+			case TypeButtonAction.repairDNA:
+			case TypeButtonAction.repairEarthCode:
+			case TypeButtonAction.exchangeDNA:
 				if (greyed)
 					acc.HideInfo();
 				break;
