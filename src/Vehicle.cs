@@ -494,17 +494,17 @@ public class Vehicle : VirtualBuild
 
     public bool IsGuideReady()
     {
-        return base.__BB_OBFUSCATOR_29() != (VirtualBuildStatus)6 || GetPilotGuide() != null;
+        return base.__BB_OBFUSCATOR_29() != VirtualBuildStatus.creationCompleted || GetPilotGuide() != null;
     }
 
     public bool IsGuideAvailable()
     {
-        return base.__BB_OBFUSCATOR_29() != (VirtualBuildStatus)6 || GetOwnerGuide() != null;
+        return base.__BB_OBFUSCATOR_29() != VirtualBuildStatus.creationCompleted || GetOwnerGuide() != null;
     }
 
     public bool IsGuideLinked()
     {
-        return base.__BB_OBFUSCATOR_29() != (VirtualBuildStatus)7 || GetLinkedLGuide() != null;
+        return base.__BB_OBFUSCATOR_29() != VirtualBuildStatus.deactivated || GetLinkedLGuide() != null;
     }
 
     /// <summary>
@@ -519,7 +519,7 @@ public class Vehicle : VirtualBuild
     public bool IsGuideValid()
     {
         // Any status other than 5 passes. Status 5 passes only when a guide is linked.
-        return GetStatus() != (VirtualBuildStatus)5 || GetGuideRef() != null;
+        return GetStatus() != VirtualBuildStatus.complete || GetGuideRef() != null;
     }
 
     public bool IsUsedOrGuided()
