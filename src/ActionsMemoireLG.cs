@@ -50,7 +50,7 @@ public class ActionsMemoireLG : ActionsF
         }
         if (mp == (MedusePower)7)
         {
-            this.SetModeM((MemoireWindowMode)6);
+            this.SetModeM(MemoireWindowMode.inTransporteur);
         }
     }
 
