@@ -569,15 +569,15 @@ public class LoadingScreen : MonoBehaviour
 	}
 
     // Other names the callers use for the members above (obfuscated or variant names); each hands on to the member doing that work.
-    public void CallTransition(TransitionType type = (TransitionType)0, bool withXanaIcon = false) { Call(type, withXanaIcon); }
-    public void CallTransitionDirect(TransitionType type = (TransitionType)0, bool withXanaIcon = false) { Call(type, withXanaIcon); }
-    public void CallInit(TransitionType type = (TransitionType)0, bool withXanaIcon = false) { Call(type, withXanaIcon); }
-    public void CallResult(TransitionType type = (TransitionType)0, bool withXanaIcon = false) { Call(type, withXanaIcon); }
-    public void PlayTransition(TransitionType type = (TransitionType)0, bool withXanaIcon = false) { Call(type, withXanaIcon); }
-    public void StartTransition(TransitionType type = (TransitionType)0, bool withXanaIcon = false) { Call(type, withXanaIcon); }
-    public void Transition(TransitionType type = (TransitionType)0, bool withXanaIcon = false) { Call(type, withXanaIcon); }
-    public void InitToHide(TransitionType type = (TransitionType)0, bool withXanaIcon = false) { Call(type, withXanaIcon); }
-    public void InitToDisplay(TransitionType type = (TransitionType)0, bool activate = false) { Call(type, activate); }
+    public void CallTransition(TransitionType type = TransitionType.nothing, bool withXanaIcon = false) { Call(type, withXanaIcon); }
+    public void CallTransitionDirect(TransitionType type = TransitionType.nothing, bool withXanaIcon = false) { Call(type, withXanaIcon); }
+    public void CallInit(TransitionType type = TransitionType.nothing, bool withXanaIcon = false) { Call(type, withXanaIcon); }
+    public void CallResult(TransitionType type = TransitionType.nothing, bool withXanaIcon = false) { Call(type, withXanaIcon); }
+    public void PlayTransition(TransitionType type = TransitionType.nothing, bool withXanaIcon = false) { Call(type, withXanaIcon); }
+    public void StartTransition(TransitionType type = TransitionType.nothing, bool withXanaIcon = false) { Call(type, withXanaIcon); }
+    public void Transition(TransitionType type = TransitionType.nothing, bool withXanaIcon = false) { Call(type, withXanaIcon); }
+    public void InitToHide(TransitionType type = TransitionType.nothing, bool withXanaIcon = false) { Call(type, withXanaIcon); }
+    public void InitToDisplay(TransitionType type = TransitionType.nothing, bool activate = false) { Call(type, activate); }
     public static void LogStep(string transitionKey) { SetTextFromGameScene(transitionKey); }
     public static void StartStep(string transitionKey) { SetTextFromGameScene(transitionKey); }
     public static void StartFadeIn(string transitionKey) { SetTextFromGameScene(transitionKey); }
