@@ -959,8 +959,8 @@ public class Jeremie : Camps
 	}
 
     // Other names the callers use for the members above (obfuscated or variant names); each hands on to the member doing that work.
-    public void __BB_OBFUSCATOR_48(int absoluteIndex = 0, bool fromForcedSuperCombine = false, TowerTypeAttack type = (TowerTypeAttack)0) { ActiverTour(absoluteIndex, fromForcedSuperCombine, type); }
-	public void __BB_OBFUSCATOR_121(int absoluteIndex = 0, bool fromForcedSuperCombine = false, TowerTypeAttack type = (TowerTypeAttack)0) { ActiverTour(absoluteIndex, fromForcedSuperCombine, type); }
+    public void __BB_OBFUSCATOR_48(int absoluteIndex = 0, bool fromForcedSuperCombine = false, TowerTypeAttack type = TowerTypeAttack.nothing) { ActiverTour(absoluteIndex, fromForcedSuperCombine, type); }
+	public void __BB_OBFUSCATOR_121(int absoluteIndex = 0, bool fromForcedSuperCombine = false, TowerTypeAttack type = TowerTypeAttack.nothing) { ActiverTour(absoluteIndex, fromForcedSuperCombine, type); }
 	public void InitialiserJeremie(int taux, Camp c, string n, Color a, Color b, Color32 f, Color u) { Init(taux, c, n, a, b, f, u); }
 	public void __BB_OBFUSCATOR_92(int taux, Camp c, string n, Color a, Color b, Color32 f, Color u) { Init(taux, c, n, a, b, f, u); }
 }
