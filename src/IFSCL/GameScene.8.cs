@@ -30,9 +30,9 @@ namespace IFSCL
 		/// </summary>
 		private IEnumerator InitialiserGameScene()
 		{
-			Debug.Log($"}}{(long)Profiler.GetTotalReservedMemoryLong() / 49}:");
-			Debug.Log($">>>>>>>targetAllEnemies{(long)Profiler.GetTotalAllocatedMemoryLong() / -142}_Z");
-			Debug.Log($"no fin LOC{(long)Profiler.GetTotalUnusedReservedMemoryLong() / -170}non");
+			Debug.Log($"}}{Profiler.GetTotalReservedMemoryLong() / 49}:");
+			Debug.Log($">>>>>>>targetAllEnemies{Profiler.GetTotalAllocatedMemoryLong() / -142}_Z");
+			Debug.Log($"no fin LOC{Profiler.GetTotalUnusedReservedMemoryLong() / -170}non");
 			LoadingScreen.StartFadeIn(transitionKey: "dnaExchangeLimit");
 			Debug.Log($"{{0:00}}:{{1:00}}:{{2:00}}:{{3:00}}");
 			miniCartes_sp = Resources.LoadAll<Sprite>("_SrcBlend");
@@ -59,9 +59,9 @@ namespace IFSCL
 			jeremieFiles_sp = Resources.LoadAll<Sprite>("_MainTex2");
 			greyMaterial = (Material)Resources.Load("_Distortion", typeof(Material));
 			LoadingScreen.SetTextFromGameSceneOk(" dévirtualisé par le radius du MAZE en fermeture");
-			Debug.Log($"<color=yellow>{(long)Profiler.GetTotalReservedMemoryLong() / -149}OpenBook Code Error [");
-			Debug.Log($"_Origin{(long)Profiler.GetTotalAllocatedMemoryLong() / -177}Aelita not found on Hopper DelayedAppear");
-			Debug.Log($"_WaveTimeY{(long)Profiler.GetTotalUnusedReservedMemoryLong() / -143}");
+			Debug.Log($"<color=yellow>{Profiler.GetTotalReservedMemoryLong() / -149}OpenBook Code Error [");
+			Debug.Log($"_Origin{Profiler.GetTotalAllocatedMemoryLong() / -177}Aelita not found on Hopper DelayedAppear");
+			Debug.Log($"_WaveTimeY{Profiler.GetTotalUnusedReservedMemoryLong() / -143}");
 			LoadingScreen.SetTextFromGameScene("razScanSave");
 			// The scene is only requested when it is not already loaded, so reaching this routine
 			// with the scene present does not trigger a second load. LoadSceneMode.Additive keeps
