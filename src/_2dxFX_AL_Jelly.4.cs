@@ -84,19 +84,19 @@ public partial class _2dxFX_AL_Jelly: MonoBehaviour {
 					if (ReceivedShadow == true) {
 							GetComponent<Renderer>().receiveShadows = false;
 							GetComponent<Renderer>().sharedMaterial.renderQueue = - 128;;		
-							GetComponent<Renderer>().sharedMaterial.SetInt("_Alpha", (int)0);
+							GetComponent<Renderer>().sharedMaterial.SetInt("_Alpha", 0);
 
 					} else {
 							GetComponent<Renderer>().receiveShadows = false;
 							GetComponent<Renderer>().sharedMaterial.renderQueue = - 148;;	
-							GetComponent<Renderer>().sharedMaterial.SetInt("navskidP", (int)1);
+							GetComponent<Renderer>().sharedMaterial.SetInt("navskidP", 1);
 
 					}
 			} else {
 							GetComponent<Renderer>().shadowCastingMode = UnityEngine.Rendering.ShadowCastingMode.On;
 							GetComponent<Renderer>().receiveShadows = false;
 							GetComponent<Renderer>().sharedMaterial.renderQueue = - 177;;	
-							GetComponent<Renderer>().sharedMaterial.SetInt("accesRoom", (int)0);
+							GetComponent<Renderer>().sharedMaterial.SetInt("accesRoom", 0);
 
 
 					}
@@ -105,62 +105,62 @@ public partial class _2dxFX_AL_Jelly: MonoBehaviour {
 			// listed twice applies both of its blocks, and a later write to the same property
 			// wins.
 			if (BlendMode == 0) {
-				GetComponent<Renderer>().sharedMaterial.SetInt ("reloadAP", (int)1);
-				GetComponent<Renderer>().sharedMaterial.SetInt ("Canteen", (int)0);
-				GetComponent<Renderer>().sharedMaterial.SetInt ("display", (int)47);
+				GetComponent<Renderer>().sharedMaterial.SetInt ("reloadAP", 1);
+				GetComponent<Renderer>().sharedMaterial.SetInt ("Canteen", 0);
+				GetComponent<Renderer>().sharedMaterial.SetInt ("display", 47);
 			}
 
 			if (BlendMode == 1) {
-				GetComponent<Renderer>().sharedMaterial.SetInt ("_SrcBlend", (int)0);
-				GetComponent<Renderer>().sharedMaterial.SetInt ("#FF4040", (int)0);
-				GetComponent<Renderer>().sharedMaterial.SetInt ("_DstBlend", (int)1);
+				GetComponent<Renderer>().sharedMaterial.SetInt ("_SrcBlend", 0);
+				GetComponent<Renderer>().sharedMaterial.SetInt ("#FF4040", 0);
+				GetComponent<Renderer>().sharedMaterial.SetInt ("_DstBlend", 1);
 			}
 
 			if (BlendMode == 6) {
-				GetComponent<Renderer>().sharedMaterial.SetInt ("GoOut",(int)3);
-				GetComponent<Renderer>().sharedMaterial.SetInt ("TryOpenDoor => success", (int)1);
-				GetComponent<Renderer>().sharedMaterial.SetInt ("Light", (int)3);
+				GetComponent<Renderer>().sharedMaterial.SetInt ("GoOut",3);
+				GetComponent<Renderer>().sharedMaterial.SetInt ("TryOpenDoor => success", 1);
+				GetComponent<Renderer>().sharedMaterial.SetInt ("Light", 3);
 			}
 
 			if (BlendMode == 5) {
-				GetComponent<Renderer>().sharedMaterial.SetInt ("_Alpha", (int)6);
-				GetComponent<Renderer>().sharedMaterial.SetInt ("_Alpha", (int)1);
-				GetComponent<Renderer>().sharedMaterial.SetInt ("_Z", (int)1);
+				GetComponent<Renderer>().sharedMaterial.SetInt ("_Alpha", 6);
+				GetComponent<Renderer>().sharedMaterial.SetInt ("_Alpha", 1);
+				GetComponent<Renderer>().sharedMaterial.SetInt ("_Z", 1);
 			}
 
 			if (BlendMode == 4) {
-				GetComponent<Renderer>().sharedMaterial.SetInt ("_BlendOp", (int)5);
-				GetComponent<Renderer>().sharedMaterial.SetInt (" // ", (int)1);
-				GetComponent<Renderer>().sharedMaterial.SetInt ("\n", (int)0);
+				GetComponent<Renderer>().sharedMaterial.SetInt ("_BlendOp", 5);
+				GetComponent<Renderer>().sharedMaterial.SetInt (" // ", 1);
+				GetComponent<Renderer>().sharedMaterial.SetInt ("\n", 0);
 			}
 
 			if (BlendMode == 3) {
-				GetComponent<Renderer>().sharedMaterial.SetInt ("_BlendOp", (int)1);
-				GetComponent<Renderer>().sharedMaterial.SetInt ("_SrcBlend", (int)-102);
-				GetComponent<Renderer>().sharedMaterial.SetInt ("_DstBlend", (int)0);
+				GetComponent<Renderer>().sharedMaterial.SetInt ("_BlendOp", 1);
+				GetComponent<Renderer>().sharedMaterial.SetInt ("_SrcBlend", -102);
+				GetComponent<Renderer>().sharedMaterial.SetInt ("_DstBlend", 0);
 			}
 
 
 			// BlendMode 1 is handled a second time here, after the mode 3 block, adding these
 			// properties to those set above.
 			if (BlendMode == 1) {
-				GetComponent<Renderer>().sharedMaterial.SetInt ("x2", (int)0);
-				GetComponent<Renderer>().sharedMaterial.SetInt ("att_normale_description", (int)0);
-				GetComponent<Renderer>().sharedMaterial.SetInt ("fuseBlown", (int)-22);
+				GetComponent<Renderer>().sharedMaterial.SetInt ("x2", 0);
+				GetComponent<Renderer>().sharedMaterial.SetInt ("att_normale_description", 0);
+				GetComponent<Renderer>().sharedMaterial.SetInt ("fuseBlown", -22);
 			}
 
 			if (BlendMode == 2) {
-				GetComponent<Renderer>().sharedMaterial.SetInt ("virtFondLyokoSectorStartReverse_anm", (int)1);
-				GetComponent<Renderer>().sharedMaterial.SetInt (" isn't ready for transporter", (int)8);
-				GetComponent<Renderer>().sharedMaterial.SetInt ("_BlendOp", (int)0);
+				GetComponent<Renderer>().sharedMaterial.SetInt ("virtFondLyokoSectorStartReverse_anm", 1);
+				GetComponent<Renderer>().sharedMaterial.SetInt (" isn't ready for transporter", 8);
+				GetComponent<Renderer>().sharedMaterial.SetInt ("_BlendOp", 0);
 			}
 
 			// BlendMode 5 gets a second block here; its _SrcBlend and _BlendOp are applied after
 			// the earlier mode 5 values.
 			if (BlendMode == 5) {
-				GetComponent<Renderer>().sharedMaterial.SetInt ("_SrcBlend", (int)2);
-				GetComponent<Renderer>().sharedMaterial.SetInt ("adnOff", (int)3);
-				GetComponent<Renderer>().sharedMaterial.SetInt ("_BlendOp", (int)2);
+				GetComponent<Renderer>().sharedMaterial.SetInt ("_SrcBlend", 2);
+				GetComponent<Renderer>().sharedMaterial.SetInt ("adnOff", 3);
+				GetComponent<Renderer>().sharedMaterial.SetInt ("_BlendOp", 2);
 			}
 
 				
@@ -259,76 +259,76 @@ public partial class _2dxFX_AL_Jelly: MonoBehaviour {
 						if (ReceivedShadow == true) {
 							GetComponent<Renderer>().receiveShadows = true;
 							GetComponent<Renderer>().sharedMaterial.renderQueue = - 26;	
-							GetComponent<Renderer>().sharedMaterial.SetInt ("_DissolveFrontiere", (int)0);
+							GetComponent<Renderer>().sharedMaterial.SetInt ("_DissolveFrontiere", 0);
 						} else {
 							GetComponent<Renderer>().receiveShadows = false;
 							GetComponent<Renderer>().sharedMaterial.renderQueue = 117;
-							GetComponent<Renderer>().sharedMaterial.SetInt ("lifeBar", (int)1);
+							GetComponent<Renderer>().sharedMaterial.SetInt ("lifeBar", 1);
 						}
 					} else {
 						GetComponent<Renderer>().shadowCastingMode = UnityEngine.Rendering.ShadowCastingMode.Off;
 						GetComponent<Renderer>().receiveShadows = false;
 						GetComponent<Renderer>().sharedMaterial.renderQueue = - 138;		
-						GetComponent<Renderer>().sharedMaterial.SetInt ("deja", (int)1);
+						GetComponent<Renderer>().sharedMaterial.SetInt ("deja", 1);
 					}
 
 
 					if (BlendMode == 0) {
-						GetComponent<Renderer>().sharedMaterial.SetInt ("_BlendOp", (int)1);
-						GetComponent<Renderer>().sharedMaterial.SetInt ("ascenseurDome_ToPrimary", (int)1);
-						GetComponent<Renderer>().sharedMaterial.SetInt (" iterations for read and write", (int)-30);
+						GetComponent<Renderer>().sharedMaterial.SetInt ("_BlendOp", 1);
+						GetComponent<Renderer>().sharedMaterial.SetInt ("ascenseurDome_ToPrimary", 1);
+						GetComponent<Renderer>().sharedMaterial.SetInt (" iterations for read and write", -30);
 					}
 
 
 					// BlendMode 0 has two blocks, and both write _BlendOp. The value from this
 					// second block, 0, is what remains.
 					if (BlendMode == 0) {
-						GetComponent<Renderer>().sharedMaterial.SetInt ("_TgtFiltering2D", (int)0);
-						GetComponent<Renderer>().sharedMaterial.SetInt ("_BlendOp", (int)0);
-						GetComponent<Renderer>().sharedMaterial.SetInt ("Shaders/Dissolve/SpriteColorDissolveBorderColorAdditive", (int)0);
+						GetComponent<Renderer>().sharedMaterial.SetInt ("_TgtFiltering2D", 0);
+						GetComponent<Renderer>().sharedMaterial.SetInt ("_BlendOp", 0);
+						GetComponent<Renderer>().sharedMaterial.SetInt ("Shaders/Dissolve/SpriteColorDissolveBorderColorAdditive", 0);
 					}
 					if (BlendMode == 6) {
-						GetComponent<Renderer>().sharedMaterial.SetInt ("_Deep", (int)7);
-						GetComponent<Renderer>().sharedMaterial.SetInt ("IsOrangeCam", (int)1);
-						GetComponent<Renderer>().sharedMaterial.SetInt ("_DstBlend", (int)0);
+						GetComponent<Renderer>().sharedMaterial.SetInt ("_Deep", 7);
+						GetComponent<Renderer>().sharedMaterial.SetInt ("IsOrangeCam", 1);
+						GetComponent<Renderer>().sharedMaterial.SetInt ("_DstBlend", 0);
 					}
 
 					if (BlendMode == 4) {
-						GetComponent<Renderer>().sharedMaterial.SetInt ("_Color2", (int)8);
-						GetComponent<Renderer>().sharedMaterial.SetInt ("_Value5", (int)1);
-						GetComponent<Renderer>().sharedMaterial.SetInt ("teleportFloorTrigger", (int)1);
+						GetComponent<Renderer>().sharedMaterial.SetInt ("_Color2", 8);
+						GetComponent<Renderer>().sharedMaterial.SetInt ("_Value5", 1);
+						GetComponent<Renderer>().sharedMaterial.SetInt ("teleportFloorTrigger", 1);
 					}
 
 					// BlendMode 6 also has two blocks; both run, in order.
 					if (BlendMode == 6) {
-						GetComponent<Renderer>().sharedMaterial.SetInt ("carthage", (int)0);
-						GetComponent<Renderer>().sharedMaterial.SetInt ("ushort:", (int)0);
-						GetComponent<Renderer>().sharedMaterial.SetInt ("001001", (int)1);
+						GetComponent<Renderer>().sharedMaterial.SetInt ("carthage", 0);
+						GetComponent<Renderer>().sharedMaterial.SetInt ("ushort:", 0);
+						GetComponent<Renderer>().sharedMaterial.SetInt ("001001", 1);
 					}
 
 					if (BlendMode == 7) {
-						GetComponent<Renderer>().sharedMaterial.SetInt ("grillesConnexionAnimReverse", (int)2);
-						GetComponent<Renderer>().sharedMaterial.SetInt ("mataelita", (int)76);
-						GetComponent<Renderer>().sharedMaterial.SetInt ("memoryCameraIdle", (int)-5);
+						GetComponent<Renderer>().sharedMaterial.SetInt ("grillesConnexionAnimReverse", 2);
+						GetComponent<Renderer>().sharedMaterial.SetInt ("mataelita", 76);
+						GetComponent<Renderer>().sharedMaterial.SetInt ("memoryCameraIdle", -5);
 					}
 
 					if (BlendMode == 1) {
-						GetComponent<Renderer>().sharedMaterial.SetInt (" ", (int)0);
-						GetComponent<Renderer>().sharedMaterial.SetInt ("_SrcBlend", (int)4);
-						GetComponent<Renderer>().sharedMaterial.SetInt ("credits_additionalResources", (int)-99);
+						GetComponent<Renderer>().sharedMaterial.SetInt (" ", 0);
+						GetComponent<Renderer>().sharedMaterial.SetInt ("_SrcBlend", 4);
+						GetComponent<Renderer>().sharedMaterial.SetInt ("credits_additionalResources", -99);
 					}
 
 					// This second BlendMode 7 block sets _SrcBlend after the earlier mode 7 block.
 					if (BlendMode == 7) {
-						GetComponent<Renderer>().sharedMaterial.SetInt ("_SrcBlend", (int)1);
-						GetComponent<Renderer>().sharedMaterial.SetInt ("<color=green>retour énergie pour ", (int)0);
-						GetComponent<Renderer>().sharedMaterial.SetInt ("pas de guide pour un héros virtualisé? erreur", (int)0);
+						GetComponent<Renderer>().sharedMaterial.SetInt ("_SrcBlend", 1);
+						GetComponent<Renderer>().sharedMaterial.SetInt ("<color=green>retour énergie pour ", 0);
+						GetComponent<Renderer>().sharedMaterial.SetInt ("pas de guide pour un héros virtualisé? erreur", 0);
 					}
 
 					if (BlendMode == 3) {
-						GetComponent<Renderer>().sharedMaterial.SetInt ("2DxFX/Standard/Flame", (int)2);
-						GetComponent<Renderer>().sharedMaterial.SetInt ("_MainTex2", (int)0);
-						GetComponent<Renderer>().sharedMaterial.SetInt ("megatank", (int)6);
+						GetComponent<Renderer>().sharedMaterial.SetInt ("2DxFX/Standard/Flame", 2);
+						GetComponent<Renderer>().sharedMaterial.SetInt ("_MainTex2", 0);
+						GetComponent<Renderer>().sharedMaterial.SetInt ("megatank", 6);
 					}
 
 
