@@ -161,17 +161,17 @@ public class _2dxFX_AL_Lightning : MonoBehaviour
 			GetComponent<Renderer>().receiveShadows = true;
 			// Receiving shadows moves the material to queue 2450 and sets _Z to 1. Otherwise it
 			// uses the transparent queue 3000 with _Z set to 0.
-			GetComponent<Renderer>().sharedMaterial.renderQueue = (int)2450;
+			GetComponent<Renderer>().sharedMaterial.renderQueue = 2450;
 			GetComponent<Renderer>().sharedMaterial.SetInt("_Z", (int)(1f));
 			}else{
 			GetComponent<Renderer>().receiveShadows = false;
-				GetComponent<Renderer>().sharedMaterial.renderQueue = (int)3000;
+				GetComponent<Renderer>().sharedMaterial.renderQueue = 3000;
 				GetComponent<Renderer>().sharedMaterial.SetInt("_Z", (int)(0f));
 			}}
 			else{
 			GetComponent<Renderer>().shadowCastingMode = ShadowCastingMode.Off;
 			GetComponent<Renderer>().receiveShadows = false;
-				GetComponent<Renderer>().sharedMaterial.renderQueue = (int)3000;
+				GetComponent<Renderer>().sharedMaterial.renderQueue = 3000;
 				GetComponent<Renderer>().sharedMaterial.SetInt("_Z", (int)(0f));
 			}
 			
@@ -179,49 +179,49 @@ public class _2dxFX_AL_Lightning : MonoBehaviour
 			// and OneMinusSrcAlpha. Any BlendMode outside 0..8 leaves the previous blend state
 			// unchanged.
 			if (BlendMode == 0) {
-				GetComponent<Renderer>().sharedMaterial.SetInt("_BlendOp", (int)0);
-				GetComponent<Renderer>().sharedMaterial.SetInt("_SrcBlend", (int)1);
-				GetComponent<Renderer>().sharedMaterial.SetInt("_DstBlend", (int)10);
+				GetComponent<Renderer>().sharedMaterial.SetInt("_BlendOp", 0);
+				GetComponent<Renderer>().sharedMaterial.SetInt("_SrcBlend", 1);
+				GetComponent<Renderer>().sharedMaterial.SetInt("_DstBlend", 10);
 			}
 			if (BlendMode == 1) {
-				GetComponent<Renderer>().sharedMaterial.SetInt("_BlendOp", (int)0);
-				GetComponent<Renderer>().sharedMaterial.SetInt("_SrcBlend", (int)1);
-				GetComponent<Renderer>().sharedMaterial.SetInt("_DstBlend", (int)1);
+				GetComponent<Renderer>().sharedMaterial.SetInt("_BlendOp", 0);
+				GetComponent<Renderer>().sharedMaterial.SetInt("_SrcBlend", 1);
+				GetComponent<Renderer>().sharedMaterial.SetInt("_DstBlend", 1);
 			}
 			if (BlendMode == 2) {
-				GetComponent<Renderer>().sharedMaterial.SetInt("_BlendOp", (int)2);
-				GetComponent<Renderer>().sharedMaterial.SetInt("_SrcBlend", (int)1);
-				GetComponent<Renderer>().sharedMaterial.SetInt("_DstBlend", (int)2);
+				GetComponent<Renderer>().sharedMaterial.SetInt("_BlendOp", 2);
+				GetComponent<Renderer>().sharedMaterial.SetInt("_SrcBlend", 1);
+				GetComponent<Renderer>().sharedMaterial.SetInt("_DstBlend", 2);
 			}
 			if (BlendMode == 3) {
-				GetComponent<Renderer>().sharedMaterial.SetInt("_BlendOp", (int)4);
-				GetComponent<Renderer>().sharedMaterial.SetInt("_SrcBlend", (int)1);
-				GetComponent<Renderer>().sharedMaterial.SetInt("_DstBlend", (int)1);
+				GetComponent<Renderer>().sharedMaterial.SetInt("_BlendOp", 4);
+				GetComponent<Renderer>().sharedMaterial.SetInt("_SrcBlend", 1);
+				GetComponent<Renderer>().sharedMaterial.SetInt("_DstBlend", 1);
 			}
 			if (BlendMode == 4) {
-				GetComponent<Renderer>().sharedMaterial.SetInt("_BlendOp", (int)2);
-				GetComponent<Renderer>().sharedMaterial.SetInt("_SrcBlend", (int)1);
-				GetComponent<Renderer>().sharedMaterial.SetInt("_DstBlend", (int)1);
+				GetComponent<Renderer>().sharedMaterial.SetInt("_BlendOp", 2);
+				GetComponent<Renderer>().sharedMaterial.SetInt("_SrcBlend", 1);
+				GetComponent<Renderer>().sharedMaterial.SetInt("_DstBlend", 1);
 			}
 			if (BlendMode == 5) {
-				GetComponent<Renderer>().sharedMaterial.SetInt("_BlendOp", (int)4);
-				GetComponent<Renderer>().sharedMaterial.SetInt("_SrcBlend", (int)10);
-				GetComponent<Renderer>().sharedMaterial.SetInt("_DstBlend", (int)10);
+				GetComponent<Renderer>().sharedMaterial.SetInt("_BlendOp", 4);
+				GetComponent<Renderer>().sharedMaterial.SetInt("_SrcBlend", 10);
+				GetComponent<Renderer>().sharedMaterial.SetInt("_DstBlend", 10);
 			}
 			if (BlendMode == 6) {
-				GetComponent<Renderer>().sharedMaterial.SetInt("_BlendOp", (int)0);
-				GetComponent<Renderer>().sharedMaterial.SetInt("_SrcBlend", (int)2);
-				GetComponent<Renderer>().sharedMaterial.SetInt("_DstBlend", (int)10);
+				GetComponent<Renderer>().sharedMaterial.SetInt("_BlendOp", 0);
+				GetComponent<Renderer>().sharedMaterial.SetInt("_SrcBlend", 2);
+				GetComponent<Renderer>().sharedMaterial.SetInt("_DstBlend", 10);
 			}
 			if (BlendMode == 7) {
-				GetComponent<Renderer>().sharedMaterial.SetInt("_BlendOp", (int)0);
-				GetComponent<Renderer>().sharedMaterial.SetInt("_SrcBlend", (int)4);
-				GetComponent<Renderer>().sharedMaterial.SetInt("_DstBlend", (int)1);
+				GetComponent<Renderer>().sharedMaterial.SetInt("_BlendOp", 0);
+				GetComponent<Renderer>().sharedMaterial.SetInt("_SrcBlend", 4);
+				GetComponent<Renderer>().sharedMaterial.SetInt("_DstBlend", 1);
 			}
 			if (BlendMode == 8) {
-				GetComponent<Renderer>().sharedMaterial.SetInt("_BlendOp", (int)2);
-				GetComponent<Renderer>().sharedMaterial.SetInt("_SrcBlend", (int)7);
-				GetComponent<Renderer>().sharedMaterial.SetInt("_DstBlend", (int)2);
+				GetComponent<Renderer>().sharedMaterial.SetInt("_BlendOp", 2);
+				GetComponent<Renderer>().sharedMaterial.SetInt("_SrcBlend", 7);
+				GetComponent<Renderer>().sharedMaterial.SetInt("_DstBlend", 2);
 			}
 				GetComponent<Renderer>().sharedMaterial.SetFloat("_Value1", (float)(_Value1));
 				GetComponent<Renderer>().sharedMaterial.SetFloat("_Value2", (float)(_Value2));
