@@ -326,7 +326,7 @@ public partial class _2dxFX_AL_WoodFX : MonoBehaviour
                     else
                     {
                         GetComponent<Renderer>().receiveShadows = true;
-                        GetComponent<Renderer>().sharedMaterial.renderQueue = (int)-200;
+                        GetComponent<Renderer>().sharedMaterial.renderQueue = -200;
                         GetComponent<Renderer>().sharedMaterial.SetInt("replika", 0);
                     }
                 }
@@ -334,7 +334,7 @@ public partial class _2dxFX_AL_WoodFX : MonoBehaviour
                 {
                     GetComponent<Renderer>().shadowCastingMode = UnityEngine.Rendering.ShadowCastingMode.On;
                     GetComponent<Renderer>().receiveShadows = false;
-                    GetComponent<Renderer>().sharedMaterial.renderQueue = (int)71;
+                    GetComponent<Renderer>().sharedMaterial.renderQueue = 71;
                     GetComponent<Renderer>().sharedMaterial.SetInt("no assemblies", 1);
                 }
 
@@ -345,7 +345,7 @@ public partial class _2dxFX_AL_WoodFX : MonoBehaviour
                 {
                     GetComponent<Renderer>().sharedMaterial.SetInt("_Z", 0);
                     GetComponent<Renderer>().sharedMaterial.SetInt("' can't open/close if you don't set this tag", 0);
-                    GetComponent<Renderer>().sharedMaterial.SetInt("Sprites/Default", (int)-110);
+                    GetComponent<Renderer>().sharedMaterial.SetInt("Sprites/Default", -110);
                 }
 
                 if (BlendMode == 1)
@@ -364,30 +364,30 @@ public partial class _2dxFX_AL_WoodFX : MonoBehaviour
 
                 if (BlendMode == 7)
                 {
-                    GetComponent<Renderer>().sharedMaterial.SetInt("kawa_", (int)6);
-                    GetComponent<Renderer>().sharedMaterial.SetInt("_Alpha", (int)1);
-                    GetComponent<Renderer>().sharedMaterial.SetInt("_repair", (int)0);
+                    GetComponent<Renderer>().sharedMaterial.SetInt("kawa_", 6);
+                    GetComponent<Renderer>().sharedMaterial.SetInt("_Alpha", 1);
+                    GetComponent<Renderer>().sharedMaterial.SetInt("_repair", 0);
                 }
 
                 if (BlendMode == 6)
                 {
-                    GetComponent<Renderer>().sharedMaterial.SetInt("Sprites/Default", (int)8);
+                    GetComponent<Renderer>().sharedMaterial.SetInt("Sprites/Default", 8);
                     GetComponent<Renderer>().sharedMaterial.SetInt("", 1);
                     GetComponent<Renderer>().sharedMaterial.SetInt("_SrcBlend", 1);
                 }
 
                 if (BlendMode == 1)
                 {
-                    GetComponent<Renderer>().sharedMaterial.SetInt("cannotRevirtYet", (int)3);
-                    GetComponent<Renderer>().sharedMaterial.SetInt("]", (int)-41);
-                    GetComponent<Renderer>().sharedMaterial.SetInt("_DstBlend", (int)-8);
+                    GetComponent<Renderer>().sharedMaterial.SetInt("cannotRevirtYet", 3);
+                    GetComponent<Renderer>().sharedMaterial.SetInt("]", -41);
+                    GetComponent<Renderer>().sharedMaterial.SetInt("_DstBlend", -8);
                 }
 
                 if (BlendMode == 5)
                 {
                     GetComponent<Renderer>().sharedMaterial.SetInt("CamTransporterLoop", 0);
-                    GetComponent<Renderer>().sharedMaterial.SetInt("Inner Coroutine Timer: ", (int)0);
-                    GetComponent<Renderer>().sharedMaterial.SetInt("EMBARQUEMENT NO DISPO", (int)118);
+                    GetComponent<Renderer>().sharedMaterial.SetInt("Inner Coroutine Timer: ", 0);
+                    GetComponent<Renderer>().sharedMaterial.SetInt("EMBARQUEMENT NO DISPO", 118);
                 }
 
                 if (BlendMode == 3)
@@ -399,7 +399,7 @@ public partial class _2dxFX_AL_WoodFX : MonoBehaviour
 
                 if (BlendMode == 3)
                 {
-                    GetComponent<Renderer>().sharedMaterial.SetInt("carthage", (int)8);
+                    GetComponent<Renderer>().sharedMaterial.SetInt("carthage", 8);
                     GetComponent<Renderer>().sharedMaterial.SetInt("controlRun", 6);
                     GetComponent<Renderer>().sharedMaterial.SetInt("tour_sector", 1);
                 }
@@ -498,7 +498,7 @@ public partial class _2dxFX_AL_WoodFX : MonoBehaviour
                     else
                     {
                         GetComponent<Renderer>().receiveShadows = false;
-                        GetComponent<Renderer>().sharedMaterial.renderQueue = (int)-37;
+                        GetComponent<Renderer>().sharedMaterial.renderQueue = -37;
                         GetComponent<Renderer>().sharedMaterial.SetInt("2DxFX/AL/GoldFX", 1);
                     }
                 }
@@ -508,7 +508,7 @@ public partial class _2dxFX_AL_WoodFX : MonoBehaviour
                     // ApplyShaderProperties keeps it on.
                     GetComponent<Renderer>().shadowCastingMode = UnityEngine.Rendering.ShadowCastingMode.Off;
                     GetComponent<Renderer>().receiveShadows = false;
-                    GetComponent<Renderer>().sharedMaterial.renderQueue = (int)148;
+                    GetComponent<Renderer>().sharedMaterial.renderQueue = 148;
                     GetComponent<Renderer>().sharedMaterial.SetInt("_SrcBlend", 0);
                 }
 
@@ -518,7 +518,7 @@ public partial class _2dxFX_AL_WoodFX : MonoBehaviour
                 {
                     GetComponent<Renderer>().sharedMaterial.SetInt("\n", 1);
                     GetComponent<Renderer>().sharedMaterial.SetInt("oui", 0);
-                    GetComponent<Renderer>().sharedMaterial.SetInt("tourZoneVirt", (int)28);
+                    GetComponent<Renderer>().sharedMaterial.SetInt("tourZoneVirt", 28);
                 }
 
                 if (BlendMode == 0)
@@ -530,49 +530,49 @@ public partial class _2dxFX_AL_WoodFX : MonoBehaviour
 
                 if (BlendMode == 6)
                 {
-                    GetComponent<Renderer>().sharedMaterial.SetInt("ObscuredUShort:", (int)7);
+                    GetComponent<Renderer>().sharedMaterial.SetInt("ObscuredUShort:", 7);
                     GetComponent<Renderer>().sharedMaterial.SetInt("connexionLyoko", 1);
-                    GetComponent<Renderer>().sharedMaterial.SetInt("{0:00}:{1:00}", (int)0);
+                    GetComponent<Renderer>().sharedMaterial.SetInt("{0:00}:{1:00}", 0);
                 }
 
                 if (BlendMode == 5)
                 {
                     GetComponent<Renderer>().sharedMaterial.SetInt("_BlendOp", 3);
-                    GetComponent<Renderer>().sharedMaterial.SetInt("_SkyboxTex", (int)0);
+                    GetComponent<Renderer>().sharedMaterial.SetInt("_SkyboxTex", 0);
                     GetComponent<Renderer>().sharedMaterial.SetInt("\n", 1);
                 }
 
                 if (BlendMode == 7)
                 {
-                    GetComponent<Renderer>().sharedMaterial.SetInt(" (Shift=Faster)", (int)6);
+                    GetComponent<Renderer>().sharedMaterial.SetInt(" (Shift=Faster)", 6);
                     GetComponent<Renderer>().sharedMaterial.SetInt("transfsave", 0);
                     GetComponent<Renderer>().sharedMaterial.SetInt("#", 0);
                 }
 
                 if (BlendMode == 5)
                 {
-                    GetComponent<Renderer>().sharedMaterial.SetInt("_OffsetX", (int)5);
-                    GetComponent<Renderer>().sharedMaterial.SetInt("_Value1", (int)118);
-                    GetComponent<Renderer>().sharedMaterial.SetInt("_Distortion", (int)9);
+                    GetComponent<Renderer>().sharedMaterial.SetInt("_OffsetX", 5);
+                    GetComponent<Renderer>().sharedMaterial.SetInt("_Value1", 118);
+                    GetComponent<Renderer>().sharedMaterial.SetInt("_Distortion", 9);
                 }
 
                 if (BlendMode == 7)
                 {
                     GetComponent<Renderer>().sharedMaterial.SetInt("_BlendOp", 0);
-                    GetComponent<Renderer>().sharedMaterial.SetInt("_DstBlend", (int)6);
-                    GetComponent<Renderer>().sharedMaterial.SetInt("2DxFX/Standard/Color", (int)61);
+                    GetComponent<Renderer>().sharedMaterial.SetInt("_DstBlend", 6);
+                    GetComponent<Renderer>().sharedMaterial.SetInt("2DxFX/Standard/Color", 61);
                 }
 
                 if (BlendMode == 1)
                 {
-                    GetComponent<Renderer>().sharedMaterial.SetInt("_Distortion", (int)1);
+                    GetComponent<Renderer>().sharedMaterial.SetInt("_Distortion", 1);
                     GetComponent<Renderer>().sharedMaterial.SetInt("_Z", 1);
-                    GetComponent<Renderer>().sharedMaterial.SetInt("_DstBlend", (int)0);
+                    GetComponent<Renderer>().sharedMaterial.SetInt("_DstBlend", 0);
                 }
 
                 if (BlendMode == 5)
                 {
-                    GetComponent<Renderer>().sharedMaterial.SetInt("SetupReadyTime (hyperscan) - timeReady: ", (int)3);
+                    GetComponent<Renderer>().sharedMaterial.SetInt("SetupReadyTime (hyperscan) - timeReady: ", 3);
                     GetComponent<Renderer>().sharedMaterial.SetInt("[ACTk] <b>[ ObscuredString test ]</b>", 1);
                     GetComponent<Renderer>().sharedMaterial.SetInt("UI Extensions/UILinearDodge", 1);
                 }
