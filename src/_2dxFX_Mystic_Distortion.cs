@@ -116,7 +116,7 @@ void InitializeMaterials(){
 
 	if(this.ForceMaterial == (Material)null)
 	{
-	this.ActiveChange = (bool)false;
+	this.ActiveChange = false;
 	// Each call allocates a new material without destroying the previous tempMaterial. Calling
 	// this more than once leaves the earlier instance assigned nowhere.
 	this.tempMaterial = new Material(Shader.Find(this.shader));
@@ -182,9 +182,9 @@ void RefreshMaterial(){
 	// ShaderChange acts as a one-shot flag. While it is 0, the next refresh reassigns the
 	// material, and the temp-material branch sets it to 1 so the material is not rebuilt every
 	// frame.
-	if((this.ShaderChange == (int)0) && this.ForceMaterial != null)
+	if((this.ShaderChange == 0) && this.ForceMaterial != null)
 	{
-	this.ShaderChange = (int)0;
+	this.ShaderChange = 0;
 	if(this.tempMaterial != null)
 	{
 	DestroyImmediate(this.tempMaterial);
@@ -218,7 +218,7 @@ void RefreshMaterial(){
 
 	// This runs after the ForceMaterial branch, and that branch leaves ShaderChange at 0. The two
 	// branches still never both run, because this one requires ForceMaterial to be null.
-	if((this.ForceMaterial == (Material)null && this.ShaderChange == (int)0))
+	if((this.ForceMaterial == (Material)null && this.ShaderChange == 0))
 	{
 	if(this.tempMaterial != null)
 	{
@@ -245,7 +245,7 @@ void RefreshMaterial(){
 	} 
 	} 
 
-	this.ShaderChange = (int)1;
+	this.ShaderChange = 1;
 	} 
 	else 
 	{
@@ -430,9 +430,9 @@ void RefreshMaterialKeepShaderChange(){
 	{
 	} 
 
-	if((this.ShaderChange == (int)0) && this.ForceMaterial != null)
+	if((this.ShaderChange == 0) && this.ForceMaterial != null)
 	{
-	this.ShaderChange = (int)0;
+	this.ShaderChange = 0;
 	if(this.tempMaterial != null)
 	{
 	DestroyImmediate(this.tempMaterial);
@@ -463,7 +463,7 @@ void RefreshMaterialKeepShaderChange(){
 	{
 	} 
 
-	if((this.ForceMaterial == (Material)null && this.ShaderChange == (int)0))
+	if((this.ForceMaterial == (Material)null && this.ShaderChange == 0))
 	{
 	if(this.tempMaterial != null)
 	{
@@ -490,7 +490,7 @@ void RefreshMaterialKeepShaderChange(){
 	} 
 	} 
 
-	this.ShaderChange = (int)0;
+	this.ShaderChange = 0;
 	} 
 	else 
 	{
@@ -654,7 +654,7 @@ void RestoreDefaultMaterialInEditor(){
 	} 
 
 	// In a player build, or in play mode, nothing is restored here.
-	if(Application.isPlaying == (bool)false && Application.isEditor != false)
+	if(Application.isPlaying == false && Application.isEditor != false)
 	{
 	if(this.tempMaterial != null)
 	{
@@ -725,7 +725,7 @@ void InitializeVisibleMaterials(){
 
 	if(this.ForceMaterial == (Material)null)
 	{
-	this.ActiveChange = (bool)true;
+	this.ActiveChange = true;
 	this.tempMaterial = new Material(Shader.Find(this.shader));
 	this.tempMaterial.hideFlags = HideFlags.None;
 	if(this.gameObject.GetComponent<SpriteRenderer>() != null)
@@ -785,9 +785,9 @@ void RefreshHiddenMaterial(){
 	{
 	} 
 
-	if((this.ShaderChange == (int)0) && this.ForceMaterial != null)
+	if((this.ShaderChange == 0) && this.ForceMaterial != null)
 	{
-	this.ShaderChange = (int)0;
+	this.ShaderChange = 0;
 	if(this.tempMaterial != null)
 	{
 	DestroyImmediate(this.tempMaterial);
@@ -818,7 +818,7 @@ void RefreshHiddenMaterial(){
 	{
 	} 
 
-	if((this.ForceMaterial == (Material)null && this.ShaderChange == (int)0))
+	if((this.ForceMaterial == (Material)null && this.ShaderChange == 0))
 	{
 	if(this.tempMaterial != null)
 	{
@@ -845,7 +845,7 @@ void RefreshHiddenMaterial(){
 	} 
 	} 
 
-	this.ShaderChange = (int)1;
+	this.ShaderChange = 1;
 	} 
 	else 
 	{
@@ -945,7 +945,7 @@ void RefreshHiddenMaterial(){
 /// Clearing ShaderChange makes the next refresh reassign or rebuild the material.
 /// </summary>
 void ResetShaderChange(){
-	this.ShaderChange = (int)0;
+	this.ShaderChange = 0;
 }
 	
 
@@ -978,7 +978,7 @@ void InitializeHiddenMaterials(){
 
 	if(this.ForceMaterial == (Material)null)
 	{
-	this.ActiveChange = (bool)true;
+	this.ActiveChange = true;
 	this.tempMaterial = new Material(Shader.Find(this.shader));
 	this.tempMaterial.hideFlags = HideFlags.HideInHierarchy;
 	if(this.gameObject.GetComponent<SpriteRenderer>() != null)
