@@ -31,8 +31,8 @@ public class RealObjectif : MonoBehaviour
 	public static List<RealObjectif> listeObj = new List<RealObjectif>();
 	
 	/// <summary>
-	/// World value with no named WorldType member. Methods comparing against it return their
-	/// fallback unless worldType was set to this raw value.
+	/// The world that the *_undefined methods compare against: Carthage. They return their
+	/// fallback unless worldType is carthage.
 	/// </summary>
 	private const WorldType undefinedWorld = WorldType.carthage;
 	
@@ -106,7 +106,7 @@ public class RealObjectif : MonoBehaviour
 	public RealObjectif _Injection_undefined()
 	{
 
-		// Only objectives whose worldType holds the raw value 8 build a name and search for it.
+		// Only objectives whose worldType is carthage build a name and search for it.
 		// All others log and return null.
 		if(worldType == undefinedWorld)
 		{
