@@ -34,12 +34,12 @@ public class MenuCom : MonoBehaviour
         this.cg.interactable = false;
         this.cg.blocksRaycasts = false;
         this.acc = ACC;
-        int num = 0;
+        int index = 0;
         foreach (BtnCom btnCom in this.btnArray)
         {
             btnCom.Init(this.acc, this.typeM, "", false, false, TypeButtonAction.nothing);
-            btnCom.index = num;
-            ++num;
+            btnCom.index = index;
+            ++index;
         }
         // baseCRD is the hidden, off-panel anchor position and moveCRD the shown one. Principal
         // and maze menus hide to the left at -212, the others to the right at 209. The slide
@@ -229,8 +229,8 @@ public class MenuCom : MonoBehaviour
                     {
                         bool is_GrayText = false;
                         int cost = 0;
-                        int num1 = 0;
-                        bool flag = false;
+                        int charge = 0;
+                        bool needsCharge = false;
                         switch (index)
                         {
                             case 0:
@@ -248,34 +248,34 @@ public class MenuCom : MonoBehaviour
                             case 3:
                                 cost = DifficultyManager.GetDifficultyAtk().GetAPcost_atkSpeciale();
                                 // Slots 3 to 5 also need their charge, from chargementAtkSCS
-                                // entries 0 to 2, to reach 100. num1 carries that charge to
+                                // entries 0 to 2, to reach 100. charge carries that value to
                                 // setName so the button can show it.
-                                num1 = this.acc.guideCible.chargementAtkSCS[0];
-                                flag = true;
+                                charge = this.acc.guideCible.chargementAtkSCS[0];
+                                needsCharge = true;
                                 break;
                             case 4:
                                 cost = DifficultyManager.GetDifficultyAtk().GetAPcost_atkCombo();
-                                num1 = this.acc.guideCible.chargementAtkSCS[1];
-                                flag = true;
+                                charge = this.acc.guideCible.chargementAtkSCS[1];
+                                needsCharge = true;
                                 break;
                             case 5:
                                 cost = DifficultyManager.GetDifficultyAtk().GetAPcost_atkSacrifice();
-                                num1 = this.acc.guideCible.chargementAtkSCS[2];
-                                flag = true;
+                                charge = this.acc.guideCible.chargementAtkSCS[2];
+                                needsCharge = true;
                                 break;
                         }
                         // Greyed when AP is below the cost or, for charged attacks, when the
                         // charge is under 100. For example, AP 2 with cost 3 is grey, and AP 5
                         // with charge 80 on slot 3 is grey.
-                        if (this.acc.guideCible.AP < cost || flag && num1 < 100)
+                        if (this.acc.guideCible.AP < cost || needsCharge && charge < 100)
                             is_GrayText = true;
                         if (index >= attaquesListe.Count)
                             Debug.LogError((object) ("textUpdate error: listeA (" + (object) index + ") too Short for " + this.acc.guideCible.nom));
                         // A zero cost shows the bare name without "(0)".
                         if (cost > 0)
-                            this.GetBtnArray(index).setName(attaquesListe[index] + " (" + cost.ToString() + ")", false, is_GrayText, num1);
+                            this.GetBtnArray(index).setName(attaquesListe[index] + " (" + cost.ToString() + ")", false, is_GrayText, charge);
                         else
-                            this.GetBtnArray(index).setName(attaquesListe[index], false, is_GrayText, num1);
+                            this.GetBtnArray(index).setName(attaquesListe[index], false, is_GrayText, charge);
                         if (!this.GetBtnArray(index).gameObject.activeSelf)
                             this.GetBtnArray(index).gameObject.SetActive(true);
                     }
@@ -386,18 +386,18 @@ public class MenuCom : MonoBehaviour
                 {
                     // Normal principal layout: 0 location or maze entry, 1 follow warriors, 2
                     // monsters, 3 vehicles, 4 strategies, 5 actions.
-                    int index1 = 0;
+                    int slotEmplacements = 0;
                     // In the arena while the maze is unresolved, slot 0 enters the maze instead of
                     // listing locations. It is greyed while the maze is closing.
                     if (this.acc.guideCibleOrVehicle.carthagePos == CarthagePos.inArena && this.acc.guideCibleOrVehicle.territoire.GetMaze().statusM != MazeStatus.resolved)
                     {
-                        this.GetBtnArray(index1).buttonAction = TypeButtonAction.entrerLabyrinthe;
-                        this.GetBtnArray(index1).setName(MSG.GetWord("entrerL"), false);
-                        this.GetBtnArray(index1).setGrey(this.acc.guideCibleOrVehicle.GetTerritoire().GetMaze().statusM == MazeStatus.closing);
+                        this.GetBtnArray(slotEmplacements).buttonAction = TypeButtonAction.entrerLabyrinthe;
+                        this.GetBtnArray(slotEmplacements).setName(MSG.GetWord("entrerL"), false);
+                        this.GetBtnArray(slotEmplacements).setGrey(this.acc.guideCibleOrVehicle.GetTerritoire().GetMaze().statusM == MazeStatus.closing);
                     }
                     else
                     {
-                        this.GetBtnArray(index1).buttonAction = TypeButtonAction.emplacements;
+                        this.GetBtnArray(slotEmplacements).buttonAction = TypeButtonAction.emplacements;
                         // If the current objective is a tower, boundary or named place, slot 0
                         // shows its name with the flag set. Otherwise it shows the generic
                         // locations label.
@@ -412,7 +412,7 @@ public class MenuCom : MonoBehaviour
                                     // the character is in the core room or the dome void.
                                     if (this.acc.guideCibleOrVehicle.GetTerritoire() == IFSCL.VarG.carthage)
                                         is_GrayText = this.acc.guideCibleOrVehicle.carthagePos == CarthagePos.inCoreRoom || this.acc.guideCibleOrVehicle.carthagePos == CarthagePos.inDomeVoid;
-                                    this.GetBtnArray(index1).setName(this.acc.guideCibleOrVehicle.objectif.nomTraduit, true, is_GrayText);
+                                    this.GetBtnArray(slotEmplacements).setName(this.acc.guideCibleOrVehicle.objectif.nomTraduit, true, is_GrayText);
                                     break;
                                 case ElementTypes.Arena:
                                 case ElementTypes.Core:
@@ -428,26 +428,26 @@ public class MenuCom : MonoBehaviour
                                 case ElementTypes.SkidPod:
                                 case ElementTypes.GarageSkidEntry:
                                 case ElementTypes.SkidbladnirAnchor:
-                                    this.GetBtnArray(index1).setName(this.acc.guideCibleOrVehicle.objectif.nomTraduit, true);
+                                    this.GetBtnArray(slotEmplacements).setName(this.acc.guideCibleOrVehicle.objectif.nomTraduit, true);
                                     break;
                                 default:
-                                    this.GetBtnArray(index1).setName(MSG.GetWord("emplacements"), false);
+                                    this.GetBtnArray(slotEmplacements).setName(MSG.GetWord("emplacements"), false);
                                     break;
                             }
                         }
                         else
-                            this.GetBtnArray(index1).setName(MSG.GetWord("emplacements"), false);
+                            this.GetBtnArray(slotEmplacements).setName(MSG.GetWord("emplacements"), false);
                     }
-                    int num1 = index1 + 1;
-                    this.AddBtn_FollowLyokoWarriors(num1);
-                    int num2 = num1 + 1;
+                    int slotGuerriers = slotEmplacements + 1;
+                    this.AddBtn_FollowLyokoWarriors(slotGuerriers);
+                    int slot = slotGuerriers + 1;
                     // Monsters and vehicles only exist outside the unresolved arena maze. When
-                    // they are skipped, num2 still advances by 2, so strategies and actions keep
-                    // slots 4 and 5. For example, num2 2 becomes 4. Slots 2 and 3 are not
+                    // they are skipped, slot still advances by 2, so strategies and actions keep
+                    // slots 4 and 5. For example, slot 2 becomes 4. Slots 2 and 3 are not
                     // rewritten on that path.
                     if (this.acc.guideCibleOrVehicle.carthagePos != CarthagePos.inArena || this.acc.guideCibleOrVehicle.territoire.GetMaze().statusM == MazeStatus.resolved)
                     {
-                        this.GetBtnArray(num2).buttonAction = TypeButtonAction.monstres;
+                        this.GetBtnArray(slot).buttonAction = TypeButtonAction.monstres;
                         // When the objective is a monster, the monsters slot shows that monster's
                         // name instead of the generic label. The vehicle slot below does the same
                         // for vehicles.
@@ -455,46 +455,46 @@ public class MenuCom : MonoBehaviour
                         {
                             LyokoGuide objectif = this.acc.guideCibleOrVehicle.objectif as LyokoGuide;
                             if (objectif.lgType == LgTypes.Monstre)
-                                this.GetBtnArray(num2).setName(objectif.nomTraduit, true);
+                                this.GetBtnArray(slot).setName(objectif.nomTraduit, true);
                             else
-                                this.GetBtnArray(num2).setName(MSG.GetWord("monstres"), false);
+                                this.GetBtnArray(slot).setName(MSG.GetWord("monstres"), false);
                         }
                         else
-                            this.GetBtnArray(num2).setName(MSG.GetWord("monstres"), false);
-                        int num3 = num2 + 1;
-                        this.GetBtnArray(num3).buttonAction = TypeButtonAction.overv;
+                            this.GetBtnArray(slot).setName(MSG.GetWord("monstres"), false);
+                        int slotOverv = slot + 1;
+                        this.GetBtnArray(slotOverv).buttonAction = TypeButtonAction.overv;
                         if ((UnityEngine.Object) this.acc.guideCibleOrVehicle.objectif != (UnityEngine.Object) null && this.acc.guideCibleOrVehicle.objectif.elementType == ElementTypes.LyokoGuide)
                         {
                             LyokoGuide objectif = this.acc.guideCibleOrVehicle.objectif as LyokoGuide;
                             if (objectif.lgType == LgTypes.Overv)
-                                this.GetBtnArray(num3).setName(objectif.nomTraduit, true);
+                                this.GetBtnArray(slotOverv).setName(objectif.nomTraduit, true);
                             else
-                                this.GetBtnArray(num3).setName(MSG.GetWord("overvehicule"), false);
+                                this.GetBtnArray(slotOverv).setName(MSG.GetWord("overvehicule"), false);
                         }
                         else
-                            this.GetBtnArray(num3).setName(MSG.GetWord("overvehicule"), false);
-                        num2 = num3 + 1;
+                            this.GetBtnArray(slotOverv).setName(MSG.GetWord("overvehicule"), false);
+                        slot = slotOverv + 1;
                     }
                     else
-                        num2 += 2;
-                    this.GetBtnArray(num2).buttonAction = TypeButtonAction.strategies;
-                    this.GetBtnArray(num2).setName(MSG.GetWord("strategies"), false);
-                    int num4 = num2 + 1;
-                    this.GetBtnArray(num4).buttonAction = TypeButtonAction.actions;
-                    this.GetBtnArray(num4).setName(MSG.GetWord("actions"), false);
+                        slot += 2;
+                    this.GetBtnArray(slot).buttonAction = TypeButtonAction.strategies;
+                    this.GetBtnArray(slot).setName(MSG.GetWord("strategies"), false);
+                    int slotActions = slot + 1;
+                    this.GetBtnArray(slotActions).buttonAction = TypeButtonAction.actions;
+                    this.GetBtnArray(slotActions).setName(MSG.GetWord("actions"), false);
                 }
             }
             else if (this.typeM == TypeMenu.secondaire || this.typeM == TypeMenu.secondaireD)
             {
-                // num1 is the next free slot in the secondary menus. Every branch advances it
+                // slot is the next free slot in the secondary menus. Every branch advances it
                 // after writing a button. The loop at the end blanks and hides everything from
-                // num1 onward.
-                int num1 = 0;
+                // slot onward.
+                int slot = 0;
                 if (this.typeM == TypeMenu.secondaire)
                 {
                     // Lists warriors, monsters or vehicles on the current territory, one per
                     // button. Vehicles are looked up relative to guideCibleOrVehicle, the other
-                    // two relative to guideCible. The loop leaves num1 at btnArray.Length, so the
+                    // two relative to guideCible. The loop leaves slot at btnArray.Length, so the
                     // final clearing loop does nothing here.
                     if (this.acc.chosenSMenu == SecondaryMenu.lyokowarriors || this.acc.chosenSMenu == SecondaryMenu.monsters || this.acc.chosenSMenu == SecondaryMenu.overvehicules)
                     {
@@ -505,14 +505,14 @@ public class MenuCom : MonoBehaviour
                             lyokoGuideList = LyokoGuideUtilities.GetAllLgIn(this.acc.guideCibleOrVehicle.GetTerritoire(), LgTypes.Monstre, this.acc.guideCible, false, (Camps) null, -1);
                         else
                             lyokoGuideList = LyokoGuideUtilities.GetAllLgIn(this.acc.guideCibleOrVehicle.GetTerritoire(), LgTypes.Overv, this.acc.guideCibleOrVehicle, true, (Camps) null, -1);
-                        for (num1 = 0; num1 < this.btnArray.Length; ++num1)
+                        for (slot = 0; slot < this.btnArray.Length; ++slot)
                         {
-                            if ((UnityEngine.Object) this.GetBtnArray(num1) == (UnityEngine.Object) null)
+                            if ((UnityEngine.Object) this.GetBtnArray(slot) == (UnityEngine.Object) null)
                                 Debug.LogError((object) ("textUpdate error: btnArray undefined " + this.acc.guideCible.nom));
-                            if (num1 < lyokoGuideList.Count)
+                            if (slot < lyokoGuideList.Count)
                             {
-                                if (!this.GetBtnArray(num1).gameObject.activeSelf)
-                                    this.GetBtnArray(num1).gameObject.SetActive(true);
+                                if (!this.GetBtnArray(slot).gameObject.activeSelf)
+                                    this.GetBtnArray(slot).gameObject.SetActive(true);
                                 bool is_GrayText = false;
                                 // Carthage reachability. A target inside something is judged by
                                 // its container's position. The dome void, dome bridge and core
@@ -521,9 +521,9 @@ public class MenuCom : MonoBehaviour
                                 // or when both are in the maze.
                                 if (this.acc.guideCibleOrVehicle.GetTerritoire() == IFSCL.VarG.carthage)
                                 {
-                                    LyokoGuide lyokoGuide = lyokoGuideList[num1];
-                                    if ((UnityEngine.Object) lyokoGuideList[num1].nestedIN != (UnityEngine.Object) null)
-                                        lyokoGuide = lyokoGuideList[num1].nestedIN;
+                                    LyokoGuide lyokoGuide = lyokoGuideList[slot];
+                                    if ((UnityEngine.Object) lyokoGuideList[slot].nestedIN != (UnityEngine.Object) null)
+                                        lyokoGuide = lyokoGuideList[slot].nestedIN;
                                     // Riding a vehicle in the core room greys targets that are
                                     // also in the core room.
                                     if (this.acc.guideCibleOrVehicle.carthagePos == CarthagePos.inCoreRoom && (UnityEngine.Object) this.acc.guideCible._currentVehicule != (UnityEngine.Object) null && lyokoGuide.carthagePos == CarthagePos.inCoreRoom)
@@ -542,15 +542,15 @@ public class MenuCom : MonoBehaviour
                                 }
                                 // A character currently under the guardian's control is always
                                 // greyed, on any territory.
-                                if (IFSCL.VarG.gardienFonction.LGunderControl != null && IFSCL.VarG.gardienFonction.LGunderControl.nom == lyokoGuideList[num1].nom)
+                                if (IFSCL.VarG.gardienFonction.LGunderControl != null && IFSCL.VarG.gardienFonction.LGunderControl.nom == lyokoGuideList[slot].nom)
                                     is_GrayText = true;
-                                this.GetBtnArray(num1).setName(lyokoGuideList[num1].nomTraduit, false, is_GrayText);
+                                this.GetBtnArray(slot).setName(lyokoGuideList[slot].nomTraduit, false, is_GrayText);
                                 // setName and setGrey both receive the grey flag.
-                                this.GetBtnArray(num1).setGrey(is_GrayText);
+                                this.GetBtnArray(slot).setGrey(is_GrayText);
                             }
                         }
                     }
-                    // Actions menu. num1 is still 0 here, because the list branch above only runs
+                    // Actions menu. slot is still 0 here, because the list branch above only runs
                     // for other menu choices.
                     if (this.acc.chosenSMenu == SecondaryMenu.actions)
                     {
@@ -560,37 +560,37 @@ public class MenuCom : MonoBehaviour
                         if (byName.dna_repairReady || byName.dna_exchangeReady)
                         {
                             if (byName.dna_exchangeReady)
-                                this.GetBtnArray(num1).Init(this.acc, this.typeM, MSG.GetWord("annulerV"), false, false, TypeButtonAction.DNA_CancelOperation);
+                                this.GetBtnArray(slot).Init(this.acc, this.typeM, MSG.GetWord("annulerV"), false, false, TypeButtonAction.DNA_CancelOperation);
                             else
-                                this.GetBtnArray(num1).Init(this.acc, this.typeM, MSG.GetWord("annulerV"), false, false, TypeButtonAction.DNA_CancelOperation);
-                            for (num1 = 1; num1 < this.btnArray.Length; ++num1)
+                                this.GetBtnArray(slot).Init(this.acc, this.typeM, MSG.GetWord("annulerV"), false, false, TypeButtonAction.DNA_CancelOperation);
+                            for (slot = 1; slot < this.btnArray.Length; ++slot)
                             {
-                                if ((UnityEngine.Object) this.GetBtnArray(num1) == (UnityEngine.Object) null)
+                                if ((UnityEngine.Object) this.GetBtnArray(slot) == (UnityEngine.Object) null)
                                     Debug.LogError((object) ("textUpdate error: btnArray undefined " + this.acc.guideCible.nom));
-                                if (this.GetBtnArray(num1).gameObject.activeSelf)
-                                    this.GetBtnArray(num1).gameObject.SetActive(false);
+                                if (this.GetBtnArray(slot).gameObject.activeSelf)
+                                    this.GetBtnArray(slot).gameObject.SetActive(false);
                             }
                         }
                         else if (this.acc.guideCible.currentActionInterface == ActionInterface.retrieveData || this.acc.guideCible.currentActionInterface == ActionInterface.increaseVehicleRegen || this.acc.guideCible.currentActionInterface == ActionInterface.getMaterCode)
                         {
-                            this.GetBtnArray(num1).Init(this.acc, this.typeM, MSG.GetWord("annulerV"), false, false, TypeButtonAction.cancelAction);
-                            for (num1 = 1; num1 < this.btnArray.Length; ++num1)
+                            this.GetBtnArray(slot).Init(this.acc, this.typeM, MSG.GetWord("annulerV"), false, false, TypeButtonAction.cancelAction);
+                            for (slot = 1; slot < this.btnArray.Length; ++slot)
                             {
-                                if ((UnityEngine.Object) this.GetBtnArray(num1) == (UnityEngine.Object) null)
+                                if ((UnityEngine.Object) this.GetBtnArray(slot) == (UnityEngine.Object) null)
                                     Debug.LogError((object) ("textUpdate error: btnArray undefined " + this.acc.guideCible.nom));
-                                if (this.GetBtnArray(num1).gameObject.activeSelf)
-                                    this.GetBtnArray(num1).gameObject.SetActive(false);
+                                if (this.GetBtnArray(slot).gameObject.activeSelf)
+                                    this.GetBtnArray(slot).gameObject.SetActive(false);
                             }
                         }
                         else if (this.acc.guideCible.currentActionInterface == ActionInterface.decypherDiary)
                         {
-                            this.GetBtnArray(num1).Init(this.acc, this.typeM, MSG.GetWord("stopDecryptDiary"), false, false, TypeButtonAction.decypherDiaryCancel);
-                            for (num1 = 1; num1 < this.btnArray.Length; ++num1)
+                            this.GetBtnArray(slot).Init(this.acc, this.typeM, MSG.GetWord("stopDecryptDiary"), false, false, TypeButtonAction.decypherDiaryCancel);
+                            for (slot = 1; slot < this.btnArray.Length; ++slot)
                             {
-                                if ((UnityEngine.Object) this.GetBtnArray(num1) == (UnityEngine.Object) null)
+                                if ((UnityEngine.Object) this.GetBtnArray(slot) == (UnityEngine.Object) null)
                                     Debug.LogError((object) ("textUpdate error: btnArray undefined " + this.acc.guideCible.nom));
-                                if (this.GetBtnArray(num1).gameObject.activeSelf)
-                                    this.GetBtnArray(num1).gameObject.SetActive(false);
+                                if (this.GetBtnArray(slot).gameObject.activeSelf)
+                                    this.GetBtnArray(slot).gameObject.SetActive(false);
                             }
                         }
                         else
@@ -609,35 +609,35 @@ public class MenuCom : MonoBehaviour
                                     // scene allows it.
                                     if (this.acc.guideCibleOrVehicle.upTour)
                                     {
-                                        this.GetBtnArray(num1).Init(this.acc, this.typeM, MSG.GetWord("descendreT"), false, false, TypeButtonAction.descendreTour);
-                                        ++num1;
+                                        this.GetBtnArray(slot).Init(this.acc, this.typeM, MSG.GetWord("descendreT"), false, false, TypeButtonAction.descendreTour);
+                                        ++slot;
                                         if (this.acc.guideCibleOrVehicle.inTour && this.acc.guideCible.nom == "aelita")
                                         {
-                                            this.GetBtnArray(num1).Init(this.acc, this.typeM, MSG.GetWord("codeLyoko"), false, false, TypeButtonAction.codeLyoko);
-                                            ++num1;
-                                            this.GetBtnArray(num1).Init(this.acc, this.typeM, MSG.GetWord("codeEarth"), false, false, TypeButtonAction.codeEarth);
-                                            ++num1;
+                                            this.GetBtnArray(slot).Init(this.acc, this.typeM, MSG.GetWord("codeLyoko"), false, false, TypeButtonAction.codeLyoko);
+                                            ++slot;
+                                            this.GetBtnArray(slot).Init(this.acc, this.typeM, MSG.GetWord("codeEarth"), false, false, TypeButtonAction.codeEarth);
+                                            ++slot;
                                         }
                                         if (Tour.GetByUnivID(this.acc.guideCibleOrVehicle.id_UNIV_tourEntrable).passage)
                                         {
-                                            this.GetBtnArray(num1).Init(this.acc, this.typeM, MSG.GetWord("retrieveData"), this.acc.guideCible.currentActionInterface == ActionInterface.retrieveData, false, TypeButtonAction.retrieveData);
-                                            ++num1;
+                                            this.GetBtnArray(slot).Init(this.acc, this.typeM, MSG.GetWord("retrieveData"), this.acc.guideCible.currentActionInterface == ActionInterface.retrieveData, false, TypeButtonAction.retrieveData);
+                                            ++slot;
                                             if (this.acc.guideCibleOrVehicle.inTour && this.acc.guideCible.nom == "aelita")
                                             {
-                                                this.GetBtnArray(num1).Init(this.acc, this.typeM, MSG.GetWord("decypherDiary"), this.acc.guideCible.currentActionInterface == ActionInterface.decypherDiary, false, TypeButtonAction.decypherDiary);
-                                                ++num1;
+                                                this.GetBtnArray(slot).Init(this.acc, this.typeM, MSG.GetWord("decypherDiary"), this.acc.guideCible.currentActionInterface == ActionInterface.decypherDiary, false, TypeButtonAction.decypherDiary);
+                                                ++slot;
                                                 if (IFSCL.GameScene.destroySectorAvailable)
                                                 {
-                                                    this.GetBtnArray(num1).Init(this.acc, this.typeM, MSG.GetWord("destroySector"), false, false, TypeButtonAction.destroySector);
-                                                    ++num1;
+                                                    this.GetBtnArray(slot).Init(this.acc, this.typeM, MSG.GetWord("destroySector"), false, false, TypeButtonAction.destroySector);
+                                                    ++slot;
                                                 }
                                             }
                                         }
                                     }
                                     else if ((UnityEngine.Object) this.acc.guideCibleOrVehicle.objectif != (UnityEngine.Object) null && this.acc.guideCibleOrVehicle.objectif.elementType == ElementTypes.LyokoGuide)
                                     {
-                                        this.GetBtnArray(num1).Init(this.acc, this.typeM, MSG.GetWord("stopFollow2") + " " + this.acc.guideCibleOrVehicle.objectif.nomTraduit, false, false, TypeButtonAction.stopFollow);
-                                        ++num1;
+                                        this.GetBtnArray(slot).Init(this.acc, this.typeM, MSG.GetWord("stopFollow2") + " " + this.acc.guideCibleOrVehicle.objectif.nomTraduit, false, false, TypeButtonAction.stopFollow);
+                                        ++slot;
                                     }
                                     else
                                     {
@@ -647,39 +647,39 @@ public class MenuCom : MonoBehaviour
                                         // riding one.
                                         if (this.acc.guideCibleOrVehicle.lgType == LgTypes.Overv || (UnityEngine.Object) this.acc.guideCible._currentVehicule != (UnityEngine.Object) null)
                                             is_GrayText = true;
-                                        this.GetBtnArray(num1).Init(this.acc, this.typeM, MSG.GetWord("sortirT"), false, false, TypeButtonAction.sortirTour);
-                                        ++num1;
-                                        this.GetBtnArray(num1).Init(this.acc, this.typeM, MSG.GetWord("monterT"), false, false, TypeButtonAction.monterTour);
-                                        this.GetBtnArray(num1).setGrey(is_GrayText);
-                                        ++num1;
+                                        this.GetBtnArray(slot).Init(this.acc, this.typeM, MSG.GetWord("sortirT"), false, false, TypeButtonAction.sortirTour);
+                                        ++slot;
+                                        this.GetBtnArray(slot).Init(this.acc, this.typeM, MSG.GetWord("monterT"), false, false, TypeButtonAction.monterTour);
+                                        this.GetBtnArray(slot).setGrey(is_GrayText);
+                                        ++slot;
                                         if (Tour.GetByUnivID(this.acc.guideCibleOrVehicle.id_UNIV_tourEntrable).passage)
                                         {
-                                            this.GetBtnArray(num1).Init(this.acc, this.typeM, MSG.GetWord("changeS"), false, false, TypeButtonAction.changeSector);
-                                            ++num1;
+                                            this.GetBtnArray(slot).Init(this.acc, this.typeM, MSG.GetWord("changeS"), false, false, TypeButtonAction.changeSector);
+                                            ++slot;
                                         }
-                                        this.GetBtnArray(num1).Init(this.acc, this.typeM, MSG.GetWord("exchangeDNA"), false, false, TypeButtonAction.exchangeDNA);
-                                        this.GetBtnArray(num1).setGrey(is_GrayText);
-                                        ++num1;
+                                        this.GetBtnArray(slot).Init(this.acc, this.typeM, MSG.GetWord("exchangeDNA"), false, false, TypeButtonAction.exchangeDNA);
+                                        this.GetBtnArray(slot).setGrey(is_GrayText);
+                                        ++slot;
                                         // Unanalysed DNA offers analysis. Once analysed, repair is
                                         // offered only for the fusion, confusion or mixed states,
                                         // and the earth-code repair only for bugEarthCode.
                                         if (!byName.dna_analyzed)
                                         {
-                                            this.GetBtnArray(num1).Init(this.acc, this.typeM, MSG.GetWord("analyzeDNA"), false, false, TypeButtonAction.analyzeDNA);
-                                            this.GetBtnArray(num1).setGrey(is_GrayText);
-                                            ++num1;
+                                            this.GetBtnArray(slot).Init(this.acc, this.typeM, MSG.GetWord("analyzeDNA"), false, false, TypeButtonAction.analyzeDNA);
+                                            this.GetBtnArray(slot).setGrey(is_GrayText);
+                                            ++slot;
                                         }
                                         else
                                         {
                                             if (byName.Dna_getState() == DnaModes.fusion || byName.Dna_getState() == DnaModes.confusion || byName.Dna_getState() == DnaModes.melange)
                                             {
-                                                this.GetBtnArray(num1).Init(this.acc, this.typeM, MSG.GetWord("repairDNA"), false, false, TypeButtonAction.repairDNA);
-                                                ++num1;
+                                                this.GetBtnArray(slot).Init(this.acc, this.typeM, MSG.GetWord("repairDNA"), false, false, TypeButtonAction.repairDNA);
+                                                ++slot;
                                             }
                                             if (byName.Dna_getState() == DnaModes.bugEarthCode)
                                             {
-                                                this.GetBtnArray(num1).Init(this.acc, this.typeM, MSG.GetWord("repairEarthCode"), false, false, TypeButtonAction.repairEarthCode);
-                                                ++num1;
+                                                this.GetBtnArray(slot).Init(this.acc, this.typeM, MSG.GetWord("repairEarthCode"), false, false, TypeButtonAction.repairEarthCode);
+                                                ++slot;
                                             }
                                         }
                                     }
@@ -690,33 +690,33 @@ public class MenuCom : MonoBehaviour
                                     {
                                         if (this.acc.guideCibleOrVehicle.IsOverV())
                                         {
-                                            this.GetBtnArray(num1).Init(this.acc, this.typeM, MSG.GetWord("sortirC"), false, false, TypeButtonAction.sortirCore);
-                                            ++num1;
+                                            this.GetBtnArray(slot).Init(this.acc, this.typeM, MSG.GetWord("sortirC"), false, false, TypeButtonAction.sortirCore);
+                                            ++slot;
                                         }
                                         // The core teleporter button is only added in the core
                                         // room. Its grey test therefore reduces to the unit being
                                         // a vehicle.
-                                        this.GetBtnArray(num1).Init(this.acc, this.typeM, MSG.GetWord("coreTeleporter"), false, false, TypeButtonAction.teleportFromCore);
-                                        this.GetBtnArray(num1).setGrey(this.acc.guideCibleOrVehicle.carthagePos != CarthagePos.inCoreRoom || this.acc.guideCibleOrVehicle.IsOverV());
-                                        ++num1;
+                                        this.GetBtnArray(slot).Init(this.acc, this.typeM, MSG.GetWord("coreTeleporter"), false, false, TypeButtonAction.teleportFromCore);
+                                        this.GetBtnArray(slot).setGrey(this.acc.guideCibleOrVehicle.carthagePos != CarthagePos.inCoreRoom || this.acc.guideCibleOrVehicle.IsOverV());
+                                        ++slot;
                                     }
                                     if (this.acc.guideCibleOrVehicle.carthagePos == CarthagePos.inDomeVoid && this.acc.guideCibleOrVehicle.HasCarthageElementProximity(IFSCL.VarG.carthageParam.southPole, 0))
                                     {
-                                        this.GetBtnArray(num1).Init(this.acc, this.typeM, MSG.GetWord("entrerC"), false, false, TypeButtonAction.entrerCore);
-                                        ++num1;
+                                        this.GetBtnArray(slot).Init(this.acc, this.typeM, MSG.GetWord("entrerC"), false, false, TypeButtonAction.entrerCore);
+                                        ++slot;
                                     }
                                     if (this.acc.guideCibleOrVehicle.HasTowerProximity())
                                     {
-                                        this.GetBtnArray(num1).Init(this.acc, this.typeM, MSG.GetWord("entrerT"), false, false, TypeButtonAction.entrerTour);
-                                        ++num1;
+                                        this.GetBtnArray(slot).Init(this.acc, this.typeM, MSG.GetWord("entrerT"), false, false, TypeButtonAction.entrerTour);
+                                        ++slot;
                                     }
                                     if (this.acc.guideCibleOrVehicle.carthagePos == CarthagePos.inDomeVoid && (UnityEngine.Object) this.acc.guideCibleOrVehicle.HasTunnelProximity() != (UnityEngine.Object) null)
                                     {
-                                        this.GetBtnArray(num1).Init(this.acc, this.typeM, MSG.GetWord("useTunnel"), false, false, TypeButtonAction.useTunnel);
+                                        this.GetBtnArray(slot).Init(this.acc, this.typeM, MSG.GetWord("useTunnel"), false, false, TypeButtonAction.useTunnel);
                                         // Greyed when the nearby tunnel is closed or Carthage is
                                         // not in the created state.
-                                        this.GetBtnArray(num1).setGrey(!this.acc.guideCibleOrVehicle.HasTunnelProximity().isOpen || !(IFSCL.VarG.carthage.GetStatus() == VirtualBuildStatus.created));
-                                        ++num1;
+                                        this.GetBtnArray(slot).setGrey(!this.acc.guideCibleOrVehicle.HasTunnelProximity().isOpen || !(IFSCL.VarG.carthage.GetStatus() == VirtualBuildStatus.created));
+                                        ++slot;
                                     }
                                     // The interface user gets stop, retrieve data, regenerate
                                     // vehicles and get code buttons. Other units near the
@@ -724,25 +724,25 @@ public class MenuCom : MonoBehaviour
                                     // uses it or Carthage is not created.
                                     if ((UnityEngine.Object) this.acc.guideCibleOrVehicle == (UnityEngine.Object) TerritoireCarthage.carthageInterfaceUser)
                                     {
-                                        this.GetBtnArray(num1).Init(this.acc, this.typeM, MSG.GetWord("stopInterface"), false, false, TypeButtonAction.exitInterface);
-                                        ++num1;
-                                        this.GetBtnArray(num1).Init(this.acc, this.typeM, MSG.GetWord("retrieveData"), false, false, TypeButtonAction.retrieveData);
-                                        ++num1;
-                                        this.GetBtnArray(num1).Init(this.acc, this.typeM, MSG.GetWord("recompileOverV"), false, false, TypeButtonAction.increaseVehiclesRegen);
-                                        ++num1;
-                                        this.GetBtnArray(num1).Init(this.acc, this.typeM, MSG.GetWord("getMaterCode"), false, false, TypeButtonAction.getMaterCode);
-                                        ++num1;
+                                        this.GetBtnArray(slot).Init(this.acc, this.typeM, MSG.GetWord("stopInterface"), false, false, TypeButtonAction.exitInterface);
+                                        ++slot;
+                                        this.GetBtnArray(slot).Init(this.acc, this.typeM, MSG.GetWord("retrieveData"), false, false, TypeButtonAction.retrieveData);
+                                        ++slot;
+                                        this.GetBtnArray(slot).Init(this.acc, this.typeM, MSG.GetWord("recompileOverV"), false, false, TypeButtonAction.increaseVehiclesRegen);
+                                        ++slot;
+                                        this.GetBtnArray(slot).Init(this.acc, this.typeM, MSG.GetWord("getMaterCode"), false, false, TypeButtonAction.getMaterCode);
+                                        ++slot;
                                     }
                                     else if (this.acc.guideCibleOrVehicle.HasInterfaceProximity())
                                     {
-                                        this.GetBtnArray(num1).Init(this.acc, this.typeM, MSG.GetWord("useInterface"), false, false, TypeButtonAction.approachInterface);
-                                        this.GetBtnArray(num1).setGrey((UnityEngine.Object) TerritoireCarthage.carthageInterfaceUser != (UnityEngine.Object) null || !(IFSCL.VarG.carthage.GetStatus() == VirtualBuildStatus.created));
-                                        ++num1;
+                                        this.GetBtnArray(slot).Init(this.acc, this.typeM, MSG.GetWord("useInterface"), false, false, TypeButtonAction.approachInterface);
+                                        this.GetBtnArray(slot).setGrey((UnityEngine.Object) TerritoireCarthage.carthageInterfaceUser != (UnityEngine.Object) null || !(IFSCL.VarG.carthage.GetStatus() == VirtualBuildStatus.created));
+                                        ++slot;
                                     }
                                     if ((bool) this.acc.guideCible._currentVehicule)
                                     {
-                                        this.GetBtnArray(num1).Init(this.acc, this.typeM, MSG.GetWord("descendre") + " " + this.acc.guideCible._currentVehicule.nomTraduit, false, false, TypeButtonAction.descendreOverV);
-                                        ++num1;
+                                        this.GetBtnArray(slot).Init(this.acc, this.typeM, MSG.GetWord("descendre") + " " + this.acc.guideCible._currentVehicule.nomTraduit, false, false, TypeButtonAction.descendreOverV);
+                                        ++slot;
                                     }
                                     else if ((UnityEngine.Object) this.acc.guideCibleOrVehicle != (UnityEngine.Object) TerritoireCarthage.carthageInterfaceUser)
                                     {
@@ -755,8 +755,8 @@ public class MenuCom : MonoBehaviour
                                             typeButtonVehicle = this.GetTypeButtonVehicle(lyokoGuideList[0].nom.ToLower());
                                             if (typeButtonVehicle != TypeButtonAction.nothing)
                                             {
-                                                this.GetBtnArray(num1).Init(this.acc, this.typeM, MSG.GetWord("monter") + " " + lyokoGuideList[0].nomTraduit, false, false, typeButtonVehicle);
-                                                ++num1;
+                                                this.GetBtnArray(slot).Init(this.acc, this.typeM, MSG.GetWord("monter") + " " + lyokoGuideList[0].nomTraduit, false, false, typeButtonVehicle);
+                                                ++slot;
                                             }
                                         }
                                         if (lyokoGuideList.Count >= 2)
@@ -764,8 +764,8 @@ public class MenuCom : MonoBehaviour
                                             typeButtonVehicle = this.GetTypeButtonVehicle(lyokoGuideList[1].nom.ToLower());
                                             if (typeButtonVehicle != TypeButtonAction.nothing)
                                             {
-                                                this.GetBtnArray(num1).Init(this.acc, this.typeM, MSG.GetWord("monter") + " " + lyokoGuideList[1].nomTraduit, false, false, typeButtonVehicle);
-                                                ++num1;
+                                                this.GetBtnArray(slot).Init(this.acc, this.typeM, MSG.GetWord("monter") + " " + lyokoGuideList[1].nomTraduit, false, false, typeButtonVehicle);
+                                                ++slot;
                                             }
                                         }
                                         if (lyokoGuideList.Count >= 3)
@@ -773,18 +773,18 @@ public class MenuCom : MonoBehaviour
                                             typeButtonVehicle = this.GetTypeButtonVehicle(lyokoGuideList[2].nom.ToLower());
                                             if (typeButtonVehicle != TypeButtonAction.nothing)
                                             {
-                                                this.GetBtnArray(num1).Init(this.acc, this.typeM, MSG.GetWord("monter") + " " + lyokoGuideList[2].nomTraduit, false, false, typeButtonVehicle);
-                                                ++num1;
+                                                this.GetBtnArray(slot).Init(this.acc, this.typeM, MSG.GetWord("monter") + " " + lyokoGuideList[2].nomTraduit, false, false, typeButtonVehicle);
+                                                ++slot;
                                             }
                                         }
                                     }
                                     if (this.acc.guideCible.nom == "aelita")
                                     {
-                                        this.GetBtnArray(num1).Init(this.acc, this.typeM, MSG.GetWord("envoyerVisuel"), false, false, TypeButtonAction.sendVisual);
-                                        ++num1;
-                                        this.GetBtnArray(num1).Init(this.acc, this.typeM, MSG.GetWord("cloneDoCreate"), false, false, TypeButtonAction.selfClone);
-                                        this.GetBtnArray(num1).setGrey(ActionsF.clonageLG.cloneStatus != LgCloningStatus.noClone || (UnityEngine.Object) this.acc.guideCibleOrVehicle.territoire == (UnityEngine.Object) IFSCL.VarG.carthage || this.acc.guideCibleOrVehicle.inTour || this.acc.guideCibleOrVehicle.IsInTransition());
-                                        ++num1;
+                                        this.GetBtnArray(slot).Init(this.acc, this.typeM, MSG.GetWord("envoyerVisuel"), false, false, TypeButtonAction.sendVisual);
+                                        ++slot;
+                                        this.GetBtnArray(slot).Init(this.acc, this.typeM, MSG.GetWord("cloneDoCreate"), false, false, TypeButtonAction.selfClone);
+                                        this.GetBtnArray(slot).setGrey(ActionsF.clonageLG.cloneStatus != LgCloningStatus.noClone || (UnityEngine.Object) this.acc.guideCibleOrVehicle.territoire == (UnityEngine.Object) IFSCL.VarG.carthage || this.acc.guideCibleOrVehicle.inTour || this.acc.guideCibleOrVehicle.IsInTransition());
+                                        ++slot;
                                         // Guardian clone is offered only when the guardian
                                         // controls someone, the guardian exists on the same
                                         // territory, and the same conditions that ungrey the
@@ -795,16 +795,16 @@ public class MenuCom : MonoBehaviour
                                             {
                                                 if (ActionsF.clonageLG.cloneStatus == LgCloningStatus.noClone && !((UnityEngine.Object) this.acc.guideCibleOrVehicle.territoire == (UnityEngine.Object) IFSCL.VarG.carthage) && !this.acc.guideCibleOrVehicle.inTour && !this.acc.guideCibleOrVehicle.IsInTransition())
                                                 {
-                                                    this.GetBtnArray(num1).Init(this.acc, this.typeM, MSG.GetWord("cloneForGuardian"), false, false, TypeButtonAction.guardianClone);
-                                                    ++num1;
+                                                    this.GetBtnArray(slot).Init(this.acc, this.typeM, MSG.GetWord("cloneForGuardian"), false, false, TypeButtonAction.guardianClone);
+                                                    ++slot;
                                                 }
                                             }
                                         }
                                     }
                                     if (this.acc.guideCible.nom == "odd")
                                     {
-                                        this.GetBtnArray(num1).Init(this.acc, this.typeM, MSG.GetWord("reloadAP"), false, false, TypeButtonAction.reloadAP);
-                                        ++num1;
+                                        this.GetBtnArray(slot).Init(this.acc, this.typeM, MSG.GetWord("reloadAP"), false, false, TypeButtonAction.reloadAP);
+                                        ++slot;
                                     }
                                 }
                             }
@@ -814,23 +814,23 @@ public class MenuCom : MonoBehaviour
                     // actions list. Each pod button is greyed when that pod is unavailable.
                     if (this.acc.chosenSMenu != SecondaryMenu.lyokowarriors && this.acc.chosenSMenu != SecondaryMenu.monsters && this.acc.chosenSMenu != SecondaryMenu.overvehicules && this.acc.guideCibleOrVehicle.carthagePos == CarthagePos.inGarageSkid && (UnityEngine.Object) this.acc.guideCibleOrVehicle.currentPod != (UnityEngine.Object) null)
                     {
-                        this.GetBtnArray(num1).Init(this.acc, this.typeM, MSG.GetWord("exitPod"), false, false, TypeButtonAction.exitPod);
-                        ++num1;
-                        this.GetBtnArray(num1).Init(this.acc, this.typeM, MSG.GetWord("podSkidbladnir"), false, false, TypeButtonAction.goToPodCockpit);
-                        this.GetBtnArray(num1).setGrey(!LyokoGuideUtilities.IsPodAvailable(this.acc.guideCibleOrVehicle, IFSCL.VarG.carthageParam.embarkingPod_skidbladnir));
-                        ++num1;
-                        this.GetBtnArray(num1).Init(this.acc, this.typeM, MSG.GetWord("podNavskid"), false, false, TypeButtonAction.goToPodP);
-                        this.GetBtnArray(num1).setGrey(!LyokoGuideUtilities.IsPodAvailable(this.acc.guideCibleOrVehicle, IFSCL.VarG.carthageParam.embarkingPod_navskidP));
-                        ++num1;
-                        this.GetBtnArray(num1).Init(this.acc, this.typeM, MSG.GetWord("podNavskid"), false, false, TypeButtonAction.goToPodR);
-                        this.GetBtnArray(num1).setGrey(!LyokoGuideUtilities.IsPodAvailable(this.acc.guideCibleOrVehicle, IFSCL.VarG.carthageParam.embarkingPod_navskidR));
-                        ++num1;
-                        this.GetBtnArray(num1).Init(this.acc, this.typeM, MSG.GetWord("podNavskid"), false, false, TypeButtonAction.goToPodY);
-                        this.GetBtnArray(num1).setGrey(!LyokoGuideUtilities.IsPodAvailable(this.acc.guideCibleOrVehicle, IFSCL.VarG.carthageParam.embarkingPod_navskidY));
-                        ++num1;
-                        this.GetBtnArray(num1).Init(this.acc, this.typeM, MSG.GetWord("podNavskid"), false, false, TypeButtonAction.goToPodS);
-                        this.GetBtnArray(num1).setGrey(!LyokoGuideUtilities.IsPodAvailable(this.acc.guideCibleOrVehicle, IFSCL.VarG.carthageParam.embarkingPod_navskidS));
-                        ++num1;
+                        this.GetBtnArray(slot).Init(this.acc, this.typeM, MSG.GetWord("exitPod"), false, false, TypeButtonAction.exitPod);
+                        ++slot;
+                        this.GetBtnArray(slot).Init(this.acc, this.typeM, MSG.GetWord("podSkidbladnir"), false, false, TypeButtonAction.goToPodCockpit);
+                        this.GetBtnArray(slot).setGrey(!LyokoGuideUtilities.IsPodAvailable(this.acc.guideCibleOrVehicle, IFSCL.VarG.carthageParam.embarkingPod_skidbladnir));
+                        ++slot;
+                        this.GetBtnArray(slot).Init(this.acc, this.typeM, MSG.GetWord("podNavskid"), false, false, TypeButtonAction.goToPodP);
+                        this.GetBtnArray(slot).setGrey(!LyokoGuideUtilities.IsPodAvailable(this.acc.guideCibleOrVehicle, IFSCL.VarG.carthageParam.embarkingPod_navskidP));
+                        ++slot;
+                        this.GetBtnArray(slot).Init(this.acc, this.typeM, MSG.GetWord("podNavskid"), false, false, TypeButtonAction.goToPodR);
+                        this.GetBtnArray(slot).setGrey(!LyokoGuideUtilities.IsPodAvailable(this.acc.guideCibleOrVehicle, IFSCL.VarG.carthageParam.embarkingPod_navskidR));
+                        ++slot;
+                        this.GetBtnArray(slot).Init(this.acc, this.typeM, MSG.GetWord("podNavskid"), false, false, TypeButtonAction.goToPodY);
+                        this.GetBtnArray(slot).setGrey(!LyokoGuideUtilities.IsPodAvailable(this.acc.guideCibleOrVehicle, IFSCL.VarG.carthageParam.embarkingPod_navskidY));
+                        ++slot;
+                        this.GetBtnArray(slot).Init(this.acc, this.typeM, MSG.GetWord("podNavskid"), false, false, TypeButtonAction.goToPodS);
+                        this.GetBtnArray(slot).setGrey(!LyokoGuideUtilities.IsPodAvailable(this.acc.guideCibleOrVehicle, IFSCL.VarG.carthageParam.embarkingPod_navskidS));
+                        ++slot;
                     }
                 }
                 // Carthage locations once the maze is resolved. Buttons are appended in a fixed
@@ -840,97 +840,97 @@ public class MenuCom : MonoBehaviour
                 {
                     if (this.acc.guideCibleOrVehicle.GetTerritoire() == IFSCL.VarG.carthage && this.acc.guideCibleOrVehicle.territoire.GetMaze().statusM == MazeStatus.resolved)
                     {
-                        if (!this.GetBtnArray(num1).gameObject.activeSelf)
-                            this.GetBtnArray(num1).gameObject.SetActive(true);
-                        this.GetBtnArray(num1).Init(this.acc, this.typeM, MSG.GetWord("arena"), false, false, TypeButtonAction.goToArena);
-                        this.GetBtnArray(num1).setGrey(this.acc.guideCibleOrVehicle.carthagePos == CarthagePos.inDomeVoid || this.acc.guideCibleOrVehicle.carthagePos == CarthagePos.inCoreRoom);
-                        ++num1;
-                        if (!this.GetBtnArray(num1).gameObject.activeSelf)
-                            this.GetBtnArray(num1).gameObject.SetActive(true);
-                        this.GetBtnArray(num1).Init(this.acc, this.typeM, this.acc.guideCibleOrVehicle.GetTerritoire().listeTours[0].nomTraduit, false, false, TypeButtonAction.goToTowerRoom);
+                        if (!this.GetBtnArray(slot).gameObject.activeSelf)
+                            this.GetBtnArray(slot).gameObject.SetActive(true);
+                        this.GetBtnArray(slot).Init(this.acc, this.typeM, MSG.GetWord("arena"), false, false, TypeButtonAction.goToArena);
+                        this.GetBtnArray(slot).setGrey(this.acc.guideCibleOrVehicle.carthagePos == CarthagePos.inDomeVoid || this.acc.guideCibleOrVehicle.carthagePos == CarthagePos.inCoreRoom);
+                        ++slot;
+                        if (!this.GetBtnArray(slot).gameObject.activeSelf)
+                            this.GetBtnArray(slot).gameObject.SetActive(true);
+                        this.GetBtnArray(slot).Init(this.acc, this.typeM, this.acc.guideCibleOrVehicle.GetTerritoire().listeTours[0].nomTraduit, false, false, TypeButtonAction.goToTowerRoom);
                         if (this.acc.guideCibleOrVehicle.GetTerritoire().listeTours[0].IsActivatedBy(Camp.JEREMIE))
-                            this.GetBtnArray(num1).setColorGauge_Green();
+                            this.GetBtnArray(slot).setColorGauge_Green();
                         else if (this.acc.guideCibleOrVehicle.GetTerritoire().listeTours[0].IsActivatedBy(Camp.XANA))
-                            this.GetBtnArray(num1).setColorGauge_Red();
+                            this.GetBtnArray(slot).setColorGauge_Red();
                         else if (this.acc.guideCibleOrVehicle.GetTerritoire().listeTours[0].IsActivatedBy(Camp.HOPPER))
-                            this.GetBtnArray(num1).setColorGauge_White();
+                            this.GetBtnArray(slot).setColorGauge_White();
                         else
-                            this.GetBtnArray(num1).setColorGauge_Cyan();
-                        this.GetBtnArray(num1).setGrey(this.acc.guideCibleOrVehicle.carthagePos == CarthagePos.inDomeVoid || this.acc.guideCibleOrVehicle.carthagePos == CarthagePos.inCoreRoom);
-                        ++num1;
+                            this.GetBtnArray(slot).setColorGauge_Cyan();
+                        this.GetBtnArray(slot).setGrey(this.acc.guideCibleOrVehicle.carthagePos == CarthagePos.inDomeVoid || this.acc.guideCibleOrVehicle.carthagePos == CarthagePos.inCoreRoom);
+                        ++slot;
                         // The garage entry is hidden, not greyed, in the core room or when the
                         // garage is not created.
                         if (this.acc.guideCibleOrVehicle.carthagePos != CarthagePos.inCoreRoom && IFSCL.VarG.garageSkid.GetStatus() == VirtualBuildStatus.created)
                         {
-                            this.GetBtnArray(num1).Init(this.acc, this.typeM, MSG.GetWord("garageSkid"), false, false, TypeButtonAction.goToGarage);
-                            this.GetBtnArray(num1).setGrey(this.acc.guideCibleOrVehicle.carthagePos == CarthagePos.inDomeVoid || this.acc.guideCibleOrVehicle.carthagePos == CarthagePos.inCoreRoom);
-                            ++num1;
+                            this.GetBtnArray(slot).Init(this.acc, this.typeM, MSG.GetWord("garageSkid"), false, false, TypeButtonAction.goToGarage);
+                            this.GetBtnArray(slot).setGrey(this.acc.guideCibleOrVehicle.carthagePos == CarthagePos.inDomeVoid || this.acc.guideCibleOrVehicle.carthagePos == CarthagePos.inCoreRoom);
+                            ++slot;
                         }
-                        this.GetBtnArray(num1).Init(this.acc, this.typeM, MSG.GetWord("domeBridge"), false, false, TypeButtonAction.goToDomeBridge);
-                        this.GetBtnArray(num1).setGrey(this.acc.guideCibleOrVehicle.carthagePos == CarthagePos.inCoreRoom);
-                        ++num1;
-                        this.GetBtnArray(num1).Init(this.acc, this.typeM, MSG.GetWord("domeVoid"), false, false, TypeButtonAction.goToDomeVoid);
-                        this.GetBtnArray(num1).setGrey(!this.acc.guideCibleOrVehicle.IsOverV() || this.acc.guideCibleOrVehicle.carthagePos == CarthagePos.inCoreRoom);
-                        ++num1;
+                        this.GetBtnArray(slot).Init(this.acc, this.typeM, MSG.GetWord("domeBridge"), false, false, TypeButtonAction.goToDomeBridge);
+                        this.GetBtnArray(slot).setGrey(this.acc.guideCibleOrVehicle.carthagePos == CarthagePos.inCoreRoom);
+                        ++slot;
+                        this.GetBtnArray(slot).Init(this.acc, this.typeM, MSG.GetWord("domeVoid"), false, false, TypeButtonAction.goToDomeVoid);
+                        this.GetBtnArray(slot).setGrey(!this.acc.guideCibleOrVehicle.IsOverV() || this.acc.guideCibleOrVehicle.carthagePos == CarthagePos.inCoreRoom);
+                        ++slot;
                         // From the garage the territory tunnels and south pole are replaced by the
                         // pod list. From elsewhere only a vehicle outside the core room can use
                         // them.
                         if (this.acc.guideCibleOrVehicle.carthagePos != CarthagePos.inGarageSkid)
                         {
-                            this.GetBtnArray(num1).Init(this.acc, this.typeM, MSG.GetWord("tunnelTerritoire") + " - " + IFSCL.VarG.montagne.GetTranslatedName(), false, false, TypeButtonAction.goToTunnelMontagne);
-                            this.GetBtnArray(num1).setGrey(!this.acc.guideCibleOrVehicle.IsOverV() || this.acc.guideCibleOrVehicle.carthagePos == CarthagePos.inCoreRoom);
-                            ++num1;
-                            this.GetBtnArray(num1).Init(this.acc, this.typeM, MSG.GetWord("tunnelTerritoire") + " - " + IFSCL.VarG.foret.GetTranslatedName(), false, false, TypeButtonAction.goToTunnelForet);
-                            this.GetBtnArray(num1).setGrey(!this.acc.guideCibleOrVehicle.IsOverV() || this.acc.guideCibleOrVehicle.carthagePos == CarthagePos.inCoreRoom);
-                            ++num1;
-                            this.GetBtnArray(num1).Init(this.acc, this.typeM, MSG.GetWord("tunnelTerritoire") + " - " + IFSCL.VarG.desert.GetTranslatedName(), false, false, TypeButtonAction.goToTunnelDesert);
-                            this.GetBtnArray(num1).setGrey(!this.acc.guideCibleOrVehicle.IsOverV() || this.acc.guideCibleOrVehicle.carthagePos == CarthagePos.inCoreRoom);
-                            ++num1;
-                            this.GetBtnArray(num1).Init(this.acc, this.typeM, MSG.GetWord("tunnelTerritoire") + " - " + IFSCL.VarG.banquise.GetTranslatedName(), false, false, TypeButtonAction.goToTunnelBanquise);
-                            this.GetBtnArray(num1).setGrey(!this.acc.guideCibleOrVehicle.IsOverV() || this.acc.guideCibleOrVehicle.carthagePos == CarthagePos.inCoreRoom);
-                            ++num1;
-                            this.GetBtnArray(num1).Init(this.acc, this.typeM, MSG.GetWord("poleSud"), false, false, TypeButtonAction.goToSouthPole);
-                            this.GetBtnArray(num1).setGrey(!this.acc.guideCibleOrVehicle.IsOverV() || this.acc.guideCibleOrVehicle.carthagePos == CarthagePos.inCoreRoom);
-                            ++num1;
+                            this.GetBtnArray(slot).Init(this.acc, this.typeM, MSG.GetWord("tunnelTerritoire") + " - " + IFSCL.VarG.montagne.GetTranslatedName(), false, false, TypeButtonAction.goToTunnelMontagne);
+                            this.GetBtnArray(slot).setGrey(!this.acc.guideCibleOrVehicle.IsOverV() || this.acc.guideCibleOrVehicle.carthagePos == CarthagePos.inCoreRoom);
+                            ++slot;
+                            this.GetBtnArray(slot).Init(this.acc, this.typeM, MSG.GetWord("tunnelTerritoire") + " - " + IFSCL.VarG.foret.GetTranslatedName(), false, false, TypeButtonAction.goToTunnelForet);
+                            this.GetBtnArray(slot).setGrey(!this.acc.guideCibleOrVehicle.IsOverV() || this.acc.guideCibleOrVehicle.carthagePos == CarthagePos.inCoreRoom);
+                            ++slot;
+                            this.GetBtnArray(slot).Init(this.acc, this.typeM, MSG.GetWord("tunnelTerritoire") + " - " + IFSCL.VarG.desert.GetTranslatedName(), false, false, TypeButtonAction.goToTunnelDesert);
+                            this.GetBtnArray(slot).setGrey(!this.acc.guideCibleOrVehicle.IsOverV() || this.acc.guideCibleOrVehicle.carthagePos == CarthagePos.inCoreRoom);
+                            ++slot;
+                            this.GetBtnArray(slot).Init(this.acc, this.typeM, MSG.GetWord("tunnelTerritoire") + " - " + IFSCL.VarG.banquise.GetTranslatedName(), false, false, TypeButtonAction.goToTunnelBanquise);
+                            this.GetBtnArray(slot).setGrey(!this.acc.guideCibleOrVehicle.IsOverV() || this.acc.guideCibleOrVehicle.carthagePos == CarthagePos.inCoreRoom);
+                            ++slot;
+                            this.GetBtnArray(slot).Init(this.acc, this.typeM, MSG.GetWord("poleSud"), false, false, TypeButtonAction.goToSouthPole);
+                            this.GetBtnArray(slot).setGrey(!this.acc.guideCibleOrVehicle.IsOverV() || this.acc.guideCibleOrVehicle.carthagePos == CarthagePos.inCoreRoom);
+                            ++slot;
                         }
                         else
                         {
-                            this.GetBtnArray(num1).Init(this.acc, this.typeM, MSG.GetWord("podSkidbladnir"), false, false, TypeButtonAction.goToPodCockpit);
-                            this.GetBtnArray(num1).setGrey(!LyokoGuideUtilities.IsPodAvailable(this.acc.guideCibleOrVehicle, IFSCL.VarG.carthageParam.embarkingPod_skidbladnir));
-                            ++num1;
-                            this.GetBtnArray(num1).Init(this.acc, this.typeM, MSG.GetWord("podNavskid"), false, false, TypeButtonAction.goToPodP);
-                            this.GetBtnArray(num1).setGrey(!LyokoGuideUtilities.IsPodAvailable(this.acc.guideCibleOrVehicle, IFSCL.VarG.carthageParam.embarkingPod_navskidP));
-                            ++num1;
-                            this.GetBtnArray(num1).Init(this.acc, this.typeM, MSG.GetWord("podNavskid"), false, false, TypeButtonAction.goToPodR);
-                            this.GetBtnArray(num1).setGrey(!LyokoGuideUtilities.IsPodAvailable(this.acc.guideCibleOrVehicle, IFSCL.VarG.carthageParam.embarkingPod_navskidR));
-                            ++num1;
-                            this.GetBtnArray(num1).Init(this.acc, this.typeM, MSG.GetWord("podNavskid"), false, false, TypeButtonAction.goToPodY);
-                            this.GetBtnArray(num1).setGrey(!LyokoGuideUtilities.IsPodAvailable(this.acc.guideCibleOrVehicle, IFSCL.VarG.carthageParam.embarkingPod_navskidY));
-                            ++num1;
-                            this.GetBtnArray(num1).Init(this.acc, this.typeM, MSG.GetWord("podNavskid"), false, false, TypeButtonAction.goToPodS);
-                            this.GetBtnArray(num1).setGrey(!LyokoGuideUtilities.IsPodAvailable(this.acc.guideCibleOrVehicle, IFSCL.VarG.carthageParam.embarkingPod_navskidS));
-                            ++num1;
+                            this.GetBtnArray(slot).Init(this.acc, this.typeM, MSG.GetWord("podSkidbladnir"), false, false, TypeButtonAction.goToPodCockpit);
+                            this.GetBtnArray(slot).setGrey(!LyokoGuideUtilities.IsPodAvailable(this.acc.guideCibleOrVehicle, IFSCL.VarG.carthageParam.embarkingPod_skidbladnir));
+                            ++slot;
+                            this.GetBtnArray(slot).Init(this.acc, this.typeM, MSG.GetWord("podNavskid"), false, false, TypeButtonAction.goToPodP);
+                            this.GetBtnArray(slot).setGrey(!LyokoGuideUtilities.IsPodAvailable(this.acc.guideCibleOrVehicle, IFSCL.VarG.carthageParam.embarkingPod_navskidP));
+                            ++slot;
+                            this.GetBtnArray(slot).Init(this.acc, this.typeM, MSG.GetWord("podNavskid"), false, false, TypeButtonAction.goToPodR);
+                            this.GetBtnArray(slot).setGrey(!LyokoGuideUtilities.IsPodAvailable(this.acc.guideCibleOrVehicle, IFSCL.VarG.carthageParam.embarkingPod_navskidR));
+                            ++slot;
+                            this.GetBtnArray(slot).Init(this.acc, this.typeM, MSG.GetWord("podNavskid"), false, false, TypeButtonAction.goToPodY);
+                            this.GetBtnArray(slot).setGrey(!LyokoGuideUtilities.IsPodAvailable(this.acc.guideCibleOrVehicle, IFSCL.VarG.carthageParam.embarkingPod_navskidY));
+                            ++slot;
+                            this.GetBtnArray(slot).Init(this.acc, this.typeM, MSG.GetWord("podNavskid"), false, false, TypeButtonAction.goToPodS);
+                            this.GetBtnArray(slot).setGrey(!LyokoGuideUtilities.IsPodAvailable(this.acc.guideCibleOrVehicle, IFSCL.VarG.carthageParam.embarkingPod_navskidS));
+                            ++slot;
                         }
                         if (this.acc.guideCibleOrVehicle.carthagePos == CarthagePos.inCoreRoom)
                         {
-                            this.GetBtnArray(num1).Init(this.acc, this.typeM, MSG.GetWord("core"), false, false, TypeButtonAction.goToCoreUp);
-                            this.GetBtnArray(num1).setGrey(this.acc.guideCibleOrVehicle.carthagePos != CarthagePos.inCoreRoom || this.acc.guideCibleOrVehicle.IsOverV());
-                            ++num1;
+                            this.GetBtnArray(slot).Init(this.acc, this.typeM, MSG.GetWord("core"), false, false, TypeButtonAction.goToCoreUp);
+                            this.GetBtnArray(slot).setGrey(this.acc.guideCibleOrVehicle.carthagePos != CarthagePos.inCoreRoom || this.acc.guideCibleOrVehicle.IsOverV());
+                            ++slot;
                         }
                         if (this.acc.guideCibleOrVehicle.carthagePos != CarthagePos.inGarageSkid)
                         {
-                            this.GetBtnArray(num1).Init(this.acc, this.typeM, MSG.GetWord("coreDown"), false, false, TypeButtonAction.goToCoreDown);
-                            this.GetBtnArray(num1).setGrey(this.acc.guideCibleOrVehicle.carthagePos != CarthagePos.inCoreRoom);
-                            ++num1;
+                            this.GetBtnArray(slot).Init(this.acc, this.typeM, MSG.GetWord("coreDown"), false, false, TypeButtonAction.goToCoreDown);
+                            this.GetBtnArray(slot).setGrey(this.acc.guideCibleOrVehicle.carthagePos != CarthagePos.inCoreRoom);
+                            ++slot;
                         }
                         // Remaining slots are cleared and hidden. The branch for the final slot
                         // writes the "actions" label instead.
-                        for (int index = num1; index < this.btnArray.Length; ++index)
+                        for (int index = slot; index < this.btnArray.Length; ++index)
                         {
                             if (this.btnArray.Length - index == 1)
                             {
-                                this.GetBtnArray(num1).gameObject.SetActive(true);
-                                this.GetBtnArray(num1).setName(MSG.GetWord("actions"), false);
+                                this.GetBtnArray(slot).gameObject.SetActive(true);
+                                this.GetBtnArray(slot).setName(MSG.GetWord("actions"), false);
                             }
                             else
                             {
@@ -945,34 +945,34 @@ public class MenuCom : MonoBehaviour
                         // Outside resolved Carthage, one button per territory location. Towers are
                         // coloured by the activating camp: green, red or white, and cyan when none
                         // has activated it. Other places get the normal colour. The loop ends with
-                        // num1 at btnArray.Length.
-                        for (num1 = 0; num1 < this.btnArray.Length; ++num1)
+                        // slot at btnArray.Length.
+                        for (slot = 0; slot < this.btnArray.Length; ++slot)
                         {
-                            if (num1 < this.acc.guideCibleOrVehicle.GetTerritoire().listeEmplacements.Count)
+                            if (slot < this.acc.guideCibleOrVehicle.GetTerritoire().listeEmplacements.Count)
                             {
-                                if (!this.GetBtnArray(num1).gameObject.activeSelf)
-                                    this.GetBtnArray(num1).gameObject.SetActive(true);
-                                this.GetBtnArray(num1).setName(this.acc.guideCibleOrVehicle.GetTerritoire().listeEmplacements[num1].nomTraduit, false);
-                                if (this.acc.guideCibleOrVehicle.GetTerritoire().listeEmplacements[num1].elementType == ElementTypes.Tour)
+                                if (!this.GetBtnArray(slot).gameObject.activeSelf)
+                                    this.GetBtnArray(slot).gameObject.SetActive(true);
+                                this.GetBtnArray(slot).setName(this.acc.guideCibleOrVehicle.GetTerritoire().listeEmplacements[slot].nomTraduit, false);
+                                if (this.acc.guideCibleOrVehicle.GetTerritoire().listeEmplacements[slot].elementType == ElementTypes.Tour)
                                 {
-                                    if (this.acc.guideCibleOrVehicle.GetTerritoire().listeEmplacements[num1].GetComponent<Tour>().IsActivatedBy(Camp.JEREMIE))
-                                        this.GetBtnArray(num1).setColorGauge_Green();
-                                    else if (this.acc.guideCibleOrVehicle.GetTerritoire().listeEmplacements[num1].GetComponent<Tour>().IsActivatedBy(Camp.XANA))
-                                        this.GetBtnArray(num1).setColorGauge_Red();
-                                    else if (this.acc.guideCibleOrVehicle.GetTerritoire().listeEmplacements[num1].GetComponent<Tour>().IsActivatedBy(Camp.HOPPER))
-                                        this.GetBtnArray(num1).setColorGauge_White();
+                                    if (this.acc.guideCibleOrVehicle.GetTerritoire().listeEmplacements[slot].GetComponent<Tour>().IsActivatedBy(Camp.JEREMIE))
+                                        this.GetBtnArray(slot).setColorGauge_Green();
+                                    else if (this.acc.guideCibleOrVehicle.GetTerritoire().listeEmplacements[slot].GetComponent<Tour>().IsActivatedBy(Camp.XANA))
+                                        this.GetBtnArray(slot).setColorGauge_Red();
+                                    else if (this.acc.guideCibleOrVehicle.GetTerritoire().listeEmplacements[slot].GetComponent<Tour>().IsActivatedBy(Camp.HOPPER))
+                                        this.GetBtnArray(slot).setColorGauge_White();
                                     else
-                                        this.GetBtnArray(num1).setColorGauge_Cyan();
+                                        this.GetBtnArray(slot).setColorGauge_Cyan();
                                 }
                                 else
-                                    this.GetBtnArray(num1).setColorNormal();
+                                    this.GetBtnArray(slot).setColorNormal();
                             }
                         }
                     }
                 }
                 // Blanks, deactivates and disarms every slot after the last one written, so no
                 // stale action stays clickable.
-                for (int index = num1; index < this.btnArray.Length; ++index)
+                for (int index = slot; index < this.btnArray.Length; ++index)
                 {
                     this.GetBtnArray(index).buttonAction = TypeButtonAction.nothing;
                     this.GetBtnArray(index).setName("", false);
