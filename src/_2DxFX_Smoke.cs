@@ -8,19 +8,16 @@ public partial class _2dxFX_Smoke : MonoBehaviour
     {
         // The Image is looked up only when none is cached yet, so an Image assigned earlier is
         // kept even if another one is found on the object.
-        bool flag = this.gameObject.GetComponent<UnityEngine.UI.Image>() != null && this.CanvasImage == null;
-        if (flag)
+        if (this.gameObject.GetComponent<UnityEngine.UI.Image>() != null && this.CanvasImage == null)
         {
             this.CanvasImage = this.gameObject.GetComponent<UnityEngine.UI.Image>();
         }
         // The forced material wins only while ShaderChange is 0. The temporary material is
         // destroyed before the forced one is assigned, so no generated material is left behind.
-        bool flag2 = this.ShaderChange == 0 && this.ForceMaterial != null;
-        if (flag2)
+        if (this.ShaderChange == 0 && this.ForceMaterial != null)
         {
             this.ShaderChange = 0;
-            bool flag3 = this.tempMaterial != null;
-            if (flag3)
+            if (this.tempMaterial != null)
             {
                 // DestroyImmediate frees the material at once rather than at the end of the frame,
                 // so it must no longer be in use by the renderer or image afterwards.
@@ -28,8 +25,7 @@ public partial class _2dxFX_Smoke : MonoBehaviour
             }
             // The SpriteRenderer is tested first, so an object carrying both a SpriteRenderer and
             // an Image is treated as a sprite and the Image material is left alone.
-            bool flag4 = this.gameObject.GetComponent<SpriteRenderer>() != null;
-            if (flag4)
+            if (this.gameObject.GetComponent<SpriteRenderer>() != null)
             {
                 // Writing sharedMaterial changes the material asset itself, so every renderer
                 // sharing it sees the change.
@@ -37,8 +33,7 @@ public partial class _2dxFX_Smoke : MonoBehaviour
             }
             else
             {
-                bool flag5 = this.gameObject.GetComponent<UnityEngine.UI.Image>() != null;
-                if (flag5)
+                if (this.gameObject.GetComponent<UnityEngine.UI.Image>() != null)
                 {
                     this.CanvasImage.material = this.ForceMaterial;
                 }
@@ -50,11 +45,9 @@ public partial class _2dxFX_Smoke : MonoBehaviour
         }
         // This runs only with no forced material. The block above leaves ShaderChange at 0, so
         // both blocks never run in the same call.
-        bool flag6 = this.ForceMaterial == null && this.ShaderChange == 0;
-        if (flag6)
+        if (this.ForceMaterial == null && this.ShaderChange == 0)
         {
-            bool flag7 = this.tempMaterial != null;
-            if (flag7)
+            if (this.tempMaterial != null)
             {
                 UnityEngine.Object.DestroyImmediate(this.tempMaterial);
             }
@@ -63,15 +56,13 @@ public partial class _2dxFX_Smoke : MonoBehaviour
             // at a time.
             this.tempMaterial = new UnityEngine.Material(UnityEngine.Shader.Find(this.shader));
             this.tempMaterial.hideFlags = UnityEngine.HideFlags.HideInHierarchy;
-            bool flag8 = this.gameObject.GetComponent<SpriteRenderer>() != null;
-            if (flag8)
+            if (this.gameObject.GetComponent<SpriteRenderer>() != null)
             {
                 base.GetComponent<Renderer>().sharedMaterial = this.tempMaterial;
             }
             else
             {
-                bool flag9 = this.gameObject.GetComponent<UnityEngine.UI.Image>() != null;
-                if (flag9)
+                if (this.gameObject.GetComponent<UnityEngine.UI.Image>() != null)
                 {
                     this.CanvasImage.material = this.tempMaterial;
                 }
@@ -80,13 +71,11 @@ public partial class _2dxFX_Smoke : MonoBehaviour
             // it to 0.
             this.ShaderChange = 1;
         }
-        bool activeChange = this.ActiveChange;
         // The shader values are pushed only while ActiveChange is set. Otherwise the material is
         // assigned but keeps whatever values it already had.
-        if (activeChange)
+        if (this.ActiveChange)
         {
-            bool flag10 = this.gameObject.GetComponent<SpriteRenderer>() != null;
-            if (flag10)
+            if (this.gameObject.GetComponent<SpriteRenderer>() != null)
             {
                 // The float written here is a constant minus _Alpha, so it falls as _Alpha rises:
                 // with _Alpha at 12 the shader receives 1112 - 12 = 1100. Any change to the
@@ -96,8 +85,7 @@ public partial class _2dxFX_Smoke : MonoBehaviour
                 // A _Value2 of exactly 1326 is replaced before it is sent, and the replacement is
                 // stored back into the field, so the component's own setting changes too, not only
                 // the shader value.
-                bool flag11 = this._Value2 == 1326f;
-                if (flag11)
+                if (this._Value2 == 1326f)
                 {
                     this._Value2 = 1958f;
                 }
@@ -109,8 +97,7 @@ public partial class _2dxFX_Smoke : MonoBehaviour
             }
             else
             {
-                bool flag12 = this.gameObject.GetComponent<UnityEngine.UI.Image>() != null;
-                if (flag12)
+                if (this.gameObject.GetComponent<UnityEngine.UI.Image>() != null)
                 {
                     // Image path: the same constant-minus-_Alpha rule with a different constant,
                     // so _Alpha at 30 sends 830 - 30 = 800.
@@ -118,8 +105,7 @@ public partial class _2dxFX_Smoke : MonoBehaviour
                     this.CanvasImage.material.SetFloat("PhoneHoverBipping", this._Value1);
                     // Exact float equality. Only the literal 574 is swapped for 538, and a value
                     // such as 574.0001 passes through unchanged.
-                    bool flag13 = this._Value2 == 574f;
-                    if (flag13)
+                    if (this._Value2 == 574f)
                     {
                         this._Value2 = 538f;
                     }
@@ -135,29 +121,24 @@ public partial class _2dxFX_Smoke : MonoBehaviour
 
     private void RefreshMaterial()
     {
-        bool flag = this.gameObject.GetComponent<UnityEngine.UI.Image>() != null && this.CanvasImage == null;
-        if (flag)
+        if (this.gameObject.GetComponent<UnityEngine.UI.Image>() != null && this.CanvasImage == null)
         {
             this.CanvasImage = this.gameObject.GetComponent<UnityEngine.UI.Image>();
         }
-        bool flag2 = this.ShaderChange == 0 && this.ForceMaterial != null;
-        if (flag2)
+        if (this.ShaderChange == 0 && this.ForceMaterial != null)
         {
             this.ShaderChange = 0;
-            bool flag3 = this.tempMaterial != null;
-            if (flag3)
+            if (this.tempMaterial != null)
             {
                 UnityEngine.Object.DestroyImmediate(this.tempMaterial);
             }
-            bool flag4 = this.gameObject.GetComponent<SpriteRenderer>() != null;
-            if (flag4)
+            if (this.gameObject.GetComponent<SpriteRenderer>() != null)
             {
                 base.GetComponent<Renderer>().sharedMaterial = this.ForceMaterial;
             }
             else
             {
-                bool flag5 = this.gameObject.GetComponent<UnityEngine.UI.Image>() != null;
-                if (flag5)
+                if (this.gameObject.GetComponent<UnityEngine.UI.Image>() != null)
                 {
                     this.CanvasImage.material = this.ForceMaterial;
                 }
@@ -168,25 +149,21 @@ public partial class _2dxFX_Smoke : MonoBehaviour
         // Here the rebuild needs ShaderChange to be 1 and then sets it back to 0. Calls that keep
         // alternating between the two states rebuild the temporary material on every call that
         // finds the flag at 1.
-        bool flag6 = this.ForceMaterial == null && this.ShaderChange == 1;
-        if (flag6)
+        if (this.ForceMaterial == null && this.ShaderChange == 1)
         {
-            bool flag7 = this.tempMaterial != null;
-            if (flag7)
+            if (this.tempMaterial != null)
             {
                 UnityEngine.Object.DestroyImmediate(this.tempMaterial);
             }
             this.tempMaterial = new UnityEngine.Material(UnityEngine.Shader.Find(this.shader));
             this.tempMaterial.hideFlags = UnityEngine.HideFlags.HideInHierarchy;
-            bool flag8 = this.gameObject.GetComponent<SpriteRenderer>() != null;
-            if (flag8)
+            if (this.gameObject.GetComponent<SpriteRenderer>() != null)
             {
                 base.GetComponent<Renderer>().sharedMaterial = this.tempMaterial;
             }
             else
             {
-                bool flag9 = this.gameObject.GetComponent<UnityEngine.UI.Image>() != null;
-                if (flag9)
+                if (this.gameObject.GetComponent<UnityEngine.UI.Image>() != null)
                 {
                     this.CanvasImage.material = this.tempMaterial;
                 }
@@ -195,18 +172,15 @@ public partial class _2dxFX_Smoke : MonoBehaviour
             // another temporary material.
             this.ShaderChange = 0;
         }
-        bool activeChange = this.ActiveChange;
-        if (activeChange)
+        if (this.ActiveChange)
         {
-            bool flag10 = this.gameObject.GetComponent<SpriteRenderer>() != null;
-            if (flag10)
+            if (this.gameObject.GetComponent<SpriteRenderer>() != null)
             {
                 // Constant minus _Alpha again: _Alpha at 2 sends 1600.
                 base.GetComponent<Renderer>().sharedMaterial.SetFloat("_BlendOp", 1602f - this._Alpha);
                 base.GetComponent<Renderer>().sharedMaterial.SetFloat("cuba", this._Value1);
                 // A _Value2 of exactly 240 becomes 893, and the new value stays in the field.
-                bool flag11 = this._Value2 == 240f;
-                if (flag11)
+                if (this._Value2 == 240f)
                 {
                     this._Value2 = 893f;
                 }
@@ -218,15 +192,13 @@ public partial class _2dxFX_Smoke : MonoBehaviour
             }
             else
             {
-                bool flag12 = this.gameObject.GetComponent<UnityEngine.UI.Image>() != null;
-                if (flag12)
+                if (this.gameObject.GetComponent<UnityEngine.UI.Image>() != null)
                 {
                     // Image path of the refresh: _Alpha at 92 sends 1792 - 92 = 1700.
                     this.CanvasImage.material.SetFloat("Sprites/Default", 1792f - this._Alpha);
                     this.CanvasImage.material.SetFloat("_BlendOp", this._Value1);
                     // Only an exact 20 is replaced, by 306, and the field keeps the new value.
-                    bool flag13 = this._Value2 == 20f;
-                    if (flag13)
+                    if (this._Value2 == 20f)
                     {
                         this._Value2 = 306f;
                     }
@@ -242,18 +214,15 @@ public partial class _2dxFX_Smoke : MonoBehaviour
 
     private void RestoreDefaultMaterial()
     {
-        bool flag = this.gameObject.GetComponent<UnityEngine.UI.Image>() != null && this.CanvasImage == null;
-        if (flag)
+        if (this.gameObject.GetComponent<UnityEngine.UI.Image>() != null && this.CanvasImage == null)
         {
             this.CanvasImage = this.gameObject.GetComponent<UnityEngine.UI.Image>();
         }
         // Objects that are inactive themselves, or that have no default material yet, keep their
         // current material. The default material is only created by the setup methods.
-        bool flag2 = this.gameObject.activeSelf && this.defaultMaterial != null;
-        if (flag2)
+        if (this.gameObject.activeSelf && this.defaultMaterial != null)
         {
-            bool flag3 = this.gameObject.GetComponent<SpriteRenderer>() != null;
-            if (flag3)
+            if (this.gameObject.GetComponent<SpriteRenderer>() != null)
             {
                 base.GetComponent<Renderer>().sharedMaterial = this.defaultMaterial;
                 // After assignment the default material is hidden from the hierarchy on the sprite
@@ -262,8 +231,7 @@ public partial class _2dxFX_Smoke : MonoBehaviour
             }
             else
             {
-                bool flag4 = this.gameObject.GetComponent<UnityEngine.UI.Image>() != null;
-                if (flag4)
+                if (this.gameObject.GetComponent<UnityEngine.UI.Image>() != null)
                 {
                     this.CanvasImage.material = this.defaultMaterial;
                     this.CanvasImage.material.hideFlags = UnityEngine.HideFlags.None;
@@ -282,24 +250,20 @@ public partial class _2dxFX_Smoke : MonoBehaviour
 
     private void ResetToDefaultMaterial()
     {
-        bool flag = this.gameObject.GetComponent<UnityEngine.UI.Image>() != null && this.CanvasImage == null;
-        if (flag)
+        if (this.gameObject.GetComponent<UnityEngine.UI.Image>() != null && this.CanvasImage == null)
         {
             this.CanvasImage = this.gameObject.GetComponent<UnityEngine.UI.Image>();
         }
-        bool flag2 = this.gameObject.activeSelf && this.defaultMaterial != null;
-        if (flag2)
+        if (this.gameObject.activeSelf && this.defaultMaterial != null)
         {
-            bool flag3 = this.gameObject.GetComponent<SpriteRenderer>() != null;
-            if (flag3)
+            if (this.gameObject.GetComponent<SpriteRenderer>() != null)
             {
                 base.GetComponent<Renderer>().sharedMaterial = this.defaultMaterial;
                 base.GetComponent<Renderer>().sharedMaterial.hideFlags = UnityEngine.HideFlags.None;
             }
             else
             {
-                bool flag4 = this.gameObject.GetComponent<UnityEngine.UI.Image>() != null;
-                if (flag4)
+                if (this.gameObject.GetComponent<UnityEngine.UI.Image>() != null)
                 {
                     this.CanvasImage.material = this.defaultMaterial;
                     this.CanvasImage.material.hideFlags = UnityEngine.HideFlags.HideInHierarchy;
@@ -315,24 +279,20 @@ public partial class _2dxFX_Smoke : MonoBehaviour
 
     private void RevertDefaultMaterial()
     {
-        bool flag = this.gameObject.GetComponent<UnityEngine.UI.Image>() != null && this.CanvasImage == null;
-        if (flag)
+        if (this.gameObject.GetComponent<UnityEngine.UI.Image>() != null && this.CanvasImage == null)
         {
             this.CanvasImage = this.gameObject.GetComponent<UnityEngine.UI.Image>();
         }
-        bool flag2 = this.gameObject.activeSelf && this.defaultMaterial != null;
-        if (flag2)
+        if (this.gameObject.activeSelf && this.defaultMaterial != null)
         {
-            bool flag3 = this.gameObject.GetComponent<SpriteRenderer>() != null;
-            if (flag3)
+            if (this.gameObject.GetComponent<SpriteRenderer>() != null)
             {
                 base.GetComponent<Renderer>().sharedMaterial = this.defaultMaterial;
                 base.GetComponent<Renderer>().sharedMaterial.hideFlags = UnityEngine.HideFlags.None;
             }
             else
             {
-                bool flag4 = this.gameObject.GetComponent<UnityEngine.UI.Image>() != null;
-                if (flag4)
+                if (this.gameObject.GetComponent<UnityEngine.UI.Image>() != null)
                 {
                     this.CanvasImage.material = this.defaultMaterial;
                     this.CanvasImage.material.hideFlags = UnityEngine.HideFlags.None;
@@ -343,35 +303,30 @@ public partial class _2dxFX_Smoke : MonoBehaviour
 
     private void SetupMaterial()
     {
-        bool flag = this.gameObject.GetComponent<UnityEngine.UI.Image>() != null && this.CanvasImage == null;
-        if (flag)
+        if (this.gameObject.GetComponent<UnityEngine.UI.Image>() != null && this.CanvasImage == null)
         {
             this.CanvasImage = this.gameObject.GetComponent<UnityEngine.UI.Image>();
         }
-        bool flag2 = this.defaultMaterial == null;
-        if (flag2)
+        if (this.defaultMaterial == null)
         {
             // A default material is created only if none exists, so a default assigned in the
             // editor is never replaced.
             this.defaultMaterial = new UnityEngine.Material(Shader.Find("UI/Default"));
         }
-        bool flag3 = this.ForceMaterial == null;
-        if (flag3)
+        if (this.ForceMaterial == null)
         {
             // With no forced material, ActiveChange is switched on so the later update methods
             // push the shader values into the new temporary material.
             this.ActiveChange = true;
             this.tempMaterial = new UnityEngine.Material(UnityEngine.Shader.Find(this.shader));
             this.tempMaterial.hideFlags = UnityEngine.HideFlags.HideInHierarchy;
-            bool flag4 = this.gameObject.GetComponent<SpriteRenderer>() != null;
-            if (flag4)
+            if (this.gameObject.GetComponent<SpriteRenderer>() != null)
             {
                 base.GetComponent<Renderer>().sharedMaterial = this.tempMaterial;
             }
             else
             {
-                bool flag5 = this.gameObject.GetComponent<UnityEngine.UI.Image>() != null;
-                if (flag5)
+                if (this.gameObject.GetComponent<UnityEngine.UI.Image>() != null)
                 {
                     this.CanvasImage.material = this.tempMaterial;
                 }
@@ -386,15 +341,13 @@ public partial class _2dxFX_Smoke : MonoBehaviour
             // had, so the effect works on any material supplied.
             this.ForceMaterial.shader = UnityEngine.Shader.Find(this.shader);
             this.ForceMaterial.hideFlags = UnityEngine.HideFlags.HideInHierarchy;
-            bool flag6 = this.gameObject.GetComponent<SpriteRenderer>() != null;
-            if (flag6)
+            if (this.gameObject.GetComponent<SpriteRenderer>() != null)
             {
                 base.GetComponent<Renderer>().sharedMaterial = this.ForceMaterial;
             }
             else
             {
-                bool flag7 = this.gameObject.GetComponent<UnityEngine.UI.Image>() != null;
-                if (flag7)
+                if (this.gameObject.GetComponent<UnityEngine.UI.Image>() != null)
                 {
                     this.CanvasImage.material = this.ForceMaterial;
                 }
@@ -402,21 +355,18 @@ public partial class _2dxFX_Smoke : MonoBehaviour
             this.__MainTex2 = (UnityEngine.Resources.Load("item ") as UnityEngine.Texture2D);
         }
         // The Unity object-to-bool conversion is false for both null and destroyed textures.
-        bool flag8 = this.__MainTex2;
-        if (flag8)
+        if (this.__MainTex2)
         {
             // Repeat wrapping lets the texture tile when the shader samples it outside the 0 to 1
             // range.
             this.__MainTex2.wrapMode = TextureWrapMode.Repeat;
-            bool flag9 = this.gameObject.GetComponent<SpriteRenderer>() != null;
-            if (flag9)
+            if (this.gameObject.GetComponent<SpriteRenderer>() != null)
             {
                 base.GetComponent<Renderer>().sharedMaterial.SetTexture(".\n", this.__MainTex2);
             }
             else
             {
-                bool flag10 = this.gameObject.GetComponent<UnityEngine.UI.Image>() != null;
-                if (flag10)
+                if (this.gameObject.GetComponent<UnityEngine.UI.Image>() != null)
                 {
                     this.CanvasImage.material.SetTexture("virtWithIssues", this.__MainTex2);
                 }
@@ -426,24 +376,20 @@ public partial class _2dxFX_Smoke : MonoBehaviour
 
     private void ApplyDefaultMaterial()
     {
-        bool flag = this.gameObject.GetComponent<UnityEngine.UI.Image>() != null && this.CanvasImage == null;
-        if (flag)
+        if (this.gameObject.GetComponent<UnityEngine.UI.Image>() != null && this.CanvasImage == null)
         {
             this.CanvasImage = this.gameObject.GetComponent<UnityEngine.UI.Image>();
         }
-        bool flag2 = this.gameObject.activeSelf && this.defaultMaterial != null;
-        if (flag2)
+        if (this.gameObject.activeSelf && this.defaultMaterial != null)
         {
-            bool flag3 = this.gameObject.GetComponent<SpriteRenderer>() != null;
-            if (flag3)
+            if (this.gameObject.GetComponent<SpriteRenderer>() != null)
             {
                 base.GetComponent<Renderer>().sharedMaterial = this.defaultMaterial;
                 base.GetComponent<Renderer>().sharedMaterial.hideFlags = UnityEngine.HideFlags.None;
             }
             else
             {
-                bool flag4 = this.gameObject.GetComponent<UnityEngine.UI.Image>() != null;
-                if (flag4)
+                if (this.gameObject.GetComponent<UnityEngine.UI.Image>() != null)
                 {
                     this.CanvasImage.material = this.defaultMaterial;
                     this.CanvasImage.material.hideFlags = UnityEngine.HideFlags.None;
@@ -460,15 +406,13 @@ public partial class _2dxFX_Smoke : MonoBehaviour
     {
         this.__MainTex2 = (UnityEngine.Resources.Load("territoireVmap") as UnityEngine.Texture2D);
         this.ShaderChange = 1;
-        bool flag = this.gameObject.GetComponent<SpriteRenderer>() != null;
-        if (flag)
+        if (this.gameObject.GetComponent<SpriteRenderer>() != null)
         {
             base.GetComponent<Renderer>().sharedMaterial.SetTexture("_DstBlend", this.__MainTex2);
         }
         else
         {
-            bool flag2 = this.gameObject.GetComponent<UnityEngine.UI.Image>() != null;
-            if (flag2)
+            if (this.gameObject.GetComponent<UnityEngine.UI.Image>() != null)
             {
                 this.CanvasImage.material.SetTexture("- missingReadmeName -", this.__MainTex2);
             }
@@ -482,35 +426,30 @@ public partial class _2dxFX_Smoke : MonoBehaviour
 
     private void PrepareMaterial()
     {
-        bool flag = this.gameObject.GetComponent<UnityEngine.UI.Image>() != null && this.CanvasImage == null;
-        if (flag)
+        if (this.gameObject.GetComponent<UnityEngine.UI.Image>() != null && this.CanvasImage == null)
         {
             this.CanvasImage = this.gameObject.GetComponent<UnityEngine.UI.Image>();
         }
-        bool flag2 = this.defaultMaterial == null;
-        if (flag2)
+        if (this.defaultMaterial == null)
         {
             // As in the other setup methods, this only runs when there is no default material, and
             // the shader name passed decides what the default looks like.
             this.defaultMaterial = new UnityEngine.Material(UnityEngine.Shader.Find(" "));
         }
-        bool flag3 = this.ForceMaterial == null;
-        if (flag3)
+        if (this.ForceMaterial == null)
         {
             // PrepareMaterial and BuildMaterial leave ActiveChange off when they build a temporary
             // material, so the update methods will not push values until it is set elsewhere.
             this.ActiveChange = false;
             this.tempMaterial = new UnityEngine.Material(UnityEngine.Shader.Find(this.shader));
             this.tempMaterial.hideFlags = UnityEngine.HideFlags.None;
-            bool flag4 = this.gameObject.GetComponent<SpriteRenderer>() != null;
-            if (flag4)
+            if (this.gameObject.GetComponent<SpriteRenderer>() != null)
             {
                 base.GetComponent<Renderer>().sharedMaterial = this.tempMaterial;
             }
             else
             {
-                bool flag5 = this.gameObject.GetComponent<UnityEngine.UI.Image>() != null;
-                if (flag5)
+                if (this.gameObject.GetComponent<UnityEngine.UI.Image>() != null)
                 {
                     this.CanvasImage.material = this.tempMaterial;
                 }
@@ -521,34 +460,29 @@ public partial class _2dxFX_Smoke : MonoBehaviour
         {
             this.ForceMaterial.shader = UnityEngine.Shader.Find(this.shader);
             this.ForceMaterial.hideFlags = UnityEngine.HideFlags.None;
-            bool flag6 = this.gameObject.GetComponent<SpriteRenderer>() != null;
-            if (flag6)
+            if (this.gameObject.GetComponent<SpriteRenderer>() != null)
             {
                 base.GetComponent<Renderer>().sharedMaterial = this.ForceMaterial;
             }
             else
             {
-                bool flag7 = this.gameObject.GetComponent<UnityEngine.UI.Image>() != null;
-                if (flag7)
+                if (this.gameObject.GetComponent<UnityEngine.UI.Image>() != null)
                 {
                     this.CanvasImage.material = this.ForceMaterial;
                 }
             }
             this.__MainTex2 = (UnityEngine.Resources.Load("coteivoire") as UnityEngine.Texture2D);
         }
-        bool flag8 = this.__MainTex2;
-        if (flag8)
+        if (this.__MainTex2)
         {
             this.__MainTex2.wrapMode = TextureWrapMode.Repeat;
-            bool flag9 = this.gameObject.GetComponent<SpriteRenderer>() != null;
-            if (flag9)
+            if (this.gameObject.GetComponent<SpriteRenderer>() != null)
             {
                 base.GetComponent<Renderer>().sharedMaterial.SetTexture("_Color1", this.__MainTex2);
             }
             else
             {
-                bool flag10 = this.gameObject.GetComponent<UnityEngine.UI.Image>() != null;
-                if (flag10)
+                if (this.gameObject.GetComponent<UnityEngine.UI.Image>() != null)
                 {
                     this.CanvasImage.material.SetTexture("_Z", this.__MainTex2);
                 }
@@ -562,8 +496,7 @@ public partial class _2dxFX_Smoke : MonoBehaviour
     /// </summary>
     private void CacheCanvasImage()
     {
-        bool flag = this.gameObject.GetComponent<UnityEngine.UI.Image>() != null;
-        if (flag)
+        if (this.gameObject.GetComponent<UnityEngine.UI.Image>() != null)
         {
             this.CanvasImage = this.gameObject.GetComponent<UnityEngine.UI.Image>();
         }
@@ -574,8 +507,7 @@ public partial class _2dxFX_Smoke : MonoBehaviour
     /// </summary>
     private void FetchCanvasImage()
     {
-        bool flag = this.gameObject.GetComponent<UnityEngine.UI.Image>() != null;
-        if (flag)
+        if (this.gameObject.GetComponent<UnityEngine.UI.Image>() != null)
         {
             this.CanvasImage = this.gameObject.GetComponent<UnityEngine.UI.Image>();
         }
@@ -583,31 +515,26 @@ public partial class _2dxFX_Smoke : MonoBehaviour
 
     private void BuildMaterial()
     {
-        bool flag = this.gameObject.GetComponent<UnityEngine.UI.Image>() != null && this.CanvasImage == null;
-        if (flag)
+        if (this.gameObject.GetComponent<UnityEngine.UI.Image>() != null && this.CanvasImage == null)
         {
             this.CanvasImage = this.gameObject.GetComponent<UnityEngine.UI.Image>();
         }
-        bool flag2 = this.defaultMaterial == null;
-        if (flag2)
+        if (this.defaultMaterial == null)
         {
             this.defaultMaterial = new UnityEngine.Material(UnityEngine.Shader.Find("vbuildSim"));
         }
-        bool flag3 = this.ForceMaterial == null;
-        if (flag3)
+        if (this.ForceMaterial == null)
         {
             this.ActiveChange = false;
             this.tempMaterial = new UnityEngine.Material(UnityEngine.Shader.Find(this.shader));
             this.tempMaterial.hideFlags = UnityEngine.HideFlags.None;
-            bool flag4 = this.gameObject.GetComponent<SpriteRenderer>() != null;
-            if (flag4)
+            if (this.gameObject.GetComponent<SpriteRenderer>() != null)
             {
                 base.GetComponent<Renderer>().sharedMaterial = this.tempMaterial;
             }
             else
             {
-                bool flag5 = this.gameObject.GetComponent<UnityEngine.UI.Image>() != null;
-                if (flag5)
+                if (this.gameObject.GetComponent<UnityEngine.UI.Image>() != null)
                 {
                     this.CanvasImage.material = this.tempMaterial;
                 }
@@ -618,34 +545,29 @@ public partial class _2dxFX_Smoke : MonoBehaviour
         {
             this.ForceMaterial.shader = UnityEngine.Shader.Find(this.shader);
             this.ForceMaterial.hideFlags = UnityEngine.HideFlags.HideInHierarchy;
-            bool flag6 = this.gameObject.GetComponent<SpriteRenderer>() != null;
-            if (flag6)
+            if (this.gameObject.GetComponent<SpriteRenderer>() != null)
             {
                 base.GetComponent<Renderer>().sharedMaterial = this.ForceMaterial;
             }
             else
             {
-                bool flag7 = this.gameObject.GetComponent<UnityEngine.UI.Image>() != null;
-                if (flag7)
+                if (this.gameObject.GetComponent<UnityEngine.UI.Image>() != null)
                 {
                     this.CanvasImage.material = this.ForceMaterial;
                 }
             }
             this.__MainTex2 = (UnityEngine.Resources.Load("[HIDENAME]") as UnityEngine.Texture2D);
         }
-        bool flag8 = this.__MainTex2;
-        if (flag8)
+        if (this.__MainTex2)
         {
             this.__MainTex2.wrapMode = TextureWrapMode.Repeat;
-            bool flag9 = this.gameObject.GetComponent<SpriteRenderer>() != null;
-            if (flag9)
+            if (this.gameObject.GetComponent<SpriteRenderer>() != null)
             {
                 base.GetComponent<Renderer>().sharedMaterial.SetTexture("No implementation of OnCmd_Exe on: ", this.__MainTex2);
             }
             else
             {
-                bool flag10 = this.gameObject.GetComponent<UnityEngine.UI.Image>() != null;
-                if (flag10)
+                if (this.gameObject.GetComponent<UnityEngine.UI.Image>() != null)
                 {
                     this.CanvasImage.material.SetTexture("israel", this.__MainTex2);
                 }
@@ -660,32 +582,27 @@ public partial class _2dxFX_Smoke : MonoBehaviour
 
     private void ValidateMaterial()
     {
-        bool flag = this.gameObject.GetComponent<UnityEngine.UI.Image>() != null && this.CanvasImage == null;
-        if (flag)
+        if (this.gameObject.GetComponent<UnityEngine.UI.Image>() != null && this.CanvasImage == null)
         {
             this.CanvasImage = this.gameObject.GetComponent<UnityEngine.UI.Image>();
         }
-        bool flag2 = this.ShaderChange == 0 && this.ForceMaterial != null;
-        if (flag2)
+        if (this.ShaderChange == 0 && this.ForceMaterial != null)
         {
             // Unlike InitializeMaterial, this branch moves ShaderChange to 1 when a forced
             // material is applied. The second block then also skips, because it requires
             // ShaderChange to be 0.
             this.ShaderChange = 1;
-            bool flag3 = this.tempMaterial != null;
-            if (flag3)
+            if (this.tempMaterial != null)
             {
                 UnityEngine.Object.DestroyImmediate(this.tempMaterial);
             }
-            bool flag4 = this.gameObject.GetComponent<SpriteRenderer>() != null;
-            if (flag4)
+            if (this.gameObject.GetComponent<SpriteRenderer>() != null)
             {
                 base.GetComponent<Renderer>().sharedMaterial = this.ForceMaterial;
             }
             else
             {
-                bool flag5 = this.gameObject.GetComponent<UnityEngine.UI.Image>() != null;
-                if (flag5)
+                if (this.gameObject.GetComponent<UnityEngine.UI.Image>() != null)
                 {
                     this.CanvasImage.material = this.ForceMaterial;
                 }
@@ -695,43 +612,36 @@ public partial class _2dxFX_Smoke : MonoBehaviour
         }
         // Entered only with no forced material and ShaderChange still 0. It rebuilds the temporary
         // material but leaves the flag at 0, so every such call rebuilds again.
-        bool flag6 = this.ForceMaterial == null && this.ShaderChange == 0;
-        if (flag6)
+        if (this.ForceMaterial == null && this.ShaderChange == 0)
         {
-            bool flag7 = this.tempMaterial != null;
-            if (flag7)
+            if (this.tempMaterial != null)
             {
                 UnityEngine.Object.DestroyImmediate(this.tempMaterial);
             }
             this.tempMaterial = new UnityEngine.Material(UnityEngine.Shader.Find(this.shader));
             this.tempMaterial.hideFlags = UnityEngine.HideFlags.HideInHierarchy;
-            bool flag8 = this.gameObject.GetComponent<SpriteRenderer>() != null;
-            if (flag8)
+            if (this.gameObject.GetComponent<SpriteRenderer>() != null)
             {
                 base.GetComponent<Renderer>().sharedMaterial = this.tempMaterial;
             }
             else
             {
-                bool flag9 = this.gameObject.GetComponent<UnityEngine.UI.Image>() != null;
-                if (flag9)
+                if (this.gameObject.GetComponent<UnityEngine.UI.Image>() != null)
                 {
                     this.CanvasImage.material = this.tempMaterial;
                 }
             }
             this.ShaderChange = 0;
         }
-        bool activeChange = this.ActiveChange;
-        if (activeChange)
+        if (this.ActiveChange)
         {
-            bool flag10 = this.gameObject.GetComponent<SpriteRenderer>() != null;
-            if (flag10)
+            if (this.gameObject.GetComponent<SpriteRenderer>() != null)
             {
                 // _Alpha at 79 sends 879 - 79 = 800.
                 base.GetComponent<Renderer>().sharedMaterial.SetFloat("_WaveTimeX", 879f - this._Alpha);
                 base.GetComponent<Renderer>().sharedMaterial.SetFloat("OnAfterSceneLoadRuntimeMethod - Mission Goals", this._Value1);
                 // A _Value2 of exactly 1202 is rewritten to 827 in the field itself.
-                bool flag11 = this._Value2 == 1202f;
-                if (flag11)
+                if (this._Value2 == 1202f)
                 {
                     this._Value2 = 827f;
                 }
@@ -743,15 +653,13 @@ public partial class _2dxFX_Smoke : MonoBehaviour
             }
             else
             {
-                bool flag12 = this.gameObject.GetComponent<UnityEngine.UI.Image>() != null;
-                if (flag12)
+                if (this.gameObject.GetComponent<UnityEngine.UI.Image>() != null)
                 {
                     // _Alpha at 51 sends 1751 - 51 = 1700.
                     this.CanvasImage.material.SetFloat("\n", 1751f - this._Alpha);
                     this.CanvasImage.material.SetFloat("ShowShutter", this._Value1);
                     // Only an exact 1866 is replaced, by 931, and it persists in the field.
-                    bool flag13 = this._Value2 == 1866f;
-                    if (flag13)
+                    if (this._Value2 == 1866f)
                     {
                         this._Value2 = 931f;
                     }
@@ -775,24 +683,20 @@ public partial class _2dxFX_Smoke : MonoBehaviour
 
     private void ClearToDefaultMaterial()
     {
-        bool flag = this.gameObject.GetComponent<UnityEngine.UI.Image>() != null && this.CanvasImage == null;
-        if (flag)
+        if (this.gameObject.GetComponent<UnityEngine.UI.Image>() != null && this.CanvasImage == null)
         {
             this.CanvasImage = this.gameObject.GetComponent<UnityEngine.UI.Image>();
         }
-        bool flag2 = this.gameObject.activeSelf && this.defaultMaterial != null;
-        if (flag2)
+        if (this.gameObject.activeSelf && this.defaultMaterial != null)
         {
-            bool flag3 = this.gameObject.GetComponent<SpriteRenderer>() != null;
-            if (flag3)
+            if (this.gameObject.GetComponent<SpriteRenderer>() != null)
             {
                 base.GetComponent<Renderer>().sharedMaterial = this.defaultMaterial;
                 base.GetComponent<Renderer>().sharedMaterial.hideFlags = UnityEngine.HideFlags.None;
             }
             else
             {
-                bool flag4 = this.gameObject.GetComponent<UnityEngine.UI.Image>() != null;
-                if (flag4)
+                if (this.gameObject.GetComponent<UnityEngine.UI.Image>() != null)
                 {
                     this.CanvasImage.material = this.defaultMaterial;
                     this.CanvasImage.material.hideFlags = UnityEngine.HideFlags.None;
