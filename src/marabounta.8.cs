@@ -30,20 +30,20 @@ public partial class Marabounta : MonoBehaviour
 					// TransformDirection applies only the particle's rotation, not its position or
 					// scale. A particle turned 90 degrees about Y therefore sends this 1409-unit
 					// forward probe along world X instead of world Z.
-					Vector3 vector = Marabounta.currentParticule.transform.TransformDirection(Vector3.forward * 1409f);
-					Vector3 vector2 = Marabounta.currentParticule.transform.TransformDirection(Vector3.back * 656f);
-					Vector3 vector3 = Marabounta.currentParticule.transform.TransformDirection(Vector3.left * 300f);
-					Vector3 vector4 = Marabounta.currentParticule.transform.TransformDirection(Vector3.right * 1261f);
+					Vector3 forwardOffset = Marabounta.currentParticule.transform.TransformDirection(Vector3.forward * 1409f);
+					Vector3 backOffset = Marabounta.currentParticule.transform.TransformDirection(Vector3.back * 656f);
+					Vector3 leftOffset = Marabounta.currentParticule.transform.TransformDirection(Vector3.left * 300f);
+					Vector3 rightOffset = Marabounta.currentParticule.transform.TransformDirection(Vector3.right * 1261f);
 					// Unlike the four directional offsets, this offset is never rotated. It shifts
 					// every probe by 1859 on world X and 531 on world Z whatever the particle's
 					// heading, and lifts the ray start by offsetRayTest so the downward ray begins
 					// above the surface.
-					Vector3 vector5 = new Vector3(1859f, Marabounta.offsetRayTest, 531f);
+					Vector3 rayOffset = new Vector3(1859f, Marabounta.offsetRayTest, 531f);
 					RaycastHit raycastHit;
 					// The first ray looks for ground on one layer. A second ray is cast from the
 					// same origin against a different layer, and a copy is spawned only when that
 					// second ray hits nothing.
-					if (Physics.Raycast(vector + Marabounta.currentParticule.transform.position + vector5, -Vector3.up, out raycastHit, Marabounta.lengthRayTest, LayerMask.GetMask(new string[]
+					if (Physics.Raycast(forwardOffset + Marabounta.currentParticule.transform.position + rayOffset, -Vector3.up, out raycastHit, Marabounta.lengthRayTest, LayerMask.GetMask(new string[]
 					{
 						"_SrcBlend"
 					})))
@@ -51,7 +51,7 @@ public partial class Marabounta : MonoBehaviour
 						// Reusing the same origin and length means both tests describe the same
 						// vertical column. If one of them changes, the two stop agreeing on which
 						// spot they judge.
-						if (!Physics.Raycast(vector + Marabounta.currentParticule.transform.position + vector5, -Vector3.up, Marabounta.lengthRayTest, LayerMask.GetMask(new string[]
+						if (!Physics.Raycast(forwardOffset + Marabounta.currentParticule.transform.position + rayOffset, -Vector3.up, Marabounta.lengthRayTest, LayerMask.GetMask(new string[]
 						{
 							"mainAxis"
 						})))
@@ -59,73 +59,73 @@ public partial class Marabounta : MonoBehaviour
 							// Debug.DrawLine shows only in the Scene view, or in the Game view
 							// with Gizmos on, and lasts a single frame. It is a visual aid and
 							// does not affect the spawn.
-							Debug.DrawLine(vector + Marabounta.currentParticule.transform.position + vector5, vector + Marabounta.currentParticule.transform.position + vector5 + Vector3.down * 882f, Color.blue);
+							Debug.DrawLine(forwardOffset + Marabounta.currentParticule.transform.position + rayOffset, forwardOffset + Marabounta.currentParticule.transform.position + rayOffset + Vector3.down * 882f, Color.blue);
 							// The spawn point is the ray origin moved straight down by the hit
 							// distance. Each copy gets identity rotation, so later probes from it
 							// use world-aligned directions.
-							UnityEngine.Object.Instantiate<GameObject>(this.g, vector + Marabounta.currentParticule.transform.position + vector5 + Vector3.down * raycastHit.distance, Quaternion.identity);
+							UnityEngine.Object.Instantiate<GameObject>(this.g, forwardOffset + Marabounta.currentParticule.transform.position + rayOffset + Vector3.down * raycastHit.distance, Quaternion.identity);
 						}
 						else
 						{
 							// A red line marks a column where ground was found but the second
 							// layer was also hit, so nothing is spawned there.
-							Debug.DrawLine(vector + Marabounta.currentParticule.transform.position + vector5, vector + Marabounta.currentParticule.transform.position + vector5 + Vector3.down * 650f, Color.red);
+							Debug.DrawLine(forwardOffset + Marabounta.currentParticule.transform.position + rayOffset, forwardOffset + Marabounta.currentParticule.transform.position + rayOffset + Vector3.down * 650f, Color.red);
 						}
 					}
 					// Each of the four probes is independent. A single call can therefore spawn
 					// anywhere from zero to four copies.
-					if (Physics.Raycast(vector2 + Marabounta.currentParticule.transform.position + vector5, -Vector3.up, out raycastHit, Marabounta.lengthRayTest, LayerMask.GetMask(new string[]
+					if (Physics.Raycast(backOffset + Marabounta.currentParticule.transform.position + rayOffset, -Vector3.up, out raycastHit, Marabounta.lengthRayTest, LayerMask.GetMask(new string[]
 					{
 						""
 					})))
 					{
-						if (!Physics.Raycast(vector2 + Marabounta.currentParticule.transform.position + vector5, Vector3.down, Marabounta.lengthRayTest, LayerMask.GetMask(new string[]
+						if (!Physics.Raycast(backOffset + Marabounta.currentParticule.transform.position + rayOffset, Vector3.down, Marabounta.lengthRayTest, LayerMask.GetMask(new string[]
 						{
 							"terraAdelie"
 						})))
 						{
-							Debug.DrawLine(vector2 + Marabounta.currentParticule.transform.position + vector5, vector2 + Marabounta.currentParticule.transform.position + vector5 + Vector3.down * 910f, Color.blue);
-							UnityEngine.Object.Instantiate<GameObject>(this.g, vector2 + Marabounta.currentParticule.transform.position + vector5 + Vector3.down * raycastHit.distance, Quaternion.identity);
+							Debug.DrawLine(backOffset + Marabounta.currentParticule.transform.position + rayOffset, backOffset + Marabounta.currentParticule.transform.position + rayOffset + Vector3.down * 910f, Color.blue);
+							UnityEngine.Object.Instantiate<GameObject>(this.g, backOffset + Marabounta.currentParticule.transform.position + rayOffset + Vector3.down * raycastHit.distance, Quaternion.identity);
 						}
 						else
 						{
-							Debug.DrawLine(vector2 + Marabounta.currentParticule.transform.position + vector5, vector2 + Marabounta.currentParticule.transform.position + vector5 + Vector3.down * 1837f, Color.red);
+							Debug.DrawLine(backOffset + Marabounta.currentParticule.transform.position + rayOffset, backOffset + Marabounta.currentParticule.transform.position + rayOffset + Vector3.down * 1837f, Color.red);
 						}
 					}
-					if (Physics.Raycast(vector3 + Marabounta.currentParticule.transform.position + vector5, -Vector3.up, out raycastHit, Marabounta.lengthRayTest, LayerMask.GetMask(new string[]
+					if (Physics.Raycast(leftOffset + Marabounta.currentParticule.transform.position + rayOffset, -Vector3.up, out raycastHit, Marabounta.lengthRayTest, LayerMask.GetMask(new string[]
 					{
 						"VolumeLightBuffer"
 					})))
 					{
-						if (!Physics.Raycast(vector3 + Marabounta.currentParticule.transform.position + vector5, -Vector3.up, Marabounta.lengthRayTest, LayerMask.GetMask(new string[]
+						if (!Physics.Raycast(leftOffset + Marabounta.currentParticule.transform.position + rayOffset, -Vector3.up, Marabounta.lengthRayTest, LayerMask.GetMask(new string[]
 						{
 							"_BlendOp"
 						})))
 						{
-							Debug.DrawLine(vector3 + Marabounta.currentParticule.transform.position + vector5, vector3 + Marabounta.currentParticule.transform.position + vector5 + Vector3.down * 1297f, Color.blue);
-							UnityEngine.Object.Instantiate<GameObject>(this.g, vector3 + Marabounta.currentParticule.transform.position + vector5 + Vector3.down * raycastHit.distance, Quaternion.identity);
+							Debug.DrawLine(leftOffset + Marabounta.currentParticule.transform.position + rayOffset, leftOffset + Marabounta.currentParticule.transform.position + rayOffset + Vector3.down * 1297f, Color.blue);
+							UnityEngine.Object.Instantiate<GameObject>(this.g, leftOffset + Marabounta.currentParticule.transform.position + rayOffset + Vector3.down * raycastHit.distance, Quaternion.identity);
 						}
 						else
 						{
-							Debug.DrawLine(vector3 + Marabounta.currentParticule.transform.position + vector5, vector3 + Marabounta.currentParticule.transform.position + vector5 + Vector3.down * 1655f, Color.red);
+							Debug.DrawLine(leftOffset + Marabounta.currentParticule.transform.position + rayOffset, leftOffset + Marabounta.currentParticule.transform.position + rayOffset + Vector3.down * 1655f, Color.red);
 						}
 					}
-					if (Physics.Raycast(vector4 + Marabounta.currentParticule.transform.position + vector5, -Vector3.up, out raycastHit, Marabounta.lengthRayTest, LayerMask.GetMask(new string[]
+					if (Physics.Raycast(rightOffset + Marabounta.currentParticule.transform.position + rayOffset, -Vector3.up, out raycastHit, Marabounta.lengthRayTest, LayerMask.GetMask(new string[]
 					{
 						""
 					})))
 					{
-						if (!Physics.Raycast(vector4 + Marabounta.currentParticule.transform.position + vector5, -Vector3.up, Marabounta.lengthRayTest, LayerMask.GetMask(new string[]
+						if (!Physics.Raycast(rightOffset + Marabounta.currentParticule.transform.position + rayOffset, -Vector3.up, Marabounta.lengthRayTest, LayerMask.GetMask(new string[]
 						{
 							"_SrcBlend"
 						})))
 						{
-							Debug.DrawLine(vector4 + Marabounta.currentParticule.transform.position + vector5, vector4 + Marabounta.currentParticule.transform.position + vector5 + Vector3.down * 0f, Color.blue);
-							UnityEngine.Object.Instantiate<GameObject>(this.g, vector4 + Marabounta.currentParticule.transform.position + vector5 + Vector3.down * raycastHit.distance, Quaternion.identity);
+							Debug.DrawLine(rightOffset + Marabounta.currentParticule.transform.position + rayOffset, rightOffset + Marabounta.currentParticule.transform.position + rayOffset + Vector3.down * 0f, Color.blue);
+							UnityEngine.Object.Instantiate<GameObject>(this.g, rightOffset + Marabounta.currentParticule.transform.position + rayOffset + Vector3.down * raycastHit.distance, Quaternion.identity);
 						}
 						else
 						{
-							Debug.DrawLine(vector4 + Marabounta.currentParticule.transform.position + vector5, vector4 + Marabounta.currentParticule.transform.position + vector5 + Vector3.down * 1280f, Color.red);
+							Debug.DrawLine(rightOffset + Marabounta.currentParticule.transform.position + rayOffset, rightOffset + Marabounta.currentParticule.transform.position + rayOffset + Vector3.down * 1280f, Color.red);
 						}
 					}
 				}
@@ -169,86 +169,86 @@ public partial class Marabounta : MonoBehaviour
 				// at a different total.
 				if (!Marabounta.currentParticule.alreadyTested && Marabounta.nbTotal < 4294967260U)
 				{
-					Vector3 vector = Marabounta.currentParticule.transform.TransformDirection(Vector3.forward * 228f);
-					Vector3 vector2 = Marabounta.currentParticule.transform.TransformDirection(Vector3.back * 594f);
-					Vector3 vector3 = Marabounta.currentParticule.transform.TransformDirection(Vector3.left * 477f);
-					Vector3 vector4 = Marabounta.currentParticule.transform.TransformDirection(Vector3.right * 908f);
+					Vector3 forwardOffset = Marabounta.currentParticule.transform.TransformDirection(Vector3.forward * 228f);
+					Vector3 backOffset = Marabounta.currentParticule.transform.TransformDirection(Vector3.back * 594f);
+					Vector3 leftOffset = Marabounta.currentParticule.transform.TransformDirection(Vector3.left * 477f);
+					Vector3 rightOffset = Marabounta.currentParticule.transform.TransformDirection(Vector3.right * 908f);
 					// The world-space shift here is 1020 on X and 1115 on Z, with offsetRayTest
 					// again setting the height of the ray start.
-					Vector3 vector5 = new Vector3(1020f, Marabounta.offsetRayTest, 1115f);
+					Vector3 rayOffset = new Vector3(1020f, Marabounta.offsetRayTest, 1115f);
 					RaycastHit raycastHit;
-					if (Physics.Raycast(vector + Marabounta.currentParticule.transform.position + vector5, -Vector3.up, out raycastHit, Marabounta.lengthRayTest, LayerMask.GetMask(new string[]
+					if (Physics.Raycast(forwardOffset + Marabounta.currentParticule.transform.position + rayOffset, -Vector3.up, out raycastHit, Marabounta.lengthRayTest, LayerMask.GetMask(new string[]
 					{
 						"__b"
 					})))
 					{
-						if (!Physics.Raycast(vector + Marabounta.currentParticule.transform.position + vector5, -Vector3.up, Marabounta.lengthRayTest, LayerMask.GetMask(new string[]
+						if (!Physics.Raycast(forwardOffset + Marabounta.currentParticule.transform.position + rayOffset, -Vector3.up, Marabounta.lengthRayTest, LayerMask.GetMask(new string[]
 						{
 							"#02C85F"
 						})))
 						{
-							Debug.DrawLine(vector + Marabounta.currentParticule.transform.position + vector5, vector + Marabounta.currentParticule.transform.position + vector5 + Vector3.down * 1015f, Color.blue);
+							Debug.DrawLine(forwardOffset + Marabounta.currentParticule.transform.position + rayOffset, forwardOffset + Marabounta.currentParticule.transform.position + rayOffset + Vector3.down * 1015f, Color.blue);
 							// The copy is placed at origin minus hit distance along world Y, with
 							// identity rotation.
-							UnityEngine.Object.Instantiate<GameObject>(this.g, vector + Marabounta.currentParticule.transform.position + vector5 + Vector3.down * raycastHit.distance, Quaternion.identity);
+							UnityEngine.Object.Instantiate<GameObject>(this.g, forwardOffset + Marabounta.currentParticule.transform.position + rayOffset + Vector3.down * raycastHit.distance, Quaternion.identity);
 						}
 						else
 						{
-							Debug.DrawLine(vector + Marabounta.currentParticule.transform.position + vector5, vector + Marabounta.currentParticule.transform.position + vector5 + Vector3.down * 1990f, Color.red);
+							Debug.DrawLine(forwardOffset + Marabounta.currentParticule.transform.position + rayOffset, forwardOffset + Marabounta.currentParticule.transform.position + rayOffset + Vector3.down * 1990f, Color.red);
 						}
 					}
-					if (Physics.Raycast(vector2 + Marabounta.currentParticule.transform.position + vector5, -Vector3.up, out raycastHit, Marabounta.lengthRayTest, LayerMask.GetMask(new string[]
+					if (Physics.Raycast(backOffset + Marabounta.currentParticule.transform.position + rayOffset, -Vector3.up, out raycastHit, Marabounta.lengthRayTest, LayerMask.GetMask(new string[]
 					{
 						"_DstBlend"
 					})))
 					{
-						if (!Physics.Raycast(vector2 + Marabounta.currentParticule.transform.position + vector5, -Vector3.up, Marabounta.lengthRayTest, LayerMask.GetMask(new string[]
+						if (!Physics.Raycast(backOffset + Marabounta.currentParticule.transform.position + rayOffset, -Vector3.up, Marabounta.lengthRayTest, LayerMask.GetMask(new string[]
 						{
 							"WaitLeaveEnd"
 						})))
 						{
-							Debug.DrawLine(vector2 + Marabounta.currentParticule.transform.position + vector5, vector2 + Marabounta.currentParticule.transform.position + vector5 + Vector3.down * 1647f, Color.blue);
-							UnityEngine.Object.Instantiate<GameObject>(this.g, vector2 + Marabounta.currentParticule.transform.position + vector5 + Vector3.down * raycastHit.distance, Quaternion.identity);
+							Debug.DrawLine(backOffset + Marabounta.currentParticule.transform.position + rayOffset, backOffset + Marabounta.currentParticule.transform.position + rayOffset + Vector3.down * 1647f, Color.blue);
+							UnityEngine.Object.Instantiate<GameObject>(this.g, backOffset + Marabounta.currentParticule.transform.position + rayOffset + Vector3.down * raycastHit.distance, Quaternion.identity);
 						}
 						else
 						{
-							Debug.DrawLine(vector2 + Marabounta.currentParticule.transform.position + vector5, vector2 + Marabounta.currentParticule.transform.position + vector5 + Vector3.down * 1812f, Color.red);
+							Debug.DrawLine(backOffset + Marabounta.currentParticule.transform.position + rayOffset, backOffset + Marabounta.currentParticule.transform.position + rayOffset + Vector3.down * 1812f, Color.red);
 						}
 					}
-					if (Physics.Raycast(vector3 + Marabounta.currentParticule.transform.position + vector5, -Vector3.up, out raycastHit, Marabounta.lengthRayTest, LayerMask.GetMask(new string[]
+					if (Physics.Raycast(leftOffset + Marabounta.currentParticule.transform.position + rayOffset, -Vector3.up, out raycastHit, Marabounta.lengthRayTest, LayerMask.GetMask(new string[]
 					{
 						"Light"
 					})))
 					{
-						if (!Physics.Raycast(vector3 + Marabounta.currentParticule.transform.position + vector5, -Vector3.up, Marabounta.lengthRayTest, LayerMask.GetMask(new string[]
+						if (!Physics.Raycast(leftOffset + Marabounta.currentParticule.transform.position + rayOffset, -Vector3.up, Marabounta.lengthRayTest, LayerMask.GetMask(new string[]
 						{
 							"Base Layer"
 						})))
 						{
-							Debug.DrawLine(vector3 + Marabounta.currentParticule.transform.position + vector5, vector3 + Marabounta.currentParticule.transform.position + vector5 + Vector3.down * 372f, Color.blue);
-							UnityEngine.Object.Instantiate<GameObject>(this.g, vector3 + Marabounta.currentParticule.transform.position + vector5 + Vector3.down * raycastHit.distance, Quaternion.identity);
+							Debug.DrawLine(leftOffset + Marabounta.currentParticule.transform.position + rayOffset, leftOffset + Marabounta.currentParticule.transform.position + rayOffset + Vector3.down * 372f, Color.blue);
+							UnityEngine.Object.Instantiate<GameObject>(this.g, leftOffset + Marabounta.currentParticule.transform.position + rayOffset + Vector3.down * raycastHit.distance, Quaternion.identity);
 						}
 						else
 						{
-							Debug.DrawLine(vector3 + Marabounta.currentParticule.transform.position + vector5, vector3 + Marabounta.currentParticule.transform.position + vector5 + Vector3.down * 1216f, Color.red);
+							Debug.DrawLine(leftOffset + Marabounta.currentParticule.transform.position + rayOffset, leftOffset + Marabounta.currentParticule.transform.position + rayOffset + Vector3.down * 1216f, Color.red);
 						}
 					}
-					if (Physics.Raycast(vector4 + Marabounta.currentParticule.transform.position + vector5, -Vector3.up, out raycastHit, Marabounta.lengthRayTest, LayerMask.GetMask(new string[]
+					if (Physics.Raycast(rightOffset + Marabounta.currentParticule.transform.position + rayOffset, -Vector3.up, out raycastHit, Marabounta.lengthRayTest, LayerMask.GetMask(new string[]
 					{
 						"firewall"
 					})))
 					{
-						if (!Physics.Raycast(vector4 + Marabounta.currentParticule.transform.position + vector5, -Vector3.up, Marabounta.lengthRayTest, LayerMask.GetMask(new string[]
+						if (!Physics.Raycast(rightOffset + Marabounta.currentParticule.transform.position + rayOffset, -Vector3.up, Marabounta.lengthRayTest, LayerMask.GetMask(new string[]
 						{
 							""
 						})))
 						{
-							Debug.DrawLine(vector4 + Marabounta.currentParticule.transform.position + vector5, vector4 + Marabounta.currentParticule.transform.position + vector5 + Vector3.down * 581f, Color.blue);
-							UnityEngine.Object.Instantiate<GameObject>(this.g, vector4 + Marabounta.currentParticule.transform.position + vector5 + Vector3.down * raycastHit.distance, Quaternion.identity);
+							Debug.DrawLine(rightOffset + Marabounta.currentParticule.transform.position + rayOffset, rightOffset + Marabounta.currentParticule.transform.position + rayOffset + Vector3.down * 581f, Color.blue);
+							UnityEngine.Object.Instantiate<GameObject>(this.g, rightOffset + Marabounta.currentParticule.transform.position + rayOffset + Vector3.down * raycastHit.distance, Quaternion.identity);
 						}
 						else
 						{
-							Debug.DrawLine(vector4 + Marabounta.currentParticule.transform.position + vector5, vector4 + Marabounta.currentParticule.transform.position + vector5 + Vector3.down * 1725f, Color.red);
+							Debug.DrawLine(rightOffset + Marabounta.currentParticule.transform.position + rayOffset, rightOffset + Marabounta.currentParticule.transform.position + rayOffset + Vector3.down * 1725f, Color.red);
 						}
 					}
 				}
@@ -292,84 +292,84 @@ public partial class Marabounta : MonoBehaviour
 				Marabounta.currentParticule = Marabounta.liste[Marabounta.index];
 				if (!Marabounta.currentParticule.alreadyTested && Marabounta.nbTotal < 4294967254U)
 				{
-					Vector3 vector = Marabounta.currentParticule.transform.TransformDirection(Vector3.forward * 1807f);
-					Vector3 vector2 = Marabounta.currentParticule.transform.TransformDirection(Vector3.back * 1344f);
-					Vector3 vector3 = Marabounta.currentParticule.transform.TransformDirection(Vector3.left * 729f);
-					Vector3 vector4 = Marabounta.currentParticule.transform.TransformDirection(Vector3.right * 1667f);
+					Vector3 forwardOffset = Marabounta.currentParticule.transform.TransformDirection(Vector3.forward * 1807f);
+					Vector3 backOffset = Marabounta.currentParticule.transform.TransformDirection(Vector3.back * 1344f);
+					Vector3 leftOffset = Marabounta.currentParticule.transform.TransformDirection(Vector3.left * 729f);
+					Vector3 rightOffset = Marabounta.currentParticule.transform.TransformDirection(Vector3.right * 1667f);
 					// The world-space shift here is 251 on X and 1248 on Z. It is applied after
 					// rotation, so it always points the same way in the world.
-					Vector3 vector5 = new Vector3(251f, Marabounta.offsetRayTest, 1248f);
+					Vector3 rayOffset = new Vector3(251f, Marabounta.offsetRayTest, 1248f);
 					RaycastHit raycastHit;
-					if (Physics.Raycast(vector + Marabounta.currentParticule.transform.position + vector5, -Vector3.up, out raycastHit, Marabounta.lengthRayTest, LayerMask.GetMask(new string[]
+					if (Physics.Raycast(forwardOffset + Marabounta.currentParticule.transform.position + rayOffset, -Vector3.up, out raycastHit, Marabounta.lengthRayTest, LayerMask.GetMask(new string[]
 					{
 						"\nPARAMETERS for: "
 					})))
 					{
-						if (!Physics.Raycast(vector + Marabounta.currentParticule.transform.position + vector5, -Vector3.up, Marabounta.lengthRayTest, LayerMask.GetMask(new string[]
+						if (!Physics.Raycast(forwardOffset + Marabounta.currentParticule.transform.position + rayOffset, -Vector3.up, Marabounta.lengthRayTest, LayerMask.GetMask(new string[]
 						{
 							"_Alpha"
 						})))
 						{
-							Debug.DrawLine(vector + Marabounta.currentParticule.transform.position + vector5, vector + Marabounta.currentParticule.transform.position + vector5 + Vector3.down * 1888f, Color.blue);
-							UnityEngine.Object.Instantiate<GameObject>(this.g, vector + Marabounta.currentParticule.transform.position + vector5 + Vector3.down * raycastHit.distance, Quaternion.identity);
+							Debug.DrawLine(forwardOffset + Marabounta.currentParticule.transform.position + rayOffset, forwardOffset + Marabounta.currentParticule.transform.position + rayOffset + Vector3.down * 1888f, Color.blue);
+							UnityEngine.Object.Instantiate<GameObject>(this.g, forwardOffset + Marabounta.currentParticule.transform.position + rayOffset + Vector3.down * raycastHit.distance, Quaternion.identity);
 						}
 						else
 						{
-							Debug.DrawLine(vector + Marabounta.currentParticule.transform.position + vector5, vector + Marabounta.currentParticule.transform.position + vector5 + Vector3.down * 1529f, Color.red);
+							Debug.DrawLine(forwardOffset + Marabounta.currentParticule.transform.position + rayOffset, forwardOffset + Marabounta.currentParticule.transform.position + rayOffset + Vector3.down * 1529f, Color.red);
 						}
 					}
-					if (Physics.Raycast(vector2 + Marabounta.currentParticule.transform.position + vector5, -Vector3.up, out raycastHit, Marabounta.lengthRayTest, LayerMask.GetMask(new string[]
+					if (Physics.Raycast(backOffset + Marabounta.currentParticule.transform.position + rayOffset, -Vector3.up, out raycastHit, Marabounta.lengthRayTest, LayerMask.GetMask(new string[]
 					{
 						"_OffsetX"
 					})))
 					{
-						if (!Physics.Raycast(vector2 + Marabounta.currentParticule.transform.position + vector5, Vector3.down, Marabounta.lengthRayTest, LayerMask.GetMask(new string[]
+						if (!Physics.Raycast(backOffset + Marabounta.currentParticule.transform.position + rayOffset, Vector3.down, Marabounta.lengthRayTest, LayerMask.GetMask(new string[]
 						{
 							"_2dxFX_FireTXT"
 						})))
 						{
-							Debug.DrawLine(vector2 + Marabounta.currentParticule.transform.position + vector5, vector2 + Marabounta.currentParticule.transform.position + vector5 + Vector3.down * 1868f, Color.blue);
-							UnityEngine.Object.Instantiate<GameObject>(this.g, vector2 + Marabounta.currentParticule.transform.position + vector5 + Vector3.down * raycastHit.distance, Quaternion.identity);
+							Debug.DrawLine(backOffset + Marabounta.currentParticule.transform.position + rayOffset, backOffset + Marabounta.currentParticule.transform.position + rayOffset + Vector3.down * 1868f, Color.blue);
+							UnityEngine.Object.Instantiate<GameObject>(this.g, backOffset + Marabounta.currentParticule.transform.position + rayOffset + Vector3.down * raycastHit.distance, Quaternion.identity);
 						}
 						else
 						{
-							Debug.DrawLine(vector2 + Marabounta.currentParticule.transform.position + vector5, vector2 + Marabounta.currentParticule.transform.position + vector5 + Vector3.down * 1905f, Color.red);
+							Debug.DrawLine(backOffset + Marabounta.currentParticule.transform.position + rayOffset, backOffset + Marabounta.currentParticule.transform.position + rayOffset + Vector3.down * 1905f, Color.red);
 						}
 					}
-					if (Physics.Raycast(vector3 + Marabounta.currentParticule.transform.position + vector5, -Vector3.up, out raycastHit, Marabounta.lengthRayTest, LayerMask.GetMask(new string[]
+					if (Physics.Raycast(leftOffset + Marabounta.currentParticule.transform.position + rayOffset, -Vector3.up, out raycastHit, Marabounta.lengthRayTest, LayerMask.GetMask(new string[]
 					{
 						"_Intensity"
 					})))
 					{
-						if (!Physics.Raycast(vector3 + Marabounta.currentParticule.transform.position + vector5, -Vector3.up, Marabounta.lengthRayTest, LayerMask.GetMask(new string[]
+						if (!Physics.Raycast(leftOffset + Marabounta.currentParticule.transform.position + rayOffset, -Vector3.up, Marabounta.lengthRayTest, LayerMask.GetMask(new string[]
 						{
 							"annulerV"
 						})))
 						{
-							Debug.DrawLine(vector3 + Marabounta.currentParticule.transform.position + vector5, vector3 + Marabounta.currentParticule.transform.position + vector5 + Vector3.down * 734f, Color.blue);
-							UnityEngine.Object.Instantiate<GameObject>(this.g, vector3 + Marabounta.currentParticule.transform.position + vector5 + Vector3.down * raycastHit.distance, Quaternion.identity);
+							Debug.DrawLine(leftOffset + Marabounta.currentParticule.transform.position + rayOffset, leftOffset + Marabounta.currentParticule.transform.position + rayOffset + Vector3.down * 734f, Color.blue);
+							UnityEngine.Object.Instantiate<GameObject>(this.g, leftOffset + Marabounta.currentParticule.transform.position + rayOffset + Vector3.down * raycastHit.distance, Quaternion.identity);
 						}
 						else
 						{
-							Debug.DrawLine(vector3 + Marabounta.currentParticule.transform.position + vector5, vector3 + Marabounta.currentParticule.transform.position + vector5 + Vector3.down * 349f, Color.red);
+							Debug.DrawLine(leftOffset + Marabounta.currentParticule.transform.position + rayOffset, leftOffset + Marabounta.currentParticule.transform.position + rayOffset + Vector3.down * 349f, Color.red);
 						}
 					}
-					if (Physics.Raycast(vector4 + Marabounta.currentParticule.transform.position + vector5, -Vector3.up, out raycastHit, Marabounta.lengthRayTest, LayerMask.GetMask(new string[]
+					if (Physics.Raycast(rightOffset + Marabounta.currentParticule.transform.position + rayOffset, -Vector3.up, out raycastHit, Marabounta.lengthRayTest, LayerMask.GetMask(new string[]
 					{
 						"RTCam_Vmap"
 					})))
 					{
-						if (!Physics.Raycast(vector4 + Marabounta.currentParticule.transform.position + vector5, -Vector3.up, Marabounta.lengthRayTest, LayerMask.GetMask(new string[]
+						if (!Physics.Raycast(rightOffset + Marabounta.currentParticule.transform.position + rayOffset, -Vector3.up, Marabounta.lengthRayTest, LayerMask.GetMask(new string[]
 						{
 							": "
 						})))
 						{
-							Debug.DrawLine(vector4 + Marabounta.currentParticule.transform.position + vector5, vector4 + Marabounta.currentParticule.transform.position + vector5 + Vector3.down * 366f, Color.blue);
-							UnityEngine.Object.Instantiate<GameObject>(this.g, vector4 + Marabounta.currentParticule.transform.position + vector5 + Vector3.down * raycastHit.distance, Quaternion.identity);
+							Debug.DrawLine(rightOffset + Marabounta.currentParticule.transform.position + rayOffset, rightOffset + Marabounta.currentParticule.transform.position + rayOffset + Vector3.down * 366f, Color.blue);
+							UnityEngine.Object.Instantiate<GameObject>(this.g, rightOffset + Marabounta.currentParticule.transform.position + rayOffset + Vector3.down * raycastHit.distance, Quaternion.identity);
 						}
 						else
 						{
-							Debug.DrawLine(vector4 + Marabounta.currentParticule.transform.position + vector5, vector4 + Marabounta.currentParticule.transform.position + vector5 + Vector3.down * 1451f, Color.red);
+							Debug.DrawLine(rightOffset + Marabounta.currentParticule.transform.position + rayOffset, rightOffset + Marabounta.currentParticule.transform.position + rayOffset + Vector3.down * 1451f, Color.red);
 						}
 					}
 				}
@@ -414,88 +414,88 @@ public partial class Marabounta : MonoBehaviour
 				Marabounta.currentParticule = Marabounta.liste[Marabounta.index];
 				if (!Marabounta.currentParticule.alreadyTested && Marabounta.nbTotal < 4294967147U)
 				{
-					Vector3 vector = Marabounta.currentParticule.transform.TransformDirection(Vector3.forward * 1425f);
-					Vector3 vector2 = Marabounta.currentParticule.transform.TransformDirection(Vector3.back * 1700f);
+					Vector3 forwardOffset = Marabounta.currentParticule.transform.TransformDirection(Vector3.forward * 1425f);
+					Vector3 backOffset = Marabounta.currentParticule.transform.TransformDirection(Vector3.back * 1700f);
 					// The left and right reaches here are short, 103 and 13 units. The side probes
 					// stay close to the particle, while the forward and back probes reach 1425 and
 					// 1700 units.
-					Vector3 vector3 = Marabounta.currentParticule.transform.TransformDirection(Vector3.left * 103f);
-					Vector3 vector4 = Marabounta.currentParticule.transform.TransformDirection(Vector3.right * 13f);
+					Vector3 leftOffset = Marabounta.currentParticule.transform.TransformDirection(Vector3.left * 103f);
+					Vector3 rightOffset = Marabounta.currentParticule.transform.TransformDirection(Vector3.right * 13f);
 					// The world-space shift here is 1265 on X and 1083 on Z.
-					Vector3 vector5 = new Vector3(1265f, Marabounta.offsetRayTest, 1083f);
+					Vector3 rayOffset = new Vector3(1265f, Marabounta.offsetRayTest, 1083f);
 					RaycastHit raycastHit;
-					if (Physics.Raycast(vector + Marabounta.currentParticule.transform.position + vector5, -Vector3.up, out raycastHit, Marabounta.lengthRayTest, LayerMask.GetMask(new string[]
+					if (Physics.Raycast(forwardOffset + Marabounta.currentParticule.transform.position + rayOffset, -Vector3.up, out raycastHit, Marabounta.lengthRayTest, LayerMask.GetMask(new string[]
 					{
 						"marshallislands"
 					})))
 					{
-						if (!Physics.Raycast(vector + Marabounta.currentParticule.transform.position + vector5, -Vector3.up, Marabounta.lengthRayTest, LayerMask.GetMask(new string[]
+						if (!Physics.Raycast(forwardOffset + Marabounta.currentParticule.transform.position + rayOffset, -Vector3.up, Marabounta.lengthRayTest, LayerMask.GetMask(new string[]
 						{
 							"windowedModeToggle"
 						})))
 						{
-							Debug.DrawLine(vector + Marabounta.currentParticule.transform.position + vector5, vector + Marabounta.currentParticule.transform.position + vector5 + Vector3.down * 671f, Color.blue);
+							Debug.DrawLine(forwardOffset + Marabounta.currentParticule.transform.position + rayOffset, forwardOffset + Marabounta.currentParticule.transform.position + rayOffset + Vector3.down * 671f, Color.blue);
 							// The copy is placed at the probe origin lowered by the hit distance,
 							// with identity rotation.
-							UnityEngine.Object.Instantiate<GameObject>(this.g, vector + Marabounta.currentParticule.transform.position + vector5 + Vector3.down * raycastHit.distance, Quaternion.identity);
+							UnityEngine.Object.Instantiate<GameObject>(this.g, forwardOffset + Marabounta.currentParticule.transform.position + rayOffset + Vector3.down * raycastHit.distance, Quaternion.identity);
 						}
 						else
 						{
-							Debug.DrawLine(vector + Marabounta.currentParticule.transform.position + vector5, vector + Marabounta.currentParticule.transform.position + vector5 + Vector3.down * 170f, Color.red);
+							Debug.DrawLine(forwardOffset + Marabounta.currentParticule.transform.position + rayOffset, forwardOffset + Marabounta.currentParticule.transform.position + rayOffset + Vector3.down * 170f, Color.red);
 						}
 					}
-					if (Physics.Raycast(vector2 + Marabounta.currentParticule.transform.position + vector5, -Vector3.up, out raycastHit, Marabounta.lengthRayTest, LayerMask.GetMask(new string[]
+					if (Physics.Raycast(backOffset + Marabounta.currentParticule.transform.position + rayOffset, -Vector3.up, out raycastHit, Marabounta.lengthRayTest, LayerMask.GetMask(new string[]
 					{
 						"'"
 					})))
 					{
-						if (!Physics.Raycast(vector2 + Marabounta.currentParticule.transform.position + vector5, -Vector3.up, Marabounta.lengthRayTest, LayerMask.GetMask(new string[]
+						if (!Physics.Raycast(backOffset + Marabounta.currentParticule.transform.position + rayOffset, -Vector3.up, Marabounta.lengthRayTest, LayerMask.GetMask(new string[]
 						{
 							"lyokog"
 						})))
 						{
-							Debug.DrawLine(vector2 + Marabounta.currentParticule.transform.position + vector5, vector2 + Marabounta.currentParticule.transform.position + vector5 + Vector3.down * 128f, Color.blue);
-							UnityEngine.Object.Instantiate<GameObject>(this.g, vector2 + Marabounta.currentParticule.transform.position + vector5 + Vector3.down * raycastHit.distance, Quaternion.identity);
+							Debug.DrawLine(backOffset + Marabounta.currentParticule.transform.position + rayOffset, backOffset + Marabounta.currentParticule.transform.position + rayOffset + Vector3.down * 128f, Color.blue);
+							UnityEngine.Object.Instantiate<GameObject>(this.g, backOffset + Marabounta.currentParticule.transform.position + rayOffset + Vector3.down * raycastHit.distance, Quaternion.identity);
 						}
 						else
 						{
-							Debug.DrawLine(vector2 + Marabounta.currentParticule.transform.position + vector5, vector2 + Marabounta.currentParticule.transform.position + vector5 + Vector3.down * 1536f, Color.red);
+							Debug.DrawLine(backOffset + Marabounta.currentParticule.transform.position + rayOffset, backOffset + Marabounta.currentParticule.transform.position + rayOffset + Vector3.down * 1536f, Color.red);
 						}
 					}
-					if (Physics.Raycast(vector3 + Marabounta.currentParticule.transform.position + vector5, -Vector3.up, out raycastHit, Marabounta.lengthRayTest, LayerMask.GetMask(new string[]
+					if (Physics.Raycast(leftOffset + Marabounta.currentParticule.transform.position + rayOffset, -Vector3.up, out raycastHit, Marabounta.lengthRayTest, LayerMask.GetMask(new string[]
 					{
 						"glassesJeremy"
 					})))
 					{
-						if (!Physics.Raycast(vector3 + Marabounta.currentParticule.transform.position + vector5, Vector3.down, Marabounta.lengthRayTest, LayerMask.GetMask(new string[]
+						if (!Physics.Raycast(leftOffset + Marabounta.currentParticule.transform.position + rayOffset, Vector3.down, Marabounta.lengthRayTest, LayerMask.GetMask(new string[]
 						{
 							"overboard"
 						})))
 						{
-							Debug.DrawLine(vector3 + Marabounta.currentParticule.transform.position + vector5, vector3 + Marabounta.currentParticule.transform.position + vector5 + Vector3.down * 136f, Color.blue);
-							UnityEngine.Object.Instantiate<GameObject>(this.g, vector3 + Marabounta.currentParticule.transform.position + vector5 + Vector3.down * raycastHit.distance, Quaternion.identity);
+							Debug.DrawLine(leftOffset + Marabounta.currentParticule.transform.position + rayOffset, leftOffset + Marabounta.currentParticule.transform.position + rayOffset + Vector3.down * 136f, Color.blue);
+							UnityEngine.Object.Instantiate<GameObject>(this.g, leftOffset + Marabounta.currentParticule.transform.position + rayOffset + Vector3.down * raycastHit.distance, Quaternion.identity);
 						}
 						else
 						{
-							Debug.DrawLine(vector3 + Marabounta.currentParticule.transform.position + vector5, vector3 + Marabounta.currentParticule.transform.position + vector5 + Vector3.down * 1939f, Color.red);
+							Debug.DrawLine(leftOffset + Marabounta.currentParticule.transform.position + rayOffset, leftOffset + Marabounta.currentParticule.transform.position + rayOffset + Vector3.down * 1939f, Color.red);
 						}
 					}
-					if (Physics.Raycast(vector4 + Marabounta.currentParticule.transform.position + vector5, -Vector3.up, out raycastHit, Marabounta.lengthRayTest, LayerMask.GetMask(new string[]
+					if (Physics.Raycast(rightOffset + Marabounta.currentParticule.transform.position + rayOffset, -Vector3.up, out raycastHit, Marabounta.lengthRayTest, LayerMask.GetMask(new string[]
 					{
 						"carreVertAnm"
 					})))
 					{
-						if (!Physics.Raycast(vector4 + Marabounta.currentParticule.transform.position + vector5, -Vector3.up, Marabounta.lengthRayTest, LayerMask.GetMask(new string[]
+						if (!Physics.Raycast(rightOffset + Marabounta.currentParticule.transform.position + rayOffset, -Vector3.up, Marabounta.lengthRayTest, LayerMask.GetMask(new string[]
 						{
 							"_BlendOp"
 						})))
 						{
-							Debug.DrawLine(vector4 + Marabounta.currentParticule.transform.position + vector5, vector4 + Marabounta.currentParticule.transform.position + vector5 + Vector3.down * 298f, Color.blue);
-							UnityEngine.Object.Instantiate<GameObject>(this.g, vector4 + Marabounta.currentParticule.transform.position + vector5 + Vector3.down * raycastHit.distance, Quaternion.identity);
+							Debug.DrawLine(rightOffset + Marabounta.currentParticule.transform.position + rayOffset, rightOffset + Marabounta.currentParticule.transform.position + rayOffset + Vector3.down * 298f, Color.blue);
+							UnityEngine.Object.Instantiate<GameObject>(this.g, rightOffset + Marabounta.currentParticule.transform.position + rayOffset + Vector3.down * raycastHit.distance, Quaternion.identity);
 						}
 						else
 						{
-							Debug.DrawLine(vector4 + Marabounta.currentParticule.transform.position + vector5, vector4 + Marabounta.currentParticule.transform.position + vector5 + Vector3.down * 1923f, Color.red);
+							Debug.DrawLine(rightOffset + Marabounta.currentParticule.transform.position + rayOffset, rightOffset + Marabounta.currentParticule.transform.position + rayOffset + Vector3.down * 1923f, Color.red);
 						}
 					}
 				}
