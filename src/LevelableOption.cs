@@ -15,16 +15,14 @@ public class LevelableOption
 		this.hasNoneValue = hasNONEValue;
 		this.initialValue = initialChoice;
 		this.currentValue = initialChoice;
-		bool flag = lType == LevelableType.game;
-		if (flag)
+		if (lType == LevelableType.game)
 		{
 			LevelableOption.listeGame.AddMany(new LevelableOption[]
 			{
 				this
 			});
 		}
-		bool flag2 = lType == LevelableType.setting;
-		if (flag2)
+		if (lType == LevelableType.setting)
 		{
 			LevelableOption.listeSettings.AddMany(new LevelableOption[]
 			{
@@ -42,8 +40,7 @@ public class LevelableOption
 	{
 		// A boolean option is expected to have maxValue 1; larger ranges only log a warning and
 		// still map any nonzero value to true.
-		bool flag = this.maxValue > 1;
-		if (flag)
+		if (this.maxValue > 1)
 		{
 			Debug.LogWarning("errorLevelableOptionValue of " + this.nom + " is not meant to be a Boolean");
 		}
@@ -61,18 +58,15 @@ public class LevelableOption
 		}));
 		// Decrease wraps around: from 0 it jumps to maxValue, and from 1 it goes to 0 only when a
 		// none level exists. With maxValue 3 and no none level: 1 -> 3.
-		bool flag = this.currentValue == 0;
-		if (flag)
+		if (this.currentValue == 0)
 		{
 			this.currentValue = this.maxValue;
 		}
 		else
 		{
-			bool flag2 = this.currentValue == 1;
-			if (flag2)
+			if (this.currentValue == 1)
 			{
-				bool flag3 = this.hasNoneValue;
-				if (flag3)
+				if (this.hasNoneValue)
 				{
 					this.currentValue = 0;
 				}
@@ -93,11 +87,9 @@ public class LevelableOption
 	{
 		// Increase wraps from maxValue back to 0 with a none level, or to 1 without. With maxValue
 		// 3: 3 -> 1, or 3 -> 0.
-		bool flag = this.currentValue == this.maxValue;
-		if (flag)
+		if (this.currentValue == this.maxValue)
 		{
-			bool flag2 = this.hasNoneValue;
-			if (flag2)
+			if (this.hasNoneValue)
 			{
 				this.currentValue = 0;
 			}
@@ -117,9 +109,8 @@ public class LevelableOption
 	/// </summary>
 	public bool NeedReclamp()
 	{
-		bool flag = this.currentValue > this.maxValue;
 		bool result;
-		if (flag)
+		if (this.currentValue > this.maxValue)
 		{
 			Debug.Log(string.Concat(new object[]
 			{
@@ -135,11 +126,9 @@ public class LevelableOption
 		}
 		else
 		{
-			bool hasNoneValue = this.hasNoneValue;
-			if (!hasNoneValue)
+			if (!this.hasNoneValue)
 			{
-				bool flag2 = this.currentValue == 0;
-				if (flag2)
+				if (this.currentValue == 0)
 				{
 					Debug.Log(string.Concat(new object[]
 					{
@@ -152,8 +141,7 @@ public class LevelableOption
 					return true;
 				}
 			}
-			bool flag3 = this.currentValue < 0;
-			if (flag3)
+			if (this.currentValue < 0)
 			{
 				Debug.Log(string.Concat(new object[]
 				{
@@ -182,8 +170,7 @@ public class LevelableOption
 	public void SetValue(int value)
 	{
 		this.currentValue = value;
-		bool flag = this.currentValue > this.maxValue;
-		if (flag)
+		if (this.currentValue > this.maxValue)
 		{
 			Debug.Log(string.Concat(new object[]
 			{
@@ -197,11 +184,9 @@ public class LevelableOption
 			}));
 			this.currentValue = this.maxValue;
 		}
-		bool hasNoneValue = this.hasNoneValue;
-		if (!hasNoneValue)
+		if (!this.hasNoneValue)
 		{
-			bool flag2 = this.currentValue == 0;
-			if (flag2)
+			if (this.currentValue == 0)
 			{
 				Debug.Log(string.Concat(new object[]
 				{
@@ -214,8 +199,7 @@ public class LevelableOption
 				this.currentValue = 1;
 			}
 		}
-		bool flag3 = this.currentValue < 0;
-		if (flag3)
+		if (this.currentValue < 0)
 		{
 			Debug.Log(string.Concat(new object[]
 			{
@@ -235,12 +219,10 @@ public class LevelableOption
 	{
 		// maxValue 1 is shown as no/yes. Any other maxValue uses the level words, so values beyond
 		// 4 fall through to the lowest word.
-		bool flag = this.maxValue == 1;
 		string result;
-		if (flag)
+		if (this.maxValue == 1)
 		{
-			bool flag2 = this.currentValue == 0;
-			if (flag2)
+			if (this.currentValue == 0)
 			{
 				result = MSG.GetWord("non");
 			}
@@ -251,46 +233,40 @@ public class LevelableOption
 		}
 		else
 		{
-			string text = "";
-			bool flag3 = isFeminine;
-			if (flag3)
+			string feminineSuffix = "";
+			if (isFeminine)
 			{
-				text = "_fem";
+				feminineSuffix = "_fem";
 			}
-			bool hasNoneValue = this.hasNoneValue;
-			if (hasNoneValue)
+			if (this.hasNoneValue)
 			{
 				// With a none level, 0 is "aucun" and 1..4 map from low to veryhigh. Without one,
 				// 1..3 map from normal to veryhigh, and anything else is shown as low.
-				bool flag4 = this.currentValue == 4;
-				if (flag4)
+				if (this.currentValue == 4)
 				{
-					result = MSG.GetWord("veryhigh" + text);
+					result = MSG.GetWord("veryhigh" + feminineSuffix);
 				}
 				else
 				{
-					bool flag5 = this.currentValue == 3;
-					if (flag5)
+					if (this.currentValue == 3)
 					{
-						result = MSG.GetWord("high" + text);
+						result = MSG.GetWord("high" + feminineSuffix);
 					}
 					else
 					{
-						bool flag6 = this.currentValue == 2;
-						if (flag6)
+						if (this.currentValue == 2)
 						{
-							result = MSG.GetWord("normal" + text);
+							result = MSG.GetWord("normal" + feminineSuffix);
 						}
 						else
 						{
-							bool flag7 = this.currentValue == 1;
-							if (flag7)
+							if (this.currentValue == 1)
 							{
-								result = MSG.GetWord("low" + text);
+								result = MSG.GetWord("low" + feminineSuffix);
 							}
 							else
 							{
-								result = MSG.GetWord("aucun" + text);
+								result = MSG.GetWord("aucun" + feminineSuffix);
 							}
 						}
 					}
@@ -298,28 +274,25 @@ public class LevelableOption
 			}
 			else
 			{
-				bool flag8 = this.currentValue == 3;
-				if (flag8)
+				if (this.currentValue == 3)
 				{
-					result = MSG.GetWord("veryhigh" + text);
+					result = MSG.GetWord("veryhigh" + feminineSuffix);
 				}
 				else
 				{
-					bool flag9 = this.currentValue == 2;
-					if (flag9)
+					if (this.currentValue == 2)
 					{
-						result = MSG.GetWord("high" + text);
+						result = MSG.GetWord("high" + feminineSuffix);
 					}
 					else
 					{
-						bool flag10 = this.currentValue == 1;
-						if (flag10)
+						if (this.currentValue == 1)
 						{
-							result = MSG.GetWord("normal" + text);
+							result = MSG.GetWord("normal" + feminineSuffix);
 						}
 						else
 						{
-							result = MSG.GetWord("low" + text);
+							result = MSG.GetWord("low" + feminineSuffix);
 						}
 					}
 				}
