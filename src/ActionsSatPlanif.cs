@@ -113,19 +113,19 @@ public class ActionsSatPlanif : ActionsF
 			this.graph.heureDepart.text = string.Format("{0:00}:{1:00}", Meteore.liste[this.selectMeteoreID].departMinute, Meteore.liste[this.selectMeteoreID].departSeconde);
 			// Progress is 100 minus the remaining percentage, clamped to 0..100. For example, 30
 			// percent remaining gives 70. A remaining value of 0 or less leaves progress at 100.
-			int num2 = 100;
+			int progress = 100;
 			if (Meteore.liste[this.selectMeteoreID].getPourcentageRestant() > 0)
 			{
-				num2 -= Meteore.liste[this.selectMeteoreID].getPourcentageRestant();
+				progress -= Meteore.liste[this.selectMeteoreID].getPourcentageRestant();
 			}
-			num2 = Mathf.Clamp(num2, 0, 100);
+			progress = Mathf.Clamp(progress, 0, 100);
 			Transform transform = null;
 			// Target 0 steps through four zoom bands as progress falls: 84..100 Kadic, 64..83
 			// France, 40..63 Earth, 1..39 space. At exactly 0 no branch runs, so transform stays
 			// null and the satellite marker is hidden.
 			if (Meteore.liste[this.selectMeteoreID].cibleID == 0U)
 			{
-				if (num2 <= 100 && num2 >= 84)
+				if (progress <= 100 && progress >= 84)
 				{
 					this.graph.animator.Play("SatTransitionKadic");
 					// currentZoom is compared before it is overwritten, so the zoom sound plays
@@ -137,9 +137,9 @@ public class ActionsSatPlanif : ActionsF
 					this.currentZoom = "kadic";
 					// The colour index is progress relative to the band start. For example,
 					// progress 90 gives 6, and the Kadic band spans 0..16.
-					this.graph.courseAsteroideKadic.GetComponent<TracePoints>().UpdateColors(num2 - 84);
+					this.graph.courseAsteroideKadic.GetComponent<TracePoints>().UpdateColors(progress - 84);
 				}
-				else if (num2 < 84 && num2 >= 64)
+				else if (progress < 84 && progress >= 64)
 				{
 					this.graph.animator.Play("SatTransitionFrance");
 					if (this.currentZoom != "france")
@@ -148,9 +148,9 @@ public class ActionsSatPlanif : ActionsF
 					}
 					this.currentZoom = "france";
 					// Progress 70 gives index 6, and this band spans 0..19.
-					this.graph.courseAsteroideFrance.GetComponent<TracePoints>().UpdateColors(num2 - 64);
+					this.graph.courseAsteroideFrance.GetComponent<TracePoints>().UpdateColors(progress - 64);
 				}
-				else if (num2 < 64 && num2 >= 40)
+				else if (progress < 64 && progress >= 40)
 				{
 					this.graph.animator.Play("SatTransitionTerre");
 					if (this.currentZoom != "terre")
@@ -159,9 +159,9 @@ public class ActionsSatPlanif : ActionsF
 					}
 					this.currentZoom = "terre";
 					// Progress 50 gives index 10, and this band spans 0..23.
-					this.graph.courseAsteroideTerre.GetComponent<TracePoints>().UpdateColors(num2 - 40);
+					this.graph.courseAsteroideTerre.GetComponent<TracePoints>().UpdateColors(progress - 40);
 				}
-				else if (num2 < 40 && num2 > 0)
+				else if (progress < 40 && progress > 0)
 				{
 					this.graph.animator.Play("SatTransitionEspace");
 					this.currentZoom = "espace";
@@ -171,10 +171,10 @@ public class ActionsSatPlanif : ActionsF
 					this.graph.trace03.gameObject.SetActive(false);
 					this.graph.trace04.gameObject.SetActive(false);
 					this.graph.trace05.gameObject.SetActive(false);
-					this.graph.traceEchec.UpdateColors(num2);
+					this.graph.traceEchec.UpdateColors(progress);
 					// This is the only target-0 band that sets transform, so the satellite marker
 					// shows for target 0 only below 40.
-					transform = this.graph.traceEchec.getPoint(num2);
+					transform = this.graph.traceEchec.getPoint(progress);
 				}
 			}
 			else
@@ -191,8 +191,8 @@ public class ActionsSatPlanif : ActionsF
 					this.graph.trace05.gameObject.SetActive(false);
 					// Progress is halved for the per-target traces. For example, 70 becomes point
 					// 35, and 100 becomes 50.
-					transform = this.graph.trace01.getPoint(num2 / 2);
-					this.graph.trace01.GetComponent<TracePoints>().UpdateColors(num2 / 2);
+					transform = this.graph.trace01.getPoint(progress / 2);
+					this.graph.trace01.GetComponent<TracePoints>().UpdateColors(progress / 2);
 				}
 				if (Meteore.liste[this.selectMeteoreID].cibleID == 2U)
 				{
@@ -201,8 +201,8 @@ public class ActionsSatPlanif : ActionsF
 					this.graph.trace03.gameObject.SetActive(false);
 					this.graph.trace04.gameObject.SetActive(false);
 					this.graph.trace05.gameObject.SetActive(false);
-					transform = this.graph.trace02.getPoint(num2 / 2);
-					this.graph.trace02.GetComponent<TracePoints>().UpdateColors(num2 / 2);
+					transform = this.graph.trace02.getPoint(progress / 2);
+					this.graph.trace02.GetComponent<TracePoints>().UpdateColors(progress / 2);
 				}
 				if (Meteore.liste[this.selectMeteoreID].cibleID == 3U)
 				{
@@ -211,8 +211,8 @@ public class ActionsSatPlanif : ActionsF
 					this.graph.trace03.gameObject.SetActive(true);
 					this.graph.trace04.gameObject.SetActive(false);
 					this.graph.trace05.gameObject.SetActive(false);
-					transform = this.graph.trace03.getPoint(num2 / 2);
-					this.graph.trace03.GetComponent<TracePoints>().UpdateColors(num2 / 2);
+					transform = this.graph.trace03.getPoint(progress / 2);
+					this.graph.trace03.GetComponent<TracePoints>().UpdateColors(progress / 2);
 				}
 				if (Meteore.liste[this.selectMeteoreID].cibleID == 4U)
 				{
@@ -221,8 +221,8 @@ public class ActionsSatPlanif : ActionsF
 					this.graph.trace03.gameObject.SetActive(false);
 					this.graph.trace04.gameObject.SetActive(true);
 					this.graph.trace05.gameObject.SetActive(false);
-					transform = this.graph.trace04.getPoint(num2 / 2);
-					this.graph.trace04.GetComponent<TracePoints>().UpdateColors(num2 / 2);
+					transform = this.graph.trace04.getPoint(progress / 2);
+					this.graph.trace04.GetComponent<TracePoints>().UpdateColors(progress / 2);
 				}
 				if (Meteore.liste[this.selectMeteoreID].cibleID == 5U)
 				{
@@ -231,18 +231,18 @@ public class ActionsSatPlanif : ActionsF
 					this.graph.trace03.gameObject.SetActive(false);
 					this.graph.trace04.gameObject.SetActive(false);
 					this.graph.trace05.gameObject.SetActive(true);
-					transform = this.graph.trace05.getPoint(num2 / 2);
-					this.graph.trace05.GetComponent<TracePoints>().UpdateColors(num2 / 2);
+					transform = this.graph.trace05.getPoint(progress / 2);
+					this.graph.trace05.GetComponent<TracePoints>().UpdateColors(progress / 2);
 				}
 			}
 			// The meteor sound plays whenever progress is higher than on the previous update.
 			// lastPointNum is not reset on close, so after a reopen the first update compares
 			// against the old value.
-			if (this.lastPointNum < num2)
+			if (this.lastPointNum < progress)
 			{
 				this.audioSourceFenetre.PlayOneShot(BanqueSonore.Instance.sonSatPlanifMeteore);
 			}
-			this.lastPointNum = num2;
+			this.lastPointNum = progress;
 			// Without a trace point the marker is hidden and the method returns before its
 			// position is touched.
 			if (transform == null)
@@ -275,18 +275,18 @@ public class ActionsSatPlanif : ActionsF
 			this.graph.heureDepart.text = string.Format("{0:00}:{1:00}", Meteore.liste[this.selectMeteoreID].departMinute, Meteore.liste[this.selectMeteoreID].departSeconde);
 			// Progress is 100 minus the remaining percentage, clamped to 0..100, and drives the
 			// bands below the same way as in majDecompte.
-			int num = 100;
+			int progress = 100;
 			if (Meteore.liste[this.selectMeteoreID].getPourcentageRestant() > 0)
 			{
-				num -= Meteore.liste[this.selectMeteoreID].getPourcentageRestant();
+				progress -= Meteore.liste[this.selectMeteoreID].getPourcentageRestant();
 			}
-			num = Mathf.Clamp(num, 0, 100);
+			progress = Mathf.Clamp(progress, 0, 100);
 			Transform transform = null;
 			// Target 0 uses the zoom bands 84..100, 64..83, 40..63 and 1..39. Only the 1..39 band
 			// places the satellite marker.
 			if (Meteore.liste[this.selectMeteoreID].cibleID == 0U)
 			{
-				if (num <= 100 && num >= 84)
+				if (progress <= 100 && progress >= 84)
 				{
 					this.graph.animator.Play("SatTransitionKadic");
 					if (this.currentZoom != "kadic")
@@ -294,9 +294,9 @@ public class ActionsSatPlanif : ActionsF
 						this.audioSourceFenetre.PlayOneShot(BanqueSonore.Instance.sonSatPlanifZoom);
 					}
 					this.currentZoom = "kadic";
-					this.graph.courseAsteroideKadic.GetComponent<TracePoints>().UpdateColors(num - 84);
+					this.graph.courseAsteroideKadic.GetComponent<TracePoints>().UpdateColors(progress - 84);
 				}
-				else if (num < 84 && num >= 64)
+				else if (progress < 84 && progress >= 64)
 				{
 					this.graph.animator.Play("SatTransitionFrance");
 					if (this.currentZoom != "france")
@@ -304,9 +304,9 @@ public class ActionsSatPlanif : ActionsF
 						this.audioSourceFenetre.PlayOneShot(BanqueSonore.Instance.sonSatPlanifZoom);
 					}
 					this.currentZoom = "france";
-					this.graph.courseAsteroideFrance.GetComponent<TracePoints>().UpdateColors(num - 64);
+					this.graph.courseAsteroideFrance.GetComponent<TracePoints>().UpdateColors(progress - 64);
 				}
-				else if (num < 64 && num >= 40)
+				else if (progress < 64 && progress >= 40)
 				{
 					this.graph.animator.Play("SatTransitionTerre");
 					if (this.currentZoom != "terre")
@@ -314,9 +314,9 @@ public class ActionsSatPlanif : ActionsF
 						this.audioSourceFenetre.PlayOneShot(BanqueSonore.Instance.sonSatPlanifZoom);
 					}
 					this.currentZoom = "terre";
-					this.graph.courseAsteroideTerre.GetComponent<TracePoints>().UpdateColors(num - 40);
+					this.graph.courseAsteroideTerre.GetComponent<TracePoints>().UpdateColors(progress - 40);
 				}
-				else if (num < 40 && num > 0)
+				else if (progress < 40 && progress > 0)
 				{
 					this.graph.animator.Play("SatTransitionEspace");
 					this.currentZoom = "espace";
@@ -326,8 +326,8 @@ public class ActionsSatPlanif : ActionsF
 					this.graph.trace03.gameObject.SetActive(false);
 					this.graph.trace04.gameObject.SetActive(false);
 					this.graph.trace05.gameObject.SetActive(false);
-					this.graph.traceEchec.UpdateColors(num);
-					transform = this.graph.traceEchec.getPoint(num);
+					this.graph.traceEchec.UpdateColors(progress);
+					transform = this.graph.traceEchec.getPoint(progress);
 				}
 			}
 			else
@@ -343,8 +343,8 @@ public class ActionsSatPlanif : ActionsF
 					this.graph.trace04.gameObject.SetActive(false);
 					this.graph.trace05.gameObject.SetActive(false);
 					// Per-target traces receive half the progress, from 0 to 50.
-					transform = this.graph.trace01.getPoint(num / 2);
-					this.graph.trace01.GetComponent<TracePoints>().UpdateColors(num / 2);
+					transform = this.graph.trace01.getPoint(progress / 2);
+					this.graph.trace01.GetComponent<TracePoints>().UpdateColors(progress / 2);
 				}
 				if (Meteore.liste[this.selectMeteoreID].cibleID == 2U)
 				{
@@ -353,8 +353,8 @@ public class ActionsSatPlanif : ActionsF
 					this.graph.trace03.gameObject.SetActive(false);
 					this.graph.trace04.gameObject.SetActive(false);
 					this.graph.trace05.gameObject.SetActive(false);
-					transform = this.graph.trace02.getPoint(num / 2);
-					this.graph.trace02.GetComponent<TracePoints>().UpdateColors(num / 2);
+					transform = this.graph.trace02.getPoint(progress / 2);
+					this.graph.trace02.GetComponent<TracePoints>().UpdateColors(progress / 2);
 				}
 				if (Meteore.liste[this.selectMeteoreID].cibleID == 3U)
 				{
@@ -363,8 +363,8 @@ public class ActionsSatPlanif : ActionsF
 					this.graph.trace03.gameObject.SetActive(true);
 					this.graph.trace04.gameObject.SetActive(false);
 					this.graph.trace05.gameObject.SetActive(false);
-					transform = this.graph.trace03.getPoint(num / 2);
-					this.graph.trace03.GetComponent<TracePoints>().UpdateColors(num / 2);
+					transform = this.graph.trace03.getPoint(progress / 2);
+					this.graph.trace03.GetComponent<TracePoints>().UpdateColors(progress / 2);
 				}
 				if (Meteore.liste[this.selectMeteoreID].cibleID == 4U)
 				{
@@ -373,8 +373,8 @@ public class ActionsSatPlanif : ActionsF
 					this.graph.trace03.gameObject.SetActive(false);
 					this.graph.trace04.gameObject.SetActive(true);
 					this.graph.trace05.gameObject.SetActive(false);
-					transform = this.graph.trace04.getPoint(num / 2);
-					this.graph.trace04.GetComponent<TracePoints>().UpdateColors(num / 2);
+					transform = this.graph.trace04.getPoint(progress / 2);
+					this.graph.trace04.GetComponent<TracePoints>().UpdateColors(progress / 2);
 				}
 				if (Meteore.liste[this.selectMeteoreID].cibleID == 5U)
 				{
@@ -383,16 +383,16 @@ public class ActionsSatPlanif : ActionsF
 					this.graph.trace03.gameObject.SetActive(false);
 					this.graph.trace04.gameObject.SetActive(false);
 					this.graph.trace05.gameObject.SetActive(true);
-					transform = this.graph.trace05.getPoint(num / 2);
-					this.graph.trace05.GetComponent<TracePoints>().UpdateColors(num / 2);
+					transform = this.graph.trace05.getPoint(progress / 2);
+					this.graph.trace05.GetComponent<TracePoints>().UpdateColors(progress / 2);
 				}
 			}
 			// The meteor sound plays only when progress rises compared to the previous update.
-			if (this.lastPointNum < num)
+			if (this.lastPointNum < progress)
 			{
 				this.audioSourceFenetre.PlayOneShot(BanqueSonore.Instance.sonSatPlanifMeteore);
 			}
-			this.lastPointNum = num;
+			this.lastPointNum = progress;
 			if (transform == null)
 			{
 				this.graph.satObject.SetActive(false);
