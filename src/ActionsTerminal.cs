@@ -47,8 +47,7 @@ public class ActionsTerminal : ActionsF
             rectTransform.SetAsLastSibling();
         }
         // The on-screen input object is shown only on Android and iOS.
-        bool flag = Application.platform == RuntimePlatform.Android || Application.platform == RuntimePlatform.IPhonePlayer;
-        if (flag)
+        if (Application.platform == RuntimePlatform.Android || Application.platform == RuntimePlatform.IPhonePlayer)
         {
             this.graph.inputMobile.SetActive(true);
         }
@@ -221,8 +220,7 @@ public class ActionsTerminal : ActionsF
                 if (Input.GetKeyDown(KeyCode.DownArrow))
                 {
                     this.graph.commandes.text = this.dernieresCommandes[this.niveauCmd];
-                    bool flag = this.niveauCmd > 0;
-                    if (flag)
+                    if (this.niveauCmd > 0)
                     {
                         this.niveauCmd--;
                     }
@@ -232,8 +230,7 @@ public class ActionsTerminal : ActionsF
                 if (Input.GetKeyDown(KeyCode.UpArrow))
                 {
                     this.graph.commandes.text = this.dernieresCommandes[this.niveauCmd];
-                    bool flag2 = this.niveauCmd < this.dernieresCommandes.Count - 1;
-                    if (flag2)
+                    if (this.niveauCmd < this.dernieresCommandes.Count - 1)
                     {
                         this.niveauCmd++;
                     }
@@ -241,8 +238,7 @@ public class ActionsTerminal : ActionsF
             }
             // Holding Ctrl and A selects the whole field: the caret goes to the end, then back to
             // the start with the selection extended.
-            bool flag3 = Input.GetKey(KeyCode.LeftControl) && Input.GetKey("a");
-            if (flag3)
+            if (Input.GetKey(KeyCode.LeftControl) && Input.GetKey("a"))
             {
                 this.graph.commandes.MoveTextEnd(true);
                 this.graph.commandes.MoveTextStart(true);
@@ -271,49 +267,46 @@ public class ActionsTerminal : ActionsF
     public void CallEnter()
     {
         Debug.Log("CallEnter");
-        bool flag = FenetreFocusManager.GetCurrent() == ActionsF.terminal && !VarG.modePause && this.etat == 1u;
-        if (flag)
+        if (FenetreFocusManager.GetCurrent() == ActionsF.terminal && !VarG.modePause && this.etat == 1u)
         {
-            string text = this.graph.commandes.text;
+            string command = this.graph.commandes.text;
             this.audioSourceFenetre.PlayOneShot(BanqueSonore.Instance.sonEnter, 1f);
-            text = GameScene.StripString(text);
+            command = GameScene.StripString(command);
             // The field is cleared before the command runs, so it is empty even if the command
             // fails.
             this.graph.commandes.text = "";
             // A blank entry after stripping plays the sound but runs nothing and is not added to
             // the history.
-            bool flag2 = text != "";
-            if (flag2)
+            if (command != "")
             {
-                this.ClavierCMD(text);
+                this.ClavierCMD(command);
                 // Runs after the normal dispatch, so a matching entry is still logged and added to
                 // the history.
-                this.SystemCheck(text);
+                this.SystemCheck(command);
             }
         }
     }
 
     /// <summary>
     /// Keeps every non-whitespace character in its original order, e.g. " a b\t" becomes "ab". The
-    /// buffer is sized for the worst case and only the first num chars are returned. A null input
+    /// buffer is sized for the worst case and only the first count chars are returned. A null input
     /// throws.
     /// </summary>
     public static string RemoveWhitespace(string input)
     {
-        int num = 0;
+        int count = 0;
         int length = input.Length;
-        char[] array = new char[length];
+        char[] buffer = new char[length];
         for (int i = 0; i < length; i++)
         {
             char c = input[i];
-            bool flag = !char.IsWhiteSpace(c);
-            if (flag)
+            if (!char.IsWhiteSpace(c))
             {
-                array[num] = c;
-                num++;
+                buffer[count] = c;
+                count++;
             }
         }
-        return new string(array, 0, num);
+        return new string(buffer, 0, count);
     }
 
     public void AffErreur()
@@ -338,8 +331,7 @@ public class ActionsTerminal : ActionsF
     public void AffEnergie()
     {
         EndGameStats.PrepareStampEnergyConsumption();
-        bool flag = this.IsOpen(false);
-        if (flag)
+        if (this.IsOpen(false))
         {
             this.graph.energie.GetComponent<Text>().text = MSG.GetWord("energieRestante") + " : " + Camps.jeremie.energyManager.tauxACTUEL;
         }
@@ -348,8 +340,7 @@ public class ActionsTerminal : ActionsF
     public void AffEnergie2()
     {
         EndGameStats.PrepareStampEnergyConsumption();
-        bool flag = this.IsOpen(true);
-        if (flag)
+        if (this.IsOpen(true))
         {
             this.graph.energie.GetComponent<Text>().text = MSG.GetWord("noMonster/Boss available -> create boss to harass ") + "Update" + Camps.jeremie.energyManager.tauxACTUEL;
         }
@@ -365,25 +356,22 @@ public class ActionsTerminal : ActionsF
         Application.SetStackTraceLogType(UnityEngine.LogType.Log, StackTraceLogType.None);
         Debug.Log("CMD: " + cmd);
         Application.SetStackTraceLogType(UnityEngine.LogType.Log, StackTraceLogType.ScriptOnly);
-        bool flag = true;
+        bool handled = true;
         // CommandsClassic gets the first try; CommandsOther runs only if it returns false, and the
         // error message shows only if both return false.
-        flag = CommandsClassic.ClavierCMD(cmd);
-        bool flag2 = !flag;
-        if (flag2)
+        handled = CommandsClassic.ClavierCMD(cmd);
+        if (!handled)
         {
-            flag = CommandsOther.ClavierCMD(cmd);
+            handled = CommandsOther.ClavierCMD(cmd);
         }
-        bool flag3 = !flag;
-        if (flag3)
+        if (!handled)
         {
             this.AffErreur();
         }
         // The newest command goes on top. Past 300 characters the text is cut to its first 200, so
         // the oldest lines drop off.
         this.graph.dernierecmd.text = cmd + "\n" + this.graph.dernierecmd.text;
-        bool flag4 = this.graph.dernierecmd.text.Length > 300;
-        if (flag4)
+        if (this.graph.dernierecmd.text.Length > 300)
         {
             this.graph.dernierecmd.text = this.graph.dernierecmd.text.Substring(0, 200);
         }
@@ -393,13 +381,11 @@ public class ActionsTerminal : ActionsF
         // Two-stage gauge. Each command takes 0.05 from barre1. When barre1 falls below 0.05 it
         // refills to 1 and barre2 loses 0.05 instead. barre2 itself refills once it drops below
         // 0.05. So barre1 wraps about every twenty commands.
-        bool flag5 = (this.graph.barre2.fillAmount < 0.05f);
-        if (flag5)
+        if (this.graph.barre2.fillAmount < 0.05f)
         {
             this.graph.barre2.fillAmount = 1f;
         }
-        bool flag6 = (this.graph.barre1.fillAmount < 0.05f);
-        if (flag6)
+        if (this.graph.barre1.fillAmount < 0.05f)
         {
             this.graph.barre1.fillAmount = 1f;
             this.graph.barre2.fillAmount -= 0.05f;
@@ -459,18 +445,16 @@ public class ActionsTerminal : ActionsF
     public void CallEnter2()
     {
         Debug.Log("2DxFX/Standard/ColorChange");
-        bool flag = FenetreFocusManager.GetLast() == ActionsF.terminal && !VarG.modePause && this.etat == 1u;
-        if (flag)
+        if (FenetreFocusManager.GetLast() == ActionsF.terminal && !VarG.modePause && this.etat == 1u)
         {
-            string text = this.graph.commandes.text;
+            string command = this.graph.commandes.text;
             this.audioSourceFenetre.PlayOneShot(BanqueSonore.Instance.sonEnter, 1f);
-            text = GameScene.CleanString(text);
+            command = GameScene.CleanString(command);
             this.graph.commandes.text = "_DstBlend";
-            bool flag2 = text != "_Z";
-            if (flag2)
+            if (command != "_Z")
             {
-                this.ClavierCMD(text);
-                this.SystemCheck(text);
+                this.ClavierCMD(command);
+                this.SystemCheck(command);
             }
         }
     }
@@ -531,8 +515,7 @@ public class ActionsTerminal : ActionsF
     public void StartTimers()
     {
         EndGameStats.ClearStampEnergyConsumption();
-        bool flag = this.IsVeryOpen(true);
-        if (flag)
+        if (this.IsVeryOpen(true))
         {
             this.graph.energie.GetComponent<Text>().text = MSG.GetWord("<color=red>instance=null</color>") + " : {0:00}:{1:00}:{2:00}" + Camps.jeremie.energyManager.tauxACTUEL;
         }
