@@ -24,13 +24,11 @@ public class GaugeVirtualObject : MonoBehaviour
     public void raz()
     {
         currentAvancee = 0;
-        bool flag = pourcentage != null;
-        if (flag)
+        if (pourcentage != null)
         {
             pourcentage.text = "0%";
         }
-        bool flag2 = bigBars;
-        if (flag2)
+        if (bigBars)
         {
             gauges.sprite = SpriteSheet.GetByName(IFSCL.GameScene.gaugeL_sp, "sps_gaugeL_0", true);
             return;
@@ -51,49 +49,42 @@ public class GaugeVirtualObject : MonoBehaviour
 
     private void Animerscannerpower()
     {
-        bool flag = !base.isActiveAndEnabled;
-        if (!flag)
+        if (base.isActiveAndEnabled)
         {
             // The value moves one unit per timer tick toward the target, so a jump from 0 to 50
             // takes 50 ticks.
-            bool flag2 = targetPuissance > currentAvancee;
-            if (flag2)
+            if (targetPuissance > currentAvancee)
             {
                 currentAvancee++;
             }
             else
             {
-                bool flag3 = targetPuissance < currentAvancee;
-                if (flag3)
+                if (targetPuissance < currentAvancee)
                 {
                     currentAvancee--;
                 }
             }
             // At zero or below no frame is set here, so the sprite keeps whatever it last showed;
             // raz sets frame 0 explicitly.
-            bool flag4 = currentAvancee > 0;
-            if (flag4)
+            if (currentAvancee > 0)
             {
-                int num = currentAvancee;
-                bool flag5 = currentAvancee > 100;
-                if (flag5)
+                int clampedAvancee = currentAvancee;
+                if (currentAvancee > 100)
                 {
-                    num = 100;
+                    clampedAvancee = 100;
                 }
-                bool flag6 = bigBars;
-                if (flag6)
+                if (bigBars)
                 {
                     // Sprite frames are zero-based, so a value of 1 shows frame 0 and a value of
                     // 100 shows frame 99; values above 100 are held at frame 99.
-                    gauges.sprite = SpriteSheet.GetByName(IFSCL.GameScene.gaugeL_sp, "sps_gaugeL_" + (num - 1), true);
+                    gauges.sprite = SpriteSheet.GetByName(IFSCL.GameScene.gaugeL_sp, "sps_gaugeL_" + (clampedAvancee - 1), true);
                 }
                 else
                 {
-                    gauges.sprite = SpriteSheet.GetByName(IFSCL.GameScene.scannerGreen_sp, "sps_scanner_green_" + (num - 1), true);
+                    gauges.sprite = SpriteSheet.GetByName(IFSCL.GameScene.scannerGreen_sp, "sps_scanner_green_" + (clampedAvancee - 1), true);
                 }
             }
-            bool flag7 = pourcentage != null;
-            if (flag7)
+            if (pourcentage != null)
             {
                 // The label shows the unclamped value, so a target above 100 can read past 100%
                 // while the sprite stays on its last frame.
@@ -108,8 +99,7 @@ public class GaugeVirtualObject : MonoBehaviour
 
     public static void UpdateTimersFast()
     {
-        bool flag = TGauge.incrementReach();
-        if(flag)
+        if(TGauge.incrementReach())
         {
             foreach(GaugeVirtualObject GaugeVirtualObject in liste)
             {
