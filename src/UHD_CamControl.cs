@@ -6,8 +6,7 @@ public class UHD_CamControl : MonoBehaviour
 	private void Start()
 	{
 		
-		bool flag = this.isUHD;
-		if (flag)
+		if (this.isUHD)
 		{
 			// When isUHD is set, this overrides any transformTarget assigned in the inspector.
 			this.transformTarget = GameScene.Instance.camPivotVisuelLOAD.transform;
@@ -30,14 +29,11 @@ public class UHD_CamControl : MonoBehaviour
 	private void Update()
 	{
 		
-		bool flag = !base.gameObject.activeSelf;
-		if (!flag)
+		if (base.gameObject.activeSelf)
 		{
-			bool mouseButton = Input.GetMouseButton(1);
-			if (mouseButton)
+			if (Input.GetMouseButton(1))
 			{
-				bool flag2 = this.invertY;
-				if (flag2)
+				if (this.invertY)
 				{
 					this.targetRotationX -= Input.GetAxis("Mouse Y") * this.rotationSpeed;
 				}
@@ -46,22 +42,19 @@ public class UHD_CamControl : MonoBehaviour
 					this.targetRotationX += Input.GetAxis("Mouse Y") * this.rotationSpeed;
 				}
 				this.targetRotationY += Input.GetAxis("Mouse X") * this.rotationSpeed;
-				bool flag3 = this.doClamp;
-				if (flag3)
+				if (this.doClamp)
 				{
 					this.targetRotationX = Mathf.Clamp(this.targetRotationX, -60f, 20f);
 				}
 				this.targetRotation = Quaternion.Euler(this.targetRotationX, this.targetRotationY, 0f);
-				bool flag4 = this.isUHD;
-				if (flag4)
+				if (this.isUHD)
 				{
 					CursorManager.Set_MapHold();
 				}
 			}
 			else
 			{
-				bool flag5 = this.isUHD;
-				if (flag5)
+				if (this.isUHD)
 				{
 					CursorManager.Set_Map();
 				}
