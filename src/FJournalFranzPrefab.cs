@@ -35,26 +35,26 @@ public class FJournalFranzPrefab : FContentPrefab
 		// The list always holds seven slots, one per listeFichiers field; assigning by index below
 		// fails once FileContainers has more than seven entries.
 		this.listeFileBar = new List<FranzFileButton[]> { this.listeFichiers0, this.listeFichiers1, this.listeFichiers2, this.listeFichiers3, this.listeFichiers4, this.listeFichiers5, this.listeFichiers6 };
-		int num = 0;
+		int containerIndex = 0;
 		foreach (GameObject gameObject in FileContainers)
 		{
 			// Passing true also collects buttons on inactive children, so hidden buttons still
 			// take a diary file.
-			listeFileBar[num] = gameObject.GetComponentsInChildren<FranzFileButton>(true);
-			num++;
+			listeFileBar[containerIndex] = gameObject.GetComponentsInChildren<FranzFileButton>(true);
+			containerIndex++;
 		}
-		// num2 runs across all containers in order, so the n-th button overall gets filesList[n];
+		// fileIndex runs across all containers in order, so the n-th button overall gets filesList[n];
 		// with 5 files and 8 buttons, the last 3 get null and show as locked.
-		int num2 = 0;
-		foreach (FranzFileButton[] array in listeFileBar)
+		int fileIndex = 0;
+		foreach (FranzFileButton[] fileBar in listeFileBar)
 		{
-			foreach (FranzFileButton franzFileButton in array)
+			foreach (FranzFileButton franzFileButton in fileBar)
 			{
 				UnityEngine.UI.ColorBlock colors = franzFileButton.colors;
-				if (num2 < DiaryFolder.Instance.filesList.Length)
+				if (fileIndex < DiaryFolder.Instance.filesList.Length)
 				{
-					franzFileButton.SetDiaryFile(DiaryFolder.Instance.filesList[num2]);
-					if (DiaryFolder.Instance.filesList[num2].unlocked)
+					franzFileButton.SetDiaryFile(DiaryFolder.Instance.filesList[fileIndex]);
+					if (DiaryFolder.Instance.filesList[fileIndex].unlocked)
 					{
 						colors.colorMultiplier = 3f;
 						franzFileButton.SetSprite(fileVideoSprite);
@@ -76,16 +76,16 @@ public class FJournalFranzPrefab : FContentPrefab
 				}
 				// ColorBlock is a struct, so the edited copy only takes effect once assigned back.
 				franzFileButton.colors = colors;
-				num2++;
+				fileIndex++;
 			}
 		}
 	}
 
 	public void Update()
 	{
-		foreach (FranzFileButton[] array in listeFileBar)
+		foreach (FranzFileButton[] fileBar in listeFileBar)
 		{
-			foreach (FranzFileButton franzFileButton in array)
+			foreach (FranzFileButton franzFileButton in fileBar)
 			{
 				// The null check keeps buttons that got a null file from matching when nothing has
 				// been read yet.
