@@ -193,24 +193,24 @@ public class MiniCarte : MonoBehaviour {
                 linkedGuide = null;
             }
 
-            bool flag = false;
+            bool needsLayout = false;
             if (!updatePos && hasLinkedGuide) {
                 // Any transition other than the default value forces a repositioning pass this
                 // frame even when updatePos is false.
                 if (linkedGuide.lgTransition != 0) {
-                    flag = true;
+                    needsLayout = true;
                 }
 
                 // A change in how many guides are nested in this one shifts the card offset, so
                 // the layout is recomputed.
                 if (linkedGuide.nestedLG.Count != lastSaveNestedNumber) {
-                    flag = true;
+                    needsLayout = true;
                 }
 
                 // Nested cards are laid out beside their host, except a Seav guide nested in the
                 // skidbladnir guide, which keeps its own layout.
                 if (linkedGuide.nestedIN != null && (linkedGuide.nestedIN != VarG.skidbladnir.GetGuide() || linkedGuide.lgType != LgTypes.Seav)) {
-                    flag = true;
+                    needsLayout = true;
                 }
 
                 // Fires only on the frame the guide becomes nested: the camera switches to
@@ -220,7 +220,7 @@ public class MiniCarte : MonoBehaviour {
                     ActionsF.carteVirtuelle.camStrategicRTS.EndFollow();
                     ActionsF.carteVirtuelle.camStrategicRTS.Follow(linkedGuide.nestedIN.gameObject.transform, false);
                     if (!linkedGuide.IsSelected()) {
-                        flag = false;
+                        needsLayout = false;
                         updatePos = true;
                         dynamicPos = true;
                     }
@@ -245,7 +245,7 @@ public class MiniCarte : MonoBehaviour {
                 }
             }
 
-            if (!updatePos && !flag) {
+            if (!updatePos && !needsLayout) {
                 if (!linkedPoint.IsSelected() && linkedPoint.elementType != ElementTypes.Cible) {
                     if (hasLinkedGuide && linkedGuide.nestedIN != null) {
                         base.transform.SetParent(linkedGuide.nestedIN.Mcarte.transform);
@@ -259,7 +259,7 @@ public class MiniCarte : MonoBehaviour {
                 }
             } else {
                 dynamicPos = false;
-                Vector3 vector = GameScene.Instance.strategyCam.gameObject.transform.position + GameScene.Instance.strategyCam.gameObject.transform.forward * 16f;
+                Vector3 camFrontPoint = GameScene.Instance.strategyCam.gameObject.transform.position + GameScene.Instance.strategyCam.gameObject.transform.forward * 16f;
                 if (hasLinkedGuide) {
                     lastSaveNestedNumber = linkedGuide.nestedLG.Count;
                     lastSaveWasNestedIn = linkedGuide.nestedIN != null;
@@ -268,22 +268,22 @@ public class MiniCarte : MonoBehaviour {
                     if (linkedGuide.nestedIN != null && (linkedGuide.nestedIN != VarG.skidbladnir.GetGuide() || linkedGuide.lgType != LgTypes.Seav)) {
                         // Slot index starts at 1 so the first nested card sits one spacing away
                         // from the host card, never on top of it.
-                        int num = 1;
+                        int nestedSlot = 1;
                         foreach (LyokoGuide item in linkedGuide.nestedIN.nestedLG) {
                             if (item == linkedGuide) {
                                 break;
                             }
 
                             // Empty "navskid" guides take no slot. With two counted guides before
-                            // this one, num is 3 and localPosition.x is -2.5 * 3 = -7.5.
+                            // this one, nestedSlot is 3 and localPosition.x is -2.5 * 3 = -7.5.
                             if (!item.nom.Contains("navskid") || item.nestedLG.Count != 0) {
-                                num++;
+                                nestedSlot++;
                             }
                         }
 
                         // Writes to linkedGuide.Mcarte rather than to this transform; the layout
                         // assumes that reference is this card.
-                        linkedGuide.Mcarte.transform.localPosition = Vector3.right * (-ecartMiniCard_Nested * (float)num);
+                        linkedGuide.Mcarte.transform.localPosition = Vector3.right * (-ecartMiniCard_Nested * (float)nestedSlot);
                         if (base.transform.parent != linkedGuide.nestedIN.Mcarte.transform) {
                             base.transform.SetParent(linkedGuide.nestedIN.Mcarte.transform);
                         }
@@ -311,22 +311,22 @@ public class MiniCarte : MonoBehaviour {
                     // An active Cible is placed by the camera-anchored branch above, so it is
                     // skipped here.
                     if (linkedPoint.elementType != ElementTypes.Cible || !linkedPoint.gameObject.activeSelf) {
-                        Vector3 vector2 = Vector3.zero;
-                        int num2 = 0;
+                        Vector3 sideOffset = Vector3.zero;
+                        int nestedCount = 0;
                         if (hasLinkedGuide) {
-                            foreach (LyokoGuide item2 in linkedGuide.nestedLG) {
-                                if (!item2.nom.Contains("navskid") || item2.nestedLG.Count != 0) {
-                                    num2++;
+                            foreach (LyokoGuide nestedGuide in linkedGuide.nestedLG) {
+                                if (!nestedGuide.nom.Contains("navskid") || nestedGuide.nestedLG.Count != 0) {
+                                    nestedCount++;
                                 }
                             }
                         }
 
-                        if (linkedPoint.elementType == ElementTypes.LyokoGuide && num2 > 0) {
+                        if (linkedPoint.elementType == ElementTypes.LyokoGuide && nestedCount > 0) {
                             // The card shifts right by one spacing per counted nested guide: two
                             // guides give 2 * 2.5 - 6 = -1 along camera right.
-                            vector2 = GameScene.Instance.strategyCam.gameObject.transform.right * ((float)num2 * ecartMiniCard_NestedSelect - 6f);
+                            sideOffset = GameScene.Instance.strategyCam.gameObject.transform.right * ((float)nestedCount * ecartMiniCard_NestedSelect - 6f);
                         } else {
-                            vector2 = GameScene.Instance.strategyCam.gameObject.transform.right * -6f;
+                            sideOffset = GameScene.Instance.strategyCam.gameObject.transform.right * -6f;
                         }
 
                         ResetStatusM();
@@ -345,14 +345,14 @@ public class MiniCarte : MonoBehaviour {
                                 ResetStatusM();
                                 base.transform.DOKill();
                                 base.transform.SetParent(GameScene.Instance.strategyCam.gameObject.transform);
-                                // Same offset as vector2 in local units: -6 alone, or -6 + 2.5 per
+                                // Same offset as sideOffset in local units: -6 alone, or -6 + 2.5 per
                                 // counted nested guide.
-                                float num3 = -6f;
-                                if (hasLinkedGuide && num2 > 0) {
-                                    num3 += (float)num2 * ecartMiniCard_NestedSelect;
+                                float localX = -6f;
+                                if (hasLinkedGuide && nestedCount > 0) {
+                                    localX += (float)nestedCount * ecartMiniCard_NestedSelect;
                                 }
 
-                                base.transform.DOLocalMove(new Vector3(num3, 3.5f, 13.5f), 0.1f);
+                                base.transform.DOLocalMove(new Vector3(localX, 3.5f, 13.5f), 0.1f);
                             }
                         } else if ((bool)linkedPoint && linkedPoint.HasMouseOver()) {
                             isMovedBack = false;
@@ -364,9 +364,9 @@ public class MiniCarte : MonoBehaviour {
                             // mirrored; the sign flip makes both subtract a value along camera up
                             // the same way.
                             if (ActionsF.carteVirtuelle.camStrategicRTS.IsFollowing) {
-                                base.transform.DOMove(vector + vector2 - GameScene.Instance.strategyCam.gameObject.transform.up * offsetFollowCard_Y, speedCardTranslate);
+                                base.transform.DOMove(camFrontPoint + sideOffset - GameScene.Instance.strategyCam.gameObject.transform.up * offsetFollowCard_Y, speedCardTranslate);
                             } else {
-                                base.transform.DOMove(vector + vector2 - GameScene.Instance.strategyCam.gameObject.transform.up * (baseYcard * -1f), speedCardTranslate);
+                                base.transform.DOMove(camFrontPoint + sideOffset - GameScene.Instance.strategyCam.gameObject.transform.up * (baseYcard * -1f), speedCardTranslate);
                             }
                         } else {
                             RevertToOriginalPos(speedCardTranslate + 0.2f);
