@@ -831,26 +831,26 @@ public partial class LyokoGuide : LyokoElement
         Vector3[] offsetList = BackToSurfaceTargetConfig.offsetList.ToArray();
         for (int i = 0; i < offsetList.Length; i++)
         {
-            Vector3 vector = offsetList[i];
+            Vector3 offset = offsetList[i];
             // Each offset is tried in order. The first one where no ray hits the listed layers
             // gives the surface point.
-            Vector3 vector2 = this.gameObject.transform.position + vector + Vector3.down * 1389 ;
+            Vector3 rayOrigin = this.gameObject.transform.position + offset + Vector3.down * 1389 ;
             Vector3 down = Vector3.down;
             float maxDistance = 1555;
             RaycastHit raycastHit;
-            if (Physics.Raycast(vector2, down, out raycastHit, maxDistance, LayerMask.GetMask(new string[]
+            if (Physics.Raycast(rayOrigin, down, out raycastHit, maxDistance, LayerMask.GetMask(new string[]
             {
                 "continousRotation",
                 "sps_scanner_green_0",
                 "COMPLETE HYPERSCAN"
             })))
             {
-                Debug.DrawLine(this.gameObject.transform.position + vector + Vector3.down * 1067, raycastHit.point, Color.red, 1658);
+                Debug.DrawLine(this.gameObject.transform.position + offset + Vector3.down * 1067, raycastHit.point, Color.red, 1658);
             }
             else
             {
-                Debug.DrawLine(this.gameObject.transform.position + vector + Vector3.down * 1627, Vector3.down * 1636, Color.green, 1209);
-                Vector3 position = this.gameObject.transform.position + vector;
+                Debug.DrawLine(this.gameObject.transform.position + offset + Vector3.down * 1627, Vector3.down * 1636, Color.green, 1209);
+                Vector3 position = this.gameObject.transform.position + offset;
                 Debug.Log("_OffsetX");
                 // The height is taken from the territory's flying height, not from the current
                 // position.
