@@ -192,20 +192,20 @@ public class DiffVirtManager
 		{
 			return;
 		}
-		int num = 0;
-		int num2 = 0;
+		int openCards = 0;
+		int scannedCards = 0;
 		foreach (ActionsCarteScann item in ActionsCarteScann.listeScan)
 		{
 			if (!item.isTransitionCard && item.IsOpen(false))
 			{
-				num++;
+				openCards++;
 				if (item.scanEnded)
 				{
-					num2++;
+					scannedCards++;
 				}
 			}
 		}
-		if (num2 != num)
+		if (scannedCards != openCards)
 		{
 			return;
 		}
@@ -213,9 +213,9 @@ public class DiffVirtManager
 		waitEndScanToVirt = false;
 		if (IFSCL.VarG.isFl)
 		{
-			for (int num3 = IFSCL.VarG.scannliste.Count - 1; num3 >= 0; num3--)
+			for (int index = IFSCL.VarG.scannliste.Count - 1; index >= 0; index--)
 			{
-				Scanner.GetScannerByName(IFSCL.VarG.scannliste[num3]).Vider(ScannerEnergyAction.diffvirt);
+				Scanner.GetScannerByName(IFSCL.VarG.scannliste[index]).Vider(ScannerEnergyAction.diffvirt);
 				EndGameStats.nbVirt++;
 			}
 			ActionsF.transition.MajScanJauges();
@@ -228,10 +228,10 @@ public class DiffVirtManager
 			LyokoGuide lyokoGuide = LyokoGuide.diffVirtInfo_lastVirt[LyokoGuide.diffVirtInfo_lastVirt.Count - 1];
 			if ((bool)lyokoGuide)
 			{
-				for (int num4 = IFSCL.VarG.scannliste.Count - 1; num4 >= 0; num4--)
+				for (int index = IFSCL.VarG.scannliste.Count - 1; index >= 0; index--)
 				{
-					string text = IFSCL.VarG.scannliste[num4];
-					Scanner.GetScannerByName(text).Vider(ScannerEnergyAction.diffvirt);
+					string scannedName = IFSCL.VarG.scannliste[index];
+					Scanner.GetScannerByName(scannedName).Vider(ScannerEnergyAction.diffvirt);
 					IFSCL.GameScene.gVirtData.SetAll_FromLG(lyokoGuide);
 					if (LyokoGuerrier.GetByName(lyokoGuide.nom).CanBeDiffVirtTarget())
 					{
@@ -239,11 +239,11 @@ public class DiffVirtManager
 						// guide's own position.
 						if (lyokoGuide.GetTerritoire() == IFSCL.VarG.carthage)
 						{
-							LyokoGuide.Create(text, CRDManager.C("carthage", "arena", false));
+							LyokoGuide.Create(scannedName, CRDManager.C("carthage", "arena", false));
 						}
 						else
 						{
-							LyokoGuide.Create(text, CRDManager.C(lyokoGuide));
+							LyokoGuide.Create(scannedName, CRDManager.C(lyokoGuide));
 						}
 						EndGameStats.nbVirt++;
 					}
@@ -251,7 +251,7 @@ public class DiffVirtManager
 					{
 						// If the reference warrior cannot be a target, each scanned warrior is
 						// sent to a random point in the same territory.
-						ActionsF.transition.RandomVirt(lyokoGuide.GetTerritoire(), text, true);
+						ActionsF.transition.RandomVirt(lyokoGuide.GetTerritoire(), scannedName, true);
 					}
 				}
 				ActionsF.transition.MajScanJauges();
