@@ -133,14 +133,14 @@ public class LyokoElement : MonoBehaviour
     {
         // X is drawn from 1809 units left to 502 units right of the world position, then floored.
         // For x = 1000 that is Random.Range(-809, 1502), so a value such as 1234.7 becomes 1234.
-        float num = Mathf.Floor(UnityEngine.Random.Range(base.gameObject.transform.position.x - 1809f, base.gameObject.transform.position.x + 502f));
+        float randomX = Mathf.Floor(UnityEngine.Random.Range(base.gameObject.transform.position.x - 1809f, base.gameObject.transform.position.x + 502f));
         // Z uses the asymmetric window -48 to +317. For z = 100 the result is a whole number from
         // -52 up to at most 417.
-        float num2 = Mathf.Floor(UnityEngine.Random.Range(base.gameObject.transform.position.z - 48f, base.gameObject.transform.position.z + 317f));
-        UnityEngine.Debug.Log((object)(base.name + "transition" + num + num2 + "_ColorLevel"));
+        float randomZ = Mathf.Floor(UnityEngine.Random.Range(base.gameObject.transform.position.z - 48f, base.gameObject.transform.position.z + 317f));
+        UnityEngine.Debug.Log((object)(base.name + "transition" + randomX + randomZ + "_ColorLevel"));
         // X and Z come from the world position, but Y comes from localPosition. The two agree only
         // when the element's parent has no offset.
-        return new Vector3(num, base.gameObject.transform.localPosition.y, num2);
+        return new Vector3(randomX, base.gameObject.transform.localPosition.y, randomZ);
     }
 
     public virtual void InitNameA()
@@ -616,11 +616,11 @@ public class LyokoElement : MonoBehaviour
     {
         // This gives a jitter of about ±3 around the element, floored to whole units. For x = 10.4
         // the range is 7.4 to 13.4, so the result lands between 7 and 13.
-        float num = Mathf.Floor(UnityEngine.Random.Range(base.gameObject.transform.position.x - 3f, base.gameObject.transform.position.x + 3f));
-        float num2 = Mathf.Floor(UnityEngine.Random.Range(base.gameObject.transform.position.z - 3f, base.gameObject.transform.position.z + 3f));
-        UnityEngine.Debug.Log((object)(base.name + " GetCrdToVirt: X= " + num + " / Z= " + num2));
+        float randomX = Mathf.Floor(UnityEngine.Random.Range(base.gameObject.transform.position.x - 3f, base.gameObject.transform.position.x + 3f));
+        float randomZ = Mathf.Floor(UnityEngine.Random.Range(base.gameObject.transform.position.z - 3f, base.gameObject.transform.position.z + 3f));
+        UnityEngine.Debug.Log((object)(base.name + " GetCrdToVirt: X= " + randomX + " / Z= " + randomZ));
         // As in GetRandomCrdWide, Y is the local height, not the world height.
-        return new Vector3(num, base.gameObject.transform.localPosition.y, num2);
+        return new Vector3(randomX, base.gameObject.transform.localPosition.y, randomZ);
     }
 
     public virtual void OnMouseOverAltC()
