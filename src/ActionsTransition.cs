@@ -340,18 +340,18 @@ public class ActionsTransition : ActionsF
 	/// </summary>
 	public void UpdateCasesNoms()
 	{
-		int num = 0;
+		int caseIndex = 0;
 		foreach (TransfCase transfcase in graph.transfcases)
 		{
-			if (num == caseAffichee)
+			if (caseIndex == caseAffichee)
 			{
-				graph.transfcases[num].caseSelect();
+				graph.transfcases[caseIndex].caseSelect();
 			}
 			else
 			{
-				graph.transfcases[num].caseUnSelect();
+				graph.transfcases[caseIndex].caseUnSelect();
 			}
-			switch (num)
+			switch (caseIndex)
 			{
 			case 8:
 				transfcase.txtC.text = "virt";
@@ -370,27 +370,27 @@ public class ActionsTransition : ActionsF
 				transfcase.illumineOff();
 				break;
 			}
-			num++;
+			caseIndex++;
 		}
-		num = 0;
+		caseIndex = 0;
 		foreach (LyokoGuerrier item in LyokoGuerrier.liste)
 		{
 			if (item.IsTransf() || item.IsScan() || item.IsVirt() || item.IsFront())
 			{
-				graph.transfcases[num].txtC.text = item.nom;
+				graph.transfcases[caseIndex].txtC.text = item.nom;
 				if (item.IsScan())
 				{
-					graph.transfcases[num].illumineScann();
+					graph.transfcases[caseIndex].illumineScann();
 				}
 				else if (item.IsVirt() || item.IsFront())
 				{
-					graph.transfcases[num].illumineVirt();
+					graph.transfcases[caseIndex].illumineVirt();
 				}
 				else
 				{
-					graph.transfcases[num].illumineTransf();
+					graph.transfcases[caseIndex].illumineTransf();
 				}
-				num++;
+				caseIndex++;
 			}
 		}
 	}
@@ -516,21 +516,21 @@ public class ActionsTransition : ActionsF
 
 	public void MajScanJauges()
 	{
-		int num = 0;
+		int jaugeIndex = 0;
 		foreach (Scanner item in Scanner.liste)
 		{
 			if (item.etat != 0)
 			{
-				graph.scanJaugesListe[num].gameObject.SetActive(value: true);
+				graph.scanJaugesListe[jaugeIndex].gameObject.SetActive(value: true);
 				// Each active gauge starts at a staggered phase (0.2, 0.3, 0.4…) so they do not
 				// animate in sync.
-				graph.scanJaugesListe[num].Play("scanJaugeAnim" + num, -1, 0.2f + num / 10f);
+				graph.scanJaugesListe[jaugeIndex].Play("scanJaugeAnim" + jaugeIndex, -1, 0.2f + jaugeIndex / 10f);
 			}
 			else
 			{
-				graph.scanJaugesListe[num].gameObject.SetActive(value: false);
+				graph.scanJaugesListe[jaugeIndex].gameObject.SetActive(value: false);
 			}
-			num++;
+			jaugeIndex++;
 		}
 	}
 
@@ -599,14 +599,14 @@ public class ActionsTransition : ActionsF
 	{
 		if (!VarG.scannencours)
 		{
-			int num = 0;
+			int caseIndex = 0;
 			foreach (TransfCase transfcase in graph.transfcases)
 			{
 				if (transfcase.txtC.text == LG.nom)
 				{
-					return num;
+					return caseIndex;
 				}
-				num++;
+				caseIndex++;
 			}
 		}
 		else if (withMessage)
@@ -729,18 +729,18 @@ public class ActionsTransition : ActionsF
 		}
 		else
 		{
-			foreach (GameObject camSectorInside2 in graph.camSectorInsideListe)
+			foreach (GameObject camSectorInside in graph.camSectorInsideListe)
 			{
-				if (camSectorInside2.activeInHierarchy)
+				if (camSectorInside.activeInHierarchy)
 				{
-					camSectorInside2.GetComponent<RawImage>().DOFade(0f, 1f);
+					camSectorInside.GetComponent<RawImage>().DOFade(0f, 1f);
 				}
 			}
-			foreach (GameObject camSector2 in graph.camSectorListe)
+			foreach (GameObject camSector in graph.camSectorListe)
 			{
-				if (camSector2.activeSelf)
+				if (camSector.activeSelf)
 				{
-					camSector2.SetActive(value: false);
+					camSector.SetActive(value: false);
 				}
 			}
 		}
@@ -832,23 +832,23 @@ public class ActionsTransition : ActionsF
 					graph.virtFond.terreTourneBlanche.Play("terreTourneWhiteAnimReverse");
 					graph.virtFond.terreTourneBleu.Play("animTerreBleuReverse");
 					carteScannTrans.Raz_FromRestart();
-					string text = "";
+					string devirtNom = "";
 					// Of the scanner occupants, the last one found in devirtualization is loaded
 					// onto the card.
 					foreach (Scanner item in Scanner.liste)
 					{
 						if (item.id_int != "")
 						{
-							LyokoGuerrier byName2 = LyokoGuerrier.GetByName(item.id_int);
-							if (byName2.IsInDevirt())
+							LyokoGuerrier occupant = LyokoGuerrier.GetByName(item.id_int);
+							if (occupant.IsInDevirt())
 							{
-								text = byName2.nom;
+								devirtNom = occupant.nom;
 							}
 						}
 					}
-					if (text != "")
+					if (devirtNom != "")
 					{
-						carteScannTrans.ChargeVirt(LyokoGuerrier.GetByName(text));
+						carteScannTrans.ChargeVirt(LyokoGuerrier.GetByName(devirtNom));
 						carteScannTrans.AffToScann();
 					}
 				}
@@ -1159,9 +1159,9 @@ public class ActionsTransition : ActionsF
 	{
 	}
 
-	public void ExecutDNA(string nomperso2 = "", bool canAutoOpen = false, bool orClose = true)
+	public void ExecutDNA(string nomPerso = "", bool canAutoOpen = false, bool orClose = true)
 	{
-		LyokoGuerrier byName = LyokoGuerrier.GetByName(nomperso2);
+		LyokoGuerrier byName = LyokoGuerrier.GetByName(nomPerso);
 		if (byName.dna_analyzed)
 		{
 			if (ActionsF.transition.IsOpen() || canAutoOpen)
@@ -1348,8 +1348,8 @@ public class ActionsTransition : ActionsF
 		if (etat == 1)
 		{
 			Debug.Log("EndAnimVirt START");
-			bool flag = false;
-			bool flag2 = false;
+			bool lgTargetValid = false;
+			bool inNoVirtZone = false;
 			if (GameScene.gVirtData == null)
 			{
 				MSG.AffErrorIcon("Error gvirtData = null");
@@ -1398,15 +1398,15 @@ public class ActionsTransition : ActionsF
 				{
 					if (GameScene.gVirtData.lg != null && GameScene.gVirtData.lg.IsVirt() && !GameScene.gVirtData.lg.IsUnconscious() && !GameScene.gVirtData.lg.controleXana && !GameScene.gVirtData.lg.GetGuide().paralysie)
 					{
-						flag = true;
+						lgTargetValid = true;
 					}
 					Debug.Log("EndAnimVirt Step 1/3 OK");
 					// Carthage and a valid warrior target skip the no-virt-zone test. Every other
 					// target that lands inside a zone sends all scanned characters to random
 					// coordinates instead.
-					if (GameScene.gVirtData.territoire != VarG.carthage && !flag && NoVirtZone.IsInNoVirt(GameScene.gVirtData.GetCrdWorld(), GameScene.gVirtData.territoire))
+					if (GameScene.gVirtData.territoire != VarG.carthage && !lgTargetValid && NoVirtZone.IsInNoVirt(GameScene.gVirtData.GetCrdWorld(), GameScene.gVirtData.territoire))
 					{
-						flag2 = true;
+						inNoVirtZone = true;
 						Debug.Log("INSIDE NO VIRT ZONE, GO TO RANDOM");
 					}
 					Debug.Log("EndAnimVirt Step 2/3 OK");
@@ -1414,28 +1414,28 @@ public class ActionsTransition : ActionsF
 					// The scan list is walked from last to first. priorScan holds the name handled
 					// in the previous iteration, so each CheckDnaManip call gets the later-listed
 					// neighbour as lastScan (empty for the first one).
-					for (int num = VarG.scannliste.Count - 1; num >= 0; num--)
+					for (int index = VarG.scannliste.Count - 1; index >= 0; index--)
 					{
-						string text = VarG.scannliste[num];
+						string nomScan = VarG.scannliste[index];
 						if (GameScene.gVirtData.territoire == VarG.carthage)
 						{
-							LyokoGuide.Create(text, CRDManager.C("carthage", "arena", false));
+							LyokoGuide.Create(nomScan, CRDManager.C("carthage", "arena", false));
 						}
-						else if (flag2)
+						else if (inNoVirtZone)
 						{
-							RandomVirt(GameScene.gVirtData.territoire, text);
-							ActionsAnomalie.ExecutionMultiple(text, MSG.GetWord("errorNoVirtZone"));
+							RandomVirt(GameScene.gVirtData.territoire, nomScan);
+							ActionsAnomalie.ExecutionMultiple(nomScan, MSG.GetWord("errorNoVirtZone"));
 						}
 						else if (GameScene.gVirtData.tour != null)
 						{
 							if (!GameScene.gVirtData.tour.GetIndispo())
 							{
 								EndGameStats.nbVirt++;
-								LyokoGuide.Create(text, CRDManager.C(GameScene.gVirtData.territoire, GameScene.gVirtData.tour.GetDisplayableID_perSector()));
+								LyokoGuide.Create(nomScan, CRDManager.C(GameScene.gVirtData.territoire, GameScene.gVirtData.tour.GetDisplayableID_perSector()));
 							}
 							else
 							{
-								RandomVirt(GameScene.gVirtData.territoire, text);
+								RandomVirt(GameScene.gVirtData.territoire, nomScan);
 								ActionsAnomalie.ExecutionMultiple("erreurCoord");
 							}
 						}
@@ -1444,11 +1444,11 @@ public class ActionsTransition : ActionsF
 							if (GameScene.gVirtData.lg.IsVirt())
 							{
 								EndGameStats.nbVirt++;
-								LyokoGuide.Create(text, CRDManager.C(GameScene.gVirtData.lg));
+								LyokoGuide.Create(nomScan, CRDManager.C(GameScene.gVirtData.lg));
 							}
 							else
 							{
-								RandomVirt(GameScene.gVirtData.territoire, text);
+								RandomVirt(GameScene.gVirtData.territoire, nomScan);
 								ActionsAnomalie.ExecutionMultiple("erreurCoord");
 							}
 						}
@@ -1457,11 +1457,11 @@ public class ActionsTransition : ActionsF
 							if (GameScene.gVirtData.overv.IsMater())
 							{
 								EndGameStats.nbVirt++;
-								LyokoGuide.Create(text, CRDManager.C(GameScene.gVirtData.lg));
+								LyokoGuide.Create(nomScan, CRDManager.C(GameScene.gVirtData.lg));
 							}
 							else
 							{
-								RandomVirt(GameScene.gVirtData.territoire, text);
+								RandomVirt(GameScene.gVirtData.territoire, nomScan);
 								ActionsAnomalie.ExecutionMultiple("erreurCoord");
 							}
 						}
@@ -1469,10 +1469,10 @@ public class ActionsTransition : ActionsF
 						{
 							Debug.Log("problème coordonnees?" + GameScene.gVirtData.GetCrdLocal());
 							EndGameStats.nbVirt++;
-							LyokoGuide.Create(text, CRDManager.C(GameScene.gVirtData.territoire, GameScene.gVirtData.GetCrdLocal()));
+							LyokoGuide.Create(nomScan, CRDManager.C(GameScene.gVirtData.territoire, GameScene.gVirtData.GetCrdLocal()));
 						}
-						CheckDnaManip(text, priorScan);
-						priorScan = text;
+						CheckDnaManip(nomScan, priorScan);
+						priorScan = nomScan;
 					}
 					Debug.Log("EndAnimVirt Step 3/3 OK");
 				}
@@ -1607,12 +1607,12 @@ public class ActionsTransition : ActionsF
 
 	public string GetTXTlisteTerritoires()
 	{
-		string text = "";
+		string txtListe = "";
 		foreach (Territoire listeTerritoire in IFSCL.VarG.scLyoko.listeTerritoires)
 		{
-			text = text + listeTerritoire.sectorID + " " + listeTerritoire.GetTranslatedName() + "\n";
+			txtListe = txtListe + listeTerritoire.sectorID + " " + listeTerritoire.GetTranslatedName() + "\n";
 		}
-		return text;
+		return txtListe;
 	}
 
 	private void ChoixXYZVirt(Territoire gVirtDataTerritoire, Vector3 crdXYZ)
@@ -1625,11 +1625,11 @@ public class ActionsTransition : ActionsF
 	private void ChoixTourVirt(string a)
 	{
 		int result = 0;
-		bool flag = int.TryParse(a, out result);
+		bool isNumber = int.TryParse(a, out result);
 		// An empty or null string clears the tower. A numeric string is accepted only when it is
 		// below the global Tour.liste count. The index used further down is this value minus one,
 		// so "1" selects the first tower of the sector.
-		if (a == null || a == "" || (flag && result < Tour.liste.Count))
+		if (a == null || a == "" || (isNumber && result < Tour.liste.Count))
 		{
 			if (GameScene.gVirtData.territoire == VarG.carthage)
 			{
@@ -1807,7 +1807,7 @@ public class ActionsTransition : ActionsF
 		}
 	}
 
-	public void ScannExecut(string nomperso2 = "", bool canAutoOpen = false)
+	public void ScannExecut(string nomPerso = "", bool canAutoOpen = false)
 	{
 		if (ActionsF.transition.IsOpen() || canAutoOpen)
 		{
@@ -1815,7 +1815,7 @@ public class ActionsTransition : ActionsF
 			{
 				ActionsF.transition.Execution(false);
 			}
-			LyokoGuerrier byName = LyokoGuerrier.GetByName(nomperso2);
+			LyokoGuerrier byName = LyokoGuerrier.GetByName(nomPerso);
 			int caseVirt_toGo = GetCaseVirt_toGo(byName);
 			if (!(caseVirt_toGo != -1))
 			{
@@ -1868,16 +1868,16 @@ public class ActionsTransition : ActionsF
 	{
 		if (VarG.devirtliste.Count > 0)
 		{
-			int num = 0;
-			// The countdown index is unused inside the loop. Only the first three cameras (num
+			int camIndex = 0;
+			// The countdown index is unused inside the loop. Only the first three cameras (camIndex
 			// 0..2) are lit, however many devirt entries exist.
-			for (int num2 = VarG.devirtliste.Count - 1; num2 >= 0; num2--)
+			for (int devirtIndex = VarG.devirtliste.Count - 1; devirtIndex >= 0; devirtIndex--)
 			{
-				if (num < 3)
+				if (camIndex < 3)
 				{
-					graph.camListe[num].GetComponent<Animator>().Play("scanCamIlluminer");
+					graph.camListe[camIndex].GetComponent<Animator>().Play("scanCamIlluminer");
 				}
-				num++;
+				camIndex++;
 			}
 			Scanner.Vider_DuMaximum_DeDevirt_EnCours();
 			graph.virtFond.GetComponent<Animator>().Play("virtFondLyokoEarth_anm");
@@ -1896,24 +1896,24 @@ public class ActionsTransition : ActionsF
 		GameScene.gVirtData.overv = null;
 		GameScene.gVirtData.tour = null;
 		GameScene.gVirtData.territoire = _territoire;
-		bool flag = true;
-		int num = 0;
+		bool isFreeSpot = true;
+		int attempt = 0;
 		// At most 1000 tries are made. If every try lands in a no-virt zone, the last rejected
 		// point is still used below.
-		for (num = 0; num < 1000; num++)
+		for (attempt = 0; attempt < 1000; attempt++)
 		{
-			flag = true;
+			isFreeSpot = true;
 			// Random.Range with int arguments excludes the upper bound. X therefore falls in
 			// -400..400 and Z in -250..250, and FloorToInt leaves these ints unchanged.
 			GameScene.gVirtData.SetAll(new Vector3(Mathf.FloorToInt(UnityEngine.Random.Range(-400, 401)), 0f, Mathf.FloorToInt(UnityEngine.Random.Range(-250, 251))), _territoire);
 			if (NoVirtZone.IsInNoVirt(GameScene.gVirtData.GetCrdWorld(), _territoire))
 			{
-				flag = false;
+				isFreeSpot = false;
 				continue;
 			}
-			if (flag)
+			if (isFreeSpot)
 			{
-				Debug.Log("randomVirt found after " + num + " attempts");
+				Debug.Log("randomVirt found after " + attempt + " attempts");
 				break;
 			}
 		}
@@ -1957,18 +1957,16 @@ public class ActionsTransition : ActionsF
 		// an extra offset for Carthage.
 		if (sectorDisplayed != null && t.GetStatus() != 0)
 		{
-			float num;
+			float seaLevel;
 			if (sectorDisplayed == VarG.carthage)
 			{
-				Text text = graph.seaLevelInfo;
-				num = (t.GetDigitalSeaLevel(false) + Territoire.carthageAdditionalSeaValue) * -1f;
-				text.text = num.ToString();
+				seaLevel = (t.GetDigitalSeaLevel(false) + Territoire.carthageAdditionalSeaValue) * -1f;
+				graph.seaLevelInfo.text = seaLevel.ToString();
 			}
 			else
 			{
-				Text text2 = graph.seaLevelInfo;
-				num = t.GetDigitalSeaLevel(false) * -1f;
-				text2.text = num.ToString();
+				seaLevel = t.GetDigitalSeaLevel(false) * -1f;
+				graph.seaLevelInfo.text = seaLevel.ToString();
 			}
 			graph.virtFond.GetComponent<Animator>().Play("virtFondLyokoSectorSetReverse_anm");
 			foreach (GameObject camSectorInside in graph.camSectorInsideListe)
@@ -1980,9 +1978,9 @@ public class ActionsTransition : ActionsF
 		else
 		{
 			graph.seaLevelInfo.text = "---";
-			foreach (GameObject camSectorInside2 in graph.camSectorInsideListe)
+			foreach (GameObject camSectorInside in graph.camSectorInsideListe)
 			{
-				camSectorInside2.GetComponent<RawImage>().color = ColorParameterList.instance.whiteTransparent;
+				camSectorInside.GetComponent<RawImage>().color = ColorParameterList.instance.whiteTransparent;
 			}
 			graph.virtFond.GetComponent<Animator>().Play("virtFondLyokoSectorStart_anm", -1, 0f);
 			ActionsF.transition.graph.frontiereCarreauxSept.Raz(false);
