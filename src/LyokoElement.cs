@@ -302,9 +302,9 @@ public class LyokoElement : MonoBehaviour
     {
         // Returns true when nothing is followed, or when the followed object has no LyokoElement.
         // Only a followed LyokoElement other than this one gives false.
-        if ((UnityEngine.Object)ActionsF.carteVirtuelle.camStrategicRTS.GetFollowTargetA() != (UnityEngine.Object)null && (UnityEngine.Object)((Component)ActionsF.carteVirtuelle.camStrategicRTS.GetFollowTargetB()).gameObject.GetComponent<LyokoElement>() != (UnityEngine.Object)null)
+        if ((UnityEngine.Object)ActionsF.carteVirtuelle.camStrategicRTS.FollowTarget != (UnityEngine.Object)null && (UnityEngine.Object)((Component)ActionsF.carteVirtuelle.camStrategicRTS.FollowTarget).gameObject.GetComponent<LyokoElement>() != (UnityEngine.Object)null)
         {
-            return (UnityEngine.Object)((Component)ActionsF.carteVirtuelle.camStrategicRTS.GetFollowTargetC()).gameObject.GetComponent<LyokoElement>() == (UnityEngine.Object)this;
+            return (UnityEngine.Object)((Component)ActionsF.carteVirtuelle.camStrategicRTS.FollowTarget).gameObject.GetComponent<LyokoElement>() == (UnityEngine.Object)this;
         }
         return true;
     }
@@ -495,9 +495,9 @@ public class LyokoElement : MonoBehaviour
 
     public bool IsSelectedB()
     {
-        if ((UnityEngine.Object)ActionsF.carteVirtuelle.camStrategicRTS.GetFollowTargetC() != (UnityEngine.Object)null && (UnityEngine.Object)((Component)ActionsF.carteVirtuelle.camStrategicRTS.GetFollowTargetB()).gameObject.GetComponent<LyokoElement>() != (UnityEngine.Object)null)
+        if ((UnityEngine.Object)ActionsF.carteVirtuelle.camStrategicRTS.FollowTarget != (UnityEngine.Object)null && (UnityEngine.Object)((Component)ActionsF.carteVirtuelle.camStrategicRTS.FollowTarget).gameObject.GetComponent<LyokoElement>() != (UnityEngine.Object)null)
         {
-            return (UnityEngine.Object)((Component)ActionsF.carteVirtuelle.camStrategicRTS.GetFollowTargetA()).gameObject.GetComponent<LyokoElement>() == (UnityEngine.Object)this;
+            return (UnityEngine.Object)((Component)ActionsF.carteVirtuelle.camStrategicRTS.FollowTarget).gameObject.GetComponent<LyokoElement>() == (UnityEngine.Object)this;
         }
         return false;
     }
@@ -523,7 +523,7 @@ public class LyokoElement : MonoBehaviour
 
     public bool IsSelectedOrNoneB()
     {
-        if ((UnityEngine.Object)ActionsF.carteVirtuelle.camStrategicRTS.GetFollowTargetA() != (UnityEngine.Object)null && (UnityEngine.Object)((Component)ActionsF.carteVirtuelle.camStrategicRTS.GetFollowTargetB()).gameObject.GetComponent<LyokoElement>() != (UnityEngine.Object)null)
+        if ((UnityEngine.Object)ActionsF.carteVirtuelle.camStrategicRTS.FollowTarget != (UnityEngine.Object)null && (UnityEngine.Object)((Component)ActionsF.carteVirtuelle.camStrategicRTS.FollowTarget).gameObject.GetComponent<LyokoElement>() != (UnityEngine.Object)null)
         {
             return (UnityEngine.Object)((Component)ActionsF.carteVirtuelle.camStrategicRTS.FollowTarget).gameObject.GetComponent<LyokoElement>() == (UnityEngine.Object)this;
         }
@@ -653,9 +653,9 @@ public class LyokoElement : MonoBehaviour
 
     public bool IsSelectedA()
     {
-        if ((UnityEngine.Object)ActionsF.carteVirtuelle.camStrategicRTS.FollowTarget != (UnityEngine.Object)null && (UnityEngine.Object)((Component)ActionsF.carteVirtuelle.camStrategicRTS.GetFollowTargetA()).gameObject.GetComponent<LyokoElement>() != (UnityEngine.Object)null)
+        if ((UnityEngine.Object)ActionsF.carteVirtuelle.camStrategicRTS.FollowTarget != (UnityEngine.Object)null && (UnityEngine.Object)((Component)ActionsF.carteVirtuelle.camStrategicRTS.FollowTarget).gameObject.GetComponent<LyokoElement>() != (UnityEngine.Object)null)
         {
-            return (UnityEngine.Object)((Component)ActionsF.carteVirtuelle.camStrategicRTS.GetFollowTargetD()).gameObject.GetComponent<LyokoElement>() == (UnityEngine.Object)this;
+            return (UnityEngine.Object)((Component)ActionsF.carteVirtuelle.camStrategicRTS.FollowTarget).gameObject.GetComponent<LyokoElement>() == (UnityEngine.Object)this;
         }
         return false;
     }

@@ -340,7 +340,7 @@ public partial class LyokoGuide : LyokoElement
 
                         if (IsSelected())
                         {
-                            ActionsF.carteVirtuelle.camStrategicRTS.StopCentrage();
+                            ActionsF.carteVirtuelle.camStrategicRTS.EndFollow();
                         }
 
                         Mcarte.RevertToOriginalPos2();

@@ -18,12 +18,6 @@ public class RtsCamera : MonoBehaviour
 
 	public bool IsFollowing => FollowTarget != null;
 	public void EndFollow() => FollowTarget = null;
-	public void StopCentrage() => EndFollow();
-	// The game's copy of the rig names the follow target's getter several ways.
-	public Transform GetFollowTargetA() => FollowTarget;
-	public Transform GetFollowTargetB() => FollowTarget;
-	public Transform GetFollowTargetC() => FollowTarget;
-	public Transform GetFollowTargetD() => FollowTarget;
 	/// <summary>Switches the rig between its top-down and its 3D view.</summary>
 	public bool view3d { get; private set; }
 	public void switch3d() => view3d = !view3d;
