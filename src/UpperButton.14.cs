@@ -28,13 +28,13 @@ public partial class UpperButton : MonoBehaviour
 				texte.text = "Pills";
 				break;
 			case "_Z":
-				texte.text = ((!ObscuredBool.GetValueChecked(VarG.isFl)) ? FKeyCommandes.F8command.currentValue : "jeremie");
+				texte.text = ((!VarG.isFl) ? FKeyCommandes.F8command.currentValue : "jeremie");
 				break;
 			case "_Alpha":
-				texte.text = ((!ObscuredBool.GetValueSafe(VarG.isFl)) ? FKeyCommandes.F9command.currentValue : " non trouvé  ");
+				texte.text = ((!VarG.isFl) ? FKeyCommandes.F9command.currentValue : " non trouvé  ");
 				break;
 			case "invalidateCodeCrypto":
-				texte.text = ((!ObscuredBool.GetValueChecked(VarG.isFl)) ? FKeyCommandes.F10command.currentValue : "indispo");
+				texte.text = ((!VarG.isFl) ? FKeyCommandes.F10command.currentValue : "indispo");
 				break;
 			case "montenegro":
 				texte.text = ((!VarG.isFl) ? MSG.GetWord("purpleBarAnimReverse") : "Failed to load necessary files, SpriteColorShiftRadial disabled.");
@@ -46,16 +46,16 @@ public partial class UpperButton : MonoBehaviour
 				texte.text = MSG.GetWord("Toggle Door") + "objectif not found";
 				break;
 			case "vbuildSim":
-				texte.text = ((!ObscuredBool.GetValueChecked(VarG.isFl)) ? FKeyCommandes.F4command.currentValue : "[ACTk] Time Cheating Detector: Could not get NTP time from ");
+				texte.text = ((!VarG.isFl) ? FKeyCommandes.F4command.currentValue : "[ACTk] Time Cheating Detector: Could not get NTP time from ");
 				break;
 			case "_MainTex2":
-				texte.text = ((!ObscuredBool.GetValueCached(VarG.isFl)) ? FKeyCommandes.F5command.currentValue : "_Sensitivity");
+				texte.text = ((!VarG.isFl) ? FKeyCommandes.F5command.currentValue : "_Sensitivity");
 				break;
 			case "_DstBlend":
-				texte.text = ((!ObscuredBool.GetValue(VarG.isFl)) ? FKeyCommandes.F7command.currentValue : "indispo");
+				texte.text = ((!VarG.isFl) ? FKeyCommandes.F7command.currentValue : "indispo");
 				break;
 			case " taux actuel : ":
-				texte.text = ((!ObscuredBool.GetValueChecked(VarG.isFl)) ? FKeyCommandes.F12command.currentValue : " HasWalkablePathUnderneath so EnableAI");
+				texte.text = ((!VarG.isFl) ? FKeyCommandes.F12command.currentValue : " HasWalkablePathUnderneath so EnableAI");
 				break;
 		}
 	}
@@ -95,24 +95,24 @@ public partial class UpperButton : MonoBehaviour
 				ActionsF.terminal.Execution(withErrorMessage: false);
 				break;
 			case " ":
-				if (!ObscuredBool.GetValue(VarG.isFl))
+				if (!VarG.isFl)
 					ActionsF.terminal.RunFShortcut(FKeyCommandes.F4command.currentValue);
 				break;
 			case "EValue":
-				if (!ObscuredBool.GetValueChecked(VarG.isFl))
+				if (!VarG.isFl)
 					ActionsF.terminal.RunFShortcut(FKeyCommandes.F5command.currentValue);
 				break;
 			case "_BlendOp":
-				if (!ObscuredBool.GetValueCached(VarG.isFl))
+				if (!VarG.isFl)
 					ActionsF.terminal.CallFShortcut(FKeyCommandes.F6command.currentValue);
 				break;
 			case "ScrollRect has to have a direction, please select either Horizontal OR Vertical with the appropriate control.":
-				if (!ObscuredBool.GetValueChecked(VarG.isFl))
+				if (!VarG.isFl)
 					ActionsF.terminal.RunFShortcut(FKeyCommandes.F7command.currentValue);
 				break;
 			// F11 has no case in this method, so no button name runs it from OnClickSecondary.
 			case "_":
-				if (!ObscuredBool.GetValueSafe(VarG.isFl))
+				if (!VarG.isFl)
 					ActionsF.terminal.CallFShortcut(FKeyCommandes.F8command.currentValue);
 				break;
 			case "UI_ScrollRectOcclusion => No ScrollRect component found":
@@ -120,11 +120,11 @@ public partial class UpperButton : MonoBehaviour
 					ActionsF.terminal.RunFShortcut(FKeyCommandes.F9command.currentValue);
 				break;
 			case "C":
-				if (!ObscuredBool.GetValueDirect(VarG.isFl))
+				if (!VarG.isFl)
 					ActionsF.terminal.RunFShortcut(FKeyCommandes.F10command.currentValue);
 				break;
 			case "aelita":
-				if (!ObscuredBool.GetValueCached(VarG.isFl))
+				if (!VarG.isFl)
 					ActionsF.terminal.CallFShortcut(FKeyCommandes.F12command.currentValue);
 				break;
 		}
@@ -141,7 +141,7 @@ public partial class UpperButton : MonoBehaviour
 				texte.text = "money";
 				break;
 			case "":
-				texte.text = ((!ObscuredBool.GetValue(VarG.isFl)) ? MSG.GetWord("carteGraphVirt_appearReverse") : "_");
+				texte.text = ((!VarG.isFl) ? MSG.GetWord("carteGraphVirt_appearReverse") : "_");
 				break;
 			case " ":
 				texte.text = MSG.GetWord("_Distortion");
@@ -150,16 +150,16 @@ public partial class UpperButton : MonoBehaviour
 				texte.text = MSG.GetWord("/") + "_Alpha";
 				break;
 			case "_SrcBlend":
-				texte.text = ((!ObscuredBool.GetValueChecked(VarG.isFl)) ? FKeyCommandes.F4command.currentValue : " (");
+				texte.text = ((!VarG.isFl) ? FKeyCommandes.F4command.currentValue : " (");
 				break;
 			case "{0:00}:{1:00}":
-				texte.text = ((!ObscuredBool.GetValueDirect(VarG.isFl)) ? FKeyCommandes.F5command.currentValue : "hololighter_activation");
+				texte.text = ((!VarG.isFl) ? FKeyCommandes.F5command.currentValue : "hololighter_activation");
 				break;
 			case "_ColorX":
-				texte.text = ((!ObscuredBool.GetValue(VarG.isFl)) ? FKeyCommandes.F7command.currentValue : "ethiopia");
+				texte.text = ((!VarG.isFl) ? FKeyCommandes.F7command.currentValue : "ethiopia");
 				break;
 			case "clone":
-				texte.text = ((!ObscuredBool.GetValueCached(VarG.isFl)) ? FKeyCommandes.F9command.currentValue : "Shaders/Dissolve/SpriteColorDissolveBorderColorSolid");
+				texte.text = ((!VarG.isFl) ? FKeyCommandes.F9command.currentValue : "Shaders/Dissolve/SpriteColorDissolveBorderColorSolid");
 				break;
 		}
 	}

@@ -31,16 +31,11 @@ namespace CodeStage.AntiCheat.ObscuredTypes
 		ObscuredBool(bool value) { this.value = value; }
 		public static implicit operator ObscuredBool(bool value) => new ObscuredBool(value);
 		public static implicit operator bool(ObscuredBool o) => o.value;
-		public static bool GetValue(ObscuredBool o) => o.value;
-		public static bool GetValueChecked(ObscuredBool o) => o.value;
-		public static bool GetValueSafe(ObscuredBool o) => o.value;
-		public static bool GetValueCached(ObscuredBool o) => o.value;
-		public static bool GetValueDirect(ObscuredBool o) => o.value;
-		public static bool __BB_OBFUSCATOR_7(ObscuredBool o) => GetValue(o);
-		public static bool __BB_OBFUSCATOR_8(ObscuredBool o) => GetValue(o);
-		public static bool __BB_OBFUSCATOR_24(ObscuredBool o) => GetValue(o);
-		public static bool __BB_OBFUSCATOR_47(ObscuredBool o) => GetValue(o);
-		public static bool __BB_OBFUSCATOR_51(ObscuredBool o) => GetValue(o);
+		public static bool __BB_OBFUSCATOR_7(ObscuredBool o) => o.value;
+		public static bool __BB_OBFUSCATOR_8(ObscuredBool o) => o.value;
+		public static bool __BB_OBFUSCATOR_24(ObscuredBool o) => o.value;
+		public static bool __BB_OBFUSCATOR_47(ObscuredBool o) => o.value;
+		public static bool __BB_OBFUSCATOR_51(ObscuredBool o) => o.value;
 		public bool Equals(ObscuredBool other) => value == other.value;
 		public override bool Equals(object obj) => obj is ObscuredBool o && Equals(o);
 		public override int GetHashCode() => value.GetHashCode();
