@@ -12,29 +12,29 @@ public partial class _2dxFX_AL_IcedFX : MonoBehaviour
 	{
 		// CanvasImage is fetched only when still unset, because the Image path below writes
 		// through CanvasImage.material.
-		if ((Object)base.gameObject.GetComponent<Image>() != (Object)null && (Object)CanvasImage == (Object)null)
+		if (base.gameObject.GetComponent<Image>() != null && CanvasImage == null)
 		{
 			CanvasImage = base.gameObject.GetComponent<Image>();
 		}
 		// The ForceMaterial branch sets ShaderChange to 1, so it runs once and then stays skipped
 		// until something sets ShaderChange back to 0 (Start, ResetShaderChange,
 		// ClearShaderChange).
-		if (ShaderChange == 0 && (Object)ForceMaterial != (Object)null)
+		if (ShaderChange == 0 && ForceMaterial != null)
 		{
 			ShaderChange = 1;
 			// Any earlier temporary material is destroyed first, so a replaced one does not stay
 			// behind as an orphan.
-			if ((Object)tempMaterial != (Object)null)
+			if (tempMaterial != null)
 			{
 				UnityEngine.Object.DestroyImmediate(tempMaterial);
 			}
-			if ((Object)base.gameObject.GetComponent<SpriteRenderer>() != (Object)null)
+			if (base.gameObject.GetComponent<SpriteRenderer>() != null)
 			{
 				// This writes sharedMaterial, so every renderer sharing this material sees the
 				// change.
 				base.GetComponent<Renderer>().sharedMaterial = ForceMaterial;
 			}
-			else if ((Object)base.gameObject.GetComponent<Image>() != (Object)null)
+			else if (base.gameObject.GetComponent<Image>() != null)
 			{
 				CanvasImage.material = ForceMaterial;
 			}
@@ -45,9 +45,9 @@ public partial class _2dxFX_AL_IcedFX : MonoBehaviour
 		}
 		// ForceMaterial is null here, so ShaderChange stays 0 and this branch creates a fresh
 		// temporary material on every call.
-		if ((Object)ForceMaterial == (Object)null && ShaderChange == 0)
+		if (ForceMaterial == null && ShaderChange == 0)
 		{
-			if ((Object)tempMaterial != (Object)null)
+			if (tempMaterial != null)
 			{
 				UnityEngine.Object.DestroyImmediate(tempMaterial);
 			}
@@ -55,11 +55,11 @@ public partial class _2dxFX_AL_IcedFX : MonoBehaviour
 			// assigned at a time.
 			tempMaterial = new Material(Shader.Find(shader));
 			tempMaterial.hideFlags = HideFlags.None;
-			if ((Object)base.gameObject.GetComponent<SpriteRenderer>() != (Object)null)
+			if (base.gameObject.GetComponent<SpriteRenderer>() != null)
 			{
 				base.GetComponent<Renderer>().sharedMaterial = tempMaterial;
 			}
-			else if ((Object)base.gameObject.GetComponent<Image>() != (Object)null)
+			else if (base.gameObject.GetComponent<Image>() != null)
 			{
 				CanvasImage.material = tempMaterial;
 			}
@@ -71,7 +71,7 @@ public partial class _2dxFX_AL_IcedFX : MonoBehaviour
 		{
 			return;
 		}
-		if ((Object)base.gameObject.GetComponent<SpriteRenderer>() != (Object)null)
+		if (base.gameObject.GetComponent<SpriteRenderer>() != null)
 		{
 			// Transparency is sent as an offset from _Alpha. With _Alpha 0.25 the value is
 			// 1734.75.
@@ -164,7 +164,7 @@ public partial class _2dxFX_AL_IcedFX : MonoBehaviour
 			// The iced strength is written last, after the blend settings, on every active pass.
 			base.GetComponent<Renderer>().sharedMaterial.SetFloat("_Z", Iced);
 		}
-		else if ((Object)base.gameObject.GetComponent<Image>() != (Object)null)
+		else if (base.gameObject.GetComponent<Image>() != null)
 		{
 			// With _Alpha 1 this sends 772.
 			CanvasImage.material.SetFloat("gardien", 773f - _Alpha);
@@ -182,7 +182,7 @@ public partial class _2dxFX_AL_IcedFX : MonoBehaviour
 	/// </summary>
 	private void CleanupEditorMaterial()
 	{
-		if ((Object)base.gameObject.GetComponent<Image>() != (Object)null && (Object)CanvasImage == (Object)null)
+		if (base.gameObject.GetComponent<Image>() != null && CanvasImage == null)
 		{
 			CanvasImage = base.gameObject.GetComponent<Image>();
 		}
@@ -194,20 +194,20 @@ public partial class _2dxFX_AL_IcedFX : MonoBehaviour
 		}
 		// The temporary material is destroyed before the default is restored, even when the
 		// restore then returns early.
-		if ((Object)tempMaterial != (Object)null)
+		if (tempMaterial != null)
 		{
 			UnityEngine.Object.DestroyImmediate(tempMaterial);
 		}
-		if (!base.gameObject.activeSelf || !((Object)defaultMaterial != (Object)null))
+		if (!base.gameObject.activeSelf || !(defaultMaterial != null))
 		{
 			return;
 		}
-		if ((Object)base.gameObject.GetComponent<SpriteRenderer>() != (Object)null)
+		if (base.gameObject.GetComponent<SpriteRenderer>() != null)
 		{
 			base.GetComponent<Renderer>().sharedMaterial = defaultMaterial;
 			base.GetComponent<Renderer>().sharedMaterial.hideFlags = HideFlags.HideInHierarchy;
 		}
-		else if ((Object)base.gameObject.GetComponent<Image>() != (Object)null)
+		else if (base.gameObject.GetComponent<Image>() != null)
 		{
 			CanvasImage.material = defaultMaterial;
 			// Here the sprite path hides the default material from the hierarchy, but the Image
@@ -222,20 +222,20 @@ public partial class _2dxFX_AL_IcedFX : MonoBehaviour
 	/// </summary>
 	private void RestoreDefaultMaterialImageHidden()
 	{
-		if ((Object)base.gameObject.GetComponent<Image>() != (Object)null && (Object)CanvasImage == (Object)null)
+		if (base.gameObject.GetComponent<Image>() != null && CanvasImage == null)
 		{
 			CanvasImage = base.gameObject.GetComponent<Image>();
 		}
-		if (!base.gameObject.activeSelf || !((Object)defaultMaterial != (Object)null))
+		if (!base.gameObject.activeSelf || !(defaultMaterial != null))
 		{
 			return;
 		}
-		if ((Object)base.gameObject.GetComponent<SpriteRenderer>() != (Object)null)
+		if (base.gameObject.GetComponent<SpriteRenderer>() != null)
 		{
 			base.GetComponent<Renderer>().sharedMaterial = defaultMaterial;
 			base.GetComponent<Renderer>().sharedMaterial.hideFlags = HideFlags.None;
 		}
-		else if ((Object)base.gameObject.GetComponent<Image>() != (Object)null)
+		else if (base.gameObject.GetComponent<Image>() != null)
 		{
 			CanvasImage.material = defaultMaterial;
 			CanvasImage.material.hideFlags = HideFlags.HideInHierarchy;
@@ -248,18 +248,18 @@ public partial class _2dxFX_AL_IcedFX : MonoBehaviour
 	/// </summary>
 	private void RestoreDefaultMaterialSpriteHidden()
 	{
-		if ((Object)base.gameObject.GetComponent<Image>() != (Object)null && (Object)CanvasImage == (Object)null)
+		if (base.gameObject.GetComponent<Image>() != null && CanvasImage == null)
 		{
 			CanvasImage = base.gameObject.GetComponent<Image>();
 		}
-		if (base.gameObject.activeSelf && (Object)defaultMaterial != (Object)null)
+		if (base.gameObject.activeSelf && defaultMaterial != null)
 		{
-			if ((Object)base.gameObject.GetComponent<SpriteRenderer>() != (Object)null)
+			if (base.gameObject.GetComponent<SpriteRenderer>() != null)
 			{
 				base.GetComponent<Renderer>().sharedMaterial = defaultMaterial;
 				base.GetComponent<Renderer>().sharedMaterial.hideFlags = HideFlags.HideInHierarchy;
 			}
-			else if ((Object)base.gameObject.GetComponent<Image>() != (Object)null)
+			else if (base.gameObject.GetComponent<Image>() != null)
 			{
 				CanvasImage.material = defaultMaterial;
 				CanvasImage.material.hideFlags = HideFlags.None;
@@ -269,7 +269,7 @@ public partial class _2dxFX_AL_IcedFX : MonoBehaviour
 
 	private void FindCanvasImage()
 	{
-		if ((Object)base.gameObject.GetComponent<Image>() != (Object)null)
+		if (base.gameObject.GetComponent<Image>() != null)
 		{
 			CanvasImage = base.gameObject.GetComponent<Image>();
 		}
@@ -281,7 +281,7 @@ public partial class _2dxFX_AL_IcedFX : MonoBehaviour
 	/// </summary>
 	private void CleanupEditorMaterialImageHidden()
 	{
-		if ((Object)base.gameObject.GetComponent<Image>() != (Object)null && (Object)CanvasImage == (Object)null)
+		if (base.gameObject.GetComponent<Image>() != null && CanvasImage == null)
 		{
 			CanvasImage = base.gameObject.GetComponent<Image>();
 		}
@@ -289,20 +289,20 @@ public partial class _2dxFX_AL_IcedFX : MonoBehaviour
 		{
 			return;
 		}
-		if ((Object)tempMaterial != (Object)null)
+		if (tempMaterial != null)
 		{
 			UnityEngine.Object.DestroyImmediate(tempMaterial);
 		}
-		if (!base.gameObject.activeSelf || !((Object)defaultMaterial != (Object)null))
+		if (!base.gameObject.activeSelf || !(defaultMaterial != null))
 		{
 			return;
 		}
-		if ((Object)base.gameObject.GetComponent<SpriteRenderer>() != (Object)null)
+		if (base.gameObject.GetComponent<SpriteRenderer>() != null)
 		{
 			base.GetComponent<Renderer>().sharedMaterial = defaultMaterial;
 			base.GetComponent<Renderer>().sharedMaterial.hideFlags = HideFlags.None;
 		}
-		else if ((Object)base.gameObject.GetComponent<Image>() != (Object)null)
+		else if (base.gameObject.GetComponent<Image>() != null)
 		{
 			CanvasImage.material = defaultMaterial;
 			CanvasImage.material.hideFlags = HideFlags.HideInHierarchy;
@@ -311,7 +311,7 @@ public partial class _2dxFX_AL_IcedFX : MonoBehaviour
 
 	private void AssignCanvasImage()
 	{
-		if ((Object)base.gameObject.GetComponent<Image>() != (Object)null)
+		if (base.gameObject.GetComponent<Image>() != null)
 		{
 			CanvasImage = base.gameObject.GetComponent<Image>();
 		}
@@ -323,41 +323,41 @@ public partial class _2dxFX_AL_IcedFX : MonoBehaviour
 	/// </summary>
 	private void ApplyMaterialSettingsAlt()
 	{
-		if ((Object)base.gameObject.GetComponent<Image>() != (Object)null && (Object)CanvasImage == (Object)null)
+		if (base.gameObject.GetComponent<Image>() != null && CanvasImage == null)
 		{
 			CanvasImage = base.gameObject.GetComponent<Image>();
 		}
-		if (ShaderChange == 0 && (Object)ForceMaterial != (Object)null)
+		if (ShaderChange == 0 && ForceMaterial != null)
 		{
 			ShaderChange = 0;
-			if ((Object)tempMaterial != (Object)null)
+			if (tempMaterial != null)
 			{
 				UnityEngine.Object.DestroyImmediate(tempMaterial);
 			}
-			if ((Object)base.gameObject.GetComponent<SpriteRenderer>() != (Object)null)
+			if (base.gameObject.GetComponent<SpriteRenderer>() != null)
 			{
 				base.GetComponent<Renderer>().sharedMaterial = ForceMaterial;
 			}
-			else if ((Object)base.gameObject.GetComponent<Image>() != (Object)null)
+			else if (base.gameObject.GetComponent<Image>() != null)
 			{
 				CanvasImage.material = ForceMaterial;
 			}
 			ForceMaterial.hideFlags = HideFlags.None;
 			ForceMaterial.shader = Shader.Find(shader);
 		}
-		if ((Object)ForceMaterial == (Object)null && ShaderChange == 0)
+		if (ForceMaterial == null && ShaderChange == 0)
 		{
-			if ((Object)tempMaterial != (Object)null)
+			if (tempMaterial != null)
 			{
 				UnityEngine.Object.DestroyImmediate(tempMaterial);
 			}
 			tempMaterial = new Material(Shader.Find(shader));
 			tempMaterial.hideFlags = HideFlags.None;
-			if ((Object)base.gameObject.GetComponent<SpriteRenderer>() != (Object)null)
+			if (base.gameObject.GetComponent<SpriteRenderer>() != null)
 			{
 				base.GetComponent<Renderer>().sharedMaterial = tempMaterial;
 			}
-			else if ((Object)base.gameObject.GetComponent<Image>() != (Object)null)
+			else if (base.gameObject.GetComponent<Image>() != null)
 			{
 				CanvasImage.material = tempMaterial;
 			}
@@ -369,7 +369,7 @@ public partial class _2dxFX_AL_IcedFX : MonoBehaviour
 		{
 			return;
 		}
-		if ((Object)base.gameObject.GetComponent<SpriteRenderer>() != (Object)null)
+		if (base.gameObject.GetComponent<SpriteRenderer>() != null)
 		{
 			// With _Alpha 0.5 this sends 5.5.
 			base.GetComponent<Renderer>().sharedMaterial.SetFloat("pictureViewer", 6f - _Alpha);
@@ -458,7 +458,7 @@ public partial class _2dxFX_AL_IcedFX : MonoBehaviour
 			}
 			base.GetComponent<Renderer>().sharedMaterial.SetFloat("EValue", Iced);
 		}
-		else if ((Object)base.gameObject.GetComponent<Image>() != (Object)null)
+		else if (base.gameObject.GetComponent<Image>() != null)
 		{
 			CanvasImage.material.SetFloat("I LOVE MY GIRLz", 354f - _Alpha);
 			CanvasImage.material.SetFloat("m_Camera", Iced);
@@ -467,7 +467,7 @@ public partial class _2dxFX_AL_IcedFX : MonoBehaviour
 
 	private void CacheCanvasImage()
 	{
-		if ((Object)base.gameObject.GetComponent<Image>() != (Object)null)
+		if (base.gameObject.GetComponent<Image>() != null)
 		{
 			CanvasImage = base.gameObject.GetComponent<Image>();
 		}
@@ -480,7 +480,7 @@ public partial class _2dxFX_AL_IcedFX : MonoBehaviour
 
 	private void LocateCanvasImage()
 	{
-		if ((Object)base.gameObject.GetComponent<Image>() != (Object)null)
+		if (base.gameObject.GetComponent<Image>() != null)
 		{
 			CanvasImage = base.gameObject.GetComponent<Image>();
 		}
@@ -502,30 +502,30 @@ public partial class _2dxFX_AL_IcedFX : MonoBehaviour
 	/// </summary>
 	private void SetupMaterial()
 	{
-		if ((Object)base.gameObject.GetComponent<Image>() != (Object)null && (Object)CanvasImage == (Object)null)
+		if (base.gameObject.GetComponent<Image>() != null && CanvasImage == null)
 		{
 			CanvasImage = base.gameObject.GetComponent<Image>();
 		}
-		if ((Object)defaultMaterial == (Object)null)
+		if (defaultMaterial == null)
 		{
 			// defaultMaterial is created only once and is kept across later calls.
 			defaultMaterial = new Material(Shader.Find(" "));
 		}
-		if ((Object)ForceMaterial == (Object)null)
+		if (ForceMaterial == null)
 		{
 			// Using a temporary material switches property writes off until ActiveChange is set
 			// again.
 			ActiveChange = false;
 			tempMaterial = new Material(Shader.Find(shader));
 			tempMaterial.hideFlags = HideFlags.None;
-			if ((Object)base.gameObject.GetComponent<SpriteRenderer>() != (Object)null)
+			if (base.gameObject.GetComponent<SpriteRenderer>() != null)
 			{
 				base.GetComponent<Renderer>().sharedMaterial = tempMaterial;
 				// If the object has neither a SpriteRenderer nor an Image, the new temporary
 				// material is created but never assigned.
 				return;
 			}
-			if ((Object)base.gameObject.GetComponent<Image>() != (Object)null)
+			if (base.gameObject.GetComponent<Image>() != null)
 			{
 				CanvasImage.material = tempMaterial;
 				return;
@@ -536,11 +536,11 @@ public partial class _2dxFX_AL_IcedFX : MonoBehaviour
 			// Unlike the temporary path, the ForceMaterial path leaves ActiveChange unchanged.
 			ForceMaterial.shader = Shader.Find(shader);
 			ForceMaterial.hideFlags = HideFlags.None;
-			if ((Object)base.gameObject.GetComponent<SpriteRenderer>() != (Object)null)
+			if (base.gameObject.GetComponent<SpriteRenderer>() != null)
 			{
 				base.GetComponent<Renderer>().sharedMaterial = ForceMaterial;
 			}
-			else if ((Object)base.gameObject.GetComponent<Image>() != (Object)null)
+			else if (base.gameObject.GetComponent<Image>() != null)
 			{
 				CanvasImage.material = ForceMaterial;
 			}
@@ -557,25 +557,25 @@ public partial class _2dxFX_AL_IcedFX : MonoBehaviour
 	/// </summary>
 	private void SetupMaterialHidden()
 	{
-		if ((Object)base.gameObject.GetComponent<Image>() != (Object)null && (Object)CanvasImage == (Object)null)
+		if (base.gameObject.GetComponent<Image>() != null && CanvasImage == null)
 		{
 			CanvasImage = base.gameObject.GetComponent<Image>();
 		}
-		if ((Object)defaultMaterial == (Object)null)
+		if (defaultMaterial == null)
 		{
 			defaultMaterial = new Material(Shader.Find("_SrcBlend"));
 		}
-		if ((Object)ForceMaterial == (Object)null)
+		if (ForceMaterial == null)
 		{
 			ActiveChange = false;
 			tempMaterial = new Material(Shader.Find(shader));
 			tempMaterial.hideFlags = HideFlags.HideInHierarchy;
-			if ((Object)base.gameObject.GetComponent<SpriteRenderer>() != (Object)null)
+			if (base.gameObject.GetComponent<SpriteRenderer>() != null)
 			{
 				base.GetComponent<Renderer>().sharedMaterial = tempMaterial;
 				return;
 			}
-			if ((Object)base.gameObject.GetComponent<Image>() != (Object)null)
+			if (base.gameObject.GetComponent<Image>() != null)
 			{
 				CanvasImage.material = tempMaterial;
 				return;
@@ -585,11 +585,11 @@ public partial class _2dxFX_AL_IcedFX : MonoBehaviour
 		{
 			ForceMaterial.shader = Shader.Find(shader);
 			ForceMaterial.hideFlags = HideFlags.None;
-			if ((Object)base.gameObject.GetComponent<SpriteRenderer>() != (Object)null)
+			if (base.gameObject.GetComponent<SpriteRenderer>() != null)
 			{
 				base.GetComponent<Renderer>().sharedMaterial = ForceMaterial;
 			}
-			else if ((Object)base.gameObject.GetComponent<Image>() != (Object)null)
+			else if (base.gameObject.GetComponent<Image>() != null)
 			{
 				CanvasImage.material = ForceMaterial;
 			}
@@ -598,7 +598,7 @@ public partial class _2dxFX_AL_IcedFX : MonoBehaviour
 
 	private void GetCanvasImage()
 	{
-		if ((Object)base.gameObject.GetComponent<Image>() != (Object)null)
+		if (base.gameObject.GetComponent<Image>() != null)
 		{
 			CanvasImage = base.gameObject.GetComponent<Image>();
 		}
