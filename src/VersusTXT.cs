@@ -7,7 +7,7 @@ public class VersusTXT : MonoBehaviour
 
     public void endAnim_callSuiteTour()
     {
-        if (!RAZ.restarting && (UnityEngine.Object) this.linkedCS != (UnityEngine.Object) null && !this.linkedCS.recyclable)
+        if (!RAZ.restarting && this.linkedCS != null && !this.linkedCS.recyclable)
             this.linkedCS.TourEtape1();
     }
 
@@ -15,7 +15,7 @@ public class VersusTXT : MonoBehaviour
     {
         // Unity's overloaded == treats a destroyed scene as null; skip during restart or when the
         // scene is marked recyclable.
-        if (!RAZ.restarting && (UnityEngine.Object) this.linkedCS != (UnityEngine.Object) null && !this.linkedCS.recyclable)
+        if (!RAZ.restarting && this.linkedCS != null && !this.linkedCS.recyclable)
             this.linkedCS.TourEtape3();
         // Hides the banner even when the turn step was skipped.
         this.gameObject.SetActive(false);
