@@ -42,7 +42,7 @@ public class RealObjectivePanel : MonoBehaviour
         {
             // Unity's null check also catches objectives that have been destroyed; such lines are
             // only deactivated, never destroyed, so they stay found by the lookup in OnComplete.
-            if ((UnityEngine.Object) componentsInChild.missionObjective == (UnityEngine.Object) null ||
+            if (componentsInChild.missionObjective == null ||
                 !componentsInChild.missionObjective.IsAddedToCurrentGame())
                 componentsInChild.gameObject.SetActive(false);
         }
@@ -77,19 +77,19 @@ public class RealObjectivePanel : MonoBehaviour
     {
         foreach (MissionObjective currentGame in MissionObjective.currentGameListe)
         {
-            bool flag = false;
+            bool lineFound = false;
             // The inactive lines are searched too, so a hidden line is reused instead of being
             // duplicated; each matching line is refreshed, not only the first.
             foreach (ObjectiveNotifLine componentsInChild in this.GetComponentsInChildren<ObjectiveNotifLine>(true))
             {
-                if ((UnityEngine.Object) componentsInChild.missionObjective == (UnityEngine.Object) currentGame)
+                if (componentsInChild.missionObjective == currentGame)
                 {
-                    flag = true;
+                    lineFound = true;
                     componentsInChild.DelayedNewlyAdded(currentGame);
                 }
             }
 
-            if (!flag)
+            if (!lineFound)
                 this.AddObjectiveNotif(currentGame);
         }
 
