@@ -201,7 +201,7 @@ public class LyokoGuideUtilities
 
             // Only reached when noSameGroup is false or thisLGuide has no group. The comparison
             // uses UnityEngine.Object equality, so a destroyed world compares equal to null.
-            if ((UnityEngine.Object)item.GetTerritoire().GetMondeV() != (UnityEngine.Object)mondeVirtuel || !((UnityEngine.Object)item != (UnityEngine.Object)thisLGuide) || item.lgType != ofType)
+            if (item.GetTerritoire().GetMondeV() != mondeVirtuel || !(item != thisLGuide) || item.lgType != ofType)
                 continue;
             if (side != null)
             {
@@ -553,7 +553,7 @@ public class LyokoGuideUtilities
                     continue;
                 }
             }
-                if ((UnityEngine.Object)item.GetTerritoire().GetMondeV() == (UnityEngine.Object)mondeVirtuel || !((UnityEngine.Object)item != (UnityEngine.Object)thisLGuide) || item.lgType != ofType)
+                if (item.GetTerritoire().GetMondeV() == mondeVirtuel || !(item != thisLGuide) || item.lgType != ofType)
                     continue;
                 if (side != null)
                 {
