@@ -36,7 +36,7 @@ public class Grouping : MonoBehaviour
       // list.
       for (int index = lg.nestedLG.Count - 1; index >= 0; --index)
       {
-        if ((UnityEngine.Object) lg.nestedLG[index])
+        if (lg.nestedLG[index])
         {
           if (lg.IsOverV())
             lg.nestedLG[index].Descendre_vehicule(false);
@@ -45,7 +45,7 @@ public class Grouping : MonoBehaviour
         }
       }
     }
-    if ((UnityEngine.Object) lg.nestedIN)
+    if (lg.nestedIN)
     {
       Debug.Log((object) ("Degrouper " + lg.nom + " " + (object) lg.nestedIN));
       // Detaching from the parent must happen before re-enabling AI so the unit is no longer
