@@ -13,7 +13,7 @@ public class FlashbackManager
   public static void CallKag()
   {
     RealWorldCanvas.instance.realInfoScreen.SwitchUI_Color(UIColor.blue);
-    if ((UnityEngine.Object) ReadmeOverlay.Instance != (UnityEngine.Object) null)
+    if (ReadmeOverlay.Instance != null)
       ReadmeOverlay.Instance.ForceQuit();
     FactoryGuide.RazALLMoves();
     // A zero duration sets the alpha to 0 right away, so the screen always fades in from fully
@@ -120,7 +120,7 @@ public class FlashbackManager
 
   private static void KawaRoomInitEnd()
   {
-    if ((UnityEngine.Object) FiltresSystem.instance == (UnityEngine.Object) null)
+    if (FiltresSystem.instance == null)
       return;
     // In the editor the screen clears after 0.1 s plus a 0.1 s fade; in a build it stays up for 3
     // s then fades over 0.2 s. The object is only deactivated once the fade completes.
