@@ -7,9 +7,9 @@ public class InventoryManager
 
 	public static void AddItem(string itemName, bool onlyIfNotInInventory = true)
 	{
-		// The casts force Unity's overloaded equality, so a destroyed item also counts as null and
+		// The check uses Unity's overloaded equality, so a destroyed item also counts as null and
 		// unknown names are silently ignored.
-		if (!((UnityEngine.Object)InventoryItem.GetByName(itemName) == (UnityEngine.Object)null))
+		if (!(InventoryItem.GetByName(itemName) == null))
 		{
 			AddItem(InventoryItem.GetByName(itemName), onlyIfNotInInventory);
 		}
@@ -42,7 +42,7 @@ public class InventoryManager
 
 	public static string GetItemDescrFromID(int _id)
 	{
-		if (_id >= 0 && _id < possessedItems.Count && (UnityEngine.Object)GetPossessedItemFromID(_id) != (UnityEngine.Object)null)
+		if (_id >= 0 && _id < possessedItems.Count && GetPossessedItemFromID(_id) != null)
 		{
 			return MSG.GetInventory(GetPossessedItemFromID(_id).nom + "DESCR");
 		}
@@ -58,7 +58,7 @@ public class InventoryManager
 
 	public static void RemoveItem(string itemName, bool allInstances = false)
 	{
-		if ((UnityEngine.Object)InventoryItem.GetByName(itemName) == (UnityEngine.Object)null)
+		if (InventoryItem.GetByName(itemName) == null)
 		{
 			return;
 		}
@@ -66,7 +66,7 @@ public class InventoryManager
 		{
 			// Removes at most 99 copies; any beyond that stay in the list. List.Remove drops only
 			// the first match per call, hence the loop.
-			for (int @int = 0; @int < 99; @int++)
+			for (int copyIndex = 0; copyIndex < 99; copyIndex++)
 			{
 				if (possessedItems.Contains(InventoryItem.GetByName(itemName)))
 				{
@@ -82,7 +82,7 @@ public class InventoryManager
 
 	public static bool IsItemPossessed(string itemName)
 	{
-		if ((UnityEngine.Object)InventoryItem.GetByName(itemName) == (UnityEngine.Object)null)
+		if (InventoryItem.GetByName(itemName) == null)
 		{
 			return false;
 		}
@@ -101,7 +101,7 @@ public class InventoryManager
 
 	public static bool IsItemPossessed(InventoryItem item)
 	{
-		if ((UnityEngine.Object)item == (UnityEngine.Object)null)
+		if (item == null)
 		{
 			return false;
 		}
