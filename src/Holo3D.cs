@@ -35,7 +35,7 @@ public class Holo3D : MonoBehaviour
 	{
 		// Which static slot this display fills depends only on the GameObject name. A display with
 		// any other name registers nowhere, but it still hides its models.
-		switch (((UnityEngine.Object)base.gameObject).name)
+		switch (base.gameObject.name)
 		{
 		case "Holo3D_sc":
 			InstanceSc = this;
