@@ -165,7 +165,7 @@ public class FrontiereProfile
         // order.
         return "[F]" + progressionEffacement + "/" + TxtFileRecorder.ToString(readyToDevirt) + "/" +
                TxtFileRecorder.ToString(effacementActif) + "/" + chargeTotale + "/" +
-               TxtFileRecorder.ToString((UnityEngine.Object)territoireEnergie);
+               TxtFileRecorder.ToString(territoireEnergie);
     }
 
     #endregion
