@@ -17,9 +17,9 @@ public class MegaBookDynamicMesh : MonoBehaviour
 
         // Unity's bool conversion is false for a destroyed object as well as null, so a mesh
         // destroyed after being cached is looked up again.
-        if (!(bool)((UnityEngine.Object)(((UnityEngine.Object)(this.mesh))))) {
+        if (!(bool)this.mesh) {
             this.mf = this.gameObject.GetComponent<MeshFilter>();
-            if ((bool)((UnityEngine.Object)(((UnityEngine.Object)(this.mf))))) {
+            if ((bool)this.mf) {
                 // sharedMesh is read and never copied, so changes made through the returned data
                 // can reach every object sharing that asset.
                 this.mesh = this.mf.sharedMesh;
@@ -27,7 +27,7 @@ public class MegaBookDynamicMesh : MonoBehaviour
 
         }
 
-        if ((bool)((UnityEngine.Object)(((UnityEngine.Object)(this.mesh))))) {
+        if ((bool)this.mesh) {
             // m is the submesh index and must lie within the mesh's submesh count.
             return (this.mesh.GetTriangles(m));
         }
@@ -37,14 +37,14 @@ public class MegaBookDynamicMesh : MonoBehaviour
     }
 
     public virtual Vector3[] GetVertices(int page, bool front) {
-        if (!(bool)((UnityEngine.Object)(this.mesh))) {
+        if (!(bool)this.mesh) {
             this.mf = this.gameObject.GetComponent<MeshFilter>();
-            if ((bool)((UnityEngine.Object)(this.mf))) {
+            if ((bool)this.mf) {
                 this.mesh = this.mf.sharedMesh;
             }
         }
 
-        if ((bool)((UnityEngine.Object)(this.mesh))) {
+        if ((bool)this.mesh) {
             // Each read of vertices, uv, uv2 or colors returns a fresh array, so callers should
             // cache it.
             return (this.mesh.vertices);
@@ -54,14 +54,14 @@ public class MegaBookDynamicMesh : MonoBehaviour
     }
 
     public virtual Vector2[] GetUVs(int page, bool front) {
-        if (!(bool)((UnityEngine.Object)(this.mesh))) {
+        if (!(bool)this.mesh) {
             this.mf = this.gameObject.GetComponent<MeshFilter>();
-            if ((bool)((UnityEngine.Object)(this.mf))) {
+            if ((bool)this.mf) {
                 this.mesh = this.mf.sharedMesh;
             }
         }
 
-        if ((bool)((UnityEngine.Object)(this.mesh))) {
+        if ((bool)this.mesh) {
             return (this.mesh.uv);
         }
 
@@ -69,14 +69,14 @@ public class MegaBookDynamicMesh : MonoBehaviour
     }
 
     public virtual Vector2[] GetUV2s(int page, bool front) {
-        if (!(bool)((UnityEngine.Object)(this.mesh))) {
+        if (!(bool)this.mesh) {
             this.mf = this.gameObject.GetComponent<MeshFilter>();
-            if ((bool)((UnityEngine.Object)(this.mf))) {
+            if ((bool)this.mf) {
                 this.mesh = this.mf.sharedMesh;
             }
         }
 
-        if ((bool)((UnityEngine.Object)(this.mesh))) {
+        if ((bool)this.mesh) {
             return (this.mesh.uv2);
         }
 
@@ -84,14 +84,14 @@ public class MegaBookDynamicMesh : MonoBehaviour
     }
 
     public virtual Color[] GetColors(int page, bool front) {
-        if (!(bool)((UnityEngine.Object)(this.mesh))) {
+        if (!(bool)this.mesh) {
             this.mf = this.gameObject.GetComponent<MeshFilter>();
-            if ((bool)((UnityEngine.Object)(this.mf))) {
+            if ((bool)this.mf) {
                 this.mesh = this.mf.sharedMesh;
             }
         }
 
-        if ((bool)((UnityEngine.Object)(this.mesh))) {
+        if ((bool)this.mesh) {
             return (this.mesh.colors);
         }
 
@@ -99,9 +99,9 @@ public class MegaBookDynamicMesh : MonoBehaviour
     }
 
     public virtual void BuildMesh(int page, bool front) {
-        if (!(bool)((UnityEngine.Object)(this.mesh))) {
+        if (!(bool)this.mesh) {
             this.mf = this.gameObject.GetComponent<MeshFilter>();
-            if ((bool)((UnityEngine.Object)(this.mf))) {
+            if ((bool)this.mf) {
                 this.mesh = this.mf.sharedMesh;
             }
         }
@@ -110,7 +110,7 @@ public class MegaBookDynamicMesh : MonoBehaviour
     public virtual int GetNumMaterials(int page, bool front) {
         Renderer r = GetComponent<Renderer>();
 
-        if ((bool)((UnityEngine.Object)(r))) {
+        if ((bool)r) {
             return (r.sharedMaterials.Length);
         }
 
@@ -120,7 +120,7 @@ public class MegaBookDynamicMesh : MonoBehaviour
     public virtual UnityEngine.Material GetMaterial(int page, bool front, int i) {
         Renderer r = GetComponent<Renderer>();
 
-        if ((bool)((UnityEngine.Object)(r))) {
+        if ((bool)r) {
             // i must be below GetNumMaterials, or the indexer throws.
             return (r.sharedMaterials[i]);
         }
