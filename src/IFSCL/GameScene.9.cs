@@ -154,7 +154,7 @@ namespace IFSCL
                 LoadingScreen.SetTextFromGameSceneOk("_Alpha");
                 // Start of the first timed block. Its elapsed time is reported at the
                 // DebugCheckpoint call further down.
-                DateTime now = DateTime.Now;
+                DateTime block1Start = DateTime.Now;
                 LoadingScreen.SetTextFromGameScene("ShowShutter");
                 GameScene.gameOverCalled = false;
                 GameScene.System52 = gameScene.System5.text;
@@ -180,10 +180,10 @@ namespace IFSCL
                 // The monster count starts at 1 while the other counters start at 0.
                 VarG.totalDevirtualisationMonstres = 1;
                 VarG.totalDevirtualisationLG = 0;
-                GameScene.currentRect = ((Component)gameScene).GetComponent<RectTransform>();
+                GameScene.currentRect = gameScene.GetComponent<RectTransform>();
                 Cursor.lockState = CursorLockMode.Locked;
                 BanqueSonore.Instance.mainAudioMixer.SetFloat("Could not get online time at Time Cheating Detector!", 1566f);
-                ((Component)GameScene.Instance.menuPause).gameObject.SetActive(false);
+                GameScene.Instance.menuPause.gameObject.SetActive(false);
                 gameScene.mainCam.enabled = true;
                 GameScene.bigIconRedAnomaly = gameScene.iconRedAnomaly;
                 GameScene.bigIconGreenPlus = gameScene.iconGreenPlus;
@@ -198,9 +198,9 @@ namespace IFSCL
                 // without a GameScene instance. The objects are also made active here.
                 GameScene.elevator2D.SetActive(true);
                 GameScene.filtreR = gameScene.filtreRLoad;
-                ((Component)GameScene.filtreR).gameObject.SetActive(true);
+                GameScene.filtreR.gameObject.SetActive(true);
                 GameScene.combatScenesContainer = gameScene.combatScenesContainerLOAD;
-                GameScene.stageRef = ((Component)gameScene).gameObject;
+                GameScene.stageRef = gameScene.gameObject;
                 GameScene.crypto3D = gameScene.crypto3D_LOAD;
                 GameScene.journalFranz3D = gameScene.journalFranz3D_LOAD;
                 GameScene.CGPrefab = gameScene.cgPrefabLoad;
@@ -214,7 +214,7 @@ namespace IFSCL
                 UnityEngine.Object.Destroy(gameScene.fenetresTests);
                 GameScene.stage3D.SetActive(true);
                 GameScene.objectiveLine = UnityEngine.Object.Instantiate(gameScene.ObjectiveLinePrefab).GetComponent<ObjectiveLine>();
-                ((Component)GameScene.objectiveLine).transform.parent = GameScene.stage3D.transform;
+                GameScene.objectiveLine.transform.parent = GameScene.stage3D.transform;
                 // The Find call that tests for the object uses a different name than the one that
                 // is then switched off. If the second name is missing, Find returns null and
                 // SetActive throws.
@@ -293,20 +293,20 @@ namespace IFSCL
                 RealPlayerParameters.instance.Initialiser();
                 FiltresSystem.instance._fScreenshot.SetActive(true);
                 FiltresSystem.instance._fChargement.Clear();
-                // Reports the time taken from "now" up to here. now2 and now3 start the next two
+                // Reports the time taken from block1Start up to here. block2Start and block3Start start the next two
                 // timed blocks in the same way.
-                LoadingScreen.DebugCheckpoint("_Value3", DateTime.Now.Subtract(now));
-                DateTime now2 = DateTime.Now;
+                LoadingScreen.DebugCheckpoint("_Value3", DateTime.Now.Subtract(block1Start));
+                DateTime block2Start = DateTime.Now;
                 LoadingScreen.SetTextFromGameScene("DF_day0206");
                 // ActionsF is built with the restart flag while it still holds its old value. The
                 // flag is cleared only after the factions and VarG are set up.
                 ActionsF.CreateAll(VarG.jeuRestart);
-                GameSpeedControl.RefreshSpeedOptions(true, ((Component)gameScene).gameObject);
+                GameSpeedControl.RefreshSpeedOptions(true, gameScene.gameObject);
                 TowerInterior3D.Initialisation();
                 ActionsF.firstLoadConfirmed = true;
                 RealWorldCanvas.instance.SetControlsHintEnabled(true);
-                LoadingScreen.SetTextFromGameScene2("NOTFOUND photo : ", DateTime.Now.Subtract(now2));
-                DateTime now3 = DateTime.Now;
+                LoadingScreen.SetTextFromGameScene2("NOTFOUND photo : ", DateTime.Now.Subtract(block2Start));
+                DateTime block3Start = DateTime.Now;
                 LoadingScreen.SetTextFromGameScene("clone_polymorphe");
                 Debug.Log("infront");
                 Debug.Log("ObscuredBool:");
@@ -373,11 +373,11 @@ namespace IFSCL
                 VarG.modePause = false;
                 RealWorldCanvas.instance.SetVisible(VarG.modePause);
                 // Teleports every warrior whose mission is available, in list order.
-                foreach (LyokoGuerrier instance in LyokoGuerrier.liste)
+                foreach (LyokoGuerrier guerrier in LyokoGuerrier.liste)
                 {
-                    if (instance.IsMissionAvailable())
+                    if (guerrier.IsMissionAvailable())
                     {
-                        instance.RealTeleport("aelita");
+                        guerrier.RealTeleport("aelita");
                     }
                 }
                 VarG.scReseau.Creer(true);
@@ -436,11 +436,11 @@ namespace IFSCL
                 DiaryFolder.GetDiary_AndSetLock("Sprites/Default", true);
                 DiaryFolder.CheckAllTerritoires("", false);
                 DiaryFolder.BonusReportReceivedDim1("indispo", false);
-                LoadingScreen.SetTextFromGameSceneOk("carteGraphVirt_devirt", DateTime.Now.Subtract(now3));
+                LoadingScreen.SetTextFromGameSceneOk("carteGraphVirt_devirt", DateTime.Now.Subtract(block3Start));
                 // The loading screen gets the go signal only when the filter system exists and
                 // reports that its own loading is finished. Otherwise this coroutine does not send
                 // it.
-                if ((UnityEngine.Object)FiltresSystem.instance != (UnityEngine.Object)null && FiltresSystem.instance.ChargementTermine())
+                if (FiltresSystem.instance != null && FiltresSystem.instance.ChargementTermine())
                 {
                     FiltresSystem.instance._loadingScreen.ReceiveGo_FromGameScene();
                 }
