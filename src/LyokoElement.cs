@@ -65,11 +65,11 @@ public class LyokoElement : MonoBehaviour
         // sector limits both lists to that sector.
         foreach (LyokoGuide guide in LyokoGuide.liste)
         {
-            // Unity's overloaded == is used through the Object casts, so a destroyed sector
+            // Unity's overloaded == is used, so a destroyed sector
             // compares as null. That case takes the release-everything branch.
-            if ((UnityEngine.Object)fromSector != (UnityEngine.Object)null)
+            if (fromSector != null)
             {
-                if ((UnityEngine.Object)guide.GetTerritoire() == (UnityEngine.Object)fromSector)
+                if (guide.GetTerritoire() == fromSector)
                 {
                     guide.OnMouseExitRaycast();
                 }
@@ -79,13 +79,13 @@ public class LyokoElement : MonoBehaviour
                 guide.OnMouseExitRaycast();
             }
         }
-        if ((UnityEngine.Object)fromSector != (UnityEngine.Object)null)
+        if (fromSector != null)
         {
             // Towers are read from the sector's own list, yet each one is still checked against
             // the sector. Towers assigned elsewhere are left as they are.
             foreach (Tour tour in fromSector.listeTours)
             {
-                if ((UnityEngine.Object)tour.GetTerritoire() == (UnityEngine.Object)fromSector)
+                if (tour.GetTerritoire() == fromSector)
                 {
                     tour.OnMouseExitRaycast();
                 }
@@ -95,9 +95,9 @@ public class LyokoElement : MonoBehaviour
         {
             // With no sector, the global tower list is used, because there is no sector list to
             // read from.
-            foreach (Tour item in Tour.liste)
+            foreach (Tour tour in Tour.liste)
             {
-                item.OnMouseExitRaycast();
+                tour.OnMouseExitRaycast();
             }
         }
     }
@@ -107,13 +107,13 @@ public class LyokoElement : MonoBehaviour
         territoire = t;
         // Nested guides share the parent's sector, so that per-sector deselection finds them. Only
         // guides listed in nestedLG are updated, and only one level deep.
-        if ((bool)(UnityEngine.Object)GetComponent<LyokoGuide>())
+        if ((bool)GetComponent<LyokoGuide>())
         {
-            foreach (LyokoGuide item in GetComponent<LyokoGuide>().nestedLG)
+            foreach (LyokoGuide nestedGuide in GetComponent<LyokoGuide>().nestedLG)
             {
                 // The field is written directly, so any SetTerritoire override on the nested guide
                 // is not run.
-                item.territoire = t;
+                nestedGuide.territoire = t;
             }
         }
     }
@@ -169,9 +169,9 @@ public class LyokoElement : MonoBehaviour
         // through OnMouseOverAlt rather than an exit call.
         foreach (LyokoGuide guide in LyokoGuide.liste)
         {
-            if ((UnityEngine.Object)fromSector != (UnityEngine.Object)null)
+            if (fromSector != null)
             {
-                if ((UnityEngine.Object)((LyokoElement)guide).GetSector() == (UnityEngine.Object)fromSector)
+                if (((LyokoElement)guide).GetSector() == fromSector)
                 {
                     ((LyokoElement)guide).OnMouseOverAlt();
                 }
@@ -181,20 +181,20 @@ public class LyokoElement : MonoBehaviour
                 ((LyokoElement)guide).OnMouseExitAlt();
             }
         }
-        if ((UnityEngine.Object)fromSector != (UnityEngine.Object)null)
+        if (fromSector != null)
         {
             foreach (Tour tour in fromSector.listeTours)
             {
-                if ((UnityEngine.Object)((LyokoElement)tour).GetSector() == (UnityEngine.Object)fromSector)
+                if (((LyokoElement)tour).GetSector() == fromSector)
                 {
                     tour.OnMouseExitRaycast();
                 }
             }
             return;
         }
-        foreach (Tour item in Tour.liste)
+        foreach (Tour tour in Tour.liste)
         {
-            item.OnMouseExitRaycast();
+            tour.OnMouseExitRaycast();
         }
     }
 
@@ -245,11 +245,11 @@ public class LyokoElement : MonoBehaviour
     {
         foreach (LyokoGuide guide in LyokoGuide.liste)
         {
-            if ((UnityEngine.Object)fromSector != (UnityEngine.Object)null)
+            if (fromSector != null)
             {
                 // Guides are matched through GetCurrentTerritoire. A subclass override can
                 // therefore make this select a different set than DeselectAll.
-                if ((UnityEngine.Object)guide.GetCurrentTerritoire() == (UnityEngine.Object)fromSector)
+                if (guide.GetCurrentTerritoire() == fromSector)
                 {
                     guide.OnMouseExitRaycast();
                 }
@@ -259,20 +259,20 @@ public class LyokoElement : MonoBehaviour
                 guide.OnMouseExitRaycast();
             }
         }
-        if ((UnityEngine.Object)fromSector != (UnityEngine.Object)null)
+        if (fromSector != null)
         {
             foreach (Tour tour in fromSector.listeTours)
             {
-                if ((UnityEngine.Object)((LyokoElement)tour).GetOwnTerritoire() == (UnityEngine.Object)fromSector)
+                if (((LyokoElement)tour).GetOwnTerritoire() == fromSector)
                 {
                     ((LyokoElement)tour).OnMouseExitAlt();
                 }
             }
             return;
         }
-        foreach (Tour item in Tour.liste)
+        foreach (Tour tour in Tour.liste)
         {
-            item.OnMouseExitRaycast();
+            tour.OnMouseExitRaycast();
         }
     }
 
@@ -302,9 +302,9 @@ public class LyokoElement : MonoBehaviour
     {
         // Returns true when nothing is followed, or when the followed object has no LyokoElement.
         // Only a followed LyokoElement other than this one gives false.
-        if ((UnityEngine.Object)ActionsF.carteVirtuelle.camStrategicRTS.FollowTarget != (UnityEngine.Object)null && (UnityEngine.Object)((Component)ActionsF.carteVirtuelle.camStrategicRTS.FollowTarget).gameObject.GetComponent<LyokoElement>() != (UnityEngine.Object)null)
+        if (ActionsF.carteVirtuelle.camStrategicRTS.FollowTarget != null && ActionsF.carteVirtuelle.camStrategicRTS.FollowTarget.gameObject.GetComponent<LyokoElement>() != null)
         {
-            return (UnityEngine.Object)((Component)ActionsF.carteVirtuelle.camStrategicRTS.FollowTarget).gameObject.GetComponent<LyokoElement>() == (UnityEngine.Object)this;
+            return ActionsF.carteVirtuelle.camStrategicRTS.FollowTarget.gameObject.GetComponent<LyokoElement>() == this;
         }
         return true;
     }
@@ -316,11 +316,11 @@ public class LyokoElement : MonoBehaviour
     public virtual void SetTerritoireB(Territoire t)
     {
         territoire = t;
-        if ((bool)(UnityEngine.Object)GetComponent<LyokoGuide>())
+        if ((bool)GetComponent<LyokoGuide>())
         {
-            foreach (LyokoGuide item in GetComponent<LyokoGuide>().nestedLG)
+            foreach (LyokoGuide nestedGuide in GetComponent<LyokoGuide>().nestedLG)
             {
-                item.territoire = t;
+                nestedGuide.territoire = t;
             }
         }
     }
@@ -398,11 +398,11 @@ public class LyokoElement : MonoBehaviour
     {
         foreach (LyokoGuide guide in LyokoGuide.liste)
         {
-            if ((UnityEngine.Object)fromSector != (UnityEngine.Object)null)
+            if (fromSector != null)
             {
                 // With a sector, matching guides go through OnMouseExitAlt. Without one, every
                 // guide goes through OnMouseOverAlt.
-                if ((UnityEngine.Object)guide.GetCurrentTerritoire() == (UnityEngine.Object)fromSector)
+                if (guide.GetCurrentTerritoire() == fromSector)
                 {
                     ((LyokoElement)guide).OnMouseExitAlt();
                 }
@@ -412,20 +412,20 @@ public class LyokoElement : MonoBehaviour
                 ((LyokoElement)guide).OnMouseOverAlt();
             }
         }
-        if ((UnityEngine.Object)fromSector != (UnityEngine.Object)null)
+        if (fromSector != null)
         {
             foreach (Tour tour in fromSector.listeTours)
             {
-                if ((UnityEngine.Object)tour.GetTerritoire() == (UnityEngine.Object)fromSector)
+                if (tour.GetTerritoire() == fromSector)
                 {
                     ((LyokoElement)tour).OnMouseExitAlt();
                 }
             }
             return;
         }
-        foreach (Tour item in Tour.liste)
+        foreach (Tour tour in Tour.liste)
         {
-            item.OnMouseExitRaycast();
+            tour.OnMouseExitRaycast();
         }
     }
 
@@ -479,11 +479,11 @@ public class LyokoElement : MonoBehaviour
     public virtual void SetTerritoireC(Territoire t)
     {
         territoire = t;
-        if ((bool)(UnityEngine.Object)GetComponent<LyokoGuide>())
+        if ((bool)GetComponent<LyokoGuide>())
         {
-            foreach (LyokoGuide item in GetComponent<LyokoGuide>().nestedLG)
+            foreach (LyokoGuide nestedGuide in GetComponent<LyokoGuide>().nestedLG)
             {
-                item.territoire = t;
+                nestedGuide.territoire = t;
             }
         }
     }
@@ -495,9 +495,9 @@ public class LyokoElement : MonoBehaviour
 
     public bool IsSelectedB()
     {
-        if ((UnityEngine.Object)ActionsF.carteVirtuelle.camStrategicRTS.FollowTarget != (UnityEngine.Object)null && (UnityEngine.Object)((Component)ActionsF.carteVirtuelle.camStrategicRTS.FollowTarget).gameObject.GetComponent<LyokoElement>() != (UnityEngine.Object)null)
+        if (ActionsF.carteVirtuelle.camStrategicRTS.FollowTarget != null && ActionsF.carteVirtuelle.camStrategicRTS.FollowTarget.gameObject.GetComponent<LyokoElement>() != null)
         {
-            return (UnityEngine.Object)((Component)ActionsF.carteVirtuelle.camStrategicRTS.FollowTarget).gameObject.GetComponent<LyokoElement>() == (UnityEngine.Object)this;
+            return ActionsF.carteVirtuelle.camStrategicRTS.FollowTarget.gameObject.GetComponent<LyokoElement>() == this;
         }
         return false;
     }
@@ -512,20 +512,20 @@ public class LyokoElement : MonoBehaviour
     public bool IsSelected()
     {
         // Unlike the OrNone variants, having no follow target returns false.
-        if ((UnityEngine.Object)ActionsF.carteVirtuelle.camStrategicRTS.FollowTarget != (UnityEngine.Object)null && (UnityEngine.Object)((Component)ActionsF.carteVirtuelle.camStrategicRTS.FollowTarget).gameObject.GetComponent<LyokoElement>() != (UnityEngine.Object)null)
+        if (ActionsF.carteVirtuelle.camStrategicRTS.FollowTarget != null && ActionsF.carteVirtuelle.camStrategicRTS.FollowTarget.gameObject.GetComponent<LyokoElement>() != null)
         {
             // The comparison is by component identity. A second LyokoElement on the same object
             // does not count as this one.
-            return (UnityEngine.Object)((Component)ActionsF.carteVirtuelle.camStrategicRTS.FollowTarget).gameObject.GetComponent<LyokoElement>() == (UnityEngine.Object)this;
+            return ActionsF.carteVirtuelle.camStrategicRTS.FollowTarget.gameObject.GetComponent<LyokoElement>() == this;
         }
         return false;
     }
 
     public bool IsSelectedOrNoneB()
     {
-        if ((UnityEngine.Object)ActionsF.carteVirtuelle.camStrategicRTS.FollowTarget != (UnityEngine.Object)null && (UnityEngine.Object)((Component)ActionsF.carteVirtuelle.camStrategicRTS.FollowTarget).gameObject.GetComponent<LyokoElement>() != (UnityEngine.Object)null)
+        if (ActionsF.carteVirtuelle.camStrategicRTS.FollowTarget != null && ActionsF.carteVirtuelle.camStrategicRTS.FollowTarget.gameObject.GetComponent<LyokoElement>() != null)
         {
-            return (UnityEngine.Object)((Component)ActionsF.carteVirtuelle.camStrategicRTS.FollowTarget).gameObject.GetComponent<LyokoElement>() == (UnityEngine.Object)this;
+            return ActionsF.carteVirtuelle.camStrategicRTS.FollowTarget.gameObject.GetComponent<LyokoElement>() == this;
         }
         return true;
     }
@@ -556,11 +556,11 @@ public class LyokoElement : MonoBehaviour
     private void SetTerritoireBase(Territoire t)
     {
         territoire = t;
-        if ((bool)(UnityEngine.Object)GetComponent<LyokoGuide>())
+        if ((bool)GetComponent<LyokoGuide>())
         {
-            foreach (LyokoGuide item in GetComponent<LyokoGuide>().nestedLG)
+            foreach (LyokoGuide nestedGuide in GetComponent<LyokoGuide>().nestedLG)
             {
-                item.territoire = t;
+                nestedGuide.territoire = t;
             }
         }
     }
@@ -653,9 +653,9 @@ public class LyokoElement : MonoBehaviour
 
     public bool IsSelectedA()
     {
-        if ((UnityEngine.Object)ActionsF.carteVirtuelle.camStrategicRTS.FollowTarget != (UnityEngine.Object)null && (UnityEngine.Object)((Component)ActionsF.carteVirtuelle.camStrategicRTS.FollowTarget).gameObject.GetComponent<LyokoElement>() != (UnityEngine.Object)null)
+        if (ActionsF.carteVirtuelle.camStrategicRTS.FollowTarget != null && ActionsF.carteVirtuelle.camStrategicRTS.FollowTarget.gameObject.GetComponent<LyokoElement>() != null)
         {
-            return (UnityEngine.Object)((Component)ActionsF.carteVirtuelle.camStrategicRTS.FollowTarget).gameObject.GetComponent<LyokoElement>() == (UnityEngine.Object)this;
+            return ActionsF.carteVirtuelle.camStrategicRTS.FollowTarget.gameObject.GetComponent<LyokoElement>() == this;
         }
         return false;
     }
@@ -664,11 +664,11 @@ public class LyokoElement : MonoBehaviour
     {
         foreach (LyokoGuide guide in LyokoGuide.liste)
         {
-            if ((UnityEngine.Object)fromSector != (UnityEngine.Object)null)
+            if (fromSector != null)
             {
                 // Guides in the sector receive OnMouseOverAlt, while the no-sector branch sends
                 // all guides OnMouseExitRaycast.
-                if ((UnityEngine.Object)guide.GetTerritoire() == (UnityEngine.Object)fromSector)
+                if (guide.GetTerritoire() == fromSector)
                 {
                     ((LyokoElement)guide).OnMouseOverAlt();
                 }
@@ -678,20 +678,20 @@ public class LyokoElement : MonoBehaviour
                 guide.OnMouseExitRaycast();
             }
         }
-        if ((UnityEngine.Object)fromSector != (UnityEngine.Object)null)
+        if (fromSector != null)
         {
             foreach (Tour tour in fromSector.listeTours)
             {
-                if ((UnityEngine.Object)((LyokoElement)tour).GetSector() == (UnityEngine.Object)fromSector)
+                if (((LyokoElement)tour).GetSector() == fromSector)
                 {
                     ((LyokoElement)tour).OnMouseExitAlt();
                 }
             }
             return;
         }
-        foreach (Tour item in Tour.liste)
+        foreach (Tour tour in Tour.liste)
         {
-            item.OnMouseExitRaycast();
+            tour.OnMouseExitRaycast();
         }
     }
 
@@ -728,11 +728,11 @@ public class LyokoElement : MonoBehaviour
     public virtual void SetTerritoireD(Territoire t)
     {
         territoire = t;
-        if ((bool)(UnityEngine.Object)GetComponent<LyokoGuide>())
+        if ((bool)GetComponent<LyokoGuide>())
         {
-            foreach (LyokoGuide item in GetComponent<LyokoGuide>().nestedLG)
+            foreach (LyokoGuide nestedGuide in GetComponent<LyokoGuide>().nestedLG)
             {
-                item.territoire = t;
+                nestedGuide.territoire = t;
             }
         }
     }
