@@ -111,7 +111,7 @@ public class MenuCom : MonoBehaviour
     /// </summary>
     public void OnMouseExit()
     {
-        if (!this.acc.graph.inSecondaryMenu || this.acc.guideCibleOrVehicle.inTour || (UnityEngine.Object) this.acc.guideCible == (UnityEngine.Object) TerritoireCarthage.carthageInterfaceUser)
+        if (!this.acc.graph.inSecondaryMenu || this.acc.guideCibleOrVehicle.inTour || this.acc.guideCible == TerritoireCarthage.carthageInterfaceUser)
             return;
         this.acc.QuitMenuSecondaire();
     }
@@ -183,7 +183,7 @@ public class MenuCom : MonoBehaviour
             Debug.LogError((object) "ERROR btnArray.Length < _a !");
             return (BtnCom) null;
         }
-        if (!((UnityEngine.Object) this.btnArray[_a] == (UnityEngine.Object) null))
+        if (!(this.btnArray[_a] == null))
             return this.btnArray[_a];
         Debug.LogError((object) "ERROR btnArray[_a]==null !");
         return (BtnCom) null;
@@ -208,7 +208,7 @@ public class MenuCom : MonoBehaviour
     /// </summary>
     public void TextUpdate()
     {
-        if (!this.isActiveAndEnabled || (UnityEngine.Object) this.acc.guideCible == (UnityEngine.Object) null || this.acc.guideCible.nom == "")
+        if (!this.isActiveAndEnabled || this.acc.guideCible == null || this.acc.guideCible.nom == "")
             return;
         // A character waiting for its battle turn falls through to the map commands, not the
         // attack list.
@@ -367,7 +367,7 @@ public class MenuCom : MonoBehaviour
                     this.GetBtnArray(0).Init(this.acc, this.typeM, MSG.GetWord("descendre") + " " + this.acc.guideCible._currentVehicule.nomTraduit, false, false, TypeButtonAction.descendreOverV);
                     for (int index = 1; index < this.btnArray.Length; ++index)
                     {
-                        if ((UnityEngine.Object) this.GetBtnArray(index) == (UnityEngine.Object) null)
+                        if (this.GetBtnArray(index) == null)
                             Debug.LogError((object) ("textUpdate error: btnArray undefined " + this.acc.guideCible.nom));
                         if (this.GetBtnArray(index).gameObject.activeSelf)
                             this.GetBtnArray(index).gameObject.SetActive(false);
@@ -401,7 +401,7 @@ public class MenuCom : MonoBehaviour
                         // If the current objective is a tower, boundary or named place, slot 0
                         // shows its name with the flag set. Otherwise it shows the generic
                         // locations label.
-                        if ((UnityEngine.Object) this.acc.guideCibleOrVehicle.objectif != (UnityEngine.Object) null)
+                        if (this.acc.guideCibleOrVehicle.objectif != null)
                         {
                             switch (this.acc.guideCibleOrVehicle.objectif.elementType)
                             {
@@ -451,7 +451,7 @@ public class MenuCom : MonoBehaviour
                         // When the objective is a monster, the monsters slot shows that monster's
                         // name instead of the generic label. The vehicle slot below does the same
                         // for vehicles.
-                        if ((UnityEngine.Object) this.acc.guideCibleOrVehicle.objectif != (UnityEngine.Object) null && this.acc.guideCibleOrVehicle.objectif.elementType == ElementTypes.LyokoGuide)
+                        if (this.acc.guideCibleOrVehicle.objectif != null && this.acc.guideCibleOrVehicle.objectif.elementType == ElementTypes.LyokoGuide)
                         {
                             LyokoGuide objectif = this.acc.guideCibleOrVehicle.objectif as LyokoGuide;
                             if (objectif.lgType == LgTypes.Monstre)
@@ -463,7 +463,7 @@ public class MenuCom : MonoBehaviour
                             this.GetBtnArray(slot).setName(MSG.GetWord("monstres"), false);
                         int slotOverv = slot + 1;
                         this.GetBtnArray(slotOverv).buttonAction = TypeButtonAction.overv;
-                        if ((UnityEngine.Object) this.acc.guideCibleOrVehicle.objectif != (UnityEngine.Object) null && this.acc.guideCibleOrVehicle.objectif.elementType == ElementTypes.LyokoGuide)
+                        if (this.acc.guideCibleOrVehicle.objectif != null && this.acc.guideCibleOrVehicle.objectif.elementType == ElementTypes.LyokoGuide)
                         {
                             LyokoGuide objectif = this.acc.guideCibleOrVehicle.objectif as LyokoGuide;
                             if (objectif.lgType == LgTypes.Overv)
@@ -507,7 +507,7 @@ public class MenuCom : MonoBehaviour
                             lyokoGuideList = LyokoGuideUtilities.GetAllLgIn(this.acc.guideCibleOrVehicle.GetTerritoire(), LgTypes.Overv, this.acc.guideCibleOrVehicle, true, (Camps) null, -1);
                         for (slot = 0; slot < this.btnArray.Length; ++slot)
                         {
-                            if ((UnityEngine.Object) this.GetBtnArray(slot) == (UnityEngine.Object) null)
+                            if (this.GetBtnArray(slot) == null)
                                 Debug.LogError((object) ("textUpdate error: btnArray undefined " + this.acc.guideCible.nom));
                             if (slot < lyokoGuideList.Count)
                             {
@@ -522,11 +522,11 @@ public class MenuCom : MonoBehaviour
                                 if (this.acc.guideCibleOrVehicle.GetTerritoire() == IFSCL.VarG.carthage)
                                 {
                                     LyokoGuide lyokoGuide = lyokoGuideList[slot];
-                                    if ((UnityEngine.Object) lyokoGuideList[slot].nestedIN != (UnityEngine.Object) null)
+                                    if (lyokoGuideList[slot].nestedIN != null)
                                         lyokoGuide = lyokoGuideList[slot].nestedIN;
                                     // Riding a vehicle in the core room greys targets that are
                                     // also in the core room.
-                                    if (this.acc.guideCibleOrVehicle.carthagePos == CarthagePos.inCoreRoom && (UnityEngine.Object) this.acc.guideCible._currentVehicule != (UnityEngine.Object) null && lyokoGuide.carthagePos == CarthagePos.inCoreRoom)
+                                    if (this.acc.guideCibleOrVehicle.carthagePos == CarthagePos.inCoreRoom && this.acc.guideCible._currentVehicule != null && lyokoGuide.carthagePos == CarthagePos.inCoreRoom)
                                         is_GrayText = true;
                                     if (lyokoGuide.carthagePos == CarthagePos.inMaze && this.acc.guideCibleOrVehicle.carthagePos == CarthagePos.inMaze)
                                         is_GrayText = true;
@@ -565,7 +565,7 @@ public class MenuCom : MonoBehaviour
                                 this.GetBtnArray(slot).Init(this.acc, this.typeM, MSG.GetWord("annulerV"), false, false, TypeButtonAction.DNA_CancelOperation);
                             for (slot = 1; slot < this.btnArray.Length; ++slot)
                             {
-                                if ((UnityEngine.Object) this.GetBtnArray(slot) == (UnityEngine.Object) null)
+                                if (this.GetBtnArray(slot) == null)
                                     Debug.LogError((object) ("textUpdate error: btnArray undefined " + this.acc.guideCible.nom));
                                 if (this.GetBtnArray(slot).gameObject.activeSelf)
                                     this.GetBtnArray(slot).gameObject.SetActive(false);
@@ -576,7 +576,7 @@ public class MenuCom : MonoBehaviour
                             this.GetBtnArray(slot).Init(this.acc, this.typeM, MSG.GetWord("annulerV"), false, false, TypeButtonAction.cancelAction);
                             for (slot = 1; slot < this.btnArray.Length; ++slot)
                             {
-                                if ((UnityEngine.Object) this.GetBtnArray(slot) == (UnityEngine.Object) null)
+                                if (this.GetBtnArray(slot) == null)
                                     Debug.LogError((object) ("textUpdate error: btnArray undefined " + this.acc.guideCible.nom));
                                 if (this.GetBtnArray(slot).gameObject.activeSelf)
                                     this.GetBtnArray(slot).gameObject.SetActive(false);
@@ -587,7 +587,7 @@ public class MenuCom : MonoBehaviour
                             this.GetBtnArray(slot).Init(this.acc, this.typeM, MSG.GetWord("stopDecryptDiary"), false, false, TypeButtonAction.decypherDiaryCancel);
                             for (slot = 1; slot < this.btnArray.Length; ++slot)
                             {
-                                if ((UnityEngine.Object) this.GetBtnArray(slot) == (UnityEngine.Object) null)
+                                if (this.GetBtnArray(slot) == null)
                                     Debug.LogError((object) ("textUpdate error: btnArray undefined " + this.acc.guideCible.nom));
                                 if (this.GetBtnArray(slot).gameObject.activeSelf)
                                     this.GetBtnArray(slot).gameObject.SetActive(false);
@@ -634,7 +634,7 @@ public class MenuCom : MonoBehaviour
                                             }
                                         }
                                     }
-                                    else if ((UnityEngine.Object) this.acc.guideCibleOrVehicle.objectif != (UnityEngine.Object) null && this.acc.guideCibleOrVehicle.objectif.elementType == ElementTypes.LyokoGuide)
+                                    else if (this.acc.guideCibleOrVehicle.objectif != null && this.acc.guideCibleOrVehicle.objectif.elementType == ElementTypes.LyokoGuide)
                                     {
                                         this.GetBtnArray(slot).Init(this.acc, this.typeM, MSG.GetWord("stopFollow2") + " " + this.acc.guideCibleOrVehicle.objectif.nomTraduit, false, false, TypeButtonAction.stopFollow);
                                         ++slot;
@@ -645,7 +645,7 @@ public class MenuCom : MonoBehaviour
                                         // At the tower base, climbing, DNA exchange and DNA
                                         // analysis are greyed for a vehicle or for a character
                                         // riding one.
-                                        if (this.acc.guideCibleOrVehicle.lgType == LgTypes.Overv || (UnityEngine.Object) this.acc.guideCible._currentVehicule != (UnityEngine.Object) null)
+                                        if (this.acc.guideCibleOrVehicle.lgType == LgTypes.Overv || this.acc.guideCible._currentVehicule != null)
                                             is_GrayText = true;
                                         this.GetBtnArray(slot).Init(this.acc, this.typeM, MSG.GetWord("sortirT"), false, false, TypeButtonAction.sortirTour);
                                         ++slot;
@@ -710,7 +710,7 @@ public class MenuCom : MonoBehaviour
                                         this.GetBtnArray(slot).Init(this.acc, this.typeM, MSG.GetWord("entrerT"), false, false, TypeButtonAction.entrerTour);
                                         ++slot;
                                     }
-                                    if (this.acc.guideCibleOrVehicle.carthagePos == CarthagePos.inDomeVoid && (UnityEngine.Object) this.acc.guideCibleOrVehicle.HasTunnelProximity() != (UnityEngine.Object) null)
+                                    if (this.acc.guideCibleOrVehicle.carthagePos == CarthagePos.inDomeVoid && this.acc.guideCibleOrVehicle.HasTunnelProximity() != null)
                                     {
                                         this.GetBtnArray(slot).Init(this.acc, this.typeM, MSG.GetWord("useTunnel"), false, false, TypeButtonAction.useTunnel);
                                         // Greyed when the nearby tunnel is closed or Carthage is
@@ -722,7 +722,7 @@ public class MenuCom : MonoBehaviour
                                     // vehicles and get code buttons. Other units near the
                                     // interface get "use interface", greyed while someone else
                                     // uses it or Carthage is not created.
-                                    if ((UnityEngine.Object) this.acc.guideCibleOrVehicle == (UnityEngine.Object) TerritoireCarthage.carthageInterfaceUser)
+                                    if (this.acc.guideCibleOrVehicle == TerritoireCarthage.carthageInterfaceUser)
                                     {
                                         this.GetBtnArray(slot).Init(this.acc, this.typeM, MSG.GetWord("stopInterface"), false, false, TypeButtonAction.exitInterface);
                                         ++slot;
@@ -736,7 +736,7 @@ public class MenuCom : MonoBehaviour
                                     else if (this.acc.guideCibleOrVehicle.HasInterfaceProximity())
                                     {
                                         this.GetBtnArray(slot).Init(this.acc, this.typeM, MSG.GetWord("useInterface"), false, false, TypeButtonAction.approachInterface);
-                                        this.GetBtnArray(slot).setGrey((UnityEngine.Object) TerritoireCarthage.carthageInterfaceUser != (UnityEngine.Object) null || !(IFSCL.VarG.carthage.GetStatus() == VirtualBuildStatus.created));
+                                        this.GetBtnArray(slot).setGrey(TerritoireCarthage.carthageInterfaceUser != null || !(IFSCL.VarG.carthage.GetStatus() == VirtualBuildStatus.created));
                                         ++slot;
                                     }
                                     if ((bool) this.acc.guideCible._currentVehicule)
@@ -744,7 +744,7 @@ public class MenuCom : MonoBehaviour
                                         this.GetBtnArray(slot).Init(this.acc, this.typeM, MSG.GetWord("descendre") + " " + this.acc.guideCible._currentVehicule.nomTraduit, false, false, TypeButtonAction.descendreOverV);
                                         ++slot;
                                     }
-                                    else if ((UnityEngine.Object) this.acc.guideCibleOrVehicle != (UnityEngine.Object) TerritoireCarthage.carthageInterfaceUser)
+                                    else if (this.acc.guideCibleOrVehicle != TerritoireCarthage.carthageInterfaceUser)
                                     {
                                         // Up to the first three nearby vehicles get a board
                                         // button. Names are lowercased before lookup, and a name
@@ -783,17 +783,17 @@ public class MenuCom : MonoBehaviour
                                         this.GetBtnArray(slot).Init(this.acc, this.typeM, MSG.GetWord("envoyerVisuel"), false, false, TypeButtonAction.sendVisual);
                                         ++slot;
                                         this.GetBtnArray(slot).Init(this.acc, this.typeM, MSG.GetWord("cloneDoCreate"), false, false, TypeButtonAction.selfClone);
-                                        this.GetBtnArray(slot).setGrey(ActionsF.clonageLG.cloneStatus != LgCloningStatus.noClone || (UnityEngine.Object) this.acc.guideCibleOrVehicle.territoire == (UnityEngine.Object) IFSCL.VarG.carthage || this.acc.guideCibleOrVehicle.inTour || this.acc.guideCibleOrVehicle.IsInTransition());
+                                        this.GetBtnArray(slot).setGrey(ActionsF.clonageLG.cloneStatus != LgCloningStatus.noClone || this.acc.guideCibleOrVehicle.territoire == IFSCL.VarG.carthage || this.acc.guideCibleOrVehicle.inTour || this.acc.guideCibleOrVehicle.IsInTransition());
                                         ++slot;
                                         // Guardian clone is offered only when the guardian
                                         // controls someone, the guardian exists on the same
                                         // territory, and the same conditions that ungrey the
                                         // self-clone hold.
-                                        if (IFSCL.VarG.gardienFonction.LGunderControl != null && !((UnityEngine.Object) LyokoGuide.GetByName("gardien") == (UnityEngine.Object) null))
+                                        if (IFSCL.VarG.gardienFonction.LGunderControl != null && !(LyokoGuide.GetByName("gardien") == null))
                                         {
-                                            if (IFSCL.VarG.gardienFonction.LGunderControl == null || !((UnityEngine.Object) this.acc.guideCibleOrVehicle.GetTerritoire() != (UnityEngine.Object) LyokoGuide.GetByName("gardien").GetTerritoire()))
+                                            if (IFSCL.VarG.gardienFonction.LGunderControl == null || !(this.acc.guideCibleOrVehicle.GetTerritoire() != LyokoGuide.GetByName("gardien").GetTerritoire()))
                                             {
-                                                if (ActionsF.clonageLG.cloneStatus == LgCloningStatus.noClone && !((UnityEngine.Object) this.acc.guideCibleOrVehicle.territoire == (UnityEngine.Object) IFSCL.VarG.carthage) && !this.acc.guideCibleOrVehicle.inTour && !this.acc.guideCibleOrVehicle.IsInTransition())
+                                                if (ActionsF.clonageLG.cloneStatus == LgCloningStatus.noClone && !(this.acc.guideCibleOrVehicle.territoire == IFSCL.VarG.carthage) && !this.acc.guideCibleOrVehicle.inTour && !this.acc.guideCibleOrVehicle.IsInTransition())
                                                 {
                                                     this.GetBtnArray(slot).Init(this.acc, this.typeM, MSG.GetWord("cloneForGuardian"), false, false, TypeButtonAction.guardianClone);
                                                     ++slot;
@@ -812,7 +812,7 @@ public class MenuCom : MonoBehaviour
                     }
                     // In the Skid garage inside a pod, these buttons are appended after the
                     // actions list. Each pod button is greyed when that pod is unavailable.
-                    if (this.acc.chosenSMenu != SecondaryMenu.lyokowarriors && this.acc.chosenSMenu != SecondaryMenu.monsters && this.acc.chosenSMenu != SecondaryMenu.overvehicules && this.acc.guideCibleOrVehicle.carthagePos == CarthagePos.inGarageSkid && (UnityEngine.Object) this.acc.guideCibleOrVehicle.currentPod != (UnityEngine.Object) null)
+                    if (this.acc.chosenSMenu != SecondaryMenu.lyokowarriors && this.acc.chosenSMenu != SecondaryMenu.monsters && this.acc.chosenSMenu != SecondaryMenu.overvehicules && this.acc.guideCibleOrVehicle.carthagePos == CarthagePos.inGarageSkid && this.acc.guideCibleOrVehicle.currentPod != null)
                     {
                         this.GetBtnArray(slot).Init(this.acc, this.typeM, MSG.GetWord("exitPod"), false, false, TypeButtonAction.exitPod);
                         ++slot;
@@ -990,7 +990,7 @@ public class MenuCom : MonoBehaviour
     public void AddBtn_FollowLyokoWarriors(int a)
     {
         this.GetBtnArray(a).buttonAction = TypeButtonAction.lyokoguerriers;
-        if ((UnityEngine.Object) this.acc.guideCibleOrVehicle.objectif != (UnityEngine.Object) null && this.acc.guideCibleOrVehicle.objectif.elementType == ElementTypes.LyokoGuide)
+        if (this.acc.guideCibleOrVehicle.objectif != null && this.acc.guideCibleOrVehicle.objectif.elementType == ElementTypes.LyokoGuide)
         {
             LyokoGuide objectif = this.acc.guideCibleOrVehicle.objectif as LyokoGuide;
             if (objectif.lgType == LgTypes.LyokoGuerrier)
