@@ -108,23 +108,23 @@ public class SubtitleBanner : MonoBehaviour
     // Renvoie le texte du sous titre sans l'afficher
     public static string GetText(string subtitleTxt, CharacterBase _character)
     {
-        string text = "";
+        string subtitle = "";
         if (_character == CharacterBase.kawa)
         {
-            text = MSG.GetKawa("kawa_" + subtitleTxt);
+            subtitle = MSG.GetKawa("kawa_" + subtitleTxt);
         }
         else
         {
-            text = MSG.GetSubtitle(_character.ToString().ToLower() + "_" + subtitleTxt);
+            subtitle = MSG.GetSubtitle(_character.ToString().ToLower() + "_" + subtitleTxt);
         }
 
         // The tag is only stripped here; unlike SetTextAndAppear, this method does not swap the
         // name for "???".
-        if (text.ToCharArray().Length != 0 && text.StartsWith("[HIDENAME]", StringComparison.Ordinal))
+        if (subtitle.ToCharArray().Length != 0 && subtitle.StartsWith("[HIDENAME]", StringComparison.Ordinal))
         {
-            text = text.Replace("[HIDENAME]", "");
+            subtitle = subtitle.Replace("[HIDENAME]", "");
         }
-        return text;
+        return subtitle;
     }
 
     public void displayTXT()
