@@ -49,20 +49,20 @@ public class PlayVoice : MonoBehaviour
 	{
 		Debug.Log("voiceFileName " + _voiceFileName);
 		originalName = _voiceFileName;
-		string text = characterBase.ToString();
+		string characterFolder = characterBase.ToString();
 		audioClipFileName = _voiceFileName;
 		audioClipFileName = audioClipFileName.Replace("franz_", "");
 		if (characterBase == CharacterBase.kawa)
 		{
-			audioClipFileName = text + "/" + audioClipFileName.Replace("_EN", "").Replace("_FR", "");
+			audioClipFileName = characterFolder + "/" + audioClipFileName.Replace("_EN", "").Replace("_FR", "");
 		}
 		else if (IFSCL.VarG.langage == "fr")
 		{
-			audioClipFileName = text + "/" + audioClipFileName.Substring(0, audioClipFileName.Length - 3) + "_FR";
+			audioClipFileName = characterFolder + "/" + audioClipFileName.Substring(0, audioClipFileName.Length - 3) + "_FR";
 		}
 		else
 		{
-			audioClipFileName = text + "/" + audioClipFileName.Substring(0, audioClipFileName.Length - 3) + "_EN";
+			audioClipFileName = characterFolder + "/" + audioClipFileName.Substring(0, audioClipFileName.Length - 3) + "_EN";
 		}
 		AudioSource audioSource = this.audioSource;
 		this.audioSource.clip = null;
