@@ -23,16 +23,16 @@ public class ButtonLine : MenuButton
     public override void CompleteSetText(BtnLineStatus blAction, string wordToTranslate = "", string translatedValue = "", bool translateFirstWord = true, bool hasDescription = false, string replaceDescription = "", LevelableOption original_Level = null, bool picVariation = false, LevelableOption disableIfDisabled = null, bool futureOnly = false)
     {
         // Suffix is "_" alone, or ": value_" when a value is given.
-        string text = "_";
+        string suffix = "_";
         if (translatedValue != "")
         {
-            text = ": " + translatedValue + "_";
+            suffix = ": " + translatedValue + "_";
         }
         // When hasUnderscore is false the suffix is dropped entirely, so the value is hidden too,
         // not only the underscore.
         if (!hasUnderscore)
         {
-            text = "";
+            suffix = "";
         }
         if (texte != null)
         {
@@ -44,11 +44,11 @@ public class ButtonLine : MenuButton
             }
             if (translateFirstWord)
             {
-                texte.text = MSG.GetWord(wordToTranslate) + text;
+                texte.text = MSG.GetWord(wordToTranslate) + suffix;
             }
             else
             {
-                texte.text = wordToTranslate + text;
+                texte.text = wordToTranslate + suffix;
             }
         }
     }
