@@ -30,18 +30,18 @@ public partial class LyokoGuide : LyokoElement
             // ends invisible.
             for (int i = 0; i <= 12; i++)
             {
-                float num;
+                float alpha;
                 if (i == 12)
                 {
-                    num = 0f;
+                    alpha = 0f;
                 }
                 else
                 {
-                    num = Random.Range(0.1f, 0.8f);
+                    alpha = Random.Range(0.1f, 0.8f);
                 }
-                colormpoint_spriteRenderer.a = num;
-                colorCarte_bgColorTransition.a = num;
-                colorCarte_lineColorTransition.a = num;
+                colormpoint_spriteRenderer.a = alpha;
+                colorCarte_bgColorTransition.a = alpha;
+                colorCarte_lineColorTransition.a = alpha;
                 Mpoint_spriteRenderer.color = colormpoint_spriteRenderer;
                 Mcarte.SetBgColor(colorCarte_bgColorTransition);
                 Mcarte.SetLineColor(colorCarte_lineColorTransition);
