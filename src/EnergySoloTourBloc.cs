@@ -76,15 +76,15 @@ public class EnergySoloTourBloc : MonoBehaviour
 			TXT.text = "";
 		}
 		tour = null;
-		float num = 0.5f;
+		float duration = 0.5f;
 		if (direct)
 		{
-			num = 0f;
+			duration = 0f;
 		}
 		// Killing first stops a grow tween still running from SetTower, so it can't undo the
 		// shrink.
 		base.transform.DOKill();
 		// With direct, a zero-length tween hides the panel at once.
-		base.transform.DOScale(Vector3.zero, num).OnComplete(OnHidden);
+		base.transform.DOScale(Vector3.zero, duration).OnComplete(OnHidden);
 	}
 }
