@@ -39,16 +39,16 @@ public class TriggerCollider : MonoBehaviour
 		{
 			// Scale is a tenth of the camera distance, clamped to 0.6..3; a guide 20 units away
 			// gets scale 2, one 3 units away stays 0.6.
-			float num = Vector3.Distance(IFSCL.GameScene.Instance.strategyCam.gameObject.transform.position, base.transform.position) * 0.1f;
-			if (num < 0.6f)
+			float scale = Vector3.Distance(IFSCL.GameScene.Instance.strategyCam.gameObject.transform.position, base.transform.position) * 0.1f;
+			if (scale < 0.6f)
 			{
-				num = 0.6f;
+				scale = 0.6f;
 			}
-			if (num > 3f)
+			if (scale > 3f)
 			{
-				num = 3f;
+				scale = 3f;
 			}
-			base.transform.localScale = new Vector3(num, num, num);
+			base.transform.localScale = new Vector3(scale, scale, scale);
 		}
 	}
 
