@@ -16,9 +16,9 @@ public class ScannerRoomManager : LightingRoomManager
 	/// Zero and one give the same result; any count above three or below zero matches no case and
 	/// leaves the lights unchanged.
 	/// </summary>
-	public void Setup_Lights(int a, bool direct = false)
+	public void Setup_Lights(int openCount, bool direct = false)
 	{
-		switch (a)
+		switch (openCount)
 		{
 			case 0:
 			case 1:
@@ -84,17 +84,16 @@ public class ScannerRoomManager : LightingRoomManager
 
 	public void UpdateLights_FromScanographeChange(bool direct = false)
 	{
-		int num = 0;
-		Scanographe3D[] array = scanographes;
+		int openCount = 0;
 
-		foreach (Scanographe3D scanographe3D in array)
+		foreach (Scanographe3D scanographe3D in scanographes)
 		{
 			// Opening counts as open so the light starts changing as soon as a pod begins to open.
 			if (scanographe3D.currentStatus == OpenCloseStatus.Open || scanographe3D.currentStatus == OpenCloseStatus.Opening)
 			{
-				num = num + 1;
+				openCount = openCount + 1;
 			}
 		}
-		Setup_Lights(num, direct);
+		Setup_Lights(openCount, direct);
     }
 }
