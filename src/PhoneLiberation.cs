@@ -44,29 +44,29 @@ public class PhoneLiberation : MonoBehaviour
 			this.blocageTXT.text = MSG.GetWord("blocageInfoBase") + "\n" + ActionsF.telephone.appelLG.GetBloqueur().nomTraduit + "\n<size=13>[" + ActionsF.telephone.appelLG.GetBloqueur().raisonBlocage + "]</size>";
 			if (ActionsF.telephone.imitationVoix != null)
 			{
-				bool flag = false;
+				bool imitationValide = false;
 				// Countering the blocker is not enough: each of these voices only works for its
-				// matching team member, and any mismatch clears the flag.
+				// matching team member, and any mismatch clears imitationValide.
 				if (ActionsF.telephone.appelLG.GetBloqueur().isAcontreVoix(ActionsF.telephone.imitationVoix))
 				{
-					flag = true;
+					imitationValide = true;
 					if (ActionsF.telephone.imitationVoix == VoixAppel.dunbar && ActionsF.telephone.appelLG != IFSCL.VarG.william)
 					{
-						flag = false;
+						imitationValide = false;
 					}
 					if (ActionsF.telephone.imitationVoix == VoixAppel.stern && ActionsF.telephone.appelLG != IFSCL.VarG.ulrich)
 					{
-						flag = false;
+						imitationValide = false;
 					}
 					if (ActionsF.telephone.imitationVoix == VoixAppel.dellarobbia && ActionsF.telephone.appelLG != IFSCL.VarG.odd)
 					{
-						flag = false;
+						imitationValide = false;
 					}
 					if (ActionsF.telephone.imitationVoix == VoixAppel.ishiyama && ActionsF.telephone.appelLG != IFSCL.VarG.yumi)
 					{
-						flag = false;
+						imitationValide = false;
 					}
-					if (flag && ActionsF.telephone.readyTofree)
+					if (imitationValide && ActionsF.telephone.readyTofree)
 					{
 						ActionsF.telephone.appelLG.liberationProgress += Time.deltaTime / 10f;
 						// A beep plays once the counter reaches 5 and the counter then resets
