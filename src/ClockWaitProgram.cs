@@ -21,30 +21,30 @@ public class ClockWaitProgram : MonoBehaviour
 		{
 			return;
 		}
-		bool flag = false;
-		// Ids 0-2 are vehicles, 3-5 are actions; any other id leaves flag false and keeps the last
+		bool vehicleInUse = false;
+		// Ids 0-2 are vehicles, 3-5 are actions; any other id leaves vehicleInUse false and keeps the last
 		// timeValue.
 		switch (idProgram)
 		{
 		case 0:
 			// While the vehicle is being created or exists, the timer is frozen and dashes are
 			// shown instead.
-			flag = IFSCL.VarG.overbike.GetStatus() == VirtualBuildStatus.inCreation || IFSCL.VarG.overbike.GetStatus() == VirtualBuildStatus.created;
-			if (!flag)
+			vehicleInUse = IFSCL.VarG.overbike.GetStatus() == VirtualBuildStatus.inCreation || IFSCL.VarG.overbike.GetStatus() == VirtualBuildStatus.created;
+			if (!vehicleInUse)
 			{
 				timeValue = IFSCL.VarG.overbike.GetSpanTime_TillNextReuse();
 			}
 			break;
 		case 1:
-			flag = IFSCL.VarG.overwing.GetStatus() == VirtualBuildStatus.inCreation || IFSCL.VarG.overwing.GetStatus() == VirtualBuildStatus.created;
-			if (!flag)
+			vehicleInUse = IFSCL.VarG.overwing.GetStatus() == VirtualBuildStatus.inCreation || IFSCL.VarG.overwing.GetStatus() == VirtualBuildStatus.created;
+			if (!vehicleInUse)
 			{
 				timeValue = IFSCL.VarG.overwing.GetSpanTime_TillNextReuse();
 			}
 			break;
 		case 2:
-			flag = IFSCL.VarG.overboard.GetStatus() == VirtualBuildStatus.inCreation || IFSCL.VarG.overboard.GetStatus() == VirtualBuildStatus.created;
-			if (!flag)
+			vehicleInUse = IFSCL.VarG.overboard.GetStatus() == VirtualBuildStatus.inCreation || IFSCL.VarG.overboard.GetStatus() == VirtualBuildStatus.created;
+			if (!vehicleInUse)
 			{
 				timeValue = IFSCL.VarG.overboard.GetSpanTime_TillNextReuse();
 			}
@@ -59,7 +59,7 @@ public class ClockWaitProgram : MonoBehaviour
 			timeValue = ActionsF.multiscan.GetSpanTime_TillNextReuse();
 			break;
 		}
-		if (flag)
+		if (vehicleInUse)
 		{
 			// The arguments are strings, so the 00 format is not applied; this prints "--:--".
 			timeTXT.text = string.Format("{0:00}:{1:00}", "--", "--");
