@@ -11,10 +11,10 @@ public class XmlOptions
 	/// </summary>
 	public List<int> GetIntList()
 	{
-		var obj = GetType();
+		var type = GetType();
 		// Reflection gives no guaranteed field order, so the values and names lists pair up only
 		// because each walks GetFields the same way.
-		var fields = obj.GetFields();
+		var fields = type.GetFields();
 		List<int> opt = new List<int>();
 
 		foreach (var field in fields) {
@@ -30,8 +30,8 @@ public class XmlOptions
 
 	public List<string> GetStringList()
 	{
-		var obj = GetType();
-		var fields = obj.GetFields();
+		var type = GetType();
+		var fields = type.GetFields();
 		List<string> opt = new List<string> ();
 
 		foreach (var field in fields) {
@@ -50,8 +50,8 @@ public class XmlOptions
 	/// </summary>
 	public List<string> GetIntValue_NamesList()
 	{
-		var obj = GetType();
-		var fields = obj.GetFields();
+		var type = GetType();
+		var fields = type.GetFields();
 		List<string> opt = new List<string> ();
 
 		foreach (var field in fields) {
@@ -66,8 +66,8 @@ public class XmlOptions
 	}
 	public List<string> GetStringValue_NamesList()
 	{
-		var obj = GetType();
-		var fields = obj.GetFields();
+		var type = GetType();
+		var fields = type.GetFields();
 		List<string> opt = new List<string> ();
 
 		foreach (var field in fields) {
