@@ -48,9 +48,9 @@ public class SavedGameOptions {
         // The fallback order follows langagesListe, so the first language in that array with a
         // non-empty name wins.
         for (int i = 0; i < VarG.langagesListe.Length; i++) {
-            foreach (StringOption stringOption2 in StringOption.listeGame) {
-                if (stringOption2.nom == "NAME_" + VarG.langagesListe[i] && stringOption2.currentValue != "") {
-                    return stringOption2.currentValue;
+            foreach (StringOption fallbackOption in StringOption.listeGame) {
+                if (fallbackOption.nom == "NAME_" + VarG.langagesListe[i] && fallbackOption.currentValue != "") {
+                    return fallbackOption.currentValue;
                 }
             }
         }
@@ -276,28 +276,28 @@ public class SavedSettingsOptions {
 
     public static void LoadOptionsFromXml(List<string> listeValuesIntNames, List<int> listeINT, List<string> listeValuesStringNames, List<string> listeSTRING) {
         Debug.Log("Load SETTINGS OptionsFromXml");
-        // num is kept in step with the enumerator, so listeINT[num] is the value paired with the
+        // valueIndex is kept in step with the enumerator, so listeINT[valueIndex] is the value paired with the
         // current name.
-        int num = 0;
+        int valueIndex = 0;
         using (List<string>.Enumerator enumerator = listeValuesIntNames.GetEnumerator()) {
             while (enumerator.MoveNext()) {
                 switch (enumerator.Current) {
                     case "wantedResX":
-                        wantedResX = listeINT[num];
+                        wantedResX = listeINT[valueIndex];
                         break;
                     case "wantedResY":
-                        wantedResY = listeINT[num];
+                        wantedResY = listeINT[valueIndex];
                         break;
                     case "wantedRefRate":
-                        wantedRefRate = listeINT[num];
+                        wantedRefRate = listeINT[valueIndex];
                         break;
                     case "totalGamesPlayed":
                         // Adds the games counted this session to the saved total. gamePlayedcount
                         // is zeroed just after, so the same games are not added twice.
-                        totalGamesPlayed = listeINT[num] + VarG.gamePlayedcount;
+                        totalGamesPlayed = listeINT[valueIndex] + VarG.gamePlayedcount;
                         break;
                 }
-                num++;
+                valueIndex++;
             }
         }
         VarG.gamePlayedcount = 0;
