@@ -531,14 +531,14 @@ public class MenuButton : MonoBehaviour
 
 	public void MissionB(BtnLineStatus blAction, int missionID, bool doSetText = true, bool futureOnly = false)
 	{
-		string text = "nomMission";
+		string missionWord = "nomMission";
 		if (!doSetText)
 		{
 			return;
 		}
 		if (blAction == BtnLineStatus.Enter || blAction == BtnLineStatus.LeftClick || blAction == BtnLineStatus.RightClick || blAction == BtnLineStatus.Init)
 		{
-			SetText(blAction, text, text, false, true, "", null, false, null, futureOnly);
+			SetText(blAction, missionWord, missionWord, false, true, "", null, false, null, futureOnly);
 		}
 	}
 
