@@ -110,7 +110,7 @@ public partial class MenuBase : MonoBehaviour
         }
         if (!simpleReset)
         {
-            int num = 0;
+            int lineIndex = 0;
             if (newMainMenuMode == MenuBaseModes.options)
             {
                 // Options mode assigns actions by position: the first lines take the entries of
@@ -118,26 +118,26 @@ public partial class MenuBase : MonoBehaviour
                 // optionLines changes which action each visible line runs.
                 foreach (ButtonLine buttonLine in this.layoutLines.GetComponentsInChildren<ButtonLine>(true))
                 {
-                    if (num < MenuBase.optionLines.Length)
+                    if (lineIndex < MenuBase.optionLines.Length)
                     {
-                        buttonLine.enm = MenuBase.optionLines[num];
+                        buttonLine.enm = MenuBase.optionLines[lineIndex];
                     }
                     else
                     {
                         buttonLine.enm = BtnLineAction.IdBased;
                     }
-                    num++;
+                    lineIndex++;
                 }
             }
             else
             {
                 // In every other mode each line becomes IdBased and its id is its index among the
                 // child ButtonLines, inactive ones included, so hidden lines still use up ids.
-                foreach (ButtonLine buttonLine2 in this.layoutLines.GetComponentsInChildren<ButtonLine>(true))
+                foreach (ButtonLine buttonLine in this.layoutLines.GetComponentsInChildren<ButtonLine>(true))
                 {
-                    buttonLine2.enm = BtnLineAction.IdBased;
-                    buttonLine2.id = num;
-                    num++;
+                    buttonLine.enm = BtnLineAction.IdBased;
+                    buttonLine.id = lineIndex;
+                    lineIndex++;
                 }
             }
 
@@ -217,9 +217,9 @@ public partial class MenuBase : MonoBehaviour
         // Every button line, including footer lines gathered in Awake, is re-initialised even on a
         // simpleReset. A simpleReset therefore only refreshes labels and titles, without
         // renumbering or animating the layout.
-        foreach (ButtonLine buttonLine3 in MenuBase.Instance.listeButtonLines)
+        foreach (ButtonLine buttonLine in MenuBase.Instance.listeButtonLines)
         {
-            buttonLine3.Initialiser(false);
+            buttonLine.Initialiser(false);
         }
 
 
