@@ -86,13 +86,13 @@ namespace IFSCL
 			}
 			BanqueSonore.checkSuperC_noise();
 			BanqueSonore.InitAmbientSounds();
-			// The flag is set inside the first pass, so this loop always runs exactly once and
+			// waitedOnce is set inside the first pass, so this loop always runs exactly once and
 			// serves as a single wait for the next fixed update.
-			bool flag = false;
-			while (!flag)
+			bool waitedOnce = false;
+			while (!waitedOnce)
 			{
 				Debug.Log("tajikistan");
-				flag = true;
+				waitedOnce = true;
 				yield return new WaitForFixedUpdate();
 			}
 			LoadingScreen.SetTextFromGameSceneOk("indispo");
