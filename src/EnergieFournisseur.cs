@@ -185,9 +185,9 @@ public class EnergieFournisseur
 
     private void Suite(EnergieNeeder eN, int a)
     {
-        // num always equals a, even when the balance goes negative, so the needer receives the
+        // montantRecu always equals a, even when the balance goes negative, so the needer receives the
         // full amount asked.
-        int num = this.tauxACTUEL - (this.tauxACTUEL - a);
+        int montantRecu = this.tauxACTUEL - (this.tauxACTUEL - a);
         this.tauxACTUEL -= a;
         // The balance is clamped to zero after paying, so an overdraft is lost rather than
         // carried.
@@ -195,7 +195,7 @@ public class EnergieFournisseur
         {
             this.SetValue(0);
         }
-        eN.Recevoir(num, this.camp);
+        eN.Recevoir(montantRecu, this.camp);
         ActionsF.terminal.AffEnergie();
     }
 
