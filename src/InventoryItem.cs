@@ -70,13 +70,13 @@ public class InventoryItem : ScriptableObject
 
 	public string GetTranslatedName(InteractiveElement interactiveInstance = null)
 	{
-		bool flag = this.inventoryInstanceIsDamaged;
+		bool isDamaged = this.inventoryInstanceIsDamaged;
 		// A scene instance's damage state overrides the shared flag on this asset.
 		if ((bool)interactiveInstance)
 		{
-			flag = interactiveInstance.instanceIsDamaged;
+			isDamaged = interactiveInstance.instanceIsDamaged;
 		}
-		if (flag)
+		if (isDamaged)
 		{
 			return MSG.GetInventory(nom) + " [" + MSG.GetInventory("damaged") + "]";
 		}
@@ -94,8 +94,7 @@ public class InventoryItem : ScriptableObject
 		// so restoring possessions does not complete them again.
 		if (GameScene.initEnd && !RAZ.restarting && completeObjectiveOnGain != null)
 		{
-			MissionObjective[] array = completeObjectiveOnGain;
-			foreach (MissionObjective missionObjective in array)
+			foreach (MissionObjective missionObjective in completeObjectiveOnGain)
 			{
 				if ((bool)missionObjective && missionObjective.IsAddedToCurrentGame() && !missionObjective.completed)
 				{
@@ -107,8 +106,7 @@ public class InventoryItem : ScriptableObject
 
 	public static InventoryItem GetByName(string _itemName)
 	{
-		InventoryItem[] array = liste;
-		foreach (InventoryItem inventoryItem in array)
+		foreach (InventoryItem inventoryItem in liste)
 		{
 			if (inventoryItem.nom == _itemName)
 			{
@@ -125,11 +123,11 @@ public class InventoryItem : ScriptableObject
 		inventoryInstanceIsDamaged = false;
 	}
 
-	public static bool IsItem(string _a)
+	public static bool IsItem(string _itemName)
 	{
 		foreach (InventoryItem inventoryItem in liste)
 		{
-			if (inventoryItem.nom == _a)
+			if (inventoryItem.nom == _itemName)
 			{
 				return true;
 			}
@@ -145,10 +143,9 @@ public class InventoryItem : ScriptableObject
 	{
 		if (itemsToRepair != null)
 		{
-			InventoryItem[] array = itemsToRepair;
-			foreach (InventoryItem item in array)
+			foreach (InventoryItem repairItem in itemsToRepair)
 			{
-				if (!InventoryManager.IsItemPossessed(item))
+				if (!InventoryManager.IsItemPossessed(repairItem))
 				{
 					return false;
 				}
