@@ -138,10 +138,10 @@ public partial class Elevator3D : MonoBehaviour
 			return;
 		}
 		tunnel.SetActive(false);
-		DoorEvent[] array = shutterDoors;
-		for (int i = 0; i < array.Length; i++)
+		DoorEvent[] doors = shutterDoors;
+		for (int i = 0; i < doors.Length; i++)
 		{
-			array[i].GetComponentInChildren<MeshRenderer>(true).enabled = false;
+			doors[i].GetComponentInChildren<MeshRenderer>(true).enabled = false;
 		}
 	}
 
@@ -235,10 +235,10 @@ public partial class Elevator3D : MonoBehaviour
 	{
 		CancelInvoke("c");
 		tunnel.SetActive(false);
-		DoorEvent[] array = shutterDoors;
-		for (int i = 0; i < array.Length; i++)
+		DoorEvent[] doors = shutterDoors;
+		for (int i = 0; i < doors.Length; i++)
 		{
-			array[i].GetComponentInChildren<MeshRenderer>(false).enabled = true;
+			doors[i].GetComponentInChildren<MeshRenderer>(false).enabled = true;
 		}
 	}
 
@@ -315,9 +315,9 @@ public partial class Elevator3D : MonoBehaviour
 		// The floor heights are cached once from the height markers. The elevatorHeightsY indices
 		// used by the movement code come from the order of those markers.
 		elevatorHeightsY.Clear();
-		foreach (Transform current in elevatorHeights)
+		foreach (Transform heightMarker in elevatorHeights)
 		{
-			elevatorHeightsY.Add(current.localPosition.y);
+			elevatorHeightsY.Add(heightMarker.localPosition.y);
 		}
 		elevatorLight_base = elevatorLight.color;
 		StartLightFlicker();
@@ -342,18 +342,18 @@ public partial class Elevator3D : MonoBehaviour
 		{
 			return;
 		}
-		bool flag = true;
+		bool betweenFloors = true;
 		// The door is closed only when the cab sits exactly on a floor height. Between floors
 		// nothing happens.
 		foreach (float height in elevatorHeightsY)
 		{
 			if (positionFloat == height)
 			{
-				flag = false;
+				betweenFloors = false;
 				break;
 			}
 		}
-		if (flag)
+		if (betweenFloors)
 		{
 			return;
 		}
@@ -388,9 +388,9 @@ public partial class Elevator3D : MonoBehaviour
 		{
 			if (closeIf_OpenAndAlreadyThere && dc.currentStatus == OpenCloseStatus.Opened)
 			{
-				foreach (FactoryGuide current in FactoryGuide.liste)
+				foreach (FactoryGuide factoryGuide in FactoryGuide.liste)
 				{
-					if (current.transition == TransitionFG.nothing && current.isInsideElevator)
+					if (factoryGuide.transition == TransitionFG.nothing && factoryGuide.isInsideElevator)
 					{
 						return;
 					}
