@@ -14,12 +14,12 @@ public class VirtualBuild : MonoBehaviour
 
 	public static VirtualBuild GetByCode(string _code)
 	{
-		foreach (VirtualBuild listeVirtualBuild in listeVirtualBuilds)
+		foreach (VirtualBuild virtualBuild in listeVirtualBuilds)
 		{
 			// Matching ignores case, and the first registered build with that code wins.
-			if (listeVirtualBuild.buildCode.ToLower() == _code.ToLower())
+			if (virtualBuild.buildCode.ToLower() == _code.ToLower())
 			{
-				return listeVirtualBuild;
+				return virtualBuild;
 			}
 		}
 		return null;
@@ -116,36 +116,36 @@ public class VirtualBuild : MonoBehaviour
 		return timeReady - VarG.fictionalTime;
 	}
 
-	public static VirtualBuild GetBuildableByName(string _a)
+	public static VirtualBuild GetBuildableByName(string _buildName)
 	{
-		foreach (Territoire listeTerritoire in VarG.scLyoko.listeTerritoires)
+		foreach (Territoire territoire in VarG.scLyoko.listeTerritoires)
 		{
 			// Territories are searched before vehicles, so a name shared across kinds resolves to
 			// the territory.
-			if (listeTerritoire.GetNom().ToLower() == _a.ToLower() || listeTerritoire.GetTranslatedName().ToLower() == _a.ToLower() || listeTerritoire.IsNamed(_a.ToLower()))
+			if (territoire.GetNom().ToLower() == _buildName.ToLower() || territoire.GetTranslatedName().ToLower() == _buildName.ToLower() || territoire.IsNamed(_buildName.ToLower()))
 			{
-				return listeTerritoire;
+				return territoire;
 			}
 		}
-		foreach (OverVehicle item in OverVehicle.listeOverv)
+		foreach (OverVehicle overVehicle in OverVehicle.listeOverv)
 		{
-			if (item.nom.ToLower() == _a.ToLower() || item.GetTranslatedName().ToLower() == _a.ToLower())
+			if (overVehicle.nom.ToLower() == _buildName.ToLower() || overVehicle.GetTranslatedName().ToLower() == _buildName.ToLower())
 			{
-				return item;
+				return overVehicle;
 			}
 		}
-		foreach (SeaVehicle listeSeaVehicle in SeaVehicle.listeSeaVehicles)
+		foreach (SeaVehicle seaVehicle in SeaVehicle.listeSeaVehicles)
 		{
-			if (listeSeaVehicle.nom.ToLower() == _a.ToLower() || listeSeaVehicle.GetTranslatedName().ToLower() == _a.ToLower() || (listeSeaVehicle == VarG.skidbladnir && _a == "skid"))
+			if (seaVehicle.nom.ToLower() == _buildName.ToLower() || seaVehicle.GetTranslatedName().ToLower() == _buildName.ToLower() || (seaVehicle == VarG.skidbladnir && _buildName == "skid"))
 			{
-				return listeSeaVehicle;
+				return seaVehicle;
 			}
 		}
-		if (_a.ToLower() == "maze" || _a.ToLower() == VarG.scLyoko.mazeManager.GetTranslatedName().ToLower())
+		if (_buildName.ToLower() == "maze" || _buildName.ToLower() == VarG.scLyoko.mazeManager.GetTranslatedName().ToLower())
 		{
 			return VarG.scLyoko.mazeManager;
 		}
-		if (_a.ToLower() == "garageskid" || _a.ToLower() == VarG.garageSkid.GetTranslatedName().ToLower())
+		if (_buildName.ToLower() == "garageskid" || _buildName.ToLower() == VarG.garageSkid.GetTranslatedName().ToLower())
 		{
 			return VarG.garageSkid;
 		}
@@ -160,16 +160,16 @@ public class VirtualBuild : MonoBehaviour
 
 	public static void SetupReadyTimes()
 	{
-		int num = 0;
+		int buildIndex = 0;
 		TimeSpan _additionalTimeSpan = TimeSpan.Zero;
-		foreach (VirtualBuild buildsCalled in buildsCalled)
+		foreach (VirtualBuild build in buildsCalled)
 		{
-			buildsCalled.SetupReadyTime(_additionalTimeSpan);
+			build.SetupReadyTime(_additionalTimeSpan);
 			// Each build's ready time is offset by the summed build times of every build queued
 			// before it, so the queue order sets the schedule. With builds of 2h, 1h30 and 3h,
 			// they become ready at now+2h, now+3h30 and now+6h30.
-			_additionalTimeSpan += VirtualBuild.buildsCalled[num].timeNeeded;
-			num++;
+			_additionalTimeSpan += VirtualBuild.buildsCalled[buildIndex].timeNeeded;
+			buildIndex++;
 		}
 	}
 
@@ -189,9 +189,9 @@ public class VirtualBuild : MonoBehaviour
 
 	public void CompileVirtualBuilds()
 	{
-		foreach (VirtualBuild buildsCalled in buildsCalled)
+		foreach (VirtualBuild build in buildsCalled)
 		{
-			buildsCalled.SetStatus(VirtualBuildStatus.created);
+			build.SetStatus(VirtualBuildStatus.created);
 		}
 	}
 
@@ -202,9 +202,9 @@ public class VirtualBuild : MonoBehaviour
 
 	public static bool NeedLyokoWindow()
 	{
-		foreach (VirtualBuild buildsCalled in buildsCalled)
+		foreach (VirtualBuild build in buildsCalled)
 		{
-			if (buildsCalled.windowType == VirtualBuildWindow.structureAssembler)
+			if (build.windowType == VirtualBuildWindow.structureAssembler)
 			{
 				return true;
 			}
@@ -230,33 +230,33 @@ public class VirtualBuild : MonoBehaviour
 	public static TimeSpan GetCalled_Original_TotalSpanTime_TillBuilt()
 	{
 		TimeSpan timeSpan = new TimeSpan(0L);
-		foreach (VirtualBuild buildsCalled in buildsCalled)
+		foreach (VirtualBuild build in buildsCalled)
 		{
 			// This sums the raw build times and does not depend on the game clock or on elapsed
 			// progress.
-			timeSpan += buildsCalled.timeNeeded;
+			timeSpan += build.timeNeeded;
 		}
 		return timeSpan;
 	}
 
 	public static void RAZ_AllVb(bool razInCreation = false)
 	{
-		foreach (VirtualBuild buildsCalled in buildsCalled)
+		foreach (VirtualBuild build in buildsCalled)
 		{
 			// In-creation builds are set back to notCreated only when asked. Every other status is
 			// kept.
-			if (razInCreation && buildsCalled.GetStatus() == VirtualBuildStatus.inCreation)
+			if (razInCreation && build.GetStatus() == VirtualBuildStatus.inCreation)
 			{
-				buildsCalled.SetStatus(VirtualBuildStatus.notCreated);
+				build.SetStatus(VirtualBuildStatus.notCreated);
 			}
-			buildsCalled.timeReady = VarG.fictionalTime.AddHours(9999.0);
-			buildsCalled.timeReadyWithoutExtras = VarG.fictionalTime.AddHours(9999.0);
+			build.timeReady = VarG.fictionalTime.AddHours(9999.0);
+			build.timeReadyWithoutExtras = VarG.fictionalTime.AddHours(9999.0);
 		}
-		foreach (VirtualBuild listeVirtualBuild in listeVirtualBuilds)
+		foreach (VirtualBuild virtualBuild in listeVirtualBuilds)
 		{
-			listeVirtualBuild.timeReady = VarG.fictionalTime.AddHours(9999.0);
-			listeVirtualBuild.timeReadyWithoutExtras = VarG.fictionalTime.AddHours(9999.0);
-			listeVirtualBuild.ResetSubmits();
+			virtualBuild.timeReady = VarG.fictionalTime.AddHours(9999.0);
+			virtualBuild.timeReadyWithoutExtras = VarG.fictionalTime.AddHours(9999.0);
+			virtualBuild.ResetSubmits();
 		}
 		// The queue is emptied only after every build's times are pushed far ahead again.
 		buildsCalled.Clear();
@@ -264,9 +264,9 @@ public class VirtualBuild : MonoBehaviour
 
 	public static bool NeedSkidWindow()
 	{
-		foreach (VirtualBuild buildsCalled in buildsCalled)
+		foreach (VirtualBuild build in buildsCalled)
 		{
-			if (buildsCalled.windowType == VirtualBuildWindow.skidAssembler)
+			if (build.windowType == VirtualBuildWindow.skidAssembler)
 			{
 				return true;
 			}
