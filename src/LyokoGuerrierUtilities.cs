@@ -101,8 +101,8 @@ public class LyokoGuerrierUtilities : LyokoGuerrier
 	//je sais, c'est du code dupliqué
 	public static string Dna_getStateName(int type)
 	{
-		List<string> list = new List<string>();
-		list.AddMany(
+		List<string> stateNames = new List<string>();
+		stateNames.AddMany(
 			"",
 			"",
 			MSG.GetWord("ADNstate_supersmoke"),
@@ -115,7 +115,7 @@ public class LyokoGuerrierUtilities : LyokoGuerrier
 		);
 
 		// Indexes 0 and 1 map to empty names. Any type outside 0..7 throws.
-		return list[type];
+		return stateNames[type];
 	}
 
 	#region TOUR
@@ -262,23 +262,23 @@ public class LyokoGuerrierUtilities : LyokoGuerrier
 		if (RAZ.restarting)
 			return;
 
-		bool value = false;
+		bool dnaProblem = false;
 		if (oneWith_DnaProblem == true)
 		{
 			foreach (LyokoGuerrier lg in LyokoGuerrierUtilities.liste)
 			{
 				if (lg.IsMissionAvailable() && lg.IsVirt() && lg.worldType != WorldType.frontiere)
 				{
-					value = lg.StillDnaProblem();
+					dnaProblem = lg.StillDnaProblem();
 
-					if (value == true)										//Si on trouve 1 syntoniseur qui a encore un problème, mode composition conservé
+					if (dnaProblem == true)										//Si on trouve 1 syntoniseur qui a encore un problème, mode composition conservé
 						break;												//et on sort de la boucle
 				}
 			}
 		}
 		// The flag stays true only if at least one virtualized, available warrior outside
 		// frontiere still has a DNA problem. Otherwise it goes back to false.
-		oneWith_DnaProblem = value;
+		oneWith_DnaProblem = dnaProblem;
 	}
 	#endregion
 
@@ -302,7 +302,7 @@ public class LyokoGuerrierUtilities : LyokoGuerrier
 
 	public static string SaveAll()
 	{
-		string text = "[LG]";        //Marqueur de début de fichier sauvegardé
+		string saveText = "[LG]";        //Marqueur de début de fichier sauvegardé
 
 		int index = 0;
 		foreach (LyokoGuerrier lg in liste)
@@ -370,13 +370,13 @@ public class LyokoGuerrierUtilities : LyokoGuerrier
 			#endregion
 			index++;
 
-			text += currentLG_save;
+			saveText += currentLG_save;
 
 		}
 
-		text += "[/LG]";	//Marqueur de fin de fichier sauvegardé
+		saveText += "[/LG]";	//Marqueur de fin de fichier sauvegardé
 
-		return text;
+		return saveText;
 	}
 
 
@@ -547,7 +547,7 @@ public class LyokoGuerrierUtilities : LyokoGuerrier
 	//JEREMIFICATION
 	public static LyokoGuerrier GetRandomLW_ToJeremify()
 	{
-		List<LyokoGuerrier> array = new List<LyokoGuerrier>();
+		List<LyokoGuerrier> candidates = new List<LyokoGuerrier>();
 
 		foreach (LyokoGuerrier lg in LyokoGuerrierUtilities.liste)
 		{
@@ -557,19 +557,19 @@ public class LyokoGuerrierUtilities : LyokoGuerrier
 				// span, can be picked.
 				if (lg.GetSpanTime_TillNextVirt().CompareTo(System.TimeSpan.Zero) < 0)
 				{
-					array.Add(lg);
+					candidates.Add(lg);
 				}
 			}
 		}
 
-		if (array.Count == 1)
+		if (candidates.Count == 1)
 		{
-			return array[0];
+			return candidates[0];
 		}
-		else if (array.Count > 1)
+		else if (candidates.Count > 1)
 		{
-			int rand = Random.Range(0, array.Count);
-			return array[rand];
+			int rand = Random.Range(0, candidates.Count);
+			return candidates[rand];
 		}
 		else
 			return null;
@@ -607,20 +607,20 @@ public class LyokoGuerrierUtilities : LyokoGuerrier
 
 	static public LyokoGuerrier GetRandomXanafiedLW_ToVirt()
 	{
-		List<LyokoGuerrier> array = new List<LyokoGuerrier>();
+		List<LyokoGuerrier> candidates = new List<LyokoGuerrier>();
 
 		foreach (LyokoGuerrier lg in liste)
 		{
 			if (lg.IsInXanaPocket() && lg.xanafiedFunction.CanBeUsed())
-				array.Add(lg);
+				candidates.Add(lg);
 		}
 
-		if (array.Count == 1)
-			return array[0];
-		else if (array.Count > 1)
+		if (candidates.Count == 1)
+			return candidates[0];
+		else if (candidates.Count > 1)
 		{
-			int rand = Random.Range(0, array.Count);
-			return array[rand];
+			int rand = Random.Range(0, candidates.Count);
+			return candidates[rand];
 		}
 		else
 			return null;
