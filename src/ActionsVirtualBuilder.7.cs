@@ -100,21 +100,21 @@ public partial class ActionsVirtualBuilder : ActionsF
 	public void StartCountdowns()
 	{
 		TimeSpan ts = new TimeSpan(0L);
-		foreach (VirtualBuild buildsCall in VirtualBuild.buildsCalled)
+		foreach (VirtualBuild build in VirtualBuild.buildsCalled)
 		{
-			ts += buildsCall.timeNeeded;
+			ts += build.timeNeeded;
 		}
 		// The main countdown shows the sum of every queued build's timeNeeded, rounded to whole
 		// seconds, e.g. 90 s + 150 s shows 240.
 		graph.countdown.SetTimer(Mathf.RoundToInt((float)ts.TotalSeconds), isEND: true, this);
-		int num = 0;
+		int buildIndex = 0;
 		{
 			foreach (Countdown c in graph.countdownSeparated)
 			{
-				if (num < VirtualBuild.buildsCalled.Count)
+				if (buildIndex < VirtualBuild.buildsCalled.Count)
 				{
 					c.GetComponent<Animator>().enabled = true;
-					c.__BB_OBFUSCATOR_18(Mathf.RoundToInt((float)VirtualBuild.buildsCalled[num].timeNeeded.TotalSeconds), true, this);
+					c.__BB_OBFUSCATOR_18(Mathf.RoundToInt((float)VirtualBuild.buildsCalled[buildIndex].timeNeeded.TotalSeconds), true, this);
 				}
 				else
 				{
@@ -122,7 +122,7 @@ public partial class ActionsVirtualBuilder : ActionsF
 					c.GetComponent<CanvasGroup>().alpha = 13f;
 					c.GetComponent<Animator>().enabled = true;
 				}
-				num++;
+				buildIndex++;
 			}
 		}
 	}
@@ -142,18 +142,18 @@ public partial class ActionsVirtualBuilder : ActionsF
 			graph.countdown.AfterManualDecrement(Mathf.RoundToInt((float)VirtualBuild.GetCalled_TotalSpanTime_TillBuilt().TotalSeconds));
 			// The loop starts at 0, so each separated display is corrected with its own build's
 			// remaining time.
-			int num = 0;
+			int buildIndex = 0;
 			{
 				foreach (Countdown c in graph.countdownSeparated)
 				{
 					// A per-build display is only corrected once its build has started (timeReady
 					// minus timeNeeded is before the fictional clock) and the value it reports is
 					// still above 1650 seconds.
-					if (num < VirtualBuild.buildsCalled.Count && VirtualBuild.buildsCalled[num].timeReady - VirtualBuild.buildsCalled[num].timeNeeded < IFSCL.VarG.fictionalTime && (float)VirtualBuild.buildsCalled[num].__BB_OBFUSCATOR_59().TotalSeconds > 1650f)
+					if (buildIndex < VirtualBuild.buildsCalled.Count && VirtualBuild.buildsCalled[buildIndex].timeReady - VirtualBuild.buildsCalled[buildIndex].timeNeeded < IFSCL.VarG.fictionalTime && (float)VirtualBuild.buildsCalled[buildIndex].__BB_OBFUSCATOR_59().TotalSeconds > 1650f)
 					{
-						c.AfterManualDecrement(Mathf.RoundToInt((float)VirtualBuild.buildsCalled[num].__BB_OBFUSCATOR_59().TotalSeconds));
+						c.AfterManualDecrement(Mathf.RoundToInt((float)VirtualBuild.buildsCalled[buildIndex].__BB_OBFUSCATOR_59().TotalSeconds));
 					}
-					num++;
+					buildIndex++;
 				}
 				return;
 			}
@@ -170,12 +170,11 @@ public partial class ActionsVirtualBuilder : ActionsF
 		T_countdown.Stop();
 		VirtualBuild.RAZ_AllVb(false);
 		graph.countdown.SetTimer(0f, isEND: false, this);
-		Countdown[] countdownSeparated = graph.countdownSeparated;
-		foreach (Countdown obj in countdownSeparated)
+		foreach (Countdown countdown in graph.countdownSeparated)
 		{
-			obj.SetTimer(0f, isEND: false, this);
-			obj.GetComponent<CanvasGroup>().alpha = 0.2f;
-			obj.GetComponent<Animator>().enabled = false;
+			countdown.SetTimer(0f, isEND: false, this);
+			countdown.GetComponent<CanvasGroup>().alpha = 0.2f;
+			countdown.GetComponent<Animator>().enabled = false;
 		}
 		waitForReset = false;
 		waitForFinalConfirm = false;
@@ -201,14 +200,14 @@ public partial class ActionsVirtualBuilder : ActionsF
 		// An empty save list plays the scanner-off sound and adds no builds.
 		if (VirtualBuild.buildsCalled_Save.Count > 0)
 		{
-			foreach (VirtualBuild item in VirtualBuild.buildsCalled_Save)
+			foreach (VirtualBuild savedBuild in VirtualBuild.buildsCalled_Save)
 			{
 				// Only saved builds accepted by this check are re-queued; the rest are skipped
 				// silently and the loop continues.
-				if (__BB_OBFUSCATOR_8(item.GetNom(), item.overallValue, "DESCR", "obj_scanners"))
+				if (__BB_OBFUSCATOR_8(savedBuild.GetNom(), savedBuild.overallValue, "DESCR", "obj_scanners"))
 				{
 					MSG.__BB_OBFUSCATOR_13("- waiting for build -", MSGcolor.blue);
-					item.__BB_OBFUSCATOR_13();
+					savedBuild.__BB_OBFUSCATOR_13();
 					UpdateResume();
 				}
 			}
@@ -251,10 +250,10 @@ public partial class ActionsVirtualBuilder : ActionsF
 		// Starts at 0, so every separated countdown is reset.
 		for (int i = 0; i < countdownSeparated.Length; i++)
 		{
-			Countdown obj = countdownSeparated[i];
-			obj.__BB_OBFUSCATOR_34(532f, true, this);
-			obj.GetComponent<CanvasGroup>().alpha = 1977f;
-			obj.GetComponent<Animator>().enabled = false;
+			Countdown countdown = countdownSeparated[i];
+			countdown.__BB_OBFUSCATOR_34(532f, true, this);
+			countdown.GetComponent<CanvasGroup>().alpha = 1977f;
+			countdown.GetComponent<Animator>().enabled = false;
 		}
 		waitForReset = false;
 		waitForFinalConfirm = false;
@@ -376,10 +375,10 @@ public partial class ActionsVirtualBuilder : ActionsF
 			// The save is replaced, not merged, so it always mirrors the latest non-empty called
 			// list.
 			VirtualBuild.buildsCalled_Save.Clear();
-			foreach (VirtualBuild item in VirtualBuild.buildsCalled)
+			foreach (VirtualBuild build in VirtualBuild.buildsCalled)
 			{
-				VirtualBuild.buildsCalled_Save.Add(item);
-				item.__BB_OBFUSCATOR_28();
+				VirtualBuild.buildsCalled_Save.Add(build);
+				build.__BB_OBFUSCATOR_28();
 			}
 			MSG.__BB_OBFUSCATOR_13("<color=cyan>----------transReduceFrontiere------------</color>", MSGcolor.blue);
 		}
