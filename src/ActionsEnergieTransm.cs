@@ -29,8 +29,7 @@ public class ActionsEnergieTransm : ActionsF
 	private void UpdateCombineTowersInfos()
 	{
 		// Only empty blocs are reset; blocs still holding a tower keep their data.
-		EnergyCombineTourBloc[] array = graph.listeEnergyCombineTourBloc;
-		foreach (EnergyCombineTourBloc energyCombineTourBloc in array)
+		foreach (EnergyCombineTourBloc energyCombineTourBloc in graph.listeEnergyCombineTourBloc)
 		{
 			if (energyCombineTourBloc.tour == null)
 			{
@@ -44,30 +43,29 @@ public class ActionsEnergieTransm : ActionsF
 		// -1 means the first bloc is still free for a selected tower that Jeremie has not
 		// activated; 0 onward indexes activatedTowers. At most one bloc shows the pending tower,
 		// and the rest list activated towers in order until either list runs out.
-		int num = -1;
+		int towerIndex = -1;
 		Tour[] activatedTowers = Camps.jeremie.GetActivatedTowers();
-		EnergySoloTourBloc[] array = graph.listeEnergySoloTourBloc;
-		foreach (EnergySoloTourBloc energySoloTourBloc in array)
+		foreach (EnergySoloTourBloc energySoloTourBloc in graph.listeEnergySoloTourBloc)
 		{
 			// Every bloc is cleared first, so blocs beyond the number of available towers stay
 			// empty.
 			energySoloTourBloc.Clear();
 			// Only a selected tower that is not yet activated gets the highlighted first slot; an
 			// activated selection already appears among activatedTowers.
-			if (latestSoloTower != null && !latestSoloTower.IsActivatedBy(Camp.JEREMIE) && num == -1)
+			if (latestSoloTower != null && !latestSoloTower.IsActivatedBy(Camp.JEREMIE) && towerIndex == -1)
 			{
 				energySoloTourBloc.SetTower(latestSoloTower, true, 0f);
-				num++;
+				towerIndex++;
 				continue;
 			}
-			if (num == -1)
+			if (towerIndex == -1)
 			{
-				num = 0;
+				towerIndex = 0;
 			}
-			if (activatedTowers.Length > num)
+			if (activatedTowers.Length > towerIndex)
 			{
-				energySoloTourBloc.SetTower(activatedTowers[num], false, 0f);
-				num++;
+				energySoloTourBloc.SetTower(activatedTowers[towerIndex], false, 0f);
+				towerIndex++;
 			}
 		}
 	}
@@ -90,8 +88,7 @@ public class ActionsEnergieTransm : ActionsF
 		graph.mainAnm.SetBool("initialized", value: false);
 		graph.mainAnm.SetInteger("enumCombine", 0);
 		((Component)graph.toile).GetComponent<CanvasGroup>().alpha = 0f;
-		EnergyCombineTourBloc[] array = graph.listeEnergyCombineTourBloc;
-		foreach (EnergyCombineTourBloc energyCombineTourBloc in array)
+		foreach (EnergyCombineTourBloc energyCombineTourBloc in graph.listeEnergyCombineTourBloc)
 		{
 			energyCombineTourBloc.Clear();
 		}
@@ -313,7 +310,6 @@ public class ActionsEnergieTransm : ActionsF
 	public void ShutdownAll()
 	{
 		// The mode is read once, so every tower in the batch is shut down with the same branch.
-		EnergyTransmitMode energyTransmitMode = this.energyTransmitMode;
 		switch (energyTransmitMode)
 		{
 		case EnergyTransmitMode.solo:
@@ -332,9 +328,9 @@ public class ActionsEnergieTransm : ActionsF
 		{
 			MSG.AffSentence("shuttingCombinedTower");
 			Tour[] combineEnabledTowers = graph.GetCombineEnabledTowers();
-			foreach (Tour t2 in combineEnabledTowers)
+			foreach (Tour tour in combineEnabledTowers)
 			{
-				Shutdown(t2, withUpdate: false);
+				Shutdown(tour, withUpdate: false);
 			}
 			break;
 		}
@@ -347,7 +343,6 @@ public class ActionsEnergieTransm : ActionsF
 		PushFront();
 		graph.case1.Play("energieCase1AnmReverse", 0, 1f);
 		graph.case2.Play("energieCase2AnmReverse", 0, 1f);
-		EnergyTransmitMode energyTransmitMode = this.energyTransmitMode;
 		switch (energyTransmitMode)
 		{
 		case EnergyTransmitMode.solo:
@@ -365,8 +360,7 @@ public class ActionsEnergieTransm : ActionsF
 			break;
 		case EnergyTransmitMode.combine:
 		{
-			EnergyCombineTourBloc[] array = graph.listeEnergyCombineTourBloc;
-			foreach (EnergyCombineTourBloc energyCombineTourBloc in array)
+			foreach (EnergyCombineTourBloc energyCombineTourBloc in graph.listeEnergyCombineTourBloc)
 			{
 				// In combine mode only the matching bloc is cleared; the tower's activation state
 				// is left untouched.
@@ -431,27 +425,25 @@ public class ActionsEnergieTransm : ActionsF
 		audioSourceFenetre.PlayOneShot(BanqueSonore.Instance.energyCombineTowerLoad);
 		latestSoloTower = _tour;
 		UpdateTxtCiblage();
-		// num counts the enabled towers before the first one on the same territory, but it is
+		// towersBefore counts the enabled towers before the first one on the same territory, but it is
 		// never read afterwards.
-		int num = 0;
-		Tour[] combineEnabledTowers2 = graph.GetCombineEnabledTowers();
-		foreach (Tour tour2 in combineEnabledTowers2)
+		int towersBefore = 0;
+		foreach (Tour tour in graph.GetCombineEnabledTowers())
 		{
-			if (tour2.GetTerritoire() == _tour.GetTerritoire())
+			if (tour.GetTerritoire() == _tour.GetTerritoire())
 			{
 				break;
 			}
-			num++;
+			towersBefore++;
 		}
 		// After the four-tower check there should be a free bloc. If none has a null tour,
 		// energyCombineTourBloc stays null and SetTowerData throws.
 		EnergyCombineTourBloc energyCombineTourBloc = null;
-		EnergyCombineTourBloc[] array = graph.listeEnergyCombineTourBloc;
-		foreach (EnergyCombineTourBloc energyCombineTourBloc2 in array)
+		foreach (EnergyCombineTourBloc bloc in graph.listeEnergyCombineTourBloc)
 		{
-			if (energyCombineTourBloc2.tour == null)
+			if (bloc.tour == null)
 			{
-				energyCombineTourBloc = energyCombineTourBloc2;
+				energyCombineTourBloc = bloc;
 				break;
 			}
 		}
