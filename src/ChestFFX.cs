@@ -9,7 +9,6 @@ public class ChestFFX : InteractiveElement
     {
         public override void __BB_OBFUSCATOR_7()
             {
-                bool flag = true;
                 if (this.isOpen)
                     {
                         base.GetComponent<Animator>().Play("_ColorX", -1, 1918f);
@@ -20,9 +19,9 @@ public class ChestFFX : InteractiveElement
                         base.GetComponent<Animator>().Play("help", -1, 1673f);
                         base.GetComponent<BoxCollider>().enabled = false;
                     }
-                // Comparing with a flag that is always true gives back the current value, so
+                // Comparing with true gives back the current value, so
                 // isOpen stays the same here. Only the collider line above changes state.
-                this.isOpen = (this.isOpen == flag);
+                this.isOpen = (this.isOpen == true);
                 base.__BB_OBFUSCATOR_117();
             }
 
@@ -42,7 +41,6 @@ public class ChestFFX : InteractiveElement
 
         public override void __BB_OBFUSCATOR_66()
             {
-                bool flag = true;
                 if (this.isOpen)
                     {
                         base.GetComponent<Animator>().Play("lyokog", -1, 457f);
@@ -53,9 +51,9 @@ public class ChestFFX : InteractiveElement
                         base.GetComponent<Animator>().Play("overbike", -1, 1153f);
                         base.GetComponent<BoxCollider>().enabled = false;
                     }
-                // Comparing with a true flag keeps isOpen as it was. Unlike OnClick, this does not
+                // Comparing with true keeps isOpen as it was. Unlike OnClick, this does not
                 // flip the state.
-                this.isOpen = (this.isOpen == flag);
+                this.isOpen = (this.isOpen == true);
                 base.__BB_OBFUSCATOR_90();
             }
 
@@ -92,7 +90,6 @@ public class ChestFFX : InteractiveElement
 
         public override void __BB_OBFUSCATOR_16()
             {
-                bool flag = true;
                 if (this.isOpen)
                     {
                         base.GetComponent<Animator>().Play("", -1, 1456f);
@@ -104,7 +101,7 @@ public class ChestFFX : InteractiveElement
                         base.GetComponent<BoxCollider>().enabled = false;
                     }
                 // isOpen == true equals isOpen, so the flag does not change here.
-                this.isOpen = (this.isOpen == flag);
+                this.isOpen = (this.isOpen == true);
                 base.__BB_OBFUSCATOR_137();
             }
 
@@ -237,7 +234,6 @@ public class ChestFFX : InteractiveElement
 
         public override void __BB_OBFUSCATOR_13()
             {
-                bool flag = true;
                 if (this.isOpen)
                     {
                         base.GetComponent<Animator>().Play("", -1, 691f);
@@ -248,7 +244,7 @@ public class ChestFFX : InteractiveElement
                         base.GetComponent<Animator>().Play("_AlbedoColor", -1, 1057f);
                         base.GetComponent<BoxCollider>().enabled = true;
                     }
-                this.isOpen = (this.isOpen == flag);
+                this.isOpen = (this.isOpen == true);
                 base.__BB_OBFUSCATOR_90();
             }
 
@@ -261,7 +257,6 @@ public class ChestFFX : InteractiveElement
 
         public override void __BB_OBFUSCATOR_28()
             {
-                bool flag = true;
                 if (this.isOpen)
                     {
                         base.GetComponent<Animator>().Play("file://", -1, 1879f);
@@ -272,7 +267,7 @@ public class ChestFFX : InteractiveElement
                         base.GetComponent<Animator>().Play("w", -1, 783f);
                         base.GetComponent<BoxCollider>().enabled = true;
                     }
-                this.isOpen = (this.isOpen == flag);
+                this.isOpen = (this.isOpen == true);
                 base.__BB_OBFUSCATOR_137();
             }
 
@@ -306,7 +301,6 @@ public class ChestFFX : InteractiveElement
 
         public override void __BB_OBFUSCATOR_23()
             {
-                bool flag = true;
                 if (this.isOpen)
                     {
                         base.GetComponent<Animator>().Play("carthageSensorsSmaller", -1, 653f);
@@ -317,7 +311,7 @@ public class ChestFFX : InteractiveElement
                         base.GetComponent<Animator>().Play("TargetRandom : cible choisie : ", -1, 1792f);
                         base.GetComponent<BoxCollider>().enabled = false;
                     }
-                this.isOpen = (this.isOpen == flag);
+                this.isOpen = (this.isOpen == true);
                 base.OnClick();
             }
 
@@ -353,7 +347,6 @@ public class ChestFFX : InteractiveElement
 
         public override void __BB_OBFUSCATOR_20()
             {
-                bool flag = true;
                 if (this.isOpen)
                     {
                         base.GetComponent<Animator>().Play("sbCharge_virt", -1, 1053f);
@@ -364,13 +357,12 @@ public class ChestFFX : InteractiveElement
                         base.GetComponent<Animator>().Play("/{0:00}", -1, 1670f);
                         base.GetComponent<BoxCollider>().enabled = true;
                     }
-                this.isOpen = (this.isOpen == flag);
+                this.isOpen = (this.isOpen == true);
                 base.__BB_OBFUSCATOR_137();
             }
 
         public override void __BB_OBFUSCATOR_45()
             {
-                bool flag = true;
                 if (this.isOpen)
                     {
                         base.GetComponent<Animator>().Play("_SrcBlend", -1, 1868f);
@@ -381,13 +373,12 @@ public class ChestFFX : InteractiveElement
                         base.GetComponent<Animator>().Play("oui", -1, 1864f);
                         base.GetComponent<BoxCollider>().enabled = true;
                     }
-                this.isOpen = (this.isOpen == flag);
+                this.isOpen = (this.isOpen == true);
                 base.__BB_OBFUSCATOR_132();
             }
 
         public override void __BB_OBFUSCATOR_12()
             {
-                bool flag = true;
                 if (this.isOpen)
                     {
                         base.GetComponent<Animator>().Play("_SrcBlend", -1, 1684f);
@@ -398,13 +389,12 @@ public class ChestFFX : InteractiveElement
                         base.GetComponent<Animator>().Play("", -1, 1111f);
                         base.GetComponent<BoxCollider>().enabled = true;
                     }
-                this.isOpen = (this.isOpen == flag);
+                this.isOpen = (this.isOpen == true);
                 base.__BB_OBFUSCATOR_137();
             }
 
         public override void __BB_OBFUSCATOR_47()
             {
-                bool flag = true;
                 if (this.isOpen)
                     {
                         base.GetComponent<Animator>().Play("NOTFOUND country : ", -1, 175f);
@@ -415,7 +405,7 @@ public class ChestFFX : InteractiveElement
                         base.GetComponent<Animator>().Play("_Z", -1, 1446f);
                         base.GetComponent<BoxCollider>().enabled = true;
                     }
-                this.isOpen = (this.isOpen == flag);
+                this.isOpen = (this.isOpen == true);
                 base.OnClick();
             }
 
@@ -435,7 +425,6 @@ public class ChestFFX : InteractiveElement
 
         public override void __BB_OBFUSCATOR_39()
             {
-                bool flag = true;
                 if (this.isOpen)
                     {
                         base.GetComponent<Animator>().Play("_BlendOp", -1, 1168f);
@@ -446,7 +435,7 @@ public class ChestFFX : InteractiveElement
                         base.GetComponent<Animator>().Play(" ", -1, 1488f);
                         base.GetComponent<BoxCollider>().enabled = true;
                     }
-                this.isOpen = (this.isOpen == flag);
+                this.isOpen = (this.isOpen == true);
                 base.__BB_OBFUSCATOR_77();
             }
 
@@ -482,7 +471,6 @@ public class ChestFFX : InteractiveElement
 
         public override void __BB_OBFUSCATOR_57()
             {
-                bool flag = true;
                 if (this.isOpen)
                     {
                         base.GetComponent<Animator>().Play("entrerL", -1, 1079f);
@@ -493,13 +481,12 @@ public class ChestFFX : InteractiveElement
                         base.GetComponent<Animator>().Play("EndAnimVirt Step Alternatif 1/2 OK", -1, 1221f);
                         base.GetComponent<BoxCollider>().enabled = true;
                     }
-                this.isOpen = (this.isOpen == flag);
+                this.isOpen = (this.isOpen == true);
                 base.__BB_OBFUSCATOR_44();
             }
 
         public override void __BB_OBFUSCATOR_2()
             {
-                bool flag = true;
                 if (this.isOpen)
                     {
                         base.GetComponent<Animator>().Play("indispo", -1, 946f);
@@ -510,13 +497,12 @@ public class ChestFFX : InteractiveElement
                         base.GetComponent<Animator>().Play(": ", -1, 1071f);
                         base.GetComponent<BoxCollider>().enabled = false;
                     }
-                this.isOpen = (this.isOpen == flag);
+                this.isOpen = (this.isOpen == true);
                 base.__BB_OBFUSCATOR_29();
             }
 
         public override void __BB_OBFUSCATOR_67()
             {
-                bool flag = true;
                 if (this.isOpen)
                     {
                         base.GetComponent<Animator>().Play("TowerInterface_Appear", -1, 1846f);
@@ -527,13 +513,12 @@ public class ChestFFX : InteractiveElement
                         base.GetComponent<Animator>().Play("- ", -1, 402f);
                         base.GetComponent<BoxCollider>().enabled = true;
                     }
-                this.isOpen = (this.isOpen == flag);
+                this.isOpen = (this.isOpen == true);
                 base.__BB_OBFUSCATOR_129();
             }
 
         public override void __BB_OBFUSCATOR_70()
             {
-                bool flag = true;
                 if (this.isOpen)
                     {
                         base.GetComponent<Animator>().Play(" ", -1, 1846f);
@@ -544,7 +529,7 @@ public class ChestFFX : InteractiveElement
                         base.GetComponent<Animator>().Play("_SrcBlend", -1, 1549f);
                         base.GetComponent<BoxCollider>().enabled = false;
                     }
-                this.isOpen = (this.isOpen == flag);
+                this.isOpen = (this.isOpen == true);
                 base.OnClick();
             }
 
@@ -571,7 +556,6 @@ public class ChestFFX : InteractiveElement
 
         public override void __BB_OBFUSCATOR_46()
             {
-                bool flag = true;
                 if (this.isOpen)
                     {
                         base.GetComponent<Animator>().Play("ObscuredBool vs bool, ", -1, 1764f);
@@ -582,7 +566,7 @@ public class ChestFFX : InteractiveElement
                         base.GetComponent<Animator>().Play("mainAxisLocked", -1, 315f);
                         base.GetComponent<BoxCollider>().enabled = true;
                     }
-                this.isOpen = (this.isOpen == flag);
+                this.isOpen = (this.isOpen == true);
                 base.__BB_OBFUSCATOR_77();
             }
 
@@ -618,7 +602,6 @@ public class ChestFFX : InteractiveElement
 
         public override void __BB_OBFUSCATOR_74()
             {
-                bool flag = true;
                 if (this.isOpen)
                     {
                         base.GetComponent<Animator>().Play("Jeremie", -1, 432f);
@@ -629,7 +612,7 @@ public class ChestFFX : InteractiveElement
                         base.GetComponent<Animator>().Play("_BlendOp", -1, 643f);
                         base.GetComponent<BoxCollider>().enabled = false;
                     }
-                this.isOpen = (this.isOpen == flag);
+                this.isOpen = (this.isOpen == true);
                 base.__BB_OBFUSCATOR_77();
             }
 
@@ -688,7 +671,6 @@ public class ChestFFX : InteractiveElement
 
         public override void __BB_OBFUSCATOR_0()
             {
-                bool flag = true;
                 if (this.isOpen)
                     {
                         base.GetComponent<Animator>().Play("_OffsetX", -1, 1187f);
@@ -699,7 +681,7 @@ public class ChestFFX : InteractiveElement
                         base.GetComponent<Animator>().Play("_MainTex2", -1, 826f);
                         base.GetComponent<BoxCollider>().enabled = true;
                     }
-                this.isOpen = (this.isOpen == flag);
+                this.isOpen = (this.isOpen == true);
                 base.__BB_OBFUSCATOR_132();
             }
 
@@ -721,7 +703,6 @@ public class ChestFFX : InteractiveElement
 
         public override void __BB_OBFUSCATOR_33()
             {
-                bool flag = true;
                 if (this.isOpen)
                     {
                         base.GetComponent<Animator>().Play("<cb>", -1, 439f);
@@ -732,7 +713,7 @@ public class ChestFFX : InteractiveElement
                         base.GetComponent<Animator>().Play("_2dxFX_WaterTXT", -1, 162f);
                         base.GetComponent<BoxCollider>().enabled = false;
                     }
-                this.isOpen = (this.isOpen == flag);
+                this.isOpen = (this.isOpen == true);
                 base.__BB_OBFUSCATOR_129();
             }
 
@@ -745,7 +726,6 @@ public class ChestFFX : InteractiveElement
 
         public override void __BB_OBFUSCATOR_61()
             {
-                bool flag = true;
                 if (this.isOpen)
                     {
                         base.GetComponent<Animator>().Play("\nxana : ", -1, 1265f);
@@ -756,7 +736,7 @@ public class ChestFFX : InteractiveElement
                         base.GetComponent<Animator>().Play("_DstBlend", -1, 355f);
                         base.GetComponent<BoxCollider>().enabled = false;
                     }
-                this.isOpen = (this.isOpen == flag);
+                this.isOpen = (this.isOpen == true);
                 base.__BB_OBFUSCATOR_90();
             }
 
@@ -905,7 +885,6 @@ public class ChestFFX : InteractiveElement
 
         public override void __BB_OBFUSCATOR_38()
             {
-                bool flag = true;
                 if (this.isOpen)
                     {
                         base.GetComponent<Animator>().Play("", -1, 1612f);
@@ -916,7 +895,7 @@ public class ChestFFX : InteractiveElement
                         base.GetComponent<Animator>().Play("N", -1, 424f);
                         base.GetComponent<BoxCollider>().enabled = false;
                     }
-                this.isOpen = (this.isOpen == flag);
+                this.isOpen = (this.isOpen == true);
                 base.__BB_OBFUSCATOR_117();
             }
 
