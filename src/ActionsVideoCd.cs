@@ -71,7 +71,7 @@ public class ActionsVideoCd : ActionsF
     {
         // The pause flag is read into a local and never used, so calling this has no effect on
         // game state.
-        bool flag = IFSCL.VarG.modePause;
+        bool paused = IFSCL.VarG.modePause;
     }
 
     public override void __BB_OBFUSCATOR_30(FContentPrefab fenetreGameObject)
@@ -83,7 +83,7 @@ public class ActionsVideoCd : ActionsF
 
     public void __BB_OBFUSCATOR_19()
     {
-        bool flag = IFSCL.VarG.modePause;
+        bool paused = IFSCL.VarG.modePause;
     }
 
     public override void __BB_OBFUSCATOR_25()
@@ -108,7 +108,7 @@ public class ActionsVideoCd : ActionsF
 
     public void __BB_OBFUSCATOR_5()
     {
-        bool flag = IFSCL.VarG.modePause;
+        bool paused = IFSCL.VarG.modePause;
     }
 
     public override void __BB_OBFUSCATOR_34(bool withErrorMessage = true)
@@ -121,7 +121,7 @@ public class ActionsVideoCd : ActionsF
 
     public void __BB_OBFUSCATOR_13()
     {
-        bool flag = IFSCL.VarG.modePause;
+        bool paused = IFSCL.VarG.modePause;
     }
 
     public override void Initialisation(FContentPrefab fenetreGameObject)
@@ -154,7 +154,7 @@ public class ActionsVideoCd : ActionsF
 
     public void __BB_OBFUSCATOR_33()
     {
-        bool flag = IFSCL.VarG.modePause;
+        bool paused = IFSCL.VarG.modePause;
     }
 
     public override void __BB_OBFUSCATOR_0()
@@ -218,7 +218,7 @@ public class ActionsVideoCd : ActionsF
 
     public void __BB_OBFUSCATOR_7()
     {
-        bool flag = IFSCL.VarG.modePause;
+        bool paused = IFSCL.VarG.modePause;
     }
 
     public override void __BB_OBFUSCATOR_35(bool withErrorMessage = true)
@@ -247,12 +247,12 @@ public class ActionsVideoCd : ActionsF
 
     public void waitToOpen()
     {
-        bool flag = IFSCL.VarG.modePause;
+        bool paused = IFSCL.VarG.modePause;
     }
 
     public void __BB_OBFUSCATOR_23()
     {
-        bool flag = IFSCL.VarG.modePause;
+        bool paused = IFSCL.VarG.modePause;
     }
 
     public override void __BB_OBFUSCATOR_4()
