@@ -186,33 +186,33 @@ public class Tour : LyokoElement
 	}
 	public static List<int> ReturnActiveTowersInt(Camp _camp)
 	{
-		List<int> list = new List<int>();
+		List<int> activeTowerIds = new List<int>();
 		foreach (Tour tour in Tour.liste)
 		{
 			if (tour.activation == _camp && _camp != Camp.NEUTRE)
 			{
-				list.Add(tour.ID_universel);
+				activeTowerIds.Add(tour.ID_universel);
 			}
 		}
-		return list;
+		return activeTowerIds;
 	}
 	public Vector3 GetCrdToGoOut(LyokoGuide lg)
 	{
-		Vector3 vector = zoneVirt.transform.position;
+		Vector3 zoneCenter = zoneVirt.transform.position;
         RaycastHit raycastHit;
-        bool flag = true;
+        bool pointFree = true;
 		// Points are tested in offsetList order and the first free ground hit wins, so the list
 		// order sets the exit preference.
-		foreach (Vector3 a in VirtTargetConfig.offsetList)
+		foreach (Vector3 offset in VirtTargetConfig.offsetList)
 		{
-			if (Physics.Raycast(vector + a + Vector3.up * 5f, Vector3.down, out raycastHit, 100f, LayerMask.GetMask(new string[]
+			if (Physics.Raycast(zoneCenter + offset + Vector3.up * 5f, Vector3.down, out raycastHit, 100f, LayerMask.GetMask(new string[]
 			{
 				"territoireVmap",
 				"terrainSurvol"
 			})))
 			{
-				Debug.DrawLine(vector + a + Vector3.up * 5f, raycastHit.point, Color.green, 10f);
-				flag = true;
+				Debug.DrawLine(zoneCenter + offset + Vector3.up * 5f, raycastHit.point, Color.green, 10f);
+				pointFree = true;
 				foreach (LyokoGuide lyokoGuide in LyokoGuide.liste)
 				{
 					// The requesting guide is skipped so its own position and previous exit point
@@ -223,17 +223,17 @@ public class Tour : LyokoElement
 						// 1.99, counts as occupied.
 						if ((int)Vector3.Distance(raycastHit.point, lyokoGuide.transform.position) < 2)
 						{
-							flag = false;
+							pointFree = false;
 							break;
 						}
 						if ((int)Vector3.Distance(raycastHit.point, lyokoGuide.lastCrdOut) < 2)
 						{
-							flag = false;
+							pointFree = false;
 							break;
 						}
 					}
 				}
-				if (flag)
+				if (pointFree)
 				{
 					// Stored so that later calls for other guides avoid this exit point.
 					lg.lastCrdOut = raycastHit.point;
@@ -242,7 +242,7 @@ public class Tour : LyokoElement
 			}
 			else
 			{
-				Debug.DrawLine(vector + a + Vector3.up * 5f, Vector3.down * 50f, Color.grey, 7f);
+				Debug.DrawLine(zoneCenter + offset + Vector3.up * 5f, Vector3.down * 50f, Color.grey, 7f);
 			}
 		}
 		Debug.LogError("issue on getting out of tower " + GetDisplayableID_perSector() + " " + GetTerritoire().nom);
@@ -273,20 +273,20 @@ public class Tour : LyokoElement
 		navmeshCut.enabled = onOff;
 		if (IFSCL.GameScene.worldsInitialized)
 		{
-			bool flag = false;
+			bool graphFound = false;
 			foreach (NavGraph navGraph in AstarPath.active.graphs)
 			{
 				// Matches graphs by name: "RecastGraph" is removed from the graph name, and a
 				// case-insensitive substring of the sector name counts as a match.
 				if (this.GetTerritoire().GetNom().ToLower().Contains(navGraph.name.Replace("RecastGraph", "").ToLower()))
 				{
-					flag = true;
+					graphFound = true;
 					// Every matching graph is flagged, so a short graph name can match several
 					// sectors.
 					navGraph.updateAePaths = true;
 				}
 			}
-			if (!flag)
+			if (!graphFound)
 			{
 				Debug.LogError(string.Concat(new object[]
 				{
@@ -351,15 +351,15 @@ public class Tour : LyokoElement
 		{
 			// A duration of 0 applies the colour on the next tween update; 2 seconds when
 			// animated.
-			float num = 0f;
+			float duration = 0f;
 			if (withAnim)
 			{
-				num = 2f;
+				duration = 2f;
 			}
 			if (IsKo())
 			{
-				gameObject.GetComponent<MeshRenderer>().material.DOColor(ColorParameterList.instance.towerKo, "_AlbedoColor", num);
-				gameObject.GetComponent<MeshRenderer>().material.DOColor(ColorParameterList.instance.towerKo, "_EdgeColor", num);
+				gameObject.GetComponent<MeshRenderer>().material.DOColor(ColorParameterList.instance.towerKo, "_AlbedoColor", duration);
+				gameObject.GetComponent<MeshRenderer>().material.DOColor(ColorParameterList.instance.towerKo, "_EdgeColor", duration);
 				if (graphUHD)
 				{
 					ParticleSystem.MainModule main = graphUHD.particlesSmoke.main;
@@ -370,13 +370,13 @@ public class Tour : LyokoElement
 			{
 				if (GetTerritoire() == IFSCL.VarG.carthage && activation == Camp.JEREMIE)
 				{
-					gameObject.GetComponent<MeshRenderer>().material.DOColor(new Color32(208, 31, 0, 1), "_AlbedoColor", num);
-					gameObject.GetComponent<MeshRenderer>().material.DOColor(new Color32(208, 31, 0, 1), "_EdgeColor", num);
+					gameObject.GetComponent<MeshRenderer>().material.DOColor(new Color32(208, 31, 0, 1), "_AlbedoColor", duration);
+					gameObject.GetComponent<MeshRenderer>().material.DOColor(new Color32(208, 31, 0, 1), "_EdgeColor", duration);
 				}
 				else
 				{
-					gameObject.GetComponent<MeshRenderer>().material.DOColor(Camps.GetByName(activation).towerColorVmap, "_AlbedoColor", num);
-					gameObject.GetComponent<MeshRenderer>().material.DOColor(Camps.GetByName(activation).towerColorVmap, "_EdgeColor", num);
+					gameObject.GetComponent<MeshRenderer>().material.DOColor(Camps.GetByName(activation).towerColorVmap, "_AlbedoColor", duration);
+					gameObject.GetComponent<MeshRenderer>().material.DOColor(Camps.GetByName(activation).towerColorVmap, "_EdgeColor", duration);
 				}
 				if (graphUHD)
 				{
@@ -675,15 +675,15 @@ public class Tour : LyokoElement
 	}
 	public static List<Tour> GetListeToursActives()
 	{
-		List<Tour> list = new List<Tour>();
+		List<Tour> activeTowers = new List<Tour>();
 		foreach (Tour tour in Tour.liste)
 		{
 			if (tour.activation != Camp.NEUTRE)
 			{
-				list.Add(tour);
+				activeTowers.Add(tour);
 			}
 		}
-		return list;
+		return activeTowers;
 	}
 	private void UpdateTimer()
 	{
@@ -702,26 +702,26 @@ public class Tour : LyokoElement
 	}
 	public override Vector3 GetCrdToVirt()
 	{
-		Vector3 vector = zoneVirt.transform.position;
+		Vector3 zoneCenter = zoneVirt.transform.position;
         RaycastHit raycastHit;
-        bool flag = true;
-		foreach (Vector3 a in VirtTargetConfig.offsetList)
+        bool pointFree = true;
+		foreach (Vector3 offset in VirtTargetConfig.offsetList)
 		{
-			if (Physics.Raycast(vector + a + Vector3.up * 5f, Vector3.down, out raycastHit, 50f, LayerMask.GetMask(new string[]
+			if (Physics.Raycast(zoneCenter + offset + Vector3.up * 5f, Vector3.down, out raycastHit, 50f, LayerMask.GetMask(new string[]
 			{
 				"territoireVmap",
 				"terrainSurvol"
 			})))
 			{
-				Debug.DrawLine(vector + a + Vector3.up * 5f, raycastHit.point, Color.green, 10f);
-				flag = true;
+				Debug.DrawLine(zoneCenter + offset + Vector3.up * 5f, raycastHit.point, Color.green, 10f);
+				pointFree = true;
 				foreach (LyokoGuide lyokoGuide in LyokoGuide.liste)
 				{
 					if (!lyokoGuide.recyclable && lyokoGuide.GetTerritoire() == GetTerritoire())
 					{
 						if ((int)Vector3.Distance(raycastHit.point, lyokoGuide.transform.position) < 2)
 						{
-							flag = false;
+							pointFree = false;
 							break;
 						}
 						// Points within 2 units of a guide shifted by virtOffset in either
@@ -729,24 +729,24 @@ public class Tour : LyokoElement
 						// offset.
 						if ((int)Vector3.Distance(raycastHit.point - LyokoGuide.virtOffset, lyokoGuide.transform.position) < 2)
 						{
-							flag = false;
+							pointFree = false;
 							break;
 						}
 						if ((int)Vector3.Distance(raycastHit.point + LyokoGuide.virtOffset, lyokoGuide.transform.position) < 2)
 						{
-							flag = false;
+							pointFree = false;
 							break;
 						}
 					}
 				}
-				if (flag)
+				if (pointFree)
 				{
 					return GetTerritoire().transform.InverseTransformPoint(raycastHit.point);
 				}
 			}
 			else
 			{
-				Debug.DrawLine(vector + a + Vector3.up * 5f, Vector3.down * 50f, Color.grey, 7f);
+				Debug.DrawLine(zoneCenter + offset + Vector3.up * 5f, Vector3.down * 50f, Color.grey, 7f);
 			}
 		}
 		return Vector3.zero;
@@ -842,49 +842,49 @@ public class Tour : LyokoElement
 		{
 			return null;
 		}
-		int num = 0;
-		List<Territoire> list = new List<Territoire>();
+		int currentIndex = 0;
+		List<Territoire> availableSectors = new List<Territoire>();
 		Territoire territoire = null;
 		Tour tour = null;
-		foreach (Territoire territoire2 in IFSCL.VarG.scLyoko.listeTerritoires)
+		foreach (Territoire candidate in IFSCL.VarG.scLyoko.listeTerritoires)
 		{
 			// A sector counts as a neighbour only if it is available, is not Carthage, and has its
 			// first or last tower built.
-			if (!territoire2.GetIndispo(false) && territoire2 != IFSCL.VarG.carthage && (territoire2.listeTours[0].status == VirtualBuildStatus.created || territoire2.listeTours[territoire2.listeTours.Count - 1].status == VirtualBuildStatus.created))
+			if (!candidate.GetIndispo(false) && candidate != IFSCL.VarG.carthage && (candidate.listeTours[0].status == VirtualBuildStatus.created || candidate.listeTours[candidate.listeTours.Count - 1].status == VirtualBuildStatus.created))
 			{
-				if (territoire2 == GetTerritoire())
+				if (candidate == GetTerritoire())
 				{
 					// Remembers this sector's position in the filtered list so that the neighbours
 					// can be found by wrapping around.
-					num = list.Count;
+					currentIndex = availableSectors.Count;
 				}
-				list.Add(territoire2);
+				availableSectors.Add(candidate);
 			}
 		}
-		if (list.Count > 1)
+		if (availableSectors.Count > 1)
 		{
 			// Tower 0 links to the next listed sector and tower 9 to the previous one, wrapping at
 			// both ends. For example, with 4 sectors, tower 0 at index 3 links to index 0.
 			if (ID_de_secteur == 0)
 			{
-				if (num == list.Count - 1)
+				if (currentIndex == availableSectors.Count - 1)
 				{
-					territoire = list[0];
+					territoire = availableSectors[0];
 				}
 				else
 				{
-					territoire = list[num + 1];
+					territoire = availableSectors[currentIndex + 1];
 				}
 			}
 			else if (ID_de_secteur == 9)
 			{
-				if (num == 0)
+				if (currentIndex == 0)
 				{
-					territoire = list[list.Count - 1];
+					territoire = availableSectors[availableSectors.Count - 1];
 				}
 				else
 				{
-					territoire = list[num - 1];
+					territoire = availableSectors[currentIndex - 1];
 				}
 			}
 		}
@@ -938,15 +938,15 @@ public class Tour : LyokoElement
 	}
 	public static List<Tour> ReturnActiveTowers(Camp _camp)
 	{
-		List<Tour> list = new List<Tour>();
+		List<Tour> activeTowers = new List<Tour>();
 		foreach (Tour tour in Tour.liste)
 		{
 			if (tour.activation == _camp && _camp != Camp.NEUTRE)
 			{
-				list.Add(tour);
+				activeTowers.Add(tour);
 			}
 		}
-		return list;
+		return activeTowers;
 	}
 	public void Desactiver(Camp newActivateur = Camp.NEUTRE)
 	{
