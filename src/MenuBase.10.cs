@@ -17,7 +17,7 @@ public partial class MenuBase : MonoBehaviour
 	{
 		// The eight option rows that receive this flag pass true in its fifth argument only when
 		// the language is French. No other row depends on the language.
-		bool flag = VarG.langage == "fr";
+		bool isFrench = VarG.langage == "fr";
 		// Seeds the pending screen change from the button itself. Each branch below may overwrite
 		// it, and a value of nothing at the end means the screen stays as it is.
 		MenuBaseModes menuBaseModes = bl.FromMenuButtonAction(blAction, MenuBase.currentMenuMode);
@@ -381,23 +381,23 @@ public partial class MenuBase : MonoBehaviour
 				}
 				// Sets how many missions each story part has: 5, 7, 6 and 8. Ids at or above the
 				// count are ignored. For example, id 6 in part 3 does nothing.
-				int num = 0;
+				int missionCount = 0;
 				switch (MenuBase.currentMenuMode)
 				{
 				case MenuBaseModes.campagnePart1:
-					num = 5;
+					missionCount = 5;
 					break;
 				case MenuBaseModes.campagnePart2:
-					num = 7;
+					missionCount = 7;
 					break;
 				case MenuBaseModes.campagnePart3:
-					num = 6;
+					missionCount = 6;
 					break;
 				case MenuBaseModes.campagnePart4:
-					num = 8;
+					missionCount = 8;
 					break;
 				}
-				if (bl.id < num)
+				if (bl.id < missionCount)
 				{
 					bl.MissionB(blAction, bl.id, true, true);
 				}
@@ -434,7 +434,7 @@ public partial class MenuBase : MonoBehaviour
 						bl.ActionB(blAction, SavedGameOptions.autoConnexionLC, true, true, false, true, SavedGameOptions.lyokoOnStartup, false);
 						break;
 					case 6:
-						bl.ActionB(blAction, SavedGameOptions.xanaMultipleAttacks, true, true, flag, false, null, false);
+						bl.ActionB(blAction, SavedGameOptions.xanaMultipleAttacks, true, true, isFrench, false, null, false);
 						break;
 					case 8:
 						bl.ActionB(blAction, SavedGameOptions.xanaHumanXanatif, true, true, false, false, null, false);
@@ -515,34 +515,34 @@ public partial class MenuBase : MonoBehaviour
 						bl.ActionB(blAction, SavedGameOptions.costumes, true, true, false, true, null, true);
 						break;
 					case 34:
-						bl.ActionB(blAction, SavedGameOptions.xanaScyphozoaXanafie, true, true, flag, false, null, false);
+						bl.ActionB(blAction, SavedGameOptions.xanaScyphozoaXanafie, true, true, isFrench, false, null, false);
 						break;
 					case 35:
-						bl.ActionB(blAction, SavedGameOptions.xanaScyphozoaSteal, true, true, flag, false, null, false);
+						bl.ActionB(blAction, SavedGameOptions.xanaScyphozoaSteal, true, true, isFrench, false, null, false);
 						break;
 					case 36:
-						bl.ActionB(blAction, SavedGameOptions.xanaScyphozoaDrainSkid, true, true, flag, false, null, false);
+						bl.ActionB(blAction, SavedGameOptions.xanaScyphozoaDrainSkid, true, true, isFrench, false, null, false);
 						break;
 					case 37:
-						bl.ActionB(blAction, SavedGameOptions.xanaGuardianUse, true, true, flag, false, null, false);
+						bl.ActionB(blAction, SavedGameOptions.xanaGuardianUse, true, true, isFrench, false, null, false);
 						break;
 					case 38:
-						bl.ActionB(blAction, SavedGameOptions.xanaPolymorphUse, true, true, flag, false, null, false);
+						bl.ActionB(blAction, SavedGameOptions.xanaPolymorphUse, true, true, isFrench, false, null, false);
 						break;
 					case 39:
 						bl.ActionB(blAction, SavedGameOptions.xanaDnaManipulation, true, true, false, false, null, false);
 						break;
 					case 40:
-						bl.ActionB(blAction, SavedGameOptions.xanaGarageAttacks, true, true, flag, false, null, false);
+						bl.ActionB(blAction, SavedGameOptions.xanaGarageAttacks, true, true, isFrench, false, null, false);
 						break;
 					case 41:
-						bl.ActionB(blAction, SavedGameOptions.xanaSectorAttacks, true, true, flag, false, null, false);
+						bl.ActionB(blAction, SavedGameOptions.xanaSectorAttacks, true, true, isFrench, false, null, false);
 						break;
 					case 42:
-						bl.ActionB(blAction, SavedGameOptions.xanaCoreAttacks, true, true, flag, false, null, false);
+						bl.ActionB(blAction, SavedGameOptions.xanaCoreAttacks, true, true, isFrench, false, null, false);
 						break;
 					case 43:
-						bl.ActionB(blAction, SavedGameOptions.xanaKolossusUse, true, true, flag, false, null, true);
+						bl.ActionB(blAction, SavedGameOptions.xanaKolossusUse, true, true, isFrench, false, null, true);
 						break;
 					case 44:
 						bl.ActionB(blAction, SavedGameOptions.xanaFirewall, true, true, false, false, null, true);
@@ -555,22 +555,22 @@ public partial class MenuBase : MonoBehaviour
 			}
 			if (MenuBase.currentMenuMode == MenuBaseModes.config_generale)
 			{
-				int num = bl.id;
-				if (num != 0)
+				int buttonId = bl.id;
+				if (buttonId != 0)
 				{
-					if (num != 1)
+					if (buttonId != 1)
 					{
-						if (num != 2)
+						if (buttonId != 2)
 						{
-							if (num != 3)
+							if (buttonId != 3)
 							{
-								if (num != 4)
+								if (buttonId != 4)
 								{
-									if (num != 5)
+									if (buttonId != 5)
 									{
-										if (num == 6)
+										if (buttonId == 6)
 										{
-											bl.ActionB(blAction, SavedGameOptions.xanaMultipleAttacks, true, true, flag, false, null, false);
+											bl.ActionB(blAction, SavedGameOptions.xanaMultipleAttacks, true, true, isFrench, false, null, false);
 										}
 									}
 									else
@@ -605,32 +605,32 @@ public partial class MenuBase : MonoBehaviour
 			}
 			if (MenuBase.currentMenuMode == MenuBaseModes.config_xanaEarth)
 			{
-				int num = bl.id;
-				if (num != 0)
+				int buttonId = bl.id;
+				if (buttonId != 0)
 				{
-					if (num != 1)
+					if (buttonId != 1)
 					{
-						if (num != 2)
+						if (buttonId != 2)
 						{
-							if (num != 3)
+							if (buttonId != 3)
 							{
-								if (num != 4)
+								if (buttonId != 4)
 								{
-									if (num != 5)
+									if (buttonId != 5)
 									{
-										if (num != 6)
+										if (buttonId != 6)
 										{
-											if (num != 7)
+											if (buttonId != 7)
 											{
-												if (num != 8)
+												if (buttonId != 8)
 												{
-													if (num != 9)
+													if (buttonId != 9)
 													{
-														if (num == 10)
+														if (buttonId == 10)
 														{
 															bl.ActionB(blAction, SavedGameOptions.xanaMonsterMat, true, true, false, false, null, true);
 														}
-														else if (num == 11)
+														else if (buttonId == 11)
 														{
 															bl.ActionB(blAction, SavedGameOptions.xanaBusToNuclearPlant, true, true, false, false, null, true);
 														}
@@ -687,24 +687,24 @@ public partial class MenuBase : MonoBehaviour
 			}
 			if (MenuBase.currentMenuMode == MenuBaseModes.config_startup)
 			{
-				int num = bl.id;
-				if (num != 0)
+				int buttonId = bl.id;
+				if (buttonId != 0)
 				{
-					if (num != 1)
+					if (buttonId != 1)
 					{
-						if (num != 2)
+						if (buttonId != 2)
 						{
-							if (num != 3)
+							if (buttonId != 3)
 							{
-								if (num != 4)
+								if (buttonId != 4)
 								{
-									if (num != 5)
+									if (buttonId != 5)
 									{
-										if (num != 6)
+										if (buttonId != 6)
 										{
-											if (num != 7)
+											if (buttonId != 7)
 											{
-												if (num == 8)
+												if (buttonId == 8)
 												{
 													// Changing lyokoOnStartup rebuilds the startup
 													// screen, because rows 5, 9 and 7 and the general
@@ -716,27 +716,27 @@ public partial class MenuBase : MonoBehaviour
 														Initialisation(MenuBaseModes.config_startup, true);
 													}
 												}
-												else if (num == 9)
+												else if (buttonId == 9)
 												{
 													bl.ActionB(blAction, SavedGameOptions.sector5ExtrasOnStartup, true, true, false, true, SavedGameOptions.lyokoOnStartup, false);
 												}
-												else if (num == 10)
+												else if (buttonId == 10)
 												{
 													bl.ActionB(blAction, SavedGameOptions.franzHopperAlive, true, true, false, false, null, false);
 												}
-												else if (num == 11)
+												else if (buttonId == 11)
 												{
 													bl.ActionB(blAction, SavedGameOptions.matercodeCarthage, true, true, false, false, null, false);
 												}
-												else if (num == 12)
+												else if (buttonId == 12)
 												{
 													bl.ActionB(blAction, SavedGameOptions.diaryDecyphered, true, true, false, false, null, false);
 												}
-												else if (num == 13)
+												else if (buttonId == 13)
 												{
 													bl.ActionB(blAction, SavedGameOptions.earthCodeResolved, true, true, false, false, null, false);
 												}
-												else if (num == 14)
+												else if (buttonId == 14)
 												{
 													bl.ActionB(blAction, SavedGameOptions.costumes, true, true, false, true, null, true);
 												}
@@ -783,54 +783,54 @@ public partial class MenuBase : MonoBehaviour
 			}
 			if (MenuBase.currentMenuMode == MenuBaseModes.config_xanaLyoko)
 			{
-				int num = bl.id;
-				if (num != 0)
+				int buttonId = bl.id;
+				if (buttonId != 0)
 				{
-					if (num != 1)
+					if (buttonId != 1)
 					{
-						if (num != 2)
+						if (buttonId != 2)
 						{
-							if (num != 3)
+							if (buttonId != 3)
 							{
-								if (num != 4)
+								if (buttonId != 4)
 								{
-									if (num != 5)
+									if (buttonId != 5)
 									{
-										if (num != 6)
+										if (buttonId != 6)
 										{
-											if (num != 7)
+											if (buttonId != 7)
 											{
-												if (num != 8)
+												if (buttonId != 8)
 												{
-													if (num != 9)
+													if (buttonId != 9)
 													{
-														if (num == 10)
+														if (buttonId == 10)
 														{
 															bl.ActionB(blAction, SavedGameOptions.xanaFirewall, true, true, false, false, null, true);
 														}
-														else if (num == 11)
+														else if (buttonId == 11)
 														{
 															bl.ActionB(blAction, SavedGameOptions.xanaKalamarUse, true, true, false, false, null, true);
 														}
 													}
 													else
 													{
-														bl.ActionB(blAction, SavedGameOptions.xanaKolossusUse, true, true, flag, false, null, true);
+														bl.ActionB(blAction, SavedGameOptions.xanaKolossusUse, true, true, isFrench, false, null, true);
 													}
 												}
 												else
 												{
-													bl.ActionB(blAction, SavedGameOptions.xanaCoreAttacks, true, true, flag, false, null, false);
+													bl.ActionB(blAction, SavedGameOptions.xanaCoreAttacks, true, true, isFrench, false, null, false);
 												}
 											}
 											else
 											{
-												bl.ActionB(blAction, SavedGameOptions.xanaSectorAttacks, true, true, flag, false, null, false);
+												bl.ActionB(blAction, SavedGameOptions.xanaSectorAttacks, true, true, isFrench, false, null, false);
 											}
 										}
 										else
 										{
-											bl.ActionB(blAction, SavedGameOptions.xanaGarageAttacks, true, true, flag, false, null, false);
+											bl.ActionB(blAction, SavedGameOptions.xanaGarageAttacks, true, true, isFrench, false, null, false);
 										}
 									}
 									else
@@ -840,27 +840,27 @@ public partial class MenuBase : MonoBehaviour
 								}
 								else
 								{
-									bl.ActionB(blAction, SavedGameOptions.xanaPolymorphUse, true, true, flag, false, null, false);
+									bl.ActionB(blAction, SavedGameOptions.xanaPolymorphUse, true, true, isFrench, false, null, false);
 								}
 							}
 							else
 							{
-								bl.ActionB(blAction, SavedGameOptions.xanaGuardianUse, true, true, flag, false, null, false);
+								bl.ActionB(blAction, SavedGameOptions.xanaGuardianUse, true, true, isFrench, false, null, false);
 							}
 						}
 						else
 						{
-							bl.ActionB(blAction, SavedGameOptions.xanaScyphozoaDrainSkid, true, true, flag, false, null, false);
+							bl.ActionB(blAction, SavedGameOptions.xanaScyphozoaDrainSkid, true, true, isFrench, false, null, false);
 						}
 					}
 					else
 					{
-						bl.ActionB(blAction, SavedGameOptions.xanaScyphozoaSteal, true, true, flag, false, null, false);
+						bl.ActionB(blAction, SavedGameOptions.xanaScyphozoaSteal, true, true, isFrench, false, null, false);
 					}
 				}
 				else
 				{
-					bl.ActionB(blAction, SavedGameOptions.xanaScyphozoaXanafie, true, true, flag, false, null, false);
+					bl.ActionB(blAction, SavedGameOptions.xanaScyphozoaXanafie, true, true, isFrench, false, null, false);
 				}
 			}
 		}
