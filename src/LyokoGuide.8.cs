@@ -109,15 +109,15 @@ public partial class LyokoGuide : LyokoElement
 
 	/// <summary>
 	/// Leaving the maze this way restores gravity, the original flight ability and the reach
-	/// distance, which maze mode had changed. The flag records the maze state before SetCarthagePos
+	/// distance, which maze mode had changed. wasInMaze records the maze state before SetCarthagePos
 	/// overwrites it.
 	/// </summary>
 	public void TeleportToCoreRoom()
 	{
-		bool flag = false;
+		bool wasInMaze = false;
 		if (this.carthagePos == CarthagePos.inMaze)
 		{
-			flag = true;
+			wasInMaze = true;
 		}
 		this.DeleteObjectif();
 		this.lgTransition = LgTransitions.nothing;
@@ -128,7 +128,7 @@ public partial class LyokoGuide : LyokoElement
 		{
 			ActionsComCarte.GetCCByID(this.numero_Ca).DisplayMainMenuIfNoBloc();
 		}
-		if (flag)
+		if (wasInMaze)
 		{
 			this.rvoController.SetGravity(true);
 			this.SetupVol(this.canOriginallyFly);
@@ -158,13 +158,13 @@ public partial class LyokoGuide : LyokoElement
 	/// </summary>
 	public Supercalculateur GetClosestWorldSea(bool onlyInProximity = false)
 	{
-		float num = 999999f;
+		float closestDistance = 999999f;
 		if (onlyInProximity)
 		{
-			num = this.WORLDsea_PROXIMITY_MIN;
+			closestDistance = this.WORLDsea_PROXIMITY_MIN;
 		}
 		Supercalculateur result = null;
-		Vector3 b = new Vector3(this.transform.position.x, 0f, this.transform.position.z);
+		Vector3 flatPosition = new Vector3(this.transform.position.x, 0f, this.transform.position.z);
 		foreach (Supercalculateur supercalculateur in Supercalculateur.listeSc)
 		{
 			if (supercalculateur.GetStatus() != VirtualBuildStatus.destroyed)
@@ -180,9 +180,9 @@ public partial class LyokoGuide : LyokoElement
 						")"
 					}));
 				}
-				if (Vector3.Distance(b, new Vector3(supercalculateur.coordinatesVmap.x, 0f, supercalculateur.coordinatesVmap.z)) < num)
+				if (Vector3.Distance(flatPosition, new Vector3(supercalculateur.coordinatesVmap.x, 0f, supercalculateur.coordinatesVmap.z)) < closestDistance)
 				{
-					num = Vector3.Distance(b, new Vector3(supercalculateur.coordinatesVmap.x, 0f, supercalculateur.coordinatesVmap.z));
+					closestDistance = Vector3.Distance(flatPosition, new Vector3(supercalculateur.coordinatesVmap.x, 0f, supercalculateur.coordinatesVmap.z));
 					result = supercalculateur;
 				}
 			}
@@ -250,11 +250,10 @@ public partial class LyokoGuide : LyokoElement
 			this.AutoSet_EndReachDistance();
 			// The main and alternative objectives are stored in that order before the fight, so
 			// they can be restored afterward. Either may be null.
-			LyokoGuide lyokoGuide = this;
-			List<LyokoElement> list = new List<LyokoElement>();
-			list.Add(this.objectif);
-			list.Add(this.objectifAlternatif);
-			lyokoGuide.objectiveSaveBeforeBattle = list;
+			List<LyokoElement> savedObjectives = new List<LyokoElement>();
+			savedObjectives.Add(this.objectif);
+			savedObjectives.Add(this.objectifAlternatif);
+			this.objectiveSaveBeforeBattle = savedObjectives;
 			this.rvoController.DoLock(true);
 			// In these rooms, or while over a vehicle, the guide stays put and only turns toward
 			// its opponents.
@@ -427,11 +426,11 @@ public partial class LyokoGuide : LyokoElement
 		if (this.carthagePos == CarthagePos.inMaze && !this.inBattle && this.currentMazeMoveAction != MazeMoveAction.stop)
 		{
 			Debug.DrawRay(base.transform.position + Vector3.up * 6f, this.mazeDirection, Color.white, 4f);
-			Vector3 vector = this.mazeTarget.transform.position + Vector3.up * 6f;
+			Vector3 rayOrigin = this.mazeTarget.transform.position + Vector3.up * 6f;
 			RaycastHit raycastHit;
 			// A back move whose far tile lands on something named "arena" leaves the maze for the
 			// arena instead of stepping onto another tile.
-			if (this.currentMazeMoveAction == MazeMoveAction.back && Physics.Raycast(vector + this.mazeDirection * (float)tileDistance, Vector3.down, out raycastHit, (float)LayerMask.GetMask(new string[]
+			if (this.currentMazeMoveAction == MazeMoveAction.back && Physics.Raycast(rayOrigin + this.mazeDirection * (float)tileDistance, Vector3.down, out raycastHit, (float)LayerMask.GetMask(new string[]
 			{
 				"terrainSurvol",
 				"cryptoCube",
@@ -445,17 +444,17 @@ public partial class LyokoGuide : LyokoElement
 			// A step is accepted only if, at one third, two thirds and the full tile distance,
 			// nothing blocks the horizontal ray and floor exists within 15 units below. With a
 			// tileDistance of 30, the probes sit at 9.9, 19.8 and 30 units.
-			if (!Physics.Raycast(vector, this.mazeDirection, (float)tileDistance * 0.33f) && Physics.Raycast(vector + this.mazeDirection * ((float)tileDistance * 0.33f), Vector3.down, 15f, LayerMask.GetMask(new string[]
+			if (!Physics.Raycast(rayOrigin, this.mazeDirection, (float)tileDistance * 0.33f) && Physics.Raycast(rayOrigin + this.mazeDirection * ((float)tileDistance * 0.33f), Vector3.down, 15f, LayerMask.GetMask(new string[]
 			{
 				"terrainSurvol",
 				"cryptoCube",
 				"territoireVmap"
-			})) && !Physics.Raycast(vector, this.mazeDirection, (float)tileDistance * 0.66f) && Physics.Raycast(vector + this.mazeDirection * ((float)tileDistance * 0.66f), Vector3.down, 15f, LayerMask.GetMask(new string[]
+			})) && !Physics.Raycast(rayOrigin, this.mazeDirection, (float)tileDistance * 0.66f) && Physics.Raycast(rayOrigin + this.mazeDirection * ((float)tileDistance * 0.66f), Vector3.down, 15f, LayerMask.GetMask(new string[]
 			{
 				"terrainSurvol",
 				"cryptoCube",
 				"territoireVmap"
-			})) && !Physics.Raycast(vector, this.mazeDirection, (float)tileDistance) && Physics.Raycast(vector + this.mazeDirection * (float)tileDistance, Vector3.down, 15f, LayerMask.GetMask(new string[]
+			})) && !Physics.Raycast(rayOrigin, this.mazeDirection, (float)tileDistance) && Physics.Raycast(rayOrigin + this.mazeDirection * (float)tileDistance, Vector3.down, 15f, LayerMask.GetMask(new string[]
 			{
 				"terrainSurvol",
 				"cryptoCube",
@@ -463,9 +462,9 @@ public partial class LyokoGuide : LyokoElement
 			})))
 			{
 				Debug.Log("hitmaz success");
-				Debug.DrawLine(vector + this.mazeDirection * (float)tileDistance, vector + this.mazeDirection * (float)tileDistance + Vector3.down * 15f, Color.red, 5f);
-				Debug.DrawLine(vector + this.mazeDirection * ((float)tileDistance * 0.33f), vector + this.mazeDirection * ((float)tileDistance * 0.33f) + Vector3.down * 15f, Color.cyan, 5f);
-				Debug.DrawLine(vector + this.mazeDirection * ((float)tileDistance * 0.66f), vector + this.mazeDirection * ((float)tileDistance * 0.66f) + Vector3.down * 15f, Color.magenta, 5f);
+				Debug.DrawLine(rayOrigin + this.mazeDirection * (float)tileDistance, rayOrigin + this.mazeDirection * (float)tileDistance + Vector3.down * 15f, Color.red, 5f);
+				Debug.DrawLine(rayOrigin + this.mazeDirection * ((float)tileDistance * 0.33f), rayOrigin + this.mazeDirection * ((float)tileDistance * 0.33f) + Vector3.down * 15f, Color.cyan, 5f);
+				Debug.DrawLine(rayOrigin + this.mazeDirection * ((float)tileDistance * 0.66f), rayOrigin + this.mazeDirection * ((float)tileDistance * 0.66f) + Vector3.down * 15f, Color.magenta, 5f);
 				Debug.Log(string.Concat(new object[]
 				{
 					"newMazeTarget",
@@ -612,8 +611,8 @@ public partial class LyokoGuide : LyokoElement
 							{
 								if (a.elementType == ElementTypes.Tour)
 								{
-									Tour tour2 = a as Tour;
-									this.AI.SetDestination(tour2.zoneVirt.transform);
+									Tour targetTour = a as Tour;
+									this.AI.SetDestination(targetTour.zoneVirt.transform);
 								}
 								else
 								{
@@ -659,9 +658,9 @@ public partial class LyokoGuide : LyokoElement
 	{
 		Vector3 to = new Vector3(latestTargetPos.x, base.transform.position.y, latestTargetPos.z) - base.transform.position;
 		float maxRadiansDelta = 1f * Time.deltaTime;
-		Vector3 vector = Vector3.RotateTowards(base.transform.forward, to, maxRadiansDelta, 0f);
-		Debug.DrawRay(base.transform.position, vector, Color.red);
-		base.transform.rotation = Quaternion.LookRotation(vector);
+		Vector3 newDirection = Vector3.RotateTowards(base.transform.forward, to, maxRadiansDelta, 0f);
+		Debug.DrawRay(base.transform.position, newDirection, Color.red);
+		base.transform.rotation = Quaternion.LookRotation(newDirection);
 	}
 
 	/// <summary>
@@ -826,24 +825,24 @@ public partial class LyokoGuide : LyokoElement
 	/// </summary>
 	public Vector3 GetOverSeaForSkid()
 	{
-		foreach (Vector3 b in BackToSurfaceTargetConfig.offsetList)
+		foreach (Vector3 offset in BackToSurfaceTargetConfig.offsetList)
 		{
 			RaycastHit raycastHit;
-			if (Physics.Raycast(this.gameObject.transform.position + b + Vector3.down * 4f, Vector3.down, out raycastHit, 1000f, LayerMask.GetMask(new string[]
+			if (Physics.Raycast(this.gameObject.transform.position + offset + Vector3.down * 4f, Vector3.down, out raycastHit, 1000f, LayerMask.GetMask(new string[]
 			{
 				"territoireVmap",
 				"terrainSurvol",
 				"terrainFix"
 			})))
 			{
-				Debug.DrawLine(this.gameObject.transform.position + b + Vector3.down * 4f, raycastHit.point, Color.red, 10f);
+				Debug.DrawLine(this.gameObject.transform.position + offset + Vector3.down * 4f, raycastHit.point, Color.red, 10f);
 			}
 			else
 			{
-				Debug.DrawLine(this.gameObject.transform.position + b + Vector3.down * 4f, this.gameObject.transform.position + b + Vector3.down * 1000f, Color.green, 7f);
-				Vector3 vector = this.gameObject.transform.position + b;
+				Debug.DrawLine(this.gameObject.transform.position + offset + Vector3.down * 4f, this.gameObject.transform.position + offset + Vector3.down * 1000f, Color.green, 7f);
+				Vector3 seaPoint = this.gameObject.transform.position + offset;
 				Debug.Log("SEA POINT FOUND FOR THE SKID");
-				return new Vector3(vector.x, this.GetTerritoire().skidFlyingHeight, vector.z);
+				return new Vector3(seaPoint.x, this.GetTerritoire().skidFlyingHeight, seaPoint.z);
 			}
 		}
 		Debug.Log("NO SEA POINT FOUND CLOSE TO SKID");
@@ -922,9 +921,9 @@ public partial class LyokoGuide : LyokoElement
 	/// </summary>
 	public void SetCarthagePos(CarthagePos _newCarthagePos)
 	{
-		bool flag = this.carthagePos == CarthagePos.inKeyRoom;
+		bool wasInKeyRoom = this.carthagePos == CarthagePos.inKeyRoom;
 		this.carthagePos = _newCarthagePos;
-		if (flag)
+		if (wasInKeyRoom)
 		{
 			CarthageBridge.TryEraseKeyRoomBridge();
 		}
