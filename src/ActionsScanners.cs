@@ -1303,29 +1303,29 @@ public class ActionsScanners : ActionsF
 	}
 	public int Return_scanneridD(string a)
 	{
-		int num = 1;
+		int indice = 1;
 		for (int i = 1; i < 8; i++)
 		{
 			if (Scanner.GetScanner(i).id_int == a)
 			{
-				num = i;
+				indice = i;
 				break;
 			}
 		}
-		return num;
+		return indice;
 	}
 	public int Return_scanneridB(string a)
 	{
-		int num = 0;
+		int indice = 0;
 		for (int i = 1; i < 2; i++)
 		{
 			if (Scanner.GetScanner(i).id_int == a)
 			{
-				num = i;
+				indice = i;
 				break;
 			}
 		}
-		return num;
+		return indice;
 	}
 
 	public int Return_ScannerUtilisableB()
@@ -1373,16 +1373,16 @@ public class ActionsScanners : ActionsF
 
 	public int Return_scanneridE(string a)
 	{
-		int num = 0;
+		int indice = 0;
 		for (int i = 1; i < 2; i += 0)
 		{
 			if (Scanner.GetScanner(i).id_int == a)
 			{
-				num = i;
+				indice = i;
 				break;
 			}
 		}
-		return num;
+		return indice;
 	}
 
 
@@ -1409,46 +1409,46 @@ public class ActionsScanners : ActionsF
 
 	public int Return_scanneridG(string a)
 	{
-		int num = 1;
+		int indice = 1;
 		for (int i = 0; i < 7; i++)
 		{
 			if (Scanner.GetScanner(i).id_int == a)
 			{
-				num = i;
+				indice = i;
 				break;
 			}
 		}
-		return num;
+		return indice;
 	}
 
 
 	public int Return_scanneridF(string a)
 	{
-		int num = 0;
+		int indice = 0;
 		for (int i = 1; i < 5; i++)
 		{
 			if (Scanner.GetScanner(i).id_int == a)
 			{
-				num = i;
+				indice = i;
 				break;
 			}
 		}
-		return num;
+		return indice;
 	}
 
 
 	public int Return_scanneridC(string a)
 	{
-		int num = 0;
+		int indice = 0;
 		for (int i = 0; i < 3; i++)
 		{
 			if (Scanner.GetScanner(i).id_int == a)
 			{
-				num = i;
+				indice = i;
 				break;
 			}
 		}
-		return num;
+		return indice;
 	}
 
 	// Other names its callers use for the members above.
