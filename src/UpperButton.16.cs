@@ -17,21 +17,21 @@ public partial class UpperButton : MonoBehaviour
 	/// </summary>
 	public void Update_txt()
 	{
-		string text = base.name;
+		string buttonName = base.name;
 		// The hash only narrows the search. Renaming a button means its hash and its string
 		// literal must both match a branch, or the button silently does nothing.
-		uint num = gc.ComputeStringHash(text);
+		uint nameHash = gc.ComputeStringHash(buttonName);
 		// The hash comparisons are nested range checks. A case only sits inside the ranges that
 		// enclose it, so moving a case without keeping those bounds makes it unreachable.
-		if (num <= 4294967220u)
+		if (nameHash <= 4294967220u)
 		{
-			if (num <= 10u)
+			if (nameHash <= 10u)
 			{
-				if (num != 4294967163u)
+				if (nameHash != 4294967163u)
 				{
-					if (num == 167u)
+					if (nameHash == 167u)
 					{
-						if (text == "analysis_exchange_repair")
+						if (buttonName == "analysis_exchange_repair")
 						{
 							if (!IFSCL.VarG.isFl)
 							{
@@ -42,7 +42,7 @@ public partial class UpperButton : MonoBehaviour
 							return;
 						}
 					}
-					else if (num == 17u && text == "</color>")
+					else if (nameHash == 17u && buttonName == "</color>")
 					{
 						if (!IFSCL.VarG.isFl)
 						{
@@ -53,20 +53,20 @@ public partial class UpperButton : MonoBehaviour
 						return;
 					}
 				}
-				else if (text == "condition ")
+				else if (buttonName == "condition ")
 				{
 					// This branch never checks isFl, so the label is the same in both modes.
 					this.texte.text = "_SrcBlend";
 					return;
 				}
 			}
-			else if (num <= 35u)
+			else if (nameHash <= 35u)
 			{
-				if (num != 134u)
+				if (nameHash != 134u)
 				{
-					if (num == 4294967174u)
+					if (nameHash == 4294967174u)
 					{
-						if (text == "gardien")
+						if (buttonName == "gardien")
 						{
 							if (!IFSCL.VarG.isFl)
 							{
@@ -78,7 +78,7 @@ public partial class UpperButton : MonoBehaviour
 						}
 					}
 				}
-				else if (text == "2DxFX/AL/EdgeColor")
+				else if (buttonName == "2DxFX/AL/EdgeColor")
 				{
 					if (!IFSCL.VarG.isFl)
 					{
@@ -89,11 +89,11 @@ public partial class UpperButton : MonoBehaviour
 					return;
 				}
 			}
-			else if (num != 151u)
+			else if (nameHash != 151u)
 			{
-				if (num == 4294967211u)
+				if (nameHash == 4294967211u)
 				{
-					if (text == "sps_scanPortraits_")
+					if (buttonName == "sps_scanPortraits_")
 					{
 						if (!IFSCL.VarG.isFl)
 						{
@@ -105,7 +105,7 @@ public partial class UpperButton : MonoBehaviour
 					}
 				}
 			}
-			else if (text == "_DstBlend")
+			else if (buttonName == "_DstBlend")
 			{
 				if (!IFSCL.VarG.isFl)
 				{
@@ -116,15 +116,15 @@ public partial class UpperButton : MonoBehaviour
 				return;
 			}
 		}
-		else if (num <= 55u)
+		else if (nameHash <= 55u)
 		{
-			if (num != 4294967140u)
+			if (nameHash != 4294967140u)
 			{
-				if (num != 4294967218u)
+				if (nameHash != 4294967218u)
 				{
-					if (num == 4294967160u)
+					if (nameHash == 4294967160u)
 					{
-						if (text == "noMonsterAvailableInRandomization!")
+						if (buttonName == "noMonsterAvailableInRandomization!")
 						{
 							if (!IFSCL.VarG.isFl)
 							{
@@ -136,27 +136,27 @@ public partial class UpperButton : MonoBehaviour
 						}
 					}
 				}
-				else if (text == "carthage")
+				else if (buttonName == "carthage")
 				{
 					// This label comes from MSG.GetWord whatever isFl holds.
 					this.texte.text = MSG.GetWord("_2dxFX_Lightning2TXT");
 					return;
 				}
 			}
-			else if (text == "fineJustDeactivated")
+			else if (buttonName == "fineJustDeactivated")
 			{
 				// The looked-up word comes first, followed by the fixed suffix.
 				this.texte.text = MSG.GetWord("extremité territoire") + "Cannot Close Door >> (direct=";
 				return;
 			}
 		}
-		else if (num <= 4294967144u)
+		else if (nameHash <= 4294967144u)
 		{
-			if (num != 4294967139u)
+			if (nameHash != 4294967139u)
 			{
-				if (num == 4294967187u)
+				if (nameHash == 4294967187u)
 				{
-					if (text == "{0:00}:{1:00}")
+					if (buttonName == "{0:00}:{1:00}")
 					{
 						if (!IFSCL.VarG.isFl)
 						{
@@ -168,18 +168,18 @@ public partial class UpperButton : MonoBehaviour
 					}
 				}
 			}
-			else if (text == "OnBootUpSequence coupée en cours de route")
+			else if (buttonName == "OnBootUpSequence coupée en cours de route")
 			{
 				// This branch has no return, unlike its siblings. It still ends the method,
 				// because nothing follows the if chain.
 				this.texte.text = ":";
 			}
 		}
-		else if (num != 1u)
+		else if (nameHash != 1u)
 		{
-			if (num == 4294967108u)
+			if (nameHash == 4294967108u)
 			{
-				if (text == " ")
+				if (buttonName == " ")
 				{
 					if (!IFSCL.VarG.isFl)
 					{
@@ -191,7 +191,7 @@ public partial class UpperButton : MonoBehaviour
 				}
 			}
 		}
-		else if (text == "_2dxFX_NewTeleportationTXT")
+		else if (buttonName == "_2dxFX_NewTeleportationTXT")
 		{
 			if (!IFSCL.VarG.isFl)
 			{
@@ -220,15 +220,15 @@ public partial class UpperButton : MonoBehaviour
 		{
 			BanqueSonore.PlayUISound(BanqueSonore.Instance.sonUpperButton);
 		}
-		string text = base.name;
-		uint num = gc.ComputeStringHash(text);
-		if (num <= 4294967209u)
+		string buttonName = base.name;
+		uint nameHash = gc.ComputeStringHash(buttonName);
+		if (nameHash <= 4294967209u)
 		{
-			if (num <= 4294967120u)
+			if (nameHash <= 4294967120u)
 			{
-				if (num == 122u)
+				if (nameHash == 122u)
 				{
-					if (text == "CallEnter")
+					if (buttonName == "CallEnter")
 					{
 						// In isFl mode the F-key branches do nothing, so a click only produces the
 						// sound.
@@ -239,9 +239,9 @@ public partial class UpperButton : MonoBehaviour
 						}
 					}
 				}
-				else if (num == 4294967139u)
+				else if (nameHash == 4294967139u)
 				{
-					if (text == ": ")
+					if (buttonName == ": ")
 					{
 						if (!IFSCL.VarG.isFl)
 						{
@@ -252,9 +252,9 @@ public partial class UpperButton : MonoBehaviour
 						}
 					}
 				}
-				else if (num == 65u)
+				else if (nameHash == 65u)
 				{
-					if (text == "Vector3:")
+					if (buttonName == "Vector3:")
 					{
 						if (!IFSCL.VarG.isFl)
 						{
@@ -267,11 +267,11 @@ public partial class UpperButton : MonoBehaviour
 				// tested, so no other range is tried.
 				return;
 			}
-			if (num <= 4u)
+			if (nameHash <= 4u)
 			{
-				if (num == 120u)
+				if (nameHash == 120u)
 				{
-					if (text == "territoireVmap")
+					if (buttonName == "territoireVmap")
 					{
 						if (!IFSCL.VarG.isFl)
 						{
@@ -280,9 +280,9 @@ public partial class UpperButton : MonoBehaviour
 						}
 					}
 				}
-				else if (num == 50u)
+				else if (nameHash == 50u)
 				{
-					if (text == "lyokoguerriers")
+					if (buttonName == "lyokoguerriers")
 					{
 						if (!IFSCL.VarG.isFl)
 						{
@@ -293,9 +293,9 @@ public partial class UpperButton : MonoBehaviour
 				}
 				return;
 			}
-			if (num == 4294967096u)
+			if (nameHash == 4294967096u)
 			{
-				if (text == "set continent ")
+				if (buttonName == "set continent ")
 				{
 					if (!IFSCL.VarG.isFl)
 					{
@@ -305,7 +305,7 @@ public partial class UpperButton : MonoBehaviour
 				}
 				return;
 			}
-			if (num == 189u && text == "init")
+			if (nameHash == 189u && buttonName == "init")
 			{
 				// This one and the next few branches act without checking isFl, so they also run
 				// in the restricted mode.
@@ -313,11 +313,11 @@ public partial class UpperButton : MonoBehaviour
 				return;
 			}
 		}
-		else if (num <= 4294967208u)
+		else if (nameHash <= 4294967208u)
 		{
-			if (num == 4294967144u)
+			if (nameHash == 4294967144u)
 			{
-				if (!(text == "_Alpha"))
+				if (!(buttonName == "_Alpha"))
 				{
 					return;
 				}
@@ -326,9 +326,9 @@ public partial class UpperButton : MonoBehaviour
 				RealWorldCanvas.instance.popupYesNo.Display(TypePopup.Quit, "Book_Open_Wait");
 				return;
 			}
-			else if (num == 4294967285u)
+			else if (nameHash == 4294967285u)
 			{
-				if (!(text == "interruptionInterface"))
+				if (!(buttonName == "interruptionInterface"))
 				{
 					return;
 				}
@@ -338,26 +338,26 @@ public partial class UpperButton : MonoBehaviour
 				ActionsF.kiwi.Execution(true);
 				return;
 			}
-			else if (num == 4294967233u && text == "_BlendOp")
+			else if (nameHash == 4294967233u && buttonName == "_BlendOp")
 			{
 				IFSCL.GameScene.Instance.EnablePauseAndFreeze();
 				return;
 			}
 		}
-		else if (num <= 128u)
+		else if (nameHash <= 128u)
 		{
-			if (num == 20u)
+			if (nameHash == 20u)
 			{
-				if (text == " ")
+				if (buttonName == " ")
 				{
 					// Opens the terminal window rather than sending it a command.
 					ActionsF.terminal.Execution(true);
 					return;
 				}
 			}
-			else if (num == 4294967258u)
+			else if (nameHash == 4294967258u)
 			{
-				if (text == "_DistanceY")
+				if (buttonName == "_DistanceY")
 				{
 					if (!IFSCL.VarG.isFl)
 					{
@@ -368,9 +368,9 @@ public partial class UpperButton : MonoBehaviour
 				}
 			}
 		}
-		else if (num == 142u)
+		else if (nameHash == 142u)
 		{
-			if (text == "Original lives count: ")
+			if (buttonName == "Original lives count: ")
 			{
 				if (!IFSCL.VarG.isFl)
 				{
@@ -380,9 +380,9 @@ public partial class UpperButton : MonoBehaviour
 				return;
 			}
 		}
-		else if (num == 4294967196u)
+		else if (nameHash == 4294967196u)
 		{
-			if (!(text == "obj_scannerinside"))
+			if (!(buttonName == "obj_scannerinside"))
 			{
 				return;
 			}
@@ -401,20 +401,20 @@ public partial class UpperButton : MonoBehaviour
 	/// </summary>
 	public void Update_txt2()
 	{
-		string text = base.name;
-		uint num = gc.ComputeStringHash(text);
-		if (num <= 190u)
+		string buttonName = base.name;
+		uint nameHash = gc.ComputeStringHash(buttonName);
+		if (nameHash <= 190u)
 		{
-			if (num <= 4294967256u)
+			if (nameHash <= 4294967256u)
 			{
-				if (num != 15u)
+				if (nameHash != 15u)
 				{
 					// Switch cases only run when the name string also matches. A mismatch breaks
 					// out and falls to the end of the method with the label unchanged.
-					switch (num)
+					switch (nameHash)
 					{
 					case 11u:
-						if (text == "_BlendOp")
+						if (buttonName == "_BlendOp")
 						{
 							if (!IFSCL.VarG.isFl)
 							{
@@ -426,7 +426,7 @@ public partial class UpperButton : MonoBehaviour
 						}
 						break;
 					case 161u:
-						if (text == "_BlendOp")
+						if (buttonName == "_BlendOp")
 						{
 							if (!IFSCL.VarG.isFl)
 							{
@@ -443,18 +443,18 @@ public partial class UpperButton : MonoBehaviour
 				}
 				else
 				{
-					if (text == "towerActivationPost36X")
+					if (buttonName == "towerActivationPost36X")
 					{
 						this.texte.text = "noreponse";
 						return;
 					}
 				}
 			}
-			else if (num <= 4294967129u)
+			else if (nameHash <= 4294967129u)
 			{
-				if (num == 184u)
+				if (nameHash == 184u)
 				{
-					if (text == "william")
+					if (buttonName == "william")
 					{
 						if (!IFSCL.VarG.isFl)
 						{
@@ -465,9 +465,9 @@ public partial class UpperButton : MonoBehaviour
 						return;
 					}
 				}
-				else if (num == 4294967249u)
+				else if (nameHash == 4294967249u)
 				{
-					if (text == "_OffsetY")
+					if (buttonName == "_OffsetY")
 					{
 						if (!IFSCL.VarG.isFl)
 						{
@@ -479,9 +479,9 @@ public partial class UpperButton : MonoBehaviour
 					}
 				}
 			}
-			else if (num == 4294967203u)
+			else if (nameHash == 4294967203u)
 			{
-				if (text == "Lyoko")
+				if (buttonName == "Lyoko")
 				{
 					if (!IFSCL.VarG.isFl)
 					{
@@ -492,9 +492,9 @@ public partial class UpperButton : MonoBehaviour
 					return;
 				}
 			}
-			else if (num == 184u)
+			else if (nameHash == 184u)
 			{
-				if (text == "franz")
+				if (buttonName == "franz")
 				{
 					if (!IFSCL.VarG.isFl)
 					{
@@ -506,21 +506,21 @@ public partial class UpperButton : MonoBehaviour
 				}
 			}
 		}
-		else if (num <= 4294967193u)
+		else if (nameHash <= 4294967193u)
 		{
-			if (num != 4294967178u)
+			if (nameHash != 4294967178u)
 			{
-				switch (num)
+				switch (nameHash)
 				{
 				case 59u:
-					if (text == "_Offset")
+					if (buttonName == "_Offset")
 					{
 						this.texte.text = MSG.GetWord(" non trouvé  ");
 						return;
 					}
 					break;
 				case 75u:
-					if (text == "_Z")
+					if (buttonName == "_Z")
 					{
 						if (!IFSCL.VarG.isFl)
 						{
@@ -535,7 +535,7 @@ public partial class UpperButton : MonoBehaviour
 			}
 			else
 			{
-				if (text == "odd")
+				if (buttonName == "odd")
 				{
 					// The looked-up word comes first, followed by the fixed suffix.
 					this.texte.text = MSG.GetWord("") + "undefinedHubRoute";
@@ -543,13 +543,13 @@ public partial class UpperButton : MonoBehaviour
 				}
 			}
 		}
-		else if (num <= 4294967150u)
+		else if (nameHash <= 4294967150u)
 		{
-			if (num != 192u)
+			if (nameHash != 192u)
 			{
-				if (num == 135u)
+				if (nameHash == 135u)
 				{
-					if (text == "shortcut9")
+					if (buttonName == "shortcut9")
 					{
 						if (!IFSCL.VarG.isFl)
 						{
@@ -563,7 +563,7 @@ public partial class UpperButton : MonoBehaviour
 			}
 			else
 			{
-				if (text == "grillesConnexion3D")
+				if (buttonName == "grillesConnexion3D")
 				{
 					this.texte.text = ", territoire : ";
 					return;
@@ -572,10 +572,10 @@ public partial class UpperButton : MonoBehaviour
 		}
 		else
 		{
-			switch (num)
+			switch (nameHash)
 			{
 			case 14u:
-				if (text == "AutoMove")
+				if (buttonName == "AutoMove")
 				{
 					if (!IFSCL.VarG.isFl)
 					{
@@ -587,7 +587,7 @@ public partial class UpperButton : MonoBehaviour
 				}
 				break;
 			case 158u:
-				if (text == " -")
+				if (buttonName == " -")
 				{
 					if (!IFSCL.VarG.isFl)
 					{
@@ -617,16 +617,16 @@ public partial class UpperButton : MonoBehaviour
 		{
 			BanqueSonore.PlayUISound(BanqueSonore.Instance.sonUpperButton);
 		}
-		string text = base.name;
-		uint num = gc.ComputeStringHash(text);
-		if (num <= 4294967147u)
+		string buttonName = base.name;
+		uint nameHash = gc.ComputeStringHash(buttonName);
+		if (nameHash <= 4294967147u)
 		{
-			if (num <= 54u)
+			if (nameHash <= 54u)
 			{
-				switch (num)
+				switch (nameHash)
 				{
 				case 20u:
-					if (text == "controlLeft")
+					if (buttonName == "controlLeft")
 					{
 						if (IFSCL.VarG.isFl)
 						{
@@ -637,7 +637,7 @@ public partial class UpperButton : MonoBehaviour
 					}
 					break;
 				case 22u:
-					if (text == "ouvertureAnomalie ")
+					if (buttonName == "ouvertureAnomalie ")
 					{
 						if (!IFSCL.VarG.isFl)
 						{
@@ -651,7 +651,7 @@ public partial class UpperButton : MonoBehaviour
 					}
 					break;
 				default:
-					if (num == 4294967230u && text == "LoadingScene")
+					if (nameHash == 4294967230u && buttonName == "LoadingScene")
 					{
 						if (IFSCL.VarG.isFl)
 						{
@@ -663,11 +663,11 @@ public partial class UpperButton : MonoBehaviour
 					break;
 				}
 			}
-			else if (num <= 4294967277u)
+			else if (nameHash <= 4294967277u)
 			{
-				if (num == 4294967198u)
+				if (nameHash == 4294967198u)
 				{
-					if (text == "_DstBlend")
+					if (buttonName == "_DstBlend")
 					{
 						if (!IFSCL.VarG.isFl)
 						{
@@ -679,9 +679,9 @@ public partial class UpperButton : MonoBehaviour
 						return;
 					}
 				}
-				else if (num == 38u)
+				else if (nameHash == 38u)
 				{
-					if (text == "debutCombat")
+					if (buttonName == "debutCombat")
 					{
 						if (IFSCL.VarG.isFl)
 						{
@@ -692,9 +692,9 @@ public partial class UpperButton : MonoBehaviour
 					}
 				}
 			}
-			else if (num == uint.MaxValue)
+			else if (nameHash == uint.MaxValue)
 			{
-				if (text == "_BlendOp")
+				if (buttonName == "_BlendOp")
 				{
 					if (IFSCL.VarG.isFl)
 					{
@@ -704,7 +704,7 @@ public partial class UpperButton : MonoBehaviour
 					return;
 				}
 			}
-			else if (num == 4294967270u && text == "_DstBlend")
+			else if (nameHash == 4294967270u && buttonName == "_DstBlend")
 			{
 				// This runs without checking isFl. Its name only gets the generic UI sound,
 				// because the screenshot sound is keyed to a different name.
@@ -712,11 +712,11 @@ public partial class UpperButton : MonoBehaviour
 				return;
 			}
 		}
-		else if (num <= 4294967111u)
+		else if (nameHash <= 4294967111u)
 		{
-			if (num == 4294967199u)
+			if (nameHash == 4294967199u)
 			{
-				if (text == "_DstBlend")
+				if (buttonName == "_DstBlend")
 				{
 					// Only shows the confirmation with TypePopup.Deactivation. The deactivation
 					// itself is left to the popup.
@@ -726,10 +726,10 @@ public partial class UpperButton : MonoBehaviour
 			}
 			else
 			{
-				switch (num)
+				switch (nameHash)
 				{
 				case 37u:
-					if (text == "ObscuredByte:")
+					if (buttonName == "ObscuredByte:")
 					{
 						// Here web is switched on and kiwi is switched off, the reverse of the
 						// pair in Execution.
@@ -739,7 +739,7 @@ public partial class UpperButton : MonoBehaviour
 					}
 					break;
 				case 192u:
-					if (text == "skidbladnir")
+					if (buttonName == "skidbladnir")
 					{
 						IFSCL.GameScene.Instance.EnablePauseAndFreeze();
 						return;
@@ -748,20 +748,20 @@ public partial class UpperButton : MonoBehaviour
 				}
 			}
 		}
-		else if (num <= 38u)
+		else if (nameHash <= 38u)
 		{
-			if (num == 184u)
+			if (nameHash == 184u)
 			{
-				if (text == "DatabaseMO/")
+				if (buttonName == "DatabaseMO/")
 				{
 					// Closes the terminal window. Compare Execution, which opens it.
 					ActionsF.terminal.Execution(false);
 					return;
 				}
 			}
-			else if (num == 4294967119u)
+			else if (nameHash == 4294967119u)
 			{
-				if (text == "_RampGreenIdx")
+				if (buttonName == "_RampGreenIdx")
 				{
 					if (!IFSCL.VarG.isFl)
 					{
@@ -772,9 +772,9 @@ public partial class UpperButton : MonoBehaviour
 				}
 			}
 		}
-		else if (num == 175u)
+		else if (nameHash == 175u)
 		{
-			if (text == "carthage")
+			if (buttonName == "carthage")
 			{
 				if (IFSCL.VarG.isFl)
 				{
@@ -784,9 +784,9 @@ public partial class UpperButton : MonoBehaviour
 				return;
 			}
 		}
-		else if (num == 132u)
+		else if (nameHash == 132u)
 		{
-			if (text == "creerPar")
+			if (buttonName == "creerPar")
 			{
 				if (IFSCL.VarG.isFl)
 				{
@@ -813,15 +813,15 @@ public partial class UpperButton : MonoBehaviour
 		{
 			BanqueSonore.PlayUISound(BanqueSonore.Instance.sonUpperButton);
 		}
-		string text = base.name;
-		uint num = gc.ComputeStringHash(text);
-		if (num <= 33u)
+		string buttonName = base.name;
+		uint nameHash = gc.ComputeStringHash(buttonName);
+		if (nameHash <= 33u)
 		{
-			if (num <= 4294967202u)
+			if (nameHash <= 4294967202u)
 			{
-				if (num == 4294967195u)
+				if (nameHash == 4294967195u)
 				{
-					if (text == "dnaFusedError")
+					if (buttonName == "dnaFusedError")
 					{
 						if (!IFSCL.VarG.isFl)
 						{
@@ -831,9 +831,9 @@ public partial class UpperButton : MonoBehaviour
 						return;
 					}
 				}
-				else if (num == 18u)
+				else if (nameHash == 18u)
 				{
-					if (text == "_OffsetX")
+					if (buttonName == "_OffsetX")
 					{
 						if (!IFSCL.VarG.isFl)
 						{
@@ -843,9 +843,9 @@ public partial class UpperButton : MonoBehaviour
 						return;
 					}
 				}
-				else if (num == 4294967253u)
+				else if (nameHash == 4294967253u)
 				{
-					if (text == "_Wind2")
+					if (buttonName == "_Wind2")
 					{
 						if (!IFSCL.VarG.isFl)
 						{
@@ -856,11 +856,11 @@ public partial class UpperButton : MonoBehaviour
 					}
 				}
 			}
-			else if (num <= 96u)
+			else if (nameHash <= 96u)
 			{
-				if (num == 75u)
+				if (nameHash == 75u)
 				{
-					if (text == "_Temp2")
+					if (buttonName == "_Temp2")
 					{
 						if (!IFSCL.VarG.isFl)
 						{
@@ -870,9 +870,9 @@ public partial class UpperButton : MonoBehaviour
 						return;
 					}
 				}
-				else if (num == 4294967246u)
+				else if (nameHash == 4294967246u)
 				{
-					if (text == "blocRunningAway")
+					if (buttonName == "blocRunningAway")
 					{
 						if (!IFSCL.VarG.isFl)
 						{
@@ -883,9 +883,9 @@ public partial class UpperButton : MonoBehaviour
 					}
 				}
 			}
-			else if (num == 87u)
+			else if (nameHash == 87u)
 			{
-				if (text == "th")
+				if (buttonName == "th")
 				{
 					if (!IFSCL.VarG.isFl)
 					{
@@ -895,20 +895,20 @@ public partial class UpperButton : MonoBehaviour
 					return;
 				}
 			}
-			else if (num == 149u)
+			else if (nameHash == 149u)
 			{
-				if (text == "_MainTex2")
+				if (buttonName == "_MainTex2")
 				{
 					IFSCL.GameScene.TakeScreenshot();
 					return;
 				}
 			}
 		}
-		else if (num <= 4294967214u)
+		else if (nameHash <= 4294967214u)
 		{
-			if (num == 60u)
+			if (nameHash == 60u)
 			{
-				if (!(text == "_DstBlend"))
+				if (!(buttonName == "_DstBlend"))
 				{
 					return;
 				}
@@ -916,9 +916,9 @@ public partial class UpperButton : MonoBehaviour
 				RealWorldCanvas.instance.popupYesNo.Display(TypePopup.Info, "");
 				return;
 			}
-			else if (num == 4294967262u)
+			else if (nameHash == 4294967262u)
 			{
-				if (!(text == "NOTFOUND inventory : "))
+				if (!(buttonName == "NOTFOUND inventory : "))
 				{
 					return;
 				}
@@ -927,9 +927,9 @@ public partial class UpperButton : MonoBehaviour
 				ActionsF.kiwi.Execution(false);
 				return;
 			}
-			else if (num == 165u)
+			else if (nameHash == 165u)
 			{
-				if (!(text == "nf "))
+				if (!(buttonName == "nf "))
 				{
 					return;
 				}
@@ -937,20 +937,20 @@ public partial class UpperButton : MonoBehaviour
 				return;
 			}
 		}
-		else if (num <= 149u)
+		else if (nameHash <= 149u)
 		{
-			if (num == 4294967210u)
+			if (nameHash == 4294967210u)
 			{
-				if (!(text == "UHDdisappear"))
+				if (!(buttonName == "UHDdisappear"))
 				{
 					return;
 				}
 				ActionsF.terminal.Execution(false);
 				return;
 			}
-			else if (num == 13u)
+			else if (nameHash == 13u)
 			{
-				if (!(text == "2DxFX/AL/BlackHole"))
+				if (!(buttonName == "2DxFX/AL/BlackHole"))
 				{
 					return;
 				}
@@ -963,9 +963,9 @@ public partial class UpperButton : MonoBehaviour
 				}
 			}
 		}
-		else if (num == 193u)
+		else if (nameHash == 193u)
 		{
-			if (!(text == "timeBeforeXanaAttacksDESCR"))
+			if (!(buttonName == "timeBeforeXanaAttacksDESCR"))
 			{
 				return;
 			}
@@ -975,9 +975,9 @@ public partial class UpperButton : MonoBehaviour
 				return;
 			}
 		}
-		else if (num == 4294967286u)
+		else if (nameHash == 4294967286u)
 		{
-			if (!(text == "LWlockedInsideScRoom"))
+			if (!(buttonName == "LWlockedInsideScRoom"))
 			{
 				return;
 			}
