@@ -17,9 +17,9 @@ public partial class Elevator3D : MonoBehaviour
         /// </summary>
         private bool StepCabinA()
         {
-            int num = xc;
+            int state = xc;
             Elevator3D elevator3D = xe;
-            if (num != 0)
+            if (state != 0)
             {
                 return false;
             }
@@ -222,9 +222,9 @@ public partial class Elevator3D : MonoBehaviour
         /// </summary>
         private bool StepCabinB()
         {
-            int num = xc;
+            int state = xc;
             Elevator3D elevator3D = xe;
-            if (num != 0)
+            if (state != 0)
             {
                 return false;
             }
@@ -402,14 +402,14 @@ public partial class Elevator3D : MonoBehaviour
         /// </summary>
         private bool StepCabinC()
         {
-            int num = xc;
+            int state = xc;
             Elevator3D elevator3D = xe;
-            if (num == 0)
+            if (state == 0)
             {
                 xc = -1;
                 xf = elevator3D.positionIndex;
             }
-            else if (num == 1)
+            else if (state == 1)
             {
                 xc = -1;
             }
@@ -581,14 +581,14 @@ public partial class Elevator3D : MonoBehaviour
         /// </summary>
         private bool StepCabinD()
         {
-            int num = xc;
+            int state = xc;
             Elevator3D elevator3D = xe;
-            if (num == 0)
+            if (state == 0)
             {
                 xc = -1;
                 xf = elevator3D.positionIndex;
             }
-            else if (num == 1)
+            else if (state == 1)
             {
                 xc = -1;
             }
@@ -759,9 +759,9 @@ public partial class Elevator3D : MonoBehaviour
         /// </summary>
         private bool StepCabinE()
         {
-            int num = xc;
+            int state = xc;
             Elevator3D elevator3D = xe;
-            if (num != 0)
+            if (state != 0)
             {
                 return true;
             }
