@@ -149,11 +149,10 @@ public class Agenda : MonoBehaviour
 
 	public float GetTotalDayMinute_AsFloat()
 	{
-		float num = 0f;
-		num = 60f * (float)IFSCL.VarG.fictionalTime.Hour;
+		float hourMinutes = 60f * (float)IFSCL.VarG.fictionalTime.Hour;
 		// This is the fraction of the day elapsed, in the range [0, 1). Seconds are ignored.
 		// Example: 18:00 gives 1080 / 1440 = 0.75.
-		return ((float)IFSCL.VarG.fictionalTime.Minute + num) / 1440f;
+		return ((float)IFSCL.VarG.fictionalTime.Minute + hourMinutes) / 1440f;
 	}
 
 	private void Update()
@@ -330,11 +329,11 @@ public class Agenda : MonoBehaviour
 				// Only the button for the current wait mode is shown as selected.
 				buttonLine.SetContinousSelectState(Instance.currentWaitMode == buttonLine.waitMode);
 			}
-			foreach (ButtonLine buttonLine2 in MenuBasePause.PauseInstance.listeButtonLines)
+			foreach (ButtonLine pauseButtonLine in MenuBasePause.PauseInstance.listeButtonLines)
 			{
-				if (buttonLine2.enm == BtnLineAction.Objective)
+				if (pauseButtonLine.enm == BtnLineAction.Objective)
 				{
-					buttonLine2.FromMenuButtonAction(BtnLineStatus.Init, MenuBaseModes.agenda);
+					pauseButtonLine.FromMenuButtonAction(BtnLineStatus.Init, MenuBaseModes.agenda);
 				}
 			}
 		}
@@ -342,9 +341,8 @@ public class Agenda : MonoBehaviour
 
 	public float GetTotalDayMinute()
 	{
-		float num = 0f;
-		num = 60f * (float)IFSCL.VarG.fictionalTime.Hour;
-		return (float)IFSCL.VarG.fictionalTime.Minute + num;
+		float hourMinutes = 60f * (float)IFSCL.VarG.fictionalTime.Hour;
+		return (float)IFSCL.VarG.fictionalTime.Minute + hourMinutes;
 	}
 
 	/// <summary>
@@ -354,7 +352,7 @@ public class Agenda : MonoBehaviour
 	/// </summary>
 	public bool AskForClockWaitOrPopup()
 	{
-		string text = MSG.GetWord("indispo") + ": ";
+		string indispoPrefix = MSG.GetWord("indispo") + ": ";
 		Popup popup;
 		if (IFSCL.VarG.modePause)
 		{
@@ -366,92 +364,92 @@ public class Agenda : MonoBehaviour
 		}
 		if (!ActionsF.superscan.autoSuperscanEnabled)
 		{
-			popup.Display(TypePopup.impossibleInfo, text + MSG.GetWord("autosps") + ": " + MSG.GetWord("disconnect"));
+			popup.Display(TypePopup.impossibleInfo, indispoPrefix + MSG.GetWord("autosps") + ": " + MSG.GetWord("disconnect"));
 			return false;
 		}
 		if (Camps.xana.HasTourActive())
 		{
-			popup.Display(TypePopup.impossibleInfo, text + MSG.GetWord("tourActivePar") + ": Xana");
+			popup.Display(TypePopup.impossibleInfo, indispoPrefix + MSG.GetWord("tourActivePar") + ": Xana");
 			return false;
 		}
 		if (LyokoGuideUtilities.IsThereEnemies_AttackingTowerLWisIn())
 		{
-			popup.Display(TypePopup.impossibleInfo, text + MSG.GetSentence("LWinsideAttackedTower"));
+			popup.Display(TypePopup.impossibleInfo, indispoPrefix + MSG.GetSentence("LWinsideAttackedTower"));
 			return false;
 		}
 		if (LyokoGuideUtilities.IsThereEnemies_InCore())
 		{
-			popup.Display(TypePopup.impossibleInfo, text + MSG.GetSentence("coreContainsMonsters"));
+			popup.Display(TypePopup.impossibleInfo, indispoPrefix + MSG.GetSentence("coreContainsMonsters"));
 			return false;
 		}
 		if (LyokoGuideUtilities.IsThereEnemies_InGarageWithSkid())
 		{
-			popup.Display(TypePopup.impossibleInfo, text + MSG.GetSentence("garageContainsMonsters"));
+			popup.Display(TypePopup.impossibleInfo, indispoPrefix + MSG.GetSentence("garageContainsMonsters"));
 			return false;
 		}
 		if (VarG.aelita.controleXana && VarG.aelita.IsVirt() && !VarG.aelita.isDefinitiveControl)
 		{
-			popup.Display(TypePopup.impossibleInfo, text + "Aelita: " + MSG.GetWord("xanatified"));
+			popup.Display(TypePopup.impossibleInfo, indispoPrefix + "Aelita: " + MSG.GetWord("xanatified"));
 			return false;
 		}
 		if (VarG.aelita.controleXana && VarG.aelita.IsVirt() && VarG.aelita.GetGuide().savedOrderType == Order.destroySector)
 		{
-			popup.Display(TypePopup.impossibleInfo, text + MSG.GetSentence("aelitaMightBlowUpSector"));
+			popup.Display(TypePopup.impossibleInfo, indispoPrefix + MSG.GetSentence("aelitaMightBlowUpSector"));
 			return false;
 		}
 		if (LyokoGuerrierUtilities.IsThereInFront())
 		{
-			popup.Display(TypePopup.impossibleInfo, text + MSG.GetWord("lyokog") + ": " + MSG.GetWord("infront"));
+			popup.Display(TypePopup.impossibleInfo, indispoPrefix + MSG.GetWord("lyokog") + ": " + MSG.GetWord("infront"));
 			return false;
 		}
 		if (LyokoGuerrierUtilities.IsThereWithFusion())
 		{
-			popup.Display(TypePopup.impossibleInfo, text + MSG.GetWord("lyokog") + ": " + MSG.GetWord("dnaFusionV"));
+			popup.Display(TypePopup.impossibleInfo, indispoPrefix + MSG.GetWord("lyokog") + ": " + MSG.GetWord("dnaFusionV"));
 			return false;
 		}
 		if (LyokoGuerrierUtilities.IsThereRepairingDNA())
 		{
-			popup.Display(TypePopup.impossibleInfo, text + MSG.GetWord("dnaBeingRepaired"));
+			popup.Display(TypePopup.impossibleInfo, indispoPrefix + MSG.GetWord("dnaBeingRepaired"));
 			return false;
 		}
 		if (Elevator3D.locked && LyokoGuerrierUtilities.IsThere_InFactory_SousGroupe(RoSousGroupes.superc))
 		{
-			popup.Display(TypePopup.impossibleInfo, text + MSG.GetWord("LWlockedInsideScRoom"));
+			popup.Display(TypePopup.impossibleInfo, indispoPrefix + MSG.GetWord("LWlockedInsideScRoom"));
 			return false;
 		}
 		if (!ActionsF.superscan.CanTimeSkip())
 		{
-			popup.Display(TypePopup.impossibleInfo, text + MSG.GetSentence("superscanIsResearching"));
+			popup.Display(TypePopup.impossibleInfo, indispoPrefix + MSG.GetSentence("superscanIsResearching"));
 			return false;
 		}
 		if (ActionsF.journalDecrypt.TDecryptage.IsRunning())
 		{
-			popup.Display(TypePopup.impossibleInfo, text + MSG.GetWord("decryptage") + ": " + MSG.GetWord("activ"));
+			popup.Display(TypePopup.impossibleInfo, indispoPrefix + MSG.GetWord("decryptage") + ": " + MSG.GetWord("activ"));
 			return false;
 		}
 		if (!ActionsF.connexionLyoko.etatConnexion)
 		{
-			popup.Display(TypePopup.impossibleInfo, text + MSG.GetWord("connexionLyokoNeeded"));
+			popup.Display(TypePopup.impossibleInfo, indispoPrefix + MSG.GetWord("connexionLyokoNeeded"));
 			return false;
 		}
 		if (VarG.skidbladnir.WaitsFinalization)
 		{
-			popup.Display(TypePopup.impossibleInfo, text + MSG.GetSentence("skidWaitForEnergyInput"));
+			popup.Display(TypePopup.impossibleInfo, indispoPrefix + MSG.GetSentence("skidWaitForEnergyInput"));
 			return false;
 		}
 		if (LyokoGuerrierUtilities.IsThereNotSafeInTower(true, true))
 		{
-			popup.Display(TypePopup.impossibleInfo, text + MSG.GetSentence("clockNoSafeOut"));
+			popup.Display(TypePopup.impossibleInfo, indispoPrefix + MSG.GetSentence("clockNoSafeOut"));
 			return false;
 		}
 		if (LyokoGuerrierUtilities.IsThereNotSafeInTower(true, true))
 		{
-			popup.Display(TypePopup.impossibleInfo, text + MSG.GetSentence("clockNoSafeOut"));
+			popup.Display(TypePopup.impossibleInfo, indispoPrefix + MSG.GetSentence("clockNoSafeOut"));
 			return false;
 		}
 		if (ActionsF.rvlp.IsOpen(false))
 		{
-			popup.Display(TypePopup.impossibleInfo, text + MSG.GetWord("rvlpInUse"));
+			popup.Display(TypePopup.impossibleInfo, indispoPrefix + MSG.GetWord("rvlpInUse"));
 			return false;
 		}
 		return true;
@@ -480,17 +478,17 @@ public class Agenda : MonoBehaviour
 
 	public void UpdatePlanningBars()
 	{
-		int num = 0;
-		PlanningBar[] array = planningBars;
-		for (int i = 0; i < array.Length; i++)
+		int dayOffset = 0;
+		PlanningBar[] bars = planningBars;
+		for (int i = 0; i < bars.Length; i++)
 		{
-			PlanningBar planningBar = array[i];
+			PlanningBar planningBar = bars[i];
 			DateTime dateTime = VarG.fictionalTime;
 			// Bar i shows the date i days after the current fictional day, so the first bar is
 			// today.
-			dateTime = dateTime.AddDays((double)num);
+			dateTime = dateTime.AddDays((double)dayOffset);
 			planningBar.SetDate(dateTime.Day, dateTime.Month);
-			num++;
+			dayOffset++;
 		}
 	}
 
