@@ -348,7 +348,7 @@ public class CommandsClassic : MonoBehaviour
 	/// </summary>
 	private static Tour GetTour(string[] c, int i)
 	{
-		int num;
+		int towerNum;
 		if (c.Length == i + 1 && c[i] == "tsuperscan")
 		{
 			return ActionsF.superscan.IDUniv_tour_aff != -1 ? ActionsF.superscan.GetAffTower() : null;
@@ -357,9 +357,9 @@ public class CommandsClassic : MonoBehaviour
 		{
 			return VarG.skidbladnir.IsMater() && VarG.skidbladnir.GetGuide().id_UNIV_tourEntrable != -1 ? Tour.GetByUnivID(VarG.skidbladnir.GetGuide().id_UNIV_tourEntrable) : null;
 		}
-		if (c.Length == i + 2 && Territoire.GetByName(c[i]) != null && int.TryParse(c[i + 1], out num) && num >= 1 && num <= Territoire.GetByName(c[i]).listeTours.Count)
+		if (c.Length == i + 2 && Territoire.GetByName(c[i]) != null && int.TryParse(c[i + 1], out towerNum) && towerNum >= 1 && towerNum <= Territoire.GetByName(c[i]).listeTours.Count)
 		{
-			return Territoire.GetByName(c[i]).listeTours[num - 1];
+			return Territoire.GetByName(c[i]).listeTours[towerNum - 1];
 		}
 		return null;
 	}
@@ -827,7 +827,7 @@ public class CommandsClassic : MonoBehaviour
 	private static bool Phone(string[] c)
 	{
 		ActionsTelephone w = ActionsF.telephone;
-		long num;
+		long parsedNumber;
 		if (c.Length != 2)
 		{
 			return Win(w, c);
@@ -840,7 +840,7 @@ public class CommandsClassic : MonoBehaviour
 		{
 			return Voicem(new string[] { "voicem" });
 		}
-		if (Lw(c[1]) == null && !long.TryParse(c[1], out num))
+		if (Lw(c[1]) == null && !long.TryParse(c[1], out parsedNumber))
 		{
 			return false;
 		}
@@ -941,7 +941,7 @@ public class CommandsClassic : MonoBehaviour
 	private static bool Scanners(string[] c)
 	{
 		ActionsScanners w = ActionsF.scanners;
-		int num;
+		int scannerNum;
 		if (OnOff(c, () => w.SelectionAction(true), () => w.SelectionAction(false)))
 		{
 			return true;
@@ -951,11 +951,11 @@ public class CommandsClassic : MonoBehaviour
 			w.SelectionnerALL();
 			return true;
 		}
-		if (c.Length == 2 && int.TryParse(c[1], out num))
+		if (c.Length == 2 && int.TryParse(c[1], out scannerNum))
 		{
-			if (num >= 1 && num <= Scanner.liste.Count)
+			if (scannerNum >= 1 && scannerNum <= Scanner.liste.Count)
 			{
-				w.Selectionner(num);
+				w.Selectionner(scannerNum);
 			}
 			else
 			{
@@ -1128,19 +1128,19 @@ public class CommandsClassic : MonoBehaviour
 	/// </summary>
 	private static bool FKey(string[] c)
 	{
-		int num;
-		if (c.Length < 2 || !int.TryParse(c[1], out num))
+		int numFKey;
+		if (c.Length < 2 || !int.TryParse(c[1], out numFKey))
 		{
 			return false;
 		}
-		if (num < 4 || num > 12)
+		if (numFKey < 4 || numFKey > 12)
 		{
 			MSG.Aff("incorrectValue", MSGcolor.grey);
 			return true;
 		}
 		string value = c.Length > 2 ? string.Join(".", c, 2, c.Length - 2) : "";
-		FKeyCommandes.SetValue(num, value);
-		MSG.AffMultiple("f" + num + " : " + value, MSGcolor.blue);
+		FKeyCommandes.SetValue(numFKey, value);
+		MSG.AffMultiple("f" + numFKey + " : " + value, MSGcolor.blue);
 		return true;
 	}
 
