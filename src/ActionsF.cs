@@ -431,12 +431,12 @@ public class ActionsF
 	{
 		allCreated = false;
 		ActionsF lastCreated = null;
-		foreach (ActionsF item in liste)
+		foreach (ActionsF window in liste)
 		{
 			// A null entry here means a static initialiser had not yet run when the list was read;
 			// the window before it is logged to help locate the gap, and the loop goes on with the
 			// rest.
-			if (item == null)
+			if (window == null)
 			{
 				if (lastCreated != null)
 				{
@@ -448,38 +448,38 @@ public class ActionsF
 				}
 				continue;
 			}
-			item.etape = 0;
-			item.etat = 0u;
+			window.etape = 0;
+			window.etat = 0u;
 			// Every window shares the same prefab; its content and position come only from the
 			// values stored by the constructor and passed to Init on the next line.
-			item.fGameObject = UnityEngine.Object.Instantiate(Resources.Load("Autres/FenetreX")) as GameObject;
-			item.fenetre = item.fGameObject.GetComponent<Fenetre>();
-			item.fenetre.Init(item, item.reset_crdX, item.reset_crdY, item.reset_Nfenetre, item.reset_LYOKOCONNECTneed, item.canDoKeyboardFocus);
-			item.fGameObject.SetActive(false);
-			item.needLyokoConnect = item.reset_LYOKOCONNECTneed;
+			window.fGameObject = UnityEngine.Object.Instantiate(Resources.Load("Autres/FenetreX")) as GameObject;
+			window.fenetre = window.fGameObject.GetComponent<Fenetre>();
+			window.fenetre.Init(window, window.reset_crdX, window.reset_crdY, window.reset_Nfenetre, window.reset_LYOKOCONNECTneed, window.canDoKeyboardFocus);
+			window.fGameObject.SetActive(false);
+			window.needLyokoConnect = window.reset_LYOKOCONNECTneed;
 			// The audio source is cached after Init; FreezeSounds reads it with no null check, so
 			// it must run only after CreateAll has filled it for every entry.
-			item.audioSourceFenetre = item.fenetre.audioSourceFenetre;
-			if (item.reset_Nfenetre == "xanat")
+			window.audioSourceFenetre = window.fenetre.audioSourceFenetre;
+			if (window.reset_Nfenetre == "xanat")
 			{
 				allActionsLoaded = true;
 				allCreated = true;
 			}
-			lastCreated = item;
+			lastCreated = window;
 		}
 	}
 
 	public static void FreezeSounds(bool onOFF)
 	{
-		foreach (ActionsF item in liste)
+		foreach (ActionsF window in liste)
 		{
 			if (onOFF)
 			{
-				item.audioSourceFenetre.Pause();
+				window.audioSourceFenetre.Pause();
 			}
 			else
 			{
-				item.audioSourceFenetre.UnPause();
+				window.audioSourceFenetre.UnPause();
 			}
 		}
 	}
@@ -490,11 +490,11 @@ public class ActionsF
 	/// </summary>
 	public static void CloseByLyokoDeconnexion()
 	{
-		foreach (ActionsF item in liste)
+		foreach (ActionsF window in liste)
 		{
-			if (item != terminal && item.needLyokoConnect)
+			if (window != terminal && window.needLyokoConnect)
 			{
-				item.Fermer();
+				window.Fermer();
 			}
 		}
 	}
@@ -559,9 +559,9 @@ public class ActionsF
 
 	public static void ExecuteAll()
 	{
-		foreach (ActionsF item in liste)
+		foreach (ActionsF window in liste)
 		{
-			item.Execution();
+			window.Execution();
 		}
 	}
 
@@ -763,37 +763,37 @@ public class ActionsF
 	/// </summary>
 	public static void GiveFocus()
 	{
-		bool flag = false;
-		foreach (ActionsF item in liste)
+		bool currentFound = false;
+		foreach (ActionsF window in liste)
 		{
-			if (!item.canDoKeyboardFocus)
+			if (!window.canDoKeyboardFocus)
 			{
 				continue;
 			}
-			if (item == FenetreFocusManager.GetCurrent())
+			if (window == FenetreFocusManager.GetCurrent())
 			{
-				flag = true;
+				currentFound = true;
 			}
-			else if (flag || FenetreFocusManager.GetCurrent() == null)
+			else if (currentFound || FenetreFocusManager.GetCurrent() == null)
 			{
-				if (item.IsOpen(completely: true))
+				if (window.IsOpen(completely: true))
 				{
-					Debug.Log("FocusNew: " + item.fenetre.nf);
-					item.GiveKeyboardFocus();
+					Debug.Log("FocusNew: " + window.fenetre.nf);
+					window.GiveKeyboardFocus();
 					return;
 				}
 			}
 		}
-		if (!flag)
+		if (!currentFound)
 		{
 			return;
 		}
-		foreach (ActionsF item2 in liste)
+		foreach (ActionsF window in liste)
 		{
-			if (item2 != FenetreFocusManager.GetCurrent() && item2.canDoKeyboardFocus && item2.IsOpen(completely: true))
+			if (window != FenetreFocusManager.GetCurrent() && window.canDoKeyboardFocus && window.IsOpen(completely: true))
 			{
-				Debug.Log("FocusNext: new : " + item2.fenetre.nf);
-				item2.GiveKeyboardFocus();
+				Debug.Log("FocusNext: new : " + window.fenetre.nf);
+				window.GiveKeyboardFocus();
 				break;
 			}
 		}
@@ -801,9 +801,9 @@ public class ActionsF
 
 	public static void KillAllKeyboardFocus()
 	{
-		foreach (ActionsF item in liste)
+		foreach (ActionsF window in liste)
 		{
-			item.KillKeyboardFocus();
+			window.KillKeyboardFocus();
 		}
 	}
 
@@ -863,15 +863,15 @@ public class ActionsF
 	/// </summary>
 	public static int GetTotalOpenedWindows()
 	{
-		int num = 0;
-		foreach (ActionsF item in liste)
+		int openCount = 0;
+		foreach (ActionsF window in liste)
 		{
-			if (item.IsOpen())
+			if (window.IsOpen())
 			{
-				num++;
+				openCount++;
 			}
 		}
-		return num;
+		return openCount;
 	}
 
 	public virtual void Initialisation(FContentPrefab fenetreGameObject)
@@ -885,25 +885,25 @@ public class ActionsF
 
 	public static void SkipAllFromClock()
 	{
-		foreach (ActionsF item in liste)
+		foreach (ActionsF window in liste)
 		{
-			item.SkipFromClock();
+			window.SkipFromClock();
 		}
 	}
 
 	public static void SetAllFlashBackFalse()
 	{
-		foreach (ActionsF item in liste)
+		foreach (ActionsF window in liste)
 		{
-			item.isFlashbackAvailable = false;
+			window.isFlashbackAvailable = false;
 		}
 	}
 
 	public static void CloseAll_Debug()
 	{
-		foreach (ActionsF item in liste)
+		foreach (ActionsF window in liste)
 		{
-			item.Fermer();
+			window.Fermer();
 		}
 	}
 
@@ -921,29 +921,29 @@ public class ActionsF
 	public static void CloseAllByReboot()
 	{
 		reopenOnReboot.Clear();
-		foreach (ActionsF item in liste)
+		foreach (ActionsF window in liste)
 		{
-			if (!item.IsOpen())
+			if (!window.IsOpen())
 			{
 				continue;
 			}
-			if (item is ActionsComCarte)
+			if (window is ActionsComCarte)
 			{
-				ActionsComCarte actionsComCarte = (ActionsComCarte)item;
+				ActionsComCarte actionsComCarte = (ActionsComCarte)window;
 				reopenOnReboot_comCards.Add(actionsComCarte.nom);
 			}
-			else if (item is ActionsCarteScann)
+			else if (window is ActionsCarteScann)
 			{
-				if (!((ActionsCarteScann)item).isTransitionCard)
+				if (!((ActionsCarteScann)window).isTransitionCard)
 				{
-					reopenOnReboot.Add(item);
+					reopenOnReboot.Add(window);
 				}
 			}
-			else if (!(item is ActionsScannerIndiv))
+			else if (!(window is ActionsScannerIndiv))
 			{
-				reopenOnReboot.Add(item);
+				reopenOnReboot.Add(window);
 			}
-			item.Fermer(fromReboot: true);
+			window.Fermer(fromReboot: true);
 		}
 	}
 
@@ -1132,16 +1132,16 @@ public class ActionsF
 	/// </summary>
 	public static string GetListOfWindowPositions()
 	{
-		string text = "";
-		foreach (ActionsF item in liste)
+		string positions = "";
+		foreach (ActionsF window in liste)
 		{
-			if (item != null && item.fenetre != null)
+			if (window != null && window.fenetre != null)
 			{
-				RectTransform rectTransform = item.fenetre.GetComponent<RectTransform>();
-				text = item.fenetre.name.Replace("Fenetre_", "") + "=" + Mathf.Round(rectTransform.localPosition.x) + "," + Mathf.Round(rectTransform.localPosition.y) + "\n" + text;
+				RectTransform rectTransform = window.fenetre.GetComponent<RectTransform>();
+				positions = window.fenetre.name.Replace("Fenetre_", "") + "=" + Mathf.Round(rectTransform.localPosition.x) + "," + Mathf.Round(rectTransform.localPosition.y) + "\n" + positions;
 			}
 		}
-		return text;
+		return positions;
 	}
 
 	public void OnDoubleClick()
