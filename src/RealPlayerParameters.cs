@@ -131,15 +131,15 @@ public class RealPlayerParameters : MonoBehaviour
 		}));
 		this.onChair = false;
 		this.charaController.enabled = true;
-		float num = 1f;
+		float duration = 1f;
 		if (direct)
 		{
-			num = 0f;
+			duration = 0f;
 		}
 		// Any running chair tween is killed first so an earlier sit or leave rotation cannot
 		// finish after this one.
 		RealWorldStage.instance.labChair_localPivot.transform.DOKill(false);
-		RealWorldStage.instance.labChair_localPivot.transform.DOLocalRotate(new Vector3(0f, 167f, 0f), num, RotateMode.Fast);
+		RealWorldStage.instance.labChair_localPivot.transform.DOLocalRotate(new Vector3(0f, 167f, 0f), duration, RotateMode.Fast);
 		this.cam.transform.localRotation = Quaternion.Euler(0f, 0f, 0f);
 		if (andTeleportCloseChair)
 		{
@@ -430,16 +430,16 @@ public class RealPlayerParameters : MonoBehaviour
 	/// </summary>
 	public void OnCableFadeInComplete()
 	{
-		bool flag = true;
+		bool cableNotLoaded = true;
 		for (int i = 0; i < SceneManager.sceneCount; i++)
 		{
 			if (SceneManager.GetSceneAt(i).name == "Cable")
 			{
-				flag = false;
+				cableNotLoaded = false;
 				break;
 			}
 		}
-		if (flag)
+		if (cableNotLoaded)
 		{
 			SceneManager.LoadScene("_ENVIRONMENTS/InteriorCable/Cable", LoadSceneMode.Additive);
 			// The handler is added after LoadScene, which is fine because the additive load
@@ -766,9 +766,9 @@ public class RealPlayerParameters : MonoBehaviour
 		{
 			Debug.Log("on désactive les RT cam des éléments toujours actifs de l'interface");
 			CameraPupitreSwitch.Instance.mainCamera.enabled = false;
-			foreach (Camera camera2 in GameScene.Instance.alwaysActiveCams)
+			foreach (Camera alwaysActiveCam in GameScene.Instance.alwaysActiveCams)
 			{
-				camera2.enabled = false;
+				alwaysActiveCam.enabled = false;
 			}
 		}
 	}
