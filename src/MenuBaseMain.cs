@@ -104,8 +104,7 @@ public class MenuBaseMain : MenuBase
 		cercleOtherGames_sp = Resources.LoadAll<Sprite>("BitmapContent/Spritesheet/sps_cercleMainMenuGames");
 		BanqueSonore.PlayMusic(BanqueSonore.Instance.musicMenuScene, true);
 		base.Start();
-		ButtonBloc[] array = listeButtonBlocsParameters;
-		foreach (ButtonBloc bloc in array)
+		foreach (ButtonBloc bloc in listeButtonBlocsParameters)
 		{
 			// Parameter blocs are null-checked, but mission blocs and lines are not, so a
 			// destroyed one there throws.
@@ -114,26 +113,22 @@ public class MenuBaseMain : MenuBase
 				bloc.InitFirst();
 			}
 		}
-		array = listeButtonBlocsParametersPRO;
-		foreach (ButtonBloc blocPro in array)
+		foreach (ButtonBloc blocPro in listeButtonBlocsParametersPRO)
 		{
 			if (blocPro != null)
 			{
 				blocPro.InitFirst();
 			}
 		}
-		ButtonLine[] array2 = listeButtonMainTiles;
-		foreach (ButtonLine mainTile in array2)
+		foreach (ButtonLine mainTile in listeButtonMainTiles)
 		{
 			mainTile.InitFirst();
 		}
-		array2 = listeButtonCustomGameTab;
-		foreach (ButtonLine customTab in array2)
+		foreach (ButtonLine customTab in listeButtonCustomGameTab)
 		{
 			customTab.InitFirst();
 		}
-		array = listeButtonBlocsMission;
-		foreach (ButtonBloc mission in array)
+		foreach (ButtonBloc mission in listeButtonBlocsMission)
 		{
 			mission.InitFirst();
 		}
@@ -221,32 +216,27 @@ public class MenuBaseMain : MenuBase
 		// idb is reset before each bloc list so every list is numbered from zero; removing a reset
 		// would carry numbering over from the previous list.
 		ButtonBloc.idb = 0;
-		ButtonBloc[] array = listeButtonBlocsParameters;
-		foreach (ButtonBloc bloc in array)
+		foreach (ButtonBloc bloc in listeButtonBlocsParameters)
 		{
 			bloc.Initialiser(false);
 		}
 		ButtonBloc.idb = 0;
-		array = listeButtonBlocsParametersPRO;
-		foreach (ButtonBloc blocPro in array)
+		foreach (ButtonBloc blocPro in listeButtonBlocsParametersPRO)
 		{
 			blocPro.Initialiser(false);
 		}
 		ButtonBloc.idb = 0;
-		array = listeButtonBlocsMission;
-		foreach (ButtonBloc mission in array)
+		foreach (ButtonBloc mission in listeButtonBlocsMission)
 		{
 			// Only mission blocs receive simpleReset; parameter blocs and lines always get a full
 			// reinitialisation.
 			mission.Initialiser(simpleReset);
 		}
-		ButtonLine[] array2 = listeButtonMainTiles;
-		foreach (ButtonLine mainTile in array2)
+		foreach (ButtonLine mainTile in listeButtonMainTiles)
 		{
 			mainTile.Initialiser(false);
 		}
-		array2 = listeButtonCustomGameTab;
-		foreach (ButtonLine customTab in array2)
+		foreach (ButtonLine customTab in listeButtonCustomGameTab)
 		{
 			customTab.Initialiser(false);
 		}
