@@ -18,7 +18,7 @@ public partial class MenuBase : MonoBehaviour
 	{
 		// Worked out once per call and passed as the fifth argument for a subset of options, in
 		// both the pro-mode list and the mode -66 list.
-		bool flag = VarG.langage == "PreLight";
+		bool feminine = VarG.langage == "PreLight";
 		// bl.Action supplies the default target mode for this event. It is kept unless a later
 		// branch replaces it, and it is applied only at the end of the method.
 		MenuBaseModes menuBaseModes = bl.Action(blAction, currentMenuMode);
@@ -374,26 +374,26 @@ public partial class MenuBase : MonoBehaviour
 				{
 					BanqueSonore.PlayOneShot_Menu(BanqueSonore.Instance.sonMenuBtnOptionSelect);
 				}
-				// num is how many leading button ids get reset in this mode. Mapping resets ids 0
+				// resetCount is how many leading button ids get reset in this mode. Mapping resets ids 0
 				// to 4, config_startup ids 0 to 6, config_generale ids 0 and 1, and
 				// config_xanaLyoko none. Any other listed mode resets id 0 only.
-				int num = 1;
+				int resetCount = 1;
 				switch (currentMenuMode)
 				{
 				case MenuBaseModes.mapping:
-					num = 5;
+					resetCount = 5;
 					break;
 				case MenuBaseModes.config_startup:
-					num = 7;
+					resetCount = 7;
 					break;
 				case MenuBaseModes.config_generale:
-					num = 2;
+					resetCount = 2;
 					break;
 				case MenuBaseModes.config_xanaLyoko:
-					num = 0;
+					resetCount = 0;
 					break;
 				}
-				if (bl.id < num)
+				if (bl.id < resetCount)
 				{
 					bl.UpdateOnReset(blAction, bl.id, true, true);
 				}
@@ -426,7 +426,7 @@ public partial class MenuBase : MonoBehaviour
 					bl.OptionButton(blAction, SavedGameOptions.autoConnexionLC, true, false, false, false, SavedGameOptions.lyokoOnStartup, true);
 					break;
 				case 6:
-					bl.OptionButton(blAction, SavedGameOptions.xanaMultipleAttacks, false, true, flag, false, null, true);
+					bl.OptionButton(blAction, SavedGameOptions.xanaMultipleAttacks, false, true, feminine, false, null, true);
 					break;
 				case 8:
 					bl.OptionToggle(blAction, SavedGameOptions.xanaHumanXanatif, false, false, true, false, null, false);
@@ -507,34 +507,34 @@ public partial class MenuBase : MonoBehaviour
 					bl.ActionB(blAction, SavedGameOptions.costumes, false, false, false, false, null, false);
 					break;
 				case 34:
-					bl.ActionB(blAction, SavedGameOptions.xanaScyphozoaXanafie, true, false, flag, true, null, false);
+					bl.ActionB(blAction, SavedGameOptions.xanaScyphozoaXanafie, true, false, feminine, true, null, false);
 					break;
 				case 35:
-					bl.OptionButton(blAction, SavedGameOptions.xanaScyphozoaSteal, false, false, flag, false, null, true);
+					bl.OptionButton(blAction, SavedGameOptions.xanaScyphozoaSteal, false, false, feminine, false, null, true);
 					break;
 				case 36:
-					bl.ActionB(blAction, SavedGameOptions.xanaScyphozoaDrainSkid, false, false, flag, true, null, true);
+					bl.ActionB(blAction, SavedGameOptions.xanaScyphozoaDrainSkid, false, false, feminine, true, null, true);
 					break;
 				case 37:
-					bl.OptionCheckBox(blAction, SavedGameOptions.xanaGuardianUse, false, true, flag, false, null, true);
+					bl.OptionCheckBox(blAction, SavedGameOptions.xanaGuardianUse, false, true, feminine, false, null, true);
 					break;
 				case 38:
-					bl.OptionSwitch(blAction, SavedGameOptions.xanaPolymorphUse, true, true, flag, false, null, false);
+					bl.OptionSwitch(blAction, SavedGameOptions.xanaPolymorphUse, true, true, feminine, false, null, false);
 					break;
 				case 39:
 					bl.OptionCheckBox(blAction, SavedGameOptions.xanaDnaManipulation, true, false, true, false, null, true);
 					break;
 				case 40:
-					bl.OptionSwitch(blAction, SavedGameOptions.xanaGarageAttacks, false, false, flag, false, null, true);
+					bl.OptionSwitch(blAction, SavedGameOptions.xanaGarageAttacks, false, false, feminine, false, null, true);
 					break;
 				case 41:
-					bl.OptionCheckBox(blAction, SavedGameOptions.xanaSectorAttacks, false, true, flag, false, null, true);
+					bl.OptionCheckBox(blAction, SavedGameOptions.xanaSectorAttacks, false, true, feminine, false, null, true);
 					break;
 				case 42:
-					bl.ActionB(blAction, SavedGameOptions.xanaCoreAttacks, false, true, flag, true, null, false);
+					bl.ActionB(blAction, SavedGameOptions.xanaCoreAttacks, false, true, feminine, true, null, false);
 					break;
 				case 43:
-					bl.OptionSwitch(blAction, SavedGameOptions.xanaKolossusUse, false, false, flag, false, null, false);
+					bl.OptionSwitch(blAction, SavedGameOptions.xanaKolossusUse, false, false, feminine, false, null, false);
 					break;
 				case 44:
 					bl.OptionCheckBox(blAction, SavedGameOptions.xanaFirewall, false, true, false, false, null, false);
@@ -567,7 +567,7 @@ public partial class MenuBase : MonoBehaviour
 					bl.OptionCheckBox(blAction, SavedGameOptions.autoConnexionLC, false, false, false, false, SavedGameOptions.lyokoOnStartup, false);
 					break;
 				case 6:
-					bl.OptionSwitch(blAction, SavedGameOptions.xanaMultipleAttacks, true, false, flag, true, null, false);
+					bl.OptionSwitch(blAction, SavedGameOptions.xanaMultipleAttacks, true, false, feminine, true, null, false);
 					break;
 				}
 			}
@@ -677,34 +677,34 @@ public partial class MenuBase : MonoBehaviour
 				switch (bl.id)
 				{
 				case 0:
-					bl.OptionCheckBox(blAction, SavedGameOptions.xanaScyphozoaXanafie, false, false, flag, true, null, true);
+					bl.OptionCheckBox(blAction, SavedGameOptions.xanaScyphozoaXanafie, false, false, feminine, true, null, true);
 					break;
 				case 1:
-					bl.OptionSwitch(blAction, SavedGameOptions.xanaScyphozoaSteal, false, false, flag, false, null, false);
+					bl.OptionSwitch(blAction, SavedGameOptions.xanaScyphozoaSteal, false, false, feminine, false, null, false);
 					break;
 				case 2:
-					bl.OptionSwitch(blAction, SavedGameOptions.xanaScyphozoaDrainSkid, true, false, flag, true, null, false);
+					bl.OptionSwitch(blAction, SavedGameOptions.xanaScyphozoaDrainSkid, true, false, feminine, true, null, false);
 					break;
 				case 3:
-					bl.OptionButton(blAction, SavedGameOptions.xanaGuardianUse, false, false, flag, false, null, false);
+					bl.OptionButton(blAction, SavedGameOptions.xanaGuardianUse, false, false, feminine, false, null, false);
 					break;
 				case 4:
-					bl.OptionSwitch(blAction, SavedGameOptions.xanaPolymorphUse, false, true, flag, false, null, true);
+					bl.OptionSwitch(blAction, SavedGameOptions.xanaPolymorphUse, false, true, feminine, false, null, true);
 					break;
 				case 5:
 					bl.OptionButton(blAction, SavedGameOptions.xanaDnaManipulation, false, false, false, true, null, false);
 					break;
 				case 6:
-					bl.OptionCheckBox(blAction, SavedGameOptions.xanaGarageAttacks, true, false, flag, false, null, false);
+					bl.OptionCheckBox(blAction, SavedGameOptions.xanaGarageAttacks, true, false, feminine, false, null, false);
 					break;
 				case 7:
-					bl.OptionToggle(blAction, SavedGameOptions.xanaSectorAttacks, true, false, flag, true, null, false);
+					bl.OptionToggle(blAction, SavedGameOptions.xanaSectorAttacks, true, false, feminine, true, null, false);
 					break;
 				case 8:
-					bl.OptionButton(blAction, SavedGameOptions.xanaCoreAttacks, true, true, flag, true, null, false);
+					bl.OptionButton(blAction, SavedGameOptions.xanaCoreAttacks, true, true, feminine, true, null, false);
 					break;
 				case 9:
-					bl.OptionButton(blAction, SavedGameOptions.xanaKolossusUse, false, true, flag, false, null, false);
+					bl.OptionButton(blAction, SavedGameOptions.xanaKolossusUse, false, true, feminine, false, null, false);
 					break;
 				case 10:
 					bl.OptionToggle(blAction, SavedGameOptions.xanaFirewall, true, true, false, false, null, false);
