@@ -17,9 +17,9 @@ public partial class LyokoGuide : LyokoElement
 	{
 		// Captured before the assignment: the move cross map is refreshed only when the unit had
 		// no position yet, not on every later change of position.
-		bool flag = this.carthagePos == CarthagePos.nothing;
+		bool hadNoPosition = this.carthagePos == CarthagePos.nothing;
 		this.carthagePos = _newCarthagePos;
-		if (flag)
+		if (hadNoPosition)
 		{
 			CarthageBridge.RefreshMoveCrossMap();
 		}
@@ -556,11 +556,11 @@ public partial class LyokoGuide : LyokoElement
 			return;
 		}
 		this.AI.SetGroundMask(LayerMask.GetMask(new string[] { "territoireVmap", "terrainFix" }));
-		int num = 2;
+		int tagMask = 2;
 		// Inverting 2 gives a mask with every tag allowed except tag 1, so walking units are kept
 		// off nodes with that tag while flying units (-1 above) may use them all.
-		num = ~num;
-		this.seeker.traversableTags = num;
+		tagMask = ~tagMask;
+		this.seeker.traversableTags = tagMask;
 	}
 
 	private void EnterMaze_StartDiscussion_OnAbort()
