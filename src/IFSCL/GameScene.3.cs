@@ -129,11 +129,11 @@ namespace IFSCL
 						break;
 					case 16:
 						// Combat windows that are not visible skip their timers entirely.
-						foreach (ActionsCombat actionsCombat3 in ActionsCombat.liste)
+						foreach (ActionsCombat combatWindow in ActionsCombat.liste)
 						{
-							if (actionsCombat3.IsVisible())
+							if (combatWindow.IsVisible())
 							{
-								actionsCombat3.UpdateTimers();
+								combatWindow.UpdateTimers();
 							}
 						}
 						slowLoop = 0;
@@ -156,19 +156,19 @@ namespace IFSCL
 					{
 						// The date and time separators depend on the current culture. They are
 						// replaced or removed so the name can be used as a file name.
-						string text = DateTime.Now.ToShortDateString().ToString() + "_" + DateTime.Now.ToShortTimeString().ToString() + DateTime.Now.Second.ToString();
-						text = text.Replace("_", "-");
-						text = text.Replace("/", "_");
-						text = text.Replace(":", "_");
-						text = text.Replace(" ", "");
-						text = text.Replace(",", "");
-						UnityEngine.Debug.Log("toTime" + text);
+						string timestamp = DateTime.Now.ToShortDateString().ToString() + "_" + DateTime.Now.ToShortTimeString().ToString() + DateTime.Now.Second.ToString();
+						timestamp = timestamp.Replace("_", "-");
+						timestamp = timestamp.Replace("/", "_");
+						timestamp = timestamp.Replace(":", "_");
+						timestamp = timestamp.Replace(" ", "");
+						timestamp = timestamp.Replace(",", "");
+						UnityEngine.Debug.Log("toTime" + timestamp);
 						ScreenCapture.CaptureScreenshot(Path.Combine(VarG.screenshotPath, string.Concat(new object[]
 						{
 							"IFSCL",
 							VarG.followTxtVersion,
 							"_",
-							text,
+							timestamp,
 							".png"
 						})));
 						FiltresSystem.instance._fScreenshot.SetActive(true);
@@ -207,13 +207,13 @@ namespace IFSCL
 			}
 			// Without a graph, every RecastGraph in the active A* data has updateAePaths turned
 			// off.
-			foreach (NavGraph perGraph2 in AstarPath.active.data.FindGraphsOfType(typeof(RecastGraph)))
+			foreach (NavGraph graph in AstarPath.active.data.FindGraphsOfType(typeof(RecastGraph)))
 			{
-				perGraph2.GetNodes(delegate(GraphNode node)
+				graph.GetNodes(delegate(GraphNode node)
 				{
 					total++;
 				});
-				perGraph2.updateAePaths = false;
+				graph.updateAePaths = false;
 			}
 			UnityEngine.Debug.Log("Resume ");
 		}
@@ -275,12 +275,11 @@ namespace IFSCL
 
 		public static void BackToFlashback()
 		{
-			bool flag = true;
 			RAZ.ByFlashback();
 			VarG.modePause = false;
 			// modePause was just set to false, so the comparison is false and the canvas is
 			// hidden.
-			RealWorldCanvas.instance.SetVisible(VarG.modePause == flag);
+			RealWorldCanvas.instance.SetVisible(VarG.modePause == true);
 		}
 
 		public void ReturnToSarcoscaf()
