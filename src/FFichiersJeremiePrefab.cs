@@ -48,46 +48,46 @@ public class FFichiersJeremiePrefab : FContentPrefab
 	}
 	public void Initialisation()
 	{
-		int num = 0;
-		string text = "unknown";
+		int fileIndex = 0;
+		string label = "unknown";
 		foreach (Animator item_TEMP in listeFilesButtons)
 		{
 			// Label indices must match the cases in ClickJeremieFile; buttons past index 9 get
 			// "UNKNOWN" and open the "not available" notice.
-			switch (num)
+			switch (fileIndex)
 			{
 			case 0:
-				text = "s.encrypt";
+				label = "s.encrypt";
 				break;
 			case 1:
-				text = "ae. id";
+				label = "ae. id";
 				break;
 			case 2:
-				text = "ae. canada";
+				label = "ae. canada";
 				break;
 			case 3:
-				text = "ae. france";
+				label = "ae. france";
 				break;
 			case 4:
-				text = "ae. cv";
+				label = "ae. cv";
 				break;
 			case 5:
-				text = "ae. dj";
+				label = "ae. dj";
 				break;
 			case 6:
-				text = "anniv";
+				label = "anniv";
 				break;
 			case 7:
-				text = "aelita";
+				label = "aelita";
 				break;
 			case 8:
-				text = "odd president";
+				label = "odd president";
 				break;
 			case 9:
-				text = "ulumi";
+				label = "ulumi";
 				break;
 			default:
-				text = "unknown";
+				label = "unknown";
 				break;
 			}
 			// Clearing first means calling Initialisation again replaces the click action instead
@@ -98,10 +98,10 @@ public class FFichiersJeremiePrefab : FContentPrefab
 			// number.
 			FileClickHandler fileClick = new FileClickHandler();
 			fileClick.owner = this;
-			fileClick.fileNumber = num;
+			fileClick.fileNumber = fileIndex;
 			item_TEMP.gameObject.GetComponent<Button>().onClick.AddListener(fileClick.OnClick);
-			item_TEMP.gameObject.GetComponentInChildren<Text>().text = text.ToUpper();
-			num++;
+			item_TEMP.gameObject.GetComponentInChildren<Text>().text = label.ToUpper();
+			fileIndex++;
 		}
 	}
 	public List<Animator> listeFilesButtons = new List<Animator>();
