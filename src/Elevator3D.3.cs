@@ -305,9 +305,9 @@ public partial class Elevator3D : MonoBehaviour
 		}
 		// Any guide on the freight lift transition delays departure by three more seconds and
 		// defers the rest of this frame's decision.
-		foreach (FactoryGuide factoryGuide2 in FactoryGuide.liste)
+		foreach (FactoryGuide factoryGuide in FactoryGuide.liste)
 		{
-			if (factoryGuide2.transition == TransitionFG.monteCharge)
+			if (factoryGuide.transition == TransitionFG.monteCharge)
 			{
 				this.waitBefore_EventualClosing = true;
 				base.Invoke("WaitLeaveEnd", 3f);
@@ -605,9 +605,9 @@ public partial class Elevator3D : MonoBehaviour
 		Elevator3D.dbgMSG = false;
 		Elevator3D.Instance = this;
 		this.elevatorHeightsY.Clear();
-		foreach (Transform transform in this.elevatorHeights)
+		foreach (Transform floorMarker in this.elevatorHeights)
 		{
-			this.elevatorHeightsY.Add(transform.localPosition.y);
+			this.elevatorHeightsY.Add(floorMarker.localPosition.y);
 		}
 		this.elevatorLight_base = this.elevatorLight.color;
 		this.LightFlickerAlt();
@@ -625,16 +625,16 @@ public partial class Elevator3D : MonoBehaviour
 		{
 			return;
 		}
-		bool flag = true;
-		foreach (float num in this.elevatorHeightsY)
+		bool betweenFloors = true;
+		foreach (float floorHeight in this.elevatorHeightsY)
 		{
-			if (this.positionFloat == num)
+			if (this.positionFloat == floorHeight)
 			{
-				flag = false;
+				betweenFloors = false;
 				break;
 			}
 		}
-		if (flag)
+		if (betweenFloors)
 		{
 			return;
 		}
@@ -951,16 +951,16 @@ public partial class Elevator3D : MonoBehaviour
 		{
 			return;
 		}
-		bool flag = true;
-		foreach (float num in this.elevatorHeightsY)
+		bool betweenFloors = true;
+		foreach (float floorHeight in this.elevatorHeightsY)
 		{
-			if (this.positionFloat == num)
+			if (this.positionFloat == floorHeight)
 			{
-				flag = false;
+				betweenFloors = false;
 				break;
 			}
 		}
-		if (flag)
+		if (betweenFloors)
 		{
 			return;
 		}
