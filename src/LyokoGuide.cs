@@ -1224,7 +1224,7 @@ public partial class LyokoGuide : LyokoElement
     public void OnLanding() { DoTimedFall(); }
     public void OnThrownToSea() { EndThrow(); }
 
-    // Hub, transit and revirtualisation state that Skidbladnir's hub entry and Mater-throne steps read (Skidbladnir.2).
+    // Hub, transit and revirtualisation state that Skidbladnir's hub entry and Mater-throne steps read (Skidbladnir.CommandsAndDocking.cs).
     public bool isHub { get { return GetClosestHubSea(true) != null; } }
     public bool hubVariable;
     public bool GetHubVariable() { return hubVariable; }
