@@ -72,7 +72,7 @@ public class ActionsEnergieTransm : ActionsF
 
 	public void QuickTowerSet()
 	{
-		Debug.Log((object)"QuickTowerSet");
+		Debug.Log("QuickTowerSet");
 		// Debug helper that fills the four combine blocs with the first tower of each surface
 		// territory, without the checks SelectCombineTower applies.
 		graph.listeEnergyCombineTourBloc[0].SetTowerData(IFSCL.VarG.montagne.listeTours[0]);
