@@ -29,7 +29,7 @@ public class DiffVirtManager
 		// is needed unless isFl is set.
 		if (!IFSCL.VarG.isFl && LyokoGuide.diffVirtInfo_lastVirt.Count < 1)
 		{
-			Debug.Log((object)("LyokoGuide.diffVirtInfo_lastVirt.Count " + LyokoGuide.diffVirtInfo_lastVirt.Count));
+			Debug.Log("LyokoGuide.diffVirtInfo_lastVirt.Count " + LyokoGuide.diffVirtInfo_lastVirt.Count);
 			MSG.AffMultiple(MSG.GetWord("indispo") + ": " + MSG.GetWord("diffVirtNoRef"), MSGcolor.grey);
 			return;
 		}
@@ -148,14 +148,14 @@ public class DiffVirtManager
 				}
 				else
 				{
-					Debug.Log((object)("LyokoGuide.diffVirtInfo_lastVirt.Count " + LyokoGuide.diffVirtInfo_lastVirt.Count));
+					Debug.Log("LyokoGuide.diffVirtInfo_lastVirt.Count " + LyokoGuide.diffVirtInfo_lastVirt.Count);
 					MSG.Aff(MSG.GetWord("indispo") + ": " + MSG.GetWord("diffVirtNoRef"), MSGcolor.grey);
 					Raz();
 				}
 			}
 			else
 			{
-				Debug.Log((object)"DIFFVIRT ANNULATION - devirt inattendue");
+				Debug.Log("DIFFVIRT ANNULATION - devirt inattendue");
 				annulationError();
 			}
 		}
@@ -182,7 +182,7 @@ public class DiffVirtManager
 			}
 			else
 			{
-				Debug.Log((object)"DIFFVIRT ANNULATION - devirt inattendue");
+				Debug.Log("DIFFVIRT ANNULATION - devirt inattendue");
 				annulationError();
 			}
 		}
