@@ -182,7 +182,7 @@ public class FlashbackManager
   public static void CallFF()
   {
     RealWorldCanvas.instance.realInfoScreen.SwitchUI_Color(UIColor.orange);
-    UnityEngine.Debug.Log((object) "CallCine");
+    UnityEngine.Debug.Log("CallCine");
     // Flashback mode has to be on before the forced connection so that it uses the flashback
     // availability flags.
     FlashbackManager.DoEnable(true);
@@ -190,7 +190,7 @@ public class FlashbackManager
     LabRoomManager.Instance.holoManager.DesactiverLighter(true);
     RealPlayerParameters.instance.TeleportTo(RealWorldStage.instance.posMonteCharge_0);
     RealWorldCanvas.instance.realInfoScreen.Display(RealInfoScreenType.keyboardChoice);
-    UnityEngine.Debug.Log((object) "Elevator3D.Instance.SetDirectAt(0)");
+    UnityEngine.Debug.Log("Elevator3D.Instance.SetDirectAt(0)");
     Elevator3D.Instance.SetDirectAt(0, false);
     BanqueSonore.PlayMusic(BanqueSonore.Instance.musicFlashback, true);
   }
