@@ -47,7 +47,7 @@ public class Grouping : MonoBehaviour
     }
     if (lg.nestedIN)
     {
-      Debug.Log((object) ("Degrouper " + lg.nom + " " + (object) lg.nestedIN));
+      Debug.Log("Degrouper " + lg.nom + " " + lg.nestedIN);
       // Detaching from the parent must happen before re-enabling AI so the unit is no longer
       // counted as nested.
       lg.nestedIN.nestedLG.Remove(lg);
@@ -88,7 +88,7 @@ public class Grouping : MonoBehaviour
     lg.DisableAI();
     lg.transform.SetParent(lgParent.transform);
     lg.Mcarte.OnGrouping(lgParent.Mcarte);
-    Debug.Log((object) ("fin_GROUPERF + " + lgParent.nom + " --> " + lg.nom));
+    Debug.Log("fin_GROUPERF + " + lgParent.nom + " --> " + lg.nom);
     lgParent.nestedLG.Add(lg);
     lg.nestedIN = lgParent;
     lg.AnnulerChute();
