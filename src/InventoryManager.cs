@@ -31,7 +31,7 @@ public class InventoryManager
 		// calling OnAddedToPosessions again.
 		if (onlyIfNotInInventory && IsItemPossessed(_item))
 		{
-			UnityEngine.Debug.Log((object)("Inventory // AddItemDuplicate : " + _item.GetTranslatedName(null) + " - already possessed"));
+			UnityEngine.Debug.Log("Inventory // AddItemDuplicate : " + _item.GetTranslatedName(null) + " - already possessed");
 		}
 		else
 		{
@@ -51,7 +51,7 @@ public class InventoryManager
 
 	public static void RAZ()
 	{
-		UnityEngine.Debug.Log((object)"Inventory // Clear items");
+		UnityEngine.Debug.Log("Inventory // Clear items");
 		// Clears the list without calling anything on the removed items.
 		possessedItems.Clear();
 	}
