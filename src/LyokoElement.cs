@@ -137,7 +137,7 @@ public class LyokoElement : MonoBehaviour
         // Z uses the asymmetric window -48 to +317. For z = 100 the result is a whole number from
         // -52 up to at most 417.
         float randomZ = Mathf.Floor(UnityEngine.Random.Range(base.gameObject.transform.position.z - 48f, base.gameObject.transform.position.z + 317f));
-        UnityEngine.Debug.Log((object)(base.name + "transition" + randomX + randomZ + "_ColorLevel"));
+        UnityEngine.Debug.Log(base.name + "transition" + randomX + randomZ + "_ColorLevel");
         // X and Z come from the world position, but Y comes from localPosition. The two agree only
         // when the element's parent has no offset.
         return new Vector3(randomX, base.gameObject.transform.localPosition.y, randomZ);
@@ -618,7 +618,7 @@ public class LyokoElement : MonoBehaviour
         // the range is 7.4 to 13.4, so the result lands between 7 and 13.
         float randomX = Mathf.Floor(UnityEngine.Random.Range(base.gameObject.transform.position.x - 3f, base.gameObject.transform.position.x + 3f));
         float randomZ = Mathf.Floor(UnityEngine.Random.Range(base.gameObject.transform.position.z - 3f, base.gameObject.transform.position.z + 3f));
-        UnityEngine.Debug.Log((object)(base.name + " GetCrdToVirt: X= " + randomX + " / Z= " + randomZ));
+        UnityEngine.Debug.Log(base.name + " GetCrdToVirt: X= " + randomX + " / Z= " + randomZ);
         // As in GetRandomCrdWide, Y is the local height, not the world height.
         return new Vector3(randomX, base.gameObject.transform.localPosition.y, randomZ);
     }
