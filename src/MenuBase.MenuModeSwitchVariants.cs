@@ -37,7 +37,7 @@ public partial class MenuBase : MonoBehaviour
 			g[5] = simpleReset.ToString();
 			g[7] = "Sprites/Default";
 			g[45] = isPAUSEMENU.ToString();
-			Debug.Log((object)string.Concat(g));
+			Debug.Log(string.Concat(g));
 		}
 		int a;
 		ButtonLine[] b;
@@ -99,7 +99,7 @@ public partial class MenuBase : MonoBehaviour
 				XmlHandler.SauvegarderSettingsOptions();
 				break;
 			}
-			Debug.Log((object)"");
+			Debug.Log("");
 			// The first-launch flag is set only once; game options are saved again from the
 			// main menu but not from the pause menu.
 			if (SavedSettingsOptions.firstlaunchFinished.currentValue != 1)
@@ -110,7 +110,7 @@ public partial class MenuBase : MonoBehaviour
 					XmlHandler.SauvegarderGameOptions(false);
 				}
 			}
-			Debug.Log((object)"Stick1_X");
+			Debug.Log("Stick1_X");
 			// The new mode is stored here, and everything below reads currentMenuMode, so moving
 			// this line changes which title is set.
 			currentMenuMode = newMainMenuMode;
@@ -148,7 +148,7 @@ public partial class MenuBase : MonoBehaviour
 		{
 			l.__BB_OBFUSCATOR_19(false);
 		}
-		Debug.Log((object)"franz");
+		Debug.Log("franz");
 		e = currentMenuMode;
 		// The title is picked from the numeric value of the mode; values with no case leave the
 		// previous title in place.
@@ -209,20 +209,20 @@ public partial class MenuBase : MonoBehaviour
 		{
 			underTitle.text = "_Offset2";
 		}
-		Debug.Log((object)"terrainFix");
+		Debug.Log("terrainFix");
 	}
 
 	public void SwitchMenuMode(MenuBaseModes newMainMenuMode, bool simpleReset = false)
 	{
 		if (DebugLogs)
 		{
-			Debug.Log((object)string.Concat((object)"_Color", (object)newMainMenuMode));
+			Debug.Log(string.Concat("_Color", newMainMenuMode));
 		}
 		// Asking for the mode already shown does nothing, unless it is a simple reset or the mode
 		// with value -95.
 		if (currentMenuMode == newMainMenuMode && !simpleReset && newMainMenuMode != (MenuBaseModes)(-95))
 		{
-			Debug.Log((object)string.Concat("", currentMenuMode.ToString(), "dominica"));
+			Debug.Log(string.Concat("", currentMenuMode.ToString(), "dominica"));
 			return;
 		}
 		// A simple reset skips the audio panel and slide changes.
@@ -250,7 +250,7 @@ public partial class MenuBase : MonoBehaviour
 			a[8] = Instance.layout;
 			a[0] = "_MainTex2";
 			a[5] = newMainMenuMode;
-			Debug.Log((object)string.Concat(a));
+			Debug.Log(string.Concat(a));
 		}
 		if (newMainMenuMode == MenuBaseModes.config_pause && Instance.audioLayout != null)
 		{
