@@ -180,12 +180,12 @@ public class MenuCom : MonoBehaviour
     {
         if (_a >= this.btnArray.Length)
         {
-            Debug.LogError((object) "ERROR btnArray.Length < _a !");
+            Debug.LogError("ERROR btnArray.Length < _a !");
             return (BtnCom) null;
         }
         if (!(this.btnArray[_a] == null))
             return this.btnArray[_a];
-        Debug.LogError((object) "ERROR btnArray[_a]==null !");
+        Debug.LogError("ERROR btnArray[_a]==null !");
         return (BtnCom) null;
     }
 
@@ -270,7 +270,7 @@ public class MenuCom : MonoBehaviour
                         if (this.acc.guideCible.AP < cost || needsCharge && charge < 100)
                             is_GrayText = true;
                         if (index >= attaquesListe.Count)
-                            Debug.LogError((object) ("textUpdate error: listeA (" + (object) index + ") too Short for " + this.acc.guideCible.nom));
+                            Debug.LogError("textUpdate error: listeA (" + index + ") too Short for " + this.acc.guideCible.nom);
                         // A zero cost shows the bare name without "(0)".
                         if (cost > 0)
                             this.GetBtnArray(index).setName(attaquesListe[index] + " (" + cost.ToString() + ")", false, is_GrayText, charge);
@@ -357,7 +357,7 @@ public class MenuCom : MonoBehaviour
                 // setup error and throws.
                 if (this.btnArray.Length == 0)
                 {
-                    Debug.LogError((object) "missing btnCom in list");
+                    Debug.LogError("missing btnCom in list");
                     throw new Exception("missing btnCom in list");
                 }
                 // A passenger gets a single "get off vehicle" button in slot 0. Every other slot
@@ -368,7 +368,7 @@ public class MenuCom : MonoBehaviour
                     for (int index = 1; index < this.btnArray.Length; ++index)
                     {
                         if (this.GetBtnArray(index) == null)
-                            Debug.LogError((object) ("textUpdate error: btnArray undefined " + this.acc.guideCible.nom));
+                            Debug.LogError("textUpdate error: btnArray undefined " + this.acc.guideCible.nom);
                         if (this.GetBtnArray(index).gameObject.activeSelf)
                             this.GetBtnArray(index).gameObject.SetActive(false);
                     }
@@ -508,7 +508,7 @@ public class MenuCom : MonoBehaviour
                         for (slot = 0; slot < this.btnArray.Length; ++slot)
                         {
                             if (this.GetBtnArray(slot) == null)
-                                Debug.LogError((object) ("textUpdate error: btnArray undefined " + this.acc.guideCible.nom));
+                                Debug.LogError("textUpdate error: btnArray undefined " + this.acc.guideCible.nom);
                             if (slot < lyokoGuideList.Count)
                             {
                                 if (!this.GetBtnArray(slot).gameObject.activeSelf)
@@ -566,7 +566,7 @@ public class MenuCom : MonoBehaviour
                             for (slot = 1; slot < this.btnArray.Length; ++slot)
                             {
                                 if (this.GetBtnArray(slot) == null)
-                                    Debug.LogError((object) ("textUpdate error: btnArray undefined " + this.acc.guideCible.nom));
+                                    Debug.LogError("textUpdate error: btnArray undefined " + this.acc.guideCible.nom);
                                 if (this.GetBtnArray(slot).gameObject.activeSelf)
                                     this.GetBtnArray(slot).gameObject.SetActive(false);
                             }
@@ -577,7 +577,7 @@ public class MenuCom : MonoBehaviour
                             for (slot = 1; slot < this.btnArray.Length; ++slot)
                             {
                                 if (this.GetBtnArray(slot) == null)
-                                    Debug.LogError((object) ("textUpdate error: btnArray undefined " + this.acc.guideCible.nom));
+                                    Debug.LogError("textUpdate error: btnArray undefined " + this.acc.guideCible.nom);
                                 if (this.GetBtnArray(slot).gameObject.activeSelf)
                                     this.GetBtnArray(slot).gameObject.SetActive(false);
                             }
@@ -588,7 +588,7 @@ public class MenuCom : MonoBehaviour
                             for (slot = 1; slot < this.btnArray.Length; ++slot)
                             {
                                 if (this.GetBtnArray(slot) == null)
-                                    Debug.LogError((object) ("textUpdate error: btnArray undefined " + this.acc.guideCible.nom));
+                                    Debug.LogError("textUpdate error: btnArray undefined " + this.acc.guideCible.nom);
                                 if (this.GetBtnArray(slot).gameObject.activeSelf)
                                     this.GetBtnArray(slot).gameObject.SetActive(false);
                             }
