@@ -35,7 +35,7 @@ public class RealObjectivePanel : MonoBehaviour
 
     public void OnObjectivesUpdated(bool andDisplay = true)
     {
-        UnityEngine.Debug.Log((object) ("OnObjectivesUpdated / display = " + andDisplay.ToString()));
+        UnityEngine.Debug.Log("OnObjectivesUpdated / display = " + andDisplay.ToString());
         if (andDisplay)
             this.gameObject.SetActive(true);
         foreach (ObjectiveNotifLine componentsInChild in this.GetComponentsInChildren<ObjectiveNotifLine>(true))
