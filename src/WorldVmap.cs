@@ -18,7 +18,7 @@ public class WorldVmap : MonoBehaviour
 
      public static void OnOpeningWorldGrips()
     {
-        Debug.Log((object) "OnOpeningWorldGrips");
+        Debug.Log("OnOpeningWorldGrips");
         // Kill the running colour tween without completing it, so the new fade starts from the
         // current colour instead of fighting the old one.
         VarG.reseauParam.vmapWorldWhite.DOKill(false);
@@ -33,7 +33,7 @@ public class WorldVmap : MonoBehaviour
 
     public static void OnClosingWorldGrips()
     {
-        Debug.Log((object) "OnClosingWorldGrips");
+        Debug.Log("OnClosingWorldGrips");
         VarG.reseauParam.vmapWorldWhite.DOKill(false);
         VarG.reseauParam.vmapWorldWhite.DOColor(ColorParameterList.instance.vmapWorldWhite_baseColor, 0.5f);
     }
