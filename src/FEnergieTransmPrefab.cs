@@ -86,32 +86,32 @@ public class FEnergieTransmPrefab : FContentPrefab
 
 	public Tour[] GetCombineEnabledTowers()
 	{
-		List<Tour> list = new List<Tour>();
-		EnergyCombineTourBloc[] array = listeEnergyCombineTourBloc;
-		foreach (EnergyCombineTourBloc energyCombineTourBloc in array)
+		List<Tour> enabledTowers = new List<Tour>();
+		EnergyCombineTourBloc[] blocs = listeEnergyCombineTourBloc;
+		foreach (EnergyCombineTourBloc energyCombineTourBloc in blocs)
 		{
 			// Empty slots are skipped, so the result can be empty and its indices need not match
 			// slot indices.
 			if (energyCombineTourBloc.tour != null)
 			{
-				list.Add(energyCombineTourBloc.tour);
+				enabledTowers.Add(energyCombineTourBloc.tour);
 			}
 		}
-		return list.ToArray();
+		return enabledTowers.ToArray();
 	}
 
 	public List<Tour> GetCombineEnabledTowers_AsList()
 	{
-		List<Tour> list = new List<Tour>();
-		EnergyCombineTourBloc[] array = listeEnergyCombineTourBloc;
-		foreach (EnergyCombineTourBloc energyCombineTourBloc in array)
+		List<Tour> enabledTowers = new List<Tour>();
+		EnergyCombineTourBloc[] blocs = listeEnergyCombineTourBloc;
+		foreach (EnergyCombineTourBloc energyCombineTourBloc in blocs)
 		{
 			if (energyCombineTourBloc.tour != null)
 			{
-				list.Add(energyCombineTourBloc.tour);
+				enabledTowers.Add(energyCombineTourBloc.tour);
 			}
 		}
-		return list;
+		return enabledTowers;
 	}
 
 	private void ContinueCombine()
