@@ -28,8 +28,8 @@ public class BossChancesCanvas : MonoBehaviour
 
 	public static void DisablePanels()
 	{
-		BossChancesPanelLw[] array = panels;
-		foreach (BossChancesPanelLw sportif in array)
+		BossChancesPanelLw[] allPanels = panels;
+		foreach (BossChancesPanelLw sportif in allPanels)
 		{
 			sportif.gameObject.SetActive(value: false);
 		}
@@ -58,8 +58,8 @@ public class BossChancesCanvas : MonoBehaviour
 	/// </summary>
 	public static void UpdatePanels()
 	{
-		BossChancesPanelLw[] array = panels;
-		foreach (BossChancesPanelLw sportif in array)
+		BossChancesPanelLw[] allPanels = panels;
+		foreach (BossChancesPanelLw sportif in allPanels)
 		{
 			sportif.gameObject.SetActive(sportif.LGuerrier != null && sportif.LGuerrier.IsVirt() && !sportif.LGuerrier.controleXana);
 		}
