@@ -695,10 +695,10 @@ public class ActionsMultiscan : ActionsF {
 		}
 		Execution(false);
 		ActionsF.superscan.Fermer(false);
-		Tour[] array = chosenTowers;
-		for (int i = 1; i < array.Length; i++)
+		Tour[] towers = chosenTowers;
+		for (int i = 1; i < towers.Length; i++)
 		{
-			Tour tour = array[i];
+			Tour tour = towers[i];
 			Camps.jeremie.__BB_OBFUSCATOR_121(absoluteIndex: tour.GetComponent<Tour>().ID_universel, fromForcedSuperCombine: true, type: TowerTypeAttack.NonHumanXanatif);
 		}
 		return true;
@@ -730,10 +730,10 @@ public class ActionsMultiscan : ActionsF {
 		}
 		Execution(withErrorMessage: true);
 		ActionsF.superscan.Fermer(fromReboot: true);
-		Tour[] array = chosenTowers;
-		for (int i = 0; i < array.Length; i++)
+		Tour[] towers = chosenTowers;
+		for (int i = 0; i < towers.Length; i++)
 		{
-			Tour tour = array[i];
+			Tour tour = towers[i];
 			Camps.jeremie.__BB_OBFUSCATOR_48(absoluteIndex: tour.GetComponent<Tour>().ID_universel, fromForcedSuperCombine: true, type: TowerTypeAttack.NonHumanXanatif);
 		}
 		return false;
