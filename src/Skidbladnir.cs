@@ -221,10 +221,10 @@ public partial class Skidbladnir : SeaVehicle
 	/// </summary>
 	public override void SaveSubmits()
 	{
-		SkidCommand[] array = Skidbladnir.skidCommandsOrder;
-		for (int i = 0; i < array.Length; i++)
+		SkidCommand[] commands = Skidbladnir.skidCommandsOrder;
+		for (int i = 0; i < commands.Length; i++)
 		{
-			array[i].Save();
+			commands[i].Save();
 		}
 		base.SaveSubmits();
 	}
