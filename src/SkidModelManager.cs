@@ -81,10 +81,10 @@ public class SkidModelManager : MonoBehaviour
 	{
 		// Destroyed managers compare equal to null under Unity's operator, so they are pruned
 		// before iterating.
-		liste.RemoveAll((SkidModelManager item) => item == null);
-		foreach (SkidModelManager item2 in liste)
+		liste.RemoveAll((SkidModelManager manager) => manager == null);
+		foreach (SkidModelManager manager in liste)
 		{
-			item2.UpdateModels();
+			manager.UpdateModels();
 		}
 	}
 
@@ -115,10 +115,10 @@ public class SkidModelManager : MonoBehaviour
 			animator.SetBool("continousRotation", hasContinuousRotation);
 			animator.SetBool("energyAnimation", hasEnergyRotationAnim);
 		}
-		GameObject[] array = listeNavskids;
-		for (int i = 0; i < array.Length; i++)
+		GameObject[] navskids = listeNavskids;
+		for (int i = 0; i < navskids.Length; i++)
 		{
-			GameObject ns = array[i];
+			GameObject ns = navskids[i];
 			if (ns == null)
 			{
 				continue;
