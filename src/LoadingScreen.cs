@@ -455,10 +455,10 @@ public class LoadingScreen : MonoBehaviour
 	{
 		confirmStart.SetActive(onOff);
 		texteNum.text = MSG.GetWord("loading").ToUpper() + "...";
-		Text[] array = clickToContinue;
-		foreach (Text obj in array)
+		Text[] labels = clickToContinue;
+		foreach (Text label in labels)
 		{
-			obj.text = MSG.GetWord("clickToContinue").ToUpper();
+			label.text = MSG.GetWord("clickToContinue").ToUpper();
 		}
 		if (bootIconForceFalse)
 		{
