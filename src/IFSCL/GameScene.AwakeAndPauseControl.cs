@@ -202,8 +202,8 @@ namespace IFSCL
                 Debug.Log("_BlendOp" + name);
 
                 string path = VarG.screenshotPath;
-                string[] array;
-                array = new string[8]
+                string[] nameParts;
+                nameParts = new string[8]
                 {
                     VarG.followTxtVersion,
                     "aelita",
@@ -216,7 +216,7 @@ namespace IFSCL
                 };
                 // string.Concat treats the null entries as empty strings, so only the non-null
                 // parts end up in the file name.
-                ScreenCapture.CaptureScreenshot(Path.Combine(path, string.Concat(array)));
+                ScreenCapture.CaptureScreenshot(Path.Combine(path, string.Concat(nameParts)));
 
                 // CaptureScreenshot writes the file at the end of the frame. The screenshot filter
                 // object is hidden once the capture has been requested.
@@ -355,11 +355,11 @@ namespace IFSCL
         /// </summary>
         public static Sprite GetLwSkidFaceMiniature(LyokoGuerrier _LG)
         {
-            foreach (Sprite item in Instance.LgFaceList)
+            foreach (Sprite sprite in Instance.LgFaceList)
             {
-                if (item.name.Contains(_LG.nom))
+                if (sprite.name.Contains(_LG.nom))
                 {
-                    return item;
+                    return sprite;
                 }
             }
             return null;
@@ -559,11 +559,11 @@ namespace IFSCL
         }
         public static Sprite GetLwSkidBodyMiniature(LyokoGuerrier _LG)
         {
-            foreach (Sprite item in Instance.LgBodyList)
+            foreach (Sprite sprite in Instance.LgBodyList)
             {
-                if (item.name == "_Alpha" + _LG.GetCostumeName())
+                if (sprite.name == "_Alpha" + _LG.GetCostumeName())
                 {
-                    return item;
+                    return sprite;
                 }
             }
             return null;
@@ -719,9 +719,9 @@ namespace IFSCL
                 Debug.Log("_2dxFX_WaterTXT" + perGraph.name);
                 return;
             }
-            foreach (RecastGraph item in AstarPath.active.data.FindGraphsOfType(typeof(RecastGraph)))
+            foreach (RecastGraph recastGraph in AstarPath.active.data.FindGraphsOfType(typeof(RecastGraph)))
             {
-                NavGraph navGraph = item;
+                NavGraph navGraph = recastGraph;
                 navGraph.GetNodes(delegate (GraphNode c)
                 {
                     if (v3 == Vector3.zero)
@@ -756,11 +756,11 @@ namespace IFSCL
         }
         public static Sprite GetLwSkidTerritoireCarthageMiniature(LyokoGuerrier _LG)
         {
-            foreach (Sprite item in Instance.LgBodyList)
+            foreach (Sprite sprite in Instance.LgBodyList)
             {
-                if (item.name == "GetTerritoireCarthage" + _LG.GetCostumeName())
+                if (sprite.name == "GetTerritoireCarthage" + _LG.GetCostumeName())
                 {
-                    return item;
+                    return sprite;
                 }
             }
             return null;
