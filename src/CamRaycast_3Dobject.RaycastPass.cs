@@ -9,16 +9,16 @@ public partial class CamRaycast_3Dobject : MonoBehaviour
 		PointerEventData lastPointerEventDataPublic2 = EventSystem.current.gameObject.GetComponent<StandaloneInputModuleCustom>().GetLastPointerEventDataPublic(-2);
 		bool simulateDown = false;
 		bool simulateUp = false;
-		bool flag = false;
+		bool pointerOverMap = false;
 		// Pointer ids -1 and -2 are checked so either mouse button reaching the map image enables
 		// raycasting.
 		if (lastPointerEventDataPublic2 != null && lastPointerEventDataPublic2.pointerEnter != null && lastPointerEventDataPublic2.pointerEnter.name == "RawImageCarte")
 		{
-			flag = true;
+			pointerOverMap = true;
 		}
 		else if (lastPointerEventDataPublic != null && lastPointerEventDataPublic.pointerEnter != null && lastPointerEventDataPublic.pointerEnter.name == "RawImageCarte")
 		{
-			flag = true;
+			pointerOverMap = true;
 		}
 		// Left button maps to simulateUp and right button to simulateDown; handlers receive them
 		// in that order.
@@ -30,15 +30,15 @@ public partial class CamRaycast_3Dobject : MonoBehaviour
 		{
 			simulateDown = true;
 		}
-		if (flag)
+		if (pointerOverMap)
 		{
 			RaycastHit hit = default(RaycastHit);
 			Ray ray = camMain.ScreenPointToRay(Input.mousePosition);
 			if (Physics.Raycast(ray, out hit, 2500f))
 			{
-				Camera[] array = camTextures;
+				Camera[] cameras = camTextures;
 				Vector2 mapUV = hit.textureCoord;
-				foreach (Camera camera in array)
+				foreach (Camera camera in cameras)
 				{
 					// A view is skipped when its map's content-over check reports no overlap, or
 					// when the camera is inactive; names are matched lowercase by substring.
