@@ -94,8 +94,8 @@ public class CRDManager
         // The last argument is always read as the onlyToLocate flag; every factory passes it last,
         // and any other bool in the list is skipped below.
         bool onlyToLocate = (bool)objL[objL.Length - 1];
-        object[] array = objL;
-        foreach (object newValue in array)
+        object[] arguments = objL;
+        foreach (object newValue in arguments)
         {
             // A null argument stops resolution here rather than leaving a partly filled result.
             if (newValue is null)
