@@ -59,21 +59,21 @@ public class ActionsLiaison : ActionsF
 		// refreshed.
 		if (!this.enigma_unlocked)
 		{
-			Text text = this.graph.enigma;
-			string[] array = new string[5];
-			array[0] = this.posEnigma[0].ToString();
-			array[1] = ":";
-			array[2] = this.posEnigma[1].ToString();
-			array[3] = " . ";
-			array[4] = this.territoireID.ToString();
-			text.text = string.Concat(array);
+			Text enigmaText = this.graph.enigma;
+			string[] clueParts = new string[5];
+			clueParts[0] = this.posEnigma[0].ToString();
+			clueParts[1] = ":";
+			clueParts[2] = this.posEnigma[1].ToString();
+			clueParts[3] = " . ";
+			clueParts[4] = this.territoireID.ToString();
+			enigmaText.text = string.Concat(clueParts);
 		}
 		if (!this.enigma_2_unlocked)
 		{
-			Text text2 = this.graph.enigma2;
+			Text enigma2Text = this.graph.enigma2;
 			// towerNum is zero-based while the clue shows it from 1, so towerNum 0 reads as "1".
 			int displayedTower = this.towerNum + 1;
-			text2.text = string.Concat(new string[]
+			enigma2Text.text = string.Concat(new string[]
 			{
 				displayedTower.ToString(),
 				" . ",
