@@ -240,10 +240,10 @@ public class ActionsRvlp : ActionsF {
     /// The valid range is 5 to 99 seconds inclusive, matching rvlpMinSec and rvlpMaxSec.
     /// </summary>
     public bool HasMinimumSec() {
-        if (graph.secondes < 5f) {
+        if (graph.secondes < rvlpMinSec) {
             return false;
         }
-        if (graph.secondes > 99f) {
+        if (graph.secondes > rvlpMaxSec) {
             return false;
         }
         return true;
