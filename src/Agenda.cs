@@ -167,9 +167,9 @@ public class Agenda : MonoBehaviour
 		UpdatePlanningBars();
 		// The dial is 12-hour, and 90 degrees points to 12 o'clock. Example: 15h gives 15 * -30 +
 		// 90 = -360, the same as 0, which points to 3 o'clock.
-		hoursArrow.localRotation = Quaternion.Euler(0f, 0f, (float)VarG.fictionalTime.Hour * -30f + 90f);
-		minutesArrow.localRotation = Quaternion.Euler(0f, 0f, (float)VarG.fictionalTime.Minute * -6f + 90f);
-		secondsArrow.localRotation = Quaternion.Euler(0f, 0f, (float)VarG.fictionalTime.Second * -6f + 90f);
+		hoursArrow.localRotation = Quaternion.Euler(0f, 0f, (float)VarG.fictionalTime.Hour * -hoursToDegrees + 90f);
+		minutesArrow.localRotation = Quaternion.Euler(0f, 0f, (float)VarG.fictionalTime.Minute * -minutesToDegrees + 90f);
+		secondsArrow.localRotation = Quaternion.Euler(0f, 0f, (float)VarG.fictionalTime.Second * -secondsToDegrees + 90f);
 		dateTXT.text = string.Format("{0:00}.{1:00}.{2:0000}", VarG.fictionalTime.Day, VarG.fictionalTime.Month, VarG.fictionalTime.Year) + "_";
 		if (!updating)
 		{
