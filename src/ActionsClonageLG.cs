@@ -7,7 +7,7 @@ using UnityEngine.Playables;
 public class ActionsClonageLG : ActionsF
 {
 	public FClonageLGPrefab graph;
-	public int cloneStatus = 0;
+	public int cloneStatus = LgCloningStatus.noClone;
 	public CRDManager CRDclonage = new CRDManager();
 	public bool autoMove = false;
 	public EnergieNeeder energyProfile;
@@ -92,7 +92,7 @@ public class ActionsClonageLG : ActionsF
 			SetCloneLW(DoCloneOnOpened.nom);
 			DoCloneOnOpened = null;
 			VirtClone();
-			if (cloneStatus == 0)
+			if (cloneStatus == LgCloningStatus.noClone)
 			{
 				analysisAfterVirt = false;
 			}
@@ -110,7 +110,7 @@ public class ActionsClonageLG : ActionsF
 
 		// cloneStatus is 0 for no clone, 1 while the scanner runs, and 2 once the clone guide
 		// exists; only one clone at a time.
-		if (cloneStatus != 0) { MSG.Aff("cloneErreur2", MSGcolor.red); ActionsAnomalie.ExecutionMultiple("cloneErreur2", AnomalieInfo.Clonage, TimeSpan.Zero, false); return; }
+		if (cloneStatus != LgCloningStatus.noClone) { MSG.Aff("cloneErreur2", MSGcolor.red); ActionsAnomalie.ExecutionMultiple("cloneErreur2", AnomalieInfo.Clonage, TimeSpan.Zero, false); return; }
 		if (LwSelected == null) { MSG.Aff("noLwSelected", MSGcolor.red); ActionsAnomalie.ExecutionMultiple("noLwSelected", AnomalieInfo.Clonage, TimeSpan.Zero, false); return; }
 		if (CRDclonage == null) { MSG.Aff("erreurCoord", MSGcolor.red); ActionsAnomalie.ExecutionMultiple("erreurCoord", AnomalieInfo.Clonage, TimeSpan.Zero, false); return; }
 		// A target that points at a warrior is valid only while that warrior is virtualized and
@@ -167,7 +167,7 @@ public class ActionsClonageLG : ActionsF
 	/// </summary>
 	public void EndClone(bool appelDepuisFermeture = false)
 	{
-		if (cloneStatus == 0)
+		if (cloneStatus == LgCloningStatus.noClone)
 			return;
 
 		if (LyokoGuide.IdentifierGuide("clone") != 999 && LyokoGuide.GetByID(LyokoGuide.IdentifierGuide("clone")).status != VirtualBuildStatus.inDestruction)
@@ -189,9 +189,9 @@ public class ActionsClonageLG : ActionsF
 	/// </summary>
 	public override void Raz_FromRestart()
 	{
-		if (cloneStatus == 0)
+		if (cloneStatus == LgCloningStatus.noClone)
 			return;
-		cloneStatus = 0;
+		cloneStatus = LgCloningStatus.noClone;
 		LwSelected = null;
 		CRDclonage = null;
 		if (lGuide != null)
@@ -364,7 +364,7 @@ public class ActionsClonageLG : ActionsF
 		Debug.Log("SetCloneLW " + a);
 		PushFront(false);
 		// The warrior cannot be changed while a clone exists or is being scanned.
-		if (cloneStatus != 0)
+		if (cloneStatus != LgCloningStatus.noClone)
 		{ MSG.Aff("cloneErreur2", MSGcolor.red); ActionsAnomalie.ExecutionMultiple("cloneErreur2", AnomalieInfo.Clonage, TimeSpan.Zero, false); return; }
 		LwSelected = LyokoGuerrier.GetByName(a);
 		Clonage3D.Instance.SetCloneLw(LwSelected);
