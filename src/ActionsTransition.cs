@@ -999,7 +999,7 @@ public class ActionsTransition : ActionsF
 								Debug.Log("//////////////////////////abase");
 								graph.analysisEnsemble.abase.SetActive(value: true);
 								graph.analysisEnsemble.basic3D.SetActive(value: true);
-								graph.analysisEnsemble.basic3D.GetComponent<LG_3dSwap>().SetLyokoModel(lyokoGuerrier.nom, VarG.lyokoCostumesID, 1, false, null, false);
+								graph.analysisEnsemble.basic3D.GetComponent<LG_3dSwap>().SetLyokoModel(lyokoGuerrier.nom, VarG.lyokoCostumesID, LyokoWarriorNeoCostume.casual, false, null, false);
 								graph.analysisEnsemble.abase.GetComponent<Animator>().Play("dnaAnalysisIdle", 0);
 								graph.analysisEnsemble.dnaCorrectionBar.setColorGreen();
 								break;
@@ -1014,7 +1014,7 @@ public class ActionsTransition : ActionsF
 								break;
 							case DnaModes.exchange:
 								audioSourceFenetre.PlayOneShot(BanqueSonore.Instance.sonDnaSpecialIntro);
-								graph.analysisEnsemble.exchange3D.GetComponent<LG_3dSwap>().SetLyokoModel(lyokoGuerrier.nom, VarG.lyokoCostumesID, 1, false, null, false);
+								graph.analysisEnsemble.exchange3D.GetComponent<LG_3dSwap>().SetLyokoModel(lyokoGuerrier.nom, VarG.lyokoCostumesID, LyokoWarriorNeoCostume.casual, false, null, false);
 								graph.analysisEnsemble.exchange3D.GetComponent<LG_3dSwap>().SetLyokoModel(lyokoGuerrier.Dna_getCounterpart().nom, VarG.lyokoCostumesID, 2, false, null, false);
 								graph.analysisEnsemble.exchange.SetActive(value: true);
 								graph.analysisEnsemble.exchange3D.SetActive(value: true);
@@ -1024,7 +1024,7 @@ public class ActionsTransition : ActionsF
 								break;
 							case DnaModes.fusion:
 								audioSourceFenetre.PlayOneShot(BanqueSonore.Instance.sonDnaSpecialIntro);
-								graph.analysisEnsemble.fusion3D.GetComponent<LG_3dSwap>().SetLyokoModel(lyokoGuerrier.nom, VarG.lyokoCostumesID, 1, false, null, false);
+								graph.analysisEnsemble.fusion3D.GetComponent<LG_3dSwap>().SetLyokoModel(lyokoGuerrier.nom, VarG.lyokoCostumesID, LyokoWarriorNeoCostume.casual, false, null, false);
 								graph.analysisEnsemble.fusion3D.GetComponent<LG_3dSwap>().SetLyokoModel(lyokoGuerrier.nom, VarG.lyokoCostumesID, 2, false, null, false);
 								graph.analysisEnsemble.fusionPortrait_up.sprite = SpriteSheet.GetByName(IFSCL.GameScene.phoneFollowerPortraits_sp, "sps_telephoneFacesFollower_" + lyokoGuerrier.nom, withError: true);
 								graph.analysisEnsemble.fusionPortrait_down.sprite = SpriteSheet.GetByName(IFSCL.GameScene.phoneFollowerPortraits_sp, "sps_telephoneFacesFollower_kiwi", withError: true);
@@ -1036,7 +1036,7 @@ public class ActionsTransition : ActionsF
 								break;
 							case DnaModes.confusion:
 								audioSourceFenetre.PlayOneShot(BanqueSonore.Instance.sonDnaConfusionIntro);
-								graph.analysisEnsemble.confusion3D.GetComponent<LG_3dSwap>().SetLyokoModel(lyokoGuerrier.nom, VarG.lyokoCostumesID, 1, false, null, false);
+								graph.analysisEnsemble.confusion3D.GetComponent<LG_3dSwap>().SetLyokoModel(lyokoGuerrier.nom, VarG.lyokoCostumesID, LyokoWarriorNeoCostume.casual, false, null, false);
 								graph.analysisEnsemble.confusion3D.GetComponent<LG_3dSwap>().SetLyokoModel(lyokoGuerrier.Dna_getCounterpart().nom, VarG.lyokoCostumesID, 2, false, null, false);
 								graph.analysisEnsemble.confusion.SetActive(value: true);
 								graph.analysisEnsemble.confusion3D.SetActive(value: true);
@@ -1832,7 +1832,7 @@ public class ActionsTransition : ActionsF
 					VarG.scannencours = true;
 					graph.tableauxBleus.GetComponent<Animator>().Play("activTableauBleu");
 					carteScannTrans.Scanner();
-					graph.choiceLG.transLG.GetComponent<LG_3dSwap>().SetLyokoModel(byName.nom, VarG.lyokoCostumesID, 1, false, null, true);
+					graph.choiceLG.transLG.GetComponent<LG_3dSwap>().SetLyokoModel(byName.nom, VarG.lyokoCostumesID, LyokoWarriorNeoCostume.casual, false, null, true);
 					graph.choiceLG.gameObject.SetActive(value: true);
 					graph.choiceLG.transLG_anim.Play("TransLG_scan");
 					graph.choiceLG.transLG.StartRotationNoRewind();
