@@ -35,7 +35,7 @@ public class Clonage3D : MonoBehaviour
 
     public void SetCloneLw(LyokoGuerrier _lw) {
         Activer(true);
-        model3dAnimator = model3d.SetLyokoModel(_lw.nom, IFSCL.VarG.lyokoCostumesID, 1, false, runtimeController, false).GetComponentInChildren<Animator>();
+        model3dAnimator = model3d.SetLyokoModel(_lw.nom, IFSCL.VarG.lyokoCostumesID, LyokoWarriorNeoCostume.casual, false, runtimeController, false).GetComponentInChildren<Animator>();
         // Root motion is turned off so the idle clip cannot drift the model out of frame.
         model3dAnimator.Play("HumanoidIdle");
         model3dAnimator.applyRootMotion = false;
