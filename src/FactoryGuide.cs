@@ -616,7 +616,7 @@ public class FactoryGuide : MonoBehaviour {
         // A guide whose name matches a known warrior gets that warrior's model. Any other guide
         // only gets a mesh from RealWorldStage.
         if (LyokoGuerrier.GetByName(m.nom) != null)
-            m.gameObject.GetComponent<LG_3dSwap>().SetLyokoModel(m.nom, 4, 1, true, GameScene.Instance.factoryGuideController, false);
+            m.gameObject.GetComponent<LG_3dSwap>().SetLyokoModel(m.nom, 4, LyokoWarriorNeoCostume.casual, true, GameScene.Instance.factoryGuideController, false);
         else
             m.meshObject.GetComponent<MeshFilter>().mesh = RealWorldStage.GetMesh(m.nom);
 
