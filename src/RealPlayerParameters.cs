@@ -65,7 +65,7 @@ public class RealPlayerParameters : MonoBehaviour
 	public void Initialiser()
 	{
 		LyokoGuerrier lyokoGuerrier = LyokoGuerrier.GetByName(this.skinnedName);
-		this.animator = this.model3d_Container.SetLyokoModel(lyokoGuerrier.nom, VarG.lyokoCostumesID, 1, true, null, false).GetComponentInChildren<Animator>();
+		this.animator = this.model3d_Container.SetLyokoModel(lyokoGuerrier.nom, VarG.lyokoCostumesID, LyokoWarriorNeoCostume.casual, true, null, false).GetComponentInChildren<Animator>();
 		this.model3d_Container.SetShadowMode(ShadowCastingMode.ShadowsOnly);
 		this.playerControl.UpdateAnimator();
 		(UnityEngine.Object.Instantiate(Resources.Load("Autres/ElevatorLifeFormPrefab"), base.transform) as GameObject).GetComponent<LifeFormElevator2D>().Init("player");
