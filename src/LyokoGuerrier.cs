@@ -692,7 +692,7 @@ public class LyokoGuerrier
     {
         T_Inconscient.Stop();
         inconscientInfini = false;
-        if (ActionsF.memoireLG.LwSelected == this && ActionsF.memoireLG.etat != 0u)
+        if (ActionsF.memoireLG.LwSelected == this && ActionsF.memoireLG.etat != EtatMemoire.nothing)
         {
             ActionsF.memoireLG.Fermer(false);
         }
