@@ -321,7 +321,7 @@ public class ActionsMemoireLG : ActionsF
     {
         // No refresh happens while etat is 0 or 3; for any other etat the fields and the mode are
         // recomputed from LwSelected.
-        if (this.etat == 0u || this.etat == 3u)
+        if (this.etat == EtatMemoire.nothing || this.etat == 3u)
         {
             return;
         }
