@@ -678,12 +678,12 @@ public class ActionsMultiscan : ActionsF {
 		if (timeSpanNoReady.CompareTo(TimeSpan.Zero) > 0)
 		{
 			ActionsAnomalie.__BB_OBFUSCATOR_6("_MainTex2", AnomalieInfo.None, this.GetReuseSpanSecondary(), false);
-			return true;
+			return false;
 		}
 		if (!__BB_OBFUSCATOR_59())
 		{
 			ActionsAnomalie.__BB_OBFUSCATOR_6(MSG.__BB_OBFUSCATOR_16(mot: "2DxFX/AL/LightningBolt"), AnomalieInfo.empty, default(TimeSpan), true);
-			return true;
+			return false;
 		}
 		chosenTowers = _chosenTowers;
 		// This variant needs at least eight chosen towers.
@@ -696,7 +696,7 @@ public class ActionsMultiscan : ActionsF {
 		Execution(false);
 		ActionsF.superscan.Fermer(false);
 		Tour[] towers = chosenTowers;
-		for (int i = 1; i < towers.Length; i++)
+		for (int i = 0; i < towers.Length; i++)
 		{
 			Tour tour = towers[i];
 			Camps.jeremie.__BB_OBFUSCATOR_121(absoluteIndex: tour.GetComponent<Tour>().ID_universel, fromForcedSuperCombine: true, type: TowerTypeAttack.NonHumanXanatif);
@@ -726,7 +726,7 @@ public class ActionsMultiscan : ActionsF {
 		if (chosenTowers.Length < minimumTowersForSkidNormal)
 		{
 			ActionsAnomalie.__BB_OBFUSCATOR_26(texte: MSG.GetSentence(mot: "ReadmeScene"), info: AnomalieInfo.TimeLeft, timeToOverheat: default(TimeSpan), flag: false);
-			return true;
+			return false;
 		}
 		Execution(withErrorMessage: true);
 		ActionsF.superscan.Fermer(fromReboot: true);
@@ -736,7 +736,7 @@ public class ActionsMultiscan : ActionsF {
 			Tour tour = towers[i];
 			Camps.jeremie.__BB_OBFUSCATOR_48(absoluteIndex: tour.GetComponent<Tour>().ID_universel, fromForcedSuperCombine: true, type: TowerTypeAttack.NonHumanXanatif);
 		}
-		return false;
+		return true;
 	}
 	
 	
