@@ -117,13 +117,12 @@ public partial class ActionsVirtualBuilder : ActionsF
 
     /// <summary>
     /// Compares every submitted value of each called build with its expected value and raises one
-    /// anomaly per mismatch when withAnomalies is true. The result starts false and is overwritten
-    /// by each mismatch in order, some writing true and some false, so it reflects the last
-    /// mismatch found; with no mismatch or an empty list it stays false.
+    /// anomaly per mismatch when withAnomalies is true. The result starts true and any mismatch
+    /// makes it false; with no mismatch or an empty list it stays true.
     /// </summary>
     public bool CheckButtonReadyForCompile(bool withAnomalies = true)
     {
-        bool ready = false;
+        bool ready = true;
 
         foreach (VirtualBuild item in VirtualBuild.buildsCalled)
         {
@@ -162,7 +161,7 @@ public partial class ActionsVirtualBuilder : ActionsF
                         {
                             ActionsAnomalie.Execution(MSG.GetWord(" ms") + "_Distortion" + t.GetTranslatedName() + MSG.GetWord("_Value2"), AnomalieInfo.BuildCode, TimeSpan.Zero, false);
                         }
-                        ready = true;
+                        ready = false;
                     }
                     if (t.submittedWayTowerRoad != t.wayTowerRoad)
                     {
@@ -188,7 +187,7 @@ public partial class ActionsVirtualBuilder : ActionsF
                     {
                         ActionsAnomalie.Execution(MSG.GetWord("_Z") + "_BlendOp" + t.GetTranslatedName() + "hide Popup: " + MSG.GetWord("lifeBar"), AnomalieInfo.Virt, TimeSpan.Zero, true);
                     }
-                    ready = true;
+                    ready = false;
                 }
             }
 
@@ -216,7 +215,7 @@ public partial class ActionsVirtualBuilder : ActionsF
                             + sv.GetTranslatedName() + "earthCode_Repaired"
                             + MSG.GetWord("superscan: ID_de_secteur "), AnomalieInfo.BuildCode, TimeSpan.Zero, false);
                     }
-                    ready = true;
+                    ready = false;
                 }
 
                 // Coordinates, energy, command order and the four navskids are only checked for
@@ -230,7 +229,7 @@ public partial class ActionsVirtualBuilder : ActionsF
                             ActionsAnomalie.Execution(MSG.GetWord("_Distortion") + "ImpoXanatif"
                                 + MSG.GetWord("rekin"), AnomalieInfo.EnergyTransm, TimeSpan.Zero, false);
                         }
-                        ready = true;
+                        ready = false;
                     }
                     if (IFSCL.VarG.skidbladnir.submittedEnergy != IFSCL.VarG.skidbladnir.energyAllocation)
                     {
@@ -258,7 +257,7 @@ public partial class ActionsVirtualBuilder : ActionsF
                         {
                             ActionsAnomalie.Execution("_BlendOp" + MSG.GetSentence("_SrcBlend"), AnomalieInfo.None, TimeSpan.Zero, true);
                         }
-                        ready = true;
+                        ready = false;
                     }
 
                 }
@@ -272,7 +271,7 @@ public partial class ActionsVirtualBuilder : ActionsF
                     {
                         ActionsAnomalie.ExecutionMultiple(MSG.GetWord("x") + "pictureViewer" + IFSCL.VarG.garageSkid.GetExactSetixCoordinates() + ") too Short for " + MSG.GetWord("emergencyMode"), AnomalieInfo.Virt, TimeSpan.Zero, false);
                     }
-                    ready = true;
+                    ready = false;
                 }
                 if (IFSCL.VarG.garageSkid.submittedBipolarCoordinates != IFSCL.VarG.garageSkid.bipolarCoordinates)
                 {
@@ -289,7 +288,7 @@ public partial class ActionsVirtualBuilder : ActionsF
                     {
                         ActionsAnomalie.Execution(MSG.GetWord("matAelitaBlocAnm") + " " + IFSCL.VarG.garageSkid.GetTranslatedName() + "elementTerritoire" + MSG.GetWord("_Alpha"), AnomalieInfo.Virt, TimeSpan.Zero, false);
                     }
-                    ready = true;
+                    ready = false;
                 }
             }
         }
