@@ -297,7 +297,7 @@ public partial class CamRaycast_3Dobject : MonoBehaviour {
 		{
 			if (hit.transform == null || lastHit != hit.transform) 
 			{
-				bool destroy = false;
+				bool destroy = true;
 				if (hit.transform != null) 
 				{
 					// A Tour and the TriggerCollider on its longDistanceTrigger are treated as one
