@@ -200,7 +200,7 @@ public class OverCheck : MonoBehaviour {
 	// le code suivant si le click sur un écran est censé être un double click.
 	{
 		// A click counts as the second of a pair when it lands less than doubleClickTime seconds
-		// after the recorded one; with 10f, clicks at 3.0 and 12.5 pair, 3.0 and 13.5 do not.
+		// after the recorded one; with 1f, clicks at 3.0 and 3.5 pair, 3.0 and 4.5 do not.
 		if (Time.time - lastClickTime < doubleClickTime)
 		// If 2 clicks faster that x second = double click
 		// DoubleClick simulation for the use of "OnDoubleClick" when the object is in a objet of "Fenetre" script
@@ -220,10 +220,10 @@ public class OverCheck : MonoBehaviour {
 	{
 	}
 
-	private float doubleClickTime = 10f;
+	private float doubleClickTime = 1f;
 	/// <summary>
-	/// Starting at minus doubleClickTime keeps the very first click from pairing, since Time.time -
-	/// (-10) is never below 10.
+	/// Starting at -10 keeps the very first click from pairing, since Time.time - (-10) is never
+	/// below doubleClickTime.
 	/// </summary>
 	private float lastClickTime = -10f;
 }

@@ -20,7 +20,7 @@ public class SupercomputerTests
 		return (ActionsConnexionLyoko)Desktop.Window(ActionsF.connexionLyoko);
 	}
 
-	// Job 9: the desk's boot text is written; a window opens, minimises and comes back by command, closes; Tab's FocusNext goes to the console.
+	// Job 9: the desk's boot text is written; a window opens, minimises and comes back by command, closes; Tab's FocusNext goes to the console, and so does a double click on its frame.
 	[Fact]
 	public void WindowOpensMinimisesClosesAndFocusGoesToConsole()
 	{
@@ -39,6 +39,15 @@ public class SupercomputerTests
 		ActionsF.terminal.Execution(false);
 		FenetreFocusManager.SetCurrent(null);
 		FenetreFocusManager.FocusNext();
+		Assert.Same(ActionsF.terminal, FenetreFocusManager.GetCurrent());
+		// On a window's frame, two clicks seconds apart are two single clicks; two quick ones are a double click, which gives the focus.
+		OverCheck frame = ActionsF.terminal.fGameObject.AddComponent<OverCheck>();
+		FenetreFocusManager.SetCurrent(null);
+		frame.OnPointerClick();
+		UnityEngine.StandIn.Engine.RunSeconds(3f);
+		frame.OnPointerClick();
+		Assert.Null(FenetreFocusManager.GetCurrent());
+		frame.OnPointerClick();
 		Assert.Same(ActionsF.terminal, FenetreFocusManager.GetCurrent());
 	}
 
