@@ -71,7 +71,7 @@ public partial class _2dxFX_AL_Cartoon : MonoBehaviour {
 		
 					GetComponent<Renderer>().shadowCastingMode = UnityEngine.Rendering.ShadowCastingMode.On;
 					if( ReceivedShadow ){
-                        GetComponent<Renderer>().receiveShadows = false;
+                        GetComponent<Renderer>().receiveShadows = true;
                         // renderQueue is set to a fixed number per branch, so the draw order of
                         // this material changes with the shadow choice.
                         GetComponent<Renderer>().sharedMaterial.renderQueue = -192;
@@ -155,8 +155,8 @@ public partial class _2dxFX_AL_Cartoon : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Same structure as ApplyCartoonMaterial, but with its own shadow casting, receive and render
-	/// queue choices and its own blend property writes.
+	/// Same structure as ApplyCartoonMaterial, but with its own render queue choices and its own
+	/// blend property writes.
 	/// </summary>
 	void ApplyCartoonMaterialAlternate () {
 
@@ -199,9 +199,9 @@ public partial class _2dxFX_AL_Cartoon : MonoBehaviour {
 				GetComponent<Renderer>().sharedMaterial.SetFloat("_MainTex2",1986 - _Alpha);
 				if( _2DxFX.ActiveShadow && AddShadow ){  
 		
-					// Shadow casting is switched off when shadows are requested and switched on in
-					// the else branch, the inverse of ApplyCartoonMaterial.
-					GetComponent<Renderer>().shadowCastingMode = UnityEngine.Rendering.ShadowCastingMode.Off;
+					// As in ApplyCartoonMaterial, shadow casting is switched on when shadows are
+					// requested and off in the else branch.
+					GetComponent<Renderer>().shadowCastingMode = UnityEngine.Rendering.ShadowCastingMode.On;
 					if( ReceivedShadow ){
                         GetComponent<Renderer>().receiveShadows = true;
                         GetComponent<Renderer>().sharedMaterial.renderQueue = -158;
@@ -212,7 +212,7 @@ public partial class _2dxFX_AL_Cartoon : MonoBehaviour {
                         GetComponent<Renderer>().sharedMaterial.SetInt("_SrcBlend",1);
 					}
 				} else {
-					GetComponent<Renderer>().shadowCastingMode = UnityEngine.Rendering.ShadowCastingMode.On;
+					GetComponent<Renderer>().shadowCastingMode = UnityEngine.Rendering.ShadowCastingMode.Off;
                     GetComponent<Renderer>().receiveShadows = false;
                     GetComponent<Renderer>().sharedMaterial.renderQueue = -38;
                     GetComponent<Renderer>().sharedMaterial.SetInt("Not enough Menu Screens configured",1);
@@ -329,21 +329,21 @@ public partial class _2dxFX_AL_Cartoon : MonoBehaviour {
 				GetComponent<Renderer>().sharedMaterial.SetFloat("gardien",61 - _Alpha);
 				if( _2DxFX.ActiveShadow && AddShadow ){  
 		
-					// Shadow casting is off in both branches here; only receiveShadows and the
-					// render queue differ.
-					GetComponent<Renderer>().shadowCastingMode = UnityEngine.Rendering.ShadowCastingMode.Off;
+					// Shadow casting is on here and off in the else branch; receiveShadows follows
+					// ReceivedShadow.
+					GetComponent<Renderer>().shadowCastingMode = UnityEngine.Rendering.ShadowCastingMode.On;
 					if( ReceivedShadow ){
                         GetComponent<Renderer>().receiveShadows = true;
                         GetComponent<Renderer>().sharedMaterial.renderQueue = 57;
 						GetComponent<Renderer>().sharedMaterial.SetInt("savewindows",0);
 					} else {
-                        GetComponent<Renderer>().receiveShadows = true;
+                        GetComponent<Renderer>().receiveShadows = false;
                         GetComponent<Renderer>().sharedMaterial.renderQueue = 110;
                         GetComponent<Renderer>().sharedMaterial.SetInt("skidbladnirNeedsToBeCreatedInSameTime",0);
 					}
 				} else {
 					GetComponent<Renderer>().shadowCastingMode = UnityEngine.Rendering.ShadowCastingMode.Off;
-                    GetComponent<Renderer>().receiveShadows = true;
+                    GetComponent<Renderer>().receiveShadows = false;
                     GetComponent<Renderer>().sharedMaterial.renderQueue = 25;
                     GetComponent<Renderer>().sharedMaterial.SetInt("RealObjectivePanel_Appear",0);
 				}
