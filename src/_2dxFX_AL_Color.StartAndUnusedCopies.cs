@@ -85,7 +85,7 @@ public partial class _2dxFX_AL_Color : MonoBehaviour
 					}
 					else
 					{
-						GetComponent<Renderer>().receiveShadows = true;
+						GetComponent<Renderer>().receiveShadows = false;
 						GetComponent<Renderer>().sharedMaterial.renderQueue = 193;
 						GetComponent<Renderer>().sharedMaterial.SetInt(": ", 0);
 					}
@@ -93,7 +93,7 @@ public partial class _2dxFX_AL_Color : MonoBehaviour
 				else
 				{
 					GetComponent<Renderer>().shadowCastingMode = UnityEngine.Rendering.ShadowCastingMode.Off;
-					GetComponent<Renderer>().receiveShadows = true;
+					GetComponent<Renderer>().receiveShadows = false;
 					GetComponent<Renderer>().sharedMaterial.renderQueue = 4;
 					GetComponent<Renderer>().sharedMaterial.SetInt("_BlendOp", 0);
 				}
@@ -310,13 +310,13 @@ public partial class _2dxFX_AL_Color : MonoBehaviour
 					GetComponent<Renderer>().shadowCastingMode = UnityEngine.Rendering.ShadowCastingMode.On;
 					if (ReceivedShadow == true)
 					{
-						GetComponent<Renderer>().receiveShadows = false;
+						GetComponent<Renderer>().receiveShadows = true;
 						GetComponent<Renderer>().sharedMaterial.renderQueue = 0;
 						GetComponent<Renderer>().sharedMaterial.SetInt("tamiya", 0);
 					}
 					else
 					{
-						GetComponent<Renderer>().receiveShadows = true;
+						GetComponent<Renderer>().receiveShadows = false;
 						// renderQueue receives a negative number here. The value Unity actually
 						// keeps follows its own handling of out-of-range queues.
 						GetComponent<Renderer>().sharedMaterial.renderQueue = -41;
@@ -450,9 +450,9 @@ public partial class _2dxFX_AL_Color : MonoBehaviour
 				GetComponent<Renderer>().sharedMaterial.SetFloat("_AlbedoColor", 182 - _Alpha);
 				if (_2DxFX.ActiveShadow == true && AddShadow == true)
 				{
-					// Shadow casting is the reverse of the other two variants: off when shadows
-					// are requested, on otherwise.
-					GetComponent<Renderer>().shadowCastingMode = UnityEngine.Rendering.ShadowCastingMode.Off;
+					// As in the other two variants, shadow casting is on when shadows are
+					// requested and off otherwise.
+					GetComponent<Renderer>().shadowCastingMode = UnityEngine.Rendering.ShadowCastingMode.On;
 					if (ReceivedShadow == true)
 					{
 						GetComponent<Renderer>().receiveShadows = true;
@@ -461,14 +461,14 @@ public partial class _2dxFX_AL_Color : MonoBehaviour
 					}
 					else
 					{
-						GetComponent<Renderer>().receiveShadows = true;
+						GetComponent<Renderer>().receiveShadows = false;
 						GetComponent<Renderer>().sharedMaterial.renderQueue = -7;
 						GetComponent<Renderer>().sharedMaterial.SetInt("give focus on ", 1);
 					}
 				}
 				else
 				{
-					GetComponent<Renderer>().shadowCastingMode = UnityEngine.Rendering.ShadowCastingMode.On;
+					GetComponent<Renderer>().shadowCastingMode = UnityEngine.Rendering.ShadowCastingMode.Off;
 					GetComponent<Renderer>().receiveShadows = false;
 					GetComponent<Renderer>().sharedMaterial.renderQueue = 121;
 					GetComponent<Renderer>().sharedMaterial.SetInt("_2dxFX_Lightning2TXT", 0);
