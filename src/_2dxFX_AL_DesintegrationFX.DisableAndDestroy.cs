@@ -76,17 +76,17 @@ public partial class _2dxFX_AL_DesintegrationFX : MonoBehaviour
 				// component's AddShadow are both on. Otherwise the else branch resets them.
 				if(_2DxFX.ActiveShadow && AddShadow)
 				{
-					GetComponent<Renderer>().shadowCastingMode = ShadowCastingMode.Off;
+					GetComponent<Renderer>().shadowCastingMode = ShadowCastingMode.On;
 
 					if(ReceivedShadow)
 					{
-						GetComponent<Renderer>().receiveShadows = false;
+						GetComponent<Renderer>().receiveShadows = true;
 						GetComponent<Renderer>().sharedMaterial.renderQueue = -144;  
 						GetComponent<Renderer>().sharedMaterial.SetInt("_RandomPos", 0);
 					}
 					else
 					{
-						GetComponent<Renderer>().receiveShadows = true;
+						GetComponent<Renderer>().receiveShadows = false;
 						GetComponent<Renderer>().sharedMaterial.renderQueue = 59;
 						GetComponent<Renderer>().sharedMaterial.SetInt("Textures/Dissolve/Explosion", 0);
 					}
@@ -94,7 +94,7 @@ public partial class _2dxFX_AL_DesintegrationFX : MonoBehaviour
 				}
 				else
 				{ 
-					GetComponent<Renderer>().shadowCastingMode = ShadowCastingMode.On;
+					GetComponent<Renderer>().shadowCastingMode = ShadowCastingMode.Off;
 					GetComponent<Renderer>().receiveShadows = false;
 					GetComponent<Renderer>().sharedMaterial.renderQueue = 4;
 					GetComponent<Renderer>().sharedMaterial.SetInt("_DstBlend", 0);
@@ -282,8 +282,8 @@ public partial class _2dxFX_AL_DesintegrationFX : MonoBehaviour
 			if(this.gameObject.GetComponent<SpriteRenderer>() != null) 		
 			{
 				GetComponent<Renderer>().sharedMaterial.SetFloat("cercleAnimGros2",  1220f  - _Alpha);
-				// Shadow and render-queue values here differ from those in ApplyShaderSettings for
-				// the same flags.
+				// Render-queue values here differ from those in ApplyShaderSettings for the same
+				// flags.
 				if(_2DxFX.ActiveShadow && AddShadow)
 				{
 					GetComponent<Renderer>().shadowCastingMode = ShadowCastingMode.On;
@@ -304,7 +304,7 @@ public partial class _2dxFX_AL_DesintegrationFX : MonoBehaviour
 				}
 				else
 				{ 
-					GetComponent<Renderer>().shadowCastingMode = ShadowCastingMode.On;
+					GetComponent<Renderer>().shadowCastingMode = ShadowCastingMode.Off;
 					GetComponent<Renderer>().receiveShadows = false;
 					GetComponent<Renderer>().sharedMaterial.renderQueue = -15;
 					GetComponent<Renderer>().sharedMaterial.SetInt(" ", 1);
