@@ -271,7 +271,7 @@ public partial class _2dxFX_AL_DesintegrationFX : MonoBehaviour
                     // component's AddShadow. If either is off, the else branch turns casting off.
                     if (ReceivedShadow)
                     {
-                        GetComponent<Renderer>().receiveShadows = false;
+                        GetComponent<Renderer>().receiveShadows = true;
                         GetComponent<Renderer>().sharedMaterial.renderQueue = 55;
                         GetComponent<Renderer>().sharedMaterial.SetInt("2DxFX/AL/ColorRGB", 0);
 
@@ -288,7 +288,7 @@ public partial class _2dxFX_AL_DesintegrationFX : MonoBehaviour
                 {
                     //Shadow from unity
                     GetComponent<Renderer>().shadowCastingMode = UnityEngine.Rendering.ShadowCastingMode.Off;
-                    GetComponent<Renderer>().receiveShadows = true;
+                    GetComponent<Renderer>().receiveShadows = false;
                     GetComponent<Renderer>().sharedMaterial.renderQueue = -9;
                     GetComponent<Renderer>().sharedMaterial.SetInt("2DxFX/Standard/WoodFX", 1);
 
@@ -553,14 +553,14 @@ public partial class _2dxFX_AL_DesintegrationFX : MonoBehaviour
                     GetComponent<Renderer>().shadowCastingMode = UnityEngine.Rendering.ShadowCastingMode.On;
                     if (ReceivedShadow)
                     {
-                        GetComponent<Renderer>().receiveShadows = false;
+                        GetComponent<Renderer>().receiveShadows = true;
                         GetComponent<Renderer>().sharedMaterial.renderQueue = -112;
                         GetComponent<Renderer>().sharedMaterial.SetInt("_BlendOp", 1);
 
                     }
                     else
                     {
-                        GetComponent<Renderer>().receiveShadows = true;
+                        GetComponent<Renderer>().receiveShadows = false;
                         GetComponent<Renderer>().sharedMaterial.renderQueue = -46;
                         GetComponent<Renderer>().sharedMaterial.SetInt("brain3D", 1);
 
@@ -570,7 +570,7 @@ public partial class _2dxFX_AL_DesintegrationFX : MonoBehaviour
                 {
                     //Shadow from unity
                     GetComponent<Renderer>().shadowCastingMode = UnityEngine.Rendering.ShadowCastingMode.Off;
-                    GetComponent<Renderer>().receiveShadows = true;
+                    GetComponent<Renderer>().receiveShadows = false;
                     GetComponent<Renderer>().sharedMaterial.renderQueue = -128;
                     GetComponent<Renderer>().sharedMaterial.SetInt("_WaveTimeX", 1);
 
