@@ -155,12 +155,11 @@ public partial class Elevator3D : MonoBehaviour
 				}
 				else if (elevator3D.positionFloat < elevator3D.elevatorHeightsY[0] && elevator3D.positionFloat > elevator3D.elevatorHeightsY[1])
 				{
-					// Inverse of the turn above: the sequence fires only while trapsSetForCat is
-					// false. Note that the assignment below keeps it false, so this block runs
-					// again on every tick inside the band.
+					// Inverse of the turn above: the sequence fires only on the step where
+					// trapsSetForCat changes from false to true.
 					if (!elevator3D.trapsSetForCat)
 					{
-						elevator3D.trapsSetForCat = false;
+						elevator3D.trapsSetForCat = true;
 						if (Elevator3D.dbgMSG)
 						{
 							Debug.Log("AnimationTableaux");
@@ -618,11 +617,10 @@ public partial class Elevator3D : MonoBehaviour
 					}
 					else if (elevator3D.positionFloat >= elevator3D.elevatorHeightsY[0] && elevator3D.positionFloat > elevator3D.elevatorHeightsY[4])
 					{
-						// The flag stays true here, so this sequence repeats on every tick while
-						// the cabin is inside the band.
+						// The sequence fires once, as the trap flag is cleared.
 						if (elevator3D.trapsSetForCat)
 						{
-							elevator3D.trapsSetForCat = true;
+							elevator3D.trapsSetForCat = false;
 							if (Elevator3D.dbgMSG)
 							{
 								Debug.Log("keyboardInput_Left");
