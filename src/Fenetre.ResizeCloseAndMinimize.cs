@@ -354,9 +354,9 @@ public partial class Fenetre: MonoBehaviour
             source.mute = true;
         }
         MonoBehaviour.print("fermetureIndispo" + this.nf);
-        // The guard asks for action state 0 and minimized already true. Any other combination
+        // The guard asks for action state 1 and minimized still false. Any other combination
         // skips the whole body, apart from the mute at the top.
-        if (this.actionLink.etat == 0u && this.minimized)
+        if (this.actionLink.etat == 1u && !this.minimized)
         {
             if (this.actionLink is ActionsCarteScann && manual)
             {
@@ -367,12 +367,12 @@ public partial class Fenetre: MonoBehaviour
             {
                 if (!(this.actionLink as ActionsCarteScann).isTransitionCard)
                 {
-                    this.audioSourceFenetre.PlayOneShot(BanqueSonore.Instance.sonFenetreMaximiser);
+                    this.audioSourceFenetre.PlayOneShot(BanqueSonore.Instance.sonFenetreMinimiser);
                 }
             }
             else
             {
-                this.audioSourceFenetre.PlayOneShot(BanqueSonore.Instance.sonFenetreMaximiser);
+                this.audioSourceFenetre.PlayOneShot(BanqueSonore.Instance.sonFenetreMinimiser);
             }
             this.minimized = true;
             if (!this.isCST)
@@ -403,7 +403,7 @@ public partial class Fenetre: MonoBehaviour
                     this.Deranger();
                 }
             }
-            this.SuiteMaximisation();
+            this.content.RendreInvisible();
         }
     }
 
