@@ -532,7 +532,7 @@ public partial class H_camera : MonoBehaviour
 
 			if (Rot_By_LMB_or_Finger)
 			{
-				if (H_input.Moving[1])
+				if (H_input.Moving[0])
 				{
 					if (!H_input.Moving[1])
 					{
