@@ -25,7 +25,7 @@ public partial class H_camera : MonoBehaviour
                 // The new CurCamera is the H_camera on the found object; the calls below assume
                 // that component exists there.
                 CurCamera = NewCameraToBeUsed.GetComponent<H_camera>(); // Code-friendly variable
-                CurCamera.enabled = false;
+                CurCamera.enabled = true;
                 CurCamera.GetComponent<Camera>().enabled = true;
                 if (CurCamera.GetComponent<AudioListener>() != null)
                     CurCamera.GetComponent<AudioListener>().enabled = false;
@@ -50,8 +50,8 @@ public partial class H_camera : MonoBehaviour
         }
     }
     /// <summary>
-    /// Unlike SetCamera, this leaves the previous camera and its script enabled and enables the new
-    /// script, so both cameras keep running.
+    /// Unlike SetCamera, this leaves the previous camera and its script enabled, so both cameras
+    /// keep running.
     /// </summary>
     public static void SetCamera_2(string CameraName) // Quick usement! Call it anywhere!
     {
