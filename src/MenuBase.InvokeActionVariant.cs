@@ -117,9 +117,8 @@ public partial class MenuBase : MonoBehaviour
         }
         #endregion
         #region pmenu
-        // The repeated display test has no effect. This region runs for the pmenu and display
-        // screens.
-        if (currentMenuMode == MenuBaseModes.pmenu || currentMenuMode == MenuBaseModes.display || currentMenuMode == MenuBaseModes.display)
+        // This region runs for the pmenu, display and partieperso screens.
+        if (currentMenuMode == MenuBaseModes.pmenu || currentMenuMode == MenuBaseModes.display || currentMenuMode == MenuBaseModes.partieperso)
         {
             if (bl.enm == BtnLineAction.am)
             {
