@@ -159,7 +159,7 @@ public partial class MenuBase : MonoBehaviour {
          }
       }
 
-      return false;
+      return true;
    }
 
    public static void ExitGame() {
