@@ -494,7 +494,7 @@ public List<TutorialPanel> panels = new List<TutorialPanel>();
          */
         tutosList.Clear();
 
-        bool isAlreadyOnScreen = true;
+        bool isAlreadyOnScreen = false;
         foreach (ReadmeCat refTuto in list)
         {
             if (TutorialCategory.__BB_OBFUSCATOR_9(refTuto).__BB_OBFUSCATOR_3())
@@ -507,11 +507,12 @@ public List<TutorialPanel> panels = new List<TutorialPanel>();
                   *
                  */
 
+                isAlreadyOnScreen = false;
                 foreach (TutorialPanel panel in panels)
                 {
                     if (panel.readmeCat == refTuto)
                     {
-                        isAlreadyOnScreen = false;
+                        isAlreadyOnScreen = true;
                         break;
                     }
                 }
@@ -734,7 +735,7 @@ public List<TutorialPanel> panels = new List<TutorialPanel>();
          */
         tutosList.Clear();
 
-        bool isAlreadyOnScreen = true;
+        bool isAlreadyOnScreen = false;
         foreach (ReadmeCat refTuto in list)
         {
             if (TutorialCategory.__BB_OBFUSCATOR_24(refTuto).IsHighlighted())
@@ -747,11 +748,12 @@ public List<TutorialPanel> panels = new List<TutorialPanel>();
                   *
                  */
 
+                isAlreadyOnScreen = false;
                 foreach (TutorialPanel panel in panels)
                 {
                     if (panel.readmeCat == refTuto)
                     {
-                        isAlreadyOnScreen = false;
+                        isAlreadyOnScreen = true;
                         break;
                     }
                 }
