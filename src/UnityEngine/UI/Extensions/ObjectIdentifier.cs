@@ -29,16 +29,17 @@ namespace UnityEngine.UI.Extensions
 			// Relatives will need a new ID since the parent object will be sharing it's ID.
 			// Clear out parent ID when this is the parent object
 			if (transform.parent == null) {
-				// An object with no parent transform gets its parent ID cleared and returns here,
-				// so its children keep their current IDs.
+				// An object with no parent transform gets its parent ID cleared; its children
+				// still get new IDs below.
 				idParent = null;
-				return;
 			}
 			// Loop through all of the child object identifiers and give them a new ID
 			ObjectIdentifier[] childObjectIdentifiers = GetComponentsInChildren<ObjectIdentifier>();
 			// The returned array includes this object's own component as well as every
-			// descendant's, so deeper descendants can be given new IDs more than once.
-			for (int t = 0; t < childObjectIdentifiers.Length; ++t) {
+			// descendant's, so deeper descendants can be given new IDs more than once. It runs
+			// from the last entry back, so each object is handled after its descendants, and the
+			// SetID of its nearest identified ancestor is the last to set its idParent.
+			for (int t = childObjectIdentifiers.Length - 1; t >= 0; --t) {
 				ObjectIdentifier childObjectIdentifier = childObjectIdentifiers[t];
 				if(childObjectIdentifier.transform.gameObject != this.gameObject) {
 					childObjectIdentifier.idParent = id;
