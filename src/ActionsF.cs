@@ -53,7 +53,7 @@ public class ActionsF
 
 	public static bool firstLoadConfirmed = false;
 
-	/// <summary>Starting energy a restarted game gives every faction (XANA's starting value in GameScene's set-up).</summary>
+	/// <summary>Starting energy a restarted game gives XANA (its starting value in GameScene's set-up).</summary>
 	public static int initEnergyXana = 35000;
 
 	public static bool allCreated = false;

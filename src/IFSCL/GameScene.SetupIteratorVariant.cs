@@ -311,14 +311,14 @@ namespace IFSCL
                 Debug.Log("infront");
                 Debug.Log("ObscuredBool:");
                 // On a restart the factions keep their existing setup and only reset their
-                // starting energy. All four receive the XANA initial energy value. A first start
-                // builds each faction from scratch with its tower colours.
+                // starting energy, each its own (XANA 35000, Jeremie 18000, neutral and Franz
+                // 99999). A first start builds each faction from scratch with its tower colours.
                 if (VarG.jeuRestart)
                 {
                     Camps.xana.energyManager.energyInitial = ActionsF.initEnergyXana;
-                    Camps.jeremie.energyManager.energyInitial = ActionsF.initEnergyXana;
-                    Camps.neutre.energyManager.energyInitial = ActionsF.initEnergyXana;
-                    Camps.franz.energyManager.energyInitial = ActionsF.initEnergyXana;
+                    Camps.jeremie.energyManager.energyInitial = 18000;
+                    Camps.neutre.energyManager.energyInitial = 99999;
+                    Camps.franz.energyManager.energyInitial = 99999;
                     Scanner.UpdateLocations();
                 }
                 else
