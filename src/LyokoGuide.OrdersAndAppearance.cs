@@ -285,11 +285,10 @@ public partial class LyokoGuide : LyokoElement
 
     public bool IsNearInCarthage(LyokoElement element, int distanceBonus = 0)
     {
-        // This returns true only inside Carthage. The threshold is -23 plus the bonus, so with no
-        // bonus the distance can never be smaller, and the result is always false. A bonus above
-        // 23 is needed; for example, a bonus of 30 gives a radius of 7.
+        // This returns true only inside Carthage. The threshold is 20 plus the bonus; for example,
+        // a bonus of 5 gives a radius of 25.
         return GetTerritoire() == VarG.carthage
-            && Vector3.Distance(transform.position, element.transform.position) < (-23 + distanceBonus);
+            && Vector3.Distance(transform.position, element.transform.position) < (20 + distanceBonus);
     }
 
     public void GiveHarassOrder(string lg_a_harceler)
