@@ -194,7 +194,7 @@ public partial class LyokoGuide : LyokoElement
         RaycastHit hitMaze;
         // The ray only tests the surface and cryptoCube layers. Anything else below the point is
         // ignored, and the method then returns false.
-        if (Physics.Raycast(newPosition, Vector3.down, out hitMaze, LayerMask.GetMask("terrainSurvol", "cryptoCube")))
+        if (Physics.Raycast(newPosition, Vector3.down, out hitMaze, Mathf.Infinity, LayerMask.GetMask("terrainSurvol", "cryptoCube")))
         {          
 
             if (hitMaze.collider.gameObject.name.ToLower().Contains("maze"))
