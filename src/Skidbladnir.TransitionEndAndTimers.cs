@@ -562,7 +562,7 @@ public partial class Skidbladnir : SeaVehicle
         takeHubDestination.AnimerActivation();
         // The teleport into the network is delayed by this wait. The next step,
         // skidEnteringTunnel, is queued only afterwards.
-        yield return new WaitForSeconds(583f);
+        yield return new WaitForSeconds(2f);
         linkedLGuide.DirectTeleport(IFSCL.VarG.reseau, null, takeHubDestination.GetVmapTransform().position);
         linkedLGuide.transform.LookAt(takeHubDestination.GetTransform_ExitTarget());
         StartCoroutine(LocOnComplete(LgTransitions.skidEnteringTunnel, false));

@@ -302,6 +302,8 @@ public class SupercomputerProceduresTests
 		// The skid materialised with its map object, docked in Carthage's garage as its materialisation leaves it.
 		Skidbladnir was = VarG.skidbladnir;
 		TerritoireCarthage wasParam = VarG.carthageParam;
+		Territoire wasReseau = VarG.reseau;
+		TerritoireReseau wasReseauParam = VarG.reseauParam;
 		Skidbladnir skid = VarG.skidbladnir = new GameObject("skid").AddComponent<Skidbladnir>();
 		VarG.carthageParam = Wired<TerritoireCarthage>();
 		typeof(TerritoireCarthage).GetField("garageSkidAnimator", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
@@ -324,12 +326,26 @@ public class SupercomputerProceduresTests
 			Engine.RunSeconds(1f);
 			Assert.True(skid.IsKindaDockedToGarage());
 			Assert.True(ActionsF.skidEmbarquement.IsOpen());
+			// A finished sea dive sends the skid into the network by the hub it takes, two seconds on.
+			VarG.reseau = new GameObject("reseau").AddComponent<Territoire>();
+			VarG.reseauParam = Wired<TerritoireReseau>();
+			SupercalculateurHub hub = new SupercalculateurHub { vmapObject = Object.Instantiate(new GameObject("hub", typeof(Animator), typeof(HubVmap))).GetComponent<HubVmap>() };
+			hub.GetTransform_ExitOrigin().position = new Vector3(5f, 6f, 7f);
+			skid.takeHubDestination = hub;
+			g.rvoController = o.AddComponent<Pathfinding.RVO.EnhancedRvoController>();
+			g.lgTransition = LgTransitions.skidCompleteDive;
+			skid.CompleteSkidTransition();
+			Engine.RunSeconds(3f);
+			Assert.Same(VarG.reseau, g.GetTerritoire());
+			Assert.Equal(hub.GetTransform_ExitOrigin().position, g.transform.position);
 		}
 		finally
 		{
 			ActionsF.skidEmbarquement.CloseFromClock();
 			VarG.skidbladnir = was;
 			VarG.carthageParam = wasParam;
+			VarG.reseau = wasReseau;
+			VarG.reseauParam = wasReseauParam;
 		}
 	}
 
