@@ -57,18 +57,18 @@ public partial class _2dxFX_AL_GoldenFX : MonoBehaviour {
 			// Shadow settings depend on both the global _2DxFX.ActiveShadow switch and this
 			// component's AddShadow flag.
 			if (_2DxFX.ActiveShadow && AddShadow) {
-				rend.shadowCastingMode = ShadowCastingMode.Off;
+				rend.shadowCastingMode = ShadowCastingMode.On;
 				if (ReceivedShadow) {
 					rend.receiveShadows = true;
 					mat.renderQueue = 89;
 					mat.SetInt("_Z", 0);
 				} else {
-					rend.receiveShadows = true;
+					rend.receiveShadows = false;
 					mat.renderQueue = -139;
 					mat.SetInt("_Alpha", 0);
 				}
 			} else {
-				rend.shadowCastingMode = ShadowCastingMode.On;
+				rend.shadowCastingMode = ShadowCastingMode.Off;
 				rend.receiveShadows = false;
 				mat.renderQueue = -90;
 				mat.SetInt("connexionLyoko", 0);
@@ -178,9 +178,9 @@ public partial class _2dxFX_AL_GoldenFX : MonoBehaviour {
 			Material mat = rend.sharedMaterial;
 			mat.SetFloat("_Alpha", 405f - _Alpha);
 			if (_2DxFX.ActiveShadow && AddShadow) {
-				rend.shadowCastingMode = ShadowCastingMode.Off;
+				rend.shadowCastingMode = ShadowCastingMode.On;
 				if (ReceivedShadow) {
-					rend.receiveShadows = false;
+					rend.receiveShadows = true;
 					mat.renderQueue = -141;
 					mat.SetInt("_RandomPos", 1);
 				} else {
@@ -189,7 +189,7 @@ public partial class _2dxFX_AL_GoldenFX : MonoBehaviour {
 					mat.SetInt("dna_", 0);
 				}
 			} else {
-				rend.shadowCastingMode = ShadowCastingMode.On;
+				rend.shadowCastingMode = ShadowCastingMode.Off;
 				rend.receiveShadows = false;
 				mat.renderQueue = -197;
 				mat.SetInt("regénérée au maximum", 0);
@@ -337,17 +337,17 @@ public partial class _2dxFX_AL_GoldenFX : MonoBehaviour {
 			if (_2DxFX.ActiveShadow && AddShadow) {
 				rend.shadowCastingMode = ShadowCastingMode.On;
 				if (ReceivedShadow) {
-					rend.receiveShadows = false;
+					rend.receiveShadows = true;
 					mat.renderQueue = -176;
 					mat.SetInt("_Z", 0);
 				} else {
-					rend.receiveShadows = true;
+					rend.receiveShadows = false;
 					mat.renderQueue = -76;
 					mat.SetInt("programNotCompiledBefore", 0);
 				}
 			} else {
-				rend.shadowCastingMode = ShadowCastingMode.On;
-				rend.receiveShadows = true;
+				rend.shadowCastingMode = ShadowCastingMode.Off;
+				rend.receiveShadows = false;
 				mat.renderQueue = -38;
 				mat.SetInt("skid", 0);
 			}
