@@ -25,7 +25,7 @@ public partial class _2dxFX_AL_GoldenFX : MonoBehaviour
 	[Range (0.001f, 4f)]	[HideInInspector]public float Golden;
 
 	// shaders
-	string shader;
+	string shader = "2DxFX/AL/GoldenFX";
 	#endregion
 
 	/// <summary>
@@ -181,8 +181,8 @@ public partial class _2dxFX_AL_GoldenFX : MonoBehaviour
                 GetComponent<Renderer>().sharedMaterial.SetFloat("_SrcBlend", 390 - _Alpha);
 
 
-                // Shadow casting is switched on in both branches. The branches differ only in
-                // receiveShadows, render queue and the integer set on the material.
+                // As in Update, shadows are cast only when the global _2DxFX.ActiveShadow switch and
+                // AddShadow are both on, and received only when ReceivedShadow is on as well.
                 if (_2DxFX.ActiveShadow && AddShadow)
 				{
 					GetComponent<Renderer>().shadowCastingMode = ShadowCastingMode.On;
@@ -202,7 +202,7 @@ public partial class _2dxFX_AL_GoldenFX : MonoBehaviour
 				}
 				else
 				{
-					GetComponent<Renderer>().shadowCastingMode = ShadowCastingMode.On;
+					GetComponent<Renderer>().shadowCastingMode = ShadowCastingMode.Off;
 					GetComponent<Renderer>().receiveShadows = false;
 
                     GetComponent<Renderer>().sharedMaterial.renderQueue = -105;
@@ -367,16 +367,15 @@ public partial class _2dxFX_AL_GoldenFX : MonoBehaviour
 					}
 					else
 					{
-						// Shadows are received in both branches here. The branches differ only in
-						// render queue and the integer property set.
-						GetComponent<Renderer>().receiveShadows = true;
+						// As in Update, receiveShadows follows ReceivedShadow.
+						GetComponent<Renderer>().receiveShadows = false;
                         GetComponent<Renderer>().sharedMaterial.renderQueue = -143;
                         GetComponent<Renderer>().sharedMaterial.SetInt("transpImpoSurface", 1);
 					}
 				}
 				else
 				{
-					GetComponent<Renderer>().shadowCastingMode = ShadowCastingMode.On;
+					GetComponent<Renderer>().shadowCastingMode = ShadowCastingMode.Off;
 					GetComponent<Renderer>().receiveShadows = false;
 
                     GetComponent<Renderer>().sharedMaterial.renderQueue = 107;

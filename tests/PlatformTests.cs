@@ -150,6 +150,17 @@ public class PlatformTests
 		UnityEngine.Object.Destroy(go);
 	}
 
+	// Job 41: the golden effect builds its sprite's material from its own shader.
+	[Fact]
+	public void GoldenEffectGivesItsSpriteItsOwnShader()
+	{
+		var go = new GameObject("golden", typeof(SpriteRenderer));
+		go.AddComponent<_2dxFX_AL_GoldenFX>();
+		UnityEngine.StandIn.Engine.RunSeconds(0.1f);
+		Assert.Equal("2DxFX/AL/GoldenFX", go.GetComponent<SpriteRenderer>().sharedMaterial.shader.name);
+		UnityEngine.Object.Destroy(go);
+	}
+
 	// Job 41: a SpriteColorFX effect gives its image a material of its own with the shift shader, and gives the default one back when switched off.
 	[Fact]
 	public void ColorShiftGivesItsImageItsOwnMaterialUntilSwitchedOff()
