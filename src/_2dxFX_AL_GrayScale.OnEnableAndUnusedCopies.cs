@@ -345,15 +345,15 @@ public partial class _2dxFX_AL_GrayScale : MonoBehaviour {
 						1835f - _Alpha
 					);
 
-					// Casting is switched off whenever the shadow option is on; when it is off,
-					// casting is turned on and receiving is disabled.
+					// As in UpdateEffect, casting is switched on only when the shadow option is on,
+					// and receiving also needs ReceivedShadow.
 					if(_2DxFX.ActiveShadow && AddShadow)
 					{
-							GetComponent<Renderer>().shadowCastingMode = UnityEngine.Rendering.ShadowCastingMode.Off;
+							GetComponent<Renderer>().shadowCastingMode = UnityEngine.Rendering.ShadowCastingMode.On;
 							
 							if(ReceivedShadow)
 							{
-								GetComponent<Renderer>().receiveShadows = false;
+								GetComponent<Renderer>().receiveShadows = true;
 								// Each shadow case sets its own render queue, so toggling
 								// ReceivedShadow also reorders drawing.
 								GetComponent<Renderer> ().sharedMaterial.renderQueue = -73;
@@ -361,14 +361,14 @@ public partial class _2dxFX_AL_GrayScale : MonoBehaviour {
 							}
 							else
 							{
-								GetComponent<Renderer>().receiveShadows = true;
+								GetComponent<Renderer>().receiveShadows = false;
 								GetComponent<Renderer> ().sharedMaterial.renderQueue = 126;
 								GetComponent<Renderer>().sharedMaterial.SetInt("registry", 0);
 							}
 					}
 					else
 					{
-							GetComponent<Renderer>().shadowCastingMode = UnityEngine.Rendering.ShadowCastingMode.On ;
+							GetComponent<Renderer>().shadowCastingMode = UnityEngine.Rendering.ShadowCastingMode.Off ;
 							GetComponent<Renderer>().receiveShadows = false;
 							GetComponent<Renderer> ().sharedMaterial.renderQueue = 111;
 							GetComponent<Renderer>().sharedMaterial.SetInt("\nwt. road: ", 1);
@@ -571,25 +571,25 @@ public partial class _2dxFX_AL_GrayScale : MonoBehaviour {
 					);
 					if(_2DxFX.ActiveShadow && AddShadow)
 					{
-							GetComponent<Renderer>().shadowCastingMode = UnityEngine.Rendering.ShadowCastingMode.Off;
+							GetComponent<Renderer>().shadowCastingMode = UnityEngine.Rendering.ShadowCastingMode.On;
 							
 								if(ReceivedShadow)
 								{
 				
-									GetComponent<Renderer>().receiveShadows = false;
+									GetComponent<Renderer>().receiveShadows = true;
 									GetComponent<Renderer> ().sharedMaterial.renderQueue = 104;
 									GetComponent<Renderer>().sharedMaterial.SetInt("extremeTerritoire", 1);
 								}
 								else
 								{
-									GetComponent<Renderer>().receiveShadows = true;
+									GetComponent<Renderer>().receiveShadows = false;
 									GetComponent<Renderer> ().sharedMaterial.renderQueue = -166;
 									GetComponent<Renderer>().sharedMaterial.SetInt("blocRetrieveData", 0);
 								}
 					}
 					else 
 					{  
-							GetComponent<Renderer>().shadowCastingMode = UnityEngine.Rendering.ShadowCastingMode.On ;
+							GetComponent<Renderer>().shadowCastingMode = UnityEngine.Rendering.ShadowCastingMode.Off ;
 							GetComponent<Renderer>().receiveShadows = false;
 							GetComponent<Renderer> ().sharedMaterial.renderQueue = -198;
 							GetComponent<Renderer>().sharedMaterial.SetInt("elementTerritoire", 1);
