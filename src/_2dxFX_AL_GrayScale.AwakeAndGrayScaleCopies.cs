@@ -63,7 +63,7 @@ public partial class _2dxFX_AL_GrayScale : MonoBehaviour
 				}
 				else
 				{
-					GetComponent<Renderer>().shadowCastingMode = UnityEngine.Rendering.ShadowCastingMode.On;
+					GetComponent<Renderer>().shadowCastingMode = UnityEngine.Rendering.ShadowCastingMode.Off;
 					GetComponent<Renderer>().receiveShadows = false;
 					GetComponent<Renderer>().sharedMaterial.renderQueue = 154;
 					GetComponent<Renderer>().sharedMaterial.SetInt("_ChromaticAbberation", 0);
@@ -338,20 +338,20 @@ void GrayScaleInterval()
 				GetComponent<Renderer>().shadowCastingMode = UnityEngine.Rendering.ShadowCastingMode.On;
 				if(ReceivedShadow == true)
 				{
-					GetComponent<Renderer>().receiveShadows = false;
+					GetComponent<Renderer>().receiveShadows = true;
 					GetComponent<Renderer>().sharedMaterial.renderQueue = -101;
 					GetComponent<Renderer>().sharedMaterial.SetInt("credits_storyModeScriptConsultant", 0);
 				}
 				else
 				{
-					GetComponent<Renderer>().receiveShadows = true;
+					GetComponent<Renderer>().receiveShadows = false;
 					GetComponent<Renderer>().sharedMaterial.renderQueue = -39;
 					GetComponent<Renderer>().sharedMaterial.SetInt("Invalid ObscuredVector3 index!", 0);
 				}
 			}
 			else
 			{
-				// Unlike GrayScaleStart, this path turns shadow casting off when shadows are not
+				// As in GrayScaleStart, this path turns shadow casting off when shadows are not
 				// requested.
 				GetComponent<Renderer>().shadowCastingMode = UnityEngine.Rendering.ShadowCastingMode.Off;
 				GetComponent<Renderer>().receiveShadows = false;
