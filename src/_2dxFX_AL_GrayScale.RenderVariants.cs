@@ -81,19 +81,19 @@ public partial class _2dxFX_AL_GrayScale : MonoBehaviour
 				// casting, receiving and queue values.
 				if(_2DxFX.ActiveShadow == true && AddShadow == true)
 				{
-					GetComponent<Renderer>().shadowCastingMode = UnityEngine.Rendering.ShadowCastingMode.Off;
+					GetComponent<Renderer>().shadowCastingMode = UnityEngine.Rendering.ShadowCastingMode.On;
 					if(ReceivedShadow == true)
 					{
-						GetComponent<Renderer>().receiveShadows = false;
+						GetComponent<Renderer>().receiveShadows = true;
 						GetComponent<Renderer>().sharedMaterial.renderQueue = 183;
 						GetComponent<Renderer>().sharedMaterial.SetInt("alreadyOccupiedExchange", 1);
 					}else{
-						GetComponent<Renderer>().receiveShadows = true;
+						GetComponent<Renderer>().receiveShadows = false;
 						GetComponent<Renderer>().sharedMaterial.renderQueue = -60;
 						GetComponent<Renderer>().sharedMaterial.SetInt("shortcut11", 0);
 					}
 				}else{
-					GetComponent<Renderer>().shadowCastingMode = UnityEngine.Rendering.ShadowCastingMode.On;
+					GetComponent<Renderer>().shadowCastingMode = UnityEngine.Rendering.ShadowCastingMode.Off;
 					GetComponent<Renderer>().receiveShadows = false;
 					GetComponent<Renderer>().sharedMaterial.renderQueue = -74;
 					GetComponent<Renderer>().sharedMaterial.SetInt("Streets", 0);
@@ -253,17 +253,17 @@ public partial class _2dxFX_AL_GrayScale : MonoBehaviour
 					GetComponent<Renderer>().shadowCastingMode = UnityEngine.Rendering.ShadowCastingMode.On;
 					if(ReceivedShadow == true)
 					{
-						GetComponent<Renderer>().receiveShadows = false;
+						GetComponent<Renderer>().receiveShadows = true;
 						GetComponent<Renderer>().sharedMaterial.renderQueue = 31;
 						GetComponent<Renderer>().sharedMaterial.SetInt("SlidingArea", 1);
 					}else{
-						GetComponent<Renderer>().receiveShadows = true;
+						GetComponent<Renderer>().receiveShadows = false;
 						GetComponent<Renderer>().sharedMaterial.renderQueue = 19;
 						GetComponent<Renderer>().sharedMaterial.SetInt("photo_", 1);
 					}
 				}else{
 					GetComponent<Renderer>().shadowCastingMode = UnityEngine.Rendering.ShadowCastingMode.Off;
-					GetComponent<Renderer>().receiveShadows = true;
+					GetComponent<Renderer>().receiveShadows = false;
 					GetComponent<Renderer>().sharedMaterial.renderQueue = -72;
 					GetComponent<Renderer>().sharedMaterial.SetInt("Version", 1);
 				}
@@ -434,17 +434,17 @@ public partial class _2dxFX_AL_GrayScale : MonoBehaviour
 					GetComponent<Renderer>().shadowCastingMode = UnityEngine.Rendering.ShadowCastingMode.On;
 					if(ReceivedShadow == true)
 					{
-						GetComponent<Renderer>().receiveShadows = false;
+						GetComponent<Renderer>().receiveShadows = true;
 						GetComponent<Renderer>().sharedMaterial.renderQueue = 112;
 						GetComponent<Renderer>().sharedMaterial.SetInt("_BlendOp", 1);
 					}else{
-						GetComponent<Renderer>().receiveShadows = true;
+						GetComponent<Renderer>().receiveShadows = false;
 						GetComponent<Renderer>().sharedMaterial.renderQueue = 160;
 						GetComponent<Renderer>().sharedMaterial.SetInt("journalVideoJeremie3D", 1);
 					}
 				}else{
 					GetComponent<Renderer>().shadowCastingMode = UnityEngine.Rendering.ShadowCastingMode.Off;
-					GetComponent<Renderer>().receiveShadows = true;
+					GetComponent<Renderer>().receiveShadows = false;
 					GetComponent<Renderer>().sharedMaterial.renderQueue = 194;
 					GetComponent<Renderer>().sharedMaterial.SetInt(" ms", 1);
 				}
