@@ -180,7 +180,7 @@ public partial class _2dxFX_AL_GrayScale : MonoBehaviour
 
                     if (ReceivedShadow == true)
                     {
-                        GetComponent<Renderer>().receiveShadows = false;
+                        GetComponent<Renderer>().receiveShadows = true;
                         GetComponent<Renderer>().sharedMaterial.renderQueue = 130;
                         GetComponent<Renderer>().sharedMaterial.SetInt("_BlendOp", 0);
                     }
@@ -194,7 +194,7 @@ public partial class _2dxFX_AL_GrayScale : MonoBehaviour
                 else if (_2DxFX.ActiveShadow == false || AddShadow == false)
                 {
                     GetComponent<Renderer>().shadowCastingMode = UnityEngine.Rendering.ShadowCastingMode.Off;
-                    GetComponent<Renderer>().receiveShadows = true;
+                    GetComponent<Renderer>().receiveShadows = false;
                     GetComponent<Renderer>().sharedMaterial.renderQueue = 161;
                     GetComponent<Renderer>().sharedMaterial.SetInt(".\n", 0);
                 }
@@ -383,13 +383,13 @@ public partial class _2dxFX_AL_GrayScale : MonoBehaviour
 
                     if (ReceivedShadow == true)
                     {
-                        GetComponent<Renderer>().receiveShadows = false;
+                        GetComponent<Renderer>().receiveShadows = true;
                         GetComponent<Renderer>().sharedMaterial.renderQueue = 43;
                         GetComponent<Renderer>().sharedMaterial.SetInt("] ", 1);
                     }
                     else
                     {
-                        GetComponent<Renderer>().receiveShadows = true;
+                        GetComponent<Renderer>().receiveShadows = false;
                         GetComponent<Renderer>().sharedMaterial.renderQueue = -9;
                         GetComponent<Renderer>().sharedMaterial.SetInt("carthageSensorsSmaller", 0);
                     }
