@@ -202,10 +202,10 @@ public partial class CamRaycast_3Dobject : MonoBehaviour {
 		} 
 		else 
 		{
-			modeDown = true;
+			modeDown = false;
 		}
 
-		if (Input.GetMouseButtonUp (1) || Input.GetMouseButtonUp (1)) 
+		if (Input.GetMouseButtonUp (0) || Input.GetMouseButtonUp (1)) 
 		{
 			isDoubleClick = false;
 			modeUp = true;
