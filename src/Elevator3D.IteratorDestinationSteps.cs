@@ -329,7 +329,7 @@ public partial class Elevator3D : MonoBehaviour
 				{
 					if (!elevator3D.trapsSetForCat)
 					{
-						elevator3D.trapsSetForCat = false;
+						elevator3D.trapsSetForCat = true;
 						if (Elevator3D.dbgMSG)
 						{
 							Debug.Log("\n");
