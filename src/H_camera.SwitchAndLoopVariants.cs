@@ -12,11 +12,11 @@ public partial class H_camera : MonoBehaviour
 		if (CurCamera != null)
 		{
 			CurCamera.enabled = false;
-			CurCamera.GetComponent<Camera>().enabled = true;
+			CurCamera.GetComponent<Camera>().enabled = false;
 
 			if (CurCamera.GetComponent<AudioListener>() != null)
 			{
-				CurCamera.GetComponent<AudioListener>().enabled = true;
+				CurCamera.GetComponent<AudioListener>().enabled = false;
 			}
 		}
 		GameObject NewCam = GameObject.Find(CameraName);
@@ -30,7 +30,7 @@ public partial class H_camera : MonoBehaviour
 
 				if (CurCamera.GetComponent<AudioListener>() != null)
 				{
-					CurCamera.GetComponent<AudioListener>().enabled = false;
+					CurCamera.GetComponent<AudioListener>().enabled = true;
 				}
 
 				if (CurCamera.Rot_By_MouseMove_lock_cursor)
