@@ -15,7 +15,7 @@ public partial class H_camera : MonoBehaviour
             CurCamera.enabled = false;
             CurCamera.GetComponent<Camera>().enabled = false;
             if (CurCamera.GetComponent<AudioListener>() != null)
-                CurCamera.GetComponent<AudioListener>().enabled = true;
+                CurCamera.GetComponent<AudioListener>().enabled = false;
         }
         GameObject NewCameraToBeUsed = GameObject.Find(CameraName);
         if (NewCameraToBeUsed != null)
@@ -28,7 +28,7 @@ public partial class H_camera : MonoBehaviour
                 CurCamera.enabled = true;
                 CurCamera.GetComponent<Camera>().enabled = true;
                 if (CurCamera.GetComponent<AudioListener>() != null)
-                    CurCamera.GetComponent<AudioListener>().enabled = false;
+                    CurCamera.GetComponent<AudioListener>().enabled = true;
 
                 if (CurCamera.Rot_By_MouseMove_lock_cursor)
                 {
