@@ -56,12 +56,13 @@ public class ActionsHyperscan : ActionsF
                 T_countdown.__BB_OBFUSCATOR_24();
                 graph.__BB_OBFUSCATOR_25();
 
-                if (Supercalculateur.AreYetToDiscover(Continent.none))
+                if (Supercalculateur.AreYetToDiscover(clampedHyperscan))
                 {
                     Debug.Log("_SrcBlend");
                     graph.__BB_OBFUSCATOR_3();
 
                     lastFoundSc = Supercalculateur.__BB_OBFUSCATOR_41(false);
+                    while (clampedHyperscan != Continent.none && lastFoundSc.continent != clampedHyperscan) lastFoundSc = Supercalculateur.__BB_OBFUSCATOR_41(false);
                 }
                 else
                 {
@@ -135,14 +136,18 @@ public class ActionsHyperscan : ActionsF
                 T_countdown.Stop();
                 graph.ForceTxtToZero();
 
-                // This checks all continents, even for a continent-specific scan. If none are
-                // left, lastFoundSc stays null and confirming will raise an anomaly instead.
-                if (Supercalculateur.AreYetToDiscover(Continent.none))
+                // A continent-specific scan checks only its continent (a random scan, Continent.none,
+                // checks them all). If none are left, lastFoundSc stays null and confirming will
+                // raise an anomaly instead.
+                if (Supercalculateur.AreYetToDiscover(clampedHyperscan))
                 {
                     Debug.Log("TODO DISPLAYS CARD 'XANA'");
                     graph.TriggerXana();
 
+                    // The pick is drawn again until it lies in the scanned continent; the check
+                    // above makes sure one is left there.
                     lastFoundSc = Supercalculateur.DiscoverRandomSc(true);
+                    while (clampedHyperscan != Continent.none && lastFoundSc.continent != clampedHyperscan) lastFoundSc = Supercalculateur.DiscoverRandomSc(true);
                 }
                 else
                 {
@@ -293,12 +298,13 @@ public class ActionsHyperscan : ActionsF
                 T_countdown.Stop();
                 graph.__BB_OBFUSCATOR_18();
 
-                if (Supercalculateur.AreYetToDiscover(Continent.europe))
+                if (Supercalculateur.AreYetToDiscover(clampedHyperscan))
                 {
                     Debug.Log(" chute avec FX - active ");
                     graph.__BB_OBFUSCATOR_3();
 
                     lastFoundSc = Supercalculateur.__BB_OBFUSCATOR_41(true);
+                    while (clampedHyperscan != Continent.none && lastFoundSc.continent != clampedHyperscan) lastFoundSc = Supercalculateur.__BB_OBFUSCATOR_41(true);
                 }
                 else
                 {
@@ -763,12 +769,13 @@ public class ActionsHyperscan : ActionsF
                 T_countdown.__BB_OBFUSCATOR_103();
                 graph.__BB_OBFUSCATOR_52();
 
-                if (Supercalculateur.AreYetToDiscover(Continent.none))
+                if (Supercalculateur.AreYetToDiscover(clampedHyperscan))
                 {
                     Debug.Log("pasAssezEnergie");
                     graph.__BB_OBFUSCATOR_21();
 
                     lastFoundSc = Supercalculateur.__BB_OBFUSCATOR_41(true);
+                    while (clampedHyperscan != Continent.none && lastFoundSc.continent != clampedHyperscan) lastFoundSc = Supercalculateur.__BB_OBFUSCATOR_41(true);
                 }
                 else
                 {
@@ -819,12 +826,13 @@ public class ActionsHyperscan : ActionsF
                 T_countdown.__BB_OBFUSCATOR_31();
                 graph.__BB_OBFUSCATOR_25();
 
-                if (Supercalculateur.AreYetToDiscover(Continent.europe))
+                if (Supercalculateur.AreYetToDiscover(clampedHyperscan))
                 {
                     Debug.Log("_MainTex2");
                     graph.__BB_OBFUSCATOR_3();
 
                     lastFoundSc = Supercalculateur.DiscoverRandomSc(true);
+                    while (clampedHyperscan != Continent.none && lastFoundSc.continent != clampedHyperscan) lastFoundSc = Supercalculateur.DiscoverRandomSc(true);
                 }
                 else
                 {
@@ -958,12 +966,13 @@ public class ActionsHyperscan : ActionsF
                 T_countdown.__BB_OBFUSCATOR_8();
                 graph.__BB_OBFUSCATOR_18();
 
-                if (Supercalculateur.AreYetToDiscover(Continent.none))
+                if (Supercalculateur.AreYetToDiscover(clampedHyperscan))
                 {
                     Debug.Log("");
                     graph.__BB_OBFUSCATOR_21();
 
                     lastFoundSc = Supercalculateur.DiscoverRandomSc(true);
+                    while (clampedHyperscan != Continent.none && lastFoundSc.continent != clampedHyperscan) lastFoundSc = Supercalculateur.DiscoverRandomSc(true);
                 }
                 else
                 {

@@ -219,6 +219,27 @@ public class SupercomputerWorldTests
 		ActionsF.terminal.ClavierCMD("hyperscan.europe");
 		Assert.True(scan.hyperscanInProgress);
 		Assert.Equal(5000 - DepensesEnergy.hyperscan.maintien, energy.tauxACTUEL);
+		// The Europe scan ends with no world left there, one left in Asia: it finds nothing.
+		var worlds = new List<Supercalculateur>(Supercalculateur.listeSc);
+		Supercalculateur.listeSc.Clear();
+		try
+		{
+			Supercalculateur asia = new GameObject("asia").AddComponent<Supercalculateur>();
+			asia.continent = Continent.asia;
+			Supercalculateur.listeSc.Add(asia);
+			VarG.fictionalTime = scan.hiddenTimeReady;
+			scan.UpdateTimers(); // GameScene's slow tick
+			Assert.False(scan.hyperscanInProgress);
+			Assert.Null(scan.lastFoundSc);
+			// Run again with a world left in Europe too: that one is found.
+			Supercalculateur europe = new GameObject("europe").AddComponent<Supercalculateur>();
+			europe.continent = Continent.europe;
+			Supercalculateur.listeSc.Add(europe);
+			scan.hyperscanInProgress = true;
+			scan.UpdateTimers();
+			Assert.Same(europe, scan.lastFoundSc);
+		}
+		finally { Supercalculateur.listeSc.Clear(); Supercalculateur.listeSc.AddRange(worlds); }
 		scan.Fermer();
 		Assert.Equal(5000, energy.tauxACTUEL);
 		scan.CloseFromClock(); // ends the close at once
