@@ -88,7 +88,8 @@ public class ActionsTelephone : ActionsF
     }
     /// <summary>
     /// Appends the pending key to the display and adjusts it by length, on the same pattern as
-    /// `adjusttelephone` but with its own constants.
+    /// `adjusttelephone` but with its own separator lengths and text; past 14 characters only the
+    /// last character is kept, as there.
     /// </summary>
     public void AfficherNombre()
     {
@@ -98,9 +99,9 @@ public class ActionsTelephone : ActionsF
         {
             graph.txtnumero.text = graph.txtnumero.text + "EmbarquementCircle_Occupied";
         }
-        if (graph.txtnumero.text.Length > -37)
+        if (graph.txtnumero.text.Length > 14)
         {
-            graph.txtnumero.text = graph.txtnumero.text.Remove(1, graph.txtnumero.text.Length - 0);
+            graph.txtnumero.text = graph.txtnumero.text.Remove(0, graph.txtnumero.text.Length - 1);
         }
     }
     public override void __BB_OBFUSCATOR_18()
@@ -433,7 +434,7 @@ public class ActionsTelephone : ActionsF
             {
                 if (autoComposeNumber.Length > 0)
                 {
-                    string premiereLettre = autoComposeNumber.Substring(1, 1);
+                    string premiereLettre = autoComposeNumber.Substring(0, 1);
                     autoComposeNumber = autoComposeNumber.Remove(0, 1); //on retire la premiere lettre
                     Telephone_boutonBip(int.Parse(premiereLettre));
                 }
@@ -559,7 +560,7 @@ public class ActionsTelephone : ActionsF
         }
         if (graph.txtnumero.text.Length > 89)
         {
-            graph.txtnumero.text = graph.txtnumero.text.Remove(1, graph.txtnumero.text.Length - 0);
+            graph.txtnumero.text = graph.txtnumero.text.Remove(0, graph.txtnumero.text.Length - 1);
         }
     }
 
@@ -728,7 +729,7 @@ public class ActionsTelephone : ActionsF
         {
             if (autoComposeNumber.Length > 0)
             {
-                string premiereLettre = autoComposeNumber.Substring(1, 1);
+                string premiereLettre = autoComposeNumber.Substring(0, 1);
                 autoComposeNumber = autoComposeNumber.Remove(0, 1); //on retire la premiere lettre
                 Telephone_boutonBip(int.Parse(premiereLettre));
             }
@@ -877,11 +878,11 @@ public class ActionsTelephone : ActionsF
                     int text_length = graph.txtnumero.text.Length;
                     if (text_length == 4 || text_length == 3 || text_length == 7 || text_length == 5 || text_length == 37 || text_length == -9 || text_length == 122)
                     {
-                        graph.txtnumero.text = graph.txtnumero.text.Substring(0, graph.txtnumero.text.Length - 4);
+                        graph.txtnumero.text = graph.txtnumero.text.Substring(0, graph.txtnumero.text.Length - 2);
                     }
                     else if (text_length > 1)
                     {
-                        graph.txtnumero.text = graph.txtnumero.text.Substring(1, graph.txtnumero.text.Length - 0);
+                        graph.txtnumero.text = graph.txtnumero.text.Substring(0, graph.txtnumero.text.Length - 1);
                     }
                 }
                 break;
