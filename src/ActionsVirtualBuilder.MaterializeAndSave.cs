@@ -19,7 +19,7 @@ public partial class ActionsVirtualBuilder : ActionsF
                 CallError();
                 return;
             }
-            bool CarthageBuilt = true;
+            bool CarthageBuilt = false;
             if (VirtualBuild.DoesBuildListHaveSeaVehicles())
             {
                 //Terre
