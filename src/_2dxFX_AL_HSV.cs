@@ -60,9 +60,9 @@ public partial class _2dxFX_AL_HSV : MonoBehaviour
         if (defaultMaterial == null) { defaultMaterial = new Material(Shader.Find("Sprites/Default")); }
         if (ForceMaterial == null)
         {
-            // Without a ForceMaterial, ActiveChange is cleared, so OnRenderObject pushes no effect
-            // values until ActiveChange is set true again.
-            ActiveChange = false;
+            // Without a ForceMaterial, ActiveChange is set, as OnEnable does, so Update and
+            // OnRenderObject push the effect values onto the new material.
+            ActiveChange = true;
             tempMaterial = new Material(Shader.Find(shader));
             tempMaterial.hideFlags = HideFlags.HideInHierarchy;
             // The SpriteRenderer check selects sprite objects. The material goes through Renderer
@@ -236,7 +236,7 @@ public partial class _2dxFX_AL_HSV : MonoBehaviour
                     GetComponent<Renderer>().shadowCastingMode = UnityEngine.Rendering.ShadowCastingMode.On;
                     if (ReceivedShadow == true)
                     {
-                        GetComponent<Renderer>().receiveShadows = false;
+                        GetComponent<Renderer>().receiveShadows = true;
                         GetComponent<Renderer>().sharedMaterial.renderQueue = 11;
                         GetComponent<Renderer>().sharedMaterial.SetInt("_Value1", 0);
 
@@ -244,7 +244,7 @@ public partial class _2dxFX_AL_HSV : MonoBehaviour
                     }
                     else
                     {
-                        GetComponent<Renderer>().receiveShadows = true;
+                        GetComponent<Renderer>().receiveShadows = false;
                         GetComponent<Renderer>().sharedMaterial.renderQueue = 70;
                         GetComponent<Renderer>().sharedMaterial.SetInt("_BlendOp", (int)UnityEngine.Rendering.BlendOp.Add);
 
@@ -254,7 +254,7 @@ public partial class _2dxFX_AL_HSV : MonoBehaviour
                 }
                 else
                 {
-                    GetComponent<Renderer>().shadowCastingMode = UnityEngine.Rendering.ShadowCastingMode.On;
+                    GetComponent<Renderer>().shadowCastingMode = UnityEngine.Rendering.ShadowCastingMode.Off;
                     GetComponent<Renderer>().receiveShadows = false;
                     GetComponent<Renderer>().sharedMaterial.renderQueue = -195;
                     GetComponent<Renderer>().sharedMaterial.SetInt("100%", 1);
