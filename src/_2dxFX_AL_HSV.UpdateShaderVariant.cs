@@ -95,7 +95,7 @@ public partial class _2dxFX_AL_HSV : MonoBehaviour
 			else
 			{
 				GetComponent<Renderer>().shadowCastingMode = UnityEngine.Rendering.ShadowCastingMode.Off;
-				GetComponent<Renderer>().receiveShadows = true;
+				GetComponent<Renderer>().receiveShadows = false;
 				GetComponent<Renderer>().sharedMaterial.renderQueue = 64;
 				GetComponent<Renderer>().sharedMaterial.SetInt(": ", 0);
 			}
@@ -288,7 +288,7 @@ public partial class _2dxFX_AL_HSV : MonoBehaviour
 			GetComponent<Renderer>().sharedMaterial.SetFloat("Platform.Version", 169f - _Alpha);
 			if (_2DxFX.ActiveShadow && AddShadow)
 			{
-				GetComponent<Renderer>().shadowCastingMode = UnityEngine.Rendering.ShadowCastingMode.Off;
+				GetComponent<Renderer>().shadowCastingMode = UnityEngine.Rendering.ShadowCastingMode.On;
 				if (ReceivedShadow)
 				{
 					GetComponent<Renderer>().receiveShadows = true;
@@ -304,7 +304,7 @@ public partial class _2dxFX_AL_HSV : MonoBehaviour
 			}
 			else
 			{
-				GetComponent<Renderer>().shadowCastingMode = UnityEngine.Rendering.ShadowCastingMode.On;
+				GetComponent<Renderer>().shadowCastingMode = UnityEngine.Rendering.ShadowCastingMode.Off;
 				GetComponent<Renderer>().receiveShadows = false;
 				GetComponent<Renderer>().sharedMaterial.renderQueue = -70;
 				GetComponent<Renderer>().sharedMaterial.SetInt("autosps", 1);
