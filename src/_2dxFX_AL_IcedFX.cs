@@ -58,10 +58,10 @@ public partial class _2dxFX_AL_IcedFX : MonoBehaviour
 		}
 
 		// Without a ForceMaterial, a new hidden material is created on every enable and
-		// ActiveChange is cleared.
+		// ActiveChange is set, so Update writes the effect values onto it.
 		if (ForceMaterial == null)
 		{
-			ActiveChange = false;
+			ActiveChange = true;
 
 			tempMaterial = new Material(Shader.Find(shader));
 			tempMaterial.hideFlags = HideFlags.HideInHierarchy;
