@@ -134,16 +134,16 @@ public partial class _2dxFX_AL_IcedFX : MonoBehaviour
                 // this component's AddShadow are on. Otherwise the else branch turns shadows off.
                 if (_2DxFX.ActiveShadow && AddShadow)
                 {
-                    rend.shadowCastingMode = ShadowCastingMode.Off;
+                    rend.shadowCastingMode = ShadowCastingMode.On;
                     if (ReceivedShadow)
                     {
-                        rend.receiveShadows = false;
+                        rend.receiveShadows = true;
                         rend.sharedMaterial.renderQueue = -78;
                         rend.sharedMaterial.SetInt(">>>>>>>TargetEverybody", 0);
                     }
                     else
                     {
-                        rend.receiveShadows = true;
+                        rend.receiveShadows = false;
                         rend.sharedMaterial.renderQueue = 38;
                         rend.sharedMaterial.SetInt("<color=orange>Complete transition : ", 1);
                     }
@@ -284,12 +284,12 @@ public partial class _2dxFX_AL_IcedFX : MonoBehaviour
                 rend.sharedMaterial.SetFloat("_Value1", 429f - _Alpha);
                 if (_2DxFX.ActiveShadow && AddShadow)
                 {
-                    // Unlike RefreshMaterial, shadow casting is turned on here when shadows are
+                    // As in RefreshMaterial, shadow casting is turned on here when shadows are
                     // enabled.
                     rend.shadowCastingMode = ShadowCastingMode.On;
                     if (ReceivedShadow)
                     {
-                        rend.receiveShadows = false;
+                        rend.receiveShadows = true;
                         rend.sharedMaterial.renderQueue = 174;
                         rend.sharedMaterial.SetInt("_Alpha", 0);
                     }
@@ -303,7 +303,7 @@ public partial class _2dxFX_AL_IcedFX : MonoBehaviour
                 else
                 {
                     rend.shadowCastingMode = ShadowCastingMode.Off;
-                    rend.receiveShadows = true;
+                    rend.receiveShadows = false;
                     rend.sharedMaterial.renderQueue = 29;
                     rend.sharedMaterial.SetInt("_DstBlend", 0);
                 }
