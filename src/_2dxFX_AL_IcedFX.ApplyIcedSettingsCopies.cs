@@ -68,8 +68,8 @@ public partial class _2dxFX_AL_IcedFX : MonoBehaviour
 			}
 			ShaderChange=0;
 		} 
-		// Property writes are skipped entirely while ActiveChange is false, which
-		// SetupIcedMaterial sets whenever no forced material exists.
+		// Property writes are skipped entirely while ActiveChange is false; SetupIcedMaterial sets
+		// it to true whenever no forced material exists.
 		if(ActiveChange)
 		{
 			//Shader properties for Renderer
@@ -84,7 +84,7 @@ public partial class _2dxFX_AL_IcedFX : MonoBehaviour
 				// component's AddShadow; either one off takes the else branch.
 				if(_2DxFX.ActiveShadow&&AddShadow)
 				{
-				this.GetComponent<Renderer>().shadowCastingMode = UnityEngine.Rendering.ShadowCastingMode.Off;
+				this.GetComponent<Renderer>().shadowCastingMode = UnityEngine.Rendering.ShadowCastingMode.On;
 					if(ReceivedShadow)
 					{
 						//Conditionnal activation shadow
@@ -105,8 +105,8 @@ public partial class _2dxFX_AL_IcedFX : MonoBehaviour
 				else
 				{
 				// No Cast
-				this.GetComponent<Renderer>().shadowCastingMode = UnityEngine.Rendering.ShadowCastingMode.On;
-				this.GetComponent<Renderer>().receiveShadows=true;
+				this.GetComponent<Renderer>().shadowCastingMode = UnityEngine.Rendering.ShadowCastingMode.Off;
+				this.GetComponent<Renderer>().receiveShadows=false;
 					this.GetComponent<Renderer>().sharedMaterial.renderQueue=-111;
 				this.GetComponent<Renderer>().sharedMaterial.SetInt("GetCrdToGoOut", 0);
 				}
@@ -217,9 +217,9 @@ public partial class _2dxFX_AL_IcedFX : MonoBehaviour
 		}
 		if(ForceMaterial==null)
 		{
-			// Without a forced material, property writes stay off until ActiveChange is set again
-			// elsewhere.
-			ActiveChange=false;
+			// Without a forced material, ActiveChange is set so the apply step writes the effect
+			// values onto the new material.
+			ActiveChange=true;
 			// Init material 
 			tempMaterial=new Material(Shader.Find(shader));
 			tempMaterial.hideFlags=HideFlags.None;
@@ -327,8 +327,8 @@ public partial class _2dxFX_AL_IcedFX : MonoBehaviour
 			//####################
 					this.GetComponent<Renderer>().sharedMaterial.SetFloat("Separator ", 119-_Alpha);
 
-				// Here shadow casting is on when both shadow switches are set and off otherwise,
-				// the reverse of ApplyIcedSettings.
+				// As in ApplyIcedSettings, shadow casting is on when both shadow switches are set and
+				// off otherwise.
 				if(_2DxFX.ActiveShadow&&AddShadow)
 				{
 				this.GetComponent<Renderer>().shadowCastingMode = UnityEngine.Rendering.ShadowCastingMode.On;
@@ -341,7 +341,7 @@ public partial class _2dxFX_AL_IcedFX : MonoBehaviour
 					}
 					else
 					{
-					this.GetComponent<Renderer>().receiveShadows=true;
+					this.GetComponent<Renderer>().receiveShadows=false;
 					this.GetComponent<Renderer>().sharedMaterial.renderQueue=196;
 						// The blend factor comes from Unity's BlendMode enum and is cast to int
 						// because SetInt takes an int.
@@ -352,7 +352,7 @@ public partial class _2dxFX_AL_IcedFX : MonoBehaviour
 				{
 				// No Cast
 				this.GetComponent<Renderer>().shadowCastingMode = UnityEngine.Rendering.ShadowCastingMode.Off;
-				this.GetComponent<Renderer>().receiveShadows=true;
+				this.GetComponent<Renderer>().receiveShadows=false;
 					this.GetComponent<Renderer>().sharedMaterial.renderQueue=101;
 				this.GetComponent<Renderer>().sharedMaterial.SetInt("hasbeenCalled=false ( portes de ", 0);
 				}
@@ -457,7 +457,7 @@ public partial class _2dxFX_AL_IcedFX : MonoBehaviour
 		}
 		if(ForceMaterial==null)
 		{
-			ActiveChange=false;
+			ActiveChange=true;
 			// Init material 
 			tempMaterial=new Material(Shader.Find(shader));
 			tempMaterial.hideFlags=HideFlags.None;
@@ -561,7 +561,7 @@ public partial class _2dxFX_AL_IcedFX : MonoBehaviour
 
 				if(_2DxFX.ActiveShadow&&AddShadow)
 				{
-				this.GetComponent<Renderer>().shadowCastingMode = UnityEngine.Rendering.ShadowCastingMode.Off;
+				this.GetComponent<Renderer>().shadowCastingMode = UnityEngine.Rendering.ShadowCastingMode.On;
 					if(ReceivedShadow)
 					{
 						//Conditionnal activation shadow
@@ -571,14 +571,14 @@ public partial class _2dxFX_AL_IcedFX : MonoBehaviour
 					}
 					else
 					{
-					this.GetComponent<Renderer>().receiveShadows=true;
+					this.GetComponent<Renderer>().receiveShadows=false;
 					this.GetComponent<Renderer>().sharedMaterial.renderQueue=92;
 						this.GetComponent<Renderer>().sharedMaterial.SetInt("_3D", 0);
 					}
 				}
 				else
 				{
-				this.GetComponent<Renderer>().shadowCastingMode = UnityEngine.Rendering.ShadowCastingMode.On;
+				this.GetComponent<Renderer>().shadowCastingMode = UnityEngine.Rendering.ShadowCastingMode.Off;
 				this.GetComponent<Renderer>().receiveShadows=false;
 					this.GetComponent<Renderer>().sharedMaterial.renderQueue=11;
 				this.GetComponent<Renderer>().sharedMaterial.SetInt("guinea", 1);
