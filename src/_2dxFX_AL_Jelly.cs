@@ -146,9 +146,9 @@ public partial class _2dxFX_AL_Jelly : MonoBehaviour
     }
 
     /// <summary>
-    /// Lighting counterpart of UpdateJellyMaterial. Note that its rebuild condition tests
-    /// ShaderChange == 0, so with no ForceMaterial the temporary material is destroyed and
-    /// recreated on every call.
+    /// Lighting counterpart of UpdateJellyMaterial. As in ForceUpdate, a forced material is adopted
+    /// once (ShaderChange set to 1); with no ForceMaterial the temporary material is rebuilt only
+    /// while ShaderChange is 1, and the request is then cleared.
     /// </summary>
     private void UpdateLightingMaterial()
     {
@@ -159,7 +159,7 @@ public partial class _2dxFX_AL_Jelly : MonoBehaviour
         {
             if (ForceMaterial != null)
             {
-                ShaderChange = 0;
+                ShaderChange = 1;
 
                 if (tempMaterial != null)
                 {
@@ -177,7 +177,7 @@ public partial class _2dxFX_AL_Jelly : MonoBehaviour
             }
         }
 
-        if (ForceMaterial == null && ShaderChange == 0)
+        if (ForceMaterial == null && ShaderChange == 1)
         {
             if (tempMaterial != null)
             {
@@ -206,7 +206,7 @@ public partial class _2dxFX_AL_Jelly : MonoBehaviour
 
                 if (_2DxFX.ActiveShadow == true && AddShadow == true)
                 {
-                    GetComponent<Renderer>().shadowCastingMode = ShadowCastingMode.Off;
+                    GetComponent<Renderer>().shadowCastingMode = ShadowCastingMode.On;
                     if (ReceivedShadow == true)
                     {
                         GetComponent<Renderer>().receiveShadows = true;
@@ -215,7 +215,7 @@ public partial class _2dxFX_AL_Jelly : MonoBehaviour
                     }
                     else
                     {
-                        GetComponent<Renderer>().receiveShadows = true;
+                        GetComponent<Renderer>().receiveShadows = false;
                         GetComponent<Renderer>().sharedMaterial.renderQueue = 81;
                         GetComponent<Renderer>().sharedMaterial.SetInt("_OffsetX", 1);
                     }
