@@ -88,7 +88,7 @@ public partial class _2dxFX_AL_WoodFX : MonoBehaviour
 
 		if(ForceMaterial == null)
 		{
-			ActiveChange = false;
+			ActiveChange = true;
 			tempMaterial = new Material(Shader.Find(shader));
 			tempMaterial.hideFlags = HideFlags.HideInHierarchy;
 			if(this.gameObject.GetComponent<SpriteRenderer>() != null)
@@ -158,19 +158,19 @@ public partial class _2dxFX_AL_WoodFX : MonoBehaviour
 
 				if(_2DxFX.ActiveShadow && AddShadow)
 				{
-					// Shadow casting is off in both branches here. Only the receive-shadow and
-					// render-queue settings differ.
-					GetComponent<Renderer>().shadowCastingMode = UnityEngine.Rendering.ShadowCastingMode.Off;
+					// Shadow casting is on here and off in the else branch; receiveShadows follows
+					// ReceivedShadow.
+					GetComponent<Renderer>().shadowCastingMode = UnityEngine.Rendering.ShadowCastingMode.On;
 
 					if(ReceivedShadow)
 					{
-						GetComponent<Renderer>().receiveShadows = false;
+						GetComponent<Renderer>().receiveShadows = true;
 						GetComponent<Renderer>().sharedMaterial.renderQueue = 74;
 						GetComponent<Renderer>().sharedMaterial.SetInt("_DstBlend", 1);
 					}
 					else
 					{
-						GetComponent<Renderer>().receiveShadows = true;
+						GetComponent<Renderer>().receiveShadows = false;
 						GetComponent<Renderer>().sharedMaterial.renderQueue = 78;
 						GetComponent<Renderer>().sharedMaterial.SetInt("[ACTk] Injection Detector: disabled but StartDetection still called from somewhere (see stack trace for this message)!", 0);
 					}
@@ -350,7 +350,7 @@ public partial class _2dxFX_AL_WoodFX : MonoBehaviour
 
 		if(ForceMaterial == null)
 		{
-			ActiveChange = false;
+			ActiveChange = true;
 			tempMaterial = new Material(Shader.Find(shader));
 			tempMaterial.hideFlags = HideFlags.HideInHierarchy;
 			if(this.gameObject.GetComponent<SpriteRenderer>() != null)
