@@ -161,6 +161,26 @@ public class PlatformTests
 		UnityEngine.Object.Destroy(go);
 	}
 
+	// Job 41: the advanced-lighting effects write their values into their own material and follow the shadow options.
+	[Fact]
+	public void LightingEffectsFeedTheirMaterialAndFollowShadowOptions()
+	{
+		var iced = new GameObject("iced", typeof(SpriteRenderer));
+		var ice = iced.AddComponent<_2dxFX_AL_IcedFX>();
+		(ice._Alpha, ice.Iced) = (0.25f, 2f);
+		var hsvObject = new GameObject("hsv", typeof(SpriteRenderer));
+		var hsv = hsvObject.AddComponent<_2dxFX_AL_HSV>();
+		hsv.AddShadow = false;
+		UnityEngine.StandIn.Engine.RunSeconds(0.1f);
+		var material = iced.GetComponent<SpriteRenderer>().sharedMaterial;
+		Assert.Equal((0.75f, 2f), (material.GetFloat("_Alpha"), material.GetFloat("_Distortion")));
+		Assert.False(hsvObject.GetComponent<SpriteRenderer>().receiveShadows);
+		(hsv.AddShadow, hsv.ReceivedShadow) = (true, true);
+		hsvObject.SendMessage("OnRenderObject", SendMessageOptions.RequireReceiver);
+		Assert.True(hsvObject.GetComponent<SpriteRenderer>().receiveShadows);
+		foreach (var go in new[] { iced, hsvObject }) UnityEngine.Object.Destroy(go);
+	}
+
 	// Job 41: a SpriteColorFX effect gives its image a material of its own with the shift shader, and gives the default one back when switched off.
 	[Fact]
 	public void ColorShiftGivesItsImageItsOwnMaterialUntilSwitchedOff()
