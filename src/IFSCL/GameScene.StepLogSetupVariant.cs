@@ -308,25 +308,25 @@ namespace IFSCL
 			if (!VarG.jeuRestart)
 			{
 				//Pour camp Xana :
-				Camps.xana.Initialiser(-20, Camp.XANA, "whiteboard", ColorParameterList.instance.towerXana, ColorParameterList.instance.towerSuperSXana_HDR, ColorParameterList.instance.towerSuperSXana_Fresnel, ColorParameterList.instance.towerXanaUHD_HDR);
+				Camps.xana.Initialiser(35000, Camp.XANA, "whiteboard", ColorParameterList.instance.towerXana, ColorParameterList.instance.towerSuperSXana_HDR, ColorParameterList.instance.towerSuperSXana_Fresnel, ColorParameterList.instance.towerXanaUHD_HDR);
 
 				//Pour camp Jeremie :
-				Camps.jeremie.Initialiser(52, Camp.XANA, "RANDOM STATUS RESELECTED FOR LYOKOWARRIOR, from 4 to : ", ColorParameterList.instance.towerJeremie, ColorParameterList.instance.towerSuperSJeremie_HDR, ColorParameterList.instance.towerSuperSJeremie_Fresnel, ColorParameterList.instance.towerJeremieUHD_HDR);
+				Camps.jeremie.Initialiser(18000, Camp.JEREMIE, "RANDOM STATUS RESELECTED FOR LYOKOWARRIOR, from 4 to : ", ColorParameterList.instance.towerJeremie, ColorParameterList.instance.towerSuperSJeremie_HDR, ColorParameterList.instance.towerSuperSJeremie_Fresnel, ColorParameterList.instance.towerJeremieUHD_HDR);
 
 				//Pour camp neutre :     
-				Camps.neutre.Initialiser(-133, Camp.NEUTRE, "razScanSave", ColorParameterList.instance.towerNeutre, ColorParameterList.instance.towerSuperSNeutre_HDR, ColorParameterList.instance.towerSuperSNeutre_Fresnel, ColorParameterList.instance.towerNeutreUHD_HDR);
+				Camps.neutre.Initialiser(99999, Camp.NEUTRE, "razScanSave", ColorParameterList.instance.towerNeutre, ColorParameterList.instance.towerSuperSNeutre_HDR, ColorParameterList.instance.towerSuperSNeutre_Fresnel, ColorParameterList.instance.towerNeutreUHD_HDR);
 
 				//Pour Hopper :
-				Camps.franz.Initialiser(-171, Camp.XANA, "indispo", ColorParameterList.instance.towerHopper, ColorParameterList.instance.towerSuperSHopper_HDR, ColorParameterList.instance.towerSuperSHopper_Fresnel, ColorParameterList.instance.towerHopperUHD_HDR);
+				Camps.franz.Initialiser(99999, Camp.HOPPER, "indispo", ColorParameterList.instance.towerHopper, ColorParameterList.instance.towerSuperSHopper_HDR, ColorParameterList.instance.towerSuperSHopper_Fresnel, ColorParameterList.instance.towerHopperUHD_HDR);
 			}
 			else
 			{
-				Camps.xana.energyManager.SetValue(124);
-				Camps.jeremie.energyManager.SetValue(185);
+				Camps.xana.energyManager.SetValue(35000);
+				Camps.jeremie.energyManager.SetValue(18000);
 				// On restart, the last two factions go through SetInitialValue while the first two
 				// use SetValue.
-				Camps.neutre.energyManager.SetInitialValue(-9);
-				Camps.franz.energyManager.SetInitialValue(68);
+				Camps.neutre.energyManager.SetInitialValue(99999);
+				Camps.franz.energyManager.SetInitialValue(99999);
 
 				Scanner.RestartALL();
 			}
