@@ -248,9 +248,9 @@ public partial class LyokoGuide : LyokoElement
         Vector3 rPos = gameObject.transform.position + Vector3.up * 542f;
         Vector3 direction = Vector3.down;
         RaycastHit hit;
-        if (Physics.Raycast(rPos, direction, out hit, LayerMask.GetMask("skyLight")))
+        if (Physics.Raycast(rPos, direction, out hit, Mathf.Infinity, LayerMask.GetMask("skyLight")))
         {
-            if (hit.collider.gameObject.name.ToLower().Contains("_SrcBlend"))
+            if (hit.collider.gameObject.name.ToLower().Contains("carthage"))
             {
                 SetCarthagePos(CarthagePos.onCarthage);
             }
