@@ -602,7 +602,7 @@ public partial class LyokoGuide : LyokoElement
             }
 
             // The drainCore order is kept only while scLyoko is created. Each period it drains the
-            // skidbladnir, and only when that vehicle is near.
+            // core, and only when the unit is within the core attack's reach of it.
             if (T_DrainCore.incrementReach())
             {
                 if (savedOrderType != Order.drainCore || IFSCL.VarG.scLyoko.GetStatus() != VirtualBuildStatus.created)
@@ -613,9 +613,9 @@ public partial class LyokoGuide : LyokoElement
                 {
                     if (!T_chute.IsRunning() && !inBattle)
                     {
-                        if (HasSkidProximity())
+                        if (HasCarthageElementProximity(IFSCL.VarG.carthageParam.core, 15))
                         {
-                            IFSCL.VarG.skidbladnir.Drain(0.25f + 0.25f * SavedSettingsOptions.difficultyLevel.currentValue, true);
+                            GetTerritoire().GetMondeV().core.DoDamage(0.25f + 0.25f * SavedSettingsOptions.difficultyLevel.currentValue, true);
                         }
                     }
                 }

@@ -554,6 +554,50 @@ public class SupercomputerWorldTests
 		}
 	}
 
+	// Job 15: a monster holding the drainCore order next to the core, in a built Lyoko, drains the core each period.
+	[Fact]
+	public void ADrainCoreOrderDrainsTheCore()
+	{
+		Desktop.Ready();
+		Territoire wasCarthage = VarG.carthage;
+		TerritoireCarthage wasParam = VarG.carthageParam;
+		Supercalculateur wasLyoko = VarG.scLyoko;
+		// The Lyoko supercomputer, built, with its core; Carthage in it, built, with the core's place.
+		VarG.scLyoko = Object.Instantiate(new GameObject("lyoko", typeof(Supercalculateur))).GetComponent<Supercalculateur>();
+		VarG.scLyoko.SetStatus(VirtualBuildStatus.created);
+		TerritoireCarthage carthage = Object.Instantiate(new GameObject("carthage", typeof(TerritoireCarthage))).GetComponent<TerritoireCarthage>();
+		carthage.superc = VarG.scLyoko;
+		carthage.SetStatus(VirtualBuildStatus.created);
+		VarG.carthage = VarG.carthageParam = carthage;
+		// The kankrelat's reference data (Resources/DatabaseRef), and a kankrelat standing at the core, its order drainCore running.
+		RefLyokoLife.refListe.Clear();
+		RefLyokoLife r = ScriptableObject.CreateInstance<RefLyokoLife>();
+		r.nom = r.nomTraduit = "kankrelat";
+		RefLyokoLife.refListe.Add(r);
+		LyokoGuide g = Object.Instantiate((GameObject)Resources.Load("Autres/LyokoGuidePrefab")).GetComponent<LyokoGuide>();
+		foreach (LyokoGuide b in new[] { g.nestedIN, g._currentVehicule, g.supersmokedBy }) if (b) Object.DestroyImmediate(b.gameObject);
+		g.nom = "kankrelat";
+		g.SetTerritoire(carthage);
+		g.status = VirtualBuildStatus.created;
+		g.transform.position = carthage.core.transform.position;
+		g.savedOrderType = Order.drainCore;
+		g.T_DrainCore.Start();
+		float shield = VarG.scLyoko.core.shield0_Hp;
+		try
+		{
+			for (int i = 0; i < 120; i++) { g.UpdateTimer(); Engine.Step(); }
+			Assert.True(VarG.scLyoko.core.shield0_Hp < shield);
+		}
+		finally
+		{
+			Object.Destroy(g.gameObject);
+			VarG.carthage = wasCarthage;
+			VarG.carthageParam = wasParam;
+			VarG.scLyoko = wasLyoko;
+			RefLyokoLife.refListe.Clear();
+		}
+	}
+
 	// Job 16: Jeremie can't deactivate a XANA tower while Aelita is not virtualised, nor a tower that is KO.
 	[Fact]
 	public void DeactivatingATowerFollowsItsState()
