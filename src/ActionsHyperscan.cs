@@ -61,8 +61,7 @@ public class ActionsHyperscan : ActionsF
                     Debug.Log("_SrcBlend");
                     graph.__BB_OBFUSCATOR_3();
 
-                    lastFoundSc = Supercalculateur.__BB_OBFUSCATOR_41(false);
-                    while (clampedHyperscan != Continent.none && lastFoundSc.continent != clampedHyperscan) lastFoundSc = Supercalculateur.__BB_OBFUSCATOR_41(false);
+                    lastFoundSc = Supercalculateur.__BB_OBFUSCATOR_41(false, clampedHyperscan);
                 }
                 else
                 {
@@ -144,10 +143,8 @@ public class ActionsHyperscan : ActionsF
                     Debug.Log("TODO DISPLAYS CARD 'XANA'");
                     graph.TriggerXana();
 
-                    // The pick is drawn again until it lies in the scanned continent; the check
-                    // above makes sure one is left there.
-                    lastFoundSc = Supercalculateur.DiscoverRandomSc(true);
-                    while (clampedHyperscan != Continent.none && lastFoundSc.continent != clampedHyperscan) lastFoundSc = Supercalculateur.DiscoverRandomSc(true);
+                    // The pick is drawn from the scanned continent's worlds, as the check above.
+                    lastFoundSc = Supercalculateur.DiscoverRandomSc(true, clampedHyperscan);
                 }
                 else
                 {
@@ -303,8 +300,7 @@ public class ActionsHyperscan : ActionsF
                     Debug.Log(" chute avec FX - active ");
                     graph.__BB_OBFUSCATOR_3();
 
-                    lastFoundSc = Supercalculateur.__BB_OBFUSCATOR_41(true);
-                    while (clampedHyperscan != Continent.none && lastFoundSc.continent != clampedHyperscan) lastFoundSc = Supercalculateur.__BB_OBFUSCATOR_41(true);
+                    lastFoundSc = Supercalculateur.__BB_OBFUSCATOR_41(true, clampedHyperscan);
                 }
                 else
                 {
@@ -774,8 +770,7 @@ public class ActionsHyperscan : ActionsF
                     Debug.Log("pasAssezEnergie");
                     graph.__BB_OBFUSCATOR_21();
 
-                    lastFoundSc = Supercalculateur.__BB_OBFUSCATOR_41(true);
-                    while (clampedHyperscan != Continent.none && lastFoundSc.continent != clampedHyperscan) lastFoundSc = Supercalculateur.__BB_OBFUSCATOR_41(true);
+                    lastFoundSc = Supercalculateur.__BB_OBFUSCATOR_41(true, clampedHyperscan);
                 }
                 else
                 {
@@ -831,8 +826,7 @@ public class ActionsHyperscan : ActionsF
                     Debug.Log("_MainTex2");
                     graph.__BB_OBFUSCATOR_3();
 
-                    lastFoundSc = Supercalculateur.DiscoverRandomSc(true);
-                    while (clampedHyperscan != Continent.none && lastFoundSc.continent != clampedHyperscan) lastFoundSc = Supercalculateur.DiscoverRandomSc(true);
+                    lastFoundSc = Supercalculateur.DiscoverRandomSc(true, clampedHyperscan);
                 }
                 else
                 {
@@ -971,8 +965,7 @@ public class ActionsHyperscan : ActionsF
                     Debug.Log("");
                     graph.__BB_OBFUSCATOR_21();
 
-                    lastFoundSc = Supercalculateur.DiscoverRandomSc(true);
-                    while (clampedHyperscan != Continent.none && lastFoundSc.continent != clampedHyperscan) lastFoundSc = Supercalculateur.DiscoverRandomSc(true);
+                    lastFoundSc = Supercalculateur.DiscoverRandomSc(true, clampedHyperscan);
                 }
                 else
                 {

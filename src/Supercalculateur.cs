@@ -320,11 +320,12 @@ public class Supercalculateur : MonoBehaviour
 
 	/// <summary>
 	/// A random world not yet known, found by the hyperscan, or null; ConfirmScDiscovery makes it
-	/// known. The pick does not depend on fromHyperscan.
+	/// known. A continent limits the pick to its worlds (Continent.none: any). The pick does not
+	/// depend on fromHyperscan.
 	/// </summary>
-	public static Supercalculateur DiscoverRandomSc(bool fromHyperscan)
+	public static Supercalculateur DiscoverRandomSc(bool fromHyperscan, Continent continent = Continent.none)
 	{
-		List<Supercalculateur> candidates = listeSc.FindAll(sc => IsDiscoverable(sc, Continent.none));
+		List<Supercalculateur> candidates = listeSc.FindAll(sc => IsDiscoverable(sc, continent));
 		if (candidates.Count == 0)
 		{
 			return null;
@@ -332,9 +333,9 @@ public class Supercalculateur : MonoBehaviour
 		return candidates[Random.Range(0, candidates.Count)];
 	}
 
-	public static Supercalculateur __BB_OBFUSCATOR_41(bool fromHyperscan)
+	public static Supercalculateur __BB_OBFUSCATOR_41(bool fromHyperscan, Continent continent = Continent.none)
 	{
-		return DiscoverRandomSc(fromHyperscan);
+		return DiscoverRandomSc(fromHyperscan, continent);
 	}
 
 	public static void ConfirmScDiscovery(Supercalculateur sc)
