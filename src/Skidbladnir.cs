@@ -332,7 +332,7 @@ public partial class Skidbladnir : SeaVehicle
 			break;
 		}
 		case LgTransitions._OffsetThis2_:
-			this.isAtTowerLevel = false;
+			this.isAtTowerLevel = true;
 			break;
 		case LgTransitions._OffsetX:
 			if (!this.linkedLGuide.HasCorePassageProximity())
@@ -629,9 +629,9 @@ public partial class Skidbladnir : SeaVehicle
 				break;
 			}
 			// Runs for every transition that reached this point, including those with no
-			// destination. So isAtTowerLevel becomes true even when no move follows.
+			// destination. So isAtTowerLevel is cleared even when no move follows.
 			this.linkedLGuide.UpdateVmapObject(false);
-			this.isAtTowerLevel = true;
+			this.isAtTowerLevel = false;
 			// Vector3.zero means "no destination". It covers transitions not listed in the switch,
 			// and it would also swallow a real target placed exactly at the world origin.
 			if (destination == Vector3.zero)
