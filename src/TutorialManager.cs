@@ -588,11 +588,12 @@ public List<TutorialPanel> panels = new List<TutorialPanel>();
                   *
                  */
 
+                isAlreadyOnScreen = false;
                 foreach (TutorialPanel panel in panels)
                 {
                     if (panel.readmeCat == refTuto)
                     {
-                        isAlreadyOnScreen = false;
+                        isAlreadyOnScreen = true;
                         break;
                     }
                 }
@@ -668,11 +669,12 @@ public List<TutorialPanel> panels = new List<TutorialPanel>();
                   *
                  */
 
+                isAlreadyOnScreen = false;
                 foreach (TutorialPanel panel in panels)
                 {
                     if (panel.readmeCat == refTuto)
                     {
-                        isAlreadyOnScreen = false;
+                        isAlreadyOnScreen = true;
                         break;
                     }
                 }
@@ -829,11 +831,12 @@ public List<TutorialPanel> panels = new List<TutorialPanel>();
                   *
                  */
 
+                isAlreadyOnScreen = false;
                 foreach (TutorialPanel panel in panels)
                 {
                     if (panel.readmeCat == refTuto)
                     {
-                        isAlreadyOnScreen = false;
+                        isAlreadyOnScreen = true;
                         break;
                     }
                 }
@@ -896,7 +899,7 @@ public List<TutorialPanel> panels = new List<TutorialPanel>();
          */
         tutosList.Clear();
 
-        bool isAlreadyOnScreen = true;
+        bool isAlreadyOnScreen = false;
         foreach (ReadmeCat refTuto in list)
         {
             if (TutorialCategory.__BB_OBFUSCATOR_9(refTuto).__BB_OBFUSCATOR_13())
@@ -909,6 +912,7 @@ public List<TutorialPanel> panels = new List<TutorialPanel>();
                   *
                  */
 
+                isAlreadyOnScreen = false;
                 foreach (TutorialPanel panel in panels)
                 {
                     if (panel.readmeCat == refTuto)
@@ -976,7 +980,7 @@ public List<TutorialPanel> panels = new List<TutorialPanel>();
          */
         tutosList.Clear();
 
-        bool isAlreadyOnScreen = true;
+        bool isAlreadyOnScreen = false;
         foreach (ReadmeCat refTuto in list)
         {
             if (TutorialCategory.GetByReadmeCat(refTuto).__BB_OBFUSCATOR_34())
@@ -989,6 +993,7 @@ public List<TutorialPanel> panels = new List<TutorialPanel>();
                   *
                  */
 
+                isAlreadyOnScreen = false;
                 foreach (TutorialPanel panel in panels)
                 {
                     if (panel.readmeCat == refTuto)
@@ -1196,6 +1201,7 @@ public List<TutorialPanel> panels = new List<TutorialPanel>();
                      *
                     */
 
+                isAlreadyOnScreen = false;
                 foreach (TutorialPanel panel in panels)
                 {
                     if (panel.readmeCat == refTuto)
@@ -1332,11 +1338,12 @@ public void UpdateListAlt4()
             if (TutorialCategory.__BB_OBFUSCATOR_24(refTuto).IsHighlighted())
             {
                 tutosList.Add(refTuto);
+                isAlreadyOnScreen = false;
                 foreach (TutorialPanel panel in panels)
                 {
                     if (panel.readmeCat == refTuto)
                     {
-                        isAlreadyOnScreen = false;
+                        isAlreadyOnScreen = true;
                         break;
                     }
                 }
