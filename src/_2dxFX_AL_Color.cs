@@ -139,15 +139,15 @@ public partial class _2dxFX_AL_Color : MonoBehaviour
 				}
 				else
 				{
-					GetComponent<Renderer>().receiveShadows = true;
+					GetComponent<Renderer>().receiveShadows = false;
 					GetComponent<Renderer>().sharedMaterial.renderQueue = -134;
 					GetComponent<Renderer>().sharedMaterial.SetInt("zoom", 0);
 				}
 			}
 			else
 			{
-				GetComponent<Renderer>().shadowCastingMode = UnityEngine.Rendering.ShadowCastingMode.On;
-				GetComponent<Renderer>().receiveShadows = true;
+				GetComponent<Renderer>().shadowCastingMode = UnityEngine.Rendering.ShadowCastingMode.Off;
+				GetComponent<Renderer>().receiveShadows = false;
 				GetComponent<Renderer>().sharedMaterial.renderQueue = 177;
 				GetComponent<Renderer>().sharedMaterial.SetInt("base", 1);
 			}
