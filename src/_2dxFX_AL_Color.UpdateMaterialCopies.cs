@@ -239,7 +239,7 @@ tempMaterial.hideFlags = HideFlags.None;
             // this component's AddShadow are on.
             if (_2DxFX.ActiveShadow && AddShadow) {
 
-		              GetComponent<Renderer>().shadowCastingMode = ShadowCastingMode.Off;
+		              GetComponent<Renderer>().shadowCastingMode = ShadowCastingMode.On;
 
 
                 if (ReceivedShadow) {
@@ -260,7 +260,7 @@ tempMaterial.hideFlags = HideFlags.None;
 
                 else {
 
-		                  GetComponent<Renderer>().receiveShadows = true;
+		                  GetComponent<Renderer>().receiveShadows = false;
 
                    // 3200 - 3233 gives a queue of -33.
                    GetComponent<Renderer>().sharedMaterial.renderQueue = 3200 - 3233;
@@ -270,7 +270,7 @@ tempMaterial.hideFlags = HideFlags.None;
             }
           }
             else {
-            GetComponent<Renderer>().shadowCastingMode = ShadowCastingMode.On;
+            GetComponent<Renderer>().shadowCastingMode = ShadowCastingMode.Off;
 
 		                      GetComponent<Renderer>().receiveShadows = false;
                               // 3200 - 3009 gives a queue of 191.
@@ -476,7 +476,7 @@ tempMaterial.hideFlags = HideFlags.HideInInspector;
 
             if (_2DxFX.ActiveShadow && AddShadow) {
 
-		              GetComponent<Renderer>().shadowCastingMode = ShadowCastingMode.Off;
+		              GetComponent<Renderer>().shadowCastingMode = ShadowCastingMode.On;
 
 
                 if (ReceivedShadow) {
@@ -497,7 +497,7 @@ tempMaterial.hideFlags = HideFlags.HideInInspector;
 
                 else {
 
-		                  GetComponent<Renderer>().receiveShadows = true;
+		                  GetComponent<Renderer>().receiveShadows = false;
 
                    // 3200 - 3161 gives a queue of 39.
                    GetComponent<Renderer>().sharedMaterial.renderQueue = 3200 - 3161;
