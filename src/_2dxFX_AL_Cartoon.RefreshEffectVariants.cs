@@ -93,17 +93,17 @@ public partial class _2dxFX_AL_Cartoon : MonoBehaviour
 					// branch.
 					if (_2DxFX.ActiveShadow && AddShadow){
 
-						GetComponent<Renderer>().shadowCastingMode = UnityEngine.Rendering.ShadowCastingMode.Off;
+						GetComponent<Renderer>().shadowCastingMode = UnityEngine.Rendering.ShadowCastingMode.On;
 
 						if(ReceivedShadow){
 
-							GetComponent<Renderer>().receiveShadows = false;
+							GetComponent<Renderer>().receiveShadows = true;
 							GetComponent<Renderer>().sharedMaterial.renderQueue = -93;
 							GetComponent<Renderer>().sharedMaterial.SetInt("ON DISABLE ", 0);
 
 						}else{
 
-							GetComponent<Renderer>().receiveShadows = true;
+							GetComponent<Renderer>().receiveShadows = false;
 							GetComponent<Renderer>().sharedMaterial.renderQueue = -170;
 							GetComponent<Renderer>().sharedMaterial.SetInt("_Distortion", 1);
 
@@ -111,7 +111,7 @@ public partial class _2dxFX_AL_Cartoon : MonoBehaviour
 
 					}else{
 
-						GetComponent<Renderer>().shadowCastingMode = UnityEngine.Rendering.ShadowCastingMode.On;
+						GetComponent<Renderer>().shadowCastingMode = UnityEngine.Rendering.ShadowCastingMode.Off;
 						GetComponent<Renderer>().receiveShadows = false;
 						GetComponent<Renderer>().sharedMaterial.renderQueue = 27;
 						GetComponent<Renderer>().sharedMaterial.SetInt("_BlendOp", 0);
@@ -315,7 +315,7 @@ public partial class _2dxFX_AL_Cartoon : MonoBehaviour
 
 			}else{
 
-				GetComponent<Renderer>().shadowCastingMode = UnityEngine.Rendering.ShadowCastingMode.On;
+				GetComponent<Renderer>().shadowCastingMode = UnityEngine.Rendering.ShadowCastingMode.Off;
 				GetComponent<Renderer>().receiveShadows = false;
 				GetComponent<Renderer>().sharedMaterial.renderQueue = 38;
 				GetComponent<Renderer>().sharedMaterial.SetInt("_DstBlend", 0);
@@ -489,11 +489,11 @@ public partial class _2dxFX_AL_Cartoon : MonoBehaviour
 				spriteRenderer.shadowCastingMode = UnityEngine.Rendering.ShadowCastingMode.On;
 
 				if(ReceivedShadow){
-					spriteRenderer.receiveShadows = false;
+					spriteRenderer.receiveShadows = true;
 					spriteRenderer.sharedMaterial.renderQueue = 125;
 					spriteRenderer.sharedMaterial.SetInt("aucuneTourTrouvée pour remonter à la surface!!", 0);
 				}else{
-					spriteRenderer.receiveShadows = true;
+					spriteRenderer.receiveShadows = false;
 					spriteRenderer.sharedMaterial.renderQueue = -132;
 					spriteRenderer.sharedMaterial.SetInt("<color=#B93E41FF>", 1);
 				}
