@@ -336,16 +336,14 @@ public partial class MenuBase : MonoBehaviour
                 // sound.
                 if (blAction == BtnLineStatus.RightClick || blAction == BtnLineStatus.RightClick)
                     BanqueSonore.PlaySFX(BanqueSonore.Instance.sonMenuBtnOptionSelect);
-                // max caps which ids get the default action. None of the switch cases matches the
-                // four screens that can reach this point, so max stays 0 and DefaultActionA is
-                // never called.
+                // max caps which ids get the default action on each of the four screens.
                 int max = 0;
                 switch (currentMenuMode)
                 {
-                    case MenuBaseModes.options: max = 6; break;
-                    case MenuBaseModes.display: max = 5; break;
-                    case MenuBaseModes.mapping: max = 0; break;
-                    case MenuBaseModes.config_startup: max = 1; break;
+                    case MenuBaseModes.audio: max = 6; break;
+                    case MenuBaseModes.controls: max = 5; break;
+                    case MenuBaseModes.graphics: max = 0; break;
+                    case MenuBaseModes.about: max = 1; break;
                 }
                 if (bl.id < max)
                     bl.DefaultActionA( blAction, bl.id, true, false );
