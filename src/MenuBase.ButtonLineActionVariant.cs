@@ -376,22 +376,20 @@ public partial class MenuBase : MonoBehaviour
 				{
 					BanqueSonore.PlayOptionSound(BanqueSonore.Instance.sonMenuBtnOptionSelect);
 				}
-				// lineCount stays 0 for any mode not listed, and then no slider is driven. The
-				// modes listed in the switch differ from those in the enclosing test, so inside
-				// this block lineCount is always 0.
+				// lineCount stays 0 for any mode not listed, and then no slider is driven.
 				int lineCount = 0;
 				switch (currentMenuMode)
 				{
-				case MenuBaseModes.credits:
+				case MenuBaseModes.audio_general:
 					lineCount = 6;
 					break;
-				case MenuBaseModes.audio:
+				case MenuBaseModes.audio_music:
 					lineCount = 6;
 					break;
-				case MenuBaseModes.inventory:
+				case MenuBaseModes.campagnePart4:
 					lineCount = 4;
 					break;
-				case MenuBaseModes.campagnePart1:
+				case MenuBaseModes.audio_voices:
 					lineCount = 4;
 					break;
 				}
