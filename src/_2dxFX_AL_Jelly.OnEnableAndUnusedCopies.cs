@@ -189,11 +189,11 @@ public partial class _2dxFX_AL_Jelly : MonoBehaviour
 
 				if (_2DxFX.ActiveShadow == true && AddShadow == true)
 				{
-					GetComponent<Renderer>().shadowCastingMode = ShadowCastingMode.Off;
+					GetComponent<Renderer>().shadowCastingMode = ShadowCastingMode.On;
 
 					if (ReceivedShadow == true)
 					{
-						GetComponent<Renderer>().receiveShadows = false;
+						GetComponent<Renderer>().receiveShadows = true;
 						GetComponent<Renderer>().sharedMaterial.renderQueue = -108;
 						GetComponent<Renderer>().sharedMaterial.SetInt("", 1);
 					}
@@ -207,7 +207,7 @@ public partial class _2dxFX_AL_Jelly : MonoBehaviour
 				else
 				{
 					GetComponent<Renderer>().shadowCastingMode = ShadowCastingMode.Off;
-					GetComponent<Renderer>().receiveShadows = true;
+					GetComponent<Renderer>().receiveShadows = false;
 					GetComponent<Renderer>().sharedMaterial.renderQueue = 2;
 					GetComponent<Renderer>().sharedMaterial.SetInt("_Z", 0);
 				}
