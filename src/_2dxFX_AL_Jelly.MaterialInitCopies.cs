@@ -50,8 +50,7 @@ public partial class _2dxFX_AL_Jelly : MonoBehaviour
     }
 
     /// <summary>
-    /// Like InitMaterial, but leaves ActiveChange false so later updates push no parameters, and
-    /// hides a new temporary material from the hierarchy.
+    /// Like InitMaterial, but hides a new temporary material from the hierarchy.
     /// </summary>
     void InitHiddenMaterial()
     {
@@ -71,7 +70,7 @@ public partial class _2dxFX_AL_Jelly : MonoBehaviour
         // the supplied material is reused and only its shader is replaced.
         if (ForceMaterial == null)
         {
-            ActiveChange = false;
+            ActiveChange = true;
             tempMaterial = new Material(Shader.Find(shader));
             tempMaterial.hideFlags = HideFlags.HideInHierarchy;
 
@@ -303,8 +302,7 @@ public partial class _2dxFX_AL_Jelly : MonoBehaviour
             ShaderChange = 1;
         }
 
-        // ActiveChange is true after InitMaterial or ActivateMaterial and false after
-        // InitHiddenMaterial, so a hidden init skips every parameter write below.
+        // ActiveChange is true after InitMaterial, InitHiddenMaterial or ActivateMaterial.
         if (ActiveChange)
         {
             if (gameObject.GetComponent<SpriteRenderer>() != null)
@@ -499,11 +497,9 @@ public partial class _2dxFX_AL_Jelly : MonoBehaviour
 
 
 
-                // This shadow mapping is the reverse of UpdateForcedParameters: casting is turned
-                // off when shadows are requested and on when they are not.
                 if (_2DxFX.ActiveShadow & AddShadow)
                 {
-                    GetComponent<Renderer>().shadowCastingMode = ShadowCastingMode.Off;
+                    GetComponent<Renderer>().shadowCastingMode = ShadowCastingMode.On;
 
                     if (ReceivedShadow)
                     {
@@ -521,8 +517,8 @@ public partial class _2dxFX_AL_Jelly : MonoBehaviour
                 }
                 else if (!_2DxFX.ActiveShadow || !AddShadow)
                 {
-                    GetComponent<Renderer>().shadowCastingMode = ShadowCastingMode.On;
-                    GetComponent<Renderer>().receiveShadows = true;
+                    GetComponent<Renderer>().shadowCastingMode = ShadowCastingMode.Off;
+                    GetComponent<Renderer>().receiveShadows = false;
                     GetComponent<Renderer>().sharedMaterial.renderQueue = 128;
                     GetComponent<Renderer>().sharedMaterial.SetInt("sissidelmas", 1);
                 }
