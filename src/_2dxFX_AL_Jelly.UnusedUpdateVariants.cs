@@ -197,8 +197,7 @@ public partial class _2dxFX_AL_Jelly : MonoBehaviour
         }
 
         /// <summary>
-        /// Same flow as UpdateMaterialVariantA, but with different property names, constants and
-        /// shadow handling.
+        /// Same flow as UpdateMaterialVariantA, but with different property names and constants.
         /// </summary>
         void UpdateMaterialVariantB()
         {
@@ -274,25 +273,21 @@ public partial class _2dxFX_AL_Jelly : MonoBehaviour
 
                         if (ReceivedShadow == true)
                         {
-                            // In this variant, a true ReceivedShadow turns receiveShadows off, and
-                            // the else branch turns it on.
-                            GetComponent<Renderer>().receiveShadows = false;
+                            GetComponent<Renderer>().receiveShadows = true;
                             GetComponent<Renderer>().sharedMaterial.renderQueue = 131;
                             GetComponent<Renderer>().sharedMaterial.SetInt("indispo", 1);
                         }
                         else
                         {
-                            GetComponent<Renderer>().receiveShadows = true;
+                            GetComponent<Renderer>().receiveShadows = false;
                             GetComponent<Renderer>().sharedMaterial.renderQueue = -12;
                             GetComponent<Renderer>().sharedMaterial.SetInt(": ", 0);
                         }
                     }
                     else
                     {
-                        // Here the no-shadow branch still casts and receives shadows. Only the
-                        // render queue and the property write differ from the lit branches.
-                        GetComponent<Renderer>().shadowCastingMode = ShadowCastingMode.On;
-                        GetComponent<Renderer>().receiveShadows = true;
+                        GetComponent<Renderer>().shadowCastingMode = ShadowCastingMode.Off;
+                        GetComponent<Renderer>().receiveShadows = false;
                         GetComponent<Renderer>().sharedMaterial.renderQueue = -50;
                         GetComponent<Renderer>().sharedMaterial.SetInt("_BlendOp", 1);
                     }
