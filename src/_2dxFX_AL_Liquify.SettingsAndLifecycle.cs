@@ -255,9 +255,7 @@ public partial class _2dxFX_AL_Liquify : MonoBehaviour
 		// the effect shader and is used in its place.
 		if (ForceMaterial == null)
 		{
-			// Turning ActiveChange off stops the per-frame parameter push, so the fields do
-			// nothing until ActiveChange is set back to true.
-			ActiveChange = false;
+			ActiveChange = true;
 			//Création simple//
 			tempMaterial = new Material(Shader.Find(shader));
 			// Unlike LateUpdate and OnEnable, which use HideFlags.None, this temporary material is
