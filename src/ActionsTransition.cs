@@ -1457,7 +1457,7 @@ public class ActionsTransition : ActionsF
 							if (GameScene.gVirtData.overv.IsMater())
 							{
 								EndGameStats.nbVirt++;
-								LyokoGuide.Create(nomScan, CRDManager.C(GameScene.gVirtData.lg));
+								LyokoGuide.Create(nomScan, CRDManager.C(GameScene.gVirtData.overv));
 							}
 							else
 							{
