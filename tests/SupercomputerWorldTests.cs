@@ -198,6 +198,85 @@ public class SupercomputerWorldTests
 		}
 	}
 
+	// Job 12: virt.overbike then virt.exe: at the virtualisation's end (the virt animation's last event) Odd appears where the materialised overbike stands, in its sector, and the virtualisation ends.
+	[Fact]
+	public void VirtualisationOntoAMaterialisedOvervehicle()
+	{
+		Desktop.Ready();
+		ActionsF.connexionLyoko.etatConnexion = true;
+		TransitionWindow();
+		// The scanner room's pods and the window's scanner tiles; the game's start makes its three scanners from them.
+		Desktop.Window(ActionsF.scanners);
+		Scanner.liste.Clear();
+		GameScene.scanographes3D = new List<Scanographe3D>();
+		for (int i = 0; i < 3; i++)
+		{
+			Scanographe3D pod = new GameObject("scanographe" + i).AddComponent<Scanographe3D>();
+			pod.commandBox.gameObject.AddComponent<MeshRenderer>().sharedMaterial = new Material(Shader.Find("Standard"));
+			GameScene.scanographes3D.Add(pod);
+			if (ActionsF.scanners.graph.scannersListe.Count < 3)
+				ActionsF.scanners.graph.scannersListe.Add(new GameObject("scanner" + i).AddComponent<ScannerObject>());
+		}
+		Camps.jeremie.energyManager.SetValue(5000);
+		for (int i = 0; i < 3; i++) new Scanner(i);
+		// A built sector; Carthage elsewhere.
+		Territoire forest = new GameObject("forest").AddComponent<Territoire>();
+		forest.SetNom("forest");
+		forest.SetStatus(VirtualBuildStatus.created);
+		forest.indispo = false;
+		forest.materCodesObtenus = true;
+		Territoire.listeAllTerritoires.Add(forest);
+		Territoire wasCarthage = VarG.carthage;
+		VarG.carthage = new GameObject("carthage").AddComponent<TerritoireCarthage>();
+		// Odd's reference data (Resources/DatabaseRef).
+		RefLyokoLife.refListe.Clear();
+		RefLyokoLife r = ScriptableObject.CreateInstance<RefLyokoLife>();
+		r.nom = r.nomTraduit = "odd";
+		RefLyokoLife.refListe.Add(r);
+		// Odd in a scanner as a scan leaves him, and his figure in the factory.
+		VarG.odd.SetInScanAsDebug();
+		VarG.odd.factoryGuide = new GameObject("odd_factory", typeof(Pathfinding.AIPathEnhanced), typeof(Pathfinding.RVO.RVOController)).AddComponent<FactoryGuide>();
+		VarG.odd.factoryGuide.lg = VarG.odd;
+		VarG.odd.factoryGuide.nom = "odd";
+		// The overbike, materialised in the sector.
+		OverVehicle.listeOverv.Clear();
+		OverVehicle bike = new GameObject("overbike").AddComponent<OverVehicle>();
+		bike.SetNom("overbike");
+		OverVehicle.listeOverv.Add(bike);
+		bike.linkedLGuide = new GameObject("overbike_guide").AddComponent<LyokoGuide>();
+		bike.linkedLGuide.nom = "overbike";
+		bike.linkedLGuide.SetTerritoire(forest);
+		bike.linkedLGuide.supersmokedBy = bike.linkedLGuide.nestedIN = bike.linkedLGuide._currentVehicule = null; // runtime references the prefab leaves empty
+		bike.SetStatus(VirtualBuildStatus.created);
+		// The game option by which a virtualisation may fuse a warrior's DNA at random, off, so no later test meets a fused Odd.
+		int dnaFusion = SavedGameOptions.dnaFusion.currentValue;
+		SavedGameOptions.dnaFusion.currentValue = 0;
+		try
+		{
+			ActionsF.terminal.ClavierCMD("link");
+			Engine.RunSeconds(2f);
+			ActionsF.terminal.ClavierCMD("virt.overbike");
+			ActionsF.terminal.ClavierCMD("virt.exe");
+			GameScene.initEnd = true; // as the scene's set-up leaves it (it doesn't finish headless)
+			new GameObject("events").AddComponent<AnimationEvents>().endAnimVirt(); // the virt animation's last event
+			Assert.Same(forest, VarG.odd.GetGuide().GetTerritoire());
+			Assert.False(ActionsF.transition.virtInProgress);
+		}
+		finally
+		{
+			SavedGameOptions.dnaFusion.currentValue = dnaFusion;
+			GameScene.initEnd = false;
+			if (VarG.odd.GetGuide()) Object.Destroy(VarG.odd.GetGuide().gameObject);
+			Object.Destroy(bike.linkedLGuide.gameObject);
+			LyokoGuide.RazALL();
+			VarG.scannliste.Remove("odd"); VarG.virtliste.Remove("odd"); VarG.odd.SetGuide(null); VarG.odd.factoryGuide = null;
+			Territoire.listeAllTerritoires.Remove(forest);
+			VarG.carthage = wasCarthage;
+			OverVehicle.listeOverv.Remove(bike);
+			RefLyokoLife.refListe.Clear();
+		}
+	}
+
 	// Job 13: hyperscan.continent is refused while the hyperscan window is shut; with the window open the scan runs on its upkeep, which closing gives back.
 	[Fact]
 	public void HyperscanNeedsItsWindowAndBooksItsUpkeep()
