@@ -154,9 +154,9 @@ public partial class ActionsVirtualBuilder : ActionsF
         FillersUpdate();
 
         UpdateTimers();
-        // The automatic checks run only while at least two builds are queued and the countdown
-        // button is unlocked. A single queued build never reaches the final-confirm state here.
-        if (VirtualBuild.buildsCalled.Count > 1)
+        // The automatic checks run only while a build is queued and the countdown button is
+        // unlocked.
+        if (VirtualBuild.buildsCalled.Count > 0)
             if (!waitForFinalConfirm && T_countdown.ButtonUnlocked())
             {
                 // Any territory still being destroyed blocks the whole queue, even when that
