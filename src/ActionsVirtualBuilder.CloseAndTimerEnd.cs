@@ -481,12 +481,12 @@ public partial class ActionsVirtualBuilder : ActionsF
     }
 
     /// <summary>
-    /// Snapshot is taken only when more than one build is called; with zero or one entry the
-    /// previous save is kept.
+    /// Snapshot is taken only when a build is called; with an empty list the previous save is
+    /// kept.
     /// </summary>
     public void ClearErrors()
     {
-        if (VirtualBuild.buildsCalled.Count > 1)
+        if (VirtualBuild.buildsCalled.Count > 0)
         {
             VirtualBuild.buildsCalled_Save.Clear();
             foreach (VirtualBuild item in VirtualBuild.buildsCalled)
