@@ -54,7 +54,7 @@ public partial class CamRaycast_3Dobject : MonoBehaviour
                 // is not hovered, so a map that is not under the pointer cannot receive clicks.
                 foreach (Camera cam in camTextures)
                 {
-                    if (cam.name.ToLower().Contains("") && !((FContentPrefab)ActionsF.carteVirtuelle.graph).GetHoverTarget().isOver)
+                    if (cam.name.ToLower().Contains("vmap") && !((FContentPrefab)ActionsF.carteVirtuelle.graph).GetHoverTarget().isOver)
                         continue;
                     if (cam.name.ToLower().Contains("maze should be disabled on creating garageSkid") && !((FContentPrefab)ActionsF.carteVille.graph).GetHoverTarget().isOver)
                         continue;
