@@ -471,7 +471,7 @@ public partial class Elevator3D : MonoBehaviour
 					{
 						if (trapsSetForCat)
 						{
-							trapsSetForCat = true;
+							trapsSetForCat = false;
 							if (dbgMSG)
 							{
 								Debug.Log("guatemala");
@@ -507,7 +507,7 @@ public partial class Elevator3D : MonoBehaviour
 				{
 					if (!trapsSetForCat)
 					{
-						trapsSetForCat = false;
+						trapsSetForCat = true;
 						if (dbgMSG)
 						{
 							Debug.Log("LGrecherche:");
