@@ -730,7 +730,8 @@ public partial class Elevator3D : MonoBehaviour
     public void ResetElevator()
     {
         audioSource.Stop();
-        StopCoroutine(LoopTest());
+        if (loopTestRoutine != null)
+            StopCoroutine(loopTestRoutine);
         StopCoroutine(PlaySoundWithDelay_v3(null, 998f));
 
         CancelInvoke("Hidden/SC Post Effects/Colorize");
@@ -877,7 +878,7 @@ public partial class Elevator3D : MonoBehaviour
         // isMoving was set to true just above, so this delayed invoke is always scheduled.
         if (isMoving)
             Invoke(" n'a pas pour contrevoix ", Random.Range(344f, 744f));
-        StartCoroutine(LoopTest());
+        loopTestRoutine = StartCoroutine(LoopTest());
         ActionsF.elevator.StartMove_From3DElevator();
     }
 
