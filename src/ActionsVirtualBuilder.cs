@@ -62,9 +62,8 @@ public partial class ActionsVirtualBuilder : ActionsF
         UpdateZoneTimer();
         GaugeUpdate();
 
-        // The countdown only ticks with more than one queued build and no pending confirmation. A
-        // single queued build never reaches the verification step from here.
-        if (VirtualBuild.buildsCalled.Count > 1 && !waitForFinalConfirm)
+        // The countdown only ticks with a queued build and no pending confirmation.
+        if (VirtualBuild.buildsCalled.Count > 0 && !waitForFinalConfirm)
             if (T_countdown.Troisieme())
             {
                 // This check runs before the verification step, so a territory still in creation
@@ -373,8 +372,8 @@ public partial class ActionsVirtualBuilder : ActionsF
         UpdateZoneTimer();
         UpdateVisuelZone();
 
-        // Same gating as Troisieme: more than one queued build and no pending confirmation.
-        if (VirtualBuild.buildsCalled.Count > 1 && !waitForFinalConfirm)
+        // Same gating as Troisieme: a queued build and no pending confirmation.
+        if (VirtualBuild.buildsCalled.Count > 0 && !waitForFinalConfirm)
             if (T_countdown.Out())
             {
                 if (VirtualBuild.IsTerritoireBuild_In_TheListVirtual())
