@@ -48,6 +48,24 @@ public class SupercomputerWorldTests
 		}
 	}
 
+	/// <summary>The scanner room's pods and the scanners window's tiles, with energy to run them; the game's start makes its three scanners from them.</summary>
+	static void ScannerRoom()
+	{
+		Desktop.Window(ActionsF.scanners);
+		Scanner.liste.Clear();
+		GameScene.scanographes3D = new List<Scanographe3D>();
+		for (int i = 0; i < 3; i++)
+		{
+			Scanographe3D pod = new GameObject("scanographe" + i).AddComponent<Scanographe3D>();
+			pod.commandBox.gameObject.AddComponent<MeshRenderer>().sharedMaterial = new Material(Shader.Find("Standard"));
+			GameScene.scanographes3D.Add(pod);
+			if (ActionsF.scanners.graph.scannersListe.Count < 3)
+				ActionsF.scanners.graph.scannersListe.Add(new GameObject("scanner" + i).AddComponent<ScannerObject>());
+		}
+		Camps.jeremie.energyManager.SetValue(5000);
+		for (int i = 0; i < 3; i++) new Scanner(i);
+	}
+
 	// Job 12: diffvirt.N is refused while the delayed virtualisation is not initialised, and no timer starts.
 	[Fact]
 	public void DiffVirtTimerNeedsTheProcedure()
@@ -64,21 +82,8 @@ public class SupercomputerWorldTests
 	public void ScannerIsUnpluggedAndPluggedByCommand()
 	{
 		Desktop.Ready();
-		Desktop.Window(ActionsF.scanners);
+		ScannerRoom();
 		EnergieFournisseur energy = Camps.jeremie.energyManager;
-		// The scanner room's pods and the window's scanner tiles; the game's start makes its three scanners from them.
-		Scanner.liste.Clear();
-		GameScene.scanographes3D = new List<Scanographe3D>();
-		for (int i = 0; i < 3; i++)
-		{
-			Scanographe3D pod = new GameObject("scanographe" + i).AddComponent<Scanographe3D>();
-			pod.commandBox.gameObject.AddComponent<MeshRenderer>().sharedMaterial = new Material(Shader.Find("Standard"));
-			GameScene.scanographes3D.Add(pod);
-			if (ActionsF.scanners.graph.scannersListe.Count < 3)
-				ActionsF.scanners.graph.scannersListe.Add(new GameObject("scanner" + i).AddComponent<ScannerObject>());
-		}
-		energy.SetValue(5000);
-		for (int i = 0; i < 3; i++) new Scanner(i);
 		Scanner s = Scanner.GetScanner(0);
 		Assert.True(s.branchement);
 		int left = energy.tauxACTUEL;
@@ -135,21 +140,9 @@ public class SupercomputerWorldTests
 		var card = ((GameObject)Resources.Load("FContentPrefab/FCarteScannPrefab")).GetComponent<FCarteScannPrefab>();
 		if (card.carteChoixBase.GetComponent<Image>() == null) { card.carteChoixBase.gameObject.AddComponent<Image>(); card.carteDechargement.gameObject.AddComponent<Image>(); }
 		Desktop.Window(ActionsF.carteScannTrans);
-		Desktop.Window(ActionsF.scanners);
-		// The scanner room's pods, their inside spots on Earth, and the window's scanner tiles; the game's start makes its three scanners from them.
-		Scanner.liste.Clear();
-		GameScene.scanographes3D = new List<Scanographe3D>();
-		for (int i = 0; i < 3; i++)
-		{
-			Scanographe3D pod = new GameObject("scanographe" + i).AddComponent<Scanographe3D>();
-			pod.commandBox.gameObject.AddComponent<MeshRenderer>().sharedMaterial = new Material(Shader.Find("Standard"));
-			pod.inside.worldType = WorldType.factory;
-			GameScene.scanographes3D.Add(pod);
-			if (ActionsF.scanners.graph.scannersListe.Count < 3)
-				ActionsF.scanners.graph.scannersListe.Add(new GameObject("scanner" + i).AddComponent<ScannerObject>());
-		}
-		Camps.jeremie.energyManager.SetValue(5000);
-		for (int i = 0; i < 3; i++) new Scanner(i);
+		ScannerRoom();
+		// The pods' inside spots, on Earth.
+		foreach (Scanographe3D pod in GameScene.scanographes3D) pod.inside.worldType = WorldType.factory;
 		// The powers that the devirtualisation asks about, as the game's start adds them (VarG.OnGameInit).
 		GameObject powers = new GameObject("Components");
 		VarG.meduseFonction = powers.AddComponent<MeduseFonctions>();
@@ -205,20 +198,7 @@ public class SupercomputerWorldTests
 		Desktop.Ready();
 		ActionsF.connexionLyoko.etatConnexion = true;
 		TransitionWindow();
-		// The scanner room's pods and the window's scanner tiles; the game's start makes its three scanners from them.
-		Desktop.Window(ActionsF.scanners);
-		Scanner.liste.Clear();
-		GameScene.scanographes3D = new List<Scanographe3D>();
-		for (int i = 0; i < 3; i++)
-		{
-			Scanographe3D pod = new GameObject("scanographe" + i).AddComponent<Scanographe3D>();
-			pod.commandBox.gameObject.AddComponent<MeshRenderer>().sharedMaterial = new Material(Shader.Find("Standard"));
-			GameScene.scanographes3D.Add(pod);
-			if (ActionsF.scanners.graph.scannersListe.Count < 3)
-				ActionsF.scanners.graph.scannersListe.Add(new GameObject("scanner" + i).AddComponent<ScannerObject>());
-		}
-		Camps.jeremie.energyManager.SetValue(5000);
-		for (int i = 0; i < 3; i++) new Scanner(i);
+		ScannerRoom();
 		// A built sector; Carthage elsewhere.
 		Territoire forest = new GameObject("forest").AddComponent<Territoire>();
 		forest.SetNom("forest");
@@ -519,20 +499,7 @@ public class SupercomputerWorldTests
 		// The virtual map and the scene's strategy camera rig, which a guide leaving the map asks whether it follows him.
 		GameScene.Instance.strategyCam.gameObject.AddComponent<RtsCamera>();
 		Desktop.Window(ActionsF.carteVirtuelle);
-		// The scanner room's pods and the window's scanner tiles; the game's start makes its three scanners from them.
-		Desktop.Window(ActionsF.scanners);
-		Scanner.liste.Clear();
-		GameScene.scanographes3D = new List<Scanographe3D>();
-		for (int i = 0; i < 3; i++)
-		{
-			Scanographe3D pod = new GameObject("scanographe" + i).AddComponent<Scanographe3D>();
-			pod.commandBox.gameObject.AddComponent<MeshRenderer>().sharedMaterial = new Material(Shader.Find("Standard"));
-			GameScene.scanographes3D.Add(pod);
-			if (ActionsF.scanners.graph.scannersListe.Count < 3)
-				ActionsF.scanners.graph.scannersListe.Add(new GameObject("scanner" + i).AddComponent<ScannerObject>());
-		}
-		Camps.jeremie.energyManager.SetValue(5000);
-		for (int i = 0; i < 3; i++) new Scanner(i);
+		ScannerRoom();
 		// The transition window, which a virtualisation and a devirtualisation refresh.
 		TransitionWindow();
 		// The command cards that a battle opens for its warriors, their content as their prefab holds it.
